@@ -1,0 +1,528 @@
+using System;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+    public partial class FrmDangKy : Form
+    {
+        private void FillListView(int TaoMoi)
+        {
+            // Joining ThuaDat gives one row per parcel, so the group by folds them back to one row
+            // per owner. The TaoMoi argument is not read; the list is always filtered on LoaiDon =
+            // 0.
+            c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " and  LoaiDon  = 0 ";
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+            // The sort columns are repeated in the group by so the grouped query can order by
+            // them. Keep this list in step with the order by below.
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            Functions fc = new Functions();
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            // On an empty result the list stays cleared, and the current owner and detail panel
+            // keep their previous values.
+            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            {
+                ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                // The first row was just selected, so SelectedIndices[0] is always 0 here.
+                cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+            }
+            else
+            {
+                MessageBox.Show("Không tìm thấy các thửa đất cấp mới này!", GlobalDefining.messCaption);
+            }
+        }
+
+        /// <summary>
+        /// strTo holds filters on CHUSD columns only. strSo holds filters that need ThuaDat
+        /// columns, and a non-empty strSo switches to the joined, grouped query. IDCSD, when given,
+        /// is the owner to select after loading; an empty IDCSD selects the first row.
+        /// </summary>
+        private void FillListView(string strTo, string strSo, string IDCSD)
+        {
+            if (strSo == "")
+            {
+                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                // strTo must start with " and " because it is appended straight after the Ma_Xa
+                // condition.
+                if (strTo != "") c919b6ce36f4b0f13c689952f21f2f6c4 += strTo;
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            }
+            else
+            {
+                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += strSo;
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            }
+
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            Functions fc = new Functions();
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            {
+                // With an empty IDCSD the first row becomes the current owner.
+                if (IDCSD == string.Empty)
+                {
+                    ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                    cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                }
+                else
+                {
+                    // cec7... is set to IDCSD whether or not SetValuelistView finds it in the
+                    // list.
+                    fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, IDCSD);
+                    cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
+                }
+
+                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+            }
+            else
+            {
+                // The "not found" message appears only for parcel searches; an empty name or
+                // hamlet filter just leaves the list blank.
+                if (strSo != string.Empty)
+                {
+                    MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// para3 picks an owner type code when strTo is empty. "All" adds no filter, "ToChuc" keeps
+        /// every type except '1', and any other value must equal Ma_DTSD exactly. A non-empty strTo
+        /// takes precedence, and para3 is then ignored.
+        /// </summary>
+        private void FillListView(string strTo, string strSo, string IDCSD, string para3)
+        {
+            if (strSo == "")
+            {
+                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN = -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                if (strTo != "")
+                {
+                    c919b6ce36f4b0f13c689952f21f2f6c4 += strTo;
+                }
+                else
+                {
+                    if (para3 != "ToChuc")
+                    {
+                        // para3 is concatenated without escaping. It comes only from the fixed
+                        // codes in btnChuNhanSuDungTC_Click.
+                        if (para3 != "All") c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and Ma_DTSD = '" + para3 + "'";
+                    }
+                    else
+                    {
+                        c919b6ce36f4b0f13c689952f21f2f6c4 += " and Ma_DTSD <> '1' ";
+                    }
+                }
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            }
+            else
+            {
+                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += strSo;
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            }
+
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            Functions fc = new Functions();
+            // Only this overload checks that a table came back before reading Tables[0].
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+
+                if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+                {
+                    if (IDCSD == string.Empty)
+                    {
+                        ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+
+                        cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+
+                    }
+                    else
+                    {
+                        fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, IDCSD);
+                        cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
+                    }
+
+                    cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+
+                    DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+
+                }
+                else
+                {
+                    if (strSo != string.Empty)
+                    {
+                        MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", GlobalDefining.messCaption);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads every owner of the commune with no filter. It then selects strChuSuDung, or the
+        /// first row when strChuSuDung is empty. Nothing is shown when the list is empty.
+        /// </summary>
+        public void loadDataPara(string strChuSuDung)
+        {
+            c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+            c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD ";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            Functions fc = new Functions();
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+
+            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            {
+                if (strChuSuDung == string.Empty)
+                {
+                    ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                    cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                }
+                else
+                {
+                    fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, strChuSuDung);
+                    cec7eedf101f9574d8bcb72188bc4e957 = strChuSuDung;
+                }
+
+                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+
+                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+            }
+        }
+
+        /// <summary>
+        /// The order of Add calls fixes each entry's index in its combo box. Code that selects by
+        /// index depends on this order. The third list starts with an empty entry, so "no document"
+        /// sits at index 0.
+        /// </summary>
+        private void LoadData()
+        {
+            int intIndex = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CCCD");
+            int intIndex1 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMND");
+            int intIndex2 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMCAND");
+            int intIndex3 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMSQQĐND");
+            int intIndex4 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("GKS");
+            int intIndex5 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("HC");
+            int intIndex6 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("HK");
+            int intIndex7 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("GTK");
+
+            int intIndexGT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CCCD");
+            int intIndex1GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMND");
+            int intIndex2GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMCAND");
+            int intIndex3GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMSQQĐND");
+            int intIndex4GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("GKS");
+            int intIndex5GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("HC");
+            int intIndex6GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("HK");
+            int intIndex7GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("GTK");
+
+            int intIndexGT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("");
+            int intIndex1GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("QĐTL");
+            int intIndex2GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("GPKD");
+            int intIndex3GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("GPĐT");
+        }
+
+        private void LoadDataLoaiDoiTuong()
+        {
+            int intIndexCH = cc868897c68935615ee7d1046b8a15905.Items.Add("CH");
+            int intIndexCS = cc868897c68935615ee7d1046b8a15905.Items.Add("CS");
+            int intIndexCT = cc868897c68935615ee7d1046b8a15905.Items.Add("CT");
+        }
+
+        private void LoadDataCapMoi()
+        {
+            // Add list item.
+            ListItem item = new ListItem("0", "CÊp míi");
+            ListItem item1 = new ListItem("1", "CÊp ®æi");
+            ListItem item2 = new ListItem("2", "BiÕn ®éng");
+            ListItem item3 = new ListItem("3", "CÊp míi BiÕn ®éng");
+
+            // IDs "0" to "3" follow the insertion order, so each item's index equals its ID.
+            int intred = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item);
+            int intblue = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item1);
+            int intorange = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item2);
+            int intgray = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item3);
+
+            // These member names must match properties of ListItem. They are set after the items
+            // are added, and they take effect for display once set.
+            cb1ae5ebca999212e824a81bf077e3fbc.ValueMember = "ID";
+            cb1ae5ebca999212e824a81bf077e3fbc.DisplayMember = "Name";
+        }
+
+        /// <summary>
+        /// A button captioned with a single character filters individuals (Ma_DTSD '1') whose
+        /// trimmed name starts with that character. A longer caption filters by the hamlet chosen
+        /// in the combo box instead. The "all hamlets" entry adds no filter.
+        /// </summary>
+        private void btnChuNhanSuDung_Click(object sender, EventArgs e)
+        {
+            ResetControls();
+            Button btnTheloaiCSD = (Button)sender;
+
+            c3a5284bda04829d1197efa2211707da5 = btnTheloaiCSD.Text;
+            // Length > 1 tells the hamlet button apart from the one-letter buttons.
+            if (c3a5284bda04829d1197efa2211707da5.Length > 1)
+            {
+                c3a5284bda04829d1197efa2211707da5 = "";
+                if (c718c035a0db195078b76dad730c521da.Text != "- Tất cả thôn(ấp, khu phố) -") c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + EscapeSql(c718c035a0db195078b76dad730c521da.Text) + "' ";
+            }
+            else
+            {
+                c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + EscapeSql(c3a5284bda04829d1197efa2211707da5) + "%' and Ma_DTSD = '1' ";
+            }
+
+            FillListView(c3a5284bda04829d1197efa2211707da5, "", "");
+        }
+
+        private void btnCapMoi_Click(object sender, EventArgs e)
+        {
+            FillListView(0);
+        }
+
+        /// <summary>
+        /// The button caption maps to a Ma_DTSD code. For example, "TKT" maps to "2". An unlisted
+        /// caption falls to "ToChuc", which shows every non-individual owner.
+        /// </summary>
+        private void btnChuNhanSuDungTC_Click(object sender, EventArgs e)
+        {
+            ResetControls();
+            Button btnTheloaiCSD = (Button)sender;
+            c3a5284bda04829d1197efa2211707da5 = btnTheloaiCSD.Text.Trim();
+            string s = "";
+            string MaDoiTuong = c3a5284bda04829d1197efa2211707da5;
+            switch (MaDoiTuong)
+            {
+                case "Tất cả chủ":
+                    s = "All";
+                    break;
+                case "TSN":
+                    s = "4";
+                    break;
+                case "TCN":
+                    s = "3";
+                    break;
+                case "TKT":
+                    s = "2";
+                    break;
+                case "UBQ":
+                    s = "10";
+                    break;
+                case "CDS":
+                    s = "9";
+                    break;
+                case "TKH":
+                    s = "5";
+                    break;
+                case "TKQ":
+                    s = "12";
+                    break;
+                default:
+                    s = "ToChuc";
+                    break;
+            }
+            FillListView("", "", "", s);
+
+        }
+
+        private void btnTimChuNhanSuDung_Click(object sender, EventArgs e)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "";
+
+            string StrText = "";
+            bool Check;
+            // Check is true only when all seven search boxes are blank. At least one must be
+            // filled before any query runs.
+            Check = c40fd02b930d213dea53181f084ca79b7.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && cdd85dfee252c192c023b3030df367949.Text.Trim() == string.Empty && cdf608333916ec55c7264b671f19400ec.Text.Trim() == string.Empty && c9807bb17802c65751aa932ff80975f34.Text.Trim() == string.Empty;
+            if (Check)
+            {
+                MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
+            }
+            else
+            {
+
+                ResetControls();
+
+
+                // Name filters go into strTo. They apply to CHUSD alone and are prefix matches on
+                // trimmed text. For example, "Ng" matches "Nguyen".
+                if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + EscapeSql(c40fd02b930d213dea53181f084ca79b7.Text.Trim()) + "%' ";
+                if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + EscapeSql(c29475bfda9c1985a4e47621636b06f5d.Text.Trim()) + "%' ";
+
+
+                // Sheet and parcel are numeric columns. SqlNumber turns non-numeric input into
+                // NULL, and "= NULL" matches no row. For example, sheet "12a" gives no result
+                // rather than an error.
+                if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty) StrText = StrText + " and  SH_BD = " + SqlNumber(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim()) + " ";
+                if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty) StrText = StrText + " and  Ma_Thua = " + SqlNumber(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim()) + " ";
+                // Old sheet, old parcel and certificate number are compared as exact quoted text,
+                // not prefixes.
+                if (cdf608333916ec55c7264b671f19400ec.Text.Trim() != string.Empty) StrText = StrText + " and  ToCu = '" + EscapeSql(cdf608333916ec55c7264b671f19400ec.Text.Trim()) + "' ";
+                if (cdd85dfee252c192c023b3030df367949.Text.Trim() != string.Empty) StrText = StrText + " and  ThuaCu = '" + EscapeSql(cdd85dfee252c192c023b3030df367949.Text.Trim()) + "' ";
+
+                if (c9807bb17802c65751aa932ff80975f34.Text.Trim() != string.Empty) StrText = StrText + " and  SoPhatHanhGCN = '" + EscapeSql(c9807bb17802c65751aa932ff80975f34.Text.Trim()) + "'  ";
+                FillListView(c3a5284bda04829d1197efa2211707da5, StrText, "");
+            }
+        }
+
+        /// <summary>
+        /// caaeb... == 1 takes the individual path, which needs a surname or a given name. Any
+        /// other value takes the organisation path, which needs the organisation name. Nothing is
+        /// written until an owner is selected (cec7... non-empty).
+        /// </summary>
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            bool bln = true;
+            if (caaeb9205a78f6732a57581184d031b53 == 1)
+            {
+                if (ca91494b75f8b1059bdd4dff005b28719.Text.Trim() == "" && c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
+                {
+                    bln = false;
+                    MessageBox.Show("Vui long nhap ho va ten chu su dung.");
+                }
+            }
+            else
+            {
+                if (c353a903ec562ac5833c8d1b80e10181b.Text.Trim() == "")
+                {
+                    bln = false;
+                    MessageBox.Show("Vui long nhap ten to chuc.");
+                }
+            }
+            if (bln == false)
+            {
+                return;
+            }
+            if (cec7eedf101f9574d8bcb72188bc4e957 != string.Empty)
+            {
+                // The generated statement is also written into the surname search box. DString()
+                // is built twice, once here and once for DoSQL.
+                c40fd02b930d213dea53181f084ca79b7.Text = DString();
+                if (caaeb9205a78f6732a57581184d031b53 == 1)
+                {
+                    bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(DString());
+                    if (bln)
+                    {
+                        // When the box is checked the owner stays registered and only the caption
+                        // is refreshed. When it is cleared, both DangKy and ThuaDat are set to
+                        // unregistered and the list is reloaded.
+                        if (c0d8e4d3136ca24370f8971558c94b239.Checked)
+                        {
+                            MessageBox.Show("Da cap nhat thong tin Chu su dung nay!", GlobalDefining.messCaption);
+                            // The caption is "surname name". If the type code is not "1" and an
+                            // organisation name exists, that name replaces it.
+                            c5720e3ce5bae2cebcd939b60a5280697.Text = ca91494b75f8b1059bdd4dff005b28719.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+
+                            if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
+                            {
+                                if (c353a903ec562ac5833c8d1b80e10181b.Text != string.Empty)
+                                {
+                                    c5720e3ce5bae2cebcd939b60a5280697.Text = c353a903ec562ac5833c8d1b80e10181b.Text;
+                                }
+                            }
+                            c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
+                        }
+                        else
+                        {
+                            // The results of these two updates are not checked. The success
+                            // message appears even if either one fails.
+                            UpdateDangKy(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            UpdateDataThuaDat(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            MessageBox.Show("Da cap nhat thong tin Chu su dung nay va chuyen sang Chua Dang ky!", GlobalDefining.messCaption);
+                            // Reloading with no filters selects the first owner, so the saved
+                            // owner is no longer the current one.
+                            FillListView("", "", "");
+                        }
+                    }
+                    else {
+                        MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                    }
+                }
+                else
+                {
+                    bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdateTenTC());
+                    if (bln)
+                    {
+                        if (c6ba071c3daf83763f233c03d1f60b606.Checked)
+                        {
+                            MessageBox.Show("Da cap nhat thong tin To chuc nay!", GlobalDefining.messCaption);
+                            c5720e3ce5bae2cebcd939b60a5280697.Text = ca91494b75f8b1059bdd4dff005b28719.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+                            if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
+                            {
+                                if (c353a903ec562ac5833c8d1b80e10181b.Text != string.Empty)
+                                {
+                                    c5720e3ce5bae2cebcd939b60a5280697.Text = c353a903ec562ac5833c8d1b80e10181b.Text;
+                                }
+                            }
+                            c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
+                        }
+                        else
+                        {
+                            UpdateDangKy(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            UpdateDataThuaDat(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            MessageBox.Show("Da cap nhat thong tin To chuc nay va chuyen sang Chua Dang ky!", GlobalDefining.messCaption);
+                            FillListView("", "", "");
+                        }
+                    }
+                    else {
+                        MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                    }
+                }
+
+
+            }
+            else
+            {
+                DialogResult dialogResult = MessageBox.Show("Ban vui long chon Chu su dung can cap nhat ?", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void UpdateDangKy(bool value, string id_CSD)
+        {
+            // value.ToString() writes the bool as "True" or "False" unquoted into the statement.
+            c3a5284bda04829d1197efa2211707da5 = "Update DangKy set DangKy = " + value.ToString() + " Where MSChu = '" + EscapeSql(id_CSD) + "' and MSXa = '" + GlobalDefining.strMaXa + "'";
+            bool processbool = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+        }
+
+        private void UpdateDataThuaDat(bool value, string id_CSD)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DaDangKy = " + value.ToString() + " Where Ma_CSD = '" + EscapeSql(id_CSD) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            bool processbool = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+        }
+
+        /// <summary>
+        /// Doubling single quotes keeps the value inside its SQL string literal. For example,
+        /// O'Hara becomes O''Hara. Null becomes an empty string.
+        /// </summary>
+        private static string EscapeSql(string value)
+        {
+            return value == null ? "" : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Only whole numbers that parse as a long pass through, re-printed without spaces or
+        /// leading zeros, so "007" becomes "7". Anything else becomes the literal NULL.
+        /// </summary>
+        private static string SqlNumber(string value)
+        {
+            long number;
+            return long.TryParse(value, out number) ? number.ToString() : "NULL";
+        }
+    }
+}

@@ -1,0 +1,493 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+    public partial class FrmDangKy : Form
+    {
+        #region "Create ThongBao"
+        /// <summary>
+        /// Picks the notice variant from the province code. The codes are compared as strings, so
+        /// they must match exactly, with no padding. "44" is tested before "19", and every other
+        /// code falls through to thongBaoPhuLuc15.
+        /// </summary>
+        private void btnCreatePrint_Click(object sender, EventArgs e)
+        {
+            if (GlobalDefining.strMaTinh != "44")
+            {
+                if (GlobalDefining.strMaTinh == "19")
+                {
+                    thongBaoPhuLuc15TinhKhac();
+                }
+                else
+                {
+                    thongBaoPhuLuc15();
+                }
+            }
+            else
+            {
+                thongBaoPhuLuc15TinhBinhDuong();
+            }
+        }
+
+        /// <summary>
+        /// Builds the registration notice from PhuLuc15.dot for the owner on the form. It saves the
+        /// notice as &lt;name&gt;-TBCapGiay.doc under
+        /// &lt;StartupPath&gt;\&lt;strMaXa&gt;\ThongBaoDangKy and then opens it.
+        /// </summary>
+        private void thongBaoPhuLuc15DangKy()
+        {
+            //Convert font Tiếng Việt to Tiếng Việt không dấu
+            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTenKoDau = ChuHoTen;
+            string ChuHo = "hộ ông(bà)";
+            string strDiaChi = c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim();
+            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            if (strLoaiDonData == "") strLoaiDonData = "CN";
+            strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
+            // The file name is the owner's name passed through locDau with all spaces removed. Two
+            // owners whose names give the same result share one file path.
+            ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
+
+            // Both branches assign ChuHo, so the template always gets one of four salutations. The
+            // first checkbox adds the "hộ " household prefix, and the second chooses "ông" over
+            // "bà".
+            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "hộ ông";
+                }
+                else
+                {
+                    ChuHo = "hộ bà";
+                }
+            }
+            else
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "ông";
+                }
+                else
+                {
+                    ChuHo = "bà";
+                }
+            }
+
+            // Start an instance of Word by using Interop.
+            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
+            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            // Word runs hidden while the fields are filled. Selection-based typing works without a
+            // visible window.
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\PhuLuc15.dot";
+            // This document, made from the template, is the one filled, saved and closed. The
+            // earlier assignments to the same field are replaced here.
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+
+            //Tìm trường thay thế
+            int x = 0;
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            {
+                x++;
+                Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
+                String fieldText = rngFieldCode.Text;
+                // Only merge fields are filled. Other field types in the template are left as they
+                // are.
+                if (fieldText.StartsWith(" MERGEFIELD"))
+                {
+                    Int32 endMerge = fieldText.IndexOf("\\");
+                    // Word stores a field code such as " MERGEFIELD HoTen \* MERGEFORMAT ", and "
+                    // MERGEFIELD" is 11 characters long, so the name starts at index 11 and runs
+                    // to the first backslash. In that example the backslash is at 18, so
+                    // Substring(11, 7) gives " HoTen " and Trim gives "HoTen". A MERGEFIELD with
+                    // no backslash switch makes IndexOf return -1, which gives a negative length
+                    // and throws ArgumentOutOfRangeException. So every merge field in PhuLuc15.dot
+                    // must carry a switch.
+                    String fieldName = fieldText.Substring(11, (endMerge - 11));
+                    fieldName = fieldName.Trim();
+                    if (fieldName == "HoTen")
+                    {
+                        // Selecting the field and typing over it puts plain text in place of the
+                        // field, so the saved copy keeps the value and does not show the field
+                        // again.
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                    }
+                    if (fieldName == "ChuHo")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                    }
+                    if (fieldName == "DonViHanhChinh")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                    }
+                    if (fieldName == "TenXa")
+                    {
+                        myMergeField.Select();
+                        // TenXa is the DonViHanhChinh text followed directly by the commune name,
+                        // with no separator added here.
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                    }
+                    if (fieldName == "TenXa2")
+                    {
+                        myMergeField.Select();
+                        // TenXa2 is written in upper case, unlike the other name fields.
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                    }
+                    if (fieldName == "Ngay")
+                    {
+                        myMergeField.Select();
+                        // Day and month are not zero-padded, so 5 March gives "5" and "3". Each of
+                        // the three date parts reads the clock on its own.
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                    }
+                    if (fieldName == "Thang")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                    }
+                    if (fieldName == "Nam")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                    }
+                }
+            }
+
+            // Save the document with a new name.
+            string strFileNameSave = ChuHoTenKoDau;
+            // CreateDirectory also creates the missing strMaXa folder above ThongBaoDangKy.
+            if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBaoDangKy\") == false)
+            {
+                Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBaoDangKy\");
+            }
+
+            string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBaoDangKy\";
+            object strFileName = strPath + @"\" + strFileNameSave + "-TBCapGiay.doc";
+
+            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            // Word is told to quit before the COM references are released. The release only drops
+            // this process's hold on the objects.
+            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            int intResultWord;
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            // Opening the path hands the saved .doc to the program Windows associates with it, so
+            // the clerk sees the result.
+            System.Diagnostics.Process print = System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCapGiay.doc");
+        }
+        #endregion
+        #region "Create TBDoi"
+        /// <summary>
+        /// Builds the notice from TBCapDoi5c.dot, which adds the parcel address and area. It saves
+        /// it as &lt;text1&gt;-&lt;text2&gt;-TBCapDoi.doc under
+        /// &lt;StartupPath&gt;\&lt;strMaXa&gt;\ThongBao and then opens it.
+        /// </summary>
+        private void createTbCapDoi()
+        {
+            //Convert font Tiếng Việt to Tiếng Việt không dấu
+            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTenKoDau = ChuHoTen;
+            string ChuHo = "hộ ông(bà)";
+            // The address is the trimmed text box followed by a comma and the stored area name,
+            // with no space after the comma. For example "Tổ 3" becomes "Tổ 3,<area>".
+            string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
+            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            // The area is passed to the template untrimmed, exactly as typed.
+            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            if (strLoaiDonData == "") strLoaiDonData = "CN";
+            strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
+            ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
+
+
+            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "hộ ông";
+                }
+                else
+                {
+                    ChuHo = "hộ bà";
+                }
+            }
+            else
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "ông";
+                }
+                else
+                {
+                    ChuHo = "bà";
+                }
+            }
+
+            // Start an instance of Word by using Interop.
+            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
+            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBCapDoi5c.dot";
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+
+            //Tìm trường thay thế
+            int x = 0;
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            {
+                x++;
+                Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
+                String fieldText = rngFieldCode.Text;
+                if (fieldText.StartsWith(" MERGEFIELD"))
+                {
+                    Int32 endMerge = fieldText.IndexOf("\\");
+                    // Same parsing as the other notices: the name runs from index 11 to the first
+                    // backslash. TBCapDoi5c.dot therefore needs a switch on every MERGEFIELD, or
+                    // Substring throws.
+                    String fieldName = fieldText.Substring(11, (endMerge - 11));
+                    fieldName = fieldName.Trim();
+                    if (fieldName == "HoTen")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                    }
+                    if (fieldName == "DiaChiDat")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                    }
+                    if (fieldName == "DienTich")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                    }
+                    if (fieldName == "ChuHo")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                    }
+                    if (fieldName == "DonViHanhChinh")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                    }
+                    if (fieldName == "Xa")
+                    {
+                        myMergeField.Select();
+                        // Xa holds the commune name alone, while TenXa below prefixes it with the
+                        // DonViHanhChinh text.
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                    }
+                    if (fieldName == "TenXa")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                    }
+                    if (fieldName == "TenXa2")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                    }
+                    if (fieldName == "Ngay")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                    }
+                    if (fieldName == "Thang")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                    }
+                    if (fieldName == "Nam")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                    }
+                }
+            }
+
+
+            // Save the document with a new name.
+            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            // This notice shares the ThongBao folder with the TBCMD notice. The two differ only by
+            // file suffix.
+            if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
+            {
+                DirectoryInfo info = Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\");
+            }
+
+            string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\";
+            object strFileName = strPath + @"\" + strFileNameSave + "-TBCapDoi.doc";
+            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            int intResultWord;
+            // Releasing after Quit lets the hidden Word process end instead of lingering once the
+            // notice is saved.
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCapDoi.doc");
+        }
+        #endregion
+        #region "Create TBCMD"
+        /// <summary>
+        /// Builds the notice from TBChuyenMD5b.dot with the same inputs as the TBCapDoi notice. It
+        /// saves it as &lt;text1&gt;-&lt;text2&gt;-TBCMD.doc under
+        /// &lt;StartupPath&gt;\&lt;strMaXa&gt;\ThongBao and then opens it.
+        /// </summary>
+        private void createTbChuyenMD()
+        {
+            //Convert font Tiếng Việt to Tiếng Việt không dấu
+            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTenKoDau = ChuHoTen;
+            string ChuHo = "hộ ông(bà)";
+            string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
+            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            if (strLoaiDonData == "") strLoaiDonData = "CN";
+            strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
+            ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
+
+
+            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "hộ ông";
+                }
+                else
+                {
+                    ChuHo = "hộ bà";
+                }
+            }
+            else
+            {
+                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                {
+                    ChuHo = "ông";
+                }
+                else
+                {
+                    ChuHo = "bà";
+                }
+            }
+
+            // Start an instance of Word by using Interop.
+            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
+            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBChuyenMD5b.dot";
+            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+
+            //Tìm trường thay thế
+            int x = 0;
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            {
+                x++;
+                Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
+                String fieldText = rngFieldCode.Text;
+                if (fieldText.StartsWith(" MERGEFIELD"))
+                {
+                    Int32 endMerge = fieldText.IndexOf("\\");
+                    // Same parsing again: TBChuyenMD5b.dot needs a backslash switch on every
+                    // MERGEFIELD, or the negative length throws.
+                    String fieldName = fieldText.Substring(11, (endMerge - 11));
+                    fieldName = fieldName.Trim();
+                    if (fieldName == "HoTen")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                    }
+                    if (fieldName == "DiaChiDat")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                    }
+                    if (fieldName == "DienTich")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                    }
+                    if (fieldName == "ChuHo")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                    }
+                    if (fieldName == "DonViHanhChinh")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                    }
+                    if (fieldName == "Xa")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                    }
+                    if (fieldName == "TenXa")
+                    {
+                        myMergeField.Select();
+                        // In this notice TenXa receives the commune name alone, the same text as
+                        // Xa.
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                    }
+                    if (fieldName == "TenXa2")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                    }
+                    if (fieldName == "Ngay")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                    }
+                    if (fieldName == "Thang")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                    }
+                    if (fieldName == "Nam")
+                    {
+                        myMergeField.Select();
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                    }
+                }
+            }
+
+
+            // Save the document with a new name.
+            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
+            {
+                DirectoryInfo info = Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\");
+            }
+
+            string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\";
+            object strFileName = strPath + @"\" + strFileNameSave + "-TBCMD.doc";
+
+            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+
+            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            int intResultWord;
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            // The file is opened from the same path it was saved to, so both strings must stay in
+            // step.
+            System.Diagnostics.Process print = System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCMD.doc");
+        }
+        #endregion
+    }
+}

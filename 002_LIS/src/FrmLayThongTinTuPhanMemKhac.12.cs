@@ -1,0 +1,516 @@
+namespace LIS
+{
+    using System;
+    using System.Data;
+    using System.Globalization;
+    using System.Linq;
+    using System.Windows.Forms;
+    using LIS.Components;
+
+    public partial class frmLayThongTinTuPhanMemKhac : Form
+    {
+        /// <summary>
+        /// Doubles each single quote so the value can sit inside a quoted SQL literal. Example:
+        /// O'Brien becomes O''Brien. A null input is returned as null, and string concatenation
+        /// then inserts nothing between the quotes.
+        /// </summary>
+        private static string SqlText(string value)
+        {
+            return value == null ? value : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Returns the text unchanged only when it parses as a plain decimal: an optional leading
+        /// sign, an optional decimal point, invariant culture, no spaces and no thousands
+        /// separators. Anything else becomes the SQL word null. Examples: "12" stays 12, "-3.5"
+        /// stays -3.5, and "1,200", " 12" and "" all become null. A "= null" comparison matches no
+        /// row, so an unparsable key updates nothing rather than failing.
+        /// </summary>
+        private static string SqlNumber(string value)
+        {
+            decimal number;
+            // No white-space style is allowed, so callers must trim first. Where a column value is
+            // passed untrimmed, surrounding blanks turn the key into null.
+            if (decimal.TryParse(value, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
+            {
+                return value;
+            }
+            return "null";
+        }
+
+        /// <summary>
+        /// Copies certificate data from the previewed sheet into ThuaDat. Sheet columns are read by
+        /// position: 5 is SH_BD, 6 is Ma_Thua, 9 is SoGCN, 10 is SoPhatHanhGCN and 11 is MaVach.
+        /// Reordering the sheet changes which field is written.
+        /// </summary>
+        private void cmdApp_Click(object sender, EventArgs e)
+        {
+            // A null DataSource on the preview grid means no sheet has been previewed yet. The
+            // rows themselves are read from a separate table, not from the grid.
+            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            {
+                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                int r = 0;
+                string soPhatHanhGCN = "";
+                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                {
+                    // SoPhatHanhGCN is always written, as a value or as null. It therefore always
+                    // opens the SET list, which lets the optional fields after it start with a
+                    // comma.
+                    c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
+                    if (row[10].ToString().Trim() != "")
+                    {
+                        // The cell is converted from TCVN3 before spaces are stripped, so spaces
+                        // produced by the conversion are removed too.
+                        soPhatHanhGCN = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[10].ToString().Trim());
+                        if (soPhatHanhGCN.Contains(' '))
+                        {
+                            soPhatHanhGCN = soPhatHanhGCN.Replace(" ", "");
+                        }
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN = '" + SqlText(soPhatHanhGCN) + "'";
+                    }
+                    else
+                    {
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN =  null ";
+                    }
+                    // An empty SoGCN or MaVach cell leaves the stored value unchanged. An empty
+                    // issue number clears the stored one.
+                    if (row[9].ToString().Trim() != "")
+                    {
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoGCN = '" + SqlText(cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[9].ToString().Trim())) + "'";
+                    }
+                    if (row[11].ToString().Trim() != "")
+                    {
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , MaVach = '" + SqlText(cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[11].ToString().Trim())) + "'";
+                    }
+                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[5].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[6].ToString().Trim());
+                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                    // The result is ignored. A failed statement does not stop the loop or change
+                    // the final message.
+                    bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                    // The bar counts rows cyclically rather than showing a percentage. It wraps to
+                    // 0 after 100. Value++ throws if it would pass the bar's Maximum, so Maximum
+                    // must be at least 100.
+                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value++;
+                    }
+                    else
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    }
+                    r++;
+                }
+                DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                c01ae082b3568a4efd730726a776ad768.Visible = false;
+            }
+            else
+            {
+                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+            }
+        }
+
+        /// <summary>
+        /// Runs over every parcel of the current commune in SH_BD, Ma_Thua order. Two independent
+        /// checkboxes select the work: removing spaces from issue numbers, and deriving origin
+        /// fields from Ma_MDSD. Both can apply to the same row as separate updates.
+        /// </summary>
+        private void cmdLayThongTinMDSD_ODT_ONT_TUPHANMEMKHAC_Click(object sender, EventArgs e)
+        {
+            c01ae082b3568a4efd730726a776ad768.Visible = true; ;
+            string so = "";
+            string ma_mdsd = "";
+            string nguongoctat = "";
+            string nguongocdato = "";
+            string nguongoc = "";
+            string ykienvanphong = "";
+            c3a5284bda04829d1197efa2211707da5 = "SELECT * from THUADAT Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' order by SH_BD,Ma_Thua";
+            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            // When the query returns no table, the bar stays visible and no message is shown.
+            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable ThuaDat = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                if (ThuaDat.Rows.Count > 0)
+                {
+                    foreach (DataRow row in ThuaDat.Rows)
+                    {
+                        if (c7f4e03161f18cd5272b95908326f22cd.Checked)
+                        {
+                            if (row["SoPhatHanhGCN"].ToString().Trim() != string.Empty)
+                            {
+                                so = row["SoPhatHanhGCN"].ToString().Trim();
+                                // Only numbers that actually contain a space are rewritten, so
+                                // rows that are already compact cost no update.
+                                if (so.Contains(' '))
+                                {
+                                    so = so.Replace(" ", "");
+                                    c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN = '" + SqlText(so) + "'";
+                                    // SH_BD and Ma_Thua are passed to SqlNumber untrimmed here.
+                                    // Stored values with surrounding blanks therefore match no
+                                    // row.
+                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                    bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                }
+                            }
+                        }
+                        if (cc507f9d8012b569d7c390a4ccb3c1ae2.Checked)
+                        {
+                            if (row["Ma_MDSD"].ToString().Trim() != string.Empty)
+                            {
+                                ma_mdsd = row["Ma_MDSD"].ToString().Trim();
+                                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                                // Codes longer than three characters receive both NguonGocTat and
+                                // NguonGocDatO. Three-character codes receive only NguonGocTat,
+                                // and their NguonGocDatO is cleared.
+                                if (ma_mdsd.Length > 3)
+                                {
+                                    nguongoctat = "CN-KTT";
+                                    nguongocdato = "CN-CTT";
+                                    ykienvanphong = "";
+                                    nguongoc = "";
+                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + nguongocdato + "'";
+
+                                    // If this box is not checked, NguonGoc and YKienCuaVPDKQSDD
+                                    // keep their stored values for long codes.
+                                    if (c458735c117130ab3ce85cb9020f9fd1a.Checked)
+                                    {
+                                        nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
+                                        ykienvanphong = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
+                                    }
+                                    
+                                }
+                                else
+                                {
+                                    // ONT and ODT produce identical updates. Only NguonGocTat,
+                                    // NguonGocDatO and NguonGoc are touched, and YKienCuaVPDKQSDD
+                                    // is left as stored.
+                                    if (ma_mdsd == "ONT")
+                                    {
+                                        nguongoctat = "CN-CTT";
+                                        nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                        nguongocdato = "";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                    }
+                                    else if (ma_mdsd == "ODT")
+                                    {
+                                        nguongoctat = "CN-CTT";
+                                        nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                        nguongocdato = "";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                    }
+                                    else
+                                    {
+                                        nguongoctat = "CN-KTT";
+                                        nguongoc = "";
+                                        nguongocdato = "";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+
+                                        // For other short codes, NguonGoc is set and
+                                        // YKienCuaVPDKQSDD cleared only when the box is checked.
+                                        // Otherwise only NguonGocTat and NguonGocDatO change.
+                                        if (c458735c117130ab3ce85cb9020f9fd1a.Checked)
+                                        {
+                                            nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                        }
+                                    }
+                                }
+                                // Every branch starts the SET list with NguonGocTat, so appending
+                                // the WHERE clause here always yields a complete statement.
+                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                            }
+                        }
+                        //Update Progressbar
+                        if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        {
+                            this.c01ae082b3568a4efd730726a776ad768.Value++;
+                        }
+                        else
+                        {
+                            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        }
+                    }
+                }
+                // Disposing the table does not close the data set that owns it. The next ConnectDB
+                // call refills oDataSet.
+                ThuaDat.Dispose();
+                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                DialogResult rs = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
+            }
+        }
+
+        /// <summary>
+        /// Re-derives origin fields for the parcels listed in the sheet, where column 1 is SH_BD
+        /// and column 2 is Ma_Thua. Unlike the checkbox-driven handler, NguonGoc is always written
+        /// here.
+        /// </summary>
+        private void cmdUpdateApp_Click(object sender, EventArgs e)
+        {
+            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            {
+                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                int r = 0;
+                string somaviet = "";
+                string sobieu = "";
+                string ma_nvcs = "";
+                string nguongoctat = "";
+                string nguongocdato = "";
+                string ykienvanphong = "";
+                string nguongoc = "";
+                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                {
+                    if (row[1].ToString().Trim() != "")
+                    {
+                        // These TCVN3-converted copies are not used in the query. The lookup uses
+                        // the raw, trimmed cells.
+                        somaviet = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[1].ToString().Trim());
+                        sobieu = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[2].ToString().Trim());
+                        c3a5284bda04829d1197efa2211707da5 = "SELECT * from thuadat ";
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim());
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        // This replaces oDataSet on every sheet row, so only one parcel lookup is
+                        // held at a time.
+                        this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+                        if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                        {
+                            DataTable ThuaDat = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                            if (ThuaDat.Rows.Count > 0)
+                            {
+                                foreach (DataRow row1 in ThuaDat.Rows)
+                                {
+                                    if (row1["Ma_MDSD"].ToString().Trim() != string.Empty)
+                                    {
+                                        ma_nvcs = row1["Ma_MDSD"].ToString().Trim();
+                                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                                        // This uses the same length rule as the checkbox handler:
+                                        // codes longer than three characters receive both origin
+                                        // fields and a fixed YKienCuaVPDKQSDD.
+                                        if (ma_nvcs.Length > 3)
+                                        {
+                                            nguongoctat = "CN-KTT";
+                                            nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
+                                            nguongocdato = "CN-CTT";
+                                            ykienvanphong = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + nguongocdato + "'";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
+
+                                        }
+                                        else
+                                        {
+                                            if (ma_nvcs == "ONT")
+                                            {
+                                                nguongoctat = "CN-CTT";
+                                                nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                                nguongocdato = "";
+                                                ykienvanphong = "";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                            }
+                                            else if (ma_nvcs == "ODT")
+                                            {
+                                                nguongoctat = "CN-CTT";
+                                                nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+                                                nguongocdato = "";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                            }
+                                            else
+                                            {
+                                                nguongoctat = "CN-KTT";
+                                                nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
+                                                nguongocdato = "";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                            }
+                                        }
+                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row1["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row1["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                        bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                    }
+                                }
+                            }
+                            ThuaDat.Dispose();
+                        }
+                    }
+                    // The bar advances for every sheet row, including rows skipped because column
+                    // 1 is empty.
+                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value ++;
+                    }
+                    else
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    }
+                    r++;
+                }
+                DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                c01ae082b3568a4efd730726a776ad768.Visible = false;
+            }
+            else
+            {
+                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+            }
+        }
+
+        /// <summary>
+        /// Writes origin fields straight from sheet columns 5 to 8, keyed by columns 1 and 2. An
+        /// empty cell clears the matching stored field. Unlike the certificate import, this text is
+        /// written without TCVN3 conversion.
+        /// </summary>
+        private void cmdNguonGoc_TU_FileExcel_Click(object sender, EventArgs e)
+        {
+            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            {
+                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                int r = 0;
+                string somaviet = "";
+                string sobieu = "";
+                string nguongoctat = "";
+                string nguongoc = "";
+                string nguongocdato = "";
+                string ykienvanphong = "";
+                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                {
+                    // Rows without SH_BD are skipped, so a blank trailing row in the sheet does
+                    // nothing.
+                    if (row[1].ToString().Trim() != "")
+                    {
+                        somaviet = row[1].ToString().Trim();
+                        sobieu = row[2].ToString().Trim();
+                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                        if (row[5].ToString().Trim() != "" )
+                        {
+                            nguongoctat = row[5].ToString().Trim();
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + SqlText(nguongoctat) + "'";
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat =  null ";
+                        }
+                        if (row[6].ToString().Trim() != "")
+                        {
+                            nguongoc = row[6].ToString().Trim();
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + SqlText(nguongoc) + "'";
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc =  null ";
+                        }
+                        if (row[7].ToString().Trim() != "")
+                        {
+                            nguongocdato = row[7].ToString().Trim();
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + SqlText(nguongocdato) + "'";
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                        }
+                        if (row[8].ToString().Trim() != "")
+                        {
+                            ykienvanphong = row[8].ToString().Trim();
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + SqlText(ykienvanphong) + "'";
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                        }
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                        bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                    }
+                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value++;
+                    }
+                    else
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    }
+                    r++;
+                }
+                DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                c01ae082b3568a4efd730726a776ad768.Visible = false;
+            }
+            else
+            {
+                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+            }
+        }
+
+        /// <summary>
+        /// Sets each land user's Ma_DTSD from the Ma_MDSD of their parcels. The join has no Ma_Xa
+        /// filter, so owners in every commune are updated.
+        /// </summary>
+        private void cmdLayTHongTinDoiTuongSD_Click(object sender, EventArgs e)
+        {
+            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            string nguongoctat = "1";
+            c3a5284bda04829d1197efa2211707da5 = "SELECT  SH_BD, Ma_Thua, Ma_DTSD, a.Ma_CSD,Ma_MDSD ";
+            c3a5284bda04829d1197efa2211707da5 += " FROM ChuSD AS a, ThuaDat AS b";
+            c3a5284bda04829d1197efa2211707da5 += " WHERE a.Ma_CSD = b.Ma_CSD  and Ma_MDSD is not null ";
+            // An owner with several parcels is updated once per parcel. Because of this ordering,
+            // the parcel with the highest SH_BD and then Ma_Thua decides the final Ma_DTSD.
+            c3a5284bda04829d1197efa2211707da5 += " ORDER BY  SH_BD, Ma_Thua ";
+            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable cbl_table = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                if (cbl_table.Rows.Count > 0)
+                {
+                    for (int i = 0; i < cbl_table.Rows.Count; i++)
+                    {
+                        DataRow row1 = cbl_table.Rows[i];
+
+                        // The query already excludes null codes, so this fallback to "1" only
+                        // applies to an empty-string Ma_MDSD.
+                        if (row1["Ma_MDSD"].ToString() != "")
+                        {
+                            nguongoctat = Chuyendoi(row1["Ma_MDSD"].ToString());
+                        }
+                        else
+                        {
+                            nguongoctat = "1";
+                        }
+
+                        c3a5284bda04829d1197efa2211707da5 = "Update ChuSD set Ma_DTSD = '" + SqlText(nguongoctat) + "'";
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "'";
+                        this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                        //Update Progressbar
+                        if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        {
+                            this.c01ae082b3568a4efd730726a776ad768.Value++;
+                        }
+                        else
+                        {
+                            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        }
+                    }
+                }
+            }
+            // This message appears even when the query returned no table or no rows.
+            DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu Đối tượng sd đất!");
+            c01ae082b3568a4efd730726a776ad768.Value = 0;
+            c01ae082b3568a4efd730726a776ad768.Visible = false;
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Resources;
+using System.Diagnostics;
+using LIS.Components;
+
+namespace LIS
+{
+    public partial class frmDanhSachDeNghiCapDoiBienDong : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Only the first ticked box in the order c46ffd…, cfe671…, cd8104…, cf0bda…, cd83db… picks
+        /// the file. If none of them is ticked, the GCN5 list is used.
+        /// </summary>
+        private void btnXemFile_Click(object sender, System.EventArgs e)
+        {
+            string strFileName = "";
+            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            {
+                strFileName = "DSDeNghiCapDoiBienDong.xls";
+                // In every branch, leaving cdb582… unticked swaps in the DSTC-prefixed file of the
+                // same template.
+                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                    strFileName = "DSTCCapDoiBienDong.xls";
+            }
+            else
+            {
+                if (!cfe671642a9158fa884a58615e87c6a54.Checked)
+                {
+                    if (!cd810443c645a6bb73449119a98c54a0f.Checked)
+                    {
+                        if (!cf0bdae01c7645d2932b44d9d29967afc.Checked)
+                        {
+                            if (!cd83db72dd6158bd6821188f14039d236.Checked)
+                            {
+                                strFileName = "DSDangKyCapDoiGCN5.xls";
+                                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                                    strFileName = "DSTCDangKyCapDoiGCN5.xls";
+
+                            }
+                            else
+                            {
+                                strFileName = "DSDeNghiCapDoiBienDong6.xls";
+                                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                                    strFileName = "DSTCCapDoiBienDong6.xls";
+                            }
+                        }
+                        else
+                        {
+                            strFileName = "DSDeNghiCapDoiBienDong2.xls";
+                            if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                                strFileName = "DSTCCapDoiBienDong2.xls";
+                        }
+                    }
+                    else
+                    {
+                        strFileName = "DSDeNghiCapDoiBienDong3.xls";
+                        if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                            strFileName = "DSTCCapDoiBienDong3.xls";
+                    }
+
+                }
+                else
+                {
+                    strFileName = "DSDeNghiCapDoiBienDong4.xls";
+                    if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                        strFileName = "DSTCCapDoiBienDong4.xls";
+                }
+            }
+            // The file sits in a folder named by the commune code, and the code is also prepended
+            // to the file name. For code 26734: StartupPath\26734\26734DSTCCapDoiBienDong4.xls.
+            FileInfo fileInfo = new FileInfo(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + strFileName);
+            if (fileInfo.Exists)
+            {
+                // This opens the spreadsheet in the program Windows associates with .xls files.
+                Process.Start(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + strFileName);
+            }
+            else
+            {
+                // The list is never created here, so a missing file means it has not been
+                // generated yet.
+                DialogResult result = MessageBox.Show("Vui long Tao thong tin cap doi, cap lai, dang ky bien dong !", GlobalDefining.messCaption);
+            }
+        }
+        private void chkMau5_CheckedChanged(object sender, System.EventArgs e)
+        {
+            // Ticking a box clears the other template boxes, while unticking one clears nothing.
+            // These handlers only ever set boxes to false, so any CheckedChanged they raise finds
+            // its own box unticked and stops.
+            if (c5f847d508bafd7dfb3da3a18f7804c09.Checked)
+            {
+                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
+                cd810443c645a6bb73449119a98c54a0f.Checked = false;
+                cfe671642a9158fa884a58615e87c6a54.Checked = false;
+                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
+                cd83db72dd6158bd6821188f14039d236.Checked = false;
+            }
+        }
+        private void chkMau6_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (cd83db72dd6158bd6821188f14039d236.Checked)
+            {
+                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
+                cd810443c645a6bb73449119a98c54a0f.Checked = false;
+                cfe671642a9158fa884a58615e87c6a54.Checked = false;
+                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
+                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,884 @@
+#region
+
+using System;
+using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
+using LIS.Components;
+
+#endregion
+
+namespace LIS
+{
+    public partial class frmGMLXML : Form
+    {
+        /// <summary>
+        /// Renders a value as a bare integer literal for SQL text, or the keyword NULL when it does
+        /// not parse as a long. Only digits and an optional sign reach the query this way. For
+        /// example " 42 " becomes 42, while "" or "abc" become NULL, so the comparison matches no
+        /// rows.
+        /// </summary>
+        private static string _SoSql(object giaTri)
+        {
+            long so;
+            // Convert.ToString(null) gives an empty string, so a null or DBNull value ends up as
+            // NULL here rather than throwing. InvariantCulture keeps the output free of any
+            // culture-specific number formatting.
+            return long.TryParse(Convert.ToString(giaTri).Trim(), out so)
+                       ? so.ToString(CultureInfo.InvariantCulture)
+                       : "NULL";
+        }
+
+        /// <summary>
+        /// Builds the former-owner XML for one land change and returns five strings. Index 0 holds
+        /// the last parsed NguoiId, 1 the XML fragment, 2 the last address id of a person, 3 the
+        /// last address id of an organisation, and 4 the owner kind. When the change has no owner
+        /// rows, the fragment is empty and the kind is "0".
+        /// </summary>
+        private string[] _LuaChonBienDong(string bienDongID)
+        {
+            string[] value = new string[5] {"", "", "", "", ""};
+
+            long iNguoi = 0;
+            long iNguoi2 = 0;
+
+            string danToc = "";
+
+            string diaChi = "";
+            bool blah = false;
+            bool gapGender = true;
+            bool comma1 = true;
+            bool chu1 = true;
+            string diaChiId = "";
+            string diaChiId2 = "";
+            string loaiDoiTuong = "";
+            DateTime iNgayThangNam;
+
+            int iDoiTuong = 0;
+
+            // The query text and its result table live in shared fields, and every later ConnectDB
+            // call replaces oDataSet. Each result table therefore has to be read fully before the
+            // next query runs.
+            c3a5284bda04829d1197efa2211707da5 = " select *  ";
+            c3a5284bda04829d1197efa2211707da5 += " from NguoiTruocBienDong   Where ";
+            c3a5284bda04829d1197efa2211707da5 += " BienDongID = " + _SoSql(bienDongID);
+            // Because of the descending order, row 0 is the newest owner record, and that row
+            // alone decides the owner kind below.
+            c3a5284bda04829d1197efa2211707da5 += " order by  NguoiTruocBienDongID desc ";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+
+            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                
+                // loc ut HO
+
+                if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                {
+                    DataRow rRow= ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    string noiDung = rRow["noidung"].ToString().Trim();
+                    // The owner fields are not stored as columns. They are parsed out of the
+                    // noidung text of each row by _Convert, and only row 0 of its first table is
+                    // used.
+                    DataSet oDataLocHo = _Convert(noiDung);
+                    DataTable oDTable = oDataLocHo.Tables[0];
+                    if(oDTable.Rows.Count > 0)
+                    {
+                        DataRow aRow = oDataLocHo.Tables[0].Rows[0];
+
+                        string HoGiaDinh = "0";
+                        string dt = "";                        
+                        string houten2 = "";
+
+                        DataColumnCollection oCol = oDTable.Columns;
+
+                        // Older records may lack these columns, so each one is checked before it
+                        // is read. A missing column leaves the defaults "0" and "" in place.
+                        if(oCol.Contains("loaiDoiTuongId"))
+                        {
+                            dt = aRow["loaiDoiTuongId"].ToString().Trim();
+                        }
+
+                        if(oCol.Contains("HoGiaDinh"))
+                        {
+                             HoGiaDinh = aRow["HoGiaDinh"].ToString().Trim();
+                        }
+
+                        if(oCol.Contains("HoTen2"))
+                        {
+                            houten2 = aRow["HoTen2"].ToString().Trim();
+                        }
+
+                        // The kinds 0, 1 and 2 go down the person branch, and 1 and 2 also add a
+                        // couple or household block. Any other value is treated as an
+                        // organisation.
+                        iDoiTuong = LoadLaChuThe(dt, HoGiaDinh, houten2);
+                    }
+
+                    oDataLocHo.Dispose();
+                    oDTable.Dispose();
+
+
+                }
+
+                // Persons, couples and households all emit one ThongTinCaNhan per person. Every
+                // other kind emits empty person, couple and household elements and lists
+                // organisations instead.
+                if(iDoiTuong == 0 || iDoiTuong == 1 || iDoiTuong == 2)
+                {
+
+                    int iHoGiadinh = 1;
+                    if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    {
+                        // The ThongTinDiaChiChuan and ThongTinGiayToTuyThan queries below
+                        // overwrite oDataSet. Iterating the saved table is fine only because the
+                        // field ca007686... still points at the table taken before the loop.
+                        foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        {
+
+                            // lấy noi Dung
+
+                            string noiDung = iRow["noidung"].ToString().Trim();
+
+                            DataSet oData = _Convert(noiDung);
+
+                            DataTable oDTable = oData.Tables[0];
+
+                            if(oDTable.Rows.Count > 0)
+                            {
+                                DataRow aRow = oData.Tables[0].Rows[0];
+
+                                // If NguoiId does not parse, iNguoi is left at 0. After the loop,
+                                // iNguoi holds the value from the last row processed, and that row
+                                // is the oldest one because of the descending order.
+                                blah = long.TryParse(aRow["NguoiId"].ToString(), out iNguoi);
+
+                                danToc = aRow["dantocID"].ToString().Trim();
+                                diaChi = aRow["diaChi"].ToString().Trim();
+                                loaiDoiTuong = _LoaiDoiTuong(aRow["LoaiDoiTuongID"].ToString());
+
+
+
+                                value[0] += "               <ThongTinCaNhan>\n";
+                                value[0] += "                  <DC_CaNhan>\n";
+                                value[0] += "                     <caNhanId>" + aRow["NguoiId"] + "</caNhanId>\n";
+                                value[0] +=
+                                    "                     <loaiDoiTuongSuDungDat>" + loaiDoiTuong + "</loaiDoiTuongSuDungDat>\n";
+                                value[0] +=
+                                    "                     <hoTen>" + aRow["HoTen"].ToString().Trim() + "</hoTen>\n";
+                                value[0] += "                     <ngaySinh />\n";
+                                value[0] +=
+                                    "                     <namSinh>" + aRow["namSinh"].ToString().Trim() + "</namSinh>\n";
+                                // The flag may arrive as a boolean text ("True") or as a number
+                                // ("1"). Every other value, including an empty one, exports as 0.
+                                if(aRow["gioiTinh"].ToString() == "True" || aRow["gioiTinh"].ToString() == "1")
+                                {
+                                    value[0] += "                     <gioiTinh>1</gioiTinh>\n";
+                                    gapGender = true;
+                                }
+                                else
+                                {
+                                    value[0] += "                     <gioiTinh>0</gioiTinh>\n";
+                                    gapGender = true;
+                                }
+
+                                value[0] += "                     <maSoThue></maSoThue>\n";
+                                value[0] += "                     <quocTichId>VNM</quocTichId>\n";
+
+                                value[0] += "                     <danTocId>" + danToc + "</danTocId>\n";
+                                value[0] += "                     <diaChi>" + diaChi + "</diaChi>\n";
+                                //them dia chi chuan
+                                value[0] += "                     <ThongTinDiaChiChuan>\n";
+                                // Resetting blah here means it only reports whether this person
+                                // had any identity papers. It is set to true again after the
+                                // person block so that the fallback below is skipped.
+                                blah = false;
+                                c3a5284bda04829d1197efa2211707da5 = " select * from DiaChi a, LienKetDiaChi b Where  ";
+                                // Addresses are looked up by the owner row's NguoiID column.
+                                // Identity papers, in contrast, use the NguoiID from the parsed
+                                // noidung.
+                                c3a5284bda04829d1197efa2211707da5 += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(iRow["NguoiID"]);
+                                c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
+                                c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId";
+
+                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                {
+                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+                                    if(dataTable.Rows.Count > 0)
+                                    {
+                                        foreach(DataRow bRow in dataTable.Rows)
+                                        {
+                                            value[0] += "                        <DiaChiChuan>\n";
+                                            value[0] += "                           <diaChiId>" +bRow["DiaChiId"] + "</diaChiId>\n";
+                                            value[0] += "                        </DiaChiChuan>\n";
+                                            blah = true;
+                                            // After the loop, diaChiId keeps only the last address
+                                            // id in DiaChiId order, and that value is returned in
+                                            // slot 2.
+                                            diaChiId = bRow["DiaChiId"].ToString();
+                                        }
+                                    }
+
+                                    dataTable.Dispose();
+                                }
+
+                                value[0] += "                     </ThongTinDiaChiChuan>\n";
+
+                                // end
+                                value[0] += "                     <ThongTinGiayToTuyThan>\n";
+                                blah = false;
+                                c3a5284bda04829d1197efa2211707da5 = " select * from ThongTinBoSung Where  ";
+                                c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1 and laThongTinCuaChuThe = 1 ";
+                                c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
+                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                {
+                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+                                    if(dataTable.Rows.Count > 0)
+                                    {
+                                        foreach(DataRow bRow in dataTable.Rows)
+                                        {
+                                            value[0] += "                        <DC_GiayToTuyThan>\n";
+                                            value[0] +=
+                                                "                           <giayToTuyThanId>" +
+                                                bRow["ThongTinBoSungId"].ToString().Trim() + "</giayToTuyThanId>\n";
+                                            value[0] +=
+                                                "                           <loaiGiayToTuyThan>" +
+                                                bRow["loaiGiayTo"].ToString().Trim() + "</loaiGiayToTuyThan>\n";
+                                            value[0] += "                           <soGiayTo>" +
+                                                        bRow["SoGiayTo"] + "</soGiayTo>\n";
+                                            // When ngayCap is present but not a date, TryParse
+                                            // leaves DateTime.MinValue, which exports as
+                                            // 01/01/0001.
+                                            if(bRow["ngayCap"].ToString() != "")
+                                            {
+                                                DateTime.TryParse(bRow["ngayCap"].ToString(), out iNgayThangNam);
+                                                value[0] +=
+                                                    "                           <ngayCap>" +
+                                                    iNgayThangNam.ToString("dd/MM/yyyy").Trim() + "</ngayCap>\n";
+                                            }
+                                            else
+                                            {
+                                                value[0] += "                           <ngayCap></ngayCap>\n";
+                                            }
+                                            value[0] += "                           <noiCap>" +
+                                                        bRow["noiCap"].ToString().Trim() + "</noiCap>\n";
+                                            value[0] += "                        </DC_GiayToTuyThan>\n";
+
+                                            blah = true;
+                                        }
+                                    }
+                                    dataTable.Dispose();
+                                }
+
+                                // The schema expects at least one DC_GiayToTuyThan, so a person
+                                // without papers gets an empty element.
+                                if(!blah)
+                                {
+                                    value[0] += "                     <DC_GiayToTuyThan />\n";
+                                }
+
+                                value[0] += "                     </ThongTinGiayToTuyThan>\n";
+
+                                // CHU THE
+                                value[0] += "                  </DC_CaNhan>\n";
+
+                                iHoGiadinh++;
+
+
+                                blah = true;
+                                value[0] += "               </ThongTinCaNhan>\n";
+
+
+                                DataColumnCollection oCol = oDTable.Columns;
+
+                                // A second name in the record means a spouse or co-owner. That
+                                // person is emitted as a separate ThongTinCaNhan whose id is
+                                // derived from the first person's id.
+                                if(oCol.Contains("HoTen2"))
+                                {
+                                    if(aRow["HoTen2"].ToString() != "")
+                                    {
+                                        // The second id is the first id shifted by the offset in
+                                        // c34a7f5e2613f4616addc1224ff4f1590. This shift keeps it
+                                        // distinct from the stored person ids it is offset from.
+                                        iNguoi2 = c34a7f5e2613f4616addc1224ff4f1590 + iNguoi;
+
+                                        chu1 = true;
+
+                                        if(oCol.Contains("dantocID2"))
+                                        {
+                                            // The column check is made on the parsed table, but
+                                            // the values dantocID2, namSinh2, gioiTinh2 and
+                                            // diaChi2 are read from the stored row. The stored row
+                                            // must therefore carry these columns too.
+                                            danToc = iRow["dantocID2"].ToString().Trim();
+                                        }
+                                        else
+                                        {
+                                            danToc = "";
+                                        }
+
+                                        value[0] += "               <ThongTinCaNhan>\n";
+                                        value[0] += "                  <DC_CaNhan>\n";
+                                        value[0] += "                     <caNhanId>" + iNguoi2 + "</caNhanId>\n";
+                                        value[0] += "                     <hoTen>" + aRow["HoTen2"] + "</hoTen>\n";
+                                        value[0] += "                     <ngaySinh />\n";
+                                        value[0] += "                     <namSinh>" + iRow["namSinh2"] + "</namSinh>\n";
+                                        if(iRow["gioiTinh2"].ToString() == "True" || iRow["gioiTinh2"].ToString() == "1")
+                                        {
+                                            value[0] += "                     <gioiTinh>1</gioiTinh>\n";
+                                        }
+                                        else
+                                        {
+                                            value[0] += "                     <gioiTinh>0</gioiTinh>\n";
+                                        }
+
+                                        value[0] += "                     <maSoThue></maSoThue>\n";
+                                        value[0] += "                     <quocTichId>VNM</quocTichId>\n";
+
+                                        value[0] += "                     <danTocId>" + danToc + "</danTocId>\n";
+                                        value[0] +=
+                                            "                     <diaChi>" + iRow["diaChi2"] + "</diaChi>\n";
+
+                                        value[0] += "                     <ThongTinGiayToTuyThan>\n";
+                                        blah = false;
+                                        c3a5284bda04829d1197efa2211707da5 = " select * from ThongTinBoSung Where  ";
+                                        // These are papers of the same NguoiID with
+                                        // laThongTinCuaChuThe = 0. They are the papers that do not
+                                        // belong to the main holder, and they are attached to the
+                                        // second person.
+                                        c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                        c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1  and laThongTinCuaChuThe = 0 ";
+                                        c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
+                                        c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+                                        if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                        {
+                                            DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+                                            if(dataTable.Rows.Count > 0)
+                                            {
+                                                foreach(DataRow bRow in dataTable.Rows)
+                                                {
+                                                    value[0] += "                        <DC_GiayToTuyThan>\n";
+                                                    value[0] +=
+                                                        "                           <giayToTuyThanId>" +
+                                                        bRow["ThongTinBoSungId"].ToString() + "</giayToTuyThanId>\n";
+                                                    value[0] +=
+                                                        "                           <loaiGiayToTuyThan>" +
+                                                        bRow["loaiGiayTo"].ToString() + "</loaiGiayToTuyThan>\n";
+                                                    value[0] +=
+                                                        "                           <soGiayTo>" +
+                                                        bRow["SoGiayTo"].ToString() + "</soGiayTo>\n";
+                                                    if(bRow["ngayCap"].ToString() != "")
+                                                    {
+                                                        DateTime.TryParse(bRow["ngayCap"].ToString(), out iNgayThangNam);
+                                                        value[0] +=
+                                                            "                           <ngayCap>" +
+                                                            iNgayThangNam.ToString("dd/MM/yyyy") + "</ngayCap>\n";
+                                                    }
+                                                    else
+                                                    {
+                                                        value[0] += "                           <ngayCap></ngayCap>\n";
+                                                    }
+                                                    value[0] +=
+                                                        "                           <noiCap>" +
+                                                        bRow["noiCap"].ToString() + "</noiCap>\n";
+                                                    value[0] += "                        </DC_GiayToTuyThan>\n";
+                                                    blah = true;
+                                                }
+                                            }
+                                            dataTable.Dispose();
+                                        }
+
+                                        if(!blah)
+                                        {
+                                            value[0] += "                     <DC_GiayToTuyThan />\n";
+                                        }
+
+                                        value[0] += "                     </ThongTinGiayToTuyThan>\n";
+
+                                        // The second person never has standard addresses, so an
+                                        // empty DiaChiChuan is written.
+                                        value[0] += "                     <ThongTinDiaChiChuan>\n";
+                                        value[0] += "                        <DiaChiChuan />\n";
+                                        value[0] += "                     </ThongTinDiaChiChuan>\n";
+
+                                        value[0] += "                  </DC_CaNhan>\n";
+
+                                        iHoGiadinh++;
+                                        blah = true;
+                                        value[0] += "               </ThongTinCaNhan>\n";
+                                    }
+                                }
+                            }
+
+                            oData.Dispose();
+                            oDTable.Dispose();
+
+                        }
+
+                        // The progress bar is bumped once per land change and wraps to 0 after
+                        // 100. It only shows activity and not a real percentage.
+                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        {
+                            c01ae082b3568a4efd730726a776ad768.Value += 1;
+                        }
+                        else
+                        {
+                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        }
+                    }
+
+
+                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+
+                    // When the person branch found no usable record, one placeholder person with
+                    // empty fields is written so the person section is never absent.
+                    if(!blah)
+                    {
+                        value[0] += "               <ThongTinCaNhan>\n";
+                        value[0] += "                  <DC_CaNhan>\n";
+                        value[0] += "                     <caNhanId></caNhanId>\n";
+                        value[0] += "                     <hoTen></hoTen>\n";
+                        value[0] += "                     <namSinh></namSinh>\n";
+                        value[0] += "                     <gioiTinh>0</gioiTinh>\n";
+                        value[0] += "                     <quocTichId>VNM</quocTichId>\n";
+                        value[0] += "                     <danTocId>1</danTocId>\n";
+                        value[0] += "                     <diaChi></diaChi>\n";
+                        value[0] += "                     <ThongTinGiayToTuyThan>\n";
+                        value[0] += "                        <DC_GiayToTuyThan>\n";
+                        value[0] += "                           <giayToTuyThanId></giayToTuyThanId>\n";
+                        value[0] += "                           <loaiGiayToTuyThan></loaiGiayToTuyThan>\n";
+                        value[0] += "                           <soGiayTo></soGiayTo>\n";
+                        value[0] += "                           <ngayCap></ngayCap>\n";
+                        value[0] += "                           <noiCap></noiCap>\n";
+                        value[0] += "                        </DC_GiayToTuyThan>\n";
+                        value[0] += "                     </ThongTinGiayToTuyThan>\n";
+                        value[0] += "                     <ThongTinDiaChiChuan>\n";
+                        value[0] += "                        <DiaChiChuan>\n";
+                        value[0] += "                           <diaChiId></diaChiId>\n";
+                        value[0] += "                        </DiaChiChuan>\n";
+                        value[0] += "                     </ThongTinDiaChiChuan>\n";
+                        value[0] += "                  </DC_CaNhan>\n";
+                        value[0] += "               </ThongTinCaNhan>\n";
+                    }
+
+                    // For couples, the ids of both partners come from the last processed row. The
+                    // first id also serves as the couple id.
+                    if(iDoiTuong == 1)
+                    {
+                        value[0] += "               <ThongTinVoChong>\n";
+                        value[0] += "                     <DC_VoChong>\n";
+                        value[0] += "                     <voChongId>" + iNguoi + "</voChongId>\n";
+
+                        // gapGender is set to true in both gender branches, so this test always
+                        // takes the first path.
+                        if(gapGender)
+                        {
+
+                            value[0] += "                     <voId>" + iNguoi2 + "</voId>\n";
+                            value[0] += "                     <chongId>" + iNguoi + "</chongId>\n";
+
+                        }
+                        else
+                        {
+                            value[0] += "                     <voId>" + iNguoi + "</voId>\n";
+                            value[0] += "                     <chongId>" + iNguoi2 + "</chongId>\n";
+                        }
+
+                        value[0] += "                     </DC_VoChong>\n";
+
+                        value[0] += "               </ThongTinVoChong>\n";
+                    }
+                    else if(iDoiTuong == 2)
+                    {
+                        value[0] += "               <ThongTinHoGiaDinh>\n";
+                        value[0] += "                  <DC_HoGiaDinh>\n";
+                        value[0] += "                     <hoGiaDinhId>" + iNguoi + "</hoGiaDinhId>\n";
+                        value[0] += "                     <chuHoId>" + iNguoi + "</chuHoId>\n";
+                        // chu1 is never set to false in this method, so voChongChuHoId is always
+                        // filled with the head's id.
+                        if(chu1)
+                        {
+                            value[0] += "                     <voChongChuHoId>" + iNguoi + "</voChongChuHoId>\n";
+                        }
+                        else
+                        {
+                            value[0] += "                     <voChongChuHoId />\n";
+                        }
+
+                        value[0] += "                     <diaChi>" + diaChi + "</diaChi>\n";
+                        value[0] += "                     <ThanhVienHoGiaDinh />\n";
+                        value[0] += "                  </DC_HoGiaDinh>\n";
+
+                        value[0] += "               </ThongTinHoGiaDinh>\n";
+
+                    }
+                    else
+                    {
+                        value[0] += "               <ThongTinVoChong />\n";
+                        value[0] += "               <ThongTinHoGiaDinh />\n";
+
+                    }
+                }
+                else
+                {
+                    value[0] += "               <ThongTinCaNhan />\n";
+                    value[0] += "               <ThongTinVoChong />\n";
+                    value[0] += "               <ThongTinHoGiaDinh />\n";
+
+                    blah = false;
+                    int iToChuc = 1;
+                    if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    {
+
+                        comma1 = true;
+                        value[0] += "               <ThongTinToChuc>\n";
+
+
+                        foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        {
+
+                            // lấy noi Dung
+
+                            string noiDung = iRow["noidung"].ToString().Trim();
+
+                            DataSet oData = _Convert(noiDung);
+
+                            DataTable oDTable = oData.Tables[0];
+
+                            if(oDTable.Rows.Count > 0)
+                            {
+                                DataRow aRow = oData.Tables[0].Rows[0];
+
+                                danToc = aRow["dantocID"].ToString().Trim();
+                                loaiDoiTuong = _LoaiDoiTuong(aRow["LoaiDoiTuongID"].ToString());
+
+                                value[0] += "                     <DC_ToChuc>\n";
+                                value[0] += "                        <toChucId>" + aRow["NguoiId"] + "</toChucId>\n";
+                                value[0] += "                        <loaiDoiTuongSuDungDat>" + loaiDoiTuong + "</loaiDoiTuongSuDungDat>\n";
+                                // The ampersand is replaced by the word "và" because the value is
+                                // concatenated into the XML without escaping. Other reserved
+                                // characters are not handled here.
+                                value[0] += "                        <tenToChuc>" + aRow["HoTen"].ToString().Trim().Replace("&", "và") + "</tenToChuc>\n";
+                                value[0] += "                        <tenVietTat />\n";
+                                value[0] += "                        <tenToChucTa />\n";
+                                value[0] += "                        <nguoiDaiDienId />\n";
+                                value[0] += "                        <soQuyetDinh />\n";
+                                value[0] += "                        <ngayQuyetDinh />\n";
+                                value[0] += "                        <loaiQuyetDinhThanhLap />\n";
+                                value[0] += "                        <maDoanhNghiep />\n";
+                                value[0] += "                        <maSoThue />\n";
+                                value[0] += "                        <loaiToChuc>" + loaiDoiTuong + "</loaiToChuc>\n";
+                                value[0] += "                        <diaChi>" + aRow["diaChi"].ToString().Trim() + "</diaChi>\n";
+                                //them dia chi chuan
+                                value[0] += "                     <ThongTinDiaChiChuan>\n";
+                                blah = false;
+                                c3a5284bda04829d1197efa2211707da5 = " select * from DiaChi a, LienKetDiaChi b Where  ";
+                                c3a5284bda04829d1197efa2211707da5 += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
+                                // Unlike the person query, this one sorts in descending order, so
+                                // diaChiId2 ends with the lowest DiaChiId.
+                                c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId desc ";
+
+                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                {
+                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+                                    if(dataTable.Rows.Count > 0)
+                                    {
+                                        foreach(DataRow bRow in dataTable.Rows)
+                                        {
+                                            value[0] += "                        <DiaChiChuan>\n";
+                                            value[0] += "                           <diaChiId>" +bRow["DiaChiId"] + "</diaChiId>\n";
+                                            value[0] += "                        </DiaChiChuan>\n";
+                                            blah = true;
+                                            diaChiId2 = bRow["DiaChiId"].ToString();
+                                        }
+                                    }
+
+                                    dataTable.Dispose();
+                                }
+
+                                value[0] += "                     </ThongTinDiaChiChuan>\n";
+                                // end
+                               
+                                value[0] += "                     </DC_ToChuc>\n";
+
+                                iToChuc++;
+                                blah = true;
+                            }
+
+                            oData.Dispose();
+                            oDTable.Dispose();
+
+                        }
+
+                       // ThongTinToChuc is opened and closed only when there are rows. The check
+                       // on blah below adds an empty element when no organisation record could be
+                       // parsed.
+                       value[0] += "               </ThongTinToChuc>\n";
+                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        {
+                            c01ae082b3568a4efd730726a776ad768.Value += 1;
+                        }
+                        else
+                        {
+                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        }
+
+                    }
+
+                    if(!blah)
+                    {
+                        value[0] += "               <ThongTinToChuc />\n";
+                    }
+
+                }
+
+                ca007686a70c577c326a794043f0fdd3e.Dispose();
+
+                // comma1 starts true and is only ever set to true, so this branch never adds
+                // anything.
+                if(!comma1)
+                {
+                    value[0] += "               <ThongTinToChuc />\n";
+                }
+            }
+
+            // The fragment is moved to slot 1 before slot 0 is reused for the person id. Swapping
+            // these two steps would lose the XML.
+            value[1] = value[0];
+            value[0] = iNguoi.ToString();
+            value[2] = diaChiId;
+            value[3] = diaChiId2;
+            value[4] = iDoiTuong.ToString();
+
+            return value;
+        }
+
+        /// <summary>
+        /// Builds the DC_MucDichSuDung elements for the land-use purposes recorded before one land
+        /// change, each with its land origins. It returns an empty string when there are none.
+        /// </summary>
+        private string _LoaiMucDich(string bienDongID)
+        {
+            string thangNam = "";
+
+            // This is a 1-based running number across the exported purposes, which are listed
+            // newest first. Three purposes get 1, 2 and 3.
+            int iMucDich = 1;
+
+            bool chu = false;
+
+            c3a5284bda04829d1197efa2211707da5 = " select * from daMucDichSuDungTruocBienDong Where bienDongID = " + _SoSql(bienDongID);
+            c3a5284bda04829d1197efa2211707da5 += " order by daMucDichSuDungTruocBienDongID desc ";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+
+
+                if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                {
+
+                    foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    {
+                        // lấy noi Dung
+
+                        string noiDung = iRow["noidung"].ToString().Trim();
+
+                        // The purpose fields are parsed from noidung in the same way as the owner
+                        // records.
+                        DataSet oData = _Convert(noiDung);
+
+                        DataTable oDTable = oData.Tables[0];
+
+                        if(oDTable.Rows.Count > 0)
+                        {
+                            DataRow aRow = oData.Tables[0].Rows[0];
+                            // chu tracks whether this purpose wrote at least one DC_NguonGocDat.
+                            // When it did not, an empty element is written after the origin query.
+                            chu = false;
+                            thangNam += "                     <DC_MucDichSuDung>\n";
+                            thangNam += "                        <mucDichSuDungId>" +aRow["daMucDichSuDungId"].ToString().Trim() + "</mucDichSuDungId>\n";
+                            thangNam += "                        <soThuTuMucDichSuDung>" + iMucDich + "</soThuTuMucDichSuDung>\n";
+                            thangNam += "                        <maMucDichSuDung>" +
+                                        _Ma_LoaiMucDich(aRow["LoaiMucDichSuDungKiemKeId"].ToString().Trim()) +
+                                        "</maMucDichSuDung>\n";
+                            thangNam += "                        <maMucDichSuDungQuyHoach />\n";
+                            thangNam += "                        <dienTich>" +   aRow["DienTich"].ToString().Trim() + "</dienTich>\n";
+                            thangNam += "                        <thoiHanSuDung>" + aRow["thoiHanSuDung"].ToString().Trim() + "</thoiHanSuDung>\n";
+                            thangNam += "                        <ThongTinNguonGocDat>\n";
+                            chu = false;
+                            // thong tin nguon goc
+                            c3a5284bda04829d1197efa2211707da5 = " select  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
+                            c3a5284bda04829d1197efa2211707da5 += "  from DaMucDichSuDung a, nguonGocGiaoDat b, loaiNguonGocSuDungDat c  Where b.loaiNguonGocSuDungDatId = c.loaiNguonGocSuDungDatId  ";
+                            c3a5284bda04829d1197efa2211707da5 += " and a.DaMucDichSuDungID =  b.DaMucDichSuDungID ";
+                            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1  ";
+                            c3a5284bda04829d1197efa2211707da5 += " and a.daMucDichSuDungId = " + _SoSql(aRow["daMucDichSuDungId"]);
+                            // Grouping on all three selected columns removes duplicate origin rows
+                            // that would otherwise come from the joins.
+                            c3a5284bda04829d1197efa2211707da5 += " Group by  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
+                            c3a5284bda04829d1197efa2211707da5 += " order by  nguonGocGiaoDatId";
+
+                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+
+                            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            {
+                                DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+
+                                foreach(DataRow rRow in dataTable.Rows)
+                                {
+                                    if(dataTable.Rows.Count > 0)
+                                    {
+                                        string ngSH = rRow["maNguonGocSuDungDat"].ToString().Trim();
+                                        
+                                        // The code NCQ has no transfer prefix. Its transfer origin
+                                        // is looked up by the full code, and nguonGoc stays empty.
+                                        if(ngSH != "NCQ")
+                                        {
+                                            string[] ngusdSH = ngSH.Split(new[] {'-'});
+
+                                            // This counts the dashes. A code with fewer than two
+                                            // dashes is written whole as nguonGoc. For example
+                                            // "A-B" has one dash and goes out unchanged.
+                                            int lengthS = ngusdSH.Length - 1;
+
+                                            if(lengthS < 2)
+                                            {
+                                                thangNam += "                           <DC_NguonGocDat>\n";
+                                                thangNam += "                              <nguonGocDatId>" + rRow["nguonGocGiaoDatId"].ToString().Trim() +   "</nguonGocDatId>\n";
+                                                thangNam += "                              <nguonGoc>" + ngSH  + "</nguonGoc>\n";
+                                                thangNam += "                              <nguonGocChuyenQuyen />\n";
+                                                thangNam += "                              <nguonGocChiTiet />\n";
+                                                thangNam += "                              <dienTich />\n";
+                                                thangNam += "                           </DC_NguonGocDat>\n";
+                                            }
+                                            else
+                                            {
+                                                string[] arr = ngSH.Split(new[] {'-'});
+                                                // With two or more dashes, the text before the first
+                                                // dash is taken as the transfer prefix and the rest
+                                                // as the origin. For example "X-Y-Z" gives nguonGoc
+                                                // "Y-Z" and prefix "X".
+                                                ngSH = ngSH.Substring(arr[0].Length + 1).Trim();
+                                                
+                                                string nguonGocChuyenQuyen = arr[0];
+                                                
+                                                thangNam += "                           <DC_NguonGocDat>\n";
+                                                thangNam += "                              <nguonGocDatId>" + rRow["nguonGocGiaoDatId"].ToString().Trim() + "</nguonGocDatId>\n";
+                                                thangNam += "                              <nguonGoc>" + ngSH+"</nguonGoc>\n";
+                                                thangNam += "                              <nguonGocChuyenQuyen>" + _GetLoaiNNSDChuyenQuyen_MaLoai(arr[0]) + "</nguonGocChuyenQuyen>\n";
+                                                thangNam += "                              <nguonGocChiTiet />\n";
+                                                thangNam += "                              <dienTich />\n";
+                                                thangNam += "                           </DC_NguonGocDat>\n";
+                                            }
+                                        }
+                                        else
+                                        {
+                                            thangNam += "                           <DC_NguonGocDat>\n";
+                                            thangNam += "                              <nguonGocDatId>" + rRow["nguonGocGiaoDatId"].ToString().Trim() +  "</nguonGocDatId>\n";
+                                            thangNam += "                              <nguonGoc />\n";
+                                            thangNam += "                              <nguonGocChuyenQuyen>" + _GetLoaiNNSDChuyenQuyen(rRow["maNguonGocSuDungDat"].ToString().Trim()) + "</nguonGocChuyenQuyen>\n";
+                                            thangNam += "                              <nguonGocChiTiet />\n";
+                                            thangNam += "                              <dienTich />\n";
+                                            thangNam += "                           </DC_NguonGocDat>\n";
+                                        }
+
+                                        chu = true;
+                                    }
+                                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                                    {
+                                        c01ae082b3568a4efd730726a776ad768.Value += 1;
+                                    }
+                                    else
+                                    {
+                                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                    }
+                                }
+                              
+
+                                // This disposes the outer purpose table while the foreach over its
+                                // rows is still running. The loop goes on over the rows it is
+                                // enumerating, and the second Dispose after the loop acts on the
+                                // same table.
+                                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                            }
+                                // het nguon goc dat
+                            if(!chu)
+                            {
+                                thangNam += "                           <DC_NguonGocDat />\n";
+                            }
+                            thangNam += "                        </ThongTinNguonGocDat>\n";
+
+                            thangNam += "                     </DC_MucDichSuDung>\n";
+
+                            iMucDich++;
+                        }
+
+                        oData.Dispose();
+                        oDTable.Dispose();
+
+                    }
+                }
+
+                ca007686a70c577c326a794043f0fdd3e.Dispose();
+            }
+
+            return thangNam;
+        }
+
+        /// <summary>
+        /// Runs the export for a range of parcels. When the start box is empty, it asks for
+        /// confirmation and then exports the whole area named in the prompt.
+        /// </summary>
+        private void cmdGoMLXML(object sender, EventArgs e)
+        {
+            int iTstart = 0;
+            int iTend = 0;
+            int valid = 0;
+
+            // Text that fails to parse gives 0, so an empty start box passes 0 to the export along
+            // with the end value and the valid flag.
+            int.TryParse(cf28f71da7300a4ac9d1cf835f42eb436.Text, out iTstart);
+            bool blah = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out iTend);
+            bool blah1 = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out valid);
+
+            int iTotal = 0;
+            if(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() == "")
+            {
+                if(MessageBox.Show(
+                    "Bạn muốn kết xuất file XML cả " + cf8e9c232c044218d4aecfa814ecbeec8 + " này không? ",
+                    GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) ==
+                   DialogResult.Yes)
+                {
+                    iTotal = cmdGmlXmlFile(iTstart, iTend, valid);
+                    // The progress bar is reset after the export so the next run starts from
+                    // empty.
+                    c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    DialogResult kKt = MessageBox.Show("Đã chuyển dữ liệu " + iTotal + " hồ sơ từ ViLIS sang file XML!");
+                }
+            }
+            else
+            {
+                iTotal = cmdGmlXmlFile(iTstart, iTend, valid);
+                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                MessageBox.Show("Đã chuyển dữ liệu " + iTotal + " hồ sơ từ ViLIS sang file XML!");
+            }
+        }
+    }
+}

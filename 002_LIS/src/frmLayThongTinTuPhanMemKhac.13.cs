@@ -1,0 +1,390 @@
+using LIS.Components;
+using System;
+using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace LIS
+{
+    public partial class frmLayThongTinTuPhanMemKhac : Form
+    {
+        #region Sự kiện Form
+        //Lay thong tin tu phan mem thu ba
+        private void btnLayTinh_Click(object sender, EventArgs e)
+        {
+            // The grid's DataSource is set only after a preview, so importing without one is
+            // refused. The loop itself reads from the table field.
+            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource == null)
+            {
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+            }
+            else
+            {
+                // Cho bien ProgressBar hien thi
+                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                int i = 0;
+                int j = 0;
+
+                string ma_CSD = "";
+
+                string ten = ".";
+                string ho = ".";
+                string tencu = "";
+                int count;
+                // These ALTER statements run on every import and their results are ignored, so a
+                // column that already exists does not stop the import. They must run before the
+                // updates and inserts below, which write to these columns.
+                c3a5284bda04829d1197efa2211707da5 = "alter table ThuaDat add GhiChuTongHopTrinh text(250) NULL";
+                bool ketQua0 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ToBDCu text(250) NULL";
+                bool ketQua1 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ThuaDatCu text(250) NULL";
+                bool ketQua2 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add DienTichCu Double Null";
+                bool ketQua3 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add GhiChuTongHopTrinh text(250) NULL";
+                bool ketQua4 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add DaDKTongHopTrinh YesNo Null";
+                bool ketQua5 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+
+                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                {
+                    i += 1;
+                    // Columns 6 and 7 hold the map sheet number and the parcel number. Every
+                    // update and insert in this branch is keyed on them, so a row without both
+                    // goes to the error prompt instead.
+                    if (row[6].ToString().Trim() != "" && row[7].ToString().Trim() != "")
+                    {
+                        // ho and ten are declared outside the loop, so a row with an empty name
+                        // keeps the values set by the last row that had one. The SoSanhDuLieuBanDo
+                        // insert below uses them.
+                        if (row[1].ToString().Trim() != "")
+                        {
+                            tencu = row[1].ToString().Trim();
+                            if (tencu != string.Empty)
+                            {
+                                // The full name is split at its last space: "Nguyen Van An" gives
+                                // ho "Nguyen Van" and ten " An". The leading space is trimmed when
+                                // the SQL is built.
+                                count = tencu.LastIndexOf(' ');
+                                // A position of 0 or -1 means the name has no inner space. The
+                                // whole name then goes to ho and ten becomes ".".
+                                if (count > 0)
+                                {
+                                    ten = tencu.Substring(count);
+                                    ho = tencu.Substring(0, count);
+                                }
+                                else
+                                {
+                                    ten = ".";
+                                    ho = tencu;
+                                }
+                            }
+                        }
+                        // The owner is looked up by map sheet and parcel. The CHUSD update runs
+                        // only when an owner code comes back, but the ThuaDat update below runs
+                        // either way.
+                        ma_CSD = c7f6b9ce38181e8927a92078212694b6b.Ma_CSDTheoMaBDMaThua(c372bf4d2ae6bb1101031e4284f567d82.oConnect, row[6].ToString().Trim(), row[7].ToString().Trim());
+                        if (ma_CSD != string.Empty)
+                        {
+                            c3a5284bda04829d1197efa2211707da5 = "Update CHUSD Set ";
+                            // The same checkbox drives DN on the owner and DaDKTongHopTrinh on the
+                            // parcel, so the two flags are set together.
+                            if (c46cff620d144093f01ed9be1be6065df.Checked == true)
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += " DN =  true ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += " DN =  false ";
+                            }
+                            if (row[1].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += " , HO_CSD = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(ho.Trim().Replace("'", "''")) + "'";
+                                c3a5284bda04829d1197efa2211707da5 += " , TEN_CSD = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(ten.Trim().Replace("'", "''")) + "'";
+                            }                                                        
+                            // Every statement is restricted to the current commune code, so a
+                            // matching parcel in another commune is not touched.
+                            c3a5284bda04829d1197efa2211707da5 += " Where Ma_CSD = '" + ma_CSD.Replace("'", "''") + "'";
+                            c3a5284bda04829d1197efa2211707da5 += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        }
+                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
+                        if (c4b172bc3dfca7a0cab50f4cfcf48115a.Checked == true)
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  true ";
+
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  false ";
+                        }
+                        if (c46cff620d144093f01ed9be1be6065df.Checked == true)
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " ,DaDKTongHopTrinh =  true ";
+                        }
+                        else
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " ,DaDKTongHopTrinh =  false ";
+                        }
+
+                        string hotencu = row[1].ToString().Trim();
+                        if (row[2].ToString().Trim() != "")
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += ", ToCu = '" + row[2].ToString().Trim().Replace("'", "''") + "'";
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[3].ToString().Trim() != "")
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += ", ThuaCu = '" + row[3].ToString().Trim().Replace("'", "''") + "'";
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[4].ToString().Trim() != "")
+                        {
+                            // An area is written only when it is not "0" and parses as an
+                            // invariant-culture number. "12.5" is written, but "12,5" fails the
+                            // parse and is skipped, so the existing value is kept. An empty cell
+                            // also leaves the stored value unchanged.
+                            if (row[4].ToString().Trim() != "0" && LaSo(row[4].ToString().Trim()))
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", DienTichCu = " + row[4].ToString().Trim() + "";
+                            }
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[5].ToString().Trim() != "")
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " , SoGCN = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[5].ToString().Trim().Replace("'", "''")) + "'";
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[8].ToString().Trim() != "")
+                        {
+                            if (row[8].ToString().Trim() != "0" && LaSo(row[8].ToString().Trim()))
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += " , DienTichPhapLy = " + row[8].ToString().Trim() + "";
+                            }
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[9].ToString().Trim() != "")
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " , Ma_MDSD = '" + row[9].ToString().Trim().Replace("'", "''") + "'";
+                        }
+                        else
+                        {
+                        }
+
+                        if (row[10].ToString().Trim() != "")
+                        {
+                            c3a5284bda04829d1197efa2211707da5 += " , GhiChuTongHopTrinh = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "'";
+                        }
+                        else
+                        {
+                        }
+
+                        // SH_BD and Ma_Thua are added to the SQL without quotes. The statement is
+                        // only executed when both values parse as numbers (see the check below).
+                        c3a5284bda04829d1197efa2211707da5 += " Where SH_BD = " + row[6].ToString().Trim() + " and Ma_Thua = " + row[7].ToString().Trim() + "";
+                        c3a5284bda04829d1197efa2211707da5 += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                        // If either key is not numeric, the ThuaDat update is skipped, but the
+                        // comparison row below can still be inserted.
+                        if (LaSo(row[6].ToString().Trim()) && LaSo(row[7].ToString().Trim()))
+                        {
+                            bool ketQua6 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        }
+
+                        // A comparison row is added only when this map sheet and parcel are not
+                        // already in SoSanhDuLieuBanDo. Importing the same file twice therefore
+                        // does not duplicate rows.
+                        if (kiemTraSoThuaTrongSoSanhDuLieuBanDo(row[6].ToString().Trim(), row[7].ToString().Trim()) == false)
+                        {
+                            // The values appended below must follow this column order exactly.
+                            // Every optional value is either a quoted string or null, so the count
+                            // always comes to fourteen.
+                            c3a5284bda04829d1197efa2211707da5 = " INSERT INTO SoSanhDuLieuBanDo(Ma_Xa, ToBanDo,  ThuaSo, HoVaTenCSD,  DienTich, MaMDSD,HoCSD,TenCSD,ToBDCu,ThuaDatCu,DienTichCu,SoVaoSoGCN,GhiChuTongHopTrinh,LoaiDuLieu)";
+                            c3a5284bda04829d1197efa2211707da5 += " Values( '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                            if (row[6].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[6].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+                            if (row[7].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[7].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+                            if (hotencu.Trim() != string.Empty)
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(hotencu.Trim().Replace("'", "''")) + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            // Unlike the ThuaDat update, the area is stored here as given, without
+                            // the numeric check, and as a quoted string.
+                            if (row[8].ToString().Trim() != string.Empty)
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[8].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+                            if (row[9].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[9].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            // These fallback literals are used when the split name is empty. They
+                            // are stored as written.
+                            if (ho.Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(ho.Trim().Replace("'", "''")) + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", 'Kh«ng râ' ";
+                            }
+
+                            if (ten != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(ten.Trim().Replace("'", "''")) + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", 'Tªn' ";
+                            }
+
+                            if (row[2].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[2].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            if (row[3].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[3].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            if (row[4].ToString().Trim() != string.Empty)
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[4].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            if (row[5].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[5].ToString().Trim().Replace("'", "''") + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+
+                            if (row[10].ToString().Trim() != "")
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "' ";
+                            }
+                            else
+                            {
+                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                            }
+                            // The LoaiDuLieu value marks rows that came from this Excel import.
+                            c3a5284bda04829d1197efa2211707da5 += ",  'DL EXCEL')";
+                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        }
+                    }
+                    else
+                    {
+                        // Answering No returns at once. Rows already processed stay written, the
+                        // final LoaiDon update does not run, and the progress bar stays visible.
+                        if (MessageBox.Show("Lỗi từ file Excel dòng thứ tự = " + i + ". Nếu bỏ qua lỗi tiếp tục thì chọn Yes. Nếu thoát khỏi chọn No.", GlobalDefining.messCaption, MessageBoxButtons.YesNo,
+                         MessageBoxIcon.Error) == DialogResult.No)
+                        {
+                            return;
+                        }
+                    }
+                    // The bar's value is capped at 100. Once more than 100 rows have been
+                    // processed, it stays full for the rest of the import.
+                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    {
+                        c01ae082b3568a4efd730726a776ad768.Value++;
+                    }
+                    else
+                    {
+                    }
+                    j++;
+                }
+                // After the loop, every parcel in the commune that has no LoaiDon gets 3. This
+                // includes parcels not present in the sheet.
+                c3a5284bda04829d1197efa2211707da5 = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                // i counts every row read, including rows skipped after the error prompt.
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i);
+                // Cho bien ProgressBar an di
+                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                c01ae082b3568a4efd730726a776ad768.Visible = false;
+            }
+
+        }
+
+        /// <summary>
+        /// Returns true when the text parses as a floating-point number in the invariant culture.
+        /// "1e3" and "-5" pass, but "1,000" does not.
+        /// </summary>
+        private static bool LaSo(string giaTri)
+        {
+            double so;
+            return double.TryParse(giaTri, NumberStyles.Float, CultureInfo.InvariantCulture, out so);
+        }
+
+        /// <summary>
+        /// Clears the certificate-eligibility flag on every parcel and the DN flag on every owner
+        /// in the current commune. It does not depend on the loaded sheet.
+        /// </summary>
+        private void btnXoaTatCa_Click(object sender, EventArgs e)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "UPDATE  thuadat SET DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            c3a5284bda04829d1197efa2211707da5 = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+            bool ketQua = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            DialogResult traLoi = MessageBox.Show("Đã cập nhật xong dữ liệu!");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,494 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using LIS.Components;
+using System.Data.SQLite;
+
+namespace LIS
+{
+    public partial class frmXetDuyetDonDangKy : System.Windows.Forms.Form
+    {
+        private void ctlThon_Click(object sender, System.EventArgs e)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "";
+            // The combo text must match this fixed text exactly; any other text, even one
+            // differing only in spacing inside, is used as a hamlet filter.
+            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                c3a5284bda04829d1197efa2211707da5 = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'","''");
+            LoadPhe(c3a5284bda04829d1197efa2211707da5);
+        }
+
+        private void ctlChuyenSangDanhSachXETDUYET_Click(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            {
+                if (c563d0572b6d07b5b6f2162b3ed544384.Items[i].Selected)
+                {
+                    ListViewItem oItem = (ListViewItem)c563d0572b6d07b5b6f2162b3ed544384.Items[i];
+                    // Only the first four subitems are copied, so each source row needs at least
+                    // four or the indexer throws.
+                    ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
+                    ListViewItem.ListViewSubItem lviSubItem1 = newItem.SubItems.Add(oItem.SubItems[1].Text);
+                    ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
+                    ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
+
+                    ListViewItem oit = cdb50271a58be041ed15a4a207601a8dc.Items.Add(newItem);
+
+                }
+            }
+
+            // Removal is a second pass because removing inside the copy loop would shift the
+            // indexes it is still reading.
+            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            {
+                if (c563d0572b6d07b5b6f2162b3ed544384.Items[i].Selected)
+                {
+                    c563d0572b6d07b5b6f2162b3ed544384.Items[i].Remove();
+                    // After Remove the next item slides into index i, so i is stepped back to
+                    // check that slot again.
+                    i -= 1;
+                }
+            }
+            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+        }
+
+        private void ctlChuyenSangDanhSachBanDau_Click(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < cdb50271a58be041ed15a4a207601a8dc.Items.Count; i += 1)
+            {
+                if (cdb50271a58be041ed15a4a207601a8dc.Items[i].Selected)
+                {
+                    ListViewItem oItem = (ListViewItem)cdb50271a58be041ed15a4a207601a8dc.Items[i];
+                    ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
+                    newItem.SubItems.Add(oItem.SubItems[1].Text);
+                    ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
+                    ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
+                    cdb50271a58be041ed15a4a207601a8dc.Items[i].Remove();
+                    // Same step-back as the move loop, since Remove shifts the following items
+                    // down.
+                    i -= 1;
+                }
+            }
+            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+        }
+
+        private string TimLanDangKy()
+        {
+            int iLan = 0;
+            c3a5284bda04829d1197efa2211707da5 = "Select Max(DotXetDuyet) as a " +
+                    "  From ThuaDat " +
+                    " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                if (dt.Rows.Count > 0)
+                {
+                    DataRow dr = dt.Rows[0];
+                    int.TryParse(dr["a"].ToString(), out iLan);
+                }
+            }
+            // With no parcels in the commune, Max gives NULL, TryParse fails, and the result is
+            // "1". A highest round of 3 gives "4".
+            iLan += 1;
+            return iLan.ToString();
+        }
+
+        /// <summary>
+        /// set các số đợt xét duyệt vào cmbLanDK
+        /// </summary>
+        private void Hien_cmbLanDK()
+        {
+            cc87432d03a1acd2afba517bf618abb07.Items.Clear();
+            c3a5284bda04829d1197efa2211707da5 = "Select distinct DotXetDuyet " +
+                    "  From ThuaDat " +
+                    " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                for (int i = 0; i < dt.Rows.Count; i += 1)
+                {
+                    DataRow dr = dt.Rows[i];
+                    // Every distinct value is listed, including 0 left by resaving a round.
+                    cc87432d03a1acd2afba517bf618abb07.Items.Add(dr["DotXetDuyet"].ToString());
+                }
+            }
+        }
+
+        private string TimSoDonDangKy(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O)
+        {
+            int iKetQua = 0;
+            string field = "Dia_Danh";
+            
+            // chiPhe_O switches the place filter from Dia_Danh to Dia_DanhO.
+            if (chiPhe_O)
+            {
+                field = "Dia_DanhO";
+            }
+            // abs(DN) = 1 accepts DN of either 1 or -1. The shared SQL field is overwritten here,
+            // so any filter a caller kept in it is lost.
+            c3a5284bda04829d1197efa2211707da5 = "Select count(a.Ma_CSD) as a " +
+                    "  From ChuSD a, ThuaDat b " +
+                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " and abs(DN) = 1" +
+                    " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            // strPhe goes into the literal as is, so callers double any single quotes first.
+            c3a5284bda04829d1197efa2211707da5 += " and " + field + " = '" + strPhe + "'";
+            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            // A round of 0 counts applications across all rounds.
+            if (iLanDK != 0)
+            {
+                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+            }
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                    {
+                        DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                        if (dt.Rows.Count > 0)
+                        {
+                            DataRow dr = dt.Rows[0];
+                            int.TryParse(dr["a"].ToString(), out iKetQua);
+                        }
+                    }
+                    return iKetQua.ToString();
+            
+        }
+
+        /// <summary>
+        /// Lấy danh sách những thửa đất
+        /// </summary>
+        private string DanhSachDonDangKy(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O)
+        {
+            // Returns the number of matching parcels as text, not the parcel list.
+            int iKetQua = 0;
+            string field = "Dia_Danh";
+
+            if (chiPhe_O)
+            {
+                field = "Dia_DanhO";
+            }
+            c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
+                    "  From ChuSD a, ThuaDat b " +
+                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " and abs(DN) = 1" +
+                    " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            c3a5284bda04829d1197efa2211707da5 += " and "+field+" = '" + strPhe + "'";
+            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            if (iLanDK != 0)
+            {
+                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+            }
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                iKetQua = dt.Rows.Count;
+            }
+            return iKetQua.ToString();
+        }
+
+        /// <summary>
+        /// lay hết cái thửa hợp lệ cấp giấy
+        /// </summary>
+        private string DanhSachDonDangKy(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O, int bChoPhepCap)
+        {
+            // Same count as the overload above, further limited to parcels whose DuDieuKienCapGiay
+            // has absolute value bChoPhepCap.
+            int iKetQua = 0;
+            string field = "Dia_Danh";
+
+            if (chiPhe_O)
+            {
+                field = "Dia_DanhO";
+            }
+            c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
+                    "  From ChuSD a, ThuaDat b " +
+                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " and abs(DN) = 1" +
+                    " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            c3a5284bda04829d1197efa2211707da5 += " and " + field + " = '" + strPhe + "'";
+            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            if (iLanDK != 0)
+            {
+                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+            }
+            // bChoPhepCap is an int and goes in as its decimal digits.
+            c3a5284bda04829d1197efa2211707da5 += " and abs(DuDieuKienCapGiay) = " + bChoPhepCap;
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                iKetQua = dt.Rows.Count;
+            }
+            return iKetQua.ToString();
+        }
+
+
+
+        /// <summary>
+        /// Thực hiện ghi lần xét duyệt
+        /// </summary>
+        private void ctlThucHien_Click(object sender, System.EventArgs e)
+        {
+            int lan = 0;
+            // Text that is not a number gives round 0, which then clears and writes round 0.
+            int.TryParse(cff6c0f95f4678c967703d110caf90fb9.Text, out lan);
+
+
+            
+            /// set lại toàn bộ cái lần của thửa này đã rồi set lại theo mới
+            c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = 0 "
+                + "Where DotXetDuyet = " + lan.ToString();
+            bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+
+            // Each row sets the round on every parcel of that Ma_CSD in the commune, not on one
+            // parcel.
+            for (int i = 0; i < cdb50271a58be041ed15a4a207601a8dc.Items.Count; i += 1)
+            {
+                ListViewItem lvItem = (ListViewItem)cdb50271a58be041ed15a4a207601a8dc.Items[i];
+
+                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = " + lan
+                    + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                c3a5284bda04829d1197efa2211707da5 += " and Ma_CSD = '" + lvItem.SubItems[0].Text.Replace("'", "''") + "'";
+
+                bool ok_update = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+            }
+            Hien_cmbLanDK();
+            DialogResult r = MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
+        }
+
+        /// <summary>
+        /// Thực hiện liệt kê theo lần đăng ký
+        /// </summary>
+        private void ctlHienThi_Click(object sender, System.EventArgs e)
+        {
+            this.c3a5284bda04829d1197efa2211707da5 = "";
+            int lan = 0;
+            // Text that is not a number lists round 0.
+            int.TryParse(cff6c0f95f4678c967703d110caf90fb9.Text, out lan);
+            LoadHienThi(lan.ToString());
+        }
+
+        /// <summary>
+        /// Thực hiện xóa đợt xét duyệt
+        /// </summary>
+        private void ctlXoaDotXD_Click(object sender, System.EventArgs e)
+        {
+            // A blank combo stops the delete before any confirmation or SQL.
+            if (cc87432d03a1acd2afba517bf618abb07.Text.Trim() != "")
+            {
+                if (MessageBox.Show("Bạn có đồng ý xóa đợt công khai này không?", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
+                {
+                    try
+                    {
+                        int lanXoa;
+                        // A cleared round is set to null here but to 0 when a round is resaved, so
+                        // both values can mean "no round".
+                        c919b6ce36f4b0f13c689952f21f2f6c4 = "Update ThuaDat set DotXetDuyet = null "
+                         + "Where DotXetDuyet = " + (int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL");
+
+                        bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c919b6ce36f4b0f13c689952f21f2f6c4);
+                        // After the update the approval list, its count label, the pending list
+                        // and the round combo are all reset so none shows the deleted round.
+                        cdb50271a58be041ed15a4a207601a8dc.Items.Clear();
+                        c0716844235eca9510c5980560c5294b4.Text = "";
+                        LoadPhe("");
+                        cc87432d03a1acd2afba517bf618abb07.Text = "";
+                        Hien_cmbLanDK();
+
+                        DialogResult r = MessageBox.Show("Đã xóa đợt xét duyệt này !", GlobalDefining.messCaption);
+
+                    }
+                    catch
+                    {
+                        DialogResult r = MessageBox.Show("Chưa xoá đợt xét duyệt này được, vui lòng làm lại !", GlobalDefining.messCaption);
+                    }
+                }
+            }
+            else
+            {
+                DialogResult r = MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
+            }
+        }
+
+        private void ctlXoatatca_Click(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            {
+                // Every row is copied before Clear, so the pending list ends empty and the
+                // approval list keeps its earlier rows plus these.
+                ListViewItem oItem = (ListViewItem)c563d0572b6d07b5b6f2162b3ed544384.Items[i];
+                ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
+                ListViewItem.ListViewSubItem lviSubItem1 = newItem.SubItems.Add(oItem.SubItems[1].Text);
+                ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
+                ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
+                ListViewItem oit = cdb50271a58be041ed15a4a207601a8dc.Items.Add(newItem);
+            }
+            c563d0572b6d07b5b6f2162b3ed544384.Items.Clear();
+            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+        }
+
+        private void ctlLoaiBo_Click(object sender, System.EventArgs e)
+        {
+            // Only the on-screen list is cleared. Saved rounds in ThuaDat stay until a round is
+            // saved or deleted.
+            cdb50271a58be041ed15a4a207601a8dc.Items.Clear();
+            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+        }
+
+        private void ctlTimChuSD_Click(object sender, System.EventArgs e)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "";
+            string sSHBD = "";
+            long soSHBD;
+            long soThua;
+            if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
+                return;
+            }
+            else
+            {
+                // Name terms are prefix matches on trimmed columns. Number terms go in a separate
+                // string that LoadChuSD receives as its second argument.
+                if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ho_CSD) Like '" + c40fd02b930d213dea53181f084ca79b7.Text.Trim().Replace("'", "''") + "%'  ";
+                if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ten_CSD) Like '" + c29475bfda9c1985a4e47621636b06f5d.Text.Trim().Replace("'", "''") + "%'  ";
+                // A non-numeric map sheet or parcel number becomes "= NULL", which matches no row
+                // instead of being ignored.
+                if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty) sSHBD += " and  SH_BD = " + (long.TryParse(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim(), out soSHBD) ? soSHBD.ToString() : "NULL") + "  ";
+                if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty) sSHBD += " and  Ma_Thua = " + (long.TryParse(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim(), out soThua) ? soThua.ToString() : "NULL") + "  ";
+                LoadChuSD(c3a5284bda04829d1197efa2211707da5, sSHBD);
+            }
+        }
+
+        private void rdo_CheckedChanged(object sender, System.EventArgs e)
+        {
+           // Only Button senders are handled; any other control raises InvalidCastException.
+           Button btn = (Button)sender;
+           c3a5284bda04829d1197efa2211707da5 = btn.Text;
+           // A one-letter button filters by the owner's first name initial. Longer text drops the
+           // name filter and keeps just the hamlet on Dia_DanhO.
+           if (c3a5284bda04829d1197efa2211707da5.Length > 1)
+           {
+               c3a5284bda04829d1197efa2211707da5 = "";
+               // This comparison uses the untrimmed combo text, unlike the hamlet handlers above.
+               if (c718c035a0db195078b76dad730c521da.Text != "- TÊt c¶ th«n(Êp, khu phè) -")
+                   c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + c718c035a0db195078b76dad730c521da.Text.Replace("'", "''") + "' ";
+           }
+           else
+           {
+               c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + c3a5284bda04829d1197efa2211707da5.Replace("'", "''") + "%' ";
+           }
+           LoadChuSD(c3a5284bda04829d1197efa2211707da5,"");
+        }
+
+        /// <summary>
+        /// Enter moves focus to the next search field, chaining the fields to the search button.
+        /// </summary>
+        private void ctlTen_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                c29475bfda9c1985a4e47621636b06f5d.Focus();
+            }
+        }
+
+        private void ctlSH_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                c80102b3716ed26f5990a1865f81ac1d5.Focus();
+            }
+        }
+
+        private void ctlSH_BD_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                cbed7fe808d6513d92a5f71b93d3a1c49.Focus();
+            }
+        }
+
+        private void ctlThua_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                c4b0b31cfea57be2d6b3e76a8ed7591bc.Focus();
+            }
+        }
+
+        /// <summary>
+        /// The four hamlet handlers are identical, so an edit to one needs the same edit in the
+        /// others.
+        /// </summary>
+        private void ctlLocTheoThon_Changed(object sender, System.EventArgs e)
+        {
+            string thon = "";
+            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            LoadPhe(thon);
+        }
+
+        private void ctlLocTheoThon2_Changed(object sender, System.EventArgs e)
+        {
+            string thon = "";
+            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            LoadPhe(thon);
+        }
+
+        private void ctlLocTheoThon3_Changed(object sender, System.EventArgs e)
+        {
+            string thon = "";
+            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            LoadPhe(thon);
+        }
+
+        private void ctlLocTheoThon4_Changed(object sender, System.EventArgs e)
+        {
+            string thon = "";
+            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            LoadPhe(thon);
+        }
+
+
+
+        #region cac_ham_choi
+        private void cmbLanDK_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            c3a5284bda04829d1197efa2211707da5 = "";
+            int lan = 0;
+            // Reads the round from the combo, while the show button reads it from the text box.
+            int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text, out lan);
+            LoadHienThi(lan.ToString());
+        }
+
+        /// <summary>
+        /// The first checked option wins in this order, and an empty string is returned when none
+        /// is checked.
+        /// </summary>
+        private string CheckDe65()
+        {
+            string str = "";
+            if (cda2916cbe8d02ded989985fc56114835.Checked)
+            {
+                str = "0";
+            }
+            else if (cc25d1e77dd7555811618050c61b79637.Checked)
+            {
+                str = "1";
+         
+            }
+            else if (cb5214a24b4f07e1869c1e5adbe158fc8.Checked)
+            {
+                str = "2";
+            }
+            return str;
+        }
+        #endregion
+    }
+}
