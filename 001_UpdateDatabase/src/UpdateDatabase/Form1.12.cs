@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using LIS.Components;
 using System.Data.OleDb;
 using System.Data;
-using VBReport;
 
 namespace UpdateDatabase
 {
