@@ -180,7 +180,7 @@ namespace LIS
                     }
                     else
                     {
-                        if (CheckControlConstraint_ThuaMoi())
+                        if (CheckControlConstraint())
                         {                            
                             bool _bResult = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(StringSQL_ThemThuaMoi());
                             //
@@ -220,7 +220,7 @@ namespace LIS
 
         private void CapNhat_BANG_DangKy()
         {
-            bool _bResult = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(StringSQL_DangKy());
+            bool _bResult = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(UpdateMucDichSuDung());
             //
             double _nDientichOld = 0;
             double _nDientichMD1 = 0;
@@ -241,7 +241,7 @@ namespace LIS
                 {
                     if (_nDientichOld > 0)
                     {
-                        _bResult =this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(StringSQL_DangKy());
+                        _bResult =this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(UpdateMucDichSuDung());
                     }
                     else
                     {
@@ -266,7 +266,7 @@ namespace LIS
                 {
                     if (_nDientichMD1 > 0)
                     {
-                        this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(StringSQL_MDSD1());
+                        this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(UpdateMucDichSuDungGoc());
                     }
                     else
                     {
@@ -290,7 +290,7 @@ namespace LIS
                 {
                     if (_nDientichMD2 > 0)
                     {
-                        _bResult =this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(StringSQL_MDSD2());
+                        _bResult =this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(UpdateSuDungChung());
                     }
                     else
                     {
@@ -321,19 +321,19 @@ namespace LIS
             if (_nDientich > 0)
             {
                 c3a5284bda04829d1197efa2211707da5 = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat,  MucDichSuDungGCN, ";
-                c3a5284bda04829d1197efa2211707da5 += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, SuDungChung ) Values( ";
-                c3a5284bda04829d1197efa2211707da5 += "'" + GlobalDefining.strMaXa + "', '" + cec7eedf101f9574d8bcb72188bc4e957 + "', " + _nDientich;
+                c3a5284bda04829d1197efa2211707da5 += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
+                c3a5284bda04829d1197efa2211707da5 += "'" + GlobalDefining.strMaXa + "', '" + cec7eedf101f9574d8bcb72188bc4e957 + "', " + _nDientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 c3a5284bda04829d1197efa2211707da5 += " , " + p_sSHBD + ", " + p_sMaThua;
                 //
                 if (p_sMDSD != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD + "', '" + GetMaLoaiDat(p_sMDSD) + "' ";
+                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD + "', '" + MaLoaidatChu(p_sMDSD) + "' ";
                 else
                     c3a5284bda04829d1197efa2211707da5 += ", 'BCS', '55' ";
                 //
                 if (p_sMDSD_GCN != "")
                     c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_GCN + "' ";
                 else if (p_sMDSD != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + GetMDSD_GCN(p_sMDSD) + "' ";
+                    c3a5284bda04829d1197efa2211707da5 += ", '" + MaMucDichChinhTheoGCN(p_sMDSD) + "' ";
                 else
                     c3a5284bda04829d1197efa2211707da5 += ", 'BCS' ";
                 //
@@ -390,7 +390,7 @@ namespace LIS
             {
                 _nDientichMD1 = _nDientich - _nDientichOld;
                 c8c1f6a48cb7f9be827416d7cf91adbcf.Text = _nDientichMD1.ToString();
-                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + _nDientichMD1.ToString() + " Where MSMucDichSuDung = " + c073d0d2d8e0230939f2ba20928141560.Text;
+                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + _nDientichMD1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + c073d0d2d8e0230939f2ba20928141560.Text;
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 bool _bResult = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 //    

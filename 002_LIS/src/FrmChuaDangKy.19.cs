@@ -134,7 +134,7 @@ namespace LIS
                 // Focus has already moved on before this check. The lookup only runs when the
                 // field holds text, so an empty field leaves the list's current selection as it
                 // was.
-                if (this.c97a7aa752ffa2a11837f6576a3cd1bde.Text != string.Empty)
+                if (this.cad964bc5052e9e513b9fa6e1327e7769.Text != string.Empty)
                 {
                     try
                     {

@@ -33,7 +33,7 @@ namespace LIS
     /// and anything else joins ThuaDat. A non-empty ownerFilter replaces the ownerType condition
     /// instead of adding to it.
     /// </summary>
-    void cc6131a55d318ef84e5ea9c9f59cf5de8(string ownerFilter, string parcelFilter, string selectedOwner, string ownerType)
+    void cc6131a55d318ef84e5ea9c9f59cf5de8(string ownerFilter, string parcelFilter, string selectedOwner, string ownerType = "All")
     {
 
       if (parcelFilter == string.Empty)
@@ -218,7 +218,7 @@ namespace LIS
       if (c3a5284bda04829d1197efa2211707da5.Length > 1)
       {
         this.c3a5284bda04829d1197efa2211707da5 = "";
-        if (c718c035a0db195078b76dad730c521da.Text != "- TÊt c¶ th«n(Êp, khu phè) -")
+        if (c718c035a0db195078b76dad730c521da.Text != "- Tất cả thôn(ấp, khu phố) -")
           this.c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + SqlText(c718c035a0db195078b76dad730c521da.Text) + "' ";
       }
       else
@@ -366,8 +366,8 @@ namespace LIS
 
               FrmDangKy frmDangKy = new FrmDangKy();
               DialogResult result = MessageBox.Show("Da cap nhat thong tin Chu su dung va chuyen sang Dang ky!", Components.GlobalDefining.messCaption);
+              frmDangKy.Load += delegate { frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957); };
               DialogResult dialogResult = frmDangKy.ShowDialog();
-              frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957);
 
               this.Close();
             }
@@ -393,8 +393,8 @@ namespace LIS
 
               FrmDangKy frmDangKy = new FrmDangKy();
               DialogResult result = MessageBox.Show("Da cap nhat thong tin To chuc va chuyen sang Dang ky!", Components.GlobalDefining.messCaption);
+              frmDangKy.Load += delegate { frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957); };
               DialogResult dialogResult = frmDangKy.ShowDialog();
-              frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957);
 
               this.Close();
             }
@@ -499,7 +499,7 @@ namespace LIS
     {
       if (caaeb9205a78f6732a57581184d031b53 == 1)
       {
-        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c5cff773cdd1b562882439003f2a88354(isNew));
+        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(GetSqlInsertPerson(isNew));
         if (saved)
         {
           if (isNew)
@@ -535,7 +535,7 @@ namespace LIS
       }
       else
       {
-        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c055fb799900403ea01cdddcf3f3369eb(isNew));
+        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(GetSqlInsertOrganization(isNew));
         if (saved)
         {
           if (isNew)

@@ -184,7 +184,7 @@ namespace LIS
                 loaiGiayTo = this.cae701dbd7f2d3615a574eb972b179496.Text.Trim();
 
             this.c3a5284bda04829d1197efa2211707da5 = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
-            if (loaiGiayTo == "Q§TL")
+            if (loaiGiayTo == "QĐTL")
                 this.c3a5284bda04829d1197efa2211707da5 += " So_QDTL, ";
             else if (loaiGiayTo == "GPKD")
                 this.c3a5284bda04829d1197efa2211707da5 += " GiayPhepDKKD, ";

@@ -11,31 +11,6 @@ namespace LIS
         private string strSQLString = "";
 
         /// <summary>
-        /// Returns the input trimmed only if it parses as a decimal under invariant culture,
-        /// otherwise the literal NULL. A comparison with NULL matches no row, so bad input gives an
-        /// empty result rather than a syntax error. For example, " 12 " gives "12", "1e3" passes
-        /// unchanged, and "12,5" gives NULL because Float does not allow separators.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            decimal number;
-            if (value != null && decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-            {
-                return value.Trim();
-            }
-            return "NULL";
-        }
-
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal. A null input
-        /// stays null.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Fills the dossier fields from the newest HoSo row for this sheet and parcel in the
         /// current commune.
         /// </summary>
@@ -43,7 +18,7 @@ namespace LIS
         {
             // Clears the form first, so a parcel with no dossier does not keep the previous
             // parcel's values.
-            ResetAllControl();
+            ResetSearch();
             A.ResourceHelper M_Resource = new A.ResourceHelper();
             this.strSQLString = "Select * From HoSo Where ToBanDo =" + SqlNumber(soToBanDo) + " and ThuaSo = " + SqlNumber(thuaSo);
             // Descending MSHoSo makes row 0 the highest dossier number. Only that row is read.
@@ -91,7 +66,7 @@ namespace LIS
         private void HienThiBang(string soToBanDo, string thuaSo)
         {
             // Resets the tabs before loading, so groups that no row fills do not keep old data.
-            ResetAllTabPage();
+            ResetLandCertificate();
             bool flag = false;
             bool flag2 = false;
             A.ResourceHelper M_Resource = new A.ResourceHelper();
@@ -168,7 +143,7 @@ namespace LIS
                     // With exactly two rows, the third group is reset instead of filled.
                     if (count > 2)
                     {
-                        ShowThirdGroup();
+                        ShowMucDichSuDung3();
                         dataSourceReader = dtbProvince.Rows[2];
                         c568f3b87b0e860eb54ee2eb50476d392.Text = dataSourceReader["MSMucDichSuDung"].ToString();
                         c720a9365227ed912ade79dd5d2bbf5a5.Text = dataSourceReader["MucDichSuDung"].ToString();

@@ -61,7 +61,7 @@ namespace LIS
 
 
             c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DienTich = " + _DienTich + " ";
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DienTich = " + _DienTich.ToString(CultureInfo.InvariantCulture) + " ";
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", SoThuTuThua = " + SoNguyen(c5f960efb419c9076bf09d5592f3716ac.Text);
             if (cd6dd7de756234320d0e3d69744e1dc93.Text != "")
             {

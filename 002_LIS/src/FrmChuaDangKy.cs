@@ -251,8 +251,8 @@ namespace LIS
             }
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
             ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
-            ClassUpdateAllRec oFunc = new ClassUpdateAllRec();
-            oFunc.strAddNameList(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            A.c717233dd1730ab3c33e13ba7a0ed3a94 oFunc = new A.c717233dd1730ab3c33e13ba7a0ed3a94();
+            oFunc.c4c768e51f934c609dde0b20fd76c2864(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
             if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
             {
                 if (u == string.Empty)
@@ -268,11 +268,11 @@ namespace LIS
                 {
                     // doSelectItems receives u, but strMaCSD is set to u in any case. This does
                     // not check whether an item matching u was actually found and selected.
-                    oFunc.doSelectItems(ca49734c9e40ef933aa0880a99e0ee460, u);
+                    oFunc.c13cb85051ad434c0589085588485c448(ca49734c9e40ef933aa0880a99e0ee460, u);
                     strMaCSD = u;
                 }
                 cab6d0fe8cf697f9faef86a94612f477d.Text = strMaCSD;
-                getCSDInfo(strMaCSD);
+                c4d3fff95df73c0e01f34e1ce29d99041(strMaCSD);
             }
             else
             {

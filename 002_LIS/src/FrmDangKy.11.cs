@@ -203,7 +203,7 @@ namespace LIS
         /// </summary>
         private string LayChuoiMucDichSuDung()
         {
-            string ketQua = ce4bd6ad0470ecceacf52a7d0837df7db(cd6dd7de756234320d0e3d69744e1dc93.Text.Trim());
+            string ketQua = GetLandTypeName(cd6dd7de756234320d0e3d69744e1dc93.Text.Trim());
             double dienTich1 = 0;
             double dienTich2 = 0;
             double dienTich3 = 0;
@@ -217,9 +217,9 @@ namespace LIS
                 if (dienTich2 > 0 || dienTich3 > 0)
                     ketQua = ketQua + ": " + dienTich1 + cb6eff59e9c5bd4403f35c4d868a98827;
                 if (dienTich2 > 0)
-                    ketQua = ketQua + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c7c139174acdd2b2de50ea346c3f59d36.Text) + ": " + dienTich2 + cb6eff59e9c5bd4403f35c4d868a98827;
+                    ketQua = ketQua + "; " + GetLandTypeName(c7c139174acdd2b2de50ea346c3f59d36.Text) + ": " + dienTich2 + cb6eff59e9c5bd4403f35c4d868a98827;
                 if (dienTich3 > 0)
-                    ketQua = ketQua + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c720a9365227ed912ade79dd5d2bbf5a5.Text) + ": " + dienTich3 + cb6eff59e9c5bd4403f35c4d868a98827;
+                    ketQua = ketQua + "; " + GetLandTypeName(c720a9365227ed912ade79dd5d2bbf5a5.Text) + ": " + dienTich3 + cb6eff59e9c5bd4403f35c4d868a98827;
             }
             return ketQua;
         }
@@ -238,42 +238,15 @@ namespace LIS
             if (ca773cf0f5b3b80b092c4f576e423acdc.Visible)
             {
                 if (dienTich2 > 0 || dienTich3 > 0)
-                    ketQua = ce4bd6ad0470ecceacf52a7d0837df7db(cd6dd7de756234320d0e3d69744e1dc93.Text.Trim()) + ": " + ca10e9fbe5fdf0a1ccce368afe4d3452e.Text.Trim();
+                    ketQua = GetLandTypeName(cd6dd7de756234320d0e3d69744e1dc93.Text.Trim()) + ": " + ca10e9fbe5fdf0a1ccce368afe4d3452e.Text.Trim();
                 if (dienTich2 > 0)
-                    ketQua = ketQua + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c7c139174acdd2b2de50ea346c3f59d36.Text) + ": " + c00c01b3e5bdf672d9253d84d0cd1d97a.Text.Trim();
+                    ketQua = ketQua + "; " + GetLandTypeName(c7c139174acdd2b2de50ea346c3f59d36.Text) + ": " + c00c01b3e5bdf672d9253d84d0cd1d97a.Text.Trim();
                 if (dienTich3 > 0)
-                    ketQua = ketQua + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c720a9365227ed912ade79dd5d2bbf5a5.Text) + ": " + c1ad8663679961edfab93e71a7bf3fcb1.Text.Trim();
+                    ketQua = ketQua + "; " + GetLandTypeName(c720a9365227ed912ade79dd5d2bbf5a5.Text) + ": " + c1ad8663679961edfab93e71a7bf3fcb1.Text.Trim();
             }
             return ketQua;
         }
 
         #endregion Chuoi hien thi
-
-        #region SQL
-
-        /// <summary>
-        /// Doubles each single quote so the value stays inside its SQL string literal, e.g. O'Ha
-        /// becomes O''Ha. Null gives an empty literal.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? string.Empty : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Returns the trimmed text only if it is a plain signed decimal in invariant culture, so
-        /// "12" and "-3.5" pass but "1,5", "1e3" and "" become NULL. A "= NULL" comparison matches
-        /// no row, so an update or delete keyed on a bad number touches nothing.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            string text = value == null ? string.Empty : value.Trim();
-            decimal number;
-            if (decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
-                return text;
-            return "NULL";
-        }
-
-        #endregion SQL
     }
 }

@@ -514,15 +514,5 @@ namespace LIS
         {
             return value == null ? "" : value.Replace("'", "''");
         }
-
-        /// <summary>
-        /// Only whole numbers that parse as a long pass through, re-printed without spaces or
-        /// leading zeros, so "007" becomes "7". Anything else becomes the literal NULL.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            long number;
-            return long.TryParse(value, out number) ? number.ToString() : "NULL";
-        }
     }
 }

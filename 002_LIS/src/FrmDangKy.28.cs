@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using LIS.Components;
-using LIS.Procedures;
-using LIS.Utilities;
 
 namespace LIS
 {
@@ -99,13 +97,13 @@ namespace LIS
                 if (c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim().Length > 4)
                 {
                     strNoiDung5 = GetThoiHanSuDung(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung2"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDungDatO"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
-                    strNoiDung = GetNguonGoc(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocDatO"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat2"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
+                    strNoiDung = BuildOriginDescription(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocDatO"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat2"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
                 }
                 else
                 {
                     strNoiDung5 = c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung"].ToString().Trim();
                     // The whole area is written with a decimal comma after the origin name.
-                    strNoiDung = GetTenNguonGoc(c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827;
+                    strNoiDung = GetOriginName(c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827;
                 }
 
                 strGTDD = "Số " + c5aa37257275d6e0c1a555ce9b2973ea1["LoaiGiayTo1"].ToString().Trim();
@@ -227,11 +225,11 @@ namespace LIS
                 {
                     if (strMaMDSD.Length < 4)
                     {
-                        strMaMDSD = GetTenNhomMDSD(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim()).Trim();
+                        strMaMDSD = GetLandTypeName(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim()).Trim();
                     }
                     else
                     {
-                        strMaMDSD = GetTenMDSD(strMaMDSD, iDienTich, iDienTichTho, iDienTich2);
+                        strMaMDSD = BuildAreaDescription(strMaMDSD, iDienTich, iDienTichTho, iDienTich2);
                     }
                 }
                 else
@@ -655,19 +653,19 @@ namespace LIS
             // With only one land type, the output lists that type with the residential term.
             if (strThoiHanT == "" && strThoiHanS == "")
             {
-                strThoiHanTMP = GetTenLoaiDat(strThoiHan) + ": " + sThoiHan3;
+                strThoiHanTMP = GetLandTypeName(strThoiHan) + ": " + sThoiHan3;
             }
             else if (strThoiHanS != strThoiHan)
             {
-                string sTenLoaiDatS = GetTenLoaiDat(strThoiHanS);
-                string sTenLoaiDatT = GetTenLoaiDat(strThoiHanT);
+                string sTenLoaiDatS = GetLandTypeName(strThoiHanS);
+                string sTenLoaiDatT = GetLandTypeName(strThoiHanT);
                 if (strThoiHanS != "" && strThoiHanT == "")
                 {
-                    strThoiHanTMP = GetTenLoaiDat(strThoiHan) + ": " + sThoiHan3 + "; " + sTenLoaiDatS + ": " + sThoiHan;
+                    strThoiHanTMP = GetLandTypeName(strThoiHan) + ": " + sThoiHan3 + "; " + sTenLoaiDatS + ": " + sThoiHan;
                 }
                 else
                 {
-                    strThoiHanTMP = GetTenLoaiDat(strThoiHan) + ": " + sThoiHan3 + "; " + sTenLoaiDatS + ": " + sThoiHan2;
+                    strThoiHanTMP = GetLandTypeName(strThoiHan) + ": " + sThoiHan3 + "; " + sTenLoaiDatS + ": " + sThoiHan2;
                     strThoiHanTMP = strThoiHanTMP + "; " + sTenLoaiDatT + ": " + sThoiHan + "  ";
                 }
             }

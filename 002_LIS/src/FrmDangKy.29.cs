@@ -86,9 +86,9 @@ namespace LIS
                         if (secondOriginName.Trim() == "")
                             secondOriginName = this.GetOriginName(remainingOriginCode);
                         result = result + "; ";
-                        result = result + " " + secondOriginName + " " + secondAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + thirdLandName;
+                        result = result + " " + secondOriginName + " " + secondAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + secondLandName;
                     }
-                    result = result + " " + this.GetOriginName(remainingOriginCode) + " " + remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + secondLandName;
+                    result = result + ";  " + this.GetOriginName(remainingOriginCode) + " " + remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + thirdLandName;
                 }
             }
             return result;

@@ -5,13 +5,10 @@ using System.Data.OleDb;
 
 using LIS;
 using LIS.Components;
-using LIS.UserControls;
 
 
 
-using LIS.QLCSDL;
 
-using LIS.DBDAL;
 using A;
 namespace LIS
 {
@@ -98,9 +95,9 @@ namespace LIS
 		{
 			if (this._MaCai == 1)
 			{
-				// The person row is built by the ThemCSD(bool) overload, the organisation row by
-				// ThemCSD1.
-				bool Result = ConnectDataBase.DoSQL(ThemCSD(ThemHoacCopy));
+				// The person row is built by BuildPersonInsertSql, the organisation row by
+				// BuildOrganizationInsertSql.
+				bool Result = ConnectDataBase.DoSQL(BuildPersonInsertSql(ThemHoacCopy));
 				if (Result)
 				{
 					if (ThemHoacCopy == true)
@@ -111,7 +108,7 @@ namespace LIS
 					{
                         DialogResult ab = MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", LIS.Components.GlobalDefining.messCaption);
 					}
-					LoadDataGrid("", "", MaCSD);//show du lieu len grid
+					FillListView("", "", MaCSD);//show du lieu len grid
 				}
 				else
 				{
@@ -127,7 +124,7 @@ namespace LIS
 			}
 			else
 			{
-				bool Result = ConnectDataBase.DoSQL(ThemCSD1(ThemHoacCopy));
+				bool Result = ConnectDataBase.DoSQL(BuildOrganizationInsertSql(ThemHoacCopy));
 				if (Result)
 				{
 					if (ThemHoacCopy == true)
@@ -138,7 +135,7 @@ namespace LIS
 					{
 						MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", LIS.Components.GlobalDefining.messCaption);
 					}
-					LoadDataGrid("", "", MaCSD);//show du lieu len grid
+					FillListView("", "", MaCSD);//show du lieu len grid
 				}
 				else
 				{
@@ -161,7 +158,7 @@ namespace LIS
 		/// </summary>
 		private void BtnBoQua_Click(object sender, System.EventArgs e)
 		{
-			ThemMoiChuSuDung();
+			ResetControls();
 			txtHoTen.Focus();
 			ConstuctorMaCSD f = new ConstuctorMaCSD();
 			Int64 v_id = 0;
@@ -204,7 +201,7 @@ namespace LIS
 				{
                     bool v = ConnectDataBase.DoSQL(strSQL);
 					DialogResult f = MessageBox.Show("Đã xoá chủ sử dụng này!", LIS.Components.GlobalDefining.messCaption);
-					LoadDataGrid("", "", "");
+					FillListView("", "", "");
 				}
 				else
 				{

@@ -141,12 +141,12 @@ namespace LIS
         private void c778e74c3bb00e5f363ca44a3e06be879(object sender, EventArgs e)
         {
             bool focus = c8c1f6a48cb7f9be827416d7cf91adbcf.Focus();
-            caa6641fff6af0cfc53da3ac92c0e86cd.Text = c16f46aa62c97f07432938699883f4ac1(c7c139174acdd2b2de50ea346c3f59d36.Text);
+            caa6641fff6af0cfc53da3ac92c0e86cd.Text = GetMucdichsudungGCN(c7c139174acdd2b2de50ea346c3f59d36.Text);
         }
         private void ce688c25002120cfc5a1edae7da14a18b(object sender, EventArgs e)
         {
             bool focus = c35044ffa2c5a73c523e5b3a4e30477eb.Focus();
-            c84ce7db17008d5059e92a8ed10448c8a.Text = c16f46aa62c97f07432938699883f4ac1(c720a9365227ed912ade79dd5d2bbf5a5.Text);
+            c84ce7db17008d5059e92a8ed10448c8a.Text = GetMucdichsudungGCN(c720a9365227ed912ade79dd5d2bbf5a5.Text);
         }
         private void c408f0c86ad62c8f93ebd112e19e38874(object sender, EventArgs e)
         {

@@ -1,7 +1,6 @@
 namespace LIS
 {
     using LIS.Components;
-    using MdiTabControl;
     using System;
     using System.Resources;
     using System.Windows.Forms;
@@ -289,7 +288,7 @@ namespace LIS
                 documentType = this.cae701dbd7f2d3615a574eb972b179496.Text.Trim();
             }
             this.c3a5284bda04829d1197efa2211707da5 = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
-            if (documentType == "Q§TL")
+            if (documentType == "QĐTL")
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " So_QDTL, ";
             }

@@ -1,14 +1,10 @@
 #pragma warning disable 1591
+using System;
 
 namespace LIS
 {
     public partial class FrmDangKy : System.Windows.Forms.Form
     {
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private static string SqlNumber(string value)
         {
             decimal number;

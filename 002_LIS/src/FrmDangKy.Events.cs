@@ -10,8 +10,8 @@ namespace LIS
         #region "Create ThongBao"
         /// <summary>
         /// Picks the notice variant from the province code. The codes are compared as strings, so
-        /// they must match exactly, with no padding. "44" is tested before "19", and every other
-        /// code falls through to thongBaoPhuLuc15.
+        /// they must match exactly, with no padding. "44" is tested before "19". Every branch makes
+        /// the PhuLuc15 notice of thongBaoPhuLuc15DangKy, the one variant the pieces hold.
         /// </summary>
         private void btnCreatePrint_Click(object sender, EventArgs e)
         {
@@ -19,16 +19,16 @@ namespace LIS
             {
                 if (GlobalDefining.strMaTinh == "19")
                 {
-                    thongBaoPhuLuc15TinhKhac();
+                    thongBaoPhuLuc15DangKy();
                 }
                 else
                 {
-                    thongBaoPhuLuc15();
+                    thongBaoPhuLuc15DangKy();
                 }
             }
             else
             {
-                thongBaoPhuLuc15TinhBinhDuong();
+                thongBaoPhuLuc15DangKy();
             }
         }
 

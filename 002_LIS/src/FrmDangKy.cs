@@ -366,10 +366,10 @@ namespace LIS {
 
 			// The list is loaded only after the combos and totals are filled. Empty arguments mean
 			// no filter on owner, parcel or map.
-			LoadDanhSach("", "", ""); 
+			FillListView("", "", ""); 
 			pnlProgress.Visible = false;
 
-			// The DangKy table is created after the first list load, so LoadDanhSach cannot rely
+			// The DangKy table is created after the first list load, so FillListView cannot rely
 			// on dtDangKy during form load.
 			dsDangKy = new DsDangKy();
 			dtDangKy = dsDangKy.Tables.Add("DangKy");

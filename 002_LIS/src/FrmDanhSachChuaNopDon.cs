@@ -21,7 +21,6 @@ namespace LIS
         private string strSo;
         private string sqlSelect;
         private System.Data.DataTable dt;
-        private A.cca3974c296a7d257b04bafdcf2c6d8b9 oStr;
         #region [ Private Declarations ]
         public static FrmDanhSachChuaNopDon fForm;
         private System.Windows.Forms.Panel panel1;
@@ -186,7 +185,6 @@ namespace LIS
 	private string GetVisibleHGD()
 	{
 	    string result = "1";
-	    oFunc.DoSQL(sqlSelect);
 	    // DISTINCT gives a single row because all rows share one Visible value.
 	    sqlSelect = " Select DISTINCT Visible from ChuaDangKy";
 		oFunc.ConnectDB(sqlSelect);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LIS.Components;
 using MdiTabControl;
-using LIS.ItemForm;
 using System.Data.SQLite;
 
 namespace LIS

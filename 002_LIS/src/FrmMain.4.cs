@@ -1,18 +1,9 @@
-using LANTETIX.Test;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using LIS.Components;
 using System.Data.SQLite;
 
-using LIS.BLLTN.clsCapGiayChungNhan.BLLCapGiay;
-using LIS.BLLTN.clsThongKeQuanLyDangKyCapGCN.BLL;
-using LIS.BLLTN.clsThongTinChuaDuyet;
-using LIS.BLLTN.clsThongTinBienDong.BLLBD;
-using LIS.BLLTN.clsKhaiThuePhi.BLL;
-using LIS.BLLTN.clsThamSoDauVao.BLL;
-using LIS.BLLTN.clsChuSuDung.BLLUpDatrBBDD;
-using LIS.BLLTN.clsThongTinVeThua.BLLCapNhatThongTinThuaDat;
 using LIS;
 using MdiTabControl;
 

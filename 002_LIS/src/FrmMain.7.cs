@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using LIS.Communication;
 using LIS.Components;
 using MdiTabControl;
 

@@ -5,7 +5,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.Components.emunType;
+using static LIS.Components.emunType;
 namespace LIS
 {
 	/// <summary>

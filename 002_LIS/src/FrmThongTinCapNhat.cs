@@ -21,6 +21,9 @@ namespace LIS {
         private LinkLabel lnkRefresh;
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>Where the update notes are read from: a server on this machine.</summary>
+        public static string UpdateInfoUrl = "http://localhost/soft/download/UpdateCes.txt";
+
         [DllImport("wininet.dll")]
         private extern static bool InternetGetConnectedState(out int Description, int ReservedValue);
 
@@ -226,7 +229,7 @@ namespace LIS {
             this.wbMellazaUpdateInfo.ScrollBarsEnabled = false;
             this.wbMellazaUpdateInfo.Size = new System.Drawing.Size(362, 65);
             this.wbMellazaUpdateInfo.TabIndex = 14;
-            this.wbMellazaUpdateInfo.Url = new System.Uri("http://updates.example/soft/download/UpdateCes.txt", System.UriKind.Absolute);
+            this.wbMellazaUpdateInfo.Url = new System.Uri(UpdateInfoUrl, System.UriKind.Absolute);
             this.wbMellazaUpdateInfo.WebBrowserShortcutsEnabled = false;
             // 
             // FrmThongTinCapNhat

@@ -27,7 +27,6 @@ namespace LIS
         private readonly System.Data.OleDb.OleDbCommand _cmd;
 
         private DataTable _dataTable;
-        private readonly A.ExpExcelCls _expExcelCls;
         public static frmCacBieuVaPhuLucKhac fForm;
         private Panel _panel;
         private Label _lblTieuDe;
@@ -72,7 +71,6 @@ namespace LIS
             GlobalDefining.strMaHuyen = _oMdamClsCls.layMaHuyenHienHanh(_oProcessData.oConnect);
             GlobalDefining.strMaTinh = _oMdamClsCls.layMaTinhHienHanh(_oProcessData.oConnect);
             _oProcessData.oConnect.Close();
-            _expExcelCls = new A.ExpExcelCls();
         }
 
         /// <summary>
@@ -1042,6 +1040,7 @@ namespace LIS
             this.MaximizeBox = false;
             this.Name = "frmCacBieuVaPhuLucKhac";
             this.Text = "Các biểu và phụ lục khác";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCacBieuVaPhuLucKhac_FormClosing);
             this._groupBox1.ResumeLayout(false);
             this._groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -331,7 +331,7 @@ namespace LIS
                         string Ho_CSD = "";
                         string TenCSD = drEx[1].ToString().Trim();
                         if (chkUnicode.Checked)
-                            TenCSD = fConvertFont.TCVN_Unicode(TenCSD);
+                            TenCSD = fConvertFont.cUni(TenCSD);
                         // The name is split at its last space, so "Nguyen Van An" gives surname
                         // "Nguyen Van" and name "An". A name with no space goes wholly into
                         // Ho_CSD, with Ten_CSD set to "."; an empty name becomes "." for both.
@@ -356,7 +356,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked)
-                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.TCVN_Unicode(drEx[2].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , SoPhatHanhGCN = '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -431,7 +431,7 @@ namespace LIS
                         if (drEx[7].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked)
-                                strCommand = strCommand + ",  KyHieuBienDong = '" + ChuoiSQL(fConvertFont.TCVN_Unicode(drEx[7].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  KyHieuBienDong = '" + ChuoiSQL(fConvertFont.cUni(drEx[7].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , KyHieuBienDong = '" + ChuoiSQL(drEx[7].ToString().Trim()) + "'";
                         }
@@ -559,8 +559,8 @@ namespace LIS
                             Ten_CSD = Ten_CSD.Substring(0, 9);
                         if (chkUnicode.Checked == true)
                         {
-                            Ho_CSD = fConvertFont.TCVN_Unicode(Ho_CSD);
-                            Ten_CSD = fConvertFont.TCVN_Unicode(Ten_CSD);
+                            Ho_CSD = fConvertFont.cUni(Ho_CSD);
+                            Ten_CSD = fConvertFont.cUni(Ten_CSD);
                         }
 
                         //Thua - To dang "thua(to)"
@@ -680,7 +680,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                sSql = sSql + ",  '" + ChuoiSQL(fConvertFont.TCVN_Unicode(drEx[2].ToString().Trim())) + "'";
+                                sSql = sSql + ",  '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
                             else
                                 sSql = sSql + " , '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -722,7 +722,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.TCVN_Unicode(drEx[2].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , SoPhatHanhGCN = '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -753,7 +753,7 @@ namespace LIS
                         if (drEx[1].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(fConvertFont.TCVN_Unicode(drEx[1].ToString().Trim())) + "'";
+                                strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(fConvertFont.cUni(drEx[1].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(drEx[1].ToString().Trim()) + "'";
                         }

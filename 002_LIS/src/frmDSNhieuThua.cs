@@ -62,7 +62,6 @@ namespace LIS
             InitializeComponent();
             CenterToScreen();
             oProcessData = new LIS.Components.ProcessData();
-            LIS.frmMDI mdi = new LIS.frmMDI();
             strHoVaTen = "";
             strMaChuSuDung = "";
             groupBox1.Text = "";
@@ -97,8 +96,8 @@ namespace LIS
             oProcessData.ConnectDB(strSQL);
             lvwThuaDat.Items.Clear();
             int i;
-            LIS.LISCommon a = new LIS.LISCommon();
-            a.LoadListViewItemsfromDataView(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
+            A.CommonFunction a = new A.CommonFunction();
+            a.fillDataGrid(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
 
             // The controls are filled from the first parcel. Subitem indices follow the SELECT
             // column order: 4 is LoaiDon, 5 is CungGiayCN, 6 is ChungGiayCN.
@@ -369,10 +368,6 @@ namespace LIS
                         {
                             iDonDangKy = TimDonDangKyMax();
                         }
-                        double.TryParse(lvwThuaDat.Items[k].SubItems[3].Text, out iDienDox);
-                        iDienTichTong = iDienTichTong + iDienDox;
-                        double.TryParse(lvwThuaDat.Items[k].SubItems[7].Text, out iDienDoCux);
-                        iDienTichCu = iDienTichCu + iDienDoCux;
                         int.TryParse(txtCungGiayCN.Text.Trim(), out iCungGiayCN);
                         if (i > 0)
                         {

@@ -151,7 +151,7 @@ namespace LIS
             // The household and organisation lists are separate files. The radio button picks
             // which one to open.
             if (!optGiaDinhCaNhan.Checked)
-                strSheetXetDuyet = GlobalDefining.strMaXa + "DSXetDuyetToChuc.xls";
+                strSheetXetDuyet = "DSXetDuyetToChuc.xls";
 
             FileInfo file = new FileInfo(Application.StartupPath + "\\" + GlobalDefining.strMaXa
                     + "\\" + GlobalDefining.strMaXa + strSheetXetDuyet + "");

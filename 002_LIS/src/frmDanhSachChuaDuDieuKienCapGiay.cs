@@ -56,8 +56,8 @@ namespace LIS
 			strSQL = "Select DISTINCT Dia_DanhO from CHUSD Where ABS(DN) = 1 and Dia_DanhO <> \" \" and Dia_DanhO is not null order by Dia_DanhO   ";
 			processdata.ConnectDB(strSQL);
 			lvwDiaDanh.Items.Clear();
-			A.LoadDataToListView A1 =new A.LoadDataToListView();
-			A1.LoadListViewFromDataTable(lvwDiaDanh ,processdata.oDataSet.Tables[0]);
+			A.CommonFunction A1 =new A.CommonFunction();
+			A1.fillDataGridV2(lvwDiaDanh ,processdata.oDataSet.Tables[0]);
             // With no place names the list stays empty and m_Nhom stays null.
             if (lvwDiaDanh.Items.Count > 0) 
             { 
@@ -117,7 +117,7 @@ namespace LIS
 		{
 			//Xoa thong tin cu
 			strSQL="Update Thuadat set "+
-				"TrangCDDKCG = 0 , ThuTuCDSDDKCG = 0 ";
+				"TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
 			bool result2 = processdata.DoSQL(strSQL);
 
             //Tao danh sach theo dia danh dat truoc sach theo nhom ngoai xa

@@ -172,6 +172,7 @@ namespace LIS
             this.MaximizeBox = false;
             this.Name = "frmDanhSachChuaNhapDiaChiDat";
             this.Text = "Danh sách những thửa chưa nhập địa chỉ đất";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDanhSachChuaNhapDiaChiDat_FormClosing);
             this.gboMDSD.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvThuaDat)).EndInit();
             this.ResumeLayout(false);

@@ -9,13 +9,11 @@ namespace LIS
     {
         LIS.Components.ProcessData ds;
         String sSQL;
-        LIS.A.SQLite Provider;
 
         public frmDanhSachChuaNhapDiaChiDat()
         {
 
             InitializeComponent();
-            Provider = new LIS.A.SQLite();
             // The list also counts '.' and 'CN' as a missing address. The same query is passed
             // back to UpdateDB when saving grid edits.
             sSQL = "Select SH_BD , Ma_Thua ,Dia_danh, Ma_MDSD ,Ma_Xa  from ThuaDat ";
@@ -82,10 +80,7 @@ namespace LIS
                 dgvThuaDat.Columns["Ma_Xa"].Width = 55;
 
                 DataTable tb = ds.oDataSet.Tables[0];
-                if (tb.Rows.Count > 0)
-                {
-                    lbSoThuaChuaNhapDiaChi.Text = "Có " + tb.Rows.Count + " thửa chưa nhập địa chỉ thửa đất";
-                }
+                lbSoThuaChuaNhapDiaChi.Text = "Có " + tb.Rows.Count + " thửa chưa nhập địa chỉ thửa đất";
             }
         }
 
@@ -111,10 +106,11 @@ namespace LIS
 
                 foreach (DataRow dr in tb.Rows)
                 {
-                    // Every ThuaDat row with this Ma_CSD receives the owner's address. Quotes are
-                    // doubled so the value stays a valid SQL string literal.
+                    // The owner's parcels that have no address receive the owner's address. Quotes
+                    // are doubled so the value stays a valid SQL string literal.
                     SQLExecute = "Update ThuaDat set Dia_Danh = '" + dr["Dia_DanhO"].ToString().Replace("'", "''") + "'";
                     SQLExecute = SQLExecute + " Where Ma_CSD = '" + dr["Ma_CSD"].ToString().Replace("'", "''") + "'";
+                    SQLExecute = SQLExecute + " and (Dia_danh is null or Dia_Danh =\"\" or Dia_Danh = '.')";
                     ds.DoSQL(SQLExecute);
                     CountProcess++;
                     // The bar's range is 0 to 100, so it restarts every 101 rows. For example,

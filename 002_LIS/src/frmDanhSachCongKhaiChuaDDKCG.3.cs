@@ -4,10 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.ControlLocal;
 
-using clsEnumComboTable;
-using LIS.LandManagement;
 using System.IO;
 
 

@@ -12,7 +12,6 @@ namespace LIS
         // Global process
         string strIDDVDC, strDVHC, strqh, strsokt, strngay, strthang, strnam, sSQL;
         DataTable tbl;
-        util LIS_calc = new util();
         public static frmDanhSachCongKhaiChuaDDKCG fForm;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.CheckBox checkBox2;

@@ -1,5 +1,5 @@
 using LIS.Components;
-using LIS.Components.emunType;
+using static LIS.Components.emunType;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -12,6 +12,30 @@ namespace LIS
     public partial class frmDanhSachCongKhaiDDKCG : Form
     {
         private MyXPButton btnOpenDanhSach;
+        private IContainer c2ec45463361423f911fe5df355437339;
+        private RadioButton cb5214a24b4f07e1869c1e5adbe158fc8;
+        private RadioButton cc25d1e77dd7555811618050c61b79637;
+        private RadioButton cda2916cbe8d02ded989985fc56114835;
+        private RadioButton c04516a1bfbe26cb315494ee3dc024547;
+        private Panel c23f1e4495c00fcb5670bb73adeb9ce03;
+        private ProgressBar c01ae082b3568a4efd730726a776ad768;
+        private Label c6728f14b188665205d03624491eeb54f;
+        private CheckBox cd39d3457a40e877d89fe7378cacc4e34;
+        private CheckBox cf2164dde88601ff85b76ac03836b5f34;
+        private CheckBox ce6bd27c4c8be10b16a88e5aae632da0a;
+        private CheckBox c6ec3a9af3da57772599d4e256a1e68a6;
+        private CheckBox cd810443c645a6bb73449119a98c54a0f;
+        private CheckBox cf0bdae01c7645d2932b44d9d29967afc;
+        private CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75;
+        private Panel c1ee7e27f44f510bdbb215d8727e1aebe;
+        private Panel c8f6f20003eddc68c11f578bf2d6a87bc;
+        private CheckBox c5f847d508bafd7dfb3da3a18f7804c09;
+        private CheckBox cd83db72dd6158bd6821188f14039d236;
+        private MyXPButton c0fd11f24046f60a1bd9213d040b66125;
+        private ImageList cc4525e5b2c73f21de5f1f1c7244c9983;
+        private GroupBox cdd788a3a90dc095b89ce5601d4b0ce1f;
+        private RadioButton ce0bca76433784de97e8fc65cce187fd3;
+        private RadioButton c813a8d785a3b6de7aa06aef6694abfcc;
 
         private void btnOpenDanhSach_Click(object sender, EventArgs e)
         {
@@ -221,7 +245,7 @@ namespace LIS
             cd39d3457a40e877d89fe7378cacc4e34.TabIndex = 535;
             cd39d3457a40e877d89fe7378cacc4e34.Text = "Hộ gia đình, cá nhân";
             cd39d3457a40e877d89fe7378cacc4e34.UseVisualStyleBackColor = true;
-            cd39d3457a40e877d89fe7378cacc4e34.CheckedChanged += new EventHandler(chkHoGiaDinh_CheckedChanged);
+            cd39d3457a40e877d89fe7378cacc4e34.CheckedChanged += new EventHandler(OnFirstOptionChanged);
 
             cf2164dde88601ff85b76ac03836b5f34.AutoSize = true;
             cf2164dde88601ff85b76ac03836b5f34.Location = new Point(281, 91);
@@ -230,7 +254,7 @@ namespace LIS
             cf2164dde88601ff85b76ac03836b5f34.TabIndex = 536;
             cf2164dde88601ff85b76ac03836b5f34.Text = "Tổ chức";
             cf2164dde88601ff85b76ac03836b5f34.UseVisualStyleBackColor = true;
-            cf2164dde88601ff85b76ac03836b5f34.CheckedChanged += new EventHandler(chkToChuc_CheckedChanged);
+            cf2164dde88601ff85b76ac03836b5f34.CheckedChanged += new EventHandler(OnSecondOptionChanged);
 
             ce6bd27c4c8be10b16a88e5aae632da0a.AutoSize = true;
             ce6bd27c4c8be10b16a88e5aae632da0a.Checked = true;
@@ -241,7 +265,7 @@ namespace LIS
             ce6bd27c4c8be10b16a88e5aae632da0a.TabIndex = 538;
             ce6bd27c4c8be10b16a88e5aae632da0a.Text = "Nguồn gốc viết đầy đủ";
             ce6bd27c4c8be10b16a88e5aae632da0a.UseVisualStyleBackColor = true;
-            ce6bd27c4c8be10b16a88e5aae632da0a.CheckedChanged += new EventHandler(chkNguonGoc_CheckedChanged);
+            ce6bd27c4c8be10b16a88e5aae632da0a.CheckedChanged += new EventHandler(OnThirdOptionChanged);
 
             c6ec3a9af3da57772599d4e256a1e68a6.AutoSize = true;
             c6ec3a9af3da57772599d4e256a1e68a6.Location = new Point(281, 118);
@@ -250,7 +274,7 @@ namespace LIS
             c6ec3a9af3da57772599d4e256a1e68a6.TabIndex = 539;
             c6ec3a9af3da57772599d4e256a1e68a6.Text = "Nguồn gốc viết tắt";
             c6ec3a9af3da57772599d4e256a1e68a6.UseVisualStyleBackColor = true;
-            c6ec3a9af3da57772599d4e256a1e68a6.CheckedChanged += new EventHandler(chkNguonGocTat_CheckedChanged);
+            c6ec3a9af3da57772599d4e256a1e68a6.CheckedChanged += new EventHandler(OnFourthOptionChanged);
 
             cd810443c645a6bb73449119a98c54a0f.AutoSize = true;
             cd810443c645a6bb73449119a98c54a0f.Location = new Point(118, 38);
@@ -259,7 +283,7 @@ namespace LIS
             cd810443c645a6bb73449119a98c54a0f.TabIndex = 543;
             cd810443c645a6bb73449119a98c54a0f.Text = "Mẫu 2";
             cd810443c645a6bb73449119a98c54a0f.UseVisualStyleBackColor = true;
-            cd810443c645a6bb73449119a98c54a0f.CheckedChanged += new EventHandler(chkMau3_CheckedChanged);
+            cd810443c645a6bb73449119a98c54a0f.CheckedChanged += new EventHandler(OnHerbalCheckedChanged);
 
             cf0bdae01c7645d2932b44d9d29967afc.AutoSize = true;
             cf0bdae01c7645d2932b44d9d29967afc.Location = new Point(186, 38);
@@ -268,7 +292,7 @@ namespace LIS
             cf0bdae01c7645d2932b44d9d29967afc.TabIndex = 542;
             cf0bdae01c7645d2932b44d9d29967afc.Text = "Mẫu 3";
             cf0bdae01c7645d2932b44d9d29967afc.UseVisualStyleBackColor = true;
-            cf0bdae01c7645d2932b44d9d29967afc.CheckedChanged += new EventHandler(chkMau2_CheckedChanged);
+            cf0bdae01c7645d2932b44d9d29967afc.CheckedChanged += new EventHandler(OnTraditionalCheckedChanged);
 
             c46ffd5556fdca422fb9f4ce7fbe94a75.AutoSize = true;
             c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = true;
@@ -279,7 +303,7 @@ namespace LIS
             c46ffd5556fdca422fb9f4ce7fbe94a75.TabIndex = 541;
             c46ffd5556fdca422fb9f4ce7fbe94a75.Text = "Mẫu 06/ĐK";
             c46ffd5556fdca422fb9f4ce7fbe94a75.UseVisualStyleBackColor = true;
-            c46ffd5556fdca422fb9f4ce7fbe94a75.CheckedChanged += new EventHandler(chkMau1_CheckedChanged);
+            c46ffd5556fdca422fb9f4ce7fbe94a75.CheckedChanged += new EventHandler(OnBothCheckedChanged);
 
             c1ee7e27f44f510bdbb215d8727e1aebe.BackColor = Color.SteelBlue;
             c1ee7e27f44f510bdbb215d8727e1aebe.Controls.Add(btnOpenDanhSach);

@@ -31,29 +31,96 @@ namespace LIS
 
         #region controls
         private LIS.Components.MyXPButton myXPButton1;
-        private RadioButton radioButton_BienDong;
-        private RadioButton radioButton_CapDoi;
-        private RadioButton radioButton_CapMoi;
-        private RadioButton radioButton_TatCa;
+        private RadioButton radioButton_BienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        private RadioButton radioButton_CapDoi { get { return cc25d1e77dd7555811618050c61b79637; } }
+        private RadioButton radioButton_CapMoi { get { return cda2916cbe8d02ded989985fc56114835; } }
+        private RadioButton radioButton_TatCa { get { return c04516a1bfbe26cb315494ee3dc024547; } }
         private Panel panel1;
-        private ProgressBar progressBar1;
-        private Label label_Xa;
+        private ProgressBar progressBar1 { get { return c01ae082b3568a4efd730726a776ad768; } }
+        private Label label_Xa { get { return c6728f14b188665205d03624491eeb54f; } }
         private CheckBox checkBox1;
         private CheckBox checkBox2;
         private CheckBox checkBox3;
         private CheckBox checkBox4;
-        private CheckBox checkBox5;
-        private CheckBox checkBox9;
-        private CheckBox checkBox37;
+        private CheckBox checkBox5 = new CheckBox();
+        private CheckBox checkBox9 = new CheckBox();
+        private CheckBox checkBox37 { get { return cd83db72dd6158bd6821188f14039d236; } }
         private Panel panel2;
         private LIS.Components.MyXPButton myXPButton2;
         private Panel panel3;
-        private CheckBox checkBox_LangCu;
-        private CheckBox checkBox6;
+        private CheckBox checkBox_LangCu { get { return c5f847d508bafd7dfb3da3a18f7804c09; } }
+        private CheckBox checkBox6 { get { return c46ffd5556fdca422fb9f4ce7fbe94a75; } }
         private ImageList imageList1;
         private GroupBox groupBox1;
-        private RadioButton radioButton1;
+        private CheckBox radioButton1 { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
         private RadioButton radioButton2;
+        #endregion
+        #region names the writer pieces use, pointed at the data object and the controls of the view (.8)
+        // .7 (mẫu 06/ĐK)
+        ProcessData oDatabase { get { return _processData; } }
+        String oSQL; DataTable dtDDK; int soTam;
+        ProgressBar progressBar { get { return c01ae082b3568a4efd730726a776ad768; } }
+        CheckBox ckNguoiSuDung { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
+        CheckBox ckThongTinDayDu { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
+        RadioButton ckTheoThuTu { get { return ce0bca76433784de97e8fc65cce187fd3; } }
+        RadioButton ckAll { get { return c04516a1bfbe26cb315494ee3dc024547; } }
+        RadioButton ckDangKyBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        CheckBox ckSoLieuChuaChinh = new CheckBox(), chkSoToRiengBiet = new CheckBox();
+        String strTenPhuong { get { return label_Xa.Text; } }
+        String strTenXa { get { return label_Xa.Text; } }
+        String strTenHuyen { get { return _tenHuyen; } }
+        String strDiaDanhKy { get { return label_Xa.Text; } }
+        String getMaLoaiDon() { return LayLoaiDonDangChon(); }
+        // .5 (mẫu 5, file 7)
+        ProcessData FDB { get { return _processData; } }
+        String strcoma; DataTable dt; int jDem;
+        ProgressBar ProgressBar1 { get { return c01ae082b3568a4efd730726a776ad768; } }
+        CheckBox radCaNhan { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
+        RadioButton chkCapLaiCap_Doi { get { return cc25d1e77dd7555811618050c61b79637; } }
+        RadioButton chkBienDongDDKCG { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        RadioButton rdThuHoach { get { return c04516a1bfbe26cb315494ee3dc024547; } }
+        RadioButton rdDungBanDoCu { get { return ce0bca76433784de97e8fc65cce187fd3; } }
+        CheckBox radTheoNguonGocTat { get { return c6ec3a9af3da57772599d4e256a1e68a6; } }
+        CheckBox chkGhiTinh = new CheckBox();
+        String strTinh { get { return _tenTinh; } }
+        String strHuyen { get { return _tenHuyen; } }
+        String strDiaDanh { get { return label_Xa.Text; } }
+        String strLoaiDon_ThuHoach() { return LayLoaiDonDangChon(); }
+        // .6 (mẫu 4, file 5)
+        ProcessData sv { get { return _processData; } }
+        String sSql; DataTable tbWord; int iG;
+        String tenxa { get { return label_Xa.Text; } }
+        String tenDonViHanhChinh { get { return label_Xa.Text; } }
+        RadioButton rdbDKBD { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        RadioButton ckb_CapLai { get { return cc25d1e77dd7555811618050c61b79637; } }
+        RadioButton rdbAll { get { return c04516a1bfbe26cb315494ee3dc024547; } }
+        RadioButton rdbSapXep { get { return ce0bca76433784de97e8fc65cce187fd3; } }
+        CheckBox rdbSoNguonGoc { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
+        CheckBox rdb7dong = new CheckBox();
+        String GetLoaiDon() { return LayLoaiDonDangChon(); }
+        // .Designer.cs (mẫu 2 and 3)
+        ProcessData thongtinConnectDB { get { return _processData; } }
+        String sqlText; DataTable dataSetDDKCG; int SoLuu;
+        ProgressBar pb1 { get { return c01ae082b3568a4efd730726a776ad768; } }
+        CheckBox rbDSDDKCGho { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
+        CheckBox cbNguonGocDayDu { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
+        CheckBox rbMauSo2 { get { return cd810443c645a6bb73449119a98c54a0f; } }
+        RadioButton rbSapXepRieng { get { return ce0bca76433784de97e8fc65cce187fd3; } }
+        RadioButton rbDSDDKCGall { get { return c04516a1bfbe26cb315494ee3dc024547; } }
+        RadioButton rbCapGiayLan1 { get { return cc25d1e77dd7555811618050c61b79637; } }
+        RadioButton rbBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        CheckBox rbThuaTromBao = new CheckBox();
+        String TenDiaDanh { get { return label_Xa.Text; } }
+        String MaXa_TenXa { get { return label_Xa.Text; } }
+        String MaTinh_TenTinh { get { return _tenTinh; } }
+        String CapGiayLan1() { return LayLoaiDonDangChon(); }
+        // .3 (older list, DSDuDieuKien.xls)
+        ProcessData m_Connection { get { return _processData; } }
+        String strSQL; int j1;
+        String strTenTinh { get { return _tenTinh; } }
+        CheckBox chkCheckNguonGocTat { get { return c6ec3a9af3da57772599d4e256a1e68a6; } }
+        RadioButton rdoBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        RadioButton rdoCapDoi { get { return cc25d1e77dd7555811618050c61b79637; } }
         #endregion
         int _demTienTrinh = 0;
         private String _fileName = null;
@@ -117,9 +184,9 @@ namespace LIS
         /// </summary>
         private String LayLoaiDonDaTao() 
         {   string _loai = "3";
-            _sql = " Select DISTINCT LoaiDon from TrangCuoiDuDieuKienCapGiay";
+            _sql = " Select DISTINCT LoaiDon from TrangCuoiDSDDKCG2";
             _processData.ConnectDB(_sql);
-            if (_processData.oDataSet.Tables.Count > 0)
+            if (_processData.oDataSet.Tables.Count > 0 && _processData.oDataSet.Tables[0].Rows.Count > 0)
             {
                 if (_processData.oDataSet.Tables[0].Rows[0]["LoaiDon"].ToString() != String.Empty)
                 {
@@ -413,23 +480,44 @@ namespace LIS
                 // checked box counts.
                 if (checkBox37.Checked)
                 {
-                    XuatDanhSachMau37();
+                    btnTaoCVDK_Click();
                 }
                 else
                 {
                     if (checkBox_LangCu.Checked)
                     {
-                        XuatDanhSachLangCu();
+                        sbXuatDuLieu_Click();
                     }
                     else
                     {
                         if (checkBox6.Checked)
                         {
-                            XuatDanhSachMau6();
+                            tuDanhSachDuDieuKienCapGCNSangExcel();
                         }
-                        else { XuatDanhSachMacDinh(); }
+                        else { CreateExcelFile_NormalCopies(); }
                     }
                 }
+        }
+
+        /// <summary>
+        /// Numbers the eligible list and rebuilds its closing summary, then writes it in the
+        /// template ticked, the same file btnOpenDanhSach opens: 06/ĐK, model 4 (file 5), model 5
+        /// (file 7), else models 2/3.
+        /// </summary>
+        private void btnDSExcel_Click(object sender, EventArgs e)
+        {
+            String _thumuc = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
+            if (!Directory.Exists(_thumuc))
+            {
+                Directory.CreateDirectory(_thumuc);
+            }
+            DanhSoTrangThuTu();
+            TaoTrangCuoi();
+            progressBar1.Value = 0;
+            if (checkBox6.Checked) tuDanhSachDuDieuKienCapGCNSangExcel();
+            else if (checkBox_LangCu.Checked) sbXuatDuLieu_Click();
+            else if (checkBox37.Checked) btnTaoCVDK_Click();
+            else CreateExcelFile_NormalCopies();
         }
 
     }

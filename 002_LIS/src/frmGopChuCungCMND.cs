@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using LIS.Components;
-using LIS.Data;
-using A=Server;
 namespace LIS
 {
 	public class frmGopChuCungCMND :Form 
@@ -263,12 +261,12 @@ namespace LIS
 			}
 
 
-			// Runs even when the lookup returned no table, so every CHUSD row without a parcel is
-			// removed on each click, not just the ones merged here. The subquery is not limited to
-			// the current commune, and the row whose MA_CSD is '-1' is always kept.
+			// Runs even when the lookup returned no table, so every CHUSD row of the commune without
+			// a parcel is removed on each click, not just the ones merged here. The row whose MA_CSD
+			// is '-1' is always kept.
 			sSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-			sSQL += " ( Select MA_CSD From  THUADAT   ";
-			sSQL += "   Group by MA_CSD)";
+			sSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
+			sSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
 			this.cSoapv.DoSQL (sSQL) ;
 			this.cSoapv.CloseDB() ;
 			prbar.Value = 0;
@@ -382,8 +380,8 @@ namespace LIS
 
 
 			sSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-			sSQL += " ( Select MA_CSD From  THUADAT   ";
-			sSQL += "   Group by MA_CSD)";
+			sSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
+			sSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
 			this.cSoapv.DoSQL (sSQL) ;
 			this.cSoapv.CloseDB() ;
 			prbar.Value = 0;
@@ -503,8 +501,8 @@ namespace LIS
 
 
 			sSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-			sSQL += " ( Select MA_CSD From  THUADAT   ";
-			sSQL += "   Group by MA_CSD)";
+			sSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
+			sSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
 			bool ret = this.cSoapv.DoSQL (sSQL) ;
 			this.cSoapv.CloseDB() ;
 			prbar.Value = 0;

@@ -14,7 +14,6 @@ namespace LIS
         #region  Struct declare
         #endregion
         #region  Variable declare
-        private String strSQL;
         
         private DataTable arrQuetTemp;
         private RadioButton rdFileNameInclude;

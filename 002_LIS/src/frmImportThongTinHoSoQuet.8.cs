@@ -653,11 +653,6 @@ namespace LIS
             }
         }
 
-        private void frmImportThongTinHoSoQuet_Load(object sender, EventArgs e)
-        {
-
-        }
-
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 

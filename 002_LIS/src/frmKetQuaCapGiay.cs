@@ -81,5 +81,33 @@ namespace LIS
             CapFileExel();
             pgBarCapGiay.Visible = false;
         }
+
+        /// <summary>
+        /// Writes StartupPath\<MaXa>\<MaXa>KetQuaCapGiay.xls: the commune's parcels that have been
+        /// issued a certificate (issue number or certificate number given), by map sheet and parcel,
+        /// then opens it.
+        /// </summary>
+        private void CapFileExel()
+        {
+            string strFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "KetQuaCapGiay.xls";
+            strSQL = "Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_Chi, SoPhatHanhGCN, SoGCN, NgayCapGCN";
+            strSQL += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and ((SoPhatHanhGCN <> '' and SoPhatHanhGCN <> '0') or (SoGCN <> '' and SoGCN <> '0'))";
+            strSQL += " Order By SH_BD, Ma_Thua";
+            System.IO.StreamWriter sw = A.XmlExcel.Mo(strFile, "KetQuaCapGiay", 10);
+            A.XmlExcel.Tieu(sw, 10, lblTenXN.Text);
+            A.XmlExcel.Tieu(sw, 10, "DANH SÁCH KẾT QUẢ CẤP GIẤY CHỨNG NHẬN");
+            A.XmlExcel.Dong(sw, true, "STT", "Tờ bản đồ", "Thửa số", "Diện tích", "Mục đích", "Tên chủ sử dụng", "Địa chỉ", "Số phát hành", "Số vào sổ", "Ngày cấp");
+            int i = 0;
+            foreach (System.Data.DataRow r in A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa).Rows)
+            {
+                i++;
+                A.XmlExcel.Dong(sw, false, i, r["SH_BD"], r["Ma_Thua"], r["Dien_Tich"], r["Ma_MDSD"], r["TENTC"].ToString().Trim() != "" ? r["TENTC"] : r["HoTen"],
+                    r["Dia_Chi"], r["SoPhatHanhGCN"], r["SoGCN"], r["NgayCapGCN"]);
+                if (pgBarCapGiay.Value < pgBarCapGiay.Maximum) pgBarCapGiay.PerformStep();
+            }
+            A.XmlExcel.Het(sw);
+            pgBarCapGiay.Value = 0;
+            System.Diagnostics.Process.Start(strFile);
+        }
     }
 }

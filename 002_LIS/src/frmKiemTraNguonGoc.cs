@@ -3,9 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.Components.emunType;
-using LIS.Components.systemDefinding;
-using LIS.Maps;
 
 namespace LIS
 {

@@ -247,8 +247,32 @@ namespace LIS
             }
         }
 
+        /// <summary>
+        /// Writes the five slots back into the columns loadDataMDSD read them from, for the same
+        /// sheet, parcel and commune. An empty or non-numeric area is stored as NULL.
+        /// </summary>
         private void btnLuuThuaDat_Click(object sender, EventArgs e)
         {
+            string[] cols = { "DienTichTho", "DienTich1", "DienTich3", "DienTich4", "DienTich5", "MDSD1", "MDSD2", "MDSD3", "MDSD4", "MDSD5",
+                "NguonGocDatO", "NguonGocTat2", "NguonGocTat3", "NguonGocTat4", "NguonGocTat5", "HanSuDungDatO", "HanSuDung2", "HanSuDung3", "HanSuDung4", "HanSuDung5",
+                "MDSDDatO", "MDSDChiTiet2", "MDSDChiTiet3", "MDSDChiTiet4", "MDSDChiTiet5" };
+            Control[] ctls = { txtDienTich1, txtDienTich2, txtDienTich3, txtDienTich4, txtDienTich5, cboMucDichSuDung1, cboMucDichSuDung2, cboMucDichSuDung3, cboMucDichSuDung4, cboMucDichSuDung5,
+                cboNguonGoc1, cboNguonGoc2, cboNguonGoc3, cboNguonGoc4, cboNguonGoc5, txtHanSuDung1, txtHanSuDung2, txtHanSuDung3, txtHanSuDung4, txtHanSuDung5,
+                txtMucDichSuDungChiTiet1, txtMucDichSuDungChiTiet2, txtMucDichSuDungChiTiet3, txtMucDichSuDungChiTiet4, txtMucDichSuDungChiTiet5 };
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
+            for (int i = 0; i < cols.Length; i++)
+            {
+                string v = ctls[i].Text.Trim();
+                double d;
+                cmd.Parameters.AddWithValue("?", i >= 5 ? (object)v : double.TryParse(v, out d) ? (object)d : DBNull.Value);
+            }
+            cmd.CommandText = "Update ThuaDat Set " + string.Join(" = ?, ", cols) + " = ? Where SH_BD = " + ToSoSQL(strSoTo) + " and Ma_Thua = " + ToSoSQL(strSoThua) + " and Ma_Xa = ?";
+            cmd.Parameters.AddWithValue("?", Components.GlobalDefining.strMaXa ?? "");
+            processData.OpenConnect();
+            cmd.Connection = processData.oConnect;
+            int n = cmd.ExecuteNonQuery();
+            processData.oConnect.Close();
+            MessageBox.Show(n > 0 ? "Đã lưu thông tin mục đích sử dụng của thửa đất !" : "Không tìm thấy thửa đất để lưu !", Components.GlobalDefining.messCaption);
         }
 
         /// <summary>

@@ -463,7 +463,7 @@ namespace LIS
                         // The inner subfolders are processed in reverse of the order
                         // GetDirectories returns. Only the first spreadsheet line per parcel
                         // carries the row number.
-                        foreach (string subdir in subdirs.Reverse())
+                        foreach (string subdir in Enumerable.Reverse(subdirs))
                         {
                             string[] entries = System.IO.Directory.GetFiles(subdir, "*.pdf", SearchOption.TopDirectoryOnly);
                             os.WriteLine(" <Row ss:Height='16.75'> ");

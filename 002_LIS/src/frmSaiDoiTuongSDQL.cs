@@ -271,8 +271,8 @@ namespace LIS
             // Clear before filling so a reload after an update or Cancel does not append
             // duplicates.
             this.lvwThuaDat.Items.Clear();
-            A.ListViewLoader oLoader = new A.ListViewLoader();
-            oLoader.FillListView(this.lvwThuaDat, this.oData.oDataSet.Tables[0]);
+            A.CommonFunction oLoader = new A.CommonFunction();
+            oLoader.fillDataGrid(this.lvwThuaDat, this.oData.oDataSet.Tables[0]);
         }
 
         private string ToMa_DTSD(string cVietTat)

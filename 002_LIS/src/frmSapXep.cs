@@ -158,8 +158,8 @@ namespace LIS
         private void btnDelete_Click(object sender, EventArgs e)
         {
             strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-            strSQL += " ( Select MA_CSD From  THUADAT   ";
-            strSQL += "   Group by MA_CSD)";
+            strSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
+            strSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
             bool del = pro.DoSQL(strSQL);
             DialogResult dlr1 = MessageBox.Show("Đã xóa tất cả những chủ sử dụng không có đất !", LIS.Components.GlobalDefining.messCaption);
         }

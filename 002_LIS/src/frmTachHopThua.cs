@@ -97,7 +97,7 @@ namespace LIS
             InitializeComponent();
 
             oProcessData = new LIS.Components.ProcessData();
-            LIS.A.AccessData oAccessData = new LIS.A.AccessData();
+            A.AccessData oAccessData = new A.AccessData();
             toc = "";
             thuac = "";
             mode = "update";
@@ -136,8 +136,8 @@ namespace LIS
             if (oProcessData.oDataSet.Tables.Count > 0)
             {
                 lvwThuaDat.Items.Clear();
-                LIS.A.ProcessData oListviewData = new LIS.A.ProcessData();
-                oListviewData.LoadListview(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
+                A.CommonFunction oListviewData = new A.CommonFunction();
+                oListviewData.fillDataGrid(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
                 todc = strTo;
                 thuadc = strThua;
                 lbToThua.Text = "Số thứ tự bản đồ: " + todc + ", thửa đất số: " + thuadc;
@@ -445,9 +445,9 @@ namespace LIS
             strSQL = strSQL + " order by val(ToCu),val(ThuaCu)";
             oProcessData.ConnectDB(strSQL);
             lvwThuaDat.Items.Clear();
-            LIS.A.ProcessData oListviewData = new LIS.A.ProcessData();
-            oListviewData.LoadListview(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
-            LIS.A.AccessData oAccessData = new LIS.A.AccessData();
+            A.CommonFunction oListviewData = new A.CommonFunction();
+            oListviewData.fillDataGrid(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
+            A.AccessData oAccessData = new A.AccessData();
             if (lvwThuaDat.Items.Count > 0)
             {
                 lvwThuaDat.Items[0].Selected = true;
@@ -465,12 +465,12 @@ namespace LIS
             strSQL = strSQL + " order by val(ToCu),val(ThuaCu)";
             oProcessData.ConnectDB(strSQL);
             lvwThuaDat.Items.Clear();
-            LIS.A.ProcessData oListviewData = new LIS.A.ProcessData();
-            oListviewData.LoadListview(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
+            A.CommonFunction oListviewData = new A.CommonFunction();
+            oListviewData.fillDataGrid(lvwThuaDat, oProcessData.oDataSet.Tables[0]);
 
             if (lvwThuaDat.Items.Count > 0)
             {
-                oListviewData.ChosenNodeOfListview(lvwThuaDat, strTo, strThua);
+                oListviewData.findInListView(lvwThuaDat, strTo, strThua);
                 btnUpdate.Enabled = true;
                 btnXoaThuaDat.Enabled = true;
                 btnCapNhatBDMoi.Enabled = true;

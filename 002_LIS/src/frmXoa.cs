@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.Components.emunType;
 using A;
 
 namespace LIS
@@ -69,7 +68,7 @@ namespace LIS
                     bool t1 = m_Process.DoSQL(strSQL);
                     strSQL = "Delete From LUUDLBD Where Ma_Xa = '" + maXa + "'";
                     bool t2 = m_Process.DoSQL(strSQL);
-                    strSQL = "Delete From LUUDLBDErr ";
+                    strSQL = "Delete From LUUDLBDErr Where Ma_Xa = '" + maXa + "'";
                     bool t3 = m_Process.DoSQL(strSQL);
                     strSQL = "Delete From HopThua ";
                     bool t4 = m_Process.DoSQL(strSQL);

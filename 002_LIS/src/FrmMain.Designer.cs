@@ -1,0 +1,278 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LIS
+{
+    public partial class FrmMain
+    {
+        // One tab host under the names the pieces give it, and one close handler under theirs.
+        private MdiTabControl.TabControl c69df65fc00dba632d644740f0442f623, tabControl1, tbTabbedMDIManager1, tabControl;
+        private FormClosedEventHandler fFrm_FormClosed, cef67554a07ccc876daef49a6d4a04c1c, ActivateClosedForm, SomeForm_FormClosed, fDotDangKy_FormClosed;
+
+        // The screens the handlers keep open, each under the name its piece uses.
+        private FrmChuaDangKy c290084beef72800a738857429ff5ef4b;
+        private FrmDangKy c02d2fabaddedbc4d0cd740235bf0f765;
+        private FrmDanhSachChuaNopDon fXLCTN;
+        private FrmDanhSachDuDieuKienCapGiay2 fDSDDKCG2;
+        private FrmDongBoLisSDE cbefe2e8e5b0c2900b8b89c92963de21b;
+        private frmCapNhatMaVachSoVaoSo fCapNhatMaVachSoVaoSo;
+        private frmCapNhatMucDichChiTiet c9972bd656a8b771a42513e60e996c327;
+        private frmCapNhatThongTinTuExcel c686dbdbbb964449dc38fc52490043dce;
+        private frmCapNhatThongTinTuExcel2 fCapNhatThongTinTuExcel2;
+        private frmCapNhatThongTinTuExcel3 fCapNhatThongTinTuExcel3;
+        private frmCapNhatThongTinTuMellaza c61450b239af039a0bdd3225ffbac4673;
+        private frmCapNhatTuSoMucKe c6cf47d7ab59c85667ad53fd32dc34c7a;
+        private frmCapNhatTuVietMap cFrmCapNhatTuVietMap;
+        private frmChiTietTaiLieuDoDac fTMCGCN;
+        private frmChuyenVaoVietMap cFrmChuyenVaoVietMap;
+        private frmDSXetDuyet fDSXetDuyet;
+        private frmDanhSachChuaDuDieuKienCapGiay fDSCDDKCG;
+        private frmDanhSachChuaDuDieuKienCapGiay2 fDSCDDKCG2;
+        private frmDanhSachChuaNhapDiaChiDat c896de20fde57cc9ce8ec34f34d346039;
+        private frmDanhSachCongKhaiChuaDDKCG fCongKhaiCDDKCG;
+        private frmDanhSachCongKhaiDDKCG fCongKhaiDDKCG;
+        private frmDanhSachDeNghiCapDoiBienDong fFormDSDC;
+        private frmDanhSachDuDieuKienCapGiay fDSDDKCG;
+        private frmDanhSachNopDon fXLDNCGCN;
+        private frmDanhSachThuaDaInGCN cFrmDanhSachThuaDaInGCN;
+        private frmDongBoSHP cab9e009300e8aa14966e3d46ca149515;
+        private frmDotDangKy fDotDangKy;
+        private frmELis c2f0960272c2cb44350c3bb42f91e19d1;
+        private frmExportThongTinHoSoQuet fExportThongTinHoSoQuet;
+        private frmGopChuCungCMND cFrmGopChuCungCMND;
+        private frmImportThongTinHoSoQuet fImportThongTinHoSoQuet;
+        private frmKTMaVach cc9ae577562a6f44bd0d17afa4d61b839;
+        private frmKTNhapGioiTinhChu fKTNhapGioiTinhChu;
+        private frmKTTrungCMND cfrmKTTrungCMND;
+        private frmKetQuaCapGiay cFrmKetQuaCapGiay;
+        private frmKiemTraNguonGoc c800af752fe8bce6a13ddab9a47ba8787;
+        private frmKiemTraThongTinChu fKiemTraThongTinChu;
+        private frmKiemTraViLis cad60875ca68dce5eee28feae7e03375e;
+        private frmKiemTraViLis2 c249839d53b6f52977dbfcb40e0e8caed;
+        private frmLayThongTinELis c0441135232640be860ef571fb58e2f85;
+        private frmLayThongTinTuBanDo cbcc44119ec4f76a6d2c961510cb04b1c;
+        private frmLayThongTinTuExcel c843bf4394bef5f02b7f055f002713f47;
+        private frmLayThongTinTuLandData c1dc92d3d46679abd45c1842e96dc5fe9;
+        private frmLayThongTinTuPMObteRix c108d60be93b54bba99c2a9394675e9ca;
+        private frmLayThongTinTuPhanMemKhac cFrmLayThongTinTuPhanMemKhac;
+        private frmLayThongTinTuSoMucKe c62e0a5e8ffcd4b3b003a26a5ea63e896;
+        private frmLayThongTinTuSouthLIS cfe23a56348315f4de7de1e2c257bd633;
+        private frmLayThongTinTuViLis c8329fb6ac348c9a31c77c7c9c2fb7fb8;
+        private frmLayThongTinTuViLis2 ce915a306d310ebacad53cc1035bee7ab;
+        private frmLayThongTinTuVietMap cFrmLayThongTinTuVietMap;
+        private frmLayThongTinTuXML c05ad3fc428f0094d8bd81a7d9212b2ff;
+        private frmLayThongTinTugCadas cFrmLayThongTinTugCadas;
+        private frmLietKeDiaDanh cbb2258dc683fb17969ddd9df7c99f261;
+        private frmReadFileNameHoSoQuet fReadFileNameHoSoQuet;
+        private frmSaiCCCD fSaiCCCD;
+        private frmSaiCMND fSaiCMND;
+        private frmSaiDiaChiDat fSaiDiaChiDat;
+        private frmSaiDienTichHoacMucDich c1bbd33b6aa4ac6b321b9b026218090c8;
+        private frmSaiDoiTuongSDQL fSaiDoiTuongSDQL;
+        private frmSaiMucDichSuDung cf42f60e315bd421361a5160e9b249138;
+        private frmSapXep caa0595f6403c0bc8fc2ac1fd5ea9b656;
+        private frmSoSanhThuocTinhVaVietMap cFrmSoSanhThuocTinhVaVietMap;
+        private frmSoSanhgCadas cFrmSoSanhgCadas;
+        private frmThongKeDatDai fTKDD;
+        private frmThongTinDanToc fThongTinDanToc;
+        private frmThongTinHoSoQuet fThongTinHoSoQuet;
+        private frmThongTinToBanDoVaThuaDat fTHTTDD;
+        private frmThongTinTongHopToThua fTHTT;
+        private frmTongHopTuNhieuMay c6ba4a4a65807589a3d843c878fee873c;
+        private frmUViLIS c89fbc7b1efe652b7af669961f2883182;
+        private frmViLis cf230218831783a2c76b78f058715cdd5;
+        private frmViLisExcel cba5d7cfee6e9b461730e433f063a3b17;
+        private frmXetDuyetDonDangKy fXetDuyetHuyDonDangKy;
+        private frmXoaHoSoQuet fXoaHoSoQuet;
+        private frmXoaHoSoQuetViLIS c903fed556471b11d4b97f1c0e6c3591a;
+        private frmeLIS2eLIS c3a1ea9da0b6df0474736b80ddb47ce88;
+        private frmgCadas cFrmgCadas;
+
+        /// <summary>OPEN_FROM_DIADANH 2: the registered-owner screen.</summary>
+        private void showTrans2_Click(object sender, EventArgs e)
+        {
+            chuaDangKyToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>OPEN_FROM_DIADANH 3: the map sheet and parcel screen.</summary>
+        private void showTrans3_Click(object sender, EventArgs e)
+        {
+            tsTHTTDD_Click(sender, e);
+        }
+
+        private static ToolStripMenuItem M(string text, EventHandler click, params ToolStripItem[] items)
+        {
+            ToolStripMenuItem m = new ToolStripMenuItem(text, null, click);
+            m.DropDownItems.AddRange(items);
+            return m;
+        }
+
+        private void InitializeComponent()
+        {
+            fFrm_FormClosed = cef67554a07ccc876daef49a6d4a04c1c = ActivateClosedForm = SomeForm_FormClosed = fDotDangKy_FormClosed = _FormClosed;
+            c69df65fc00dba632d644740f0442f623 = tabControl1 = tbTabbedMDIManager1 = tabControl = MdiTabControl = new MdiTabControl.TabControl();
+            tabControl1.Size = Size.Empty;
+            tabControl1.GetTabRegion += tabControl1_GetTabRegion;
+            mainMenu = new MenuStrip();
+            mainMenu.Items.AddRange(new ToolStripItem[] {
+                menuFile = M("Hệ thống", null,
+                    showTrans1Button = M("Chọn xã (phường, thị trấn)", showTrans1Button_Click),
+                    menuItem21 = M("Liệt kê địa danh", lietKeDiaDanhToolStripMenuItem_Click),
+                    menuItem4 = new ToolStripSeparator(),
+                    menuItem2 = M("Sao lưu dữ liệu", c430573338f024b5dca1eee4f1ae73f65),
+                    menuItem3 = M("Xóa dữ liệu", c13d29621d4ba32f4f2250afb43cace8d),
+                    menuItem8 = new ToolStripSeparator(),
+                    menuItem52 = M("Vị trí hồ sơ quét (CesImages)", viTriHoSoQuetMenuItem_Click),
+                    menuItem11 = M("Hỗ trợ lập hồ sơ (MellazaImages)", mnuHoTroLapHoSo_Click),
+                    menuItem14 = new ToolStripSeparator(),
+                    menuItem6 = M("Hướng dẫn sử dụng", btnHelp_Click),
+                    menuItem7 = M("Thông tin cập nhật", mnuThongTinCapNhat_Click),
+                    menuItem9 = M("Giới thiệu", btnVeHoSo_Click),
+                    menuItem27 = new ToolStripSeparator(),
+                    menuItem17 = M("Thoát", btnMenuThoat_Click)),
+                menuItem1 = M("Danh mục", null,
+                    menuItem36 = M("Dân tộc", danToc_Click),
+                    menuItem31 = M("Đối tượng sử dụng", dTSD_Click),
+                    menuItem39 = M("Mục đích sử dụng (loại đất)", mDSD_Click),
+                    menuItem40 = M("Nguồn gốc sử dụng", nguonGoc_Click),
+                    menuItem47 = M("Loại biến động", lBD_Click),
+                    menuItem43 = M("Loại giấy chứng nhận", lGCN_Click),
+                    menuItem24 = M("Trạng thái rừng", tTR_Click),
+                    menuItem46 = new ToolStripSeparator(),
+                    menuItem60 = M("Tỉnh, thành phố", tmenuNhapTinhThanh_Click),
+                    menuItem25 = M("Huyện, quận", cmdLoaiNguoiCap_Click),
+                    menuItem22 = M("Xã, phường, thị trấn", cmdLoaiDoiTuong_Click),
+                    menuItem18 = M("Khu phố, địa danh", btnToBanDo_Click),
+                    menuItem35 = new ToolStripSeparator(),
+                    menuItem19 = M("Loại nhà", cboLoaiNha_Click),
+                    menuItem37 = M("Loại kết cấu", cboLoaiKetCau_Click),
+                    menuItem38 = M("Loại tài liệu đo đạc", tmenuNhapLoaiTaiLieuDo_Click),
+                    menuItem44 = M("Đơn vị đo vẽ", tmenuNhapDonViDo_Click),
+                    menuItem45 = M("Đơn vị kiểm định", tmenuNhapDonViKiemDinh_Click),
+                    menuItem41 = M("Loại quyết định", tmenuNhapLoaiQuyetDinh_Click),
+                    menuItem26 = M("Đơn vị cấp giấy", cboIDCapNhatCapGiay_Click),
+                    menuItem28 = M("Đợt đăng ký", tmenuNhapDotDK_Click)),
+                showDangKyToolStripMenuItem = M("Đăng ký", null,
+                    showDangKy = M("Đã đăng ký", chuaDangKyToolStripMenuItem_Click),
+                    showChuaDangKy = M("Chưa đăng ký", showBTN4_Click),
+                    MENUITEM2 = new ToolStripSeparator(),
+                    showThongTinToBanDo = M("Thông tin tờ bản đồ và thửa đất", tsTHTTDD_Click),
+                    showChiTietTaiLieuDoDac = M("Chi tiết tài liệu đo đạc", tsTMCGCN_Click),
+                    showTongHopToThua = M("Thông tin tổng hợp tờ, thửa", tsTHTT_Click),
+                    menuItem29 = M("Đơn đăng ký", btnDonDangKy_Click),
+                    menuItem70 = new ToolStripSeparator(),
+                    showDanhSachDaNopDon = M("Danh sách đã nộp đơn", tsDatCapGCN_Click),
+                    showDanhSachChuaNopDon = M("Danh sách chưa nộp đơn", tsChuaDatCapGCN_Click),
+                    showDanhSachDeNghiCapDoiBienDong = M("Danh sách đề nghị cấp đổi, biến động", tsDatBDCG_Click),
+                    menuItem13 = new ToolStripSeparator(),
+                    showXetDuyet = M("Xét duyệt đơn đăng ký", tsThuLyDo_Click),
+                    showDSXetDuyet = M("Danh sách xét duyệt", tsDSXetDuyet_Click),
+                    ToolStripSeparator11 = new ToolStripSeparator(),
+                    menuItem30 = M("Danh sách đủ điều kiện cấp giấy", tsDSDuDKCG_Click),
+                    showDanhSachDuDieuKienCapGiay2 = M("Danh sách đủ điều kiện cấp giấy (mẫu 2)", tsCongkhai02_Click),
+                    showDanhSachCongKhaiDDKCG = M("Công khai danh sách đủ điều kiện cấp giấy", tsCongKhaiCG_Click),
+                    menuItem63 = new ToolStripSeparator(),
+                    menuItem32 = M("Danh sách chưa đủ điều kiện cấp giấy", tsDSChuaDDKCG_Click),
+                    showDanhSachChuaDuDieuKienCapGiay2 = M("Danh sách chưa đủ điều kiện cấp giấy (mẫu 2)", tsCongkhaiChua02_Click),
+                    showDanhSachCongKhaiChuaDDKCG = M("Công khai danh sách chưa đủ điều kiện cấp giấy", tsCongKhaiXL_Click),
+                    menuItem64 = new ToolStripSeparator(),
+                    showKetQuaCapGiay = M("Kết quả cấp giấy", mnuKiemTraDuLieu_Click),
+                    showDanhSachThuaCapGiayDientu = M("Danh sách thửa đã in giấy chứng nhận", mnugChoDanhSachThuaDaInGCN_Click),
+                    menuItem33 = M("Giấy chứng nhận", btnThongTinGCN_Click),
+                    menuItem57 = new ToolStripSeparator(),
+                    showCacBieuVaPhuLucKhac = M("Các biểu và phụ lục khác", cmdCacBieuVaPhuLucKhac_Click),
+                    mnu_701 = M("Thống kê đất đai", tgtTKDD_Click),
+                    MenuItemSapXep = M("Sắp xếp danh sách", sapXepDanhSach_Click)),
+                mnu_9 = M("Sổ sách", null,
+                    MenuSoDiaChinh = M("Sổ địa chính", btnSoDiaChinh_Click),
+                    mnu_4 = M("Sổ địa chính điện tử", btnSoDiaChinhDienTu_Click),
+                    mnu_8 = M("Sổ địa chính điện tử (mẫu 2)", btnSoDiaChinhDienTu2_Click),
+                    mnU_7 = M("Sổ địa chính theo thôn, ấp", btnSoDiaChinhTheoThonAp_Click),
+                    menuItem50 = new ToolStripSeparator(),
+                    menuItem48 = M("Sổ mục kê", btnSoMucKe_Click),
+                    menuItem49 = M("Sổ mục kê tạm", btnSoMucKeTam_Click),
+                    MENUITEM83 = M("Thông tin chung mục kê, địa chính", btnCapSoMoi_Click),
+                    MENUITEM5 = M("Sổ dã ngoại", btnSoDaNgoai_Click),
+                    menuItem12 = new ToolStripSeparator(),
+                    MENUITEM51 = M("Nhập số phát hành theo tờ bản đồ", btnNhapSoPhatHanhTheoToBanDo_Click),
+                    MENUITEM53 = M("Nhập số phát hành theo địa danh", btnNhapSoPhatHanhTheoDiaDanh_Click),
+                    MENUITEM1 = M("Xuất GML, XML", btnGML_Click)),
+                menuItem67 = M("Nhập dữ liệu", null,
+                    menuItem54 = M("Lấy thông tin từ bản đồ", layThongTinTuViDTo_Click),
+                    menuItem14_13 = M("Lấy thông tin từ XML", layThongTinTuXML_Click),
+                    MENUITEM127 = M("Lấy thông tin từ Excel", layThongTinTuExcel_Click),
+                    MENUITEM116 = M("Lấy thông tin từ LandData", layThongTinTuLandData_Click),
+                    MENUITEM125 = M("Lấy thông tin từ phần mềm ObteRix", layThongTinTuViPhuTrach_Click),
+                    MENUITEM73 = M("Lấy thông tin từ sổ mục kê", layThongTinTuMucKe_Click),
+                    menuItem55 = M("Lấy thông tin từ phần mềm khác", mnuLayThongTinTuPhanMemKhac_Click),
+                    MENUITEM130 = M("Tổng hợp dữ liệu từ nhiều máy", c0d5fe722698dd75c7629780428f10089),
+                    menuItem15 = new ToolStripSeparator(),
+                    MENUITEM138 = M("Cập nhật thông tin từ Excel", capNhatThongTinTuExcel_Click),
+                    MENUITEM139 = M("Cập nhật thông tin từ Excel (mẫu 2)", tmenuCapNhatExcel2_Click),
+                    showCapNhatThongTinTuExcel3 = M("Cập nhật thông tin từ Excel (mẫu 3)", tmenuCapNhatExcel3_Click),
+                    MENUITEM140 = M("Cập nhật từ sổ mục kê", capNhatTuSoMucKe_Click),
+                    showCapNhatThongTinTuMellaZa = M("Cập nhật thông tin từ Mellaza", capNhatThongTinTuMellazaToolStripMenuItem_Click),
+                    MenuMaVachSoVaoSo = M("Cập nhật mã vạch, số vào sổ", tmenuCapNhatMaVach_Click)),
+                menuItem14_ = M("Phần mềm khác", null,
+                    menuItem14_1 = M("Lấy thông tin từ ViLis", layThongTinViLis_Click),
+                    menuItem14_2 = M("Lấy thông tin từ ViLis (mẫu 2)", layThongTinViLis2_Click),
+                    menuItem14_3 = M("ViLis", c9741c5b95f4d3a20436b346ec5779356),
+                    menuItem14_4 = M("ViLis - Excel", cad8f5b41b233dc8b0304c30498e9945d),
+                    menuItem14_5 = M("UViLIS", c0d4275d7dc4e86ffbcb9550a6f779ed4),
+                    menuItem14_6 = M("Kiểm tra ViLis", c10f1e6c702adeb4acbc80144fb5a0a57),
+                    menuItem14_7 = M("Kiểm tra ViLis (mẫu 2)", c1aee123173e539c7d54b3faf917ee3ad),
+                    menuItem14_8 = M("Xóa hồ sơ quét ViLIS", cbbf24eb5fa259b2860d435fd555f7f6f),
+                    menuItem65 = new ToolStripSeparator(),
+                    menuItem14_9 = M("Lấy thông tin từ eLIS", ce24c365ab683b3609eb08b8773a39513),
+                    menuItem14_10 = M("eLIS", cf7945b7d07bcec462c95e273f4c0f31a),
+                    menuItem14_11 = M("eLIS sang eLIS", c31e5cfe4e37e3a0be69525ccb052d64b),
+                    menuItem14_12 = M("Lấy thông tin từ SouthLIS", c634a126ff532d79e0a12815d8ba4e050),
+                    menuItem14_14 = M("Đồng bộ LIS - SDE", c7167a046c5593a277f6a6535c8473cbd),
+                    menuItem14_15 = M("Đồng bộ SHP", c85e65f5feca39ea26c5d8f7cede29038),
+                    menuItem66 = new ToolStripSeparator(),
+                    menuItem14_16 = M("Lấy thông tin từ gCadas", taoCadas_mnugCadas_Click),
+                    menuItem14_17 = M("So sánh gCadas", mnugSosanhgCADAS_Click),
+                    menuItem14_18 = M("Tra cứu gCadas", mnugTraCuu_Click),
+                    menuItem71 = new ToolStripSeparator(),
+                    menuItem14_19 = M("Lấy thông tin từ VietMap", taoVLA_Vmap_mnu_Click),
+                    menuItem14_20 = M("So sánh thuộc tính và VietMap", taoVmap_mnuSosanhThuoctinh_Click),
+                    menuItem14_21 = M("Cập nhật từ VietMap", taoVMap_mnuCapNhap_Click),
+                    MENUITEM98 = M("Chuyển vào VietMap", taoVMap_mnu_Click)),
+                MENUITEM150 = M("Kiểm tra", null,
+                    showKiemTraThongTinChu = M("Kiểm tra thông tin chủ", ktThongTinChuMenuItem_Click),
+                    menuItem78 = M("Kiểm tra nhập giới tính chủ", ktraGioiTinhMenuItem_Click),
+                    showSaiHoacTrungCMND = M("Sai số CMND", saiSoCMNDMenuItem_Click),
+                    menuItem79 = M("Sai thông tin CMND, CCCD", saiSoThongTinCMNDCCCDMenuItem_Click),
+                    showThongTinTrungCMND = M("Kiểm tra trùng CMND", mnuKTTrungCMND_Click),
+                    menuItem80 = M("Gộp chủ cùng CMND", mnugCho_Click),
+                    MenuThongTinDanToc = M("Thông tin dân tộc", thôngTinDânTộcMenuItem_Click),
+                    menuItem72 = new ToolStripSeparator(),
+                    menuItem81 = M("Sai mục đích sử dụng", saiMucDichSuDung_Click),
+                    menuItem82 = M("Sai diện tích hoặc mục đích", sai_DTMD_Click),
+                    menuItem84 = M("Kiểm tra nguồn gốc", c46a00c160f4d409ff5b97cbf2c549d19),
+                    menuItem85 = M("Kiểm tra mã vạch", caace57545e35b60f50b6ca0b868147e1),
+                    menuItem87 = M("Cập nhật mục đích chi tiết", cbee1461d1a1a2a907780169c039577b6),
+                    menuItem90 = M("Danh sách chưa nhập địa chỉ đất", cb2e1595072895bfa61a0ef2f47478574),
+                    menuItem91 = M("Sai địa chỉ đất", tsmSaiDiaChiDat_Click),
+                    menuItem94 = M("Sai đối tượng sử dụng, quản lý", phamViSDQLTbTSDToolStripMenuItem_Click),
+                    menuItem95 = M("Thửa đất chưa có chủ sử dụng", saiThuaDatChuaCoChuSuDungTaoCChuchoToolStripMenuItem_Click)),
+                menuItem96 = M("Hồ sơ quét", null,
+                    menuItem5 = M("Xuất thông tin hồ sơ quét", tHÔNGTINHỒSƠQUÉTToolStripMenuItem_Click),
+                    menuItem10 = M("Đọc tên file hồ sơ quét", khoáGiaoDịchMenuItem_Click),
+                    showTrans1 = M("Cập nhật hồ sơ quét", cậpNhậtHồSơQuétToolStripMenuItem_Click),
+                    showTrans2Button = M("Nhập thông tin hồ sơ quét", tmenuImportHoSoQuet_Click),
+                    mnuXoaHoSoQuet = M("Xóa dữ liệu hồ sơ quét", tmenuXoaDuLieuHoSoQuet_Click)) });
+            showDangKyToolStripMenuItem.Visible = false;
+            StatusStrip1 = new StatusStrip();
+            StatusStrip1.Items.AddRange(new ToolStripItem[] {
+                StatuPaneDate = new ToolStripStatusLabel(DateTime.Now.ToString("dd/MM/yyyy")),
+                statuPaneTin1 = new ToolStripStatusLabel { Spring = true },
+                StatusPaneTime = new ToolStripStatusLabel(DateTime.Now.ToString("HH:mm")) });
+            Controls.AddRange(new Control[] { tabControl1, StatusStrip1, mainMenu });
+            MainMenuStrip = mainMenu;
+            ClientSize = new Size(1000, 700);
+            WindowState = FormWindowState.Maximized;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Text;
+
+namespace LIS
+{
+    /// <summary>Turns text typed in the VNI encoding (VNI-Windows fonts) into Unicode.</summary>
+    class clsChuyenMa
+    {
+        // VNI letters and marks, and what each stands for: a Unicode letter or combining marks
+        // (U+0300 grave, 0301 acute, 0302 circumflex, 0303 tilde, 0306 breve, 0309 hook, 0323 dot).
+        const string Vni = "ùøûõïâêáàåãäéèúüëôöñìíæóòÙØÛÕÏÂÊÁÀÅÃÄÉÈÚÜËÔÖÑÌÍÆÓÒ";
+        static readonly string[] Uni = {
+            "\u0301", "\u0300", "\u0309", "\u0303", "\u0323", "\u0302", "\u0306",
+            "\u0302\u0301", "\u0302\u0300", "\u0302\u0309", "\u0302\u0303", "\u0302\u0323",
+            "\u0306\u0301", "\u0306\u0300", "\u0306\u0309", "\u0306\u0303", "\u0306\u0323",
+            "ơ", "ư", "đ", "ì", "í", "ỉ", "ĩ", "ị" };
+
+        public string mChuyenMaVNI2Unicode(string s)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in s)
+            {
+                int i = Vni.IndexOf(c);
+                sb.Append(i < 0 ? c.ToString() : i < Uni.Length ? Uni[i] : Uni[i - Uni.Length].ToUpper());
+            }
+            return sb.ToString().Normalize(NormalizationForm.FormC);
+        }
+    }
+}

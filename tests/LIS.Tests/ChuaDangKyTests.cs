@@ -1,0 +1,134 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // FrmChuaDangKy as FrmMain opens it (JustOnly, shown), on its own copy of the database, with
+    // commune 99999 holding two unregistered owners, a registered one, and a parcel of the first.
+    public class ChuaDangKyTests : IDisposable
+    {
+        const string Xa = "99999";
+        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ho = "ca91494b75f8b1059bdd4dff005b28719", Ten = "c89232aecb82233179f34fd64c0360bb1";
+        readonly FrmChuaDangKy form;
+
+        public ChuaDangKyTests()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "chuadangky" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            GlobalDefining.strMaXa = Xa;
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', False, True, True)");
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '2', '1', 'Trần', 'Thị Bình', False, False, False)");
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '3', '1', 'Lê', 'Đã Đăng Ký', True, False, True)");
+            Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('99999', '1', 5, 12, 300, False)");
+            FrmChuaDangKy.fFrmChuaDangKy = null;
+            form = FrmChuaDangKy.JustOnly();
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ListsTheCommunesUnregisteredOwners()
+        {
+            var items = Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
+            Assert.Equal(new[] { "1", "2" }, items);
+        }
+
+        [Fact]
+        public void AddsAnOwner()
+        {
+            Call("c569fadcf972a98de68bb5331e9930754");
+            Get<TextBox>(Ho).Text = "Phạm";
+            Get<TextBox>(Ten).Text = "Văn Mới";
+            AnswerDialogs(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
+            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
+        }
+
+        [Fact]
+        public void UpdatesTheChosenOwner()
+        {
+            Get<TextBox>(Ten).Text = "Văn Sửa";
+            AnswerDialogs(() => Call("cd55cfa68ac2db74b8731f82e301a3fe6"));
+            Assert.Equal("Văn Sửa", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void DeletesTheChosenOwnerAndBinsItsParcels()
+        {
+            AnswerDialogs(() => Call("c97ed52949d638f9c919e252d589a607f"));
+            Assert.Equal("0", Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("-1", Scalar("Select Ma_CSD From THUADAT Where SH_BD = 5 and Ma_Thua = 12 and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void PrintsTheRegistrationNoticeWithTheOwnersValues()
+        {
+            // The screen reads its template and writes its notice beside the running program, which
+            // for a test is the test host's folder.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "PhuLuc15.dot"), Path.Combine(Application.StartupPath, "Template", "PhuLuc15.dot"), true);
+            string folder = Path.Combine(Application.StartupPath, Xa, "ThongBaoDangKy");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            try { Call("button1_Click"); }
+            catch (TargetInvocationException) { } // opening the written file with the shell is not this test's concern
+            string text = File.ReadAllText(Directory.GetFiles(folder, "*-TBCapGiay.doc").Single());
+            Assert.Contains("Nguyễn Văn An", text);
+            Assert.Contains("hộ ông", text);
+            Assert.DoesNotContain("MERGEFIELD HoTen", text);
+        }
+
+        T Get<T>(string name) => (T)typeof(FrmChuaDangKy).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        void Call(string name, params object[] args)
+        {
+            MethodInfo m = typeof(FrmChuaDangKy).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(x => x.Name == name);
+            m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        // Clicks Yes or OK on each message box the action raises.
+        static void AnswerDialogs(Action action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        static void Sql(string sql)
+        {
+            using (var cn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cn.Open();
+                new OleDbCommand(sql, cn).ExecuteNonQuery();
+            }
+        }
+
+        static string Scalar(string sql)
+        {
+            using (var cn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cn.Open();
+                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
+            }
+        }
+    }
+}

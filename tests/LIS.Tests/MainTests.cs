@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // FrmMain, its commune picker and its catalog dialogs, each test on its own copy of the database.
+    public class MainTests : IDisposable
+    {
+        readonly string db = Path.Combine(Path.GetTempPath(), "main" + Guid.NewGuid().ToString("N") + ".mdb");
+
+        public MainTests()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            GlobalDefining.strMaXa = "";
+            Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
+            Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            Sql("Insert into Xa (Ma_Xa, Ten_Xa, Ma_Huyen) Values ('99999', 'Xã Thử', '999')");
+        }
+
+        public void Dispose() => File.Delete(db);
+
+        [Fact]
+        public void MenuOpensThePickerAsATabOnce()
+        {
+            var main = new FrmMain();
+            main.Show();
+            Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
+            Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
+            var tabs = Get<MdiTabControl.TabControl>(main, "tabControl1");
+            Assert.Equal(1, tabs.TabPages.Count);
+            Assert.Same(frmLietKeDiaDanh.fForm, tabs.TabPages[frmLietKeDiaDanh.fForm].Form);
+            Assert.Equal(DockStyle.Fill, tabs.Dock);
+            frmLietKeDiaDanh.fForm.Close();
+            Assert.Equal(0, tabs.TabPages.Count);
+            Assert.Null(frmLietKeDiaDanh.fForm);
+            main.Close();
+        }
+
+        [Fact]
+        public void PickerSetsTheChosenCommune()
+        {
+            var picker = frmLietKeDiaDanh.JustOnly();
+            picker.Show();
+            var grid = Get<DataGridView>(picker, "dgXa");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99999").Cells[0];
+            Get<Button>(picker, "btnDangKy").PerformClick();
+            Assert.Equal(new[] { "99999", "Xã Thử", "999", "Huyện Thử", "99", "Tỉnh Thử" },
+                new[] { GlobalDefining.strMaXa, GlobalDefining.TenXa, GlobalDefining.strMaHuyen, GlobalDefining.TenHuyen, GlobalDefining.strMaTinh, GlobalDefining.TenTinh });
+            Assert.Equal(2, GlobalDefining.OPEN_FROM_DIADANH);
+        }
+
+        [Theory]
+        [InlineData(typeof(frmDanToc), "DanToc", "MSDanToc", "TenDanToc")]
+        [InlineData(typeof(frmDTSD), "DTSD", "Ma_DTSD", "TEN_DTSD")]
+        [InlineData(typeof(frmMDSD), "LoaiDat", "MDSuDung", "Ten_LD")]
+        [InlineData(typeof(frmNguonGoc), "NguonGoc", "MSNguonGoc", "NguonGoc")]
+        [InlineData(typeof(frmLoaiBienDong), "LoaiBienDong", "KyHieuBienDong", "TenLoaiBienDong")]
+        [InlineData(typeof(frmLoaiGiayCN), "LoaiGiayCN", "MSLoaiGCN", "LoaiGCN")]
+        [InlineData(typeof(frmTrangThaiRung), "TrangThaiRung", "MSTrangThaiRung", "TenTrangThaiRung")]
+        [InlineData(typeof(frmTinhThanh), "Tinh", "Ma_Tinh", "Ten_Tinh")]
+        [InlineData(typeof(frmHuyen), "Huyen", "Ma_Huyen", "Ten_Huyen")]
+        [InlineData(typeof(frmXa), "Xa", "Ma_Xa", "Ten_Xa")]
+        [InlineData(typeof(frmKhuPho), "Dia_Danh", "DD_ID", "Ten_DD")]
+        [InlineData(typeof(frmLoaiNha), "LoaiNha", "MSLoaiNha", "LoaiNha")]
+        [InlineData(typeof(frmLoaiKetCau), "LoaiKetCau", "MSLoaiKetCau", "LoaiKetCau")]
+        [InlineData(typeof(frmTaiLieuDoDac), "TaiLieuDoDac", "MSTaiLieuDoDac", "TaiLieuDoDac")]
+        [InlineData(typeof(frmDonViDoVe), "DonViDoVe", "MSDonViDoVe", "TenDonViDoVe")]
+        [InlineData(typeof(frmDonViKiemDinh), "CoQuanKiemDinh", "MSCoQuanKiemDinh", "TenCoQuanKiemDinh")]
+        [InlineData(typeof(frmLoaiQuyetDinh), "LoaiQuyetDinh", "MSLoaiQuyetDinh", "TenLoaiQuyetDinh")]
+        public void CatalogSavesEditedAddedAndDeletedRows(Type catalog, string table, string key, string name)
+        {
+            GlobalDefining.strMaXa = "99999";
+            foreach (string k in new[] { "96", "97" })
+                Sql("Insert into " + table + " (" + key + ", " + name + (table == "Dia_Danh" ? ", Ma_Xa" : "") + ") Values ('" + k + "', 'Cũ'" + (table == "Dia_Danh" ? ", '99999'" : "") + ")");
+            var form = (Form)Activator.CreateInstance(catalog);
+            form.Show();
+            var rows = (DataTable)Get<DataGridView>(form, "dgDanhMuc").DataSource;
+            rows.Select(key + " = '97'")[0][name] = "Mới";
+            rows.Select(key + " = '96'")[0].Delete();
+            DataRow added = rows.NewRow();
+            added[key] = "98";
+            added[name] = "Thêm";
+            rows.Rows.Add(added);
+            Get<Button>(form, "btnLuu").PerformClick();
+            form.Close();
+            Assert.Equal("Mới", Scalar("Select " + name + " From " + table + " Where " + key + " = '97'"));
+            Assert.Equal("Thêm", Scalar("Select " + name + " From " + table + " Where " + key + " = '98'"));
+            Assert.Equal("0", Scalar("Select count(*) From " + table + " Where " + key + " = '96'"));
+        }
+
+        [Fact]
+        public void BackUpWritesACopyOfTheDatabase()
+        {
+            string copy = db + ".bak";
+            var form = new frmBackUp();
+            form.Show();
+            Get<TextBox>(form, "txtFile").Text = copy;
+            AnswerDialogs(() => Get<Button>(form, "btnSaoLuu").PerformClick());
+            form.Close();
+            Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(copy));
+            File.Delete(copy);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        // Clicks OK on each message box the action raises.
+        static void AnswerDialogs(Action action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    f.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        static void Sql(string sql) => Assert.True(new ProcessData().DoSQL(sql));
+
+        static string Scalar(string sql)
+        {
+            var p = new ProcessData();
+            p.ConnectDB(sql);
+            return Convert.ToString(p.oDataSet.Tables[0].Rows[0][0]);
+        }
+    }
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The list, check and update screens written for the tabs FrmMain opens, each created as its menu
+    // handler does (JustOnly) on its own copy of the database, where commune 99999 (province 12) holds:
+    // owner 1 (spouse ID "12345" under CCCD), owner 2 (12-digit ID under CMND, no year of birth),
+    // parcel 1-1 (ONT+CLN 300/200, eligible, certificate 42, barcode shared with 2-1), parcel 1-2
+    // (unknown code XYZ, unknown place, barcode "ABC") and parcel 2-1 (ONT+CLN with no residential
+    // area); commune 88888 holds an owner and a parcel that no screen of 99999 may show.
+    public class MissingScreensTests
+    {
+        const string Xa = "99999";
+        readonly string db = Path.Combine(Path.GetTempPath(), "missing" + Guid.NewGuid().ToString("N") + ".mdb");
+
+        public MissingScreensTests()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            GlobalDefining.strMaXa = Xa;
+            GlobalDefining.strMaTinh = "12";
+            Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, Nam_Sinh, So_CMND, LoaiGiayTo1, Dia_Chi, Dia_DanhO, HoTenVoChong, CMNDVC, LoaiGiayTo2, DN)"
+                + " Values ('99999', '1', '1', 'Nguyễn', 'An', '1970', '123456789', 'CMND', 'Thôn 1', 'Thôn 1', 'Trần Bình', '12345', 'CCCD', True)");
+            Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, So_CMND, LoaiGiayTo1, Dia_Chi, Dia_DanhO, DN, MSDanToc1)"
+                + " Values ('99999', '2', '1', 'Lê', 'Ba', '001234567890', 'CMND', 'Thôn 2', 'Thôn 2', True, 1)");
+            Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, So_CMND, DN) Values ('88888', '3', '1', 'Phạm', 'Xa', 'x', True)");
+            Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, Dia_Danh, DuDieuKienCapGiay, SoPhatHanhGCN, SoGCN, MaVach)"
+                + " Values ('99999', '1', 1, 1, 'ONT+CLN', 300, 200, 'Thôn 1', True, 'AB 123', '42', '129999923000001')");
+            Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, Dia_Danh, DuDieuKienCapGiay, MaVach)"
+                + " Values ('99999', '2', 1, 2, 'XYZ', 100, 0, 'Nowhere', False, 'ABC')");
+            Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, Dia_Danh, DuDieuKienCapGiay, MaVach)"
+                + " Values ('99999', '2', 2, 1, 'ONT+CLN', 100, 0, 'Thôn 2', False, '129999923000001')");
+            Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, Dia_Danh, SoGCN) Values ('88888', '3', 1, 1, 'XYZ', 0, '?', '7')");
+            Sql(db, "Insert into LoaiDat (MDSuDung, Ten_LD, Ma_LD) Values ('ONT', 'Đất ở tại nông thôn', '01')");
+            Sql(db, "Insert into LoaiDat (MDSuDung, Ten_LD, Ma_LD) Values ('CLN', 'Đất trồng cây lâu năm', '02')");
+            Sql(db, "Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
+            Sql(db, "Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (2, 'Thôn 2', '99999')");
+            Sql(db, "Insert into DanToc (MSDanToc, TenDanToc) Values (92, 'Dân tộc thử')");
+        }
+
+        static void Sql(string file, string sql)
+        {
+            using (var cn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file))
+            {
+                cn.Open();
+                new OleDbCommand(sql, cn).ExecuteNonQuery();
+            }
+        }
+
+        string Scalar(string sql)
+        {
+            using (var cn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cn.Open();
+                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
+            }
+        }
+
+        // The screen as FrmMain opens it: X.JustOnly() on a cleared X.fForm, then shown.
+        static Form Open(Type t)
+        {
+            const BindingFlags s = BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy;
+            t.GetField("fForm", s).SetValue(null, null);
+            var f = (Form)t.GetMethod("JustOnly", s).Invoke(null, null);
+            f.Show();
+            return f;
+        }
+
+        static T Get<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static DataTable Rows(Form f) => Get<DataTable>(f, "tblDanhSach");
+
+        static string[] Keys(Form f) => Rows(f).Rows.Cast<DataRow>()
+            .Select(r => r.Table.Columns.Contains("Ma_Thua") ? r["SH_BD"] + "-" + r["Ma_Thua"] : r["Ma_CSD"].ToString()).OrderBy(k => k).ToArray();
+
+        [Theory]
+        [InlineData(typeof(frmSaiMucDichSuDung), "1-2")]
+        [InlineData(typeof(frmSaiDienTichHoacMucDich), "2-1")]
+        [InlineData(typeof(frmSaiDiaChiDat), "1-2")]
+        [InlineData(typeof(frmKTMaVach), "1-1,1-2,2-1")]
+        [InlineData(typeof(frmSaiCMND), "1")]
+        [InlineData(typeof(frmSaiCCCD), "1,2")]
+        [InlineData(typeof(frmKiemTraThongTinChu), "2")]
+        public void CheckListsExactlyTheFailingRows(Type screen, string failing)
+        {
+            Assert.Equal(failing.Split(','), Keys(Open(screen)));
+        }
+
+        [Theory]
+        [InlineData(typeof(frmDanhSachDuDieuKienCapGiay), 1)]
+        [InlineData(typeof(frmDanhSachThuaDaInGCN), 1)]
+        [InlineData(typeof(frmDonDangKy), 3)]
+        [InlineData(typeof(frmSoGiayChungNhan), 1)]
+        [InlineData(typeof(frmSoDiaChinh), 3)]
+        [InlineData(typeof(frmSoDiaChinhTheoThonAp), 3)]
+        [InlineData(typeof(frmSoDaNgoai), 3)]
+        [InlineData(typeof(frmSoMucKeTam), 3)]
+        public void ListWritesTheCommunesRowsAsASheet(Type screen, int rows)
+        {
+            Form f = Open(screen);
+            Get<Button>(f, "btnTaoDanhSach").PerformClick();
+            string sheet = File.ReadAllText(Get<Label>(f, "lblSoDong").Text.Substring("Đã tạo danh sách ".Length));
+            Assert.Equal(rows + 1, sheet.Split(new[] { "<Row>" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("Nguyễn", sheet);
+            Assert.DoesNotContain("Phạm", sheet);
+        }
+
+        [Fact]
+        public void CheckSavesTheCorrectedRows()
+        {
+            Form f = Open(typeof(frmSaiMucDichSuDung));
+            Rows(f).Rows[0]["Ma_MDSD"] = "CLN";
+            Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("CLN", Scalar("Select Ma_MDSD from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Assert.Empty(Rows(f).Rows);
+        }
+
+        [Fact]
+        public void FillsTheDetailedPurposeFromTheLandTypes()
+        {
+            Get<Button>(Open(typeof(frmCapNhatMucDichChiTiet)), "btnLayTuLoaiDat").PerformClick();
+            Assert.Equal("Đất ở tại nông thôn, Đất trồng cây lâu năm", Scalar("Select MDSDChiTiet from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+        }
+
+        [Fact]
+        public void BuildsTheBarcodeFromTheRegisterNumber()
+        {
+            Sql(db, "Update ThuaDat Set MaVach = null Where SH_BD = 1 and Ma_Thua = 1");
+            Get<Button>(Open(typeof(frmCapNhatMaVachSoVaoSo)), "btnTaoMaVach").PerformClick();
+            Assert.Equal("1299999" + DateTime.Now.ToString("yy") + "000042", Scalar("Select MaVach from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+        }
+
+        [Fact]
+        public void GivesTheChosenEthnicGroupToThoseWithout()
+        {
+            Form f = Open(typeof(frmThongTinDanToc));
+            var cbo = Get<ComboBox>(f, "cboDanToc");
+            cbo.SelectedIndex = cbo.FindStringExact("Dân tộc thử");
+            Get<Button>(f, "btnGanDanToc").PerformClick();
+            Assert.Equal("92", Scalar("Select MSDanToc1 from ChuSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("92", Scalar("Select MSDanToc2 from ChuSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("1", Scalar("Select MSDanToc1 from ChuSD Where Ma_CSD = '2' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void EntersTheCertificateNumbersOfOneMapSheet()
+        {
+            Form f = Open(typeof(frmNhapSoPhatHanhTheoToBanDo));
+            Get<ComboBox>(f, "cboLoc").SelectedIndex = 1;
+            Assert.Equal(new[] { "2-1" }, Keys(f));
+            Rows(f).Rows[0]["SoPhatHanhGCN"] = "CD 999";
+            Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("CD 999", Scalar("Select SoPhatHanhGCN from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
+        }
+
+        [Fact]
+        public void AddsARegistrationRoundOfTheCommune()
+        {
+            Form f = Open(typeof(frmDotDangKy));
+            Rows(f).Rows.Add()["TenDot"] = "Đợt 2";
+            Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("99999", Scalar("Select MSXa from DotDangKy Where TenDot = 'Đợt 2'"));
+        }
+
+        [Fact]
+        public void ExportsTheScannedRecordSheetTheImportReads()
+        {
+            Sql(db, "Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (7, '99999', 1, 1)");
+            Sql(db, "Insert into Paper (MSXa, MSHoSoQuet, Num, FileName) Values ('99999', 7, 1, '99999-1-1-1.pdf')");
+            Form f = Open(typeof(frmExportThongTinHoSoQuet));
+            Get<Button>(f, "btnTaoDanhSach").PerformClick();
+            string sheet = File.ReadAllText(Path.Combine(Application.StartupPath, Xa, Xa + "ThongTinHoSoQuet.xls"));
+            Assert.Contains("<Row><Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>Nguyễn An</Data></Cell><Cell><Data ss:Type='String'>1</Data></Cell>"
+                + "<Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>99999-1-1-1.pdf</Data></Cell>", sheet);
+        }
+
+        [Fact]
+        public void GathersTheParcelsEnteredOnAnotherMachine()
+        {
+            string other = Path.Combine(Path.GetTempPath(), "other" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), other);
+            Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD) Values ('99999', '1', 'Võ', 'Mới')");
+            Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 1, 1, 1)");
+            Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 5, 55)");
+            Form f = Open(typeof(frmTongHopTuNhieuMay));
+            Get<ListBox>(f, "lstFile").Items.Add(other);
+            Get<Button>(f, "btnTongHop").PerformClick();
+            Assert.Equal("Mới", Scalar("Select b.Ten_CSD from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = '99999' and SH_BD = 3 and Ma_Thua = 5"));
+            Assert.Equal("300", Scalar("Select Dien_Tich from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+        }
+
+        [Fact]
+        public void UpdatesTheParcelsFromTheLandIndexWorkbook()
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "smk" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
+            {
+                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
+                const string ns = "http://schemas.openxmlformats.org/";
+                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
+                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
+                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/officeDocument' Target='xl/workbook.xml'/></Relationships>");
+                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + ns + "officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
+                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
+                string[][] rows = { new[] { "To", "Thua", "Ten", "DT", "DienTich", "MDSD", "DDK", "Serial" }, new[] { "2", "1", "Lê Ba", "GDC", "120", "CLN", "x", "" } };
+                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
+                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
+            }
+            Form f = Open(typeof(frmCapNhatTuSoMucKe));
+            Get<TextBox>(f, "txtFileName").Text = xlsx;
+            Get<Button>(f, "btnCapNhatThua").PerformClick();
+            Assert.Equal("CLN|02|-1", Scalar("Select Ma_MDSD & '|' & Ma_LD & '|' & DuDieuKienCapGiay from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
+            Assert.Equal(120, double.Parse(Scalar("Select Dien_Tich from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1")));
+        }
+
+        [Fact]
+        public void WritesTheAttributesIntoTheVietMapFile()
+        {
+            string map = Path.Combine(Path.GetTempPath(), "DC1" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(map, new byte[0]);
+            Sql(map, "Create Table Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), XuDong Text(100), DienTich Double, LRD Text(20))");
+            Sql(map, "Insert into Thuadat (ToBD, TCT) Values ('1', 1)");
+            Form f = Open(typeof(frmChuyenVaoVietMap));
+            Get<TextBox>(f, "txtFileName").Text = map;
+            Get<Button>(f, "btnChuyen").PerformClick();
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + map;
+            Assert.Equal("Nguyễn An|Thôn 1|300|ONT+CLN", Scalar("Select TenChu & '|' & XuDong & '|' & DienTich & '|' & LRD from Thuadat"));
+        }
+    }
+}
