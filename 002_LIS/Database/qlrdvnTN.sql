@@ -79,16 +79,15 @@ CREATE TABLE [ChuSD] (
   [Ma_DTSD] TEXT,
   [MSCSDSH] TEXT(255),
   [Ma_Xa] TEXT,
+  [DN] YESNO,
   [codetendc] DOUBLE,
   [codeten] DOUBLE,
   [codeten9] TEXT,
   [Nam_Sinh] TEXT,
   [GIOI_TINH] YESNO,
   [NamSinhVC] TEXT,
-  [DN] YESNO,
   [ChuHo] YESNO,
   [CapTaiVC] TEXT,
-  [CapTaiVC1] TEXT,
   [SoNha] TEXT,
   [VoChong] YESNO,
   [GioiTinhDongSuDung] DOUBLE,
@@ -107,16 +106,10 @@ CREATE TABLE [ChuSD] (
   [NgayCapVC] TEXT,
   [TenTC] TEXT,
   [DongChuSuDung] DOUBLE,
-  [HO_CSD1] TEXT,
-  [TenTC1So_CMND] TEXT,
-  [SH_BD1] TEXT,
   [NGAY_QD] TEXT,
   [CoQuanQDTL] TEXT,
-  [SD] TEXT,
-  [rác] TEXT,
   [QuyenSoDiaChinh] TEXT,
   [SoGiayKhaiSinhVC] TEXT,
-  [Ma_CSD1] TEXT,
   PRIMARY KEY ([Ma_Xa], [Ma_CSD])
 );
 CREATE TABLE [CoQuanKiemDinh] (
@@ -133,9 +126,7 @@ CREATE TABLE [DaDangKy] (
   [DiaDanh] TEXT,
   [Trang] DOUBLE,
   [ToBanDo] DOUBLE,
-  [ToBanDo1] TEXT,
   [ThuaSo] DOUBLE,
-  [ThuaSo1] TEXT,
   [DTSuDung] TEXT,
   [codetendc] TEXT,
   [codeten] TEXT,
@@ -171,12 +162,9 @@ CREATE TABLE [DangKy] (
   [DonDangKy] INT,
   [DangKy] YESNO,
   [GhiChu] MEMO,
-  [SH_BD1] TEXT,
-  [Ma_Thua1] TEXT,
   [SoPhatHanhCu] TEXT,
   [NgayDangKy] TEXT,
-  [NguonGocKhac] TEXT,
-  [Ma_Xa1] TEXT
+  [NguonGocKhac] TEXT
 );
 CREATE TABLE [DangKyMDSD] (
   [DangKyID] TEXT
@@ -198,15 +186,14 @@ CREATE TABLE [DangKyThua] (
 );
 CREATE TABLE [DanToc] (
   [MSDanToc] DOUBLE,
-  [MSDanToc1] TEXT,
   [TenDanToc] TEXT(100),
   [TenGoiKhac] TEXT(255),
   PRIMARY KEY ([MSDanToc])
 );
 CREATE TABLE [Dia_Danh] (
   [DD_ID] TEXT,
-  [Ma_Xa] TEXT,
   [Ten_DD] TEXT,
+  [Ma_Xa] TEXT,
   PRIMARY KEY ([DD_ID])
 );
 CREATE TABLE [DiaChi] (
@@ -217,8 +204,8 @@ CREATE TABLE [DiaChi] (
 );
 CREATE TABLE [DiaDanh] (
   [Ten_DD] TEXT,
-  [DD_ID] INTEGER,
   [Ma_Xa] TEXT,
+  [DD_ID] INTEGER,
   PRIMARY KEY ([DD_ID])
 );
 CREATE TABLE [DonDangKy] (
@@ -239,6 +226,7 @@ CREATE TABLE [DongChuSuDung] (
   [NgheNghiep] TEXT(120),
   [GiayPhepDKKD] TEXT(255),
   [NgayCapDKKD] TEXT(20),
+  [Ma_CSD] TEXT,
   [MaDongChuSuDung] TEXT,
   [Ho] TEXT,
   [Ten] TEXT,
@@ -252,7 +240,6 @@ CREATE TABLE [DongChuSuDung] (
   [DiaChiXamCanh] TEXT,
   [MaDTSD] TEXT,
   [QuocTich] TEXT,
-  [Ma_CSD] TEXT,
   [Ma_xa] TEXT
 );
 CREATE TABLE [DonViDoVe] (
@@ -440,13 +427,10 @@ CREATE TABLE [HoSoQuet] (
   [NgayVaoSoCu] TEXT(20),
   [SoHoSoGocCu] TEXT(100),
   [coThua] DOUBLE,
-  [SH_BD1] TEXT,
   [Ma_Thua] TEXT,
   [hoSoQuetId] DOUBLE,
   [XaID] TEXT,
   [TrangThai] DOUBLE,
-  [Ma_Thua1] TEXT,
-  [SoHieuToBanDo1] TEXT,
   [SoThuTu] INT,
   [GhiChu] TEXT,
   [khoHoSo2] TEXT,
@@ -454,11 +438,11 @@ CREATE TABLE [HoSoQuet] (
   PRIMARY KEY ([SoHieuToBanDo], [SoThuTuThua], [MSXa])
 );
 CREATE TABLE [Huyen] (
-  [TEN_HUYEN] TEXT,
-  [Ma_Huyen] TEXT,
   [HuyenID] TEXT,
   [TinhID] TEXT,
   [Ma_Tinh] TEXT,
+  [Ma_Huyen] TEXT,
+  [Ten_Huyen] TEXT,
   PRIMARY KEY ([Ma_Huyen])
 );
 CREATE TABLE [LienKetDiaChi] (
@@ -487,6 +471,7 @@ CREATE TABLE [LoaiDat] (
   [Ten_LD] TEXT,
   [ThuTu] TEXT,
   [TH_Han] TEXT,
+  [MaLoaiDat] TEXT,
   [Ky_Hieu] TEXT,
   PRIMARY KEY ([MDSuDung])
 );
@@ -501,7 +486,6 @@ CREATE TABLE [LoaiDon] (
 );
 CREATE TABLE [LoaiGiayCN] (
   [MSLoaiGCN] DOUBLE,
-  [MSLoaiGCN1] TEXT,
   [LoaiGCN] TEXT(255),
   [TenLoaiGCN] MEMO,
   [VietTatLoaiGCN] TEXT(20),
@@ -558,7 +542,6 @@ CREATE TABLE [LuuDLBD] (
   [MDSDQuyHoach] TEXT(30),
   [MDSDChiTiet] TEXT(50),
   [TCT] TEXT,
-  [KH1] TEXT,
   [LRD] TEXT,
   [DT] DOUBLE,
   [Ma_DTSD] TEXT,
@@ -574,14 +557,14 @@ CREATE TABLE [LuuDLBD] (
 );
 CREATE TABLE [LUUDLBDErr] (
   [TCT] TEXT,
-  [KH1] TEXT,
   [LRD] TEXT,
   [DT] DOUBLE,
   [HO] TEXT,
   [TEN] TEXT,
   [Ma_DTSD] TEXT,
   [DiaDanhdat] TEXT,
-  [DIA_CHI] TEXT
+  [DIA_CHI] TEXT,
+  [Ma_Xa] TEXT
 );
 CREATE TABLE [MucDichSuDung] (
   [MaLoaiDat] TEXT(255),
@@ -605,17 +588,12 @@ CREATE TABLE [MucKeNoiDungThayDoi] (
   [SH_BD] DOUBLE,
   [Ma_thua] DOUBLE,
   [Ma_Xa] TEXT,
-  [GhiChu] DOUBLE,
+  [GhiChu] TEXT,
   [TrangMucKe] DOUBLE,
   [QuyenSoMucKe] DOUBLE,
   [CotGhiChuMucKe] DOUBLE,
   [Tach] DOUBLE,
-  [ViTriDong] TEXT,
-  [SH_BD1] TEXT,
-  [Ma_thua1] TEXT,
-  [TrangMucKe1] TEXT,
-  [QuyenSoMucKe1] TEXT,
-  [CotGhiChuMucKe1] TEXT
+  [ViTriDong] DOUBLE
 );
 CREATE TABLE [MucLuc] (
   [NoiCapGCN] TEXT(50),
@@ -660,7 +638,6 @@ CREATE TABLE [NguonGoc] (
   [NguonGocTat] TEXT,
   [MSNguonGoc] DOUBLE,
   [NguonGoc] TEXT,
-  [NguonGocTat1] TEXT,
   [MDSuDungGCN] TEXT,
   [NguonGocID] TEXT,
   PRIMARY KEY ([MSNguonGoc])
@@ -681,9 +658,7 @@ CREATE TABLE [Paper] (
   [Num] INT,
   [FileName] TEXT(255),
   [FilePath] TEXT(255),
-  [GhiChu] TEXT(255),
-  [SH_BD1Ma_Thua] TEXT,
-  [soHieuToBanDo1soThuTuThua] TEXT
+  [GhiChu] TEXT(255)
 );
 CREATE TABLE [Paper1] (
   [FileName] TEXT,
@@ -765,7 +740,6 @@ CREATE TABLE [SoDiaChinh] (
   [filePath] TEXT(255),
   [GiayToVeNguonGoc] TEXT(250),
   [NgayDangKyLanDau] TEXT(20),
-  [Ma_CSD1] TEXT,
   [SH_BD] TEXT,
   [Ma_Thua] TEXT
 );
@@ -776,7 +750,7 @@ CREATE TABLE [SoMucKe] (
   [b] TEXT,
   [loaidoituong] TEXT,
   [SH_BD] DOUBLE,
-  [Ma_Thua] TEXT,
+  [Ma_Thua] DOUBLE,
   [Ma_Xa] TEXT,
   [GhiChu] TEXT,
   [TrangMucKe] DOUBLE,
@@ -818,8 +792,8 @@ CREATE TABLE [SoMucKe] (
   [MucDichSuDungGCN] TEXT,
   [Ma_CSD] TEXT,
   [MucDichChinh] TEXT,
-  [DN] TEXT,
-  [LoaiDon] TEXT
+  [DN] YESNO,
+  [LoaiDon] DOUBLE
 );
 CREATE TABLE [SoSanhDuLieuBanDo] (
   [MSSoSanh] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -885,10 +859,7 @@ CREATE TABLE [ThuaDat] (
   [Ma_CSD] TEXT,
   [Ma_MDSD] TEXT,
   [SH_BD] TEXT,
-  [SH_BD1] TEXT,
   [Ma_Thua] TEXT,
-  [Ma_Thua1] TEXT,
-  [Ma_Xa] TEXT,
   [NgayCapGCN] TEXT,
   [DienTichPhapLy] DOUBLE,
   [DienTichCu] DOUBLE,
@@ -902,6 +873,7 @@ CREATE TABLE [ThuaDat] (
   [MDSDChiTiet] TEXT,
   [HanSuDung] TEXT(255),
   [NguonGocTat] TEXT,
+  [Ma_Xa] TEXT,
   [KhuDanCu] YESNO,
   [Ma_LD] TEXT,
   [NguonGocDatO] TEXT(255),
@@ -1035,7 +1007,6 @@ CREATE TABLE [ThuaDat] (
   [LoaiCayGanVoiDat] TEXT,
   [ToBD] DOUBLE,
   [TCT] DOUBLE,
-  [Ma_CSD1] TEXT,
   [TrangCDDKCG] DOUBLE,
   [ThuTuDSCDDKCG] DOUBLE,
   [ThuTuDSDDKCG] DOUBLE,
@@ -1104,7 +1075,6 @@ CREATE TABLE [ThuaTruocBienDong] (
 );
 CREATE TABLE [TieuDeTongHopMucKe] (
   [QuyenSoMucKe] TEXT,
-  [m1] TEXT,
   [m2] TEXT,
   [m3] TEXT,
   [m4] TEXT,
@@ -1114,7 +1084,6 @@ CREATE TABLE [TieuDeTongHopMucKe] (
   [m8] TEXT,
   [m9] TEXT,
   [m10] TEXT,
-  [m11] TEXT,
   [m12] TEXT,
   [m13] TEXT,
   [m14] TEXT,
@@ -1124,7 +1093,6 @@ CREATE TABLE [TieuDeTongHopMucKe] (
   [m18] TEXT,
   [m19] TEXT,
   [m20] TEXT,
-  [m21] TEXT,
   [m22] TEXT,
   [m23] TEXT,
   [m24] TEXT,
@@ -1134,8 +1102,8 @@ CREATE TABLE [Tinh] (
   [DauSoCMND] TEXT(5),
   [MA_TINH] TEXT,
   [DauSoCCCD] TEXT(5),
-  [TEN_TINH] TEXT,
   [TinhID] TEXT,
+  [Ten_Tinh] TEXT,
   PRIMARY KEY ([Ma_TINH])
 );
 CREATE TABLE [TKChuSuDung] (
@@ -1218,20 +1186,12 @@ CREATE TABLE [TongHopMucKe] (
   [ToBanDo] DOUBLE,
   [TrangTongHop] DOUBLE,
   [TachTrang] DOUBLE,
-  [QuyenSo1] TEXT,
-  [TrangSo1] TEXT,
-  [ToBanDo1] TEXT,
-  [c1] DOUBLE,
   [Dientich] DOUBLE,
-  [SH_BD1] TEXT,
   [TrangMucKe] TEXT,
-  [QuyenSoMucKe] TEXT,
-  [c1QuyenSoMucKe1] TEXT,
-  [QuyenSoMucKe1] TEXT
+  [QuyenSoMucKe] TEXT
 );
 CREATE TABLE [TrangCuoiDSCDDKCG] (
   [Ma_Xa] TEXT,
-  [Dia_DanhO1Dia_DanhO1SoChu1SoThua1DienTich] TEXT,
   [LoaiDon] TEXT,
   [SoThua] DOUBLE,
   [DienTich] DOUBLE,
@@ -1258,9 +1218,6 @@ CREATE TABLE [TrangCuoiDSDDKCG2] (
   [SoChu] TEXT,
   [Ma_Xa] TEXT
 );
-CREATE TABLE [TrangCuoiDuDieuKienCapGiay] (
-  [LoaiDon] TEXT
-);
 CREATE TABLE [TrangSoMucKe] (
   [Trang] DOUBLE,
   [QuyenSoMucKe] DOUBLE,
@@ -1272,13 +1229,11 @@ CREATE TABLE [TrangThaiRung] (
   PRIMARY KEY ([MSTrangThaiRung])
 );
 CREATE TABLE [Xa] (
-  [Ma_Xa] TEXT,
-  [TEN_XA] TEXT,
-  [CAP_HC] TEXT,
   [XaID] TEXT,
   [HuyenID] TEXT,
   [MaXa] TEXT,
   [Ma_Huyen] TEXT,
+  [Ma_Xa] TEXT,
   [TenXa] TEXT,
   [TongDienTich] DOUBLE,
   [TongThua] INT,
@@ -1288,6 +1243,8 @@ CREATE TABLE [Xa] (
   [SoDonCapMoi] INT,
   [SoDonCapDoi] INT,
   [SoDonBienDong] INT,
+  [CAP_HC] TEXT,
+  [TEN_XA] TEXT,
   PRIMARY KEY ([Ma_Xa])
 );
 CREATE TABLE [CapHanhChinh] (
@@ -1300,251 +1257,251 @@ CREATE TABLE [CongTrinh] (
   PRIMARY KEY ([MSCongTrinh])
 );
 BEGIN;
-INSERT INTO CoQuanKiemDinh VALUES(1,'Trung tâm Tư vấn và Thẩm định Trắc địa bản đồ','1 Example Street, Example City');
-INSERT INTO DTSD VALUES('1','Hộ gia đình, cá nhân trong nước (GDC)','GDC');
-INSERT INTO DTSD VALUES('2','Tổ chức kinh tế (TKT)','TKT');
-INSERT INTO DTSD VALUES('3','Cơ quan, đơn vị của Nhà nước (TCN)','TCN');
-INSERT INTO DTSD VALUES('4','Tổ chức sự nghiệp công lập (TSN)','TSN');
-INSERT INTO DTSD VALUES('5','Tổ chức khác (TKH)','TKH');
-INSERT INTO DTSD VALUES('6','Doanh nghiệp có vốn đầu tư nước ngoài (TVN)','TVN');
-INSERT INTO DTSD VALUES('7','Tổ chức ngoại giao (TNG)','TNG');
-INSERT INTO DTSD VALUES('8','Người Việt nam định cư ở nước ngoài (CNN)','CNN');
-INSERT INTO DTSD VALUES('9','Cộng đồng dân cư và Cơ sở tôn giáo (CDS)','CDS');
-INSERT INTO DTSD VALUES('10','UBND cấp xã (UBQ)','UBQ');
-INSERT INTO DTSD VALUES('11','Tổ chức phát triển quỹ đất (TPQ)','TPQ');
-INSERT INTO DTSD VALUES('12','Cộng đồng dân cư và tổ chức khác (TKQ)','TKQ');
-INSERT INTO DanToc VALUES(1.0,NULL,'Kinh','Việt');
-INSERT INTO DanToc VALUES(2.0,NULL,'Tày','Thổ, Ngạn, Phén, Thù lao, Pa Dí');
-INSERT INTO DanToc VALUES(3.0,NULL,'Thái','Tày Khao, Tày Dăm, Tày Mười Tây Thanh,Màn Thanh ');
-INSERT INTO DanToc VALUES(4.0,NULL,'Hoa','Hán, Triều Châu, Phúc Kiến, Quảng Đông, Hà Nam, Hạ, Xạ Phạng');
-INSERT INTO DanToc VALUES(5.0,NULL,'Khơ me','Cur, Cul, Thổ, Việt gốc Miên, Krôm');
-INSERT INTO DanToc VALUES(6.0,NULL,'Mường','Mol, Mual, Mọi, Mọi Bi, Ao Tá');
-INSERT INTO DanToc VALUES(7.0,NULL,'Nùng','Xuồng, Giang, Nùng An, Phàn Sinh, Nùng Cháo, Nùng Lòi');
-INSERT INTO DanToc VALUES(8.0,NULL,'Hmông','Mèo, Mẹo, Mèo Xanh, Mèo Dỏ, Mèo Đen, Ná Mèo, Mán Trắng');
-INSERT INTO DanToc VALUES(9.0,NULL,'Dao',' ');
-INSERT INTO DanToc VALUES(10.0,NULL,'Gia rai',' ');
-INSERT INTO DanToc VALUES(11.0,NULL,'Ngái',' ');
-INSERT INTO DanToc VALUES(12.0,NULL,'Ê đê',' ');
-INSERT INTO DanToc VALUES(13.0,NULL,'Ba na',' ');
-INSERT INTO DanToc VALUES(14.0,NULL,'Xơ đăng',' ');
-INSERT INTO DanToc VALUES(15.0,NULL,'Sán chay',' ');
-INSERT INTO DanToc VALUES(16.0,NULL,'Cơ ho',' ');
-INSERT INTO DanToc VALUES(17.0,NULL,'Chăm',' ');
-INSERT INTO DanToc VALUES(18.0,NULL,'Sán dìu',' ');
-INSERT INTO DanToc VALUES(19.0,NULL,'Hrê',' ');
-INSERT INTO DanToc VALUES(20.0,NULL,'Mnông',' ');
-INSERT INTO DanToc VALUES(21.0,NULL,'Ra glai',' ');
-INSERT INTO DanToc VALUES(22.0,NULL,'XTiêng',' ');
-INSERT INTO DanToc VALUES(23.0,NULL,'Bru Vân Kiều',' ');
-INSERT INTO DanToc VALUES(24.0,NULL,'Thổ',' ');
-INSERT INTO DanToc VALUES(25.0,NULL,'Giáy',' ');
-INSERT INTO DanToc VALUES(26.0,NULL,'Cơ tu',' ');
-INSERT INTO DanToc VALUES(27.0,NULL,'Gié triêng',' ');
-INSERT INTO DanToc VALUES(28.0,NULL,'Mạ',' ');
-INSERT INTO DanToc VALUES(29.0,NULL,'Khơ mú',' ');
-INSERT INTO DanToc VALUES(30.0,NULL,'Co',' ');
-INSERT INTO DanToc VALUES(31.0,NULL,'Tà ôi',' ');
-INSERT INTO DanToc VALUES(32.0,NULL,'Chơ ro',' ');
-INSERT INTO DanToc VALUES(33.0,NULL,'Kháng',' ');
-INSERT INTO DanToc VALUES(34.0,NULL,'Xinh mun',' ');
-INSERT INTO DanToc VALUES(35.0,NULL,'Hà nhì',' ');
-INSERT INTO DanToc VALUES(36.0,NULL,'Chu ru',' ');
-INSERT INTO DanToc VALUES(37.0,NULL,'Lào',' ');
-INSERT INTO DanToc VALUES(38.0,NULL,'La chi',' ');
-INSERT INTO DanToc VALUES(39.0,NULL,'La hạ',' ');
-INSERT INTO DanToc VALUES(40.0,NULL,'Phù lá',' ');
-INSERT INTO DanToc VALUES(41.0,NULL,'La hủá',' ');
-INSERT INTO DanToc VALUES(42.0,NULL,'Lự',' ');
-INSERT INTO DanToc VALUES(43.0,NULL,'Lồ ô',' ');
-INSERT INTO DanToc VALUES(44.0,NULL,'Chút',' ');
-INSERT INTO DanToc VALUES(45.0,NULL,'Màng',' ');
-INSERT INTO DanToc VALUES(46.0,NULL,'Pà thèn',' ');
-INSERT INTO DanToc VALUES(47.0,NULL,'Cơ lao',' ');
-INSERT INTO DanToc VALUES(48.0,NULL,'Cống',' ');
-INSERT INTO DanToc VALUES(49.0,NULL,'Bố y',' ');
-INSERT INTO DanToc VALUES(50.0,NULL,'Si la',' ');
-INSERT INTO DanToc VALUES(51.0,NULL,'Pu péo',' ');
-INSERT INTO DanToc VALUES(52.0,NULL,'Brâu',' ');
-INSERT INTO DanToc VALUES(53.0,NULL,'Ơ đu',' ');
-INSERT INTO DanToc VALUES(54.0,NULL,'Rơ măm',' ');
-INSERT INTO DanToc VALUES(55.0,NULL,'Chưa xác định',' ');
-INSERT INTO DonViDoVe VALUES(1,'Công ty Tài nguyền và Môi trường miền Nam','1 Example Street, Example City');
-INSERT INTO DonViDoVe VALUES(2,'Tổng công ty Tài nguyên và Môi trường Việt Nam','Hà Nội');
-INSERT INTO LoaiBienDong VALUES(1.0,'CT','Cho thuê, cho thuê lại quyền sử dụng đất','Cho thuê, cho thuê lại quyền sử dụng đất (trừ trường hợp cho thuê, cho thuê lại quyền sử dụng đất trong khu công nghiệp, cụm công nghiệp, khu chế xuất, khu công nghệ cao, khu kinh tế), tài sản gắn liền với đất',18,NULL);
-INSERT INTO LoaiBienDong VALUES(2.0,'TL','Doanh nghiệp đầu tư hạ tầng cho thuê, cho thuê lại quyền sử dụng đất','Doanh nghiệp đầu tư hạ tầng trong khu công nghiệp, cụm công nghiệp, khu chế xuất, khu công nghệ cao, khu kinh tế cho thuê, cho thuê lại đất',19,NULL);
-INSERT INTO LoaiBienDong VALUES(3.0,'XT','Xoá đăng ký cho thuê, cho thuê lại','Xoá đăng ký cho thuê, cho thuê lại đất tài sản gắn liền với đất',20,NULL);
-INSERT INTO LoaiBienDong VALUES(4.0,'TC','Thế chấp hoặc thay đổi nội dung thế chấp bằng quyền sử dụng đất','Thế chấp hoặc thay đổi nội dung thế chấp bằng quyền sử dụng đất, tài sản gắn liền với đất, thế chấp tài sản gắn liền với đất hình thành trong t-ơng lai',21,NULL);
-INSERT INTO LoaiBienDong VALUES(5.0,'XC','Xoá đăng ký thế chấp','Xoá đăng ký thế chấp bằng quyền sử dụng đất, tài sản gắn liền với đất, thế chấp tài sản gắn liền với đất hình thành trong tơơng lai',22,NULL);
-INSERT INTO LoaiBienDong VALUES(6.0,'CD','Chuyển đổi quyền sử dụng đất','Chuyển đổi quyền sử dụng đất',2,NULL);
-INSERT INTO LoaiBienDong VALUES(7.0,'CN','Chuyển nhượng quyền sử dụng đất','Chuyển nhượng quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',1,NULL);
-INSERT INTO LoaiBienDong VALUES(8.0,'TK','Thừa kế quyền sử dụng đất','Thừa kế quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',3,NULL);
-INSERT INTO LoaiBienDong VALUES(9.0,'TA','Tặng cho quyền sử dụng đất','Tặng cho quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',4,NULL);
-INSERT INTO LoaiBienDong VALUES(10.0,'GP','Góp vốn bằng quyền sử dụng đất','Góp vốn bằng quyền sử dụng đất, tài sản gắn liền với đất',23,NULL);
-INSERT INTO LoaiBienDong VALUES(11.0,'XV','Xoá đăng ký góp vốn bằng quyền sử dụng đất','Xoá đăng ký góp vốn bằng quyền sử dụng đất, tài sản gắn liền với đất',24,NULL);
-INSERT INTO LoaiBienDong VALUES(12.0,'XN','Chuyển quyền sử dụng đất theo thỏa thuận xử lý nợ thế chấp','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo thỏa thuận xử lý nợ thế chấp',5,NULL);
-INSERT INTO LoaiBienDong VALUES(13.0,'GT','Chuyển quyền theo kết quả giải quyết tranh chấp đất đai','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo kết quả giải quyết tranh chấp đất đai',6,NULL);
-INSERT INTO LoaiBienDong VALUES(14.0,'GK','Chuyển quyền sử dụng đất theo quyết định giải quyết khiếu nại, tố cáo về đất đai','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo quyết định giải quyết khiếu nại, tố cáo về đất đai',7,NULL);
-INSERT INTO LoaiBienDong VALUES(15.0,'GA','Chuyển quyền sử dụng cả thửa đất theo bản án, quyết định của toà án, cơ quan thi hành án','Chuyển quyền sử dụng cả thửa đất, tài sản gắn liền với đất theo bản án, quyết định của toà án, quyết định của cơ quan thi hành án',8,NULL);
-INSERT INTO LoaiBienDong VALUES(16.0,'DG','Chuyển quyền sử dụng đất theo kết quả đấu giá đất','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo kết quả đấu giá đất',9,NULL);
-INSERT INTO LoaiBienDong VALUES(17.0,'VC','Hợp nhất hoặc phân chia quyền sử dụng đất của vợ hoặc của chồng','Hợp nhất hoặc phân chia quyền sử dụng đất, quyền sở hữu nhà ở và tài sản khác gắn liền với đất của vợ hoặc của chồng thành của chung hai vợ, chồng',15,NULL);
-INSERT INTO LoaiBienDong VALUES(18.0,'TQ','Hợp nhất hoặc phân chia quyền sử dụng đất của hộ gia đình','Hợp nhất hoặc phân chia quyền sử dụng đất, tài sản gắn liền với đất của hộ gia đình cho thành viên hộ gia đình hoặc của nhóm ngơời cùng sở hữu, sử dụng cho thành viên nhóm ngơời đó theo thoả thuận hoặc theo quy định của pháp luật',16,NULL);
-INSERT INTO LoaiBienDong VALUES(19.0,'CP','Trường hợp chuyển đổi công ty; chia, tách, hợp nhất, sáp nhập doanh nghiệp','Trường hợp chuyển đổi công ty; chia, tách, hợp nhất, sáp nhập doanh nghiệp',25,NULL);
-INSERT INTO LoaiBienDong VALUES(20.0,'DT','Người sử dụng đất đổi tên, thay đổi thông tin','Người sử dụng đất, chủ sở hữu tài sản gắn liền với đất đổi tên, thay đổi thông tin về giấy tờ pháp nhân, nhân thân hoặc địa chỉ',13,NULL);
-INSERT INTO LoaiBienDong VALUES(21.0,'DC','Chuyển đổi hộ gia đình, cá nhân sử dụng đất thành tổ chức kinh tế','Chuyển đổi hộ gia đình, cá nhân sử dụng đất thành tổ chức kinh tế của hộ gia đình cá nhân đó mà không thuộc trơờng hợp chuyển nhơợng quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',17,NULL);
-INSERT INTO LoaiBienDong VALUES(22.0,'BN','Chủ đầu tư xây dựng nhà chung cơ bán căn hộ và làm thủ tục đăng ký biến động đợt đầu','Chủ đầu tư xây dựng nhà chung cơ bán căn hộ và làm thủ tục đăng ký biến động đợt đầu',26,NULL);
-INSERT INTO LoaiBienDong VALUES(23.0,'LK','Xác lập hoặc thay đổi, chấm dứt quyền sử dụng hạn chế thửa đất liền kề','Xác lập hoặc thay đổi, chấm dứt quyền sử dụng hạn chế thửa đất liền kề',27,NULL);
-INSERT INTO LoaiBienDong VALUES(24.0,'SA','Thay đổi diện tích do sạt lở tự nhiên một phần thửa đất','Thay đổi diện tích do sạt lở tự nhiên một phần thửa đất',28,NULL);
-INSERT INTO LoaiBienDong VALUES(25.0,'CM','Chuyển mục đích sử dụng đất','Chuyển mục đích sử dụng đất',14,NULL);
-INSERT INTO LoaiBienDong VALUES(26.0,'GH','Gia hạn sử dụng đất','Gia hạn sử dụng đất (kể cả trường hợp tiếp tục sử dụng đất nông nghiệp của hộ gia đình, cá nhân)',29,NULL);
-INSERT INTO LoaiBienDong VALUES(27.0,'TG','Chuyển đổi hình thức thuê đất, giao đất','Chuyển từ hình thức thuê đất sang hình thức giao đất có thu tiền sử dụng đất hoặc chuyển từ hình thức thuê đất trả tiền hàng năm sang hình thức thuê đất trả tiền một lần hoặc chuyển tõ hình thức Nhà nước giao đất không thu tiền sang hình thức giao đất có thu tiền hay thuê đất',30,NULL);
-INSERT INTO LoaiBienDong VALUES(28.0,'TS','Thay đổi thông tin về tài sản gắn liền với đất','Thay đổi thông tin về tài sản gắn liền với đất đã ghi trên Giấy chứng nhận hoặc đã thể hiện trong cơ sở dữ liệu',31,NULL);
-INSERT INTO LoaiBienDong VALUES(29.0,'HC','Có thay đổi đối với những hạn chế về quyền sử dụng đất','Có thay đổi đối với những hạn chế về quyền sử dụng đất, tài sản gắn liền với đất',32,NULL);
-INSERT INTO LoaiBienDong VALUES(30.0,'SN','Phát hiện có sai sót, nhầm lẫn về nội dung thông tin','Phát hiện có sai sót, nhầm lẫn về nội dung thông tin trong hồ sơ địa chính và trên Giấy chứng nhận',33,NULL);
-INSERT INTO LoaiBienDong VALUES(31.0,'TH','Thu hồi quyền sử dụng đất','Thu hồi quyền sử dụng đất',34,NULL);
-INSERT INTO LoaiBienDong VALUES(32.0,'TN','Tách thửa hoặc hợp thửa đất','Tách thửa hoặc hợp thửa đất',10,NULL);
-INSERT INTO LoaiBienDong VALUES(33.0,'CL','Cấp đổi hoặc cấp lại Giấy chứng nhận bị mất','Cấp đổi hoặc cấp lại Giấy chứng nhận bị mất',11,NULL);
-INSERT INTO LoaiBienDong VALUES(34.0,'TD','Trường hợp đo đạc lại mà có thay đổi diện tích, số hiệu thửa, tờ bản đồ ','Trường hợp đo đạc lại thửa đất mà có thay đổi diện tích, số hiệu thửa đất, số hiệu tờ bản đồ ',32,NULL);
-INSERT INTO LoaiBienDong VALUES(35.0,'DH','Thay đổi tên đơn vị hành chính, điều chỉnh địa giới hành chính','Thay đổi tên đơn vị hành chính, điều chỉnh địa giới hành chính theo quyết định của cơ quan nhà nơớc có thẩm quyền',35,NULL);
-INSERT INTO LoaiDat VALUES(0,NULL,'DSN',NULL,'0','DSN','   Đất xây dựng công trình sự nghiệp','2.2.4','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TKT','SKK',NULL,'66','SKK','      Đất khu công nghiệp','2.2.5.1','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TKT','SKT',NULL,'63','SKT','      Đất khu chế xuất','2.2.5.3','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TKT','SKN',NULL,'64','SKN','      Đất khu cụm công nghiệp','2.2.5.2','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TNG','DNG',NULL,'70','DNG','      Đất xây dựng cơ sở ngoại giao','2.2.4.8','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TSN','DSK',NULL,'75','DSK','      Đất xây dựng công trình sự nghiệp khác','2.2.4.9','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TKT','TMD',NULL,'54','TMD','      Đất thương mại, dịch vụ','2.2.5.4','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'CDS','DSH',NULL,'60','DSH','      Đất sinh hoạt cộng đồng','2.2.6.5','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TCN','DKV',NULL,'74','DKV','      Đất khu vui chơi, giải trí công cộng','2.2.6.6','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TCN','DDL',NULL,'83','DDL','      Đất có danh lam thắng cảnh','2.2.6.4','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(1,'TCN','DCK',NULL,'81','DCK','      Đất công trình công cộng khác','2.2.6.11','Lâu dài',NULL);
-INSERT INTO LoaiDat VALUES(0,NULL,'LUC+NTS',NULL,'276','LUC+NTS','           Đất chuyên trồng lúa nước và Đất nuôi trồng thuỷ sản ','1.1.1.1.1.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(0,NULL,'LUK+NTS',NULL,'277','LUK+NTS','           Đất trồng lúa còn lại và Đất nuôi trồng thuỷ sản ','1.1.1.1.2.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(0,NULL,'LUN+NTS',NULL,'2710','LUN+NTS','           Đất trồng lúa còn lại và Đất nuôi trồng thuỷ sản ','1.1.1.1.3.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RSN',NULL,NULL,'RSX','     Đất có rừng sản xuất là rừng tự nhiên','1.2.1.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RST',NULL,NULL,'RSX','     Đất có rừng sản xuất là rừng trồng','1.2.1.2','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RSM',NULL,NULL,'RSX','     Đất đang được sử dụng để phát triển rừng sản xuất','1.2.1.3','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RPN',NULL,NULL,'RPH','     Đất có rừng phòng hộ là rừng tự nhiên','1.2.2.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RPT',NULL,NULL,'RPH','     Đất có rừng phòng hộ là rừng trồng','1.2.2.2','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RPM',NULL,NULL,'RPH','     Đất đang được sử dụng để phát triển rừng phòng hộ','1.2.2.3','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RDN',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng tự nhiên','1.2.3.1','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RDT',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng trồng','1.2.3.2','50 năm',NULL);
-INSERT INTO LoaiDat VALUES(1,NULL,'RDM',NULL,NULL,'RDD','     Đất đang được sử dụng để phát triển rừng đặc dụng','1.2.3.3','50 năm',NULL);
-INSERT INTO LoaiDon VALUES(0.0,'Cấp mới');
-INSERT INTO LoaiDon VALUES(1.0,'Cấp đổi');
-INSERT INTO LoaiDon VALUES(2.0,'Biến động');
-INSERT INTO LoaiDon VALUES(3.0,'Cấp mới Biến động');
-INSERT INTO LoaiGiayCN VALUES(6.0,NULL,'Giấy chứng nhận theo Nghị định 88/2009','Giấy chứng nhận quyền sử dụng đất, quyền sở hữu nhà và tài sản gắn liền với đất theo Nghị định 88/2009/NĐ-CP','88',2);
-INSERT INTO LoaiGiayCN VALUES(1.0,NULL,'Giấy chứng nhận 2003','Giấy chứng nhận Quyền sử dụng đất theo Nghị định 181/NĐ-CP Luật đất đai 2003','2003',3);
-INSERT INTO LoaiGiayCN VALUES(4.0,NULL,'Giấy chứng nhận theo Nghị định 90','Giấy chứng nhận quyền sở hữu nhà ở và Quyền sử dụng đất ở theo Nghị định 90/NĐ-CP','90',4);
-INSERT INTO LoaiGiayCN VALUES(5.0,NULL,'Giấy chứng nhận theo QĐ 95','Giấy chứng nhận sở hữu công trình theo Quy định 95','95',5);
-INSERT INTO LoaiGiayCN VALUES(3.0,NULL,'Giấy chứng nhận theo Nghị định 60','Giấy chứng nhận quyền sở hữu nhà ở và quyền sử dụng đất ở theo Nghị định 60/NĐ-CP','60',6);
-INSERT INTO LoaiGiayCN VALUES(2.0,NULL,'Giấy chứng nhận theo Luật đất đai 1993','Giấy chứng nhận quyền sử dụng đất theo Luật đất đai 1993','1993',7);
-INSERT INTO LoaiGiayCN VALUES(7.0,NULL,'Giấy hợp thức hóa','Giấy hợp thức hóa',NULL,8);
-INSERT INTO LoaiGiayCN VALUES(8.0,NULL,'Giấy chứng nhận khác','Giấy chứng nhận khác',NULL,9);
-INSERT INTO LoaiGiayCN VALUES(9.0,NULL,'Giấy phép xây dựng','Giấy phép xây dựng',NULL,10);
-INSERT INTO LoaiGiayCN VALUES(10.0,NULL,'Giấy phép mua bán, chuyển quyền','Giấy phép mua bán, chuyển quyền',NULL,11);
-INSERT INTO LoaiGiayCN VALUES(11.0,NULL,'GCN 2014 theo NĐ 43/NĐ-CP','GCN QSDĐ & QSHNƠ và TSKGLVĐ theo NĐ 43/NĐ-CP','2014',1);
-INSERT INTO LoaiHinhThucSoHuu VALUES(1.0,'Chủ sử dụng đất, sở hữu nhà và tài sản khác',3.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(2.0,'Chủ sử dụng đất, sở hữu nhà',2.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(3.0,'Chủ sử dụng đất, sở hữu công trình',4.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(4.0,'Chủ sử dụng đất, sở hữu rừng cây',5.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(5.0,'Chủ sử dụng đất',1.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(6.0,'Sở hữu nhà, công trình',7.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(7.0,'Sở hữu nhà ở',8.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(8.0,'Sở hữu rừng cây',9.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(9.0,'Sở hữu tài sản khác',10.0);
-INSERT INTO LoaiHinhThucSoHuu VALUES(10.0,'Chủ sử dụng đất, sở hữu tài sản khác',6.0);
-INSERT INTO LoaiKetCau VALUES(1,'Vách gạch, sàn BTCT, mái BTCT',NULL);
-INSERT INTO LoaiKetCau VALUES(2,'Vách gạch, sàn BTCT, máiI ngói',NULL);
-INSERT INTO LoaiKetCau VALUES(3,'Vách gạch, sàn BTCT, máiI tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(4,'Vách gạch, sàn gỗ, mái tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(5,'Vách gạch, mái tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(6,'Vách ván, mái tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(7,'Vách ván, mái lá',NULL);
-INSERT INTO LoaiKetCau VALUES(8,'Vách ván, sàn gạch, mái tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(9,'Vách tôn, mái tôn',NULL);
-INSERT INTO LoaiKetCau VALUES(10,'Vách lá, mái lá',NULL);
-INSERT INTO LoaiNha VALUES(1,'Nhà ở');
-INSERT INTO LoaiNha VALUES(2,'Nhà tạm');
-INSERT INTO LoaiNha VALUES(3,'Nhà văn phòng');
-INSERT INTO LoaiNha VALUES(4,'Nhà xưởng');
-INSERT INTO LoaiNha VALUES(5,'Nhà kho');
-INSERT INTO LoaiNha VALUES(6,'Nhà kho tạm');
-INSERT INTO LoaiNha VALUES(7,'Chuồng trại');
-INSERT INTO LoaiNha VALUES(8,'Lán trại');
-INSERT INTO LoaiQuyetDinh VALUES(1,'Quyết định cấp giấy chứng nhận');
-INSERT INTO LoaiQuyetDinh VALUES(2,'Quyết định giao đất');
-INSERT INTO LoaiQuyetDinh VALUES(3,'Quyết định cho thuê đất');
-INSERT INTO LoaiQuyetDinh VALUES(4,'Quyết định biến động');
-INSERT INTO LoaiQuyetDinh VALUES(5,'Quyết định khác');
-INSERT INTO NguonGoc VALUES(NULL,'CNQ',1.0,'Công nhận quyền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'CNQ-KTT',2.0,'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'CNQ-CTT',3.0,'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DG-KTT',5.0,'Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DG-CTT',6.0,'Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DT-TML',7.0,'Nhà nước cho thuê đất trả tiền một lần',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DT-THN',8.0,'Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-CNQ',9.0,'Nhận chuyển quyền được công nhận quyền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-CNQ-KTT',10.0,'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất ',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-CNQ-CTT',11.0,'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-DG-KTT',12.0,'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-DG-CTT',13.0,'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-DT-TML',14.0,'Nhận chuyển quyền được Nhà nước cho thuê đất trả tiền một lần',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-DT-THN',15.0,'Nhận chuyển quyền được Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DT-KCN-TML',16.0,'Thuê đất khu công nghiệp (hoặc cụm công nghiệp, khu chế xuất ...) trả tiền một lần',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DT-KCN-THN',17.0,'Thuê đất khu công nghiệp (hoặc cụm công nghiệp, khu chế xuất ...) trả tiền hàng năm',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'DG-QL',18.0,'Nhà nước giao đất để quản lý',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-CNQ-KTT',19.0,'Nhận chuyển quyền được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-CNQ-CTT',20.0,'Nhận chuyển quyền được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-DG-KTT',21.0,'Nhận chuyển quyền được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCQ-DG-CTT',22.0,'Nhận chuyển quyền được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTC-CNQ-CTT',23.0,'Nhận tặng cho đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTC-CNQ-KTT',24.0,'Nhận tặng cho đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTK-CNQ-CTT',25.0,'Nhận thừa kế đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTK-CNQ-KTT',26.0,'Nhận thừa kế đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTC-DG-CTT',27.0,'Nhận tặng cho đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTC-DG-KTT',28.0,'Nhận tặng cho đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTK-DG-CTT',29.0,'Nhận thừa kế đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTK-DG-KTT',30.0,'Nhận thừa kế đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCD-CNQ-KTT',31.0,'Nhận chuyển đổi đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCD-CNQ-CTT',32.0,'Nhận chuyển đổi đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCD-DG-KTT',33.0,'Nhận chuyển đổi đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCD-DG-CTT',34.0,'Nhận chuyển đổi đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-DT-TML',35.0,'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCN-DT-THN',36.0,'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NCA-CNQ-KTT',37.0,'Nhận quyền theo quyết định thi hành án được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTA-CNQ-KTT',38.0,'Nhận quyền theo bản án được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NGV-CNQ-KTT',39.0,'Nhận góp vốn đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NTB-CNQ-KTT',40.0,'Nhận quyền theo hợp đồng thế chấp, bảo lãnh xử lý nợ được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NPC-CNQ-KTT',41.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO NguonGoc VALUES(NULL,'NPC-CNQ-CTT',42.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL,NULL);
-INSERT INTO TKDatDai VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp');
-INSERT INTO TKDatNongNghiep VALUES('1.2.1.1','     Đất có rừng sản xuất là rừng tự nhiên','RSN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.1.2','     Đất có rừng sản xuất là rừng trồng','RST',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.1.3','     Đất đang được sử dụng để phát triển rừng sản xuất','RSM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.2.1','     Đất có rừng phòng hộ là rừng tự nhiên','RPN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.2.2','     Đất có rừng phòng hộ là rừng trồng','RPT',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.2.3','     Đất đang được sử dụng để phát triển rừng phòng hộ','RPM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.3.1','     Đất có rừng đặc dụng là rừng tự nhiên','RDN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.3.2','     Đất có rừng đặc dụng là rừng trồng','RDT',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatNongNghiep VALUES('1.2.3.3','     Đất đang được sử dụng để phát triển rừng đặc dụng','RDM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
-INSERT INTO TKDatPhiNongNghiep VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp',1);
-INSERT INTO TKDatPhiNongNghiep VALUES('DNG','2.2.4.8','      Đất xây dựng cơ sở ngoại giao',2);
-INSERT INTO TKDatPhiNongNghiep VALUES('DSK','2.2.4.9','      Đất xây dựng công trình sự nghiệp khác',3);
-INSERT INTO TKDatPhiNongNghiep VALUES('SKK','2.2.5.1','      Đất khu công nghiệp',4);
-INSERT INTO TKDatPhiNongNghiep VALUES('SKN','2.2.5.2','      Đất khu cụm công nghiệp',5);
-INSERT INTO TKDatPhiNongNghiep VALUES('SKT','2.2.5.3','      Đất khu chế xuất',6);
-INSERT INTO TKDatPhiNongNghiep VALUES('TMD','2.2.5.4','      Đất thương mại, dịch vụ',7);
-INSERT INTO TKDatPhiNongNghiep VALUES('DCK','2.2.6.11','      Đất công trình công cộng khác',38);
-INSERT INTO TKDatPhiNongNghiep VALUES('DDL','2.2.6.4','      Đất có danh lam thắng cảnh',8);
-INSERT INTO TKDatPhiNongNghiep VALUES('DSH','2.2.6.5','      Đất sinh hoạt cộng đồng',9);
-INSERT INTO TKDatPhiNongNghiep VALUES('DKV','2.2.6.6','      Đất khu vui chơi, giải trí công cộng',10);
-INSERT INTO TaiLieuDoDac VALUES(1,'Bản đồ địa chính chính quy');
-INSERT INTO TaiLieuDoDac VALUES(2,'Bản đồ giải thửa');
-INSERT INTO TaiLieuDoDac VALUES(3,'Trích đo địa chính');
-INSERT INTO TaiLieuDoDac VALUES(4,'Bình đồ ảnh chưa nắn');
-INSERT INTO TaiLieuDoDac VALUES(5,'Bản đồ hiện trạng');
-INSERT INTO TaiLieuDoDac VALUES(6,'Sơ đồ nền');
-INSERT INTO TaiLieuDoDac VALUES(7,'Bản đồ chỉnh lý');
-INSERT INTO TaiLieuDoDac VALUES(8,'Bản đồ 02');
-INSERT INTO TaiLieuDoDac VALUES(9,'Bản đồ 299');
+INSERT INTO CoQuanKiemDinh(MSCoQuanKiemDinh,TenCoQuanKiemDinh,DiaChi) VALUES(1,'Trung tâm Tư vấn và Thẩm định Trắc địa bản đồ','1 Example Street, Example City');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('1','Hộ gia đình, cá nhân trong nước (GDC)','GDC');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('2','Tổ chức kinh tế (TKT)','TKT');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('3','Cơ quan, đơn vị của Nhà nước (TCN)','TCN');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('4','Tổ chức sự nghiệp công lập (TSN)','TSN');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('5','Tổ chức khác (TKH)','TKH');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('6','Doanh nghiệp có vốn đầu tư nước ngoài (TVN)','TVN');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('7','Tổ chức ngoại giao (TNG)','TNG');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('8','Người Việt nam định cư ở nước ngoài (CNN)','CNN');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('9','Cộng đồng dân cư và Cơ sở tôn giáo (CDS)','CDS');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('10','UBND cấp xã (UBQ)','UBQ');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('11','Tổ chức phát triển quỹ đất (TPQ)','TPQ');
+INSERT INTO DTSD(Ma_DTSD,TEN_DTSD,VietTat) VALUES('12','Cộng đồng dân cư và tổ chức khác (TKQ)','TKQ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(1.0,'Kinh','Việt');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(2.0,'Tày','Thổ, Ngạn, Phén, Thù lao, Pa Dí');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(3.0,'Thái','Tày Khao, Tày Dăm, Tày Mười Tây Thanh,Màn Thanh ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(4.0,'Hoa','Hán, Triều Châu, Phúc Kiến, Quảng Đông, Hà Nam, Hạ, Xạ Phạng');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(5.0,'Khơ me','Cur, Cul, Thổ, Việt gốc Miên, Krôm');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(6.0,'Mường','Mol, Mual, Mọi, Mọi Bi, Ao Tá');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(7.0,'Nùng','Xuồng, Giang, Nùng An, Phàn Sinh, Nùng Cháo, Nùng Lòi');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(8.0,'Hmông','Mèo, Mẹo, Mèo Xanh, Mèo Dỏ, Mèo Đen, Ná Mèo, Mán Trắng');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(9.0,'Dao',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(10.0,'Gia rai',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(11.0,'Ngái',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(12.0,'Ê đê',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(13.0,'Ba na',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(14.0,'Xơ đăng',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(15.0,'Sán chay',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(16.0,'Cơ ho',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(17.0,'Chăm',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(18.0,'Sán dìu',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(19.0,'Hrê',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(20.0,'Mnông',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(21.0,'Ra glai',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(22.0,'XTiêng',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(23.0,'Bru Vân Kiều',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(24.0,'Thổ',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(25.0,'Giáy',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(26.0,'Cơ tu',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(27.0,'Gié triêng',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(28.0,'Mạ',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(29.0,'Khơ mú',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(30.0,'Co',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(31.0,'Tà ôi',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(32.0,'Chơ ro',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(33.0,'Kháng',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(34.0,'Xinh mun',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(35.0,'Hà nhì',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(36.0,'Chu ru',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(37.0,'Lào',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(38.0,'La chi',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(39.0,'La hạ',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(40.0,'Phù lá',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(41.0,'La hủá',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(42.0,'Lự',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(43.0,'Lồ ô',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(44.0,'Chút',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(45.0,'Màng',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(46.0,'Pà thèn',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(47.0,'Cơ lao',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(48.0,'Cống',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(49.0,'Bố y',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(50.0,'Si la',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(51.0,'Pu péo',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(52.0,'Brâu',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(53.0,'Ơ đu',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(54.0,'Rơ măm',' ');
+INSERT INTO DanToc(MSDanToc,TenDanToc,TenGoiKhac) VALUES(55.0,'Chưa xác định',' ');
+INSERT INTO DonViDoVe(MSDonViDoVe,TenDonViDoVe,DiaChi) VALUES(1,'Công ty Tài nguyền và Môi trường miền Nam','1 Example Street, Example City');
+INSERT INTO DonViDoVe(MSDonViDoVe,TenDonViDoVe,DiaChi) VALUES(2,'Tổng công ty Tài nguyên và Môi trường Việt Nam','Hà Nội');
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(1.0,'CT','Cho thuê, cho thuê lại quyền sử dụng đất','Cho thuê, cho thuê lại quyền sử dụng đất (trừ trường hợp cho thuê, cho thuê lại quyền sử dụng đất trong khu công nghiệp, cụm công nghiệp, khu chế xuất, khu công nghệ cao, khu kinh tế), tài sản gắn liền với đất',18,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(2.0,'TL','Doanh nghiệp đầu tư hạ tầng cho thuê, cho thuê lại quyền sử dụng đất','Doanh nghiệp đầu tư hạ tầng trong khu công nghiệp, cụm công nghiệp, khu chế xuất, khu công nghệ cao, khu kinh tế cho thuê, cho thuê lại đất',19,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(3.0,'XT','Xoá đăng ký cho thuê, cho thuê lại','Xoá đăng ký cho thuê, cho thuê lại đất tài sản gắn liền với đất',20,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(4.0,'TC','Thế chấp hoặc thay đổi nội dung thế chấp bằng quyền sử dụng đất','Thế chấp hoặc thay đổi nội dung thế chấp bằng quyền sử dụng đất, tài sản gắn liền với đất, thế chấp tài sản gắn liền với đất hình thành trong t-ơng lai',21,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(5.0,'XC','Xoá đăng ký thế chấp','Xoá đăng ký thế chấp bằng quyền sử dụng đất, tài sản gắn liền với đất, thế chấp tài sản gắn liền với đất hình thành trong tơơng lai',22,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(6.0,'CD','Chuyển đổi quyền sử dụng đất','Chuyển đổi quyền sử dụng đất',2,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(7.0,'CN','Chuyển nhượng quyền sử dụng đất','Chuyển nhượng quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',1,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(8.0,'TK','Thừa kế quyền sử dụng đất','Thừa kế quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',3,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(9.0,'TA','Tặng cho quyền sử dụng đất','Tặng cho quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',4,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(10.0,'GP','Góp vốn bằng quyền sử dụng đất','Góp vốn bằng quyền sử dụng đất, tài sản gắn liền với đất',23,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(11.0,'XV','Xoá đăng ký góp vốn bằng quyền sử dụng đất','Xoá đăng ký góp vốn bằng quyền sử dụng đất, tài sản gắn liền với đất',24,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(12.0,'XN','Chuyển quyền sử dụng đất theo thỏa thuận xử lý nợ thế chấp','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo thỏa thuận xử lý nợ thế chấp',5,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(13.0,'GT','Chuyển quyền theo kết quả giải quyết tranh chấp đất đai','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo kết quả giải quyết tranh chấp đất đai',6,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(14.0,'GK','Chuyển quyền sử dụng đất theo quyết định giải quyết khiếu nại, tố cáo về đất đai','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo quyết định giải quyết khiếu nại, tố cáo về đất đai',7,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(15.0,'GA','Chuyển quyền sử dụng cả thửa đất theo bản án, quyết định của toà án, cơ quan thi hành án','Chuyển quyền sử dụng cả thửa đất, tài sản gắn liền với đất theo bản án, quyết định của toà án, quyết định của cơ quan thi hành án',8,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(16.0,'DG','Chuyển quyền sử dụng đất theo kết quả đấu giá đất','Chuyển quyền sử dụng đất, tài sản gắn liền với đất theo kết quả đấu giá đất',9,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(17.0,'VC','Hợp nhất hoặc phân chia quyền sử dụng đất của vợ hoặc của chồng','Hợp nhất hoặc phân chia quyền sử dụng đất, quyền sở hữu nhà ở và tài sản khác gắn liền với đất của vợ hoặc của chồng thành của chung hai vợ, chồng',15,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(18.0,'TQ','Hợp nhất hoặc phân chia quyền sử dụng đất của hộ gia đình','Hợp nhất hoặc phân chia quyền sử dụng đất, tài sản gắn liền với đất của hộ gia đình cho thành viên hộ gia đình hoặc của nhóm ngơời cùng sở hữu, sử dụng cho thành viên nhóm ngơời đó theo thoả thuận hoặc theo quy định của pháp luật',16,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(19.0,'CP','Trường hợp chuyển đổi công ty; chia, tách, hợp nhất, sáp nhập doanh nghiệp','Trường hợp chuyển đổi công ty; chia, tách, hợp nhất, sáp nhập doanh nghiệp',25,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(20.0,'DT','Người sử dụng đất đổi tên, thay đổi thông tin','Người sử dụng đất, chủ sở hữu tài sản gắn liền với đất đổi tên, thay đổi thông tin về giấy tờ pháp nhân, nhân thân hoặc địa chỉ',13,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(21.0,'DC','Chuyển đổi hộ gia đình, cá nhân sử dụng đất thành tổ chức kinh tế','Chuyển đổi hộ gia đình, cá nhân sử dụng đất thành tổ chức kinh tế của hộ gia đình cá nhân đó mà không thuộc trơờng hợp chuyển nhơợng quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất',17,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(22.0,'BN','Chủ đầu tư xây dựng nhà chung cơ bán căn hộ và làm thủ tục đăng ký biến động đợt đầu','Chủ đầu tư xây dựng nhà chung cơ bán căn hộ và làm thủ tục đăng ký biến động đợt đầu',26,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(23.0,'LK','Xác lập hoặc thay đổi, chấm dứt quyền sử dụng hạn chế thửa đất liền kề','Xác lập hoặc thay đổi, chấm dứt quyền sử dụng hạn chế thửa đất liền kề',27,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(24.0,'SA','Thay đổi diện tích do sạt lở tự nhiên một phần thửa đất','Thay đổi diện tích do sạt lở tự nhiên một phần thửa đất',28,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(25.0,'CM','Chuyển mục đích sử dụng đất','Chuyển mục đích sử dụng đất',14,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(26.0,'GH','Gia hạn sử dụng đất','Gia hạn sử dụng đất (kể cả trường hợp tiếp tục sử dụng đất nông nghiệp của hộ gia đình, cá nhân)',29,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(27.0,'TG','Chuyển đổi hình thức thuê đất, giao đất','Chuyển từ hình thức thuê đất sang hình thức giao đất có thu tiền sử dụng đất hoặc chuyển từ hình thức thuê đất trả tiền hàng năm sang hình thức thuê đất trả tiền một lần hoặc chuyển tõ hình thức Nhà nước giao đất không thu tiền sang hình thức giao đất có thu tiền hay thuê đất',30,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(28.0,'TS','Thay đổi thông tin về tài sản gắn liền với đất','Thay đổi thông tin về tài sản gắn liền với đất đã ghi trên Giấy chứng nhận hoặc đã thể hiện trong cơ sở dữ liệu',31,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(29.0,'HC','Có thay đổi đối với những hạn chế về quyền sử dụng đất','Có thay đổi đối với những hạn chế về quyền sử dụng đất, tài sản gắn liền với đất',32,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(30.0,'SN','Phát hiện có sai sót, nhầm lẫn về nội dung thông tin','Phát hiện có sai sót, nhầm lẫn về nội dung thông tin trong hồ sơ địa chính và trên Giấy chứng nhận',33,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(31.0,'TH','Thu hồi quyền sử dụng đất','Thu hồi quyền sử dụng đất',34,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(32.0,'TN','Tách thửa hoặc hợp thửa đất','Tách thửa hoặc hợp thửa đất',10,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(33.0,'CL','Cấp đổi hoặc cấp lại Giấy chứng nhận bị mất','Cấp đổi hoặc cấp lại Giấy chứng nhận bị mất',11,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(34.0,'TD','Trường hợp đo đạc lại mà có thay đổi diện tích, số hiệu thửa, tờ bản đồ ','Trường hợp đo đạc lại thửa đất mà có thay đổi diện tích, số hiệu thửa đất, số hiệu tờ bản đồ ',32,NULL);
+INSERT INTO LoaiBienDong(MSLoaiBienDong,KyHieuBienDong,TenLoaiBienDong,MoTa,ThuTu,loaiBienDongId) VALUES(35.0,'DH','Thay đổi tên đơn vị hành chính, điều chỉnh địa giới hành chính','Thay đổi tên đơn vị hành chính, điều chỉnh địa giới hành chính theo quyết định của cơ quan nhà nơớc có thẩm quyền',35,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(0,NULL,'DSN',NULL,'0','DSN','   Đất xây dựng công trình sự nghiệp','2.2.4','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TKT','SKK',NULL,'66','SKK','      Đất khu công nghiệp','2.2.5.1','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TKT','SKT',NULL,'63','SKT','      Đất khu chế xuất','2.2.5.3','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TKT','SKN',NULL,'64','SKN','      Đất khu cụm công nghiệp','2.2.5.2','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TNG','DNG',NULL,'70','DNG','      Đất xây dựng cơ sở ngoại giao','2.2.4.8','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TSN','DSK',NULL,'75','DSK','      Đất xây dựng công trình sự nghiệp khác','2.2.4.9','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TKT','TMD',NULL,'54','TMD','      Đất thương mại, dịch vụ','2.2.5.4','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'CDS','DSH',NULL,'60','DSH','      Đất sinh hoạt cộng đồng','2.2.6.5','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TCN','DKV',NULL,'74','DKV','      Đất khu vui chơi, giải trí công cộng','2.2.6.6','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TCN','DDL',NULL,'83','DDL','      Đất có danh lam thắng cảnh','2.2.6.4','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,'TCN','DCK',NULL,'81','DCK','      Đất công trình công cộng khác','2.2.6.11','Lâu dài',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(0,NULL,'LUC+NTS',NULL,'276','LUC+NTS','           Đất chuyên trồng lúa nước và Đất nuôi trồng thuỷ sản ','1.1.1.1.1.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(0,NULL,'LUK+NTS',NULL,'277','LUK+NTS','           Đất trồng lúa còn lại và Đất nuôi trồng thuỷ sản ','1.1.1.1.2.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(0,NULL,'LUN+NTS',NULL,'2710','LUN+NTS','           Đất trồng lúa còn lại và Đất nuôi trồng thuỷ sản ','1.1.1.1.3.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RSN',NULL,NULL,'RSX','     Đất có rừng sản xuất là rừng tự nhiên','1.2.1.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RST',NULL,NULL,'RSX','     Đất có rừng sản xuất là rừng trồng','1.2.1.2','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RSM',NULL,NULL,'RSX','     Đất đang được sử dụng để phát triển rừng sản xuất','1.2.1.3','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RPN',NULL,NULL,'RPH','     Đất có rừng phòng hộ là rừng tự nhiên','1.2.2.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RPT',NULL,NULL,'RPH','     Đất có rừng phòng hộ là rừng trồng','1.2.2.2','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RPM',NULL,NULL,'RPH','     Đất đang được sử dụng để phát triển rừng phòng hộ','1.2.2.3','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDN',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng tự nhiên','1.2.3.1','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDT',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng trồng','1.2.3.2','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDM',NULL,NULL,'RDD','     Đất đang được sử dụng để phát triển rừng đặc dụng','1.2.3.3','50 năm',NULL,NULL);
+INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(0.0,'Cấp mới');
+INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(1.0,'Cấp đổi');
+INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(2.0,'Biến động');
+INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(3.0,'Cấp mới Biến động');
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(6.0,'Giấy chứng nhận theo Nghị định 88/2009','Giấy chứng nhận quyền sử dụng đất, quyền sở hữu nhà và tài sản gắn liền với đất theo Nghị định 88/2009/NĐ-CP','88',2);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(1.0,'Giấy chứng nhận 2003','Giấy chứng nhận Quyền sử dụng đất theo Nghị định 181/NĐ-CP Luật đất đai 2003','2003',3);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(4.0,'Giấy chứng nhận theo Nghị định 90','Giấy chứng nhận quyền sở hữu nhà ở và Quyền sử dụng đất ở theo Nghị định 90/NĐ-CP','90',4);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(5.0,'Giấy chứng nhận theo QĐ 95','Giấy chứng nhận sở hữu công trình theo Quy định 95','95',5);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(3.0,'Giấy chứng nhận theo Nghị định 60','Giấy chứng nhận quyền sở hữu nhà ở và quyền sử dụng đất ở theo Nghị định 60/NĐ-CP','60',6);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(2.0,'Giấy chứng nhận theo Luật đất đai 1993','Giấy chứng nhận quyền sử dụng đất theo Luật đất đai 1993','1993',7);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(7.0,'Giấy hợp thức hóa','Giấy hợp thức hóa',NULL,8);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(8.0,'Giấy chứng nhận khác','Giấy chứng nhận khác',NULL,9);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(9.0,'Giấy phép xây dựng','Giấy phép xây dựng',NULL,10);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(10.0,'Giấy phép mua bán, chuyển quyền','Giấy phép mua bán, chuyển quyền',NULL,11);
+INSERT INTO LoaiGiayCN(MSLoaiGCN,LoaiGCN,TenLoaiGCN,VietTatLoaiGCN,ThuTu) VALUES(11.0,'GCN 2014 theo NĐ 43/NĐ-CP','GCN QSDĐ & QSHNƠ và TSKGLVĐ theo NĐ 43/NĐ-CP','2014',1);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(1.0,'Chủ sử dụng đất, sở hữu nhà và tài sản khác',3.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(2.0,'Chủ sử dụng đất, sở hữu nhà',2.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(3.0,'Chủ sử dụng đất, sở hữu công trình',4.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(4.0,'Chủ sử dụng đất, sở hữu rừng cây',5.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(5.0,'Chủ sử dụng đất',1.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(6.0,'Sở hữu nhà, công trình',7.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(7.0,'Sở hữu nhà ở',8.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(8.0,'Sở hữu rừng cây',9.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(9.0,'Sở hữu tài sản khác',10.0);
+INSERT INTO LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu,LoaiHinhThucSoHuu,ThuTu) VALUES(10.0,'Chủ sử dụng đất, sở hữu tài sản khác',6.0);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(1,'Vách gạch, sàn BTCT, mái BTCT',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(2,'Vách gạch, sàn BTCT, máiI ngói',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(3,'Vách gạch, sàn BTCT, máiI tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(4,'Vách gạch, sàn gỗ, mái tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(5,'Vách gạch, mái tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(6,'Vách ván, mái tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(7,'Vách ván, mái lá',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(8,'Vách ván, sàn gạch, mái tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(9,'Vách tôn, mái tôn',NULL);
+INSERT INTO LoaiKetCau(MSLoaiKetCau,LoaiKetCau,KyHieuLoaiKetCau) VALUES(10,'Vách lá, mái lá',NULL);
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(1,'Nhà ở');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(2,'Nhà tạm');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(3,'Nhà văn phòng');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(4,'Nhà xưởng');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(5,'Nhà kho');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(6,'Nhà kho tạm');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(7,'Chuồng trại');
+INSERT INTO LoaiNha(MSLoaiNha,LoaiNha) VALUES(8,'Lán trại');
+INSERT INTO LoaiQuyetDinh(MSLoaiQuyetDinh,TenLoaiQuyetDinh) VALUES(1,'Quyết định cấp giấy chứng nhận');
+INSERT INTO LoaiQuyetDinh(MSLoaiQuyetDinh,TenLoaiQuyetDinh) VALUES(2,'Quyết định giao đất');
+INSERT INTO LoaiQuyetDinh(MSLoaiQuyetDinh,TenLoaiQuyetDinh) VALUES(3,'Quyết định cho thuê đất');
+INSERT INTO LoaiQuyetDinh(MSLoaiQuyetDinh,TenLoaiQuyetDinh) VALUES(4,'Quyết định biến động');
+INSERT INTO LoaiQuyetDinh(MSLoaiQuyetDinh,TenLoaiQuyetDinh) VALUES(5,'Quyết định khác');
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'CNQ',1.0,'Công nhận quyền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'CNQ-KTT',2.0,'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'CNQ-CTT',3.0,'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DG-KTT',5.0,'Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DG-CTT',6.0,'Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DT-TML',7.0,'Nhà nước cho thuê đất trả tiền một lần',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DT-THN',8.0,'Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-CNQ',9.0,'Nhận chuyển quyền được công nhận quyền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-CNQ-KTT',10.0,'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất ',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-CNQ-CTT',11.0,'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-DG-KTT',12.0,'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-DG-CTT',13.0,'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-DT-TML',14.0,'Nhận chuyển quyền được Nhà nước cho thuê đất trả tiền một lần',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-DT-THN',15.0,'Nhận chuyển quyền được Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DT-KCN-TML',16.0,'Thuê đất khu công nghiệp (hoặc cụm công nghiệp, khu chế xuất ...) trả tiền một lần',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DT-KCN-THN',17.0,'Thuê đất khu công nghiệp (hoặc cụm công nghiệp, khu chế xuất ...) trả tiền hàng năm',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'DG-QL',18.0,'Nhà nước giao đất để quản lý',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-CNQ-KTT',19.0,'Nhận chuyển quyền được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-CNQ-CTT',20.0,'Nhận chuyển quyền được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-DG-KTT',21.0,'Nhận chuyển quyền được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCQ-DG-CTT',22.0,'Nhận chuyển quyền được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTC-CNQ-CTT',23.0,'Nhận tặng cho đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTC-CNQ-KTT',24.0,'Nhận tặng cho đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTK-CNQ-CTT',25.0,'Nhận thừa kế đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTK-CNQ-KTT',26.0,'Nhận thừa kế đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTC-DG-CTT',27.0,'Nhận tặng cho đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTC-DG-KTT',28.0,'Nhận tặng cho đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTK-DG-CTT',29.0,'Nhận thừa kế đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTK-DG-KTT',30.0,'Nhận thừa kế đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCD-CNQ-KTT',31.0,'Nhận chuyển đổi đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCD-CNQ-CTT',32.0,'Nhận chuyển đổi đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCD-DG-KTT',33.0,'Nhận chuyển đổi đất được Nhà nước giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCD-DG-CTT',34.0,'Nhận chuyển đổi đất được Nhà nước giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-DT-TML',35.0,'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCN-DT-THN',36.0,'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hằng năm',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NCA-CNQ-KTT',37.0,'Nhận quyền theo quyết định thi hành án được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTA-CNQ-KTT',38.0,'Nhận quyền theo bản án được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NGV-CNQ-KTT',39.0,'Nhận góp vốn đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NTB-CNQ-KTT',40.0,'Nhận quyền theo hợp đồng thế chấp, bảo lãnh xử lý nợ được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NPC-CNQ-KTT',41.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NPC-CNQ-CTT',42.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp');
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.1','     Đất có rừng sản xuất là rừng tự nhiên','RSN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.2','     Đất có rừng sản xuất là rừng trồng','RST',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.3','     Đất đang được sử dụng để phát triển rừng sản xuất','RSM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.2.1','     Đất có rừng phòng hộ là rừng tự nhiên','RPN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.2.2','     Đất có rừng phòng hộ là rừng trồng','RPT',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.2.3','     Đất đang được sử dụng để phát triển rừng phòng hộ','RPM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.1','     Đất có rừng đặc dụng là rừng tự nhiên','RDN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.2','     Đất có rừng đặc dụng là rừng trồng','RDT',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.3','     Đất đang được sử dụng để phát triển rừng đặc dụng','RDM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp',1);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DNG','2.2.4.8','      Đất xây dựng cơ sở ngoại giao',2);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSK','2.2.4.9','      Đất xây dựng công trình sự nghiệp khác',3);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('SKK','2.2.5.1','      Đất khu công nghiệp',4);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('SKN','2.2.5.2','      Đất khu cụm công nghiệp',5);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('SKT','2.2.5.3','      Đất khu chế xuất',6);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('TMD','2.2.5.4','      Đất thương mại, dịch vụ',7);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DCK','2.2.6.11','      Đất công trình công cộng khác',38);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DDL','2.2.6.4','      Đất có danh lam thắng cảnh',8);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSH','2.2.6.5','      Đất sinh hoạt cộng đồng',9);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DKV','2.2.6.6','      Đất khu vui chơi, giải trí công cộng',10);
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(1,'Bản đồ địa chính chính quy');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(2,'Bản đồ giải thửa');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(3,'Trích đo địa chính');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(4,'Bình đồ ảnh chưa nắn');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(5,'Bản đồ hiện trạng');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(6,'Sơ đồ nền');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(7,'Bản đồ chỉnh lý');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(8,'Bản đồ 02');
+INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(9,'Bản đồ 299');
 COMMIT;

@@ -31,7 +31,7 @@ namespace LIS
             this.dgList.Rows.Clear();
             this.dgList.Columns.Clear();
 
-            strSQL = "  Select a.MSHoSoQuet, Num, FileName,FilePath, GhiChu,LoaiGiayTo,  LichSu, MSPaper   ";
+            strSQL = "  Select a.MSHoSoQuet, Num, FileName,FilePath, a.GhiChu,LoaiGiayTo,  LichSu, MSPaper   ";
             strSQL += " from Paper a, HoSoQuet b  ";
             strSQL += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + SqlNumber(txtSoToBanDo.Text) + " and SoThuTuThua = " + SqlNumber(txtSoThuaDat.Text);
 
@@ -522,7 +522,7 @@ namespace LIS
             string targetPath = "";
             if (pictName.Text.Trim() != "")
             {
-                string MSHSGiaoDich = "";
+                string MSHSGiaoDich = GetMaHoSo(txtSoToBanDo.Text.Trim(), txtSoThuaDat.Text.Trim());
                 string fSourceDir = System.Windows.Forms.Application.StartupPath + "\\HoSo\\" + MSHSGiaoDich;
                 if (!System.IO.Directory.Exists(fSourceDir))
                 {
@@ -544,6 +544,7 @@ namespace LIS
                     System.IO.File.Copy(pictName.Text.Trim(), TenFile, true);
 
                     strSQL = "Update HoSo set " + colField + " = '" + SqlText(targetPath) + "'";
+                    strSQL += " Where MSXa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "' and ToBanDo = " + SqlNumber(txtSoToBanDo.Text) + " and ThuaSo = " + SqlNumber(txtSoThuaDat.Text);
                     bool b = cData.DoSQL(strSQL);
                     pictName.Text = targetPath;
                 }               

@@ -8,6 +8,12 @@ namespace LIS
 {
     public partial class frmDanhSachCongKhaiChuaDDKCG : Form
     {
+        private CheckBox chkToChuc, chkHoGiaDinh, chkNguonGocTat, chkNguonGoc, chkMau3, chkMau2, chkMau1, chkMau5;
+        private Label lblTieuDe;
+        private ProgressBar prbar;
+        private RadioButton optDanhSach, optCongKhai, optTheoToThua, optTheoVan;
+        private Panel panel6;
+        private MyXPButton btnOpenDanhSach, btnDSExcel;
         /// <summary>
         /// The checked template and owner type pick one of eight workbook names, all prefixed with
         /// the commune code. Checks run in order, so chkMau1 wins if several are ticked.
@@ -137,7 +143,7 @@ namespace LIS
             chkToChuc.TabIndex = 546;
             chkToChuc.Text = "Tổ chức";
             chkToChuc.UseVisualStyleBackColor = true;
-            chkToChuc.CheckedChanged += chkToChuc_CheckedChanged;
+            chkToChuc.CheckedChanged += checkBox2_CheckedChanged;
             chkHoGiaDinh.AutoSize = true;
             chkHoGiaDinh.Checked = true;
             chkHoGiaDinh.CheckState = CheckState.Checked;
@@ -147,7 +153,7 @@ namespace LIS
             chkHoGiaDinh.TabIndex = 545;
             chkHoGiaDinh.Text = "Hộ gia đình, cá nhân";
             chkHoGiaDinh.UseVisualStyleBackColor = true;
-            chkHoGiaDinh.CheckedChanged += chkHoGiaDinh_CheckedChanged;
+            chkHoGiaDinh.CheckedChanged += checkBox1_CheckedChanged;
             panel1.BackColor = System.Drawing.Color.SteelBlue;
             panel1.Location = new System.Drawing.Point(-1, 53);
             panel1.Name = "panel1";
@@ -190,7 +196,7 @@ namespace LIS
             chkNguonGocTat.TabIndex = 552;
             chkNguonGocTat.Text = "Nguồn gốc viết tắt";
             chkNguonGocTat.UseVisualStyleBackColor = true;
-            chkNguonGocTat.CheckedChanged += chkNguonGocTat_CheckedChanged;
+            chkNguonGocTat.CheckedChanged += checkBox4_CheckedChanged;
             chkNguonGoc.AutoSize = true;
             chkNguonGoc.Checked = true;
             chkNguonGoc.CheckState = CheckState.Checked;
@@ -200,7 +206,7 @@ namespace LIS
             chkNguonGoc.TabIndex = 551;
             chkNguonGoc.Text = "Nguồn gốc viết đầy đủ";
             chkNguonGoc.UseVisualStyleBackColor = true;
-            chkNguonGoc.CheckedChanged += chkNguonGoc_CheckedChanged;
+            chkNguonGoc.CheckedChanged += checkBox3_CheckedChanged;
             chkMau3.AutoSize = true;
             chkMau3.Location = new System.Drawing.Point(98, 55);
             chkMau3.Name = "chkMau3";
@@ -208,7 +214,7 @@ namespace LIS
             chkMau3.TabIndex = 556;
             chkMau3.Text = "Mẫu 2";
             chkMau3.UseVisualStyleBackColor = true;
-            chkMau3.CheckedChanged += chkMau3_CheckedChanged;
+            chkMau3.CheckedChanged += chkOption3_CheckedChanged;
             chkMau2.AutoSize = true;
             chkMau2.Location = new System.Drawing.Point(177, 55);
             chkMau2.Name = "chkMau2";
@@ -216,7 +222,7 @@ namespace LIS
             chkMau2.TabIndex = 555;
             chkMau2.Text = "Mẫu 3";
             chkMau2.UseVisualStyleBackColor = true;
-            chkMau2.CheckedChanged += chkMau2_CheckedChanged;
+            chkMau2.CheckedChanged += chkOption2_CheckedChanged;
             chkMau1.AutoSize = true;
             chkMau1.Checked = true;
             chkMau1.CheckState = CheckState.Checked;
@@ -226,7 +232,7 @@ namespace LIS
             chkMau1.TabIndex = 554;
             chkMau1.Text = "Mẫu 06/ĐK";
             chkMau1.UseVisualStyleBackColor = true;
-            chkMau1.CheckedChanged += chkMau1_CheckedChanged;
+            chkMau1.CheckedChanged += chkOption1_CheckedChanged;
             panel2.BackColor = System.Drawing.Color.SteelBlue;
             panel2.Controls.Add(btnOpenDanhSach);
             panel2.Location = new System.Drawing.Point(0, 247);
@@ -311,7 +317,7 @@ namespace LIS
             base.Controls.Add(lblTieuDe);
             base.Name = "frmDanhSachCongKhaiChuaDDKCG";
             Text = "Danh sách chưa đủ điều kiện cấp giấy";
-            base.FormClosing += FrmDanhSachCongKhaiChuaDDKCG_FormClosing;
+            base.FormClosing += frmLIS_FormClosing;
             panel2.ResumeLayout(false);
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();

@@ -13,26 +13,74 @@ namespace LIS
         string strIDDVDC, strDVHC, strqh, strsokt, strngay, strthang, strnam, sSQL;
         DataTable tbl;
         public static frmDanhSachCongKhaiChuaDDKCG fForm;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox checkBox1 { get { return chkHoGiaDinh; } }
+        private System.Windows.Forms.CheckBox checkBox2 { get { return chkToChuc; } }
         private LIS.Components.MyXPButton btnThucHien;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label lbDVHC;
-        private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.Label lbDVHC { get { return lblTieuDe; } }
+        private System.Windows.Forms.ProgressBar progressBar1 { get { return prbar; } }
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.CheckBox checkBox4;
-        private System.Windows.Forms.CheckBox ckbKhongSpx;
-        private System.Windows.Forms.CheckBox ckbGiamDan;
-        private System.Windows.Forms.CheckBox ckbTangDan;
+        private System.Windows.Forms.CheckBox checkBox3 { get { return chkNguonGoc; } }
+        private System.Windows.Forms.CheckBox checkBox4 { get { return chkNguonGocTat; } }
+        private System.Windows.Forms.CheckBox ckbKhongSpx = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.CheckBox ckbGiamDan = new System.Windows.Forms.CheckBox();
+        private System.Windows.Forms.CheckBox ckbTangDan = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.Panel panel2;
         private LIS.Components.MyXPButton myXPButton1;
         private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.CheckBox checkBox5;
+        private System.Windows.Forms.CheckBox checkBox5 = new System.Windows.Forms.CheckBox();
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton radioButton3;
         private System.Windows.Forms.RadioButton radioButton4;
+        #region names the writer pieces use, pointed at the data object and the controls of the view (.7)
+        // .5 (the template boxes under their hashed names)
+        System.Windows.Forms.CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75 { get { return chkMau1; } }
+        System.Windows.Forms.CheckBox cf0bdae01c7645d2932b44d9d29967afc { get { return chkMau2; } }
+        System.Windows.Forms.CheckBox cd810443c645a6bb73449119a98c54a0f { get { return chkMau3; } }
+        System.Windows.Forms.CheckBox c5f847d508bafd7dfb3da3a18f7804c09 { get { return chkMau5; } }
+        // .6 (mẫu 06/ĐK)
+        LIS.Components.ProcessData taodataset { get { return oSQLite; } }
+        string strsql; DataTable tb; int dem;
+        System.Windows.Forms.ProgressBar ppg { get { return prbar; } }
+        System.Windows.Forms.CheckBox rdCaNhanaa { get { return chkHoGiaDinh; } }
+        System.Windows.Forms.CheckBox rdNguonGocShowRTF { get { return chkNguonGoc; } }
+        System.Windows.Forms.RadioButton rdTenShowRTF { get { return optTheoVan; } }
+        System.Windows.Forms.CheckBox rdCaNhan = new System.Windows.Forms.CheckBox();
+        string strDiaDanh { get { return lbDVHC.Text; } }
+        string strTenXa { get { return lbDVHC.Text; } }
+        string strTenHuyen { get { return strsokt; } }
+        string strDiaDanhKy { get { return lbDVHC.Text; } }
+        // .3 (mẫu 2 and 3)
+        LIS.Components.ProcessData OConnection { get { return oSQLite; } }
+        string sTemp; DataTable tbltemp; int demsodong;
+        System.Windows.Forms.CheckBox rdSDDNamgiu { get { return chkHoGiaDinh; } }
+        System.Windows.Forms.CheckBox rDacapGiay { get { return chkMau3; } }
+        System.Windows.Forms.CheckBox chkgiaithich { get { return chkNguonGoc; } }
+        System.Windows.Forms.RadioButton rTheoTo { get { return optTheoVan; } }
+        System.Windows.Forms.CheckBox rChonMTD = new System.Windows.Forms.CheckBox();
+        string sTenXa { get { return lbDVHC.Text; } }
+        string sTenHuyen { get { return strsokt; } }
+        string sXamCanh { get { return lbDVHC.Text; } }
+        // .4 (mẫu 4, file 5)
+        LIS.Components.ProcessData oDataAccess { get { return oSQLite; } }
+        string strSQL; DataTable oTable; int iValue;
+        System.Windows.Forms.CheckBox ckDatO { get { return chkHoGiaDinh; } }
+        System.Windows.Forms.CheckBox ckTatNguongGoc { get { return chkNguonGoc; } }
+        System.Windows.Forms.RadioButton rbTheoMaHS { get { return optTheoVan; } }
+        System.Windows.Forms.CheckBox ckDiaChi = new System.Windows.Forms.CheckBox();
+        string strTenUyBan { get { return lbDVHC.Text; } }
+        string strCoQuan { get { return strsokt; } }
+        string strXaPhuong { get { return lbDVHC.Text; } }
+        // .2 (older list, DSChuaDuDieuKien.xls)
+        LIS.Components.ProcessData clsFunctionSqlite { get { return oSQLite; } }
+        string strSQLStatement; DataTable dtbIPData; int inttishu3;
+        System.Windows.Forms.ProgressBar pgbThongbao { get { return prbar; } }
+        System.Windows.Forms.CheckBox chkTatsadia { get { return chkNguonGocTat; } }
+        string strTenTinh { get { return strthang; } }
+        string strTenH { get { return strsokt; } }
+        string strNgayCongKhai { get { return lbDVHC.Text; } }
+        #endregion
         int iCountCancel = 0;
         string sLoaiKhu = null;
         private System.ComponentModel.IContainer components = null;
@@ -311,6 +359,22 @@ namespace LIS
             }
         }
         //--------------------------------------Tao danh sach ho so cap giay------------------------------------------
+        /// <summary>
+        /// Numbers the not-eligible list and rebuilds its closing summary, then writes it in the
+        /// template ticked, the same file btnOpenDanhSach opens: 06/ĐK, model 4 (file 5), else
+        /// models 2/3.
+        /// </summary>
+        private void btnDSExcel_Click(object sender, EventArgs e)
+        {
+            string strDir = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa;
+            if (!System.IO.Directory.Exists(strDir)) System.IO.Directory.CreateDirectory(strDir);
+            XoaDanhDauThua();
+            TaoTrangCuoiDSCDDKCG();
+            progressBar1.Value = 0;
+            if (chkMau1.Checked) taoRTFDanhSachCongKhaiLapBanDo();
+            else if (chkMau5.Checked) XuatDanhSachChuaDuDieuKien();
+            else createEXCEL();
+        }
         private void radPaperHoSoCapGiay_Click(object sender, EventArgs e)
         {
             // The first checked option wins, with ckbTangDan taking priority over checkBox5.
@@ -327,6 +391,29 @@ namespace LIS
                 CapNhatStt_FollowMcsdThoTu();
             }
             
+        }
+
+        // Renumber the commune's not-eligible parcels (ThuTuDSCDDKCG) in the order named: by map
+        // sheet and parcel, by owner, or by owner keeping the order already given.
+        private void CapNhatStt_FollowId() { CapNhatStt("b.SH_BD, b.Ma_Thua"); }
+        private void CapNhatStt_FollowMcsd() { CapNhatStt("a.Ma_CSD, b.SH_BD, b.Ma_Thua"); }
+        private void CapNhatStt_FollowMcsdThoTu() { CapNhatStt("a.Ma_CSD, b.ThuTuDSCDDKCG"); }
+        private void CapNhatStt(string sOrder)
+        {
+            int iStt = 0;
+            foreach (DataRow oRow in A.XmlExcel.Bang("Select b.SH_BD, b.Ma_Thua From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ?"
+                + " and Abs(DN) = 1 and Abs(DuDieuKienCapGiay) = 0 Order By " + sOrder, LIS.Components.GlobalDefining.strMaXa).Rows)
+            {
+                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("Update ThuaDat set ThuTuDSCDDKCG = ? Where SH_BD = ? and Ma_Thua = ? and Ma_Xa = ?",
+                    new System.Data.OleDb.OleDbConnection(LIS.Components.GlobalDefining.sConn));
+                cmd.Parameters.AddWithValue("?", ++iStt);
+                cmd.Parameters.AddWithValue("?", oRow["SH_BD"]);
+                cmd.Parameters.AddWithValue("?", oRow["Ma_Thua"]);
+                cmd.Parameters.AddWithValue("?", LIS.Components.GlobalDefining.strMaXa);
+                cmd.Connection.Open();
+                cmd.ExecuteNonQuery();
+                cmd.Connection.Close();
+            }
         }
 
         /// <summary>

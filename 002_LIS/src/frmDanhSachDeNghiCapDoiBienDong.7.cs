@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MdiTabControl;
-using LIS.DataMemory;
-using LIS.UserRole;
 using LIS.Components;
 using System.IO;
 using System.Data;

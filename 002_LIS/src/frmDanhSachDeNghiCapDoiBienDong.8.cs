@@ -6,6 +6,25 @@ namespace LIS
 {
     public partial class frmDanhSachDeNghiCapDoiBienDong : Form
     {
+        private System.Windows.Forms.ProgressBar c01ae082b3568a4efd730726a776ad768;
+        private System.Windows.Forms.Panel c1ee7e27f44f510bdbb215d8727e1aebe;
+        private System.Windows.Forms.Panel c23f1e4495c00fcb5670bb73adeb9ce03;
+        private System.Windows.Forms.Label c6728f14b188665205d03624491eeb54f;
+        private System.Windows.Forms.RadioButton c189782b81fa0da780966494801248a2e;
+        private System.Windows.Forms.RadioButton cdb582b821d6b8964146131485e7b4567;
+        private System.Windows.Forms.CheckBox cd810443c645a6bb73449119a98c54a0f;
+        private System.Windows.Forms.CheckBox cf0bdae01c7645d2932b44d9d29967afc;
+        private System.Windows.Forms.CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75;
+        private System.Windows.Forms.CheckBox cfe671642a9158fa884a58615e87c6a54;
+        private Components.MyXPButton c95867bb5713b70dec1bd23c43988e3de;
+        private Components.MyXPButton c89b1f6daf036df1268caa1e7315ef8c0;
+        private System.Windows.Forms.CheckBox c5f847d508bafd7dfb3da3a18f7804c09;
+        private System.Windows.Forms.Panel c8f6f20003eddc68c11f578bf2d6a87bc;
+        private System.Windows.Forms.CheckBox cd83db72dd6158bd6821188f14039d236;
+        private System.Windows.Forms.GroupBox cdd788a3a90dc095b89ce5601d4b0ce1f;
+        private System.Windows.Forms.RadioButton c813a8d785a3b6de7aa06aef6694abfcc;
+        private System.Windows.Forms.RadioButton ce0bca76433784de97e8fc65cce187fd3;
+        private System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339;
         protected override void Dispose(bool disposing)
         {
             if (disposing && c2ec45463361423f911fe5df355437339 != null)
@@ -103,7 +122,7 @@ namespace LIS
             this.cd810443c645a6bb73449119a98c54a0f.TabIndex = 542;
             this.cd810443c645a6bb73449119a98c54a0f.Text = "Mẫu Excel3";
             this.cd810443c645a6bb73449119a98c54a0f.UseVisualStyleBackColor = true;
-            this.cd810443c645a6bb73449119a98c54a0f.CheckedChanged += new System.EventHandler(this.chkMau3_CheckedChanged);
+            this.cd810443c645a6bb73449119a98c54a0f.CheckedChanged += new System.EventHandler(this.chkNewToken_OldCard_CheckedChanged);
             // 
             // chkMau2
             // 
@@ -114,7 +133,7 @@ namespace LIS
             this.cf0bdae01c7645d2932b44d9d29967afc.TabIndex = 541;
             this.cf0bdae01c7645d2932b44d9d29967afc.Text = "Mẫu Excel2";
             this.cf0bdae01c7645d2932b44d9d29967afc.UseVisualStyleBackColor = true;
-            this.cf0bdae01c7645d2932b44d9d29967afc.CheckedChanged += new System.EventHandler(this.chkMau2_CheckedChanged);
+            this.cf0bdae01c7645d2932b44d9d29967afc.CheckedChanged += new System.EventHandler(this.chkNew_Old_CheckedChanged);
             // 
             // chkMau1
             // 
@@ -125,7 +144,7 @@ namespace LIS
             this.c46ffd5556fdca422fb9f4ce7fbe94a75.TabIndex = 540;
             this.c46ffd5556fdca422fb9f4ce7fbe94a75.Text = "Mẫu Excel1";
             this.c46ffd5556fdca422fb9f4ce7fbe94a75.UseVisualStyleBackColor = true;
-            this.c46ffd5556fdca422fb9f4ce7fbe94a75.CheckedChanged += new System.EventHandler(this.chkMau1_CheckedChanged);
+            this.c46ffd5556fdca422fb9f4ce7fbe94a75.CheckedChanged += new System.EventHandler(this.chkOld_New_CheckedChanged);
             // 
             // chkMau4
             // 
@@ -136,7 +155,7 @@ namespace LIS
             this.cfe671642a9158fa884a58615e87c6a54.TabIndex = 543;
             this.cfe671642a9158fa884a58615e87c6a54.Text = "Mẫu Excel4";
             this.cfe671642a9158fa884a58615e87c6a54.UseVisualStyleBackColor = true;
-            this.cfe671642a9158fa884a58615e87c6a54.CheckedChanged += new System.EventHandler(this.chkMau4_CheckedChanged);
+            this.cfe671642a9158fa884a58615e87c6a54.CheckedChanged += new System.EventHandler(this.chkOldCard_NewToken_CheckedChanged);
             // 
             // btnDanhSach
             // 
@@ -149,7 +168,7 @@ namespace LIS
             this.c95867bb5713b70dec1bd23c43988e3de.TabIndex = 513;
             this.c95867bb5713b70dec1bd23c43988e3de.Text = "Tạo thông tin đề nghị cấp đổi, cấp lại, đăng ký biến động";
             this.c95867bb5713b70dec1bd23c43988e3de.UseVisualStyleBackColor = true;
-            this.c95867bb5713b70dec1bd23c43988e3de.Click += new System.EventHandler(this.btnDanhSach_Click);
+            this.c95867bb5713b70dec1bd23c43988e3de.Click += new System.EventHandler(this.btnProcess_Click);
             // 
             // btnOpenDanhSach
             // 
@@ -162,7 +181,7 @@ namespace LIS
             this.c89b1f6daf036df1268caa1e7315ef8c0.TabIndex = 544;
             this.c89b1f6daf036df1268caa1e7315ef8c0.Text = "Mở danh sách đề nghị cấp đổi, cấp lại, đăng ký biến động";
             this.c89b1f6daf036df1268caa1e7315ef8c0.UseVisualStyleBackColor = true;
-            this.c89b1f6daf036df1268caa1e7315ef8c0.Click += new System.EventHandler(this.btnOpenDanhSach_Click);
+            this.c89b1f6daf036df1268caa1e7315ef8c0.Click += new System.EventHandler(this.btnXemFile_Click);
             // 
             // chkMau5
             // 
@@ -251,7 +270,7 @@ namespace LIS
             this.Controls.Add(this.c95867bb5713b70dec1bd23c43988e3de);
             this.Name = "frmDanhSachDeNghiCapDoiBienDong";
             this.Text = "Đề nghị cấp đổi, cấp lại, biến động";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDanhSachDeNghiCapDoiBienDong_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDanhSachBBGX_Closing);
             this.cdd788a3a90dc095b89ce5601d4b0ce1f.ResumeLayout(false);
             this.cdd788a3a90dc095b89ce5601d4b0ce1f.PerformLayout();
             this.ResumeLayout(false);

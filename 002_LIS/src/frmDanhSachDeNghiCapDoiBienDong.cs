@@ -14,32 +14,59 @@ namespace LIS
         ProcessData obj = new ProcessData();
         private string _sqlstr = null;
         OleDbCommand CMD = new OleDbCommand();
-        clsUnicode clUnicode = new clsUnicode();
         private string _MaHuyen, _MaXa, _MaThon, _MaTo, _MaThua,
                   _MaXaDisplay, _strMaHuyenHienTai, _strMaTinhHienTai, _strMaXaHienTai;
         private DataTable dt;
         private MyFunction CMyFunction = new MyFunction();
         public static frmDanhSachDeNghiCapDoiBienDong fForm;
 		private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ProgressBar progress;
+        private System.Windows.Forms.ProgressBar progress { get { return c01ae082b3568a4efd730726a776ad768; } }
         private Panel panel5;
         private Panel panel8;
-        private Label lblTotalTime;
+        private Label lblTotalTime = new Label();
         private MyXPButton btnPrint;
         private RadioButton rdBaoChiTiet;
-        private RadioButton rdBaocao;
-        private CheckBox chkTieuUng;
-        private CheckBox checkBox6;
-        private CheckBox chkCapMoi;
-        private CheckBox checkBox4;
+        private RadioButton rdBaocao { get { return cdb582b821d6b8964146131485e7b4567; } }
+        private CheckBox chkTieuUng { get { return cd810443c645a6bb73449119a98c54a0f; } }
+        private CheckBox checkBox6 { get { return cd83db72dd6158bd6821188f14039d236; } }
+        private CheckBox chkCapMoi { get { return c46ffd5556fdca422fb9f4ce7fbe94a75; } }
+        private CheckBox checkBox4 { get { return cfe671642a9158fa884a58615e87c6a54; } }
         private MyXPButton btnClose;
         private CheckBox chk1USD;
         private Panel panel6;
-        private CheckBox chkCap1sohuu;
+        private CheckBox chkCap1sohuu { get { return cf0bdae01c7645d2932b44d9d29967afc; } }
         private GroupBox groupBox4;
         private RadioButton rdexportExcel;
         private RadioButton rdTonxuat;
 
+
+        #region names the writer pieces use, pointed at the data object and the controls of the view (.8)
+        ProcessData ketNoi { get { return obj; } }
+        ProcessData oDatabase { get { return obj; } }
+        ProcessData octhongtinchung { get { return obj; } }
+        ProcessData oSql { get { return obj; } }
+        ProcessData myDataService { get { return obj; } }
+        string strSql, strSQL, sSQL1; DataTable oDataTable, oTable;
+        ProgressBar progressBar1 { get { return progress; } }
+        ProgressBar ProgessBar { get { return progress; } }
+        ProgressBar oThongTin { get { return progress; } }
+        ProgressBar prgFileunit { get { return progress; } }
+        ProgressBar myProgressBar { get { return progress; } }
+        RadioButton chkXapxep { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
+        RadioButton optMaCu { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
+        RadioButton chkSapXepTheoToBanDo { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
+        RadioButton chkSapXepTheoSHB { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
+        string strXa { get { return GlobalDefining.TenXa; } }
+        string strNoiKy { get { return GlobalDefining.TenXa; } }
+        string UBND { get { return GlobalDefining.TenXa; } }
+        string txtXa { get { return GlobalDefining.TenXa; } }
+        string XaPhuong { get { return GlobalDefining.TenXa; } }
+        string CapHuyen { get { return GlobalDefining.TenXa; } }
+        string strTenUyBan { get { return "UBND " + GlobalDefining.TenXa; } }
+        string strDiaDanhHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
+        string tenxa { get { return GlobalDefining.TenXa; } }
+        string SoVaoSoDuaLen(string soGCN, string maDTSD) { return SoCapDoi(soGCN, maDTSD); }
+        #endregion
 
         public frmDanhSachDeNghiCapDoiBienDong()
         {
@@ -99,7 +126,7 @@ namespace LIS
             // falls through to ExportTachThua.
             if (chkCapMoi.Checked)
             {
-                ExportCapMoiHoacCaiChinh(rdBaocao.Checked);
+                CreatWorkBookToExcel(rdBaocao.Checked);
             }
             else if (checkBox4.Checked)
             {
@@ -107,22 +134,50 @@ namespace LIS
             }
             else if (chkTieuUng.Checked)
             {
-                ExportTieuUng(rdBaocao.Checked);
+                PrintXMLXetDuyetDoiBienDong(rdBaocao.Checked);
             }
             else if (checkBox6.Checked)
             {
-                ExportCapDoi(rdBaocao.Checked);
+                kekaka(rdBaocao.Checked);
             }
             else if (chkCap1sohuu.Checked)
             {
-                ExportCap1SoHuu(rdBaocao.Checked);
+                toXLS(rdBaocao.Checked);
             }
             else
             {
-                ExportTachThua(rdBaocao.Checked);
+                CreateHoSoCapDoiBD(rdBaocao.Checked);
             }
             // If an export throws, this line is skipped and the bar stays visible.
             progress.Visible = false;
+        }
+
+        /// <summary>
+        /// Writes the requests of excel model 4 (StartupPath\<MaXa>\<MaXa>DSDeNghiCapDoiBienDong4.xls,
+        /// organisations DSTCCapDoiBienDong4.xls), the file btnOpenDanhSach opens for it: the parcels
+        /// registered for exchange, re-issue or change (LoaiDon 1 or 2) with their old certificate.
+        /// </summary>
+        private void ExportBienDong(bool bHoGiaDinh)
+        {
+            string strFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + (bHoGiaDinh ? "DSDeNghiCapDoiBienDong4.xls" : "DSTCCapDoiBienDong4.xls");
+            _sqlstr = "Select Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_Chi, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, SoPhatHanhGCN, SoGCN, a.Ma_DTSD, LoaiDon";
+            _sqlstr += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and Abs(DN) = 1 and (LoaiDon = 1 or LoaiDon = 2) and a.Ma_DTSD " + (bHoGiaDinh ? "=" : "<>") + " '1'";
+            _sqlstr += c813a8d785a3b6de7aa06aef6694abfcc.Checked ? " Order By SH_BD, Ma_Thua" : " Order By codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, a.Ma_CSD, SH_BD, Ma_Thua";
+            StreamWriter sw = A.XmlExcel.Mo(strFile, "DSDeNghi", 11);
+            A.XmlExcel.Tieu(sw, 11, "UBND " + GlobalDefining.TenXa.ToUpper());
+            A.XmlExcel.Tieu(sw, 11, "DANH SÁCH ĐỀ NGHỊ CẤP ĐỔI, CẤP LẠI, ĐĂNG KÝ BIẾN ĐỘNG GIẤY CHỨNG NHẬN");
+            A.XmlExcel.Dong(sw, true, "STT", "Tên chủ sử dụng", "Địa chỉ", "Tờ bản đồ", "Thửa số", "Diện tích", "Mục đích", "Số phát hành", "Số vào sổ", "Loại đơn", "Ghi chú");
+            int i = 0;
+            foreach (DataRow r in A.XmlExcel.Bang(_sqlstr, GlobalDefining.strMaXa).Rows)
+            {
+                i++;
+                A.XmlExcel.Dong(sw, false, i, r["TENTC"].ToString().Trim() != "" ? r["TENTC"] : r["HoTen"], r["Dia_Chi"], r["SH_BD"], r["Ma_Thua"], r["Dien_Tich"],
+                    r["Ma_MDSD"], r["SoPhatHanhGCN"], SoCapDoi(r["SoGCN"].ToString(), r["Ma_DTSD"].ToString()), r["LoaiDon"].ToString() == "1" ? "Cấp đổi, cấp lại" : "Biến động", "");
+                if (progress.Value < progress.Maximum) progress.PerformStep();
+            }
+            A.XmlExcel.Het(sw);
+            progress.Value = 0;
+            MessageBox.Show("Da tao xong danh sach de nghi cap doi, cap lai, dang ky bien dong, vui long xem file excel !", GlobalDefining.messCaption);
         }
     }
 }

@@ -195,13 +195,13 @@ namespace LIS
                                     }
                                     if (dr2["SoGCN"].ToString().Trim() != "" && dr2["SoGCN"].ToString().Trim() != "0")
                                     {
-                                        if (isNumeric(dr2["SoGCN"].ToString().Trim()))
+                                        if (IsNumeric(dr2["SoGCN"].ToString().Trim()))
                                         {
                                             strGCN = dr2["SoGCN"].ToString();
                                         }
                                         else
                                         {
-                                            strGCN = ChangeStringtoint(dr2["SoGCN"].ToString().Trim()).ToString();
+                                            strGCN = ConvertToInt64(dr2["SoGCN"].ToString().Trim()).ToString();
                                         }
                                     }
                                     else
@@ -210,14 +210,14 @@ namespace LIS
                                     }
                                     if (dr2["SoVaoSoGCNCu"].ToString() != "" && dr2["SoVaoSoGCNCu"].ToString() != "0")
                                     {
-                                        if (isNumeric(dr2["SoVaoSoGCNCu"].ToString().Trim()))
+                                        if (IsNumeric(dr2["SoVaoSoGCNCu"].ToString().Trim()))
                                         {
                                             strVaoSO = dr2["SoVaoSoGCNCu"].ToString();
 
                                         }
                                         else
                                         {
-                                            strVaoSO = ChangeStringtoint(dr2["SoVaoSoGCNCu"].ToString().Trim()).ToString();
+                                            strVaoSO = ConvertToInt64(dr2["SoVaoSoGCNCu"].ToString().Trim()).ToString();
                                         }
                                     }
                                     else
@@ -394,7 +394,7 @@ namespace LIS
                                     i = 1;
                                     strSQL = "Insert into Paper(MSXa, MSHoSoQuet, Num, FileName, FilePath) ";
                                     strSQL = strSQL + " values('" + GlobalDefining.strMaXa + "'";
-                                    strSQL = strSQL + "," + GetHoSoQuet(dr2["SH_BD"].ToString(), dr2["Ma_Thua"].ToString());
+                                    strSQL = strSQL + "," + getmaxMSHoSoQuet(dr2["SH_BD"].ToString(), dr2["Ma_Thua"].ToString());
                                     string strPaper = "";
                                     for (int k = 4; k < 10; k++)
                                     {

@@ -247,8 +247,10 @@ namespace System.Data.OleDb
             if (st.Into == null)
                 using (var cmd = Command(c, st.Sql, values)) return run(cmd);
             // SELECT ... INTO: a new table with the columns (and declared types) of the query, then its rows.
+            // SQLite gives the declared types of a compound SELECT, not of SELECT * FROM (compound).
             var cols = new List<string>();
-            using (var cmd = Command(c, st.Sql, values))
+            Match inner = Regex.Match(st.Sql, @"^\s*select\s+\*\s+from\s*\((.*)\)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            using (var cmd = Command(c, inner.Success ? inner.Groups[1].Value : st.Sql, values))
             using (var r = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
                 for (int i = 0; i < r.FieldCount; i++)
                 {

@@ -71,7 +71,7 @@ namespace MdiTabControl
 
     public class TabPage : System.Windows.Forms.TabPage
     {
-        public readonly Form Form;
+        internal readonly Form Form;
 
         internal TabPage(Form form) : base(form.Text)
         {

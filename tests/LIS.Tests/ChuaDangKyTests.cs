@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,14 +19,12 @@ namespace LIS.Tests
 
         public ChuaDangKyTests()
         {
-            string db = Path.Combine(Path.GetTempPath(), "chuadangky" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            TestDb.Copy();
             GlobalDefining.strMaXa = Xa;
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', False, True, True)");
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '2', '1', 'Trần', 'Thị Bình', False, False, False)");
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '3', '1', 'Lê', 'Đã Đăng Ký', True, False, True)");
-            Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('99999', '1', 5, 12, 300, False)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', False, True, True)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '2', '1', 'Trần', 'Thị Bình', False, False, False)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '3', '1', 'Lê', 'Đã Đăng Ký', True, False, True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('99999', '1', 5, 12, 300, False)");
             FrmChuaDangKy.fFrmChuaDangKy = null;
             form = FrmChuaDangKy.JustOnly();
             form.Show();
@@ -53,7 +50,7 @@ namespace LIS.Tests
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
             AnswerDialogs(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
-            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
+            Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
         }
 
         [Fact]
@@ -61,15 +58,15 @@ namespace LIS.Tests
         {
             Get<TextBox>(Ten).Text = "Văn Sửa";
             AnswerDialogs(() => Call("cd55cfa68ac2db74b8731f82e301a3fe6"));
-            Assert.Equal("Văn Sửa", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
         [Fact]
         public void DeletesTheChosenOwnerAndBinsItsParcels()
         {
             AnswerDialogs(() => Call("c97ed52949d638f9c919e252d589a607f"));
-            Assert.Equal("0", Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
-            Assert.Equal("-1", Scalar("Select Ma_CSD From THUADAT Where SH_BD = 5 and Ma_Thua = 12 and Ma_Xa = '99999'"));
+            Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("-1", TestDb.Scalar("Select Ma_CSD From THUADAT Where SH_BD = 5 and Ma_Thua = 12 and Ma_Xa = '99999'"));
         }
 
         [Fact]
@@ -111,24 +108,6 @@ namespace LIS.Tests
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); }
-        }
-
-        static void Sql(string sql)
-        {
-            using (var cn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cn.Open();
-                new OleDbCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static string Scalar(string sql)
-        {
-            using (var cn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cn.Open();
-                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
-            }
         }
     }
 }

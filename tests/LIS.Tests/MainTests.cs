@@ -36,7 +36,7 @@ namespace LIS.Tests
             Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
             var tabs = Get<MdiTabControl.TabControl>(main, "tabControl1");
             Assert.Equal(1, tabs.TabPages.Count);
-            Assert.Same(frmLietKeDiaDanh.fForm, tabs.TabPages[frmLietKeDiaDanh.fForm].Form);
+            Assert.NotNull(tabs.TabPages[frmLietKeDiaDanh.fForm]);
             Assert.Equal(DockStyle.Fill, tabs.Dock);
             frmLietKeDiaDanh.fForm.Close();
             Assert.Equal(0, tabs.TabPages.Count);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -48,23 +47,9 @@ namespace LIS.Tests
             Sql(db, "Insert into DanToc (MSDanToc, TenDanToc) Values (92, 'Dân tộc thử')");
         }
 
-        static void Sql(string file, string sql)
-        {
-            using (var cn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file))
-            {
-                cn.Open();
-                new OleDbCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
+        static void Sql(string file, string sql) => TestDb.Sql(file, sql);
 
-        string Scalar(string sql)
-        {
-            using (var cn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cn.Open();
-                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
-            }
-        }
+        static string Scalar(string sql) => TestDb.Scalar(sql);
 
         // The screen as FrmMain opens it: X.JustOnly() on a cleared X.fForm, then shown.
         static Form Open(Type t)
@@ -217,7 +202,7 @@ namespace LIS.Tests
                 Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
                     + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
             }
-            Form f = Open(typeof(frmCapNhatTuSoMucKe));
+            Form f = Open(Type.GetType("LIS.frmCapNhatTuSoMucKe, LIS"));
             Get<TextBox>(f, "txtFileName").Text = xlsx;
             Get<Button>(f, "btnCapNhatThua").PerformClick();
             Assert.Equal("CLN|02|-1", Scalar("Select Ma_MDSD & '|' & Ma_LD & '|' & DuDieuKienCapGiay from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));

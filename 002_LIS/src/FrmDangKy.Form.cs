@@ -1,0 +1,391 @@
+using System;
+using System.ComponentModel;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+    // Designer of the built copy: the controls its pieces use, each declared once under the name
+    // FrmDangKy.cs gives it, and the fields the pieces share.
+    public partial class FrmDangKy
+    {
+        public static FrmDangKy fFrmDangKy;
+        private ProcessData oProcessData;
+        private string strSQL, strTenDonVi, strTenXa, strTenHuyen, strTenTinh, strTenCoQuan, strXa, strChucVu, strDiaChi, strMaTinh, strMaHuyen, _MaDTSD;
+        private object oMissing, btThemCSD_Old, _PictureChuSuDung;
+        private bool bShowAll, bChanged, cb67266f580f484fc8d9cf6f72334d032;
+        private DsDangKy dsDangKy;
+        private System.Data.DataTable dtDangKy, dtTemplate;
+        private OleDbCommand command, c9add25bebe15f46c12a792002df6cfbc;
+        private OleDbDataReader reader, c5aa37257275d6e0c1a555ce9b2973ea1;
+        private Microsoft.Office.Interop.Word.Application c737a8012546957c631ad44ec01d5b496;
+        private Microsoft.Office.Interop.Word.Document c2844341c74b595f09797d7e7822c5953;
+        private object c39422d619d7ef404afd82274966a0c5d = System.Reflection.Missing.Value, c7aac8ff994d6bcd2f54e10869a229ab0 = false;
+        private int caaeb9205a78f6732a57581184d031b53;
+        private string c919b6ce36f4b0f13c689952f21f2f6c4, c3a5284bda04829d1197efa2211707da5, c2fe689f5646f13e55d2b51c1be119bef, c6ff1a290581e4fd20d59b5f87e9b316b = "";
+        // Owner, sheet and parcel in use; empty while none is chosen.
+        private string cec7eedf101f9574d8bcb72188bc4e957 = string.Empty, cdff1f114554be320f0222af1cb0f78db = string.Empty, c07dd034a42bcba2432f09ccab33788dd = string.Empty;
+
+        private ComboBox cboDoiTuongSuDung1, cboDoiTuongSuDung2, cboDanToc1, cboDanToc2, cboDiaDanh1, cboDiaDanh2, cboDiaDanh3;
+        private ComboBox cboLoaiDat1, cboLoaiDat2, cboLoaiDat3, cboNguonGoc1, cboNguonGoc2, cboNguonGoc3, cboLoaiDon, cboLoaiGCN;
+        private ComboBox cboLoaiBienDong1, cboLoaiBienDong2, cboHinhThucSoHuu, cboDotDangKy, cboLoaiNha1, cboLoaiNha2, cboKetCau1, cboKetCau2;
+        private ComboBox cboLoaiQuyetDinh, cboNguoiDung1, cboNguoiDung2, cboTaiLieuDoDac, cboDonViDoVe, cboCoQuanKiemDinh, cboTrangThaiRung;
+        private ComboBox cboLocThon, cboDiaChi, cboDiaChi_CQ, c5d4f17433cfacc8fbcd445b6953b3c1b, cd380656f6b5a4f2bee17e098f7dc2acd, cae701dbd7f2d3615a574eb972b179496, cc868897c68935615ee7d1046b8a15905, c13561cc9938dca6ac290bd3fa6a4a896;
+        private TextBox txtPaperPath, txtLyDoThem, txtImageFilename, txtNgayCap, txtToBanDoCu, txtSoThuaCu, txtSoGiayChungNhan;
+        private TextBox txtSoVaoSo, txtSoVaoSoCu, txtNgayVaoSoCu, txtSoPhatHanh;
+        private TextBox c60f47bec409590853dcc3a2e59a59c56, cab6d0fe8cf697f9faef86a94612f477d, ca91494b75f8b1059bdd4dff005b28719, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, cb15a99d0ba2ffcb6e5a6758edb762ede, c8570dcd6156e7c268e1f076d902a5b87, c34890bd6c99d201f8d0b26520410eb24;
+        private TextBox c6a10e51f5c3763cc516f2775df2a05ea, cc5c46d220f31932a986ff2a4612d9e5c, c7eb84539c1c3521363930bec17f3f282, cff51d4d1ae2e656d95c665408a1b339f, c4c1d73d25641b76cac7f2e6f9f273a6f, cd5907f324363f32af11a2f60eba32120, c2b442e9c1138801ee15742d2dbce3500, cebb5c95688f8b1a4963666cd46d05af2;
+        private TextBox c751a997ed5a21cce361587bacf113808, cfa8fec8836f908407507455ad06d2c57, c353a903ec562ac5833c8d1b80e10181b, cfd8ae42109e4f9c3fd7877bc07975a7f, c2f9584282d69770639ce5ebcf4c1a3ec, c71df4f38024d9fefbad6c9d974dfdf69, cad4e42ca3924b8246c1c9c6b247abd58, c2c66d31a80d31538207c7d3c68e6d2ad;
+        private TextBox ccf152c1f2e48085742e47a3924c7e710, c68229005153e70c7db4b9dfb7b7e6662, ca7fe3d3bb7769bccadea92ea323d2bea, ca80b1ef18d5bf0789070e97cb93d37e3, c0dd6438435e4d7e18878c4b28c133c0d, c88ee9e8afbb622df673c9781fb636505, c82296e3e34ca3eb1b186883726c093c9, c8fb91b48f3f69b8f04d971afa3e4d3fc;
+        private TextBox c40fd02b930d213dea53181f084ca79b7, c29475bfda9c1985a4e47621636b06f5d, c80102b3716ed26f5990a1865f81ac1d5, cbed7fe808d6513d92a5f71b93d3a1c49, cdf608333916ec55c7264b671f19400ec, cdd85dfee252c192c023b3030df367949, c9807bb17802c65751aa932ff80975f34, c5720e3ce5bae2cebcd939b60a5280697;
+        private TextBox cf28f71da7300a4ac9d1cf835f42eb436, c5f960efb419c9076bf09d5592f3716ac, cafb9eade60ab42478196817c8e739b32, c846a06dde36d3adefcbf9825f9945e6c, cd6dd7de756234320d0e3d69744e1dc93, c506d096a8bb65db2ad6ed922278a9ba9, ccfa378ea4fdb733f4c4308a08d81babd, cd619d45efeeb3afe12bc6dbe62dd84c1;
+        private TextBox c1002a0857f2452406fe5dfe845246680, ca10e9fbe5fdf0a1ccce368afe4d3452e, c12c86e5dc81ba5f0ee5f3587293fa9b0, c073d0d2d8e0230939f2ba20928141560, c8c1f6a48cb7f9be827416d7cf91adbcf, caa6641fff6af0cfc53da3ac92c0e86cd, ca1dbc5a9649fdec50dcd2a8838cdb18d, cc30ae90176282c6924fa5187f3fc02c5;
+        private TextBox c00c01b3e5bdf672d9253d84d0cd1d97a, c568f3b87b0e860eb54ee2eb50476d392, c35044ffa2c5a73c523e5b3a4e30477eb, c84ce7db17008d5059e92a8ed10448c8a, ca23a20c30ffeebb2947be50ab371678c, c5df4883b3630ff1c0afb88062236aed0, c1ad8663679961edfab93e71a7bf3fcb1, c1b6d13e2a530e51fcf0d6cccdf2e1edc;
+        private TextBox c14fc5837e146f1ebc52038166dcfeefb, c3f7b6788494c2e527450a4e13709534d, c46cff620d144093f01ed9be1be6065df;
+        private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, c18270560066c880f7a23c958c6c8eb59, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, c006ef91cb9c32ba2f25f20131a8de127, c7c0d15f8fe1c52b71563444fce57d1f5, cad964bc5052e9e513b9fa6e1327e7769, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, c0edfe88bf8be7f0fe9a00ed96618877d, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, c030e08bcd1f520cacacb2be475717cb6, cb63f036448c9705a769955990250c7f2, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, c8f267358e7767dcedf223f22bfd70d8e, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
+        private CheckBox c0d8e4d3136ca24370f8971558c94b239, c6ba071c3daf83763f233c03d1f60b606, c7b440b728ed4909bec351c63e00dc037, c177617d8ff073658599be1841db9bcd5, c59fda5b7e52d252331836606f4500d0d, c79e117a7e851d546cbe2e1b5a8f16df6, cba8e877c8437b975307cb67eff0b0d48;
+        private CheckBox c16de122657315aafcb6828ccd2bd4380, c8441587ff009cdd1ff4c089a2cec66d5, c81ab2008d0d3ec8eedcf72d466b31deb, c3337a76c9cb95aee809db7203b458b4c, caf490658a40d90315f71b7f5b2a40088, c6ca11e0be273707afd694ca1cfee6116, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
+        private RadioButton rdoSubFolder, rdoNoSubFolder;
+        private Label lblTongSo, lblDuDieuKien;
+        private GroupBox grpThongTin, ca773cf0f5b3b80b092c4f576e423acdc;
+        private Panel pnlOptions, pnlProgress;
+        private FlowLayoutPanel pnlTrai, pnlNut, pnlMucDich3;
+        private TabControl tabChinh, tabChiTietLydo, ced1293713e3a109cde5d6201bbb7eee3;
+        private ListView ca49734c9e40ef933aa0880a99e0ee460, dgCSD;
+        private DataGridView dgList;
+        private ContextMenuStrip mnuCSD;
+        private ToolStripMenuItem ContextMenuCSD_Chuyen2;
+        private Button btnCapMoi, btnTimChuNhanSuDung, saveButton, cmbThemCSD, cmbThemCSD1, BtnBoQua, cmbXoaCSD, cmbNhapDat, btnDsCSD, btLoadKP, btnThoat;
+        private Button btnXoaMucDich2, btnXoaMucDich3, btnCapNhat, btnThemMoi, btnChon0, btnChon1, btnTachHopThua;
+        private Button cmdInToTrinh, cmdInToTrinhThau, cmdInQuyetDinh, cmdInQuyetDinhThau, btnCreatePrint;
+
+        // The same controls and fields under the names the other pieces give them.
+        private IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
+        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return oProcessData; } }
+        private ProcessData ConnectDataBase { get { return oProcessData; } }
+        private ProcessData cData { get { return oProcessData; } }
+        private static string[] c298a7a1bf5cccc845601c3cd43a6bf1d { get { return VietnameseSigns; } }
+        private string cb6eff59e9c5bd4403f35c4d868a98827 { get { return strAreaUnit; } }
+        private string cc6450e00b6c0608ce1f70eb6e01caf9a { get { return strTenXa ?? ""; } }
+        private string c8e212cc6790ff97361f8cd0d14881ff2 { get { return strTenXa ?? ""; } }
+        private string c58a6500ad404637b6052ba6a1ae02edc { get { return strTenCoQuan ?? ""; } }
+        private string cea8e4f0d58cc37279da8c216708c1f91 { get { return strDiaChi ?? ""; } }
+        private string c796bc36fd9e793ed04beb6cf2cc8c2ba { get { return strTenHuyen ?? ""; } }
+        private string c48aa044e9544dace4cf75af5c010a4f1 { get { return strTenHuyen ?? ""; } }
+        private string _MaCSD { get { return cec7eedf101f9574d8bcb72188bc4e957; } set { cec7eedf101f9574d8bcb72188bc4e957 = value; } }
+        private int _MaCai { get { return caaeb9205a78f6732a57581184d031b53; } set { caaeb9205a78f6732a57581184d031b53 = value; } }
+        private ComboBox c718c035a0db195078b76dad730c521da { get { return cboLocThon; } }
+        private ComboBox c509fea55960192f4e16a31ab5351a262 { get { return cboDanToc1; } }
+        private ComboBox ce0ffb11bc4afdee66b71ad18959c3141 { get { return cboDanToc2; } }
+        private ComboBox c2d4652a04c0137ffeb81320650f9e4aa { get { return cboDiaDanh1; } }
+        private ComboBox c725f49526e9ce6247f3345d0173e3515 { get { return cboDiaDanh2; } }
+        private ComboBox cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7 { get { return cboDiaDanh3; } }
+        private ComboBox c7c139174acdd2b2de50ea346c3f59d36 { get { return cboLoaiDat2; } }
+        private ComboBox c720a9365227ed912ade79dd5d2bbf5a5 { get { return cboLoaiDat3; } }
+        private ComboBox c5113bd5d06ed5283d0d18d1a89597e84 { get { return cboNguonGoc1; } }
+        private ComboBox c2a9e8872766a6b8ac3dbb8632f62f480 { get { return cboNguonGoc2; } }
+        private ComboBox cb1ae5ebca999212e824a81bf077e3fbc { get { return cboLoaiDon; } }
+        private ComboBox c8d1c3e0d7422c553734d0d336e942d54 { get { return cboNguoiDung1; } }
+        private ComboBox ce46aaa84820bd6a4696ad431f9b6350b { get { return cboNguoiDung2; } }
+        private ComboBox c3035f03dc3df47acd429ba36e9954199 { get { return cboTaiLieuDoDac; } }
+        private ComboBox ce7d02ab32ae826d8e6d110a617d7c41d { get { return cboDonViDoVe; } }
+        private ComboBox cf68e388e15ef556d94ac04cbc8616d9c { get { return cboCoQuanKiemDinh; } }
+        private ComboBox ce96e4c2803b9c92f9de0f33101b996de { get { return cboTrangThaiRung; } }
+        private ComboBox cboLoaiGiay { get { return cboLoaiGCN; } }
+        private ComboBox cmbDoiTuongSD { get { return cboDoiTuongSuDung1; } }
+        private ComboBox cmbDTSD_CQ { get { return cboDoiTuongSuDung2; } }
+        private ComboBox cmbDiaDanh { get { return cboDiaDanh1; } }
+        private ComboBox cmbDiaDanh_CQ { get { return cboDiaDanh2; } }
+        private ComboBox cmbDanToc1 { get { return cboDanToc1; } }
+        private ComboBox cmbDanToc2 { get { return cboDanToc2; } }
+        private ComboBox txtLoaiGiayTo { get { return c5d4f17433cfacc8fbcd445b6953b3c1b; } }
+        private ComboBox edLoaiGiayTo { get { return cd380656f6b5a4f2bee17e098f7dc2acd; } }
+        private ComboBox txtLoaiGiayTo_CQ { get { return cae701dbd7f2d3615a574eb972b179496; } }
+        private TextBox txtMaCSD { get { return cab6d0fe8cf697f9faef86a94612f477d; } }
+        private TextBox txtMSChuSD { get { return cab6d0fe8cf697f9faef86a94612f477d; } }
+        private TextBox txtHoTen { get { return ca91494b75f8b1059bdd4dff005b28719; } }
+        private TextBox txtHo { get { return ca91494b75f8b1059bdd4dff005b28719; } }
+        private TextBox txtTenCSD { get { return c89232aecb82233179f34fd64c0360bb1; } }
+        private TextBox txtTen { get { return c89232aecb82233179f34fd64c0360bb1; } }
+        private TextBox txtTenTC { get { return c353a903ec562ac5833c8d1b80e10181b; } }
+        private TextBox txtSoCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
+        private TextBox txtMSCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
+        private TextBox txtNamSinh { get { return c34890bd6c99d201f8d0b26520410eb24; } }
+        private TextBox txtNamMat { get { return cad4e42ca3924b8246c1c9c6b247abd58; } }
+        private TextBox txtNoiCap { get { return c8570dcd6156e7c268e1f076d902a5b87; } }
+        private TextBox txtQuocTich { get { return cfd8ae42109e4f9c3fd7877bc07975a7f; } }
+        private TextBox txtSoHouKhau { get { return c6a10e51f5c3763cc516f2775df2a05ea; } }
+        private TextBox txtNgayCapHK { get { return cc5c46d220f31932a986ff2a4612d9e5c; } }
+        private TextBox txtDiaChi { get { return c7eb84539c1c3521363930bec17f3f282; } }
+        private TextBox txtSoNha { get { return cfa8fec8836f908407507455ad06d2c57; } }
+        private TextBox edtHoTen { get { return cff51d4d1ae2e656d95c665408a1b339f; } }
+        private TextBox edtNamSinhVC { get { return cd5907f324363f32af11a2f60eba32120; } }
+        private TextBox edtNamMatVC { get { return c2c66d31a80d31538207c7d3c68e6d2ad; } }
+        private TextBox edtCMNDVC { get { return c2b442e9c1138801ee15742d2dbce3500; } }
+        private TextBox edtNgayCapVC { get { return cebb5c95688f8b1a4963666cd46d05af2; } }
+        private TextBox edtCapTaiVC { get { return c751a997ed5a21cce361587bacf113808; } }
+        private TextBox edtQuocTichVC { get { return c71df4f38024d9fefbad6c9d974dfdf69; } }
+        private TextBox edtNgheNghiep { get { return c2f9584282d69770639ce5ebcf4c1a3ec; } }
+        private TextBox edtDiaChiVC { get { return c4c1d73d25641b76cac7f2e6f9f273a6f; } }
+        private TextBox txtSoDienThoai { get { return ccf152c1f2e48085742e47a3924c7e710; } }
+        private TextBox txtSoGiayTo_CQ { get { return ca7fe3d3bb7769bccadea92ea323d2bea; } }
+        private TextBox txtNgayCap_CQ { get { return ca80b1ef18d5bf0789070e97cb93d37e3; } }
+        private TextBox txtNoiCap_CQ { get { return c0dd6438435e4d7e18878c4b28c133c0d; } }
+        private TextBox txtSoDienThoai_CQ { get { return c8fb91b48f3f69b8f04d971afa3e4d3fc; } }
+        private TextBox txtDoiTuongSD_CQ { get { return c68229005153e70c7db4b9dfb7b7e6662; } }
+        private TextBox txtDiaChi_CQ { get { return c88ee9e8afbb622df673c9781fb636505; } }
+        private TextBox txtSoNha_CQ { get { return c82296e3e34ca3eb1b186883726c093c9; } }
+        private TextBox txtSoToBanDo { get { return cf28f71da7300a4ac9d1cf835f42eb436; } }
+        private TextBox txtSoThuaDat { get { return c5f960efb419c9076bf09d5592f3716ac; } }
+        private CheckBox rbtnChuHo { get { return c177617d8ff073658599be1841db9bcd5; } }
+        private CheckBox rbtnOngChuHo { get { return cba8e877c8437b975307cb67eff0b0d48; } }
+        private CheckBox chkVoChong { get { return c59fda5b7e52d252331836606f4500d0d; } }
+        private CheckBox chkGioiTinh { get { return c79e117a7e851d546cbe2e1b5a8f16df6; } }
+        private CheckBox chkDocNgoai { get { return c0d8e4d3136ca24370f8971558c94b239; } }
+        private CheckBox chkDongChuSuDung { get { return c7b440b728ed4909bec351c63e00dc037; } }
+        private CheckBox chkDN_CQ { get { return c6ba071c3daf83763f233c03d1f60b606; } }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            Text = "Thông tin Đăng ký";
+            ClientSize = new Size(1200, 760);
+            tabChinh = new TabControl { Dock = DockStyle.Fill };
+            pnlTrai = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 350, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+            Controls.Add(tabChinh);
+            Controls.Add(pnlTrai);
+
+            // Totals, paper folder and the owner list with its filters.
+            pnlTrai.Controls.Add(lblTongSo = new Label { AutoSize = true });
+            pnlTrai.Controls.Add(lblDuDieuKien = new Label { AutoSize = true });
+            pnlTrai.Controls.Add(grpThongTin = new GroupBox { Text = "Thông tin Đăng ký", Width = 330, Height = 80 });
+            grpThongTin.Controls.Add(pnlOptions = new Panel { Dock = DockStyle.Fill });
+            pnlOptions.Controls.Add(txtPaperPath = new TextBox { Width = 300, Top = 5 });
+            pnlOptions.Controls.Add(rdoSubFolder = new RadioButton { Text = "Thư mục con", Top = 30, AutoSize = true });
+            pnlOptions.Controls.Add(rdoNoSubFolder = new RadioButton { Text = "Không thư mục con", Top = 30, Left = 120, AutoSize = true });
+            pnlTrai.Controls.Add(pnlProgress = new Panel { Width = 330, Height = 10 });
+            pnlTrai.Controls.Add(pnlNut = new FlowLayoutPanel { Width = 330, Height = 150 });
+            foreach (string s in "A B C D Đ E G H I K L M N O P Q R S T U V X Y".Split(' '))
+                pnlNut.Controls.Add(NutLoc("btnChuNhanSuDung" + s, s, 28, btnChuNhanSuDung_Click));
+            foreach (string s in new string[] { "Tất cả chủ", "TCN", "TKT", "TSN", "CDS", "TKH", "UBQ", "TKQ", "Tổ chức" })
+                pnlNut.Controls.Add(NutLoc("btnChuNhanSuDungTC", s, 70, btnChuNhanSuDungTC_Click));
+            Them(pnlTrai, "Thôn (ấp, khu phố)", cboLocThon = new ComboBox { Width = 300, ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
+            pnlTrai.Controls.Add(NutLoc("btnChuNhanSuDung", "Lọc theo thôn (ấp, khu phố)", 200, btnChuNhanSuDung_Click));
+            Them(pnlTrai, "Ho_CSD", c40fd02b930d213dea53181f084ca79b7 = new TextBox());
+            Them(pnlTrai, "Ten_CSD", c29475bfda9c1985a4e47621636b06f5d = new TextBox());
+            Them(pnlTrai, "SH_BD", c80102b3716ed26f5990a1865f81ac1d5 = new TextBox());
+            Them(pnlTrai, "Ma_Thua", cbed7fe808d6513d92a5f71b93d3a1c49 = new TextBox());
+            Them(pnlTrai, "ToCu", cdf608333916ec55c7264b671f19400ec = new TextBox());
+            Them(pnlTrai, "ThuaCu", cdd85dfee252c192c023b3030df367949 = new TextBox());
+            Them(pnlTrai, "SoPhatHanhGCN", c9807bb17802c65751aa932ff80975f34 = new TextBox());
+            pnlTrai.Controls.Add(btnTimChuNhanSuDung = NutLoc("btnTimChuNhanSuDung", "Tìm kiếm", 100, btnTimChuNhanSuDung_Click));
+            pnlTrai.Controls.Add(btnCapMoi = NutLoc("btnCapMoi", "Cấp mới", 100, btnCapMoi_Click));
+            pnlTrai.Controls.Add(ca49734c9e40ef933aa0880a99e0ee460 = new ListView { Name = "ca49734c9e40ef933aa0880a99e0ee460", View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Width = 330, Height = 300 });
+            ca49734c9e40ef933aa0880a99e0ee460.ContextMenuStrip = mnuCSD = new ContextMenuStrip(components);
+            mnuCSD.Items.Add(ContextMenuCSD_Chuyen2 = new ToolStripMenuItem { Name = "ContextMenuCSD_Chuyen2", Text = "Chuyển chủ sử dụng" });
+
+            // Owner: code, person or organisation page, and its commands.
+            FlowLayoutPanel pnlChu = Trang(tabChinh, "Chủ sử dụng");
+            Them(pnlChu, "Ma_CSD", cab6d0fe8cf697f9faef86a94612f477d = new TextBox());
+            Them(pnlChu, "HoTen", c5720e3ce5bae2cebcd939b60a5280697 = new TextBox { Width = 300 });
+            pnlChu.Controls.Add(tabChiTietLydo = new TabControl { Name = "tabChiTietLydo", Width = 880, Height = 420 });
+            FlowLayoutPanel pnlCaNhan = Trang(tabChiTietLydo, "Cá nhân"), pnlToChuc = Trang(tabChiTietLydo, "Tổ chức");
+            Them(pnlCaNhan, "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56 = new TextBox());
+            Them(pnlCaNhan, "HO_CSD", ca91494b75f8b1059bdd4dff005b28719 = new TextBox());
+            Them(pnlCaNhan, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1 = new TextBox());
+            Them(pnlCaNhan, "LoaiGiayTo1", c5d4f17433cfacc8fbcd445b6953b3c1b = new ComboBox());
+            Them(pnlCaNhan, "So_CMND", c348b9327a2d522bb491fda63df28304c = new TextBox());
+            Them(pnlCaNhan, "Ngay_cap", cb15a99d0ba2ffcb6e5a6758edb762ede = new TextBox());
+            Them(pnlCaNhan, "Cap_Tai", c8570dcd6156e7c268e1f076d902a5b87 = new TextBox());
+            Them(pnlCaNhan, "Nam_Sinh", c34890bd6c99d201f8d0b26520410eb24 = new TextBox());
+            Them(pnlCaNhan, "NamMat", cad4e42ca3924b8246c1c9c6b247abd58 = new TextBox());
+            Them(pnlCaNhan, "So_HoKhau", c6a10e51f5c3763cc516f2775df2a05ea = new TextBox());
+            Them(pnlCaNhan, "NgayCapHK", cc5c46d220f31932a986ff2a4612d9e5c = new TextBox());
+            Them(pnlCaNhan, "Dia_danho", cboDiaDanh1 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
+            Them(pnlCaNhan, "DD_ID", cboDiaChi = new ComboBox());
+            Them(pnlCaNhan, "DIA_CHI", c7eb84539c1c3521363930bec17f3f282 = new TextBox());
+            Them(pnlCaNhan, "SoNha", cfa8fec8836f908407507455ad06d2c57 = new TextBox());
+            Them(pnlCaNhan, "QuocTich", cfd8ae42109e4f9c3fd7877bc07975a7f = new TextBox());
+            Them(pnlCaNhan, "NgheNghiep", c2f9584282d69770639ce5ebcf4c1a3ec = new TextBox());
+            Them(pnlCaNhan, "DienThoai", ccf152c1f2e48085742e47a3924c7e710 = new TextBox());
+            Them(pnlCaNhan, "MSDanToc1", cboDanToc1 = new ComboBox { ValueMember = "MSDanToc", DisplayMember = "TenDanToc" });
+            Them(pnlCaNhan, "HO_TEN(V/C)", cff51d4d1ae2e656d95c665408a1b339f = new TextBox());
+            Them(pnlCaNhan, "DiaChiVC", c4c1d73d25641b76cac7f2e6f9f273a6f = new TextBox());
+            Them(pnlCaNhan, "NamSinhVC", cd5907f324363f32af11a2f60eba32120 = new TextBox());
+            Them(pnlCaNhan, "NamMatVC", c2c66d31a80d31538207c7d3c68e6d2ad = new TextBox());
+            Them(pnlCaNhan, "LoaiGiayTo2", cd380656f6b5a4f2bee17e098f7dc2acd = new ComboBox());
+            Them(pnlCaNhan, "CMNDVC", c2b442e9c1138801ee15742d2dbce3500 = new TextBox());
+            Them(pnlCaNhan, "NgayCapVC", cebb5c95688f8b1a4963666cd46d05af2 = new TextBox());
+            Them(pnlCaNhan, "CapTaiVC", c751a997ed5a21cce361587bacf113808 = new TextBox());
+            Them(pnlCaNhan, "QuocTichVC", c71df4f38024d9fefbad6c9d974dfdf69 = new TextBox());
+            Them(pnlCaNhan, "MSDanToc2", cboDanToc2 = new ComboBox { ValueMember = "MSDanToc", DisplayMember = "TenDanToc" });
+            Them(pnlCaNhan, "MA_DTSD", cboDoiTuongSuDung1 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
+            Them(pnlCaNhan, null, c177617d8ff073658599be1841db9bcd5 = Hop("CHUHO"));
+            Them(pnlCaNhan, null, cba8e877c8437b975307cb67eff0b0d48 = Hop("Gioi_Tinh"));
+            Them(pnlCaNhan, null, c59fda5b7e52d252331836606f4500d0d = Hop("VoChong"));
+            Them(pnlCaNhan, null, c79e117a7e851d546cbe2e1b5a8f16df6 = Hop("GioiTinhDongSuDung"));
+            Them(pnlCaNhan, null, c7b440b728ed4909bec351c63e00dc037 = Hop("DongChuSuDung"));
+            Them(pnlCaNhan, null, c0d8e4d3136ca24370f8971558c94b239 = Hop("DN"));
+            Them(pnlToChuc, "MA_DTSD", c68229005153e70c7db4b9dfb7b7e6662 = new TextBox());
+            Them(pnlToChuc, "TenTC", c353a903ec562ac5833c8d1b80e10181b = new TextBox { Width = 300 });
+            Them(pnlToChuc, "LoaiGiayTo1", cae701dbd7f2d3615a574eb972b179496 = new ComboBox());
+            Them(pnlToChuc, "So_QDTL/GiayPhepDKKD/So_CMND", ca7fe3d3bb7769bccadea92ea323d2bea = new TextBox());
+            Them(pnlToChuc, "Ngay_cap", ca80b1ef18d5bf0789070e97cb93d37e3 = new TextBox());
+            Them(pnlToChuc, "Cap_Tai", c0dd6438435e4d7e18878c4b28c133c0d = new TextBox());
+            Them(pnlToChuc, "Dia_danho", cboDiaDanh2 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
+            Them(pnlToChuc, "DD_ID", cboDiaChi_CQ = new ComboBox());
+            Them(pnlToChuc, "DIA_CHI", c88ee9e8afbb622df673c9781fb636505 = new TextBox());
+            Them(pnlToChuc, "SoNha", c82296e3e34ca3eb1b186883726c093c9 = new TextBox());
+            Them(pnlToChuc, "DienThoai", c8fb91b48f3f69b8f04d971afa3e4d3fc = new TextBox());
+            Them(pnlToChuc, "MA_DTSD", cboDoiTuongSuDung2 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
+            Them(pnlToChuc, null, c6ba071c3daf83763f233c03d1f60b606 = Hop("DN"));
+            Them(pnlChu, "Dia_Danh", cboDiaDanh3 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
+            Them(pnlChu, "LoaiDon", cboLoaiDon = new ComboBox { ValueMember = "LoaiDon", DisplayMember = "TenLoaiDon" });
+            Them(pnlChu, null, cc868897c68935615ee7d1046b8a15905 = new ComboBox());
+            Them(pnlChu, "LyDoThem", txtLyDoThem = new TextBox { Width = 300 });
+            Them(pnlChu, "ImageFilename", txtImageFilename = new TextBox());
+            pnlChu.Controls.Add(saveButton = NutLoc("saveButton", "Lưu", 100, saveButton_Click));
+            pnlChu.Controls.Add(BtnBoQua = NutLoc("BtnBoQua", "Thêm mới", 100, BtnBoQua_Click));
+            pnlChu.Controls.Add(cmbThemCSD = NutLoc("cmbThemCSD", "Thêm chủ", 100, cmbThemCSD_Click));
+            pnlChu.Controls.Add(cmbThemCSD1 = NutLoc("cmbThemCSD1", "Sao chép", 100, cmbThemCSD_Click1));
+            pnlChu.Controls.Add(cmbXoaCSD = NutLoc("cmbXoaCSD", "Xóa chủ", 100, btnDelCSD_Click));
+            pnlChu.Controls.Add(cmbNhapDat = NutLoc("cmbNhapDat", "Nhập đất", 100, null));
+            pnlChu.Controls.Add(btnDsCSD = NutLoc("btnDsCSD", "Đồng sử dụng", 100, btnDsCSD_Click));
+            pnlChu.Controls.Add(btLoadKP = NutLoc("btLoadKP", "Khu phố", 100, btLoadKP_Click));
+            pnlChu.Controls.Add(btnCreatePrint = NutLoc("btnCreatePrint", "In thông báo", 100, btnCreatePrint_Click));
+            pnlChu.Controls.Add(btnThoat = NutLoc("btnThoat", "Thoát", 100, btnThoat_Click));
+            pnlChu.Controls.Add(dgCSD = new ListView { Name = "dgCSD", View = View.Details, FullRowSelect = true, HideSelection = false, Width = 330, Height = 120 });
+            dgCSD.Click += dgCSD_Click;
+
+            // Parcel and up to three land uses; the second tab holds the parcel's other details.
+            FlowLayoutPanel pnlThua = Trang(tabChinh, "Thửa đất");
+            pnlThua.Controls.Add(ced1293713e3a109cde5d6201bbb7eee3 = new TabControl { Name = "ced1293713e3a109cde5d6201bbb7eee3", Width = 880, Height = 640 });
+            FlowLayoutPanel pnlMucDich = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Mục đích sử dụng"), pnlChiTiet = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Chi tiết");
+            Them(pnlMucDich, "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436 = new TextBox());
+            Them(pnlMucDich, "Ma_Thua", c5f960efb419c9076bf09d5592f3716ac = new TextBox());
+            Them(pnlMucDich, "Dien_Tich", cafb9eade60ab42478196817c8e739b32 = new TextBox());
+            Them(pnlMucDich, "MSMucDichSuDung", c846a06dde36d3adefcbf9825f9945e6c = new TextBox { ReadOnly = true });
+            Them(pnlMucDich, "MucDichSuDung", cd6dd7de756234320d0e3d69744e1dc93 = new TextBox());
+            Them(pnlMucDich, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9 = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungGCN", ccfa378ea4fdb733f4c4308a08d81babd = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungQuyHoach", cd619d45efeeb3afe12bc6dbe62dd84c1 = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungChiTiet", c1002a0857f2452406fe5dfe845246680 = new TextBox());
+            Them(pnlMucDich, "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e = new TextBox());
+            Them(pnlMucDich, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0 = new TextBox());
+            Them(pnlMucDich, null, c16de122657315aafcb6828ccd2bd4380 = Hop("SuDungChung"));
+            Them(pnlMucDich, null, c8441587ff009cdd1ff4c089a2cec66d5 = Hop("MucDichChinh"));
+            pnlMucDich.Controls.Add(ca773cf0f5b3b80b092c4f576e423acdc = new GroupBox { Name = "ca773cf0f5b3b80b092c4f576e423acdc", Text = "Mục đích sử dụng 2", Width = 850, Height = 90 });
+            FlowLayoutPanel pnlMucDich2 = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            ca773cf0f5b3b80b092c4f576e423acdc.Controls.Add(pnlMucDich2);
+            Them(pnlMucDich2, "MSMucDichSuDung", c073d0d2d8e0230939f2ba20928141560 = new TextBox { ReadOnly = true });
+            Them(pnlMucDich2, "MucDichSuDung", cboLoaiDat2 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
+            Them(pnlMucDich2, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungGCN", caa6641fff6af0cfc53da3ac92c0e86cd = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungQuyHoach", ca1dbc5a9649fdec50dcd2a8838cdb18d = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungChiTiet", cc30ae90176282c6924fa5187f3fc02c5 = new TextBox());
+            Them(pnlMucDich2, "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a = new TextBox());
+            Them(pnlMucDich2, "NguonGoc", cboNguonGoc1 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
+            Them(pnlMucDich2, null, c81ab2008d0d3ec8eedcf72d466b31deb = Hop("SuDungChung"));
+            Them(pnlMucDich2, null, c3337a76c9cb95aee809db7203b458b4c = Hop("MucDichChinh"));
+            pnlMucDich.Controls.Add(pnlMucDich3 = new FlowLayoutPanel { Width = 850, Height = 70 });
+            Them(pnlMucDich3, "MSMucDichSuDung", c568f3b87b0e860eb54ee2eb50476d392 = new TextBox { ReadOnly = true });
+            Them(pnlMucDich3, "MucDichSuDung", cboLoaiDat3 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
+            Them(pnlMucDich3, "DienTich", c35044ffa2c5a73c523e5b3a4e30477eb = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungGCN", c84ce7db17008d5059e92a8ed10448c8a = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungQuyHoach", ca23a20c30ffeebb2947be50ab371678c = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungChiTiet", c5df4883b3630ff1c0afb88062236aed0 = new TextBox());
+            Them(pnlMucDich3, "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1 = new TextBox());
+            Them(pnlMucDich3, "NguonGoc", cboNguonGoc2 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
+            Them(pnlMucDich3, null, caf490658a40d90315f71b7f5b2a40088 = Hop("SuDungChung"));
+            Them(pnlMucDich3, null, c6ca11e0be273707afd694ca1cfee6116 = Hop("MucDichChinh"));
+            pnlMucDich.Controls.Add(btnCapNhat = NutLoc("btnCapNhat", "Cập nhật", 90, btnCapNhat_Click));
+            pnlMucDich.Controls.Add(btnThemMoi = NutLoc("btnThemMoi", "Thửa mới", 90, btnThemMoi_Click));
+            pnlMucDich.Controls.Add(btnXoaMucDich2 = NutLoc("btnXoaMucDich2", "Xóa mục đích 2", 110, btnXoaMucDich2_Click));
+            pnlMucDich.Controls.Add(btnXoaMucDich3 = NutLoc("btnXoaMucDich3", "Xóa mục đích 3", 110, btnXoaMucDich3_Click));
+            pnlMucDich.Controls.Add(btnChon0 = NutLoc("btnChon0", "Cấp mới", 90, btnChon0_Click));
+            pnlMucDich.Controls.Add(btnChon1 = NutLoc("btnChon1", "Cấp đổi", 90, btnChon1_Click));
+            pnlMucDich.Controls.Add(btnTachHopThua = NutLoc("btnTachHopThua", "Tách/hợp thửa", 110, btnTachHopThua_Click));
+            pnlMucDich.Controls.Add(cmdInToTrinh = NutLoc("cmdInToTrinh", "In tờ trình", 110, cmdInToTrinh_Click));
+            pnlMucDich.Controls.Add(cmdInToTrinhThau = NutLoc("cmdInToTrinhThau", "In tờ trình giao đất", 140, cmdInToTrinhThau_Click));
+            pnlMucDich.Controls.Add(cmdInQuyetDinh = NutLoc("cmdInQuyetDinh", "In quyết định", 110, cmdInQuyetDinh_Click));
+            pnlMucDich.Controls.Add(cmdInQuyetDinhThau = NutLoc("cmdInQuyetDinhThau", "In quyết định giao đất", 140, cmdInQuyetDinhThau_Click));
+            Them(pnlChiTiet, "LoaiHoSo", c1b6d13e2a530e51fcf0d6cccdf2e1edc = new TextBox());
+            Them(pnlChiTiet, null, c13561cc9938dca6ac290bd3fa6a4a896 = new ComboBox());
+            Them(pnlChiTiet, null, c14fc5837e146f1ebc52038166dcfeefb = new TextBox());
+            Them(pnlChiTiet, null, c3f7b6788494c2e527450a4e13709534d = new TextBox());
+            Them(pnlChiTiet, null, c46cff620d144093f01ed9be1be6065df = new TextBox());
+            foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), c18270560066c880f7a23c958c6c8eb59 = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), c006ef91cb9c32ba2f25f20131a8de127 = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), cad964bc5052e9e513b9fa6e1327e7769 = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), c0edfe88bf8be7f0fe9a00ed96618877d = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), c030e08bcd1f520cacacb2be475717cb6 = new TextBox(), cb63f036448c9705a769955990250c7f2 = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), c8f267358e7767dcedf223f22bfd70d8e = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
+                Them(pnlChiTiet, null, t);
+            Them(pnlChiTiet, "LoaiDat", cboLoaiDat1 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "Ten" });
+            Them(pnlChiTiet, "NguonGoc", cboNguonGoc3 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGoc" });
+            Them(pnlChiTiet, "LoaiBienDong", cboLoaiBienDong1 = new ComboBox { ValueMember = "MSLoaiBienDong", DisplayMember = "TenLoaiBienDong" });
+            Them(pnlChiTiet, "LoaiBienDong", cboLoaiBienDong2 = new ComboBox { ValueMember = "MSLoaiBienDong", DisplayMember = "TenLoaiBienDong" });
+            Them(pnlChiTiet, "LoaiHinhThucSoHuu", cboHinhThucSoHuu = new ComboBox { ValueMember = "MSLoaiHinhThucSoHuu", DisplayMember = "LoaiHinhThucSoHuu" });
+            Them(pnlChiTiet, "DotDangKy", cboDotDangKy = new ComboBox { ValueMember = "MSDotDangKy", DisplayMember = "TenDot" });
+            Them(pnlChiTiet, "LoaiNha", cboLoaiNha1 = new ComboBox { ValueMember = "MSLoaiNha", DisplayMember = "LoaiNha" });
+            Them(pnlChiTiet, "LoaiNha", cboLoaiNha2 = new ComboBox { ValueMember = "MSLoaiNha", DisplayMember = "LoaiNha" });
+            Them(pnlChiTiet, "LoaiKetCau", cboKetCau1 = new ComboBox { ValueMember = "MSLoaiKetCau", DisplayMember = "LoaiKetCau" });
+            Them(pnlChiTiet, "LoaiKetCau", cboKetCau2 = new ComboBox { ValueMember = "MSLoaiKetCau", DisplayMember = "LoaiKetCau" });
+            Them(pnlChiTiet, "LoaiQuyetDinh", cboLoaiQuyetDinh = new ComboBox { ValueMember = "MSLoaiQuyetDinh", DisplayMember = "TenLoaiQuyetDinh" });
+            Them(pnlChiTiet, "NguoiDung", cboNguoiDung1 = new ComboBox { ValueMember = "MSNguoiDung", DisplayMember = "HoTen" });
+            Them(pnlChiTiet, "NguoiDung", cboNguoiDung2 = new ComboBox { ValueMember = "MSNguoiDung", DisplayMember = "HoTen" });
+            Them(pnlChiTiet, "TaiLieuDoDac", cboTaiLieuDoDac = new ComboBox { ValueMember = "MSTaiLieuDodac", DisplayMember = "TaiLieuDodac" });
+            Them(pnlChiTiet, "DonViDoVe", cboDonViDoVe = new ComboBox { ValueMember = "MSDonViDoVe", DisplayMember = "TenDonViDoVe" });
+            Them(pnlChiTiet, "CoQuanKiemDinh", cboCoQuanKiemDinh = new ComboBox { ValueMember = "MSCoQuanKiemDinh", DisplayMember = "TenCoQuanKiemDinh" });
+            Them(pnlChiTiet, "TrangThaiRung", cboTrangThaiRung = new ComboBox { ValueMember = "MSTrangThaiRung", DisplayMember = "TenTrangThaiRung" });
+
+            // Scanned papers of the parcel in use.
+            FlowLayoutPanel pnlGiayTo = Trang(tabChinh, "Hồ sơ quét");
+            Them(pnlGiayTo, "LoaiGiay", cboLoaiGCN = new ComboBox { ValueMember = "MSLoaiGCN", DisplayMember = "LoaiGCN" });
+            Them(pnlGiayTo, "SoHieuToBanDoCu", txtToBanDoCu = new TextBox());
+            Them(pnlGiayTo, "SoThuTuThuaCu", txtSoThuaCu = new TextBox());
+            Them(pnlGiayTo, "SoGiayChungNhan", txtSoGiayChungNhan = new TextBox());
+            Them(pnlGiayTo, "SoPhatHanh", txtSoPhatHanh = new TextBox());
+            Them(pnlGiayTo, "NgayCap", txtNgayCap = new TextBox());
+            Them(pnlGiayTo, "SoVaoSo", txtSoVaoSo = new TextBox());
+            Them(pnlGiayTo, "SoVaoSoCu", txtSoVaoSoCu = new TextBox());
+            Them(pnlGiayTo, "NgayVaoSoCu", txtNgayVaoSoCu = new TextBox());
+            Them(pnlGiayTo, null, rchkSortCanBe = Hop("Thư mục theo tờ-thửa"));
+            Them(pnlGiayTo, null, rchkSapXepTheoLoaiGiay = Hop("Tên file theo số giấy"));
+            pnlGiayTo.Controls.Add(dgList = new DataGridView { Name = "dgList", Width = 1000, Height = 400 });
+            dgList.CellContentClick += dgList_CellContentClick;
+
+            Load += FrmDangKy_Load;
+            FormClosing += FrmDangKy_FormClosing;
+            c5d4f17433cfacc8fbcd445b6953b3c1b.SelectedIndexChanged += c512a10b6bf932a88a866a0df069ca076;
+            cd380656f6b5a4f2bee17e098f7dc2acd.SelectedIndexChanged += cae979bd6a01b70b2d5908da6bad58c45;
+            c13561cc9938dca6ac290bd3fa6a4a896.SelectedIndexChanged += cc8d90556b2b39d630dfa6c6a387c609f;
+            c1b6d13e2a530e51fcf0d6cccdf2e1edc.KeyDown += c3432da48bff975cd5de1a97fd76cd458;
+            cboTrangThaiRung.SelectedIndexChanged += ForestStatus_SelectedIndexChanged;
+        }
+
+        static FlowLayoutPanel Trang(TabControl tab, string nhan)
+        {
+            TabPage trang = new TabPage(nhan);
+            FlowLayoutPanel pnl = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            trang.Controls.Add(pnl);
+            tab.TabPages.Add(trang);
+            return pnl;
+        }
+
+        static void Them(Control cha, string nhan, Control c)
+        {
+            if (nhan != null) cha.Controls.Add(new Label { Text = nhan, AutoSize = true });
+            cha.Controls.Add(c);
+        }
+
+        static CheckBox Hop(string nhan)
+        {
+            return new CheckBox { Text = nhan, AutoSize = true };
+        }
+
+        static Button NutLoc(string ten, string nhan, int rong, EventHandler xuLy)
+        {
+            Button b = new Button { Name = ten, Text = nhan, Width = rong };
+            if (xuLy != null) b.Click += xuLy;
+            return b;
+        }
+    }
+}

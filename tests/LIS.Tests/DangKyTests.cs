@@ -1,0 +1,179 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // FrmDangKy as FrmMain opens it (JustOnly, shown), on its own copy of the database, with commune
+    // 99999 holding two registered owners, an unregistered one, and a parcel of the first with two
+    // land uses.
+    public class DangKyTests : IDisposable
+    {
+        const string Xa = "99999";
+        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ten = "c89232aecb82233179f34fd64c0360bb1", Ho = "ca91494b75f8b1059bdd4dff005b28719";
+        const string DienTich1 = "c506d096a8bb65db2ad6ed922278a9ba9";
+        readonly FrmDangKy form;
+
+        public DangKyTests()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "dangky" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            GlobalDefining.strMaXa = Xa;
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', True, True, True, False)");
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '2', '1', 'Trần', 'Chưa Đăng Ký', False, False, False, False)");
+            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '3', '1', 'Lê', 'Thị Bình', True, False, False, False)");
+            Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values ('99999', '1', '5', '12', '300', 'ONT+CLN', True)");
+            Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 100, 'ONT')");
+            Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 200, 'CLN')");
+            FrmDangKy.fFrmDangKy = null;
+            form = FrmDangKy.JustOnly();
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void OpensForTheCommuneAndListsItsRegisteredOwners()
+        {
+            var items = Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
+            Assert.Equal(new[] { "1", "3" }, items);
+        }
+
+        [Fact]
+        public void SavesAnEditedOwner()
+        {
+            Get<TextBox>(Ten).Text = "Văn Sửa";
+            AnswerDialogs(() => Call("saveButton_Click"));
+            Assert.Equal("Văn Sửa", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void AddsAndCopiesAnOwner()
+        {
+            Call("BtnBoQua_Click");
+            Get<TextBox>(Ho).Text = "Phạm";
+            Get<TextBox>(Ten).Text = "Văn Mới";
+            AnswerDialogs(() => Call("cmbThemCSD_Click"));
+            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
+            AnswerDialogs(() => Call("cmbThemCSD_Click1"));
+            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '5' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void DeletesAnOwnerAndBinsItsParcels()
+        {
+            AnswerDialogs(() => Call("btnDelCSD_Click"));
+            Assert.Equal("0", Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("-1", Scalar("Select Ma_CSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void EditsTheParcelsLandUses()
+        {
+            // The first land use takes 150 of the 300; the update gives the second the rest.
+            Get<TextBox>(DienTich1).Text = "150";
+            AnswerDialogs(() => Call("btnCapNhat_Click"));
+            Assert.Equal("150|150", Scalar("Select Min(DienTich) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
+            AnswerDialogs(() => Call("btnXoaMucDich2_Click"));
+            Assert.Equal("1", Scalar("Select count(*) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
+            Assert.Equal("ONT", Scalar("Select Ma_MDSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
+        public void ScannedPaperGridDeletesAPaperAndItsFile()
+        {
+            string papers = Path.Combine(Path.GetTempPath(), "papers" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(papers, Xa));
+            File.WriteAllText(Path.Combine(papers, Xa, "99999-GCN.jpg"), "scan");
+            GlobalDefining.strPaperPath = papers;
+            Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (1, '99999', 5, 12)");
+            Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('99999', 1, 1, 'GCN', '99999-GCN.jpg', '/99999/99999-GCN.jpg', False)");
+            Call("DisplayData", "1");
+            DataGridView grid = Get<DataGridView>("dgList");
+            Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
+            AnswerDialogs(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
+            Assert.Equal("0", Scalar("Select count(*) From Paper Where MSXa = '99999'"));
+            Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));
+        }
+
+        [Fact]
+        public void PrintsTheProposalAndTheNoticeWithTheOwnersValues()
+        {
+            // The screen reads its templates and writes its documents beside the running program,
+            // which for a test is the test host's folder.
+            foreach (string t in new[] { "ToTrinh7.dot", "PhuLuc15.dot" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", t), Path.Combine(Application.StartupPath, "Template", t), true);
+            }
+            string folder = Path.Combine(Application.StartupPath, Xa);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Shell(() => Call("cmdInToTrinh_Click"));
+            Shell(() => Call("btnCreatePrint_Click"));
+            string text = File.ReadAllText(Path.Combine(folder, "ToTrinhQuyetDinh", "5-12-ToTrinh.doc"));
+            Assert.Contains("Nguyễn Văn An", text);
+            Assert.Contains("Diện tích: 300", text);
+            Assert.DoesNotContain("MERGEFIELD", text);
+            Assert.Contains("Nguyễn Văn An", File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "ThongBaoDangKy"), "*-TBCapGiay.doc").Single()));
+        }
+
+        // Opening the written file with the shell is not these tests' concern.
+        static void Shell(Action action)
+        {
+            try { action(); } catch (TargetInvocationException) { }
+        }
+
+        T Get<T>(string name) => (T)typeof(FrmDangKy).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        void Call(string name, params object[] args)
+        {
+            MethodInfo m = typeof(FrmDangKy).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(x => x.Name == name);
+            m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        // Clicks Yes or OK on each message box the action raises.
+        static void AnswerDialogs(Action action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        static void Sql(string sql)
+        {
+            using (var cn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cn.Open();
+                new OleDbCommand(sql, cn).ExecuteNonQuery();
+            }
+        }
+
+        static string Scalar(string sql)
+        {
+            using (var cn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cn.Open();
+                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
+            }
+        }
+    }
+}
