@@ -3,13 +3,14 @@ using System.Data.OleDb;
 namespace LIS
 {
     /// <summary>
-    /// The chosen commune's district and province for the screens' titles.
+    /// The chosen commune's district and province (shared; the VietMap family adds its members in
+    /// its own part).
     /// </summary>
-    public class DataAccess
+    public partial class DataAccess
     {
-        private A.Data d = new A.Data();
-        public string GetTenHuyen(OleDbConnection oConnect) { return d.Get_TenHuyen(oConnect); }
-        public string GetMaHuyen(OleDbConnection oConnect) { return d.Get_MaHuyen(oConnect); }
-        public string GetMaTinh(OleDbConnection oConnect) { return d.Get_MaTinh(oConnect); }
+        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        public string GetTenHuyen(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
+        public string GetMaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
+        public string GetMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
     }
 }

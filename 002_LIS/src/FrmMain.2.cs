@@ -371,10 +371,10 @@ namespace LIS
                 if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
                     c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
 
-                // Single instance, tracked in frmLayThongTinTuViLis2.fForm.
-                if (frmLayThongTinTuViLis2.fForm == null)
+                // Single instance, tracked in frmLayThongTinTuViLis.fForm.
+                if (frmLayThongTinTuViLis.fForm == null)
                 {
-                    ce915a306d310ebacad53cc1035bee7ab = frmLayThongTinTuViLis2.JustOnly();
+                    ce915a306d310ebacad53cc1035bee7ab = frmLayThongTinTuViLis.JustOnly();
 
                     c69df65fc00dba632d644740f0442f623.TabPages.Add(ce915a306d310ebacad53cc1035bee7ab);
                     c69df65fc00dba632d644740f0442f623.TabPages[ce915a306d310ebacad53cc1035bee7ab].Select();
@@ -393,9 +393,9 @@ namespace LIS
                 if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
                     c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
 
-                if (frmCapNhatThongTinTuExcel.fForm == null)
+                if (frmCapNhatThongTinTuExcel2.fForm == null)
                 {
-                    c686dbdbbb964449dc38fc52490043dce = frmCapNhatThongTinTuExcel.JustOnly();
+                    c686dbdbbb964449dc38fc52490043dce = frmCapNhatThongTinTuExcel2.JustOnly();
 
                     c69df65fc00dba632d644740f0442f623.TabPages.Add(c686dbdbbb964449dc38fc52490043dce);
                     c69df65fc00dba632d644740f0442f623.TabPages[c686dbdbbb964449dc38fc52490043dce].Select();

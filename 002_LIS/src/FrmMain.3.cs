@@ -285,9 +285,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // Created only when no instance is recorded in fForm.
-                if (frmLayThongTinELis.fForm == null)
+                if (frmLayThongTinTuViLis.fForm == null)
                 {
-                    this.c0441135232640be860ef571fb58e2f85 = frmLayThongTinELis.JustOnly();
+                    this.c0441135232640be860ef571fb58e2f85 = frmLayThongTinTuViLis.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c0441135232640be860ef571fb58e2f85);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.c0441135232640be860ef571fb58e2f85].Select();
                 }
@@ -315,9 +315,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // The static fForm guard prevents a second tab for this tool.
-                if (frmELis.fForm == null)
+                if (frmViLis.fForm == null)
                 {
-                    this.c2f0960272c2cb44350c3bb42f91e19d1 = frmELis.JustOnly();
+                    this.c2f0960272c2cb44350c3bb42f91e19d1 = frmViLis.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c2f0960272c2cb44350c3bb42f91e19d1);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.c2f0960272c2cb44350c3bb42f91e19d1].Select();
                 }
@@ -345,9 +345,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // Created only when no instance is recorded in fForm.
-                if (frmeLIS2eLIS.fForm == null)
+                if (frmUViLIS.fForm == null)
                 {
-                    this.c3a1ea9da0b6df0474736b80ddb47ce88 = frmeLIS2eLIS.JustOnly();
+                    this.c3a1ea9da0b6df0474736b80ddb47ce88 = frmUViLIS.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c3a1ea9da0b6df0474736b80ddb47ce88);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.c3a1ea9da0b6df0474736b80ddb47ce88].Select();
                 }
@@ -375,9 +375,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // The static fForm guard prevents a second tab for this tool.
-                if (frmLayThongTinTuSouthLIS.fForm == null)
+                if (frmLayThongTinTuPhanMemKhac.fForm == null)
                 {
-                    this.cfe23a56348315f4de7de1e2c257bd633 = frmLayThongTinTuSouthLIS.JustOnly();
+                    this.cfe23a56348315f4de7de1e2c257bd633 = frmLayThongTinTuPhanMemKhac.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.cfe23a56348315f4de7de1e2c257bd633);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.cfe23a56348315f4de7de1e2c257bd633].Select();
                 }
@@ -405,9 +405,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // Created only when no instance is recorded in fForm.
-                if (frmKiemTraViLis.fForm == null)
+                if (frmUViLIS.fForm == null)
                 {
-                    this.cad60875ca68dce5eee28feae7e03375e = frmKiemTraViLis.JustOnly();
+                    this.cad60875ca68dce5eee28feae7e03375e = frmUViLIS.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.cad60875ca68dce5eee28feae7e03375e);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.cad60875ca68dce5eee28feae7e03375e].Select();
                 }
@@ -426,9 +426,8 @@ namespace LIS
             }
         }
         /// <summary>
-        /// Same open-once tab pattern, for frmKiemTraViLis2. This tool keeps its own fForm and its
-        /// own field, separate from frmKiemTraViLis, so both tools can be open as tabs at the same
-        /// time.
+        /// Same open-once tab pattern, for the second check of the server database (frmUViLIS, the
+        /// same tab as the first check).
         /// </summary>
         private void c1aee123173e539c7d54b3faf917ee3ad(object sender, System.EventArgs e)
         {
@@ -437,9 +436,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // The static fForm guard prevents a second tab for this tool.
-                if (frmKiemTraViLis2.fForm == null)
+                if (frmUViLIS.fForm == null)
                 {
-                    this.c249839d53b6f52977dbfcb40e0e8caed = frmKiemTraViLis2.JustOnly();
+                    this.c249839d53b6f52977dbfcb40e0e8caed = frmUViLIS.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c249839d53b6f52977dbfcb40e0e8caed);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.c249839d53b6f52977dbfcb40e0e8caed].Select();
                 }
@@ -496,9 +495,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // The static fForm guard prevents a second tab for this tool.
-                if (frmXoaHoSoQuetViLIS.fForm == null)
+                if (frmXoaHoSoQuet.fForm == null)
                 {
-                    this.c903fed556471b11d4b97f1c0e6c3591a = frmXoaHoSoQuetViLIS.JustOnly();
+                    this.c903fed556471b11d4b97f1c0e6c3591a = frmXoaHoSoQuet.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c903fed556471b11d4b97f1c0e6c3591a);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.c903fed556471b11d4b97f1c0e6c3591a].Select();
 
@@ -528,9 +527,9 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // Created only when no instance is recorded in fForm.
-                if (frmDongBoSHP.fForm == null)
+                if (FrmDongBoLisSDE.fForm == null)
                 {
-                    this.cab9e009300e8aa14966e3d46ca149515 = frmDongBoSHP.JustOnly();
+                    this.cab9e009300e8aa14966e3d46ca149515 = FrmDongBoLisSDE.JustOnly();
                     this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.cab9e009300e8aa14966e3d46ca149515);
                     this.c69df65fc00dba632d644740f0442f623.TabPages[this.cab9e009300e8aa14966e3d46ca149515].Select();
                 }

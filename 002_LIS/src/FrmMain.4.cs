@@ -260,9 +260,9 @@ namespace LIS
                 // FrmDanhSachDuDieuKienCapGiay2 is a separate class from
                 // frmDanhSachDuDieuKienCapGiay, so this screen gets its own tab next to the other
                 // eligible list.
-                if (FrmDanhSachDuDieuKienCapGiay2.fForm == null)
+                if (frmDanhSachCongKhaiDDKCG.fForm == null)
                 {
-                    this.fDSDDKCG2 = FrmDanhSachDuDieuKienCapGiay2.JustOnly();
+                    this.fDSDDKCG2 = frmDanhSachCongKhaiDDKCG.JustOnly();
                     this.tabControl1.TabPages.Add(this.fDSDDKCG2);
                     this.tabControl1.TabPages[this.fDSDDKCG2].Select();
                 }
@@ -409,9 +409,9 @@ namespace LIS
                 if (this.tabControl1.Dock == DockStyle.None) this.tabControl1.Dock = DockStyle.Fill;
                 // frmDanhSachChuaDuDieuKienCapGiay2 has its own static fForm, so it opens in a tab
                 // separate from frmDanhSachChuaDuDieuKienCapGiay.
-                if (frmDanhSachChuaDuDieuKienCapGiay2.fForm == null)
+                if (frmDanhSachCongKhaiChuaDDKCG.fForm == null)
                 {
-                    this.fDSCDDKCG2 = frmDanhSachChuaDuDieuKienCapGiay2.JustOnly();
+                    this.fDSCDDKCG2 = frmDanhSachCongKhaiChuaDDKCG.JustOnly();
                     this.tabControl1.TabPages.Add(this.fDSCDDKCG2);
                     this.tabControl1.TabPages[this.fDSCDDKCG2].Select();
                 }

@@ -14,11 +14,11 @@ namespace LIS
         private FrmChuaDangKy c290084beef72800a738857429ff5ef4b;
         private FrmDangKy c02d2fabaddedbc4d0cd740235bf0f765;
         private FrmDanhSachChuaNopDon fXLCTN;
-        private FrmDanhSachDuDieuKienCapGiay2 fDSDDKCG2;
+        private frmDanhSachCongKhaiDDKCG fDSDDKCG2 { get => fCongKhaiDDKCG; set => fCongKhaiDDKCG = value; }
         private FrmDongBoLisSDE cbefe2e8e5b0c2900b8b89c92963de21b;
         private frmCapNhatMaVachSoVaoSo fCapNhatMaVachSoVaoSo;
         private frmCapNhatMucDichChiTiet c9972bd656a8b771a42513e60e996c327;
-        private frmCapNhatThongTinTuExcel c686dbdbbb964449dc38fc52490043dce;
+        private frmCapNhatThongTinTuExcel2 c686dbdbbb964449dc38fc52490043dce { get => fCapNhatThongTinTuExcel2; set => fCapNhatThongTinTuExcel2 = value; }
         private frmCapNhatThongTinTuExcel2 fCapNhatThongTinTuExcel2;
         private frmCapNhatThongTinTuExcel3 fCapNhatThongTinTuExcel3;
         private frmCapNhatThongTinTuMellaza c61450b239af039a0bdd3225ffbac4673;
@@ -28,7 +28,7 @@ namespace LIS
         private frmChuyenVaoVietMap cFrmChuyenVaoVietMap;
         private frmDSXetDuyet fDSXetDuyet;
         private frmDanhSachChuaDuDieuKienCapGiay fDSCDDKCG;
-        private frmDanhSachChuaDuDieuKienCapGiay2 fDSCDDKCG2;
+        private frmDanhSachCongKhaiChuaDDKCG fDSCDDKCG2 { get => fCongKhaiCDDKCG; set => fCongKhaiCDDKCG = value; }
         private frmDanhSachChuaNhapDiaChiDat c896de20fde57cc9ce8ec34f34d346039;
         private frmDanhSachCongKhaiChuaDDKCG fCongKhaiCDDKCG;
         private frmDanhSachCongKhaiDDKCG fCongKhaiDDKCG;
@@ -36,9 +36,9 @@ namespace LIS
         private frmDanhSachDuDieuKienCapGiay fDSDDKCG;
         private frmDanhSachNopDon fXLDNCGCN;
         private frmDanhSachThuaDaInGCN cFrmDanhSachThuaDaInGCN;
-        private frmDongBoSHP cab9e009300e8aa14966e3d46ca149515;
+        private FrmDongBoLisSDE cab9e009300e8aa14966e3d46ca149515 { get => cbefe2e8e5b0c2900b8b89c92963de21b; set => cbefe2e8e5b0c2900b8b89c92963de21b = value; }
         private frmDotDangKy fDotDangKy;
-        private frmELis c2f0960272c2cb44350c3bb42f91e19d1;
+        private frmViLis c2f0960272c2cb44350c3bb42f91e19d1 { get => cf230218831783a2c76b78f058715cdd5; set => cf230218831783a2c76b78f058715cdd5 = value; }
         private frmExportThongTinHoSoQuet fExportThongTinHoSoQuet;
         private frmGopChuCungCMND cFrmGopChuCungCMND;
         private frmImportThongTinHoSoQuet fImportThongTinHoSoQuet;
@@ -48,18 +48,18 @@ namespace LIS
         private frmKetQuaCapGiay cFrmKetQuaCapGiay;
         private frmKiemTraNguonGoc c800af752fe8bce6a13ddab9a47ba8787;
         private frmKiemTraThongTinChu fKiemTraThongTinChu;
-        private frmKiemTraViLis cad60875ca68dce5eee28feae7e03375e;
-        private frmKiemTraViLis2 c249839d53b6f52977dbfcb40e0e8caed;
-        private frmLayThongTinELis c0441135232640be860ef571fb58e2f85;
+        private frmUViLIS cad60875ca68dce5eee28feae7e03375e { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
+        private frmUViLIS c249839d53b6f52977dbfcb40e0e8caed { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
+        private frmLayThongTinTuViLis c0441135232640be860ef571fb58e2f85 { get => c8329fb6ac348c9a31c77c7c9c2fb7fb8; set => c8329fb6ac348c9a31c77c7c9c2fb7fb8 = value; }
         private frmLayThongTinTuBanDo cbcc44119ec4f76a6d2c961510cb04b1c;
         private frmLayThongTinTuExcel c843bf4394bef5f02b7f055f002713f47;
         private frmLayThongTinTuLandData c1dc92d3d46679abd45c1842e96dc5fe9;
         private frmLayThongTinTuPMObteRix c108d60be93b54bba99c2a9394675e9ca;
         private frmLayThongTinTuPhanMemKhac cFrmLayThongTinTuPhanMemKhac;
         private frmLayThongTinTuSoMucKe c62e0a5e8ffcd4b3b003a26a5ea63e896;
-        private frmLayThongTinTuSouthLIS cfe23a56348315f4de7de1e2c257bd633;
+        private frmLayThongTinTuPhanMemKhac cfe23a56348315f4de7de1e2c257bd633 { get => cFrmLayThongTinTuPhanMemKhac; set => cFrmLayThongTinTuPhanMemKhac = value; }
         private frmLayThongTinTuViLis c8329fb6ac348c9a31c77c7c9c2fb7fb8;
-        private frmLayThongTinTuViLis2 ce915a306d310ebacad53cc1035bee7ab;
+        private frmLayThongTinTuViLis ce915a306d310ebacad53cc1035bee7ab { get => c8329fb6ac348c9a31c77c7c9c2fb7fb8; set => c8329fb6ac348c9a31c77c7c9c2fb7fb8 = value; }
         private frmLayThongTinTuVietMap cFrmLayThongTinTuVietMap;
         private frmLayThongTinTuXML c05ad3fc428f0094d8bd81a7d9212b2ff;
         private frmLayThongTinTugCadas cFrmLayThongTinTugCadas;
@@ -85,8 +85,8 @@ namespace LIS
         private frmViLisExcel cba5d7cfee6e9b461730e433f063a3b17;
         private frmXetDuyetDonDangKy fXetDuyetHuyDonDangKy;
         private frmXoaHoSoQuet fXoaHoSoQuet;
-        private frmXoaHoSoQuetViLIS c903fed556471b11d4b97f1c0e6c3591a;
-        private frmeLIS2eLIS c3a1ea9da0b6df0474736b80ddb47ce88;
+        private frmXoaHoSoQuet c903fed556471b11d4b97f1c0e6c3591a { get => fXoaHoSoQuet; set => fXoaHoSoQuet = value; }
+        private frmUViLIS c3a1ea9da0b6df0474736b80ddb47ce88 { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
         private frmgCadas cFrmgCadas;
 
         /// <summary>OPEN_FROM_DIADANH 2: the registered-owner screen.</summary>

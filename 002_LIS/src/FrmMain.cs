@@ -25,7 +25,7 @@ namespace LIS
 
         private frmLayThongTinTuPMObteRix frmLayThongTinTuPMObteRix;
         private frmLayThongTinTuPhanMemKhac frmLayThongTinTuPhanMemKhac;
-        private frmCapNhatThongTinTuExcel frmCapNhatThongTinTuExcel;
+        private frmCapNhatThongTinTuExcel2 frmCapNhatThongTinTuExcel;
         private frmDotDangKy frmDotDangKy;
         private frmCapNhatTuSoMucKe frmCapNhatTuSoMucKe;
 
@@ -62,11 +62,11 @@ namespace LIS
 
 
         private frmDanhSachCongKhaiDDKCG frmDanhSachCongKhaiDDKCG;
-        private FrmDanhSachDuDieuKienCapGiay2 frmDanhSachDuDieuKienCapGiay2;
+        private frmDanhSachCongKhaiDDKCG frmDanhSachDuDieuKienCapGiay2;
         private frmDanhSachDuDieuKienCapGiay frmDanhSachDuDieuKienCapGiay;
 
         private frmDanhSachCongKhaiChuaDDKCG frmDanhSachCongKhaiChuaDDKCG;
-        private frmDanhSachChuaDuDieuKienCapGiay2 frmDanhSachChuaDuDieuKienCapGiay2;
+        private frmDanhSachCongKhaiChuaDDKCG frmDanhSachChuaDuDieuKienCapGiay2;
         private frmDanhSachChuaDuDieuKienCapGiay frmDanhSachChuaDuDieuKienCapGiay;
 
         private frmDanhSachThuaDaInGCN frmDanhSachThuaDaInGCN;
@@ -126,18 +126,18 @@ namespace LIS
         private frmViLis frmViLis;
         private frmViLisExcel frmViLisExcel;
         private frmLayThongTinTuViLis frmLayThongTinTuViLis;
-        private frmLayThongTinTuViLis2 frmLayThongTinTuViLis2;
-        private frmDongBoSHP frmDongBoSHP;
+        private frmLayThongTinTuViLis frmLayThongTinTuViLis2;
+        private FrmDongBoLisSDE frmDongBoSHP;
         private FrmDongBoLisSDE frmDongBoLisSDE;
-        private frmKiemTraViLis frmKiemTraViLis;
-        private frmKiemTraViLis2 frmKiemTraViLis2;
+        private frmUViLIS frmKiemTraViLis;
+        private frmUViLIS frmKiemTraViLis2;
         private frmUViLIS frmUViLIS;
-        private frmXoaHoSoQuetViLIS frmXoaHoSoQuetViLIS;
-        private frmLayThongTinELis frmLayThongTinELis;
-        private frmeLIS2eLIS frmeLIS2eLIS;
+        private frmXoaHoSoQuet frmXoaHoSoQuetViLIS;
+        private frmLayThongTinTuViLis frmLayThongTinELis;
+        private frmUViLIS frmeLIS2eLIS;
         private FrmThongTinCapNhat frmThongTinCapNhat;
-        private frmLayThongTinTuSouthLIS frmLayThongTinTuSouthLIS;
-        private frmELis frmELis;
+        private frmLayThongTinTuPhanMemKhac frmLayThongTinTuSouthLIS;
+        private frmViLis frmELis;
 
         #endregion
 

@@ -64,6 +64,7 @@ namespace LIS
                     newItem.SubItems.Add(oItem.SubItems[1].Text);
                     ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
                     ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
+                    c563d0572b6d07b5b6f2162b3ed544384.Items.Add(newItem);
                     cdb50271a58be041ed15a4a207601a8dc.Items[i].Remove();
                     // Same step-back as the move loop, since Remove shifts the following items
                     // down.
@@ -129,7 +130,7 @@ namespace LIS
             }
             // abs(DN) = 1 accepts DN of either 1 or -1. The shared SQL field is overwritten here,
             // so any filter a caller kept in it is lost.
-            c3a5284bda04829d1197efa2211707da5 = "Select count(a.Ma_CSD) as a " +
+            c3a5284bda04829d1197efa2211707da5 = "Select count(*) as a From (Select distinct a.Ma_CSD " +
                     "  From ChuSD a, ThuaDat b " +
                     " Where  a.Ma_CSD = b.Ma_CSD" +
                     " and abs(DN) = 1" +
@@ -142,7 +143,7 @@ namespace LIS
             {
                 c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
             }
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5 + ")");
             if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
                     {
                         DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];

@@ -39,14 +39,14 @@ namespace LIS
             double dbDienTich = 0, dbDatO = 0, dbDatCoThem = 0;
             int iSoChu = 0, iSoDon = 0, iSoDonDuDieuKien = 0;
 
-            strTruyVanCapXa = " Select count(a.Ma_CSD) as soChu   ";
+            strTruyVanCapXa = " Select count(*) as soChu From (Select distinct a.Ma_CSD ";
             strTruyVanCapXa += " From ChuSD a, ThuaDat b ";
             strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and  ";
             // abs() lets a stored 1 or -1 both count as eligible.
             strTruyVanCapXa += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
             if (cmbDotXetDuyet.Text.Trim() != "")
                 strTruyVanCapXa += "  and DotXetDuyet = ?";
-            oCmd = new OleDbCommand(strTruyVanCapXa, _oDatatable.oConnect);
+            oCmd = new OleDbCommand(strTruyVanCapXa + ")", _oDatatable.oConnect);
             ThemThamSoXetDuyet(oCmd);
             oReader = oCmd.ExecuteReader();
 

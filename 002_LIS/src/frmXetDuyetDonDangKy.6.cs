@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using convert;
 using System.Diagnostics;
 using System.Data.OleDb;
 namespace LIS

@@ -6,6 +6,18 @@ namespace LIS
 {
     public partial class frmXetDuyetDonDangKy : Form
     {
+        private System.Windows.Forms.Label lblTieuDe, label196, label3, label2, label1, lbChuSDXetDuyet, lbSoChuSD;
+        private System.Windows.Forms.RadioButton optTheoDiaChiChuSuDung, optTheoDiaChiDat, optBienDong, optCapDoi, optCapMoi, optTatCa;
+        private LIS.Components.MyXPButton btnDanhSach062, btnDelete, btnDanhSach06, btnThongBao, btnKetThucCongKhai, btnToTrinhCapGiay, btnBienBanXetDuyetDon, btnDotXetDuyet, btnTimKiem, btnRemoveAll, btnAddAll, btnRemove, btnAdd;
+        private System.Windows.Forms.TextBox txtDotXetDuyet, txtTTen, txtTHo, txtTToBD, txtTThuaSo;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.CheckBox chkNguonGocTat, chkNguonGoc;
+        private System.Windows.Forms.Button cmdVan26, btnAllVan, cmdVan25, cmdVan24, cmdVan23, cmdVan21, cmdVan20, cmdVan19, cmdVan18, cmdVan17, cmdVan16, cmdVan15, cmdVan14, cmdVan13, cmdVan11, cmdVan10, cmdVan9, cmdVan8, cmdVan7, cmdVan6, cmdVan5, cmdVan12, cmdVan4, cmdVan3, cmdVan2, cmdVan1;
+        private System.Windows.Forms.ComboBox cboDotCongKhai, cboChonDiaDanh;
+        private System.Windows.Forms.ListView lvwCSD2, lvwCSD1;
+        private System.Windows.Forms.ColumnHeader chCheckbox, chSTT, chTenChuSD, chChuaXet, columnHeader1, columnHeader2, columnHeader3, columnHeader4;
+        private System.Windows.Forms.Panel panel3, panel6;
+        private System.Windows.Forms.ProgressBar prbar;
         /// <summary>
         /// All letter buttons and btnAllVan send clicks to cmdtatca_Click.
         /// </summary>
@@ -183,7 +195,7 @@ namespace LIS
             this.btnDelete.TabIndex = 655;
             this.btnDelete.Text = "Xóa đợt này";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnDelete.Click += new System.EventHandler(this.ctlXoaDotXD_Click);
             // 
             // btnDanhSach06
             // 
@@ -209,7 +221,7 @@ namespace LIS
             this.btnThongBao.TabIndex = 653;
             this.btnThongBao.Text = "Thông báo";
             this.btnThongBao.UseVisualStyleBackColor = true;
-            this.btnThongBao.Click += new System.EventHandler(this.btnThongBao_Click);
+            this.btnThongBao.Click += new System.EventHandler(this.btnSuaTBCongKhai_Click);
             // 
             // btnKetThucCongKhai
             // 
@@ -222,7 +234,7 @@ namespace LIS
             this.btnKetThucCongKhai.TabIndex = 652;
             this.btnKetThucCongKhai.Text = "Kết thúc CK";
             this.btnKetThucCongKhai.UseVisualStyleBackColor = true;
-            this.btnKetThucCongKhai.Click += new System.EventHandler(this.btnKetThucCongKhai_Click);
+            this.btnKetThucCongKhai.Click += new System.EventHandler(this.btnTaoDanhSach_Click);
             // 
             // btnToTrinhCapGiay
             // 
@@ -235,7 +247,7 @@ namespace LIS
             this.btnToTrinhCapGiay.TabIndex = 649;
             this.btnToTrinhCapGiay.Text = "TTr. đề nghị cấp giấy";
             this.btnToTrinhCapGiay.UseVisualStyleBackColor = true;
-            this.btnToTrinhCapGiay.Click += new System.EventHandler(this.btnToTrinhCapGiay_Click);
+            this.btnToTrinhCapGiay.Click += new System.EventHandler(this.btnSuaCapGiay_Click);
             // 
             // btnBienBanXetDuyetDon
             // 
@@ -248,7 +260,7 @@ namespace LIS
             this.btnBienBanXetDuyetDon.TabIndex = 18;
             this.btnBienBanXetDuyetDon.Text = "Biên bản xét duyệt ";
             this.btnBienBanXetDuyetDon.UseVisualStyleBackColor = true;
-            this.btnBienBanXetDuyetDon.Click += new System.EventHandler(this.btnBienBanXetDuyetDon_Click);
+            this.btnBienBanXetDuyetDon.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnDotXetDuyet
             // 
@@ -261,7 +273,7 @@ namespace LIS
             this.btnDotXetDuyet.TabIndex = 14;
             this.btnDotXetDuyet.Text = "Lưu đợt xét duyệt ";
             this.btnDotXetDuyet.UseVisualStyleBackColor = true;
-            this.btnDotXetDuyet.Click += new System.EventHandler(this.btnDotXetDuyet_Click);
+            this.btnDotXetDuyet.Click += new System.EventHandler(this.ctlThucHien_Click);
             // 
             // txtDotXetDuyet
             // 
@@ -359,7 +371,7 @@ namespace LIS
             this.txtTTen.Name = "txtTTen";
             this.txtTTen.Size = new System.Drawing.Size(67, 22);
             this.txtTTen.TabIndex = 9;
-            this.txtTTen.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTTen_KeyDown);
+            this.txtTTen.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ctlSH_KeyDown);
             // 
             // label4
             // 
@@ -381,7 +393,7 @@ namespace LIS
             this.btnTimKiem.TabIndex = 12;
             this.btnTimKiem.Text = "Tìm kiếm";
             this.btnTimKiem.UseVisualStyleBackColor = true;
-            this.btnTimKiem.Click += new System.EventHandler(this.btnTimKiem_Click);
+            this.btnTimKiem.Click += new System.EventHandler(this.ctlTimChuSD_Click);
             // 
             // txtTHo
             // 
@@ -391,7 +403,7 @@ namespace LIS
             this.txtTHo.Name = "txtTHo";
             this.txtTHo.Size = new System.Drawing.Size(104, 22);
             this.txtTHo.TabIndex = 8;
-            this.txtTHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTHo_KeyDown);
+            this.txtTHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ctlTen_KeyDown);
             // 
             // panel4
             // 
@@ -436,7 +448,7 @@ namespace LIS
             this.cmdVan26.TabIndex = 77;
             this.cmdVan26.Text = "Y";
             this.cmdVan26.UseVisualStyleBackColor = true;
-            this.cmdVan26.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan26.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // btnAllVan
             // 
@@ -447,7 +459,7 @@ namespace LIS
             this.btnAllVan.TabIndex = 79;
             this.btnAllVan.Text = "Tất cả các vần";
             this.btnAllVan.UseVisualStyleBackColor = true;
-            this.btnAllVan.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.btnAllVan.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan25
             // 
@@ -458,7 +470,7 @@ namespace LIS
             this.cmdVan25.TabIndex = 78;
             this.cmdVan25.Text = "Z";
             this.cmdVan25.UseVisualStyleBackColor = true;
-            this.cmdVan25.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan25.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan24
             // 
@@ -469,7 +481,7 @@ namespace LIS
             this.cmdVan24.TabIndex = 76;
             this.cmdVan24.Text = "X";
             this.cmdVan24.UseVisualStyleBackColor = true;
-            this.cmdVan24.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan24.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan23
             // 
@@ -480,7 +492,7 @@ namespace LIS
             this.cmdVan23.TabIndex = 75;
             this.cmdVan23.Text = "V";
             this.cmdVan23.UseVisualStyleBackColor = true;
-            this.cmdVan23.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan23.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan21
             // 
@@ -491,7 +503,7 @@ namespace LIS
             this.cmdVan21.TabIndex = 74;
             this.cmdVan21.Text = "U";
             this.cmdVan21.UseVisualStyleBackColor = true;
-            this.cmdVan21.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan21.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan20
             // 
@@ -502,7 +514,7 @@ namespace LIS
             this.cmdVan20.TabIndex = 73;
             this.cmdVan20.Text = "T";
             this.cmdVan20.UseVisualStyleBackColor = true;
-            this.cmdVan20.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan20.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan19
             // 
@@ -513,7 +525,7 @@ namespace LIS
             this.cmdVan19.TabIndex = 72;
             this.cmdVan19.Text = "S";
             this.cmdVan19.UseVisualStyleBackColor = true;
-            this.cmdVan19.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan19.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan18
             // 
@@ -524,7 +536,7 @@ namespace LIS
             this.cmdVan18.TabIndex = 71;
             this.cmdVan18.Text = "R";
             this.cmdVan18.UseVisualStyleBackColor = true;
-            this.cmdVan18.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan18.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan17
             // 
@@ -535,7 +547,7 @@ namespace LIS
             this.cmdVan17.TabIndex = 70;
             this.cmdVan17.Text = "Q";
             this.cmdVan17.UseVisualStyleBackColor = true;
-            this.cmdVan17.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan17.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan16
             // 
@@ -546,7 +558,7 @@ namespace LIS
             this.cmdVan16.TabIndex = 69;
             this.cmdVan16.Text = "P";
             this.cmdVan16.UseVisualStyleBackColor = true;
-            this.cmdVan16.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan16.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan15
             // 
@@ -557,7 +569,7 @@ namespace LIS
             this.cmdVan15.TabIndex = 68;
             this.cmdVan15.Text = "O";
             this.cmdVan15.UseVisualStyleBackColor = true;
-            this.cmdVan15.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan15.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan14
             // 
@@ -568,7 +580,7 @@ namespace LIS
             this.cmdVan14.TabIndex = 67;
             this.cmdVan14.Text = "N";
             this.cmdVan14.UseVisualStyleBackColor = true;
-            this.cmdVan14.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan14.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan13
             // 
@@ -579,7 +591,7 @@ namespace LIS
             this.cmdVan13.TabIndex = 66;
             this.cmdVan13.Text = "L";
             this.cmdVan13.UseVisualStyleBackColor = true;
-            this.cmdVan13.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan13.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan11
             // 
@@ -590,7 +602,7 @@ namespace LIS
             this.cmdVan11.TabIndex = 64;
             this.cmdVan11.Text = "J";
             this.cmdVan11.UseVisualStyleBackColor = true;
-            this.cmdVan11.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan11.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan10
             // 
@@ -601,7 +613,7 @@ namespace LIS
             this.cmdVan10.TabIndex = 63;
             this.cmdVan10.Text = "I";
             this.cmdVan10.UseVisualStyleBackColor = true;
-            this.cmdVan10.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan10.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan9
             // 
@@ -612,7 +624,7 @@ namespace LIS
             this.cmdVan9.TabIndex = 62;
             this.cmdVan9.Text = "H";
             this.cmdVan9.UseVisualStyleBackColor = true;
-            this.cmdVan9.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan9.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan8
             // 
@@ -623,7 +635,7 @@ namespace LIS
             this.cmdVan8.TabIndex = 61;
             this.cmdVan8.Text = "G";
             this.cmdVan8.UseVisualStyleBackColor = true;
-            this.cmdVan8.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan8.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan7
             // 
@@ -634,7 +646,7 @@ namespace LIS
             this.cmdVan7.TabIndex = 60;
             this.cmdVan7.Text = "F";
             this.cmdVan7.UseVisualStyleBackColor = true;
-            this.cmdVan7.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan7.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan6
             // 
@@ -645,7 +657,7 @@ namespace LIS
             this.cmdVan6.TabIndex = 59;
             this.cmdVan6.Text = "E";
             this.cmdVan6.UseVisualStyleBackColor = true;
-            this.cmdVan6.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan6.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan5
             // 
@@ -656,7 +668,7 @@ namespace LIS
             this.cmdVan5.TabIndex = 58;
             this.cmdVan5.Text = "§";
             this.cmdVan5.UseVisualStyleBackColor = true;
-            this.cmdVan5.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan5.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan12
             // 
@@ -667,7 +679,7 @@ namespace LIS
             this.cmdVan12.TabIndex = 65;
             this.cmdVan12.Text = "K";
             this.cmdVan12.UseVisualStyleBackColor = true;
-            this.cmdVan12.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan12.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan4
             // 
@@ -678,7 +690,7 @@ namespace LIS
             this.cmdVan4.TabIndex = 57;
             this.cmdVan4.Text = "D";
             this.cmdVan4.UseVisualStyleBackColor = true;
-            this.cmdVan4.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan4.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan3
             // 
@@ -689,7 +701,7 @@ namespace LIS
             this.cmdVan3.TabIndex = 56;
             this.cmdVan3.Text = "C";
             this.cmdVan3.UseVisualStyleBackColor = true;
-            this.cmdVan3.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan3.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan2
             // 
@@ -700,7 +712,7 @@ namespace LIS
             this.cmdVan2.TabIndex = 54;
             this.cmdVan2.Text = "B";
             this.cmdVan2.UseVisualStyleBackColor = true;
-            this.cmdVan2.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan2.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // cmdVan1
             // 
@@ -711,7 +723,7 @@ namespace LIS
             this.cmdVan1.TabIndex = 53;
             this.cmdVan1.Text = "A";
             this.cmdVan1.UseVisualStyleBackColor = true;
-            this.cmdVan1.Click += new System.EventHandler(this.cmdtatca_Click);
+            this.cmdVan1.Click += new System.EventHandler(this.rdo_CheckedChanged);
             // 
             // txtTToBD
             // 
@@ -722,7 +734,7 @@ namespace LIS
             this.txtTToBD.Size = new System.Drawing.Size(50, 22);
             this.txtTToBD.TabIndex = 10;
             this.txtTToBD.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTToBD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTToBD_KeyDown);
+            this.txtTToBD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ctlSH_BD_KeyDown);
             // 
             // label3
             // 
@@ -742,7 +754,7 @@ namespace LIS
             this.txtTThuaSo.Size = new System.Drawing.Size(50, 22);
             this.txtTThuaSo.TabIndex = 11;
             this.txtTThuaSo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTThuaSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTThuaSo_KeyDown);
+            this.txtTThuaSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ctlThua_KeyDown);
             // 
             // label2
             // 
@@ -771,7 +783,7 @@ namespace LIS
             this.optBienDong.TabIndex = 596;
             this.optBienDong.Text = "Cấp biến động";
             this.optBienDong.UseVisualStyleBackColor = true;
-            this.optBienDong.CheckedChanged += new System.EventHandler(this.optCapBienDong_CheckedChanged);
+            this.optBienDong.CheckedChanged += new System.EventHandler(this.ctlLocTheoThon2_Changed);
             // 
             // optCapDoi
             // 
@@ -782,7 +794,7 @@ namespace LIS
             this.optCapDoi.TabIndex = 595;
             this.optCapDoi.Text = "Cấp đổi";
             this.optCapDoi.UseVisualStyleBackColor = true;
-            this.optCapDoi.CheckedChanged += new System.EventHandler(this.optCapDoi_CheckedChanged);
+            this.optCapDoi.CheckedChanged += new System.EventHandler(this.ctlLocTheoThon3_Changed);
             // 
             // optCapMoi
             // 
@@ -793,7 +805,7 @@ namespace LIS
             this.optCapMoi.TabIndex = 594;
             this.optCapMoi.Text = "Cấp mới";
             this.optCapMoi.UseVisualStyleBackColor = true;
-            this.optCapMoi.CheckedChanged += new System.EventHandler(this.optCapMoi_CheckedChanged);
+            this.optCapMoi.CheckedChanged += new System.EventHandler(this.ctlLocTheoThon4_Changed);
             // 
             // label5
             // 
@@ -816,7 +828,7 @@ namespace LIS
             this.optTatCa.TabStop = true;
             this.optTatCa.Text = "Tất cả";
             this.optTatCa.UseVisualStyleBackColor = true;
-            this.optTatCa.CheckedChanged += new System.EventHandler(this.chkTatCa_CheckedChanged);
+            this.optTatCa.CheckedChanged += new System.EventHandler(this.ctlThon_Click);
             // 
             // cboDotCongKhai
             // 
@@ -825,7 +837,7 @@ namespace LIS
             this.cboDotCongKhai.Name = "cboDotCongKhai";
             this.cboDotCongKhai.Size = new System.Drawing.Size(107, 21);
             this.cboDotCongKhai.TabIndex = 582;
-            this.cboDotCongKhai.SelectedIndexChanged += new System.EventHandler(this.cboDotXetDuyet_SelectedIndexChanged);
+            this.cboDotCongKhai.SelectedIndexChanged += new System.EventHandler(this.cmbLanDK_SelectedIndexChanged);
             // 
             // btnRemoveAll
             // 
@@ -839,7 +851,7 @@ namespace LIS
             this.btnRemoveAll.TabIndex = 6;
             this.btnRemoveAll.Text = "< <";
             this.btnRemoveAll.UseVisualStyleBackColor = true;
-            this.btnRemoveAll.Click += new System.EventHandler(this.btnRemoveAll_Click);
+            this.btnRemoveAll.Click += new System.EventHandler(this.ctlLoaiBo_Click);
             // 
             // btnAddAll
             // 
@@ -853,7 +865,7 @@ namespace LIS
             this.btnAddAll.TabIndex = 4;
             this.btnAddAll.Text = "> >";
             this.btnAddAll.UseVisualStyleBackColor = true;
-            this.btnAddAll.Click += new System.EventHandler(this.btnAddAll_Click);
+            this.btnAddAll.Click += new System.EventHandler(this.ctlXoatatca_Click);
             // 
             // lbChuSDXetDuyet
             // 
@@ -921,7 +933,7 @@ namespace LIS
             this.cboChonDiaDanh.Size = new System.Drawing.Size(170, 23);
             this.cboChonDiaDanh.TabIndex = 7;
             this.cboChonDiaDanh.ValueMember = "DD_ID";
-            this.cboChonDiaDanh.SelectedIndexChanged += new System.EventHandler(this.cboChonDiaDanh_SelectedIndexChanged);
+            this.cboChonDiaDanh.SelectedIndexChanged += new System.EventHandler(this.ctlLocTheoThon_Changed);
             // 
             // panel3
             // 
@@ -943,7 +955,7 @@ namespace LIS
             this.btnRemove.TabIndex = 5;
             this.btnRemove.Text = "<";
             this.btnRemove.UseVisualStyleBackColor = true;
-            this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
+            this.btnRemove.Click += new System.EventHandler(this.ctlChuyenSangDanhSachBanDau_Click);
             // 
             // btnAdd
             // 
@@ -957,7 +969,7 @@ namespace LIS
             this.btnAdd.TabIndex = 3;
             this.btnAdd.Text = ">";
             this.btnAdd.UseVisualStyleBackColor = true;
-            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnAdd.Click += new System.EventHandler(this.ctlChuyenSangDanhSachXETDUYET_Click);
             // 
             // lvwCSD1
             // 

@@ -25,7 +25,6 @@ namespace LIS
         Microsoft.Office.Interop.Word.Application oWord;
         Microsoft.Office.Interop.Word.Document oWordDoc;
         System.Data.DataTable oTable;
-        A.ThongtinCSD oThongtinCSD;
         public static frmXetDuyetDonDangKy fForm = null;
         public static frmXetDuyetDonDangKy JustOnly()
         {
@@ -38,7 +37,7 @@ namespace LIS
         }
         LIS.Components.MyXPButton btnThoat;
         private System.Windows.Forms.Panel panel_title;
-        private System.Windows.Forms.Label label_CN_VPDK;
+        private System.Windows.Forms.Label label_CN_VPDK { get { return lblTieuDe; } }
         private System.Windows.Forms.RadioButton RdSuDung;
         private System.Windows.Forms.RadioButton RdQuanRi;
         private System.Windows.Forms.Panel panel_c;
@@ -46,22 +45,22 @@ namespace LIS
         private System.Windows.Forms.Panel panel1;
         private LIS.Components.MyXPButton btnIn;
         private LIS.Components.MyXPButton btnDB;
-        private System.Windows.Forms.ListView lstCSD;
+        private System.Windows.Forms.ListView lstCSD { get { return lvwCSD1; } }
         private System.Windows.Forms.ColumnHeader columnHeader7;
         private System.Windows.Forms.ColumnHeader columnHeader8;
         private System.Windows.Forms.ColumnHeader columnHeader9;
-        private System.Windows.Forms.TextBox txtTDO;
+        private System.Windows.Forms.TextBox txtTDO = new System.Windows.Forms.TextBox();
         private System.Windows.Forms.Label label5;
         private LIS.Components.MyXPButton btnLocTheodieukien;
         private System.Windows.Forms.ColumnHeader columnHeader10;
-        private System.Windows.Forms.ComboBox DcbKhuPho;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.ListView lstChuaDuyet;
+        private System.Windows.Forms.ComboBox DcbKhuPho { get { return cboChonDiaDanh; } }
+        private System.Windows.Forms.Label label10 { get { return lbSoChuSD; } }
+        private System.Windows.Forms.ListView lstChuaDuyet { get { return lvwCSD2; } }
         private System.Windows.Forms.ColumnHeader columnHeader11;
         private System.Windows.Forms.ColumnHeader columnHeader12;
         private System.Windows.Forms.ColumnHeader columnHeader13;
         private System.Windows.Forms.ColumnHeader columnHeader14;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label8 { get { return lbChuSDXetDuyet; } }
         private LIS.Components.MyXPButton btnDuyet;
         private LIS.Components.MyXPButton btnDatCav;
         private System.Windows.Forms.TextBox txtMaThua;
@@ -105,7 +104,7 @@ namespace LIS
         private System.Windows.Forms.RadioButton radioButton2;
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.ProgressBar ProBarDHinh;
+        private System.Windows.Forms.ProgressBar ProBarDHinh { get { return prbar; } }
         private System.Windows.Forms.ComboBox DcbLoaiTimKiem;
         private System.Windows.Forms.Label label12;
         private LIS.Components.MyXPButton btnXemCSD;
@@ -117,6 +116,88 @@ namespace LIS
         private System.Windows.Forms.CheckBox ckHienThiThuaDat;
         private LIS.Components.MyXPButton btnLuu;
         private System.Windows.Forms.Panel panel4;
+        #region names the pieces use, pointed at the data object and the controls of the view (.7)
+        String c3a5284bda04829d1197efa2211707da5, c919b6ce36f4b0f13c689952f21f2f6c4, strSQLStatement, strTruyVanCapXa, sSelect;
+        System.Data.DataTable tbTam;
+        LIS.Components.ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return myProcessData; } }
+        LIS.Components.ProcessData accTable { get { return myProcessData; } }
+        LIS.Components.ProcessData _oDatatable { get { return myProcessData; } }
+        LIS.Components.ProcessData OleDB { get { return myProcessData; } }
+        LIS.Components.ProcessData MyProcessData { get { return myProcessData; } }
+        OleDbCommand MyCommand;
+        Microsoft.Office.Interop.Word.Application m_objWord;
+        Microsoft.Office.Interop.Word.Document m_objDoc, oDoc;
+        object Nothing = System.Reflection.Missing.Value, readOnly = false, oFalse = false;
+        System.Windows.Forms.ListView c563d0572b6d07b5b6f2162b3ed544384 { get { return lvwCSD1; } }
+        System.Windows.Forms.ListView cdb50271a58be041ed15a4a207601a8dc { get { return lvwCSD2; } }
+        System.Windows.Forms.Label c0716844235eca9510c5980560c5294b4 { get { return lbChuSDXetDuyet; } }
+        System.Windows.Forms.ComboBox c718c035a0db195078b76dad730c521da { get { return cboChonDiaDanh; } }
+        System.Windows.Forms.ComboBox cc87432d03a1acd2afba517bf618abb07 { get { return cboDotCongKhai; } }
+        System.Windows.Forms.ComboBox cmbDotXetDuyet { get { return cboDotCongKhai; } }
+        System.Windows.Forms.ComboBox txtBBXD { get { return cboDotCongKhai; } }
+        System.Windows.Forms.ComboBox txtLanXetDuyet { get { return cboDotCongKhai; } }
+        System.Windows.Forms.ComboBox cboTienTo { get { return cboDotCongKhai; } }
+        System.Windows.Forms.TextBox cff6c0f95f4678c967703d110caf90fb9 { get { return txtDotXetDuyet; } }
+        System.Windows.Forms.TextBox c40fd02b930d213dea53181f084ca79b7 { get { return txtTHo; } }
+        System.Windows.Forms.TextBox c29475bfda9c1985a4e47621636b06f5d { get { return txtTTen; } }
+        System.Windows.Forms.TextBox c80102b3716ed26f5990a1865f81ac1d5 { get { return txtTToBD; } }
+        System.Windows.Forms.TextBox cbed7fe808d6513d92a5f71b93d3a1c49 { get { return txtTThuaSo; } }
+        LIS.Components.MyXPButton c4b0b31cfea57be2d6b3e76a8ed7591bc { get { return btnTimKiem; } }
+        System.Windows.Forms.RadioButton cda2916cbe8d02ded989985fc56114835 { get { return optCapMoi; } }
+        System.Windows.Forms.RadioButton cc25d1e77dd7555811618050c61b79637 { get { return optCapDoi; } }
+        System.Windows.Forms.RadioButton cb5214a24b4f07e1869c1e5adbe158fc8 { get { return optBienDong; } }
+        System.Windows.Forms.RadioButton chkLoaiGiayMoi { get { return optCapDoi; } }
+        System.Windows.Forms.RadioButton chkLoaiBienDong { get { return optBienDong; } }
+        System.Windows.Forms.RadioButton optThuTuTatCa { get { return optTatCa; } }
+        System.Windows.Forms.RadioButton rdLapBan { get { return optTheoDiaChiChuSuDung; } }
+        System.Windows.Forms.CheckBox optNguonGocCu { get { return chkNguonGoc; } }
+        System.Windows.Forms.ProgressBar pbLapBan { get { return prbar; } }
+        System.Windows.Forms.ProgressBar prgXuat { get { return prbar; } }
+        String strTenXa { get { return GlobalDefining.TenXa; } }
+        String strTenXa2 { get { return GlobalDefining.TenXa; } }
+        String strTenXaDiaChi { get { return GlobalDefining.TenXa; } }
+        String strTableName { get { return GlobalDefining.TenXa; } }
+        String sTenXa { get { return GlobalDefining.TenXa; } }
+        String sTaiXaPhuong { get { return GlobalDefining.TenXa; } }
+        String sNoiKy { get { return GlobalDefining.TenXa; } }
+        String strTenHuyen { get { return sDiaDanh; } }
+        String sTenHuyen { get { return sDiaDanh; } }
+        void LoadPhe(string thon) { Filter_CC_CN(thon); }
+        void LoadHienThi(string lan) { Load_List_CSD_DaXetDuyet(lan); }
+        void LoadChuSD(string s1, string s2) { Filter_CC_CN(s1, s2); }
+        string LoaiXetDuyet() { return CheckDe65(); }
+        string sLoaiDon() { return CheckDe65(); }
+        string SumSoHo(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O) { return TimSoDonDangKy(iLanDK, iLoaiDon, strPhe, chiPhe_O); }
+        string SumSoThua(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O) { return DanhSachDonDangKy(iLanDK, iLoaiDon, strPhe, chiPhe_O); }
+        string SumSoThuaTinhTrang(int iLanDK, int iLoaiDon, string strPhe, bool chiPhe_O, int iCap) { return DanhSachDonDangKy(iLanDK, iLoaiDon, strPhe, chiPhe_O, iCap); }
+        #endregion
+
+        /// <summary>The heading of the residence place, the commune.</summary>
+        private string Load_TieuDeODanh()
+        {
+            return GlobalDefining.TenXa;
+        }
+
+        /// <summary>Public list of the round: eligible (06) and not eligible (062).</summary>
+        private void btnDanhSach06_Click(object sender, EventArgs e)
+        {
+            CongKhaiCapGiay(true);
+        }
+
+        private void btnDanhSach062_Click(object sender, EventArgs e)
+        {
+            CongKhaiCapGiay(false);
+        }
+
+        /// <summary>
+        /// Closes (true) or opens (false) the round to changes: the buttons that move owners in or
+        /// out of it, save it or delete it.
+        /// </summary>
+        private void Luu_CongKhaiXetDuyet_LockXetDuyet(bool bKhoa)
+        {
+            btnAdd.Enabled = btnAddAll.Enabled = btnRemove.Enabled = btnRemoveAll.Enabled = btnDotXetDuyet.Enabled = btnDelete.Enabled = !bKhoa;
+        }
+
         #region Windows Form Designer generated code
         /// <summary>
         /// Required designer variable.
@@ -133,7 +214,6 @@ namespace LIS
             InitializeComponent();
             myProcessData = new LIS.Components.ProcessData();
             myMucdich = new A.MucdichSD();
-            oThongtinCSD = new A.ThongtinCSD();
             ProBarDHinh.Minimum = 0;
             ProBarDHinh.Maximum = 1000;
             ProBarDHinh.Step = 1;
@@ -154,7 +234,7 @@ namespace LIS
             myProcessData.ConnectDB(strSQL);
             DcbKhuPho.DataSource = myProcessData.oDataSet.Tables[0];
             txtTDO.Text = Load_TieuDeODanh();
-            Load_Dot_Xet_Duyet();
+            Hien_cmbLanDK();
             //--------Gan tham bien Doc - noi dung viet trong file Word;
             oMissing = System.Reflection.Missing.Value;
             tBool = true;
@@ -184,8 +264,8 @@ namespace LIS
             strSQL += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
             myProcessData.ConnectDB(strSQL);
             lstCSD.Items.Clear();
-            A.loadLIST ofrm = new loadLIST();
-            ofrm.Designed_ListView_LookUp(lstCSD, myProcessData.oDataSet.Tables[0]);
+            A.CommonFunction ofrm = new CommonFunction();
+            ofrm.fillDataGrid(lstCSD, myProcessData.oDataSet.Tables[0]);
             label10.Text = "Có " + myProcessData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
         }
         private void Filter_CC_CN(String sqlString_Find_DB1, String sqlString_Find_DB2)
@@ -208,8 +288,8 @@ namespace LIS
             strSQL += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
             myProcessData.ConnectDB(strSQL);
             lstCSD.Items.Clear();
-            A.loadLIST ofrm = new loadLIST();
-            ofrm.Designed_ListView_LookUp(lstCSD, myProcessData.oDataSet.Tables[0]);
+            A.CommonFunction ofrm = new CommonFunction();
+            ofrm.fillDataGrid(lstCSD, myProcessData.oDataSet.Tables[0]);
             label10.Text = "Có " + myProcessData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
         }
         private void Load_List_CSD_DaXetDuyet(string sDotXetDuyet)
@@ -227,8 +307,8 @@ namespace LIS
             strSQL += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
             myProcessData.ConnectDB(strSQL);
             lstChuaDuyet.Items.Clear();
-            A.loadLIST ofrm = new loadLIST();
-            ofrm.Designed_ListView_LookUp(lstChuaDuyet, myProcessData.oDataSet.Tables[0]);
+            A.CommonFunction ofrm = new CommonFunction();
+            ofrm.fillDataGrid(lstChuaDuyet, myProcessData.oDataSet.Tables[0]);
             label8.Text = "Có " + myProcessData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng được xét duyệt";
         }
 
@@ -236,7 +316,7 @@ namespace LIS
         {
             ProBarDHinh.Visible = true;
             ProBarDHinh.Value = 50;
-            Save_Document();
+            LapBienBanXetDuyet();
             ProBarDHinh.Visible = false;
         }
     }

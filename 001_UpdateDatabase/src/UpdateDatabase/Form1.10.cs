@@ -658,7 +658,7 @@ namespace UpdateDatabase
         #region updateDTSD_DSN
         private void updateDTSD_DSN()
         {
-            str = "SELECT select Ho_CSD & ' ' & Ten_CSD as HoTen, VietTat, DoiTuongSDQL, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, a.Ma_CSD ";
+            str = "SELECT Ho_CSD & ' ' & Ten_CSD as HoTen, VietTat, DoiTuongSDQL, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, a.Ma_CSD ";
             str += " FROM ChuSD AS a, ThuaDat AS b, LoaiDat AS c, DTSD AS d  ";
             str += " WHERE (a.Ma_CSD = b.Ma_CSD  and b.Ma_MDSD = c.MDSuDung and a.Ma_DTSD = d.Ma_DTSD   ) and ";
             str += "  ( Ma_MDSD = 'DTS' or Ma_MDSD = 'DGD' or Ma_MDSD = 'DTT' or Ma_MDSD = 'DVH' or Ma_MDSD = 'DKH' or Ma_MDSD = 'DSK' ) ";
@@ -678,7 +678,7 @@ namespace UpdateDatabase
                         str = "Update ChuSD set Ma_DTSD = '4'";
                         // Quotes in the value are doubled so that an apostrophe cannot end the SQL
                         // string literal early.
-                        str = str + " Where  Ma_CSD = '" + dr["MDSuDung"].ToString().Replace("'", "''") + "'";
+                        str = str + " Where  Ma_CSD = '" + dr["Ma_CSD"].ToString().Replace("'", "''") + "'";
 
                         prd.DoSQL(str);
 

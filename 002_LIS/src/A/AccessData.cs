@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using LIS.Components;
 
 namespace A
 {
@@ -8,10 +7,11 @@ namespace A
     /// </summary>
     public class AccessData
     {
-        public string GetTenXa(OleDbConnection oConnect) { return GlobalDefining.TenXa; }
-        public string GetTenTinhFromSQLite(OleDbConnection oConnect) { return GlobalDefining.TenTinh; }
-        public string GetTenHuyenFromSQLite(OleDbConnection oConnect) { return GlobalDefining.TenHuyen; }
+        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        public string GetTenXa(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }
+        public string GetTenTinhFromSQLite(OleDbConnection oConnect) { return xa.Ten7Tinh(oConnect); }
+        public string GetTenHuyenFromSQLite(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
         /// <summary>"commune, district, province".</summary>
-        public string GetDiaChiFromSQLite(OleDbConnection oConnect) { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; }
+        public string GetDiaChiFromSQLite(OleDbConnection oConnect) { return new Data().Get_TenXaDayDu(oConnect) + ", " + xa.Ten7Huyen(oConnect) + ", " + xa.Ten7Tinh(oConnect); }
     }
 }

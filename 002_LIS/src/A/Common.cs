@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using LIS.Components;
 
 namespace A
 {
@@ -8,10 +7,11 @@ namespace A
     /// </summary>
     public class Common
     {
+        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
         /// <summary>The address tail after a house or hamlet: "commune, district, province".</summary>
-        public string getPractu(OleDbConnection oConnect) { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; }
-        public string getStreet(OleDbConnection oConnect) { return GlobalDefining.TenXa; }
+        public string getPractu(OleDbConnection oConnect) { return new Data().Get_TenXaDayDu(oConnect) + ", " + xa.Ten7Huyen(oConnect) + ", " + xa.Ten7Tinh(oConnect); }
+        public string getStreet(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }
         /// <summary>The commune's name (the sheet's "tenxa" field).</summary>
-        public string getBuilding(OleDbConnection oConnect) { return GlobalDefining.TenXa; }
+        public string getBuilding(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }
     }
 }

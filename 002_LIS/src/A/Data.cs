@@ -1,22 +1,23 @@
 using System.Data.OleDb;
-using LIS.Components;
 
 namespace A
 {
     /// <summary>
-    /// Codes and names of the chosen commune, its district and province (set in GlobalDefining when
-    /// the commune is chosen).
+    /// Codes and names of the chosen commune, its district and province, read from the tables Xa,
+    /// Huyen and Tinh through the shared commune reader.
     /// </summary>
     public class Data
     {
-        public string Get_MaXa(OleDbConnection oConnect) { return GlobalDefining.strMaXa; }
-        public string Get_MaHuyen(OleDbConnection oConnect) { return GlobalDefining.strMaHuyen; }
-        public string Get_MaTinh(OleDbConnection oConnect) { return GlobalDefining.strMaTinh; }
-        public string Get_TenXa(OleDbConnection oConnect) { return GlobalDefining.TenXa; }
-        public string Get_TenHuyen(OleDbConnection oConnect) { return GlobalDefining.TenHuyen; }
-        public string Get_TenTinh(OleDbConnection oConnect) { return GlobalDefining.TenTinh; }
-        public string Get_TenXaDayDu(OleDbConnection oConnect) { return GlobalDefining.TenXa; }
-        /// <summary>Commune, district and province, e.g. "An Bình - Long Hồ - Vĩnh Long".</summary>
-        public string Get_DiaDanhHC(OleDbConnection oConnect) { return GlobalDefining.TenXa + " - " + GlobalDefining.TenHuyen + " - " + GlobalDefining.TenTinh; }
+        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        public string Get_MaXa(OleDbConnection oConnect) { return xa.Ma7Xa(oConnect); }
+        public string Get_MaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
+        public string Get_MaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
+        public string Get_TenXa(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }
+        public string Get_TenHuyen(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
+        public string Get_TenTinh(OleDbConnection oConnect) { return xa.Ten7Tinh(oConnect); }
+        /// <summary>The commune with its kind, e.g. "Xã An Bình".</summary>
+        public string Get_TenXaDayDu(OleDbConnection oConnect) { return (xa.LoaiTenHuyenXa(oConnect) + " " + xa.Ten7Xa(oConnect)).Trim(); }
+        /// <summary>"Xã A - Huyện B - Tỉnh C".</summary>
+        public string Get_DiaDanhHC(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
     }
 }
