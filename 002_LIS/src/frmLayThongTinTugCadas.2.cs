@@ -4,9 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
-using LIS.eCertificate;
-using LIS.CLibrary.CSqlDirectAccess;
-using LIS.CLibrary.CEditControls;
 using MdiTabControl;
 using LIS.Components;
 

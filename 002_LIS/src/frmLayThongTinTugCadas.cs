@@ -61,7 +61,6 @@ namespace LIS
         private System.Windows.Forms.Panel Panel_ChonThongTin;
         private System.Windows.Forms.Panel pnlLayThongTin;
         private System.Windows.Forms.LinkLabel lnkChonFileQuocBoXuongGpGr;
-        private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.RadioButton rdTT;

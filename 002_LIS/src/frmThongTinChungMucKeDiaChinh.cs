@@ -22,7 +22,7 @@ namespace LIS
         ProcessData processData;
         private string strSQL, strSQL_a;
 
-        clsConvert clsConvert = new clsConvert();
+        A.xString.Functions clsConvert = new A.xString.Functions();
         clsProcStrings cProcStrings = new clsProcStrings();
 
         /// <summary>
@@ -916,18 +916,18 @@ namespace LIS
                     if (strHoTen != string.Empty)
                     {
                         strSQL = "Update CHUSD set ";
-                        // ConvertVietWord's result is placed in the SQL without quotes, so it has
+                        // sortCHUSD's result is placed in the SQL without quotes, so it has
                         // to be a numeric or already-quoted literal.
-                        strSQL += " codetendc = " + clsConvert.ConvertVietWord(strHoTen);
-                        strSQL += ", codeten = " + clsConvert.ConvertVietWord(strHoTen, 0);
-                        strSQL += ", codeten2 = " + clsConvert.ConvertVietWord(strHoTen, 1);
-                        strSQL += ", codeten3 = " + clsConvert.ConvertVietWord(strHoTen, 2);
-                        strSQL += ", codeten4 = " + clsConvert.ConvertVietWord(strHoTen, 3);
-                        strSQL += ", codeten5 = " + clsConvert.ConvertVietWord(strHoTen, 4);
-                        strSQL += ", codeten6 = " + clsConvert.ConvertVietWord(strHoTen, 5);
-                        strSQL += ", codeten7 = " + clsConvert.ConvertVietWord(strHo, 0);
-                        strSQL += ", codeten8 = " + clsConvert.ConvertVietWord(strDem, 0);
-                        strSQL += ", codeten89 = " + clsConvert.ConvertVietWord(strTen, 0);
+                        strSQL += " codetendc = " + clsConvert.sortCHUSD(strHoTen);
+                        strSQL += ", codeten = " + clsConvert.sortCHUSD(strHoTen, 0);
+                        strSQL += ", codeten2 = " + clsConvert.sortCHUSD(strHoTen, 1);
+                        strSQL += ", codeten3 = " + clsConvert.sortCHUSD(strHoTen, 2);
+                        strSQL += ", codeten4 = " + clsConvert.sortCHUSD(strHoTen, 3);
+                        strSQL += ", codeten5 = " + clsConvert.sortCHUSD(strHoTen, 4);
+                        strSQL += ", codeten6 = " + clsConvert.sortCHUSD(strHoTen, 5);
+                        strSQL += ", codeten7 = " + clsConvert.sortCHUSD(strHo, 0);
+                        strSQL += ", codeten8 = " + clsConvert.sortCHUSD(strDem, 0);
+                        strSQL += ", codeten89 = " + clsConvert.sortCHUSD(strTen, 0);
                         strSQL += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and Ma_CSD = '" + EscapeSql(myReader["Ma_CSD"].ToString()) + "'";
                     }
                     else

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
 using LIS.Components;
-using A = LIS.Components.MethodSupport;
 using System.Data.SQLite;
 
 namespace LIS
@@ -23,7 +22,6 @@ namespace LIS
         private string sToaDoX;
         private string sToaDoY;
         private string sql;
-        private A.PublicConnection    oPublicConnection; //KHAI BAO THU VIEN CAC HAM PUBIC
         private A.PublicFunction oPublic;
         private int nSoluongdv;
         private DataTable dTonggop;

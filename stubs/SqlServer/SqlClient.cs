@@ -1,0 +1,225 @@
+// Stand-in for Microsoft SQL Server as the ViLis transfer screens reach it through System.Data.SqlClient. No SQL Server runs
+// here: each catalog ("Initial Catalog") is the SQLite file <catalog>.mdf in one folder on this machine, named by the
+// environment variable LIS_SQLSERVER_DIR (default: the folder SqlServer beside the executable). The host and instance of
+// "Data Source" and the login are not used, so nothing outside this machine is called. The T-SQL the screens send is
+// rewritten by TSql and then run through the Jet stand-in's translation (JetSql: TOP, + with text, LEN, LEFT, SELECT INTO,
+// ALTER COLUMN).
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Data.OleDb;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace System.Data.SqlClient
+{
+    public sealed class SqlException : DbException
+    {
+        public SqlException(string message, Exception inner) : base(message, inner) { }
+    }
+
+    public sealed class SqlConnection : DbConnection
+    {
+        string cs = "";
+        internal SQLiteConnection Inner;
+        internal readonly HashSet<string> Attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        public SqlConnection() { }
+        public SqlConnection(string connectionString) { cs = connectionString; }
+
+        public override string ConnectionString { get => cs; set => cs = value; }
+        string Part(string key)
+        {
+            var b = new DbConnectionStringBuilder { ConnectionString = cs };
+            return b.TryGetValue(key, out object v) ? v.ToString().Trim() : "";
+        }
+        public override string DataSource => Part("Data Source");
+        public override string Database => Part("Initial Catalog");
+        public override string ServerVersion => "09.00.0000";
+        public override ConnectionState State => Inner == null ? ConnectionState.Closed : ConnectionState.Open;
+        public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
+
+        // The file of a catalog, found whatever the case of its name.
+        internal static string File(string catalog)
+        {
+            string dir = Environment.GetEnvironmentVariable("LIS_SQLSERVER_DIR");
+            if (string.IsNullOrEmpty(dir)) dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer");
+            string f = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.mdf").FirstOrDefault(x =>
+                string.Equals(Path.GetFileNameWithoutExtension(x), catalog, StringComparison.OrdinalIgnoreCase)) : null;
+            return f ?? throw new SqlException("Cannot open database \"" + catalog + "\" requested by the login. The login failed.", null);
+        }
+
+        public override void Open()
+        {
+            if (Inner != null) throw new InvalidOperationException("The connection is already open.");
+            var c = new SQLiteConnection("Data Source=" + File(Database) + ";DateTimeFormat=InvariantCulture");
+            try
+            {
+                c.Open();
+                JetSql.Bind(c);
+            }
+            catch (SQLiteException e)
+            {
+                c.Dispose();
+                throw new SqlException(e.Message, e);
+            }
+            Inner = c;
+        }
+        public override void Close()
+        {
+            if (Inner == null) return;
+            Inner.Dispose();
+            Inner = null;
+            Attached.Clear();
+        }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => Inner.BeginTransaction(isolationLevel);
+        protected override DbCommand CreateDbCommand() => new SqlCommand(null, this);
+        protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
+    }
+
+    public sealed class SqlParameter : DbParameter
+    {
+        public SqlParameter() { }
+        public SqlParameter(string parameterName, object value) { ParameterName = parameterName; Value = value; }
+        public override DbType DbType { get; set; } = DbType.Object;
+        public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
+        public override bool IsNullable { get; set; }
+        public override string ParameterName { get; set; } = "";
+        public override int Size { get; set; }
+        public override string SourceColumn { get; set; } = "";
+        public override bool SourceColumnNullMapping { get; set; }
+        public override DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
+        public override object Value { get; set; }
+        public override void ResetDbType() { DbType = DbType.Object; }
+    }
+
+    public sealed class SqlParameterCollection : DbParameterCollection
+    {
+        readonly List<SqlParameter> list = new List<SqlParameter>();
+        public SqlParameter Add(SqlParameter value) { list.Add(value); return value; }
+        public SqlParameter AddWithValue(string parameterName, object value) => Add(new SqlParameter(parameterName, value));
+        public void AddRange(SqlParameter[] values) => list.AddRange(values);
+        public override int Add(object value) { list.Add((SqlParameter)value); return list.Count - 1; }
+        public override void AddRange(Array values) { foreach (object v in values) Add(v); }
+        public override void Clear() => list.Clear();
+        public override bool Contains(object value) => list.Contains((SqlParameter)value);
+        public override bool Contains(string value) => IndexOf(value) >= 0;
+        public override void CopyTo(Array array, int index) => ((ICollection)list).CopyTo(array, index);
+        public override int Count => list.Count;
+        public override IEnumerator GetEnumerator() => list.GetEnumerator();
+        protected override DbParameter GetParameter(int index) => list[index];
+        protected override DbParameter GetParameter(string parameterName) => list[IndexOf(parameterName)];
+        public override int IndexOf(object value) => list.IndexOf((SqlParameter)value);
+        public override int IndexOf(string parameterName) =>
+            list.FindIndex(p => string.Equals(p.ParameterName.TrimStart('@'), parameterName.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
+        public override void Insert(int index, object value) => list.Insert(index, (SqlParameter)value);
+        public override void Remove(object value) => list.Remove((SqlParameter)value);
+        public override void RemoveAt(int index) => list.RemoveAt(index);
+        public override void RemoveAt(string parameterName) => list.RemoveAt(IndexOf(parameterName));
+        protected override void SetParameter(int index, DbParameter value) => list[index] = (SqlParameter)value;
+        protected override void SetParameter(string parameterName, DbParameter value) => list[IndexOf(parameterName)] = (SqlParameter)value;
+        public override object SyncRoot => list;
+    }
+
+    public sealed class SqlCommand : DbCommand
+    {
+        readonly SqlParameterCollection parameters = new SqlParameterCollection();
+        public SqlCommand() { }
+        public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
+
+        public override string CommandText { get; set; } = "";
+        public override int CommandTimeout { get; set; } = 30;
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get; set; }
+        public new SqlConnection Connection { get; set; }
+        protected override DbConnection DbConnection { get => Connection; set => Connection = (SqlConnection)value; }
+        public new SqlParameterCollection Parameters => parameters;
+        protected override DbParameterCollection DbParameterCollection => parameters;
+        protected override DbTransaction DbTransaction { get; set; }
+        public override void Cancel() { }
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() => new SqlParameter();
+
+        T Run<T>(Func<SQLiteCommand, T> run)
+        {
+            if (Connection == null || Connection.Inner == null)
+                throw new InvalidOperationException("ExecuteNonQuery requires an open and available Connection.");
+            try
+            {
+                var values = new List<object>();
+                string sql = TSql.Translate(Connection, CommandText, name =>
+                {
+                    int i = parameters.IndexOf(name);
+                    if (i < 0) throw new SqlException("Must declare the scalar variable \"@" + name + "\".", null);
+                    object v = parameters[i].Value;
+                    values.Add(v is bool b ? (b ? 1 : 0) : v);
+                });
+                return JetSql.Execute(Connection.Inner, sql, values, run);
+            }
+            catch (SQLiteException e) { throw new SqlException(e.Message, e); }
+        }
+        public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
+        public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Run(c => c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection));
+    }
+
+    public sealed class SqlDataAdapter : DbDataAdapter
+    {
+        public SqlDataAdapter() { }
+        public SqlDataAdapter(SqlCommand selectCommand) { SelectCommand = selectCommand; }
+        public new SqlCommand SelectCommand { get => (SqlCommand)base.SelectCommand; set => base.SelectCommand = value; }
+    }
+
+    // Rewrites the T-SQL the screens send into the SQLite dialect that JetSql takes further.
+    internal static class TSql
+    {
+        static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'");
+        static readonly Regex ThreePart = new Regex(@"(\[[^\]]+\]|\b\w+)\s*\.\s*(\[[^\]]*\]|\w*)\s*\.\s*(\[[^\]]+\]|\w+)");
+        static readonly (Regex, string)[] Rules =
+        {
+            (new Regex(@"\b(\[dbo\]|dbo)\s*\.\s*(?=[\[\w])", RegexOptions.IgnoreCase), ""),
+            (new Regex(@"\b(big)?int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY AUTOINCREMENT"),
+            (new Regex(@"\(\s*max\s*\)", RegexOptions.IgnoreCase), ""),
+            (new Regex(@"\b(TEXTIMAGE_)?ON\s+\[PRIMARY\]", RegexOptions.IgnoreCase), ""),
+            (new Regex(@"^(\s*insert)\s+(?!into\b)", RegexOptions.IgnoreCase), "$1 into "),
+        };
+
+        internal static string Translate(SqlConnection c, string sql, Action<string> parameter)
+        {
+            var parts = new List<string>();
+            int at = 0;
+            foreach (Match m in Literal.Matches(sql))
+            {
+                parts.Add(sql.Substring(at, m.Index - at));
+                parts.Add(m.Value);
+                at = m.Index + m.Length;
+            }
+            parts.Add(sql.Substring(at));
+            for (int i = 0; i < parts.Count; i += 2)
+            {
+                string s = parts[i];
+                if (i + 1 < parts.Count && Regex.IsMatch(s, @"(^|\W)N$", RegexOptions.IgnoreCase)) s = s.Substring(0, s.Length - 1);
+                s = ThreePart.Replace(s, m => Catalog(c, m.Groups[1].Value.Trim('[', ']')) + m.Groups[3].Value);
+                foreach (var (re, to) in Rules) s = re.Replace(s, to);
+                parts[i] = Regex.Replace(s, @"@(\w+)", m => { parameter(m.Groups[1].Value); return "?"; });
+            }
+            return string.Concat(parts);
+        }
+
+        // The prefix that names a table of another catalog: that catalog's file, attached to the connection.
+        static string Catalog(SqlConnection c, string catalog)
+        {
+            if (string.Equals(catalog, c.Database, StringComparison.OrdinalIgnoreCase)) return "";
+            if (c.Attached.Add(catalog))
+                using (var cmd = new SQLiteCommand("ATTACH DATABASE @f AS [" + catalog + "]", c.Inner))
+                {
+                    cmd.Parameters.AddWithValue("@f", SqlConnection.File(catalog));
+                    cmd.ExecuteNonQuery();
+                }
+            return "[" + catalog + "].";
+        }
+    }
+}
