@@ -37,33 +37,32 @@ namespace LIS
         // rely on this column order: SH_BD, Ma_MDSD, soThua, DienTich, DienTichDatO, matDoThua.
         sql = " SELECT  SH_BD, Ma_MDSD, count(Ma_Thua) as soThua, Round(sum(Dien_Tich), 1) as DienTich, Round(Sum(DienTichTho), 1) as DienTichDatO  ";
         // Non-residential purposes take their residential area from the DienTichTho column.
-        sql += " , '' as matDoThua from ThuaDat Where Ma_MDSD <> 'ONT'  and  Ma_MDSD <> 'ODT' ";
+        string sXa = " Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
+        sql += " , '' as matDoThua from ThuaDat Where Ma_MDSD <> 'ONT'  and  Ma_MDSD <> 'ODT' and " + sXa;
         sql += " Group by SH_BD, Ma_MDSD ";
-        sql += " order by SH_BD, Ma_MDSD ";
         sql += " union ";
         // For the residential codes ONT and ODT, the whole parcel area counts as residential area.
         sql += "SELECT SH_BD, Ma_MDSD, count(Ma_Thua) as soThua, Round(sum(Dien_Tich), 1) as DienTich, Round(Sum(Dien_Tich), 1) as DienTichDatO  ";
-        sql += ", '' as matDoThua from ThuaDat Where Ma_MDSD = 'ONT'  or  Ma_MDSD = 'ODT' ";
+        sql += ", '' as matDoThua from ThuaDat Where (Ma_MDSD = 'ONT'  or  Ma_MDSD = 'ODT') and " + sXa;
         sql += " Group by SH_BD, Ma_MDSD ";
-        sql += " order by SH_BD, Ma_MDSD ";
         sql += " union ";
         // Each sheet total keeps its own SH_BD, so it falls into the same sheet block as that
         // sheet's purpose rows. Its residential area is fixed at 0.
         sql += " Select SH_BD,  ' Tổng tờ số ' & SH_BD as Ma_MDSD, count(Ma_Thua) as SoThua,Round(sum(Dien_Tich),1) as DienTich, 0 as DienTichDatO  ";
         // Density is parcels per hectare, with area summed in square metres: 50 parcels over 25000
         // m2 gives 50*10000/25000 = 20.00. Detail rows carry an empty density.
-        sql += " , Round(count(Ma_Thua)*10000/sum(Dien_Tich), 2) as matDoThua  from ThuaDat ";
+        sql += " , Round(count(Ma_Thua)*10000/sum(Dien_Tich), 2) as matDoThua  from ThuaDat Where " + sXa;
         sql += " group by SH_BD ";
         sql += " union ";
         // Per-purpose totals all share the sheet value '9999'. The percentage logic in the exports
         // therefore treats them, together with the grand total, as one block.
         sql += " Select '9999', 'Tổng: ' & Ma_MDSD, count(Ma_Thua) as SoThua,Round(sum(Dien_Tich), 1) as DienTich, 0 as DienTichDatO ";
-        sql += " , Round(count(Ma_Thua) * 10000 / sum(Dien_Tich), 2) as matDoThua  from ThuaDat ";
+        sql += " , Round(count(Ma_Thua) * 10000 / sum(Dien_Tich), 2) as matDoThua  from ThuaDat Where " + sXa;
         sql += " group by Ma_MDSD ";
         sql += " union ";
         // This part has no GROUP BY, so it yields exactly one row covering every parcel.
         sql += " Select '9999', ' TỔNG TẤT CẢ', count(Ma_Thua) as SoThua,Round(sum(Dien_Tich), 1) as DienTich, 0 as DienTichDatO ";
-        sql += ", Round(count(Ma_Thua) * 10000 / sum(Dien_Tich), 2) as matDoThua  from ThuaDat ";
+        sql += ", Round(count(Ma_Thua) * 10000 / sum(Dien_Tich), 2) as matDoThua  from ThuaDat Where " + sXa;
         LoadGridData();
 	}
 
