@@ -499,7 +499,7 @@ namespace LIS
     {
       if (caaeb9205a78f6732a57581184d031b53 == 1)
       {
-        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(GetSqlInsertPerson(isNew));
+        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c5cff773cdd1b562882439003f2a88354(isNew));
         if (saved)
         {
           if (isNew)
@@ -535,7 +535,7 @@ namespace LIS
       }
       else
       {
-        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(GetSqlInsertOrganization(isNew));
+        bool saved = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c055fb799900403ea01cdddcf3f3369eb(isNew));
         if (saved)
         {
           if (isNew)

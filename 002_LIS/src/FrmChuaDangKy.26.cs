@@ -13,7 +13,7 @@ namespace LIS
     {
         private void button1_Click(object sender, EventArgs e)
         {
-            inThongBaoDangKy();
+            c113d022f1062f11bdd07014d7fb551c6();
         }
 
         #region In báo cáo camx
@@ -421,8 +421,8 @@ namespace LIS
                     }
                 }
             }
-            string strMucDich = ReportC();
-            string strThoiHanSuDung = Reportcc();
+            string strMucDich = cc6938d0692a733bfe70a88f478a6a820();
+            string strThoiHanSuDung = cc30a991d8c13c86c0eba5500131371f0();
             string strHoTen2 = cff51d4d1ae2e656d95c665408a1b339f.Text.ToUpper();
             // Blank purpose and term values are padded with spaces, so the printed form keeps a
             // gap to fill in by hand and does not collapse.

@@ -120,6 +120,34 @@ namespace LIS
             return giaTri != "" ? ", " + cot + " = '" + SqlText(giaTri) + "'" : ", " + cot + " = null ";
         }
 
+        // The insert builders of a person and of an organisation (.4).
+        string c5cff773cdd1b562882439003f2a88354(bool isNew)
+        {
+            return GetSqlInsertPerson(isNew);
+        }
+
+        string c055fb799900403ea01cdddcf3f3369eb(bool isNew)
+        {
+            return GetSqlInsertOrganization(isNew);
+        }
+
+        // The print of button1: the registration notice of the owner shown.
+        void c113d022f1062f11bdd07014d7fb551c6()
+        {
+            inThongBaoDangKy();
+        }
+
+        // The purposes with their areas, and their terms, as the printed forms write them (.13).
+        string cc6938d0692a733bfe70a88f478a6a820()
+        {
+            return ReportC();
+        }
+
+        string cc30a991d8c13c86c0eba5500131371f0()
+        {
+            return Reportcc();
+        }
+
         /// <summary>
         /// Lets through digits, the decimal separators and editing keys only.
         /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.DB;
 
 namespace LIS
 {

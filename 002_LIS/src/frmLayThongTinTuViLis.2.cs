@@ -37,7 +37,7 @@ namespace LIS
                         i++;
                         if (i == 10) { i++; }
                         strSQL = "Update ChuSD set Dia_DanhO =  '" + dr["TenToDanPho"].ToString().Replace("'", "''") + "'";
-                        string SoNha = dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString();
+                        string SoNha = (dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString()).Trim();
                         if (SoNha != "") strSQL += ", SoNha = '" + SoNha.Replace("'", "''") + "'";
                         strSQL += " Where Ma_CSD = '" + dr["NguoiID"].ToString().Replace("'", "''") + "'";
 
@@ -262,7 +262,7 @@ namespace LIS
                         i++;
                         if (i == 10) i++;
                         strSQL = "Update ChuSD set Dia_DanhO =  '" + dr["TenToDanPho"].ToString().Replace("'", "''") + "'";
-                        string SoNha = dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString();
+                        string SoNha = (dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString()).Trim();
                         if (SoNha != "") strSQL += ", SoNha = '" + SoNha.Replace("'", "''") + "'";
                         strSQL += " Where Ma_CSD = '" + dr["NguoiID"].ToString().Replace("'", "''") + "'";
                         strSQL += " and ( Dia_DanhO = '' or Dia_DanhO is null) ";
@@ -297,7 +297,7 @@ namespace LIS
                     foreach (DataRow dr in dt.Rows)
                     {
                         #region Lenh
-                        string SoNha = dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString();
+                        string SoNha = (dr["SoNha"].ToString() + " " + dr["ngoPho"].ToString() + " " + dr["tenDuong"].ToString()).Trim();
                         if (SoNha != "") SoNha += ", " + dr["TenToDanPho"].ToString();
                         if (dr["TenToDanPho"].ToString().Trim() != "")
                         {

@@ -515,7 +515,7 @@ namespace LIS
             // Both connections must be open before the import starts. If anything in the try block
             // throws, the user sees the message and the import stops at that point.
             oData.oConnect.Open();
-            connectionViLis = ChuoiKetNoiDB();
+            connectionViLis = GetConnectionString();
 
             try
             {

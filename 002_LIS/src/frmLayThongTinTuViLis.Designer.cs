@@ -13,17 +13,14 @@ namespace LIS
 {
     public partial class frmLayThongTinTuViLis : System.Windows.Forms.Form
     {
-        LIS.Components.ProcessData oDT;
-        string strsql;
+        LIS.Components.ProcessData oDT => proDataMain;
         string sCon = "";
         SqlConnection SQLConn;
-        DataSet oData;
+        LIS.Components.ProcessData oData => proDataMain;
         string strConn;
         DataTable _tableInfo;
 
         System.Windows.Forms.ProgressBar pBar;
-        private System.Windows.Forms.TextBox txtMaXa;
-        private System.ComponentModel.IContainer components = null;
         #region Subs
 
         private void CapNhatHuyenXa()
@@ -42,9 +39,9 @@ namespace LIS
             strsql = " select MaTinh, tenTinh, MaHuyen, TenHuyen  ";
             strsql += " from Tinh a, Huyen b Where a.TinhID = b.TinhID  order by a.TinhID, maHuyen ";
             FillDataSet(strsql);
-            if (oData.Tables.Count > 0)
+            if (oData.oDataSet.Tables.Count > 0)
             {
-                _tableInfo = oData.Tables[0];
+                _tableInfo = oData.oDataSet.Tables[0];
                 if (_tableInfo.Rows.Count > 0)
                 {
                     foreach (DataRow dRow in _tableInfo.Rows)
@@ -102,9 +99,9 @@ namespace LIS
             strsql += " order by c.TinhID,TenHuyen, TenXa  desc ";
 
             FillDataSet(strsql);
-            if (oData.Tables.Count > 0)
+            if (oData.oDataSet.Tables.Count > 0)
             {
-                _tableInfo = oData.Tables[0];
+                _tableInfo = oData.oDataSet.Tables[0];
                 if (_tableInfo.Rows.Count > 0)
                 {
                     foreach (DataRow dRow in _tableInfo.Rows)
@@ -291,7 +288,7 @@ namespace LIS
         private void cmdThucHien_Click(object sender, System.EventArgs e)
         {
             pBar.Visible = true;
-            strConn = GetViLisConnectionString();
+            strConn = GetConnectionString();
             SQLConn = new SqlConnection(strConn);
             SQLConn.Open();
             if (txtMaXa.Text != "")

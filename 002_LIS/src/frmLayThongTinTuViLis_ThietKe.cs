@@ -178,7 +178,7 @@ namespace LIS
         }
         private void cmdConnect_Click(object sender, EventArgs e)
         {
-            networkPath2 = ChuoiKetnoi();
+            networkPath2 = GetConnectionString();
             try
             {
                 conn = new SqlConnection(networkPath2);
@@ -194,7 +194,7 @@ namespace LIS
         private void cmdChuyenDuLieu_Click(object sender, EventArgs e)
         {
             prbMaNha.Visible = true;
-            networkPath2 = ChuoiKetnoi();
+            networkPath2 = GetConnectionString();
             conn = new SqlConnection(networkPath2);
             conn.Open();
             if (txtMaXa.Text != "")
@@ -279,7 +279,7 @@ namespace LIS
                         }
                         if (iRow["NgayCap"].ToString() != "")
                         {
-                            sSQL = sSQL + ",'" + ChuanHoaNgay(iRow["NgayCap"].ToString()) + "' ";
+                            sSQL = sSQL + ",'" + nguyenLyLayDuLieu(iRow["NgayCap"].ToString()) + "' ";
                         }
                         else
                         {
@@ -312,7 +312,7 @@ namespace LIS
                         }
                         if (iRow["NgayVaoSoCu"].ToString() != "")
                         {
-                            sSQL = sSQL + ",'" + ChuanHoaNgay(iRow["NgayVaoSoCu"].ToString()) + "' ";
+                            sSQL = sSQL + ",'" + nguyenLyLayDuLieu(iRow["NgayVaoSoCu"].ToString()) + "' ";
                         }
                         else
                         {

@@ -176,7 +176,7 @@ namespace LIS
             this.rbDC.TabIndex = 528;
             this.rbDC.TabStop = true;
             this.rbDC.UseVisualStyleBackColor = true;
-            this.rbDC.CheckedChanged += new System.EventHandler(this.rbDC_CheckedChanged);
+            this.rbDC.CheckedChanged += new System.EventHandler(this.RdbChonFile_CheckedChanged);
             // 
             // rbTong
             // 
@@ -188,7 +188,7 @@ namespace LIS
             this.rbTong.Size = new System.Drawing.Size(14, 13);
             this.rbTong.TabIndex = 527;
             this.rbTong.UseVisualStyleBackColor = true;
-            this.rbTong.CheckedChanged += new System.EventHandler(this.rbTong_CheckedChanged);
+            this.rbTong.CheckedChanged += new System.EventHandler(this.RdbChonFolder_CheckedChanged);
             // 
             // linkTinhThanh
             // 
@@ -199,7 +199,7 @@ namespace LIS
             this.linkTinhThanh.TabIndex = 552;
             this.linkTinhThanh.TabStop = true;
             this.linkTinhThanh.Text = "Xóa dữ liệu trước khi chuyển gCadas --> Mellaza tại đây";
-            this.linkTinhThanh.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkTinhThanh_LinkClicked);
+            this.linkTinhThanh.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BtnXoa_LinkClicked);
             // 
             // label3
             // 
@@ -224,7 +224,7 @@ namespace LIS
             this.btngCadas2MellaZa.TabIndex = 516;
             this.btngCadas2MellaZa.Text = "Lấy dữ liệu từ gCADAS vào MELLAZA";
             this.btngCadas2MellaZa.UseVisualStyleBackColor = true;
-            this.btngCadas2MellaZa.Click += new System.EventHandler(this.btngCadas2MellaZa_Click);
+            this.btngCadas2MellaZa.Click += new System.EventHandler(this.btnThucHien_Click);
             // 
             // btnOpenFileDlg
             // 
@@ -237,7 +237,7 @@ namespace LIS
             this.btnOpenFileDlg.TabIndex = 550;
             this.btnOpenFileDlg.Text = "Mở chọn các file dữ liệu (DCx.gtp)";
             this.btnOpenFileDlg.UseVisualStyleBackColor = true;
-            this.btnOpenFileDlg.Click += new System.EventHandler(this.btnOpenFileDlg_Click);
+            this.btnOpenFileDlg.Click += new System.EventHandler(this.frmTinhMapIndex_Load);
             // 
             // lblTieuDe
             // 
@@ -279,7 +279,9 @@ namespace LIS
             this.Controls.Add(this.panel2);
             this.Name = "frmLayThongTinTugCadas";
             this.Text = "gCADAS --> MELLAZA";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLayThongTinTugCadas_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSDMap_Closing);
+            // The screen's code (.cs) names these controls otherwise.
+            this.pbLayThongTin = this.prbar; this.ContactList = this.lvwFile; this.btnThucHien = this.btngCadas2MellaZa; this.rdTT = this.rbDC; this.rdQB = this.rbTong; this.label11 = this.lblTieuDe;
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();

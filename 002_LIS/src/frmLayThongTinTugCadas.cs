@@ -459,10 +459,10 @@ namespace LIS
                 UpdateGTPGRShow();
 
                 // xoa noi dung ke khai nghia vu tai chinh
-                strSQL = "Update ThuaDat set NghiaVuTaiChinh = null";
+                strSQL = "Update ThuaDat set NghiaVuTaiChinh = null Where Ma_Xa = '" + (Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                 myPro.DoSQL(strSQL);
 
-                strSQL = "Update DangKy set GhiChu = null";
+                strSQL = "Update DangKy set GhiChu = null Where MSXa = '" + (Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                 bool rq = myPro.DoSQL(strSQL);
 
                 // A Ma_MDSD of exactly four characters matches both this update and the next one.

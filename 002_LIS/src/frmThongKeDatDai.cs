@@ -7,9 +7,7 @@ using System.Media;
 using System.Data;
 using System.Data.OleDb;         // Dung cho Ket noi Accsess
 using System.Data.SQLite;
-using LIS.Core;
 using LIS.Components;
-using A = LIS.Core;
 namespace LIS
 {
     /// <summary>
@@ -24,7 +22,6 @@ namespace LIS
         A.GetXX xGetXX;
         int i;
         DataTable DT;
-        A.LAND LAND;
         double[,] Value;
           double [] gtriTongCot;
           object[,] ArrayData;
@@ -93,7 +90,6 @@ namespace LIS
             AccessData = new ProcessData();
             myCommand = new OleDbCommand();
             xGetXX = new A.GetXX();         // Method Application
-            LAND = new A.LAND();
             pb.Minimum = 0;
             pb.Maximum = 100;
             pb.Step = 1;
@@ -164,15 +160,15 @@ namespace LIS
 
             // Zeros columns 4 to 22 of all three statistics tables so a new run does not add on
             // top of the last one; rows and the first three columns stay.
-            strSQL = "Update TKDatNongNghiep set 4 = 0, 5 = 0, 6 = 0, 7 = 0, 8 = 0, 9 = 0, 10 = 0, 11 = 0 ";
-            strSQL += ", 12 = 0, 13 = 0, 14 = 0, 15 = 0, 16 = 0, 17 = 0,18 = 0,19 = 0,20 = 0,21= 0,22= 0";
+            strSQL = "Update TKDatNongNghiep set [4] = 0, [5] = 0, [6] = 0, [7] = 0, [8] = 0, [9] = 0, [10] = 0, [11] = 0 ";
+            strSQL += ", [12] = 0, [13] = 0, [14] = 0, [15] = 0, [16] = 0, [17] = 0,[18] = 0,[19] = 0,[20] = 0,[21]= 0,[22]= 0";
             bool bresult = AccessData.DoSQL(strSQL);
-            strSQL = "Update TKDatPhiNongNghiep set 4 = 0, 5 = 0, 6 = 0, 7 = 0, 8 = 0, 9 = 0, 10 = 0, 11 = 0 ";
-            strSQL += ", 12 = 0, 13 = 0, 14 = 0, 15 = 0, 16 = 0, 17 = 0,18 = 0,19 = 0, 20  = 0, 21 = 0,22= 0";
+            strSQL = "Update TKDatPhiNongNghiep set [4] = 0, [5] = 0, [6] = 0, [7] = 0, [8] = 0, [9] = 0, [10] = 0, [11] = 0 ";
+            strSQL += ", [12] = 0, [13] = 0, [14] = 0, [15] = 0, [16] = 0, [17] = 0,[18] = 0,[19] = 0, [20]  = 0, [21] = 0,[22]= 0";
             bresult = AccessData.DoSQL(strSQL);
 
-            strSQL = "Update TKDatDai set 4 = 0, 5 = 0, 6 = 0, 7 = 0, 8 = 0, 9 = 0, 10 = 0, 11 = 0 ";
-            strSQL += ", 12 = 0, 13 = 0, 14 = 0, 15 = 0, 16 = 0, 17 = 0,18 = 0,19 = 0, 20  = 0,21 = 0,22= 0 ";
+            strSQL = "Update TKDatDai set [4] = 0, [5] = 0, [6] = 0, [7] = 0, [8] = 0, [9] = 0, [10] = 0, [11] = 0 ";
+            strSQL += ", [12] = 0, [13] = 0, [14] = 0, [15] = 0, [16] = 0, [17] = 0,[18] = 0,[19] = 0, [20]  = 0,[21] = 0,[22]= 0 ";
             AccessData.DoSQL(strSQL);
         }
 

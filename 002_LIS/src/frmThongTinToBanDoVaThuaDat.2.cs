@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.DAO;
 
 
 namespace LIS

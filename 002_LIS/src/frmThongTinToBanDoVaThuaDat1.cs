@@ -14,7 +14,6 @@ namespace LIS
         string gridStrConnect;
         string strSQL;
         DataTable oTable;
-        LIS.Components.LibraryFunctions oLib;
         public static frmThongTinToBanDoVaThuaDat ffrmThongTinToBanDoVaThuaDat;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView gridThuaCT;
@@ -41,6 +40,11 @@ namespace LIS
         private LIS.Components.MyXPButton badBietDoButton1;
         private System.Windows.Forms.Panel panel2;
         string strMWRListSBD = string.Empty;
+        // Names the per-sheet summary export (.2) uses: the screen's data object, sheet list and bar.
+        LIS.Components.ProcessData DALThuaDat { get { return oData; } }
+        System.Windows.Forms.ListView cbSoToBD { get { return lstSoBD; } }
+        System.Windows.Forms.ProgressBar pgbDuLieu { get { return barLoad; } }
+        void fnThietLapToBanDo() { Tong_hop_theo_muc_dich(); }
         private System.ComponentModel.IContainer components = null;
         public static frmThongTinToBanDoVaThuaDat JustOnly()
         {

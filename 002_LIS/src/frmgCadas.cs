@@ -339,6 +339,16 @@ namespace LIS
                                 oConnect = new SQLiteConnection(oconnectdata);
                                 oConnect.Open();
                                 strMaXa = GetMaXaByMaCSD(GlobalDefining.strMaXa);
+                                str = lvwFile.Items[i].SubItems[2].Text;
+                                int k = str.LastIndexOf("\\");
+                                str = str.Substring(k + 1);
+
+                                N = str.Length;
+                                k = str.LastIndexOf(".");
+                                string s2 = str.Substring(k);
+                                N = N - s2.Length - 2;
+                                Ma_XaDB = str.Substring(2, N);
+                                ChuyenDoi_BangSaoLuuCest(Ma_XaDB);
                                 if (a2 != "")
                                 {
                                     a2 = a2 + ", " + lvwFile.Items[i].Text;
@@ -347,17 +357,6 @@ namespace LIS
                                 {
                                     a2 = lvwFile.Items[i].Text;
                                 }
-                               
-                                str = lvwFile.Items[i].SubItems[2].Text;
-                                j = str.LastIndexOf("\\");
-                                str = str.Substring(j + 1);
-
-                                N = str.Length;
-                                j = str.LastIndexOf(".");
-                                string s2 = str.Substring(j);
-                                N = N - s2.Length - 2;
-                                Ma_XaDB = str.Substring(2, N);
-                                ChuyenDoi_BangSaoLuuCest(Ma_XaDB);
                             }
                             catch
                             {
@@ -376,7 +375,14 @@ namespace LIS
                     }
                     if (j > 0)
                     {
-                        System.Windows.Forms.DialogResult resul = MessageBox.Show("Đã cập nhật xong thông tin từ Mellaza: " + a2 + " vào gCadas", GlobalDefining.messCaption);
+                        if (a2 != "")
+                        {
+                            System.Windows.Forms.DialogResult resul = MessageBox.Show("Đã cập nhật xong thông tin từ Mellaza: " + a2 + " vào gCadas", GlobalDefining.messCaption);
+                        }
+                        if (a1 != "")
+                        {
+                            MessageBox.Show("Chưa cập nhật được thông tin vào các file gCadas: " + a1, GlobalDefining.messCaption);
+                        }
                     }
                     else
                     {

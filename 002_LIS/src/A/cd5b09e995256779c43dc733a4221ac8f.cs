@@ -61,12 +61,14 @@ namespace A
 
         /// <summary>
         /// First value of the query, with the chosen commune code as its parameter when withXa. A
-        /// failed read gives "".
+        /// failed read gives "". A closed connection is opened for the read and closed again.
         /// </summary>
         private string Doc(OleDbConnection oConnect, string strSQL, bool withXa)
         {
+            bool opened = oConnect.State != System.Data.ConnectionState.Open;
             try
             {
+                if (opened) oConnect.Open();
                 OleDbCommand cmd = new OleDbCommand(strSQL, oConnect);
                 if (withXa) cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
                 object value = cmd.ExecuteScalar();
@@ -75,6 +77,10 @@ namespace A
             catch
             {
                 return "";
+            }
+            finally
+            {
+                if (opened) oConnect.Close();
             }
         }
     }
