@@ -51,8 +51,8 @@ namespace LIS
         private Label lblTongSo, lblDuDieuKien;
         private GroupBox grpThongTin, ca773cf0f5b3b80b092c4f576e423acdc;
         private Panel pnlOptions, pnlProgress;
-        private FlowLayoutPanel pnlTrai, pnlNut, pnlMucDich3;
-        private TabControl tabChinh, tabChiTietLydo, ced1293713e3a109cde5d6201bbb7eee3;
+        private FlowLayoutPanel pnlTrai, pnlPhai, pnlNut, pnlMucDich3;
+        private TabControl tabChiTietLydo, ced1293713e3a109cde5d6201bbb7eee3;
         private ListView ca49734c9e40ef933aa0880a99e0ee460, dgCSD;
         private DataGridView dgList;
         private ContextMenuStrip mnuCSD;
@@ -152,9 +152,9 @@ namespace LIS
             components = new Container();
             Text = "Thông tin Đăng ký";
             ClientSize = new Size(1200, 760);
-            tabChinh = new TabControl { Dock = DockStyle.Fill };
+            pnlPhai = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             pnlTrai = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 350, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
-            Controls.Add(tabChinh);
+            Controls.Add(pnlPhai);
             Controls.Add(pnlTrai);
 
             // Totals, paper folder and the owner list with its filters.
@@ -187,7 +187,7 @@ namespace LIS
             mnuCSD.Items.Add(ContextMenuCSD_Chuyen2 = new ToolStripMenuItem { Name = "ContextMenuCSD_Chuyen2", Text = "Chuyển chủ sử dụng" });
 
             // Owner: code, person or organisation page, and its commands.
-            FlowLayoutPanel pnlChu = Trang(tabChinh, "Chủ sử dụng");
+            FlowLayoutPanel pnlChu = pnlPhai;
             Them(pnlChu, "Ma_CSD", cab6d0fe8cf697f9faef86a94612f477d = new TextBox());
             Them(pnlChu, "HoTen", c5720e3ce5bae2cebcd939b60a5280697 = new TextBox { Width = 300 });
             pnlChu.Controls.Add(tabChiTietLydo = new TabControl { Name = "tabChiTietLydo", Width = 880, Height = 420 });
@@ -260,8 +260,7 @@ namespace LIS
             dgCSD.Click += dgCSD_Click;
 
             // Parcel and up to three land uses; the second tab holds the parcel's other details.
-            FlowLayoutPanel pnlThua = Trang(tabChinh, "Thửa đất");
-            pnlThua.Controls.Add(ced1293713e3a109cde5d6201bbb7eee3 = new TabControl { Name = "ced1293713e3a109cde5d6201bbb7eee3", Width = 880, Height = 640 });
+            pnlPhai.Controls.Add(ced1293713e3a109cde5d6201bbb7eee3 = new TabControl { Name = "ced1293713e3a109cde5d6201bbb7eee3", Width = 880, Height = 640 });
             FlowLayoutPanel pnlMucDich = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Mục đích sử dụng"), pnlChiTiet = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Chi tiết");
             Them(pnlMucDich, "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436 = new TextBox());
             Them(pnlMucDich, "Ma_Thua", c5f960efb419c9076bf09d5592f3716ac = new TextBox());
@@ -337,7 +336,7 @@ namespace LIS
             Them(pnlChiTiet, "TrangThaiRung", cboTrangThaiRung = new ComboBox { ValueMember = "MSTrangThaiRung", DisplayMember = "TenTrangThaiRung" });
 
             // Scanned papers of the parcel in use.
-            FlowLayoutPanel pnlGiayTo = Trang(tabChinh, "Hồ sơ quét");
+            FlowLayoutPanel pnlGiayTo = pnlPhai;
             Them(pnlGiayTo, "LoaiGiay", cboLoaiGCN = new ComboBox { ValueMember = "MSLoaiGCN", DisplayMember = "LoaiGCN" });
             Them(pnlGiayTo, "SoHieuToBanDoCu", txtToBanDoCu = new TextBox());
             Them(pnlGiayTo, "SoThuTuThuaCu", txtSoThuaCu = new TextBox());

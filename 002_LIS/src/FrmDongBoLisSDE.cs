@@ -963,7 +963,7 @@ namespace LIS
             strSql =  "select a.NguoiID, c.ThuaDatID, c.xaID, hoTen, ";
             strSql +="   soHieuToBanDo, SoThuTuThua, soHieuToBanDoCu, SoThuTuThuaCu, a.DiaChi, c.DienTich, c.DienTichPhapLy, b.ngayBatDauSuDung , ";
             strSql +="    loaiDoiTuongId  from  Nguoi a, DangKyThua b, ThuaDat c ";
-            strSql +="    Where a.NguoiID = b.NguoiID  and b.ThuaDatId = c.ThuaDatID ";
+            strSql +="    Where a.NguoiID = b.NguoiID  and b.ThuaDatId = c.ThuaDatID and c.XaID = " + strMaXa;
             ExcuteCommand(strSql);
             if (objDataset.Tables.Count > 0)
             {
@@ -973,7 +973,7 @@ namespace LIS
                     List<SqlParameter> lstParams = new List<SqlParameter>();
                     // The table name and the MaXa filter come from GlobalDefining.strMaXa, not
                     // from txtMaXa.
-                    strSql = " Update  [SDE].[sde].[TD_" + GlobalDefining.strMaXa + "] set    ";
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set    ";
                     // DienTichPhapLy is always the first SET item, so every later item can start
                     // with a comma. It is written whatever the state of chkDienTichPhapLy.
                     if (objRow["DienTichPhapLy"].ToString() != "")
@@ -1133,7 +1133,7 @@ namespace LIS
                 foreach (DataRow objRow in objTable.Rows)
                 {
                     List<SqlParameter> lstParams = new List<SqlParameter>();
-                    strSql = " Update  [SDE].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
                     // Order of the first column: TenChu, then DiaChi, then DienTich, then
                     // DienTichPhapLy. Each later ticked item is appended with a comma.
                     if (chkHoTen.Checked)
@@ -1451,14 +1451,14 @@ namespace LIS
             strSql += "  , SoHieuGiayChungNhan ";
             strSql += "    from  Nguoi a, DangKyThua b, ThuaDat c, GiayChungNhan g ";
             strSql += "    Where a.NguoiID = b.NguoiID  and b.ThuaDatId = c.ThuaDatID ";
-            strSql += " and b.GiayChungNhanID = g.GiayChungNhanID ";
+            strSql += " and b.GiayChungNhanID = g.GiayChungNhanID and c.XaID = " + strMaXa;
             ExcuteCommand(strSql);
             if (objDataset.Tables.Count > 0)
             {
                 objTable = objDataset.Tables[0];
                 foreach (DataRow objRow in objTable.Rows)
                 {
-                    strSql = " Update  [SDE].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
 
                     // A parcel counts as issued when it has a certificate number or, failing that,
                     // an old parcel number. It is 0 only when both are empty.

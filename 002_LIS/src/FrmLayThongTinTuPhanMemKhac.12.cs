@@ -458,8 +458,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Sets each land user's Ma_DTSD from the Ma_MDSD of their parcels. The join has no Ma_Xa
-        /// filter, so owners in every commune are updated.
+        /// Sets each land user's Ma_DTSD from the Ma_MDSD of their parcels in the commune.
         /// </summary>
         private void cmdLayTHongTinDoiTuongSD_Click(object sender, EventArgs e)
         {
@@ -467,7 +466,7 @@ namespace LIS
             string nguongoctat = "1";
             c3a5284bda04829d1197efa2211707da5 = "SELECT  SH_BD, Ma_Thua, Ma_DTSD, a.Ma_CSD,Ma_MDSD ";
             c3a5284bda04829d1197efa2211707da5 += " FROM ChuSD AS a, ThuaDat AS b";
-            c3a5284bda04829d1197efa2211707da5 += " WHERE a.Ma_CSD = b.Ma_CSD  and Ma_MDSD is not null ";
+            c3a5284bda04829d1197efa2211707da5 += " WHERE a.Ma_CSD = b.Ma_CSD  and Ma_MDSD is not null and a.Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and b.Ma_Xa = a.Ma_Xa ";
             // An owner with several parcels is updated once per parcel. Because of this ordering,
             // the parcel with the highest SH_BD and then Ma_Thua decides the final Ma_DTSD.
             c3a5284bda04829d1197efa2211707da5 += " ORDER BY  SH_BD, Ma_Thua ";
@@ -493,7 +492,7 @@ namespace LIS
                         }
 
                         c3a5284bda04829d1197efa2211707da5 = "Update ChuSD set Ma_DTSD = '" + SqlText(nguongoctat) + "'";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "'";
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                         //Update Progressbar
                         if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)

@@ -410,9 +410,9 @@ namespace LIS
 							{
 								if (dr[11].ToString().Trim() != "")
 									if (chkUnicode.Checked)
-										sSQL = sSQL + ", NguoiKyGCN = '" + _oInput.txtViewToData(dr[10].ToString()).Replace("'", "''") + "'";
+										sSQL = sSQL + ", NguoiKyGCN = '" + _oInput.txtViewToData(dr[11].ToString()).Replace("'", "''") + "'";
 									else
-										sSQL = sSQL + " , NguoiKyGCN = '" + dr[10].ToString().Trim().Replace("'", "''") + "' ";
+										sSQL = sSQL + " , NguoiKyGCN = '" + dr[11].ToString().Trim().Replace("'", "''") + "' ";
 								else
 									sSQL = sSQL + " ,  NguoiKyGCN =  null ";
 							}
@@ -444,9 +444,9 @@ namespace LIS
 							{
 								if (dr[10].ToString().Trim() != "")
 									if (chkUnicode.Checked)
-										sSQL = sSQL + ", GiayToVeNguonGoc = '" + _oInput.txtViewToData(dr[11].ToString()).Replace("'", "''") + "'";
+										sSQL = sSQL + ", GiayToVeNguonGoc = '" + _oInput.txtViewToData(dr[10].ToString()).Replace("'", "''") + "'";
 									else
-										sSQL = sSQL + " , GiayToVeNguonGoc = '" + dr[11].ToString().Trim().Replace("'", "''") + "' ";
+										sSQL = sSQL + " , GiayToVeNguonGoc = '" + dr[10].ToString().Trim().Replace("'", "''") + "' ";
 								else
 									sSQL = sSQL + " ,  GiayToVeNguonGoc =  null ";
 							}
@@ -1069,7 +1069,7 @@ namespace LIS
 			this.chkGiayTo.Name = "F11";
 			this.chkGiayTo.Size = new System.Drawing.Size(121, 17);
 			this.chkGiayTo.TabIndex = 582;
-			this.chkGiayTo.Text = "Người ký GCN (F12)";
+			this.chkGiayTo.Text = "Giấy tờ nguồn gốc sử dụng, sở hữu (F11)";
 			this.chkGiayTo.UseVisualStyleBackColor = true;
 			// 
 			// chkNguoiKyGCN
@@ -1079,7 +1079,7 @@ namespace LIS
 			this.chkNguoiKyGCN.Name = "F12";
 			this.chkNguoiKyGCN.Size = new System.Drawing.Size(219, 17);
 			this.chkNguoiKyGCN.TabIndex = 581;
-			this.chkNguoiKyGCN.Text = "Giấy tờ nguồn gốc sử dụng, sở hữu (F11)";
+			this.chkNguoiKyGCN.Text = "Người ký GCN (F12)";
 			this.chkNguoiKyGCN.UseVisualStyleBackColor = true;
 			// 
 			// label9

@@ -331,7 +331,7 @@ namespace LIS
                         string Ho_CSD = "";
                         string TenCSD = drEx[1].ToString().Trim();
                         if (chkUnicode.Checked)
-                            TenCSD = fConvertFont.cUni(TenCSD);
+                            TenCSD = LIS_Public.TCVN3ToUnicode(TenCSD);
                         // The name is split at its last space, so "Nguyen Van An" gives surname
                         // "Nguyen Van" and name "An". A name with no space goes wholly into
                         // Ho_CSD, with Ten_CSD set to "."; an empty name becomes "." for both.
@@ -356,7 +356,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked)
-                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(LIS_Public.TCVN3ToUnicode(drEx[2].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , SoPhatHanhGCN = '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -431,7 +431,7 @@ namespace LIS
                         if (drEx[7].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked)
-                                strCommand = strCommand + ",  KyHieuBienDong = '" + ChuoiSQL(fConvertFont.cUni(drEx[7].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  KyHieuBienDong = '" + ChuoiSQL(LIS_Public.TCVN3ToUnicode(drEx[7].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , KyHieuBienDong = '" + ChuoiSQL(drEx[7].ToString().Trim()) + "'";
                         }
@@ -458,7 +458,7 @@ namespace LIS
                             // sheet and parcel number.
                             strCommand = strCommand + " Where Ma_CSD = (Select Distinct Ma_CSD from ThuaDat ";
                             strCommand = strCommand + " Where SH_BD = " + GiaTriSo(drEx[5].ToString().Trim()) + " and Ma_Thua = " + GiaTriSo(drEx[4].ToString().Trim());
-                            strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' )";
+                            strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' ) and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                             bool kq2 = myProcessData.DoSQL(strCommand);
                         }
                         else
@@ -474,7 +474,7 @@ namespace LIS
                             strCommand = strCommand + ", DiaChiVC = null,  SoNha = null  ";
                             strCommand = strCommand + " Where Ma_CSD = (Select Distinct Ma_CSD from ThuaDat ";
                             strCommand = strCommand + " Where SH_BD = " + GiaTriSo(drEx[5].ToString().Trim()) + " and Ma_Thua = " + GiaTriSo(drEx[4].ToString().Trim());
-                            strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' )";
+                            strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' ) and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                             bool kq2 = myProcessData.DoSQL(strCommand);
                           }
 
@@ -559,8 +559,8 @@ namespace LIS
                             Ten_CSD = Ten_CSD.Substring(0, 9);
                         if (chkUnicode.Checked == true)
                         {
-                            Ho_CSD = fConvertFont.cUni(Ho_CSD);
-                            Ten_CSD = fConvertFont.cUni(Ten_CSD);
+                            Ho_CSD = LIS_Public.TCVN3ToUnicode(Ho_CSD);
+                            Ten_CSD = LIS_Public.TCVN3ToUnicode(Ten_CSD);
                         }
 
                         //Thua - To dang "thua(to)"
@@ -680,7 +680,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                sSql = sSql + ",  '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
+                                sSql = sSql + ",  '" + ChuoiSQL(LIS_Public.TCVN3ToUnicode(drEx[2].ToString().Trim())) + "'";
                             else
                                 sSql = sSql + " , '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -722,7 +722,7 @@ namespace LIS
                         if (drEx[2].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(fConvertFont.cUni(drEx[2].ToString().Trim())) + "'";
+                                strCommand = strCommand + ",  SoPhatHanhGCN = '" + ChuoiSQL(LIS_Public.TCVN3ToUnicode(drEx[2].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , SoPhatHanhGCN = '" + ChuoiSQL(drEx[2].ToString().Trim()) + "'";
                         }
@@ -753,7 +753,7 @@ namespace LIS
                         if (drEx[1].ToString().Trim() != "")
                         {
                             if (chkUnicode.Checked == true)
-                                strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(fConvertFont.cUni(drEx[1].ToString().Trim())) + "'";
+                                strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(LIS_Public.TCVN3ToUnicode(drEx[1].ToString().Trim())) + "'";
                             else
                                 strCommand = strCommand + " , NguonGocTaoLapCay = '" + ChuoiSQL(drEx[1].ToString().Trim()) + "'";
                         }

@@ -48,27 +48,27 @@ namespace LIS
 			"update Thuadat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'CLN+ONT' ",
 			"update Thuadat set Ma_MDSD = 'ONT+BHK' Where Ma_MDSD = 'BHK+ONT' or Ma_MDSD = 'NHK+ONT'",
 			"update Thuadat set Ma_MDSD = 'NTS' Where Ma_MDSD = 'TSN' ",
-			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CNQ-KTT'  or  NguonGoctat = 'CN-CNQ-CTT*KTT' or  NguonGoctat = 'CN-KTT'    or  NguonGoctat = 'CNQ-CTT*KTT' ",
-			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CNQ-KTT'  or  NguonGoctat = 'CN-CNQ-CTT*KTT' ",
+			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-KTT'    or  NguonGoctat = 'CNQ-CTT*KTT' ",
+			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-KTT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CTT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'DG-CTT'  Where NguonGoctat = 'CN-DG-CTT*CN-CNQ-KTT' ",
-			"update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ",
-			"update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ",
-			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ",
-			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ",
+			"update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'Nhận thừa kế đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ",
+			"update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'Nhận thừa kế đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-KTT' ",
+			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ",
+			"update Thuadat set NguonGocTat = 'NTC-CNQ-CTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Khai ph¸**' and ma_MDSD <> 'ONT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Khai ph¸*' or NguonGoctat like  '*khai ph¸*' ) and ma_MDSD = 'ONT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Khai phá*' and ma_MDSD <> 'ONT' ",
 			"update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Khai phá*' or NguonGoctat like  '*khai phá*' ) and ma_MDSD = 'ONT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang ngh\u00ADîng*' ) and ma_MDSD <> 'ONT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang nh\u00ADîng*' ) and ma_MDSD = 'ONT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD <> 'ONT' ",
-			"update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD = 'ONT' ",
-			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ",
-			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang ngh\u00ADîng*' ) and ma_MDSD <> 'ONT' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang nh\u00ADîng*' ) and ma_MDSD = 'ONT' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD <> 'ONT' ",
+			"update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD = 'ONT' ",
+			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ",
+			"update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ",
 			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Cấp*' or NguonGoctat like  '*Cấp*'   ",
 			"update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*CÊp*' or NguonGoctat like  '*cÊp*'   "
 		};
@@ -226,8 +226,8 @@ namespace LIS
 						prbar.Value = 0;
 					}
 				}
-				strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-				strSQL += " ( Select MA_CSD From  THUADAT   ";
+				strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and Ma_Xa = '" + GlobalDefining.strMaXa + "' and  MA_CSD not in ";
+				strSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
 				strSQL += "   Group by MA_CSD)";
 				processData.DoSQL(strSQL);
 			}
@@ -1843,105 +1843,105 @@ namespace LIS
 				tblMellaza.Dispose();
 			}
 			sSQL = "Update ThuaDat set Ma_MDSD = 'CLN' Where Ma_MDSD = 'LNC' or Ma_MDSD = 'LNK' or Ma_MDSD = 'LNQ' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			sSQL = "Update ThuaDat set MDSDKiemKe = Ma_MDSD ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "Update ThuaDat set MDSDKiemKe = 'HNK' Where Ma_MDSD = 'BHK' or Ma_MDSD = 'NHK'";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "Update ThuaDat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'ONT+LNK' or Ma_MDSD = 'ONT+LNC' or Ma_MDSD = 'ONT+LNQ'  ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "Update ThuaDat set MDSDKiemKe = 'ONT+HNK' Where Ma_MDSD = 'ONT+BHK' or Ma_MDSD = 'ONT+NHK' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "Update ThuaDat set TrangMucKe = null ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "Update ThuaDat set LoaiDon = 1 Where  DienTichCu is not null and DienTichCu <> 0 ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'LNC+ONT' or Ma_MDSD = 'LNK+ONT' or Ma_MDSD = 'LNQ+ONT'";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'CLN+ONT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set Ma_MDSD = 'ONT+BHK' Where Ma_MDSD = 'BHK+ONT' or Ma_MDSD = 'NHK+ONT'";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set Ma_MDSD = 'NTS' Where Ma_MDSD = 'TSN' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CNQ-KTT'  or  NguonGoctat = 'CN-CNQ-CTT*KTT' or  NguonGoctat = 'CN-KTT'    or  NguonGoctat = 'CNQ-CTT*KTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-KTT'    or  NguonGoctat = 'CNQ-CTT*KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CNQ-KTT'  or  NguonGoctat = 'CN-CNQ-CTT*KTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat = 'CN-KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGoctat = 'CN-CTT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'DG-CTT'  Where NguonGoctat = 'CN-DG-CTT*CN-CNQ-KTT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			// 
-			sSQL = "update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'Nhận thừa kế đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'Nhận thừa kế đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-CTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'CN-CNQ-KTT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Khai ph¸**' and ma_MDSD <> 'ONT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Khai ph¸*' or NguonGoctat like  '*khai ph¸*' ) and ma_MDSD = 'ONT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Khai phá*' and ma_MDSD <> 'ONT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-CTT', NguonGoc = 'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Khai phá*' or NguonGoctat like  '*khai phá*' ) and ma_MDSD = 'ONT' ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang ngh\u00ADîng*' ) and ma_MDSD <> 'ONT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang ngh\u00ADîng*' ) and ma_MDSD <> 'ONT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang nh\u00ADîng*' ) and ma_MDSD = 'ONT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang ngh\u00ADîng*' or NguonGoctat like  '*sang nh\u00ADîng*' ) and ma_MDSD = 'ONT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD <> 'ONT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD <> 'ONT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD = 'ONT' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NCN-CNQ-CTT', NguonGoc = 'Nhận chuyển nhượng đất được Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where ( NguonGoctat like  '*Sang nhượng*' or NguonGoctat like  '*sang nhượng*' ) and ma_MDSD = 'ONT' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
-			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ";
-			processData.DoSQL(sSQL);
+			sSQL = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'Nhận tặng cho đất được Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*cho*' ";
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*Cấp*' or NguonGoctat like  '*Cấp*'   ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 			//
 			sSQL = "update Thuadat set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGoctat like  '*CÊp*' or NguonGoctat like  '*cÊp*'   ";
-			processData.DoSQL(sSQL);
+			processData.DoSQL(TheoXa(sSQL));
 		}
 
 		// Cập nhật các thửa, chủ sử dụng đã đăng ký
@@ -2056,8 +2056,16 @@ namespace LIS
 
 			foreach (string lenh in CacLenhChuanHoa)
 			{
-				processData.DoSQL(lenh);
+				processData.DoSQL(TheoXa(lenh));
 			}
+		}
+
+		// Limits a normalising statement to the chosen commune.
+		private static string TheoXa(string lenh)
+		{
+			string xa = " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+			int i = lenh.IndexOf(" Where ", StringComparison.OrdinalIgnoreCase);
+			return i < 0 ? lenh + xa : lenh.Substring(0, i) + xa + " and (" + lenh.Substring(i + 7) + ")";
 		}
 
 		private static string GiaTri(DataRow dr, string cot, bool coNhay, string macDinh)

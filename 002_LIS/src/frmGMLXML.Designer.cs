@@ -1,6 +1,5 @@
 namespace LIS {
   using LIS.Properties;
-  using LIS.Data;
   using System.Windows.Forms;
   using System.ComponentModel;
   using System.Drawing;

@@ -78,17 +78,17 @@ namespace LIS
             m_sql += " FROM ChuSD " +
                 " Where Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
             // optThi starts out checked, so the first load searches the "Thị" pattern against
-            // GIOI_TINH 1, while optVan matches "Văn" against 0. The two pattern strings use the
-            // database's stored character encoding, so keep them byte for byte.
+            // GIOI_TINH 1, while optVan matches "Văn" against 0. The names are stored in Unicode,
+            // as the patterns are written.
             if (optThi.Checked)
             {
-                m_sql += " and  ( Trim(Ho_CSD) Like '%ThÞ%'    or  Trim(Ho_CSD) Like '%thÞ%' ) ";
+                m_sql += " and  ( Trim(Ho_CSD) Like '%Thị%'    or  Trim(Ho_CSD) Like '%thị%' ) ";
                 m_sql += "    and abs(Gioi_Tinh) = 1 ";
                 
             }
             else
             {
-                m_sql += " and  ( Trim(Ho_CSD) Like '%V¨n%'    or  Trim(Ho_CSD) Like '%v¨n%' ) ";
+                m_sql += " and  ( Trim(Ho_CSD) Like '%Văn%'    or  Trim(Ho_CSD) Like '%văn%' ) ";
                 m_sql += "    and abs(Gioi_Tinh) = 0 ";
             }
             

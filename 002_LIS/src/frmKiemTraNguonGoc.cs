@@ -37,10 +37,10 @@ namespace LIS
             myPub = new MyPublic();
             m_oProcess = new ProcessData();
             strSQL = "Select SH_BD , Ma_Thua,Ma_MDSD ,NguonGocTat, NguonGocDatO, Dien_Tich, DienTichTho, Ma_Xa  from ThuaDat ";
-            // A parcel qualifies if its NguonGocTat code is absent from the NguonGoc table, or if
+            // A parcel of the commune qualifies if its NguonGocTat code is absent from the NguonGoc table, or if
             // it is residential (ONT/ODT) but coded CNQ-KTT.
-            strSQL += " Where  ( NguonGocTat not in (Select NguonGocTat from NguonGoc) ) ";
-            strSQL += " or ((Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ) and NguonGocTat = 'CNQ-KTT' )";
+            strSQL += " Where  Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' and (( NguonGocTat not in (Select NguonGocTat from NguonGoc) ) ";
+            strSQL += " or ((Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ) and NguonGocTat = 'CNQ-KTT' ))";
             // The query also feeds UpdateDB, so the selected columns must stay a single-table
             // select on ThuaDat for the save to map back.
             strSQL += " Order by Ma_MDSD, Ma_LD,SH_BD, Ma_Thua ";
@@ -70,7 +70,7 @@ namespace LIS
             {
                 // The table name "MDSD" must match the name LoadData gives the table.
                 this.m_oProcess.UpdateDB(this.m_oProcess.oDataSet, "MDSD", this.strSQL);
-                MessageBox.Show("Đã cập nhật xong những thửa sai mục đích sử dụng đất !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Đã cập nhật xong những thửa sai nguồn gốc sử dụng đất !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Reloading after the save drops corrected parcels that no longer meet the query.
                 this.LoadData();
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using LIS.Class;
 using LIS.Components;
 using LIS.Extension;
 using LIS;
@@ -495,7 +494,7 @@ namespace LIS
                                     soPH1 = mathua[0];
                                 }
                             }
-                            soPH2 = convertSophatHanh(soPH);
+                            soPH2 = convertSophatHanh(sothua.Contains('+') ? soPH : sothua);
                             if (soPH1 != "")
                                 soPH2 = soPH2 + "; " + convertSophatHanh(soPH1);
 
@@ -1048,11 +1047,11 @@ namespace LIS
                 progBar.Value = 0;
                 // Residential land (ONT, ODT) is given a long-term HanSuDung after all rows are
                 // in.
-                sql = "Update ThuaDat set HanSuDung = 'Lâu dài' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
+                sql = "Update ThuaDat set HanSuDung = 'Lâu dài' Where (Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT') and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 databaseConnection.DoSQL(sql);
                 // Use codes longer than five characters are treated as combined codes. These get a
                 // long-term HanSuDungDatO only where the column-49 split left it null.
-                sql = "Update ThuaDat set HanSuDungDatO = 'Lâu dài' Where Len(Ma_MDSD) > 5  and HanSuDungDatO is null ";
+                sql = "Update ThuaDat set HanSuDungDatO = 'Lâu dài' Where Len(Ma_MDSD) > 5  and HanSuDungDatO is null and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 databaseConnection.DoSQL(sql);
                 progBar.Value = 0;
                 progBar.Visible = false;

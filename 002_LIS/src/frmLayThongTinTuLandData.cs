@@ -1530,6 +1530,7 @@ namespace LIS
             this.ClientSize = new System.Drawing.Size(350, 249);
             this.Controls.Add(this.panel23);
             this.Name = "frmLayThongTinTuLandData";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLayThongTinTuLandData_FormClosing);
             this.Text = "Lấy thông tin từ phần mềm LandData";
             this.panel23.ResumeLayout(false);
             this.panel23.PerformLayout();

@@ -61,7 +61,7 @@ namespace LIS
                     // parcel.
                     if (TryFormatSqlNumber(dr["TO_BD_CT"], out soTo) && TryFormatSqlNumber(dr["SO_THUA_CT"], out soThua))
                     {
-                        _str += " Where SH_BD = " + soTo + " and Ma_Thua = " + soThua;
+                        _str += " Where SH_BD = " + soTo + " and Ma_Thua = " + soThua + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         
                         bool result2 = procdata.DoSQL(_str);
                     }
@@ -128,11 +128,11 @@ namespace LIS
                 progressBar1.Visible = true;
                 int k = 0;
                 int i = 0;
-                // Both tables are emptied completely, for every commune, so this import replaces
-                // existing data and does not merge with it.
-                _str = "DELETE * FROM  CHUSD";
+                // Both tables are emptied for the commune, so this import replaces its existing
+                // data and does not merge with it.
+                _str = "DELETE * FROM  CHUSD Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 bool result1 = procdata.DoSQL(_str);
-                _str = "DELETE * FROM  thuadat";
+                _str = "DELETE * FROM  thuadat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 bool result2 = procdata.DoSQL(_str);
                 foreach (DataRow dr in dataTableMSSV.Rows)
                 {
@@ -204,15 +204,15 @@ namespace LIS
             {
                 progressBar1.Visible = true;
                 int k = 0;
-                // Former building fields are cleared on all parcels first, so parcels missing from
+                // Former building fields are cleared on the commune's parcels first, so parcels missing from
                 // the sheet do not keep old values.
-                _str = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null";
+                _str = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 bool t = procdata.DoSQL(_str);
                 // The result is ignored. If the table already exists, the delete that follows
                 // empties it, so each run starts with an empty comparison table.
                 _str = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50))";
                 bool result1 = procdata.DoSQL(_str);
-                _str = "Delete From SoSanhDuLieuBanDo ";
+                _str = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 procdata.DoSQL(_str);
                 foreach (DataRow dr in dataTableMSSV.Rows)
                 {

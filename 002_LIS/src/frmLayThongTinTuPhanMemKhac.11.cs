@@ -408,7 +408,7 @@ namespace LIS
                 int STT = 0;
                
                 // Cập nhật lại Lần đăng ký = 0 xác nhận tao có mặt trong bản đồ.
-                bool b = data_Access.DoSQL("Update ThuaDat set LanDangKy = null");
+                bool b = data_Access.DoSQL("Update ThuaDat set LanDangKy = null Where Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'");
                 // Single quotes are doubled so the commune code can sit inside the quoted literal
                 // below. A null code is concatenated as empty text.
                 string sMaXa = Components.GlobalDefining.strMaXa == null ? null : Components.GlobalDefining.strMaXa.Replace("'", "''");
@@ -448,8 +448,6 @@ namespace LIS
                 sSQL += " FROM ThuaDat ";
                 // Rows still null here are parcels of this commune that no spreadsheet row
                 // matched. Their issue number, certificate number and barcode are cleared below.
-                // Other communes had their marks reset too, but their certificate fields are not
-                // touched.
                 sSQL = sSQL + " WHERE lanDangKy is null and Ma_Xa = '" + sMaXa + "'";
                 sSQL += " order by SH_BD, Ma_Thua ";
                 data_Access.ConnectDB(sSQL);

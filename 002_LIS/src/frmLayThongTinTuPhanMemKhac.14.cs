@@ -6,9 +6,6 @@ using System.Security.Cryptography;
 
 using LIS;
 using LIS.Components;
-using LIS.Security_Core;
-using SharedLibrary;
-using LIS.BillFormat;
 namespace LIS
 {
     public partial class frmLayThongTinTuPhanMemKhac

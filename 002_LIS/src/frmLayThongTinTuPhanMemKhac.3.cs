@@ -761,7 +761,7 @@ namespace LIS
                     // Matches on the keys written in the first pass. A parcel whose To_Anh or
                     // Thua_Anh was empty was stored with null keys, and a comparison with '' never
                     // matches null, so it is never updated here.
-                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}'";
+                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}' and Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
                     clsQuestion.DoSQL(strsql1);
                     if (progressBar1.Value < 100)
                     {
@@ -787,7 +787,7 @@ namespace LIS
                     {
                         strsql1 = $@"Update ChuSD set ";
                         strsql1 += " DN = true ";
-                        strsql1 += $@" Where NamMat = '{SqlText(rowItem1["TO_Anh"])}' and NamMatVC = '{SqlText(rowItem1["Thua_Anh"])}'";
+                        strsql1 += $@" Where NamMat = '{SqlText(rowItem1["TO_Anh"])}' and NamMatVC = '{SqlText(rowItem1["Thua_Anh"])}' and Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
                         bool c9 = clsQuestion.DoSQL(strsql1);
                     }
 
@@ -882,7 +882,7 @@ namespace LIS
                         // day/month/year as in the Old_HoSo pass.
                         strsql1 += $@", NgayCapCu = '{rowItem1["Old_NgayKy_CN"].ToString().Trim().Replace("'", "''")}'";
                     }
-                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}'";
+                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}' and Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
                     bool c10 = clsQuestion.DoSQL(strsql1);
                     if (progressBar1.Value < 100)
                     {
@@ -923,7 +923,7 @@ namespace LIS
                     {
                         strsql1 += ", MaVach = null ";
                     }
-                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}'";
+                    strsql1 += $@" Where ThoiHanSoHuu = '{SqlText(rowItem1["TO_Anh"])}' and TenCongTrinhCu = '{SqlText(rowItem1["Thua_Anh"])}' and Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
                     bool c10 = clsQuestion.DoSQL(strsql1);
                     if (progressBar1.Value < 100)
                     {
@@ -1094,12 +1094,11 @@ namespace LIS
                 }
             }
 
-            // These updates have no WHERE clause, so they null the columns on every row of both
-            // tables, not only rows added by this import. They must run after every pass that
-            // matches on these columns.
-            strsql1 = $@"Update ChuSD set NamMat = null, NamMatVC = null";
+            // These updates null the columns on every row of the commune in both tables. They
+            // must run after every pass that matches on these columns.
+            strsql1 = $@"Update ChuSD set NamMat = null, NamMatVC = null Where Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
             bool c6 = clsQuestion.DoSQL(strsql1);
-            strsql1 = $@"Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null";
+            strsql1 = $@"Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null Where Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
             clsQuestion.DoSQL(strsql1);
 
             Capnhat_NgayCapGCN_CNDK();

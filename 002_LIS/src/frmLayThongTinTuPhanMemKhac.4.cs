@@ -32,13 +32,12 @@ namespace LIS
                     if (row[11].ToString().Trim() != "")
                     {
                         DateTime dt;
-                        // The TryParse result is ignored. An unparsable date leaves dt at
-                        // DateTime.MinValue, so "01/01/0001" is written instead of null.
+                        // An unparsable date is written as null.
                         bool bDateTime = DateTime.TryParse(row[11].ToString().Trim(), out dt);
                         // The date is written as day/month/year text. Reordering this pattern
                         // changes how the stored value is read back.
                         string a = dt.ToString("dd/MM/yyyy");
-                        mySQL = mySQL + " NgayCapGCN = '" + a + "'";
+                        mySQL = mySQL + (bDateTime ? " NgayCapGCN = '" + a + "'" : " NgayCapGCN = null ");
                     }
                     else
                     {
@@ -58,10 +57,8 @@ namespace LIS
                     }
                     if (row[4].ToString().Trim() != "")
                     {
-                        // The value is encrypted before quoting. Quotes are doubled after
-                        // encryption because the ciphertext, not the plain text, is what goes into
-                        // the SQL.
-                        mySQL = mySQL + " , SoPhatHanhGCN = '" + oMyCrypt.Encrypt(row[4].ToString().Trim()).Replace("'", "''") + "'";
+                        // Stored as written, as every other screen reads it.
+                        mySQL = mySQL + " , SoPhatHanhGCN = '" + row[4].ToString().Trim().Replace("'", "''") + "'";
                     }
                     else
                     {
@@ -69,7 +66,7 @@ namespace LIS
                     }
                     if (row[5].ToString().Trim() != "")
                     {
-                        mySQL = mySQL + " , SoGCN = '" + oMyCrypt.Encrypt(row[5].ToString().Trim()).Replace("'", "''") + "'";
+                        mySQL = mySQL + " , SoGCN = '" + row[5].ToString().Trim().Replace("'", "''") + "'";
                     }
                     else
                     {
@@ -201,28 +198,27 @@ namespace LIS
             mySQL = "ALTER TABLE ThuaDat add  DienTichBanDo Double Null";
             bool a16 = myLIS.DoSQL(mySQL);
 
-            // This resets DaDangKy for all communes, not just strMaXa, before UpdateDaDangKy sets
-            // it again from ChuSD.
-            mySQL = "update ThuaDat set DaDangKy = false ";
+            // This resets DaDangKy for the commune before UpdateDaDangKy sets it again from ChuSD.
+            mySQL = "update ThuaDat set DaDangKy = false Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a17 = myLIS.DoSQL(mySQL);
 
             UpdateDaDangKy();
 
             // The flag and the area are copied before any per-row update, so the values from
             // before this run are kept for comparison.
-            mySQL = "Update thuadat set DuDKCG = DuDieuKienCapGiay";
+            mySQL = "Update thuadat set DuDKCG = DuDieuKienCapGiay Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a18 = myLIS.DoSQL(mySQL);
 
-            mySQL = "Update thuadat set DienTichTruocCapNhapBD = Dien_Tich";
+            mySQL = "Update thuadat set DienTichTruocCapNhapBD = Dien_Tich Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a19 = myLIS.DoSQL(mySQL);
 
-            // The "Cu" columns are emptied in every row. A parcel that stays null in
+            // The "Cu" columns are emptied in every row of the commune. A parcel that stays null in
             // DienTichXayDungCu after the loop had no match in the external file, and the second
             // query below relies on this.
-            mySQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null";
+            mySQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a23 = myLIS.DoSQL(mySQL);
 
-            mySQL = "Delete From SoSanhDuLieuBanDo ";
+            mySQL = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a21 = myLIS.DoSQL(mySQL);
 
             // This reads from the selected external .mdb (ConnectMDB), not from the local
@@ -652,7 +648,7 @@ namespace LIS
             // A parcel is marked registered when any of its owners has DN equal to 1 or -1. abs
             // accepts both the true value of a Yes/No field (-1) and 1.
             mySQL = "update ThuaDat set DaDangKy = True Where Ma_CSD  ";
-            mySQL = mySQL + " in (Select Distinct Ma_CSD from ChuSD Where abs(DN) = 1 ) ";
+            mySQL = mySQL + " in (Select Distinct Ma_CSD from ChuSD Where abs(DN) = 1 and Ma_Xa = '" + GlobalDefining.strMaXa + "') and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool a = myLIS.DoSQL(mySQL);
         }
 

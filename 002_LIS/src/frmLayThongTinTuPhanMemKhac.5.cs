@@ -102,14 +102,10 @@ namespace LIS
         public static string[] GetTableExcel(string strFileName)
         {
             string[] arrTable = new string[100];
-            // Creating these objects by CLSID needs the ADOX and ADODB COM classes registered on
-            // the machine.
-            Type tyCatalog = Type.GetTypeFromCLSID(new Guid("00000602-0000-0010-8000-00AA006D2EA4"));
-            Catalog oCatalog = (Catalog)Activator.CreateInstance(tyCatalog);
-            Type tyTable = Type.GetTypeFromCLSID(new Guid("00000609-0000-0010-8000-00AA006D2EA4"));
-            Table oTable = (Table)Activator.CreateInstance(tyTable);
-            Type tyConnection = Type.GetTypeFromCLSID(new Guid("00000514-0000-0010-8000-00AA006D2EA4"));
-            ADODB.Connection cnn = (ADODB.Connection)Activator.CreateInstance(tyConnection);
+            // The ADOX and ADODB objects are the Jet stand-in's (stubs/Jet), made directly.
+            Catalog oCatalog = new Catalog();
+            Table oTable = new Table();
+            ADODB.Connection cnn = new ADODB.Connection();
             // HDR=Yes takes the first sheet row as column names. IMEX=1 reads columns of mixed
             // types as text.
             cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);

@@ -280,11 +280,11 @@ namespace LIS
                 oPro.DoSQL(sSQL);
                 sSQL = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + C.GlobalDefining.strMaXa + "'";
                 bool kq = oPro.DoSQL(sSQL);
-                sSQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null";
+                sSQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
                 bool kqUpdate = oPro.DoSQL(sSQL);
                 sSQL = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50))";
                 oPro.DoSQL(sSQL);
-                sSQL = "Delete From SoSanhDuLieuBanDo ";
+                sSQL = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
                 bool kq1 = oPro.DoSQL(sSQL);
                 foreach (DataRow r in dt.Rows)
                 {

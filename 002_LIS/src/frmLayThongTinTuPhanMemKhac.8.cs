@@ -93,7 +93,7 @@ namespace LIS
                 }
                 tbThuadat.Dispose();
 
-                sql = "Delete from Dia_Danh";
+                sql = "Delete from Dia_Danh Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 bool b1 = p.DoSQL(sql);
 
                 sql = "Select Dia_DanhO From ChuSD Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";

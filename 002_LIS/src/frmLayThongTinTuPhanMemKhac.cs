@@ -27,8 +27,6 @@ namespace LIS
         private string stTableMa;
         private int iMax;
         private DataTable dtLIS_Cau_hinh;
-        private FuncServer.Utility oUtility;
-        private FuncGlobal.Function oFunctionGb;
         public static frmLayThongTinTuPhanMemKhac fForm;
         private DataTable dtTable;
         private Panel pnlTop;
@@ -97,33 +95,26 @@ namespace LIS
             this.InitializeComponent();
             this.oDatabase = new ProcessData();
             this.oCommand = new OleDbCommand();
-            this.oUtility = new FuncServer.Utility();
-            this.oFunctionGb = new FuncGlobal.Function();
             // The bar runs from 0 to 100 in steps of 1 and stays hidden until a run of queries
             // begins.
-            this.pgMain.Minimum = 0;
-            this.pgMain.Maximum = 100;
-            this.pgMain.Step = 1;
-            this.pgMain.Visible = false;
-            // The table names are read once, through a connection that is closed straight after.
-            // Later queries use these names rather than looking them up again.
+            this.prbar.Minimum = 0;
+            this.prbar.Maximum = 100;
+            this.prbar.Step = 1;
+            this.prbar.Visible = false;
+            // The title and the address tail of the commune are read once, through a connection
+            // that is closed straight after.
             this.oDatabase.OpenConnect();
-            this.lbCaption.Text = this.oUtility.GetNameTableAccess(this.oDatabase.oConnect);
-            this.stTableThongSo = this.oUtility.GetTableThongSo(this.oDatabase.oConnect);
-            // The XetNghiem, BacSi and DMMay table names go through getTCode. ThongSo and Ma are
-            // used exactly as read.
-            this.stTableXetNghiem = this.oFunctionGb.getTCode(this.oUtility.GetTableXetNghiem(this.oDatabase.oConnect));
-            this.stTableBS = this.oFunctionGb.getTCode(this.oUtility.GetTableBacSi(this.oDatabase.oConnect));
-            this.stTableDMMay = this.oFunctionGb.getTCode(this.oUtility.GetTableDMMay(this.oDatabase.oConnect));
-            this.stTableMa = this.oUtility.GetTableMa(this.oDatabase.oConnect);
+            Functions oFunctions = new Functions();
+            this.lblTieuDe.Text = oFunctions.GetTieuDe(this.oDatabase.oConnect);
+            this.label4.Text = oFunctions.GetDiaChi(this.oDatabase.oConnect);
             this.oDatabase.oConnect.Close();
             this.stTemp = "";
         }
 
         /// <summary>
         /// Gives back the single open instance of this window and creates it on first use. The
-        /// Closed handler clears fForm, so the next call builds a new window and reads the table
-        /// settings again.
+        /// Closed handler clears fForm, so the next call builds a new window and reads the
+        /// commune again.
         /// </summary>
         public static frmLayThongTinTuPhanMemKhac JustOnly()
         {
@@ -149,14 +140,14 @@ namespace LIS
                 // default, so this branch is taken whenever the user confirms a file.
                 if ((dlg.FileName != null) && dlg.CheckFileExists)
                 {
-                    this.txtPath.Text = dlg.FileName;
+                    this.txtFileName.Text = dlg.FileName;
                     // stTemp holds the Jet connection string for the picked file. DoSQLMDB and
                     // ConnectMDB can only reach the file once this has been set.
                     this.stTemp = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + dlg.FileName + "; ";
                 }
                 else
                 {
-                    // Clearing stTemp leaves the later database calls with no target. txtPath
+                    // Clearing stTemp leaves the later database calls with no target. txtFileName
                     // keeps whatever path it showed before.
                     this.stTemp = "";
                 }

@@ -140,7 +140,7 @@ namespace LIS
             this.button1.TabIndex = 622;
             this.button1.Text = "6. Cập nhật Đưa về Chưa ĐK,Chưa Đủ ĐKCG";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.btnSoSanhNguongoc_Click);
+            this.button1.Click += new System.EventHandler(this.btnXoaTatCa_Click);
             // 
             // chkDuDKCG
             // 
@@ -182,7 +182,7 @@ namespace LIS
             this.btnCapNhatTongHopHauGiang.Text = "7. Cập nhật từ file excel Tổng hợp Hậu Giang (Đủ ĐKCG, Số PH GCN,Số vào sổ,Chua D" +
     "K)";
             this.btnCapNhatTongHopHauGiang.UseVisualStyleBackColor = true;
-            this.btnCapNhatTongHopHauGiang.Click += new System.EventHandler(this.btnCapNhatTongHopDuLieuHauGiang_Click);
+            this.btnCapNhatTongHopHauGiang.Click += new System.EventHandler(this.brnChuyenDuLieu_Click);
             // 
             // btnCapNhatMaDTSD
             // 
@@ -192,7 +192,7 @@ namespace LIS
             this.btnCapNhatMaDTSD.TabIndex = 618;
             this.btnCapNhatMaDTSD.Text = "1. Cập nhật Mã ĐTSD";
             this.btnCapNhatMaDTSD.UseVisualStyleBackColor = true;
-            this.btnCapNhatMaDTSD.Click += new System.EventHandler(this.btnCapNhatMaDTSD_Click);
+            this.btnCapNhatMaDTSD.Click += new System.EventHandler(this.cmdLayTHongTinDoiTuongSD_Click);
             // 
             // label5
             // 
@@ -241,7 +241,7 @@ namespace LIS
             this.btnCapNhatNguonGocTT24.TabIndex = 560;
             this.btnCapNhatNguonGocTT24.Text = "Cập nhật Nguồn gốc TT24";
             this.btnCapNhatNguonGocTT24.UseVisualStyleBackColor = true;
-            this.btnCapNhatNguonGocTT24.Click += new System.EventHandler(this.btnSoSanhNguonGocTT24_Click);
+            this.btnCapNhatNguonGocTT24.Click += new System.EventHandler(this.cmdNguonGoc_TU_FileExcel_Click);
             // 
             // btnCapNhatNguonGocTT17
             // 
@@ -252,7 +252,7 @@ namespace LIS
             this.btnCapNhatNguonGocTT17.TabIndex = 559;
             this.btnCapNhatNguonGocTT17.Text = "Cập nhật Nguồn gốc TT17";
             this.btnCapNhatNguonGocTT17.UseVisualStyleBackColor = true;
-            this.btnCapNhatNguonGocTT17.Click += new System.EventHandler(this.btnSoSanhNguonGocTT17_Click);
+            this.btnCapNhatNguonGocTT17.Click += new System.EventHandler(this.cmdUpdateApp_Click);
             // 
             // panel10
             // 
@@ -280,7 +280,7 @@ namespace LIS
             this.btnCapNhatDLMELLAZA.TabIndex = 556;
             this.btnCapNhatDLMELLAZA.Text = "Cập nhật dữ liệu MELLAZA";
             this.btnCapNhatDLMELLAZA.UseVisualStyleBackColor = true;
-            this.btnCapNhatDLMELLAZA.Click += new System.EventHandler(this.btnCapNhatDLMELLAZA_Click);
+            this.btnCapNhatDLMELLAZA.Click += new System.EventHandler(this.cmdLayThongTinMDSD_ODT_ONT_TUPHANMEMKHAC_Click);
             // 
             // chkCapNhatNguonGocTat
             // 
@@ -314,7 +314,7 @@ namespace LIS
             this.btnCapNhatDSDaTrinhKy.TabIndex = 553;
             this.btnCapNhatDSDaTrinhKy.Text = "Cập nhật DS đã trình ký";
             this.btnCapNhatDSDaTrinhKy.UseVisualStyleBackColor = true;
-            this.btnCapNhatDSDaTrinhKy.Click += new System.EventHandler(this.btnCapNhatDSDaTrinhKy_Click);
+            this.btnCapNhatDSDaTrinhKy.Click += new System.EventHandler(this.btnMapToMELLAZA_Click);
             // 
             // btnCapNhatDSInGCN
             // 
@@ -326,7 +326,7 @@ namespace LIS
             this.btnCapNhatDSInGCN.TabIndex = 552;
             this.btnCapNhatDSInGCN.Text = "Cập nhật DS In GCN";
             this.btnCapNhatDSInGCN.UseVisualStyleBackColor = true;
-            this.btnCapNhatDSInGCN.Click += new System.EventHandler(this.btnCapNhatDSInGCN_Click);
+            this.btnCapNhatDSInGCN.Click += new System.EventHandler(this.cmdApp_Click);
             // 
             // panel8
             // 
@@ -344,7 +344,7 @@ namespace LIS
             this.btnSSChenhLech.TabIndex = 550;
             this.btnSSChenhLech.Text = "Mở file EXCEL";
             this.btnSSChenhLech.UseVisualStyleBackColor = true;
-            this.btnSSChenhLech.Click += new System.EventHandler(this.btnSSChenhLech_Click);
+            this.btnSSChenhLech.Click += new System.EventHandler(this.btnDSKhongCoTrongMELLAZA_Click);
             // 
             // btnInsertDSExcel
             // 
@@ -355,7 +355,7 @@ namespace LIS
             this.btnInsertDSExcel.TabIndex = 549;
             this.btnInsertDSExcel.Text = "Lấy Thông tin từ Excel";
             this.btnInsertDSExcel.UseVisualStyleBackColor = true;
-            this.btnInsertDSExcel.Click += new System.EventHandler(this.btnInsertDSExcel_Click);
+            this.btnInsertDSExcel.Click += new System.EventHandler(this.btSaveTo_Click);
             // 
             // btnSoSanhChenhLech
             // 
@@ -367,7 +367,7 @@ namespace LIS
             this.btnSoSanhChenhLech.TabIndex = 548;
             this.btnSoSanhChenhLech.Text = "Lấy Excel SS Chênh lệch";
             this.btnSoSanhChenhLech.UseVisualStyleBackColor = true;
-            this.btnSoSanhChenhLech.Click += new System.EventHandler(this.btnSoSanhChenhLech_Click);
+            this.btnSoSanhChenhLech.Click += new System.EventHandler(this.btnSapNhap_Click);
             // 
             // label4
             // 
@@ -389,7 +389,7 @@ namespace LIS
             this.btnCapNhatDSDuDKCG.TabIndex = 546;
             this.btnCapNhatDSDuDKCG.Text = "Cập nhật Danh sách Đủ ĐKCG";
             this.btnCapNhatDSDuDKCG.UseVisualStyleBackColor = true;
-            this.btnCapNhatDSDuDKCG.Click += new System.EventHandler(this.btnCapNhatDSDuDKCG_Click);
+            this.btnCapNhatDSDuDKCG.Click += new System.EventHandler(this.btPhanBoSung_Click);
             // 
             // btnCapNhatNguonGocDon
             // 
@@ -402,7 +402,7 @@ namespace LIS
             this.btnCapNhatNguonGocDon.Text = "Cập nhật nguồn gốc trong W_DON";
             this.btnCapNhatNguonGocDon.UseVisualStyleBackColor = true;
             this.btnCapNhatNguonGocDon.Visible = false;
-            this.btnCapNhatNguonGocDon.Click += new System.EventHandler(this.btnCapNhatNguonGocDon_Click);
+            this.btnCapNhatNguonGocDon.Click += new System.EventHandler(this.butNguonGocDon_Click);
             // 
             // btnSoSanhDSDaDK
             // 
@@ -413,7 +413,7 @@ namespace LIS
             this.btnSoSanhDSDaDK.TabIndex = 542;
             this.btnSoSanhDSDaDK.Text = "So sánh Danh sách đã đăng ký";
             this.btnSoSanhDSDaDK.UseVisualStyleBackColor = true;
-            this.btnSoSanhDSDaDK.Click += new System.EventHandler(this.btnSoSanhDSDaDK_Click);
+            this.btnSoSanhDSDaDK.Click += new System.EventHandler(this.btnIn_Click);
             // 
             // btnCapNhatDiaChi
             // 
@@ -425,7 +425,7 @@ namespace LIS
             this.btnCapNhatDiaChi.TabIndex = 541;
             this.btnCapNhatDiaChi.Text = "Cập nhật Địa chỉ ";
             this.btnCapNhatDiaChi.UseVisualStyleBackColor = true;
-            this.btnCapNhatDiaChi.Click += new System.EventHandler(this.btnCapNhatDiaChi_Click);
+            this.btnCapNhatDiaChi.Click += new System.EventHandler(this.btnLayThongTinChuSDDiaChi_Click);
             // 
             // btnCapNhatMaLD
             // 
@@ -437,7 +437,7 @@ namespace LIS
             this.btnCapNhatMaLD.TabIndex = 541;
             this.btnCapNhatMaLD.Text = "Cập nhật Mã loại đất";
             this.btnCapNhatMaLD.UseVisualStyleBackColor = true;
-            this.btnCapNhatMaLD.Click += new System.EventHandler(this.btnCapNhatMaLD_Click);
+            this.btnCapNhatMaLD.Click += new System.EventHandler(this.btnLayThongTinThua_Click);
             // 
             // panel7
             // 
@@ -476,7 +476,7 @@ namespace LIS
             this.btnCapNhatSoPHGCN.TabIndex = 537;
             this.btnCapNhatSoPHGCN.Text = "Cập nhật số phát hành GCN       (từ file Excel)";
             this.btnCapNhatSoPHGCN.UseVisualStyleBackColor = true;
-            this.btnCapNhatSoPHGCN.Click += new System.EventHandler(this.btnCapNhatSoPHGCN_Click);
+            this.btnCapNhatSoPHGCN.Click += new System.EventHandler(this.btnLoadExcel2016_Click);
             // 
             // btnCapNhatDaDK
             // 
@@ -488,7 +488,7 @@ namespace LIS
             this.btnCapNhatDaDK.TabIndex = 536;
             this.btnCapNhatDaDK.Text = "Cập nhật Danh sách đã đăng ký và Loại đơn";
             this.btnCapNhatDaDK.UseVisualStyleBackColor = true;
-            this.btnCapNhatDaDK.Click += new System.EventHandler(this.btnCapNhatDaDK_Click);
+            this.btnCapNhatDaDK.Click += new System.EventHandler(this.btnLoadExcel_Click);
             // 
             // txtMa_CSD
             // 
@@ -506,7 +506,7 @@ namespace LIS
             this.btnThemThuaTuBD.TabIndex = 534;
             this.btnThemThuaTuBD.Text = "5. Thêm thửa thiếu từ Bản đồ vào MELLAZA";
             this.btnThemThuaTuBD.UseVisualStyleBackColor = true;
-            this.btnThemThuaTuBD.Click += new System.EventHandler(this.btnThemThuaTuBD_Click);
+            this.btnThemThuaTuBD.Click += new System.EventHandler(this.btnThemMoiChuSDKhongLayDuocTuBD_Click);
             // 
             // btnCapNhatTuBD
             // 
@@ -516,7 +516,7 @@ namespace LIS
             this.btnCapNhatTuBD.TabIndex = 533;
             this.btnCapNhatTuBD.Text = "4. Cập nhật Diện tích từ Bản đồ vào dữ liệu MELLAZA";
             this.btnCapNhatTuBD.UseVisualStyleBackColor = true;
-            this.btnCapNhatTuBD.Click += new System.EventHandler(this.btnCapNhatTuBD_Click);
+            this.btnCapNhatTuBD.Click += new System.EventHandler(this.btnCapNhatDienTichSauDoDacDo_Click);
             // 
             // btnXuatExcel
             // 
@@ -526,7 +526,7 @@ namespace LIS
             this.btnXuatExcel.TabIndex = 532;
             this.btnXuatExcel.Text = "3. Mở file EXCEL";
             this.btnXuatExcel.UseVisualStyleBackColor = true;
-            this.btnXuatExcel.Click += new System.EventHandler(this.btnXuatExcel_Click);
+            this.btnXuatExcel.Click += new System.EventHandler(this.cmdSoSanhExcel_Click);
             // 
             // btnChuyenThongTinBanDo
             // 
@@ -536,7 +536,7 @@ namespace LIS
             this.btnChuyenThongTinBanDo.TabIndex = 531;
             this.btnChuyenThongTinBanDo.Text = "2. So sánh Dữ liệu GDS và Bản đồ";
             this.btnChuyenThongTinBanDo.UseVisualStyleBackColor = true;
-            this.btnChuyenThongTinBanDo.Click += new System.EventHandler(this.btnChuyenThongTinBanDo_Click);
+            this.btnChuyenThongTinBanDo.Click += new System.EventHandler(this.btnTaoSoSanh_Click);
             // 
             // btnOpenFileDlgBanDo
             // 
@@ -546,7 +546,7 @@ namespace LIS
             this.btnOpenFileDlgBanDo.TabIndex = 530;
             this.btnOpenFileDlgBanDo.Text = "Chọn file *.mdb (Dữ liệu Bản đồ)";
             this.btnOpenFileDlgBanDo.UseVisualStyleBackColor = true;
-            this.btnOpenFileDlgBanDo.Click += new System.EventHandler(this.btnOpenFileDlgBanDo_Click);
+            this.btnOpenFileDlgBanDo.Click += new System.EventHandler(this.btnSelectFile_Click);
             // 
             // txtFileNameBanDo
             // 
@@ -613,7 +613,7 @@ namespace LIS
             this.btnChuyenThongTinEXCEL.TabIndex = 523;
             this.btnChuyenThongTinEXCEL.Text = "Cập nhật dữ liệu từ file excel (Đủ ĐKCG, Số PH GCN,Số vào sổ)";
             this.btnChuyenThongTinEXCEL.UseVisualStyleBackColor = true;
-            this.btnChuyenThongTinEXCEL.Click += new System.EventHandler(this.btnChuyenThongTinEXCEL_Click);
+            this.btnChuyenThongTinEXCEL.Click += new System.EventHandler(this.btnServeAcceptNo_Click);
             // 
             // btnOpenFileDlgEXCEL
             // 
@@ -626,7 +626,7 @@ namespace LIS
             this.btnOpenFileDlgEXCEL.TabIndex = 522;
             this.btnOpenFileDlgEXCEL.Text = "Chọn file excel";
             this.btnOpenFileDlgEXCEL.UseVisualStyleBackColor = true;
-            this.btnOpenFileDlgEXCEL.Click += new System.EventHandler(this.btnOpenFileDlgEXCEL_Click);
+            this.btnOpenFileDlgEXCEL.Click += new System.EventHandler(this.BrowserExcel);
             // 
             // txtFileNameEXCEL
             // 
@@ -652,7 +652,7 @@ namespace LIS
             this.btnCapNhatHOSO.Text = "Cập nhật HOSO vào HOSO_LUU";
             this.btnCapNhatHOSO.UseVisualStyleBackColor = true;
             this.btnCapNhatHOSO.Visible = false;
-            this.btnCapNhatHOSO.Click += new System.EventHandler(this.btnCapNhatHOSO_Click);
+            this.btnCapNhatHOSO.Click += new System.EventHandler(this.m_ChuyenDLHoso);
             // 
             // btnChuyenThongTin
             // 
@@ -666,7 +666,7 @@ namespace LIS
             this.btnChuyenThongTin.Text = "Chuyển dữ liệu từ phần mềm Tiền Giang vào Mellaza";
             this.btnChuyenThongTin.UseVisualStyleBackColor = true;
             this.btnChuyenThongTin.Visible = false;
-            this.btnChuyenThongTin.Click += new System.EventHandler(this.btnChuyenThongTin_Click);
+            this.btnChuyenThongTin.Click += new System.EventHandler(this.btnTien_Click);
             // 
             // prbar
             // 
@@ -714,7 +714,7 @@ namespace LIS
             this.btnOpenFileDlg.Text = "Chọn file *.mdb (Phần mềm GDS)";
             this.btnOpenFileDlg.UseVisualStyleBackColor = true;
             this.btnOpenFileDlg.Visible = false;
-            this.btnOpenFileDlg.Click += new System.EventHandler(this.btnOpenFileDlg_Click);
+            this.btnOpenFileDlg.Click += new System.EventHandler(this.btnFolder_Click);
             // 
             // txtFileName
             // 
@@ -745,7 +745,7 @@ namespace LIS
             this.btnCapNhatNguonInGiayTHIEU.TabIndex = 623;
             this.btnCapNhatNguonInGiayTHIEU.Text = "8. Cập nhật từ file excel NGUON IN GIAY (THIEU)";
             this.btnCapNhatNguonInGiayTHIEU.UseVisualStyleBackColor = true;
-            this.btnCapNhatNguonInGiayTHIEU.Click += new System.EventHandler(this.btnCapNhatNguonInGiayTHIEU_Click);
+            this.btnCapNhatNguonInGiayTHIEU.Click += new System.EventHandler(this.btnLayTinh_Click);
             //
             // frmLayThongTinTuPhanMemKhac
             //
@@ -755,7 +755,7 @@ namespace LIS
             this.Controls.Add(this.panel1);
             this.Name = "frmLayThongTinTuPhanMemKhac";
             this.Text = "Lấy thông tin từ phần mềm khác";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCapNhatThongTinBanDo_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLayThongTinTuPhanMemKhac_Closed);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvExcel)).EndInit();

@@ -313,7 +313,7 @@ namespace LIS
                 // Chu ho va vo, chong
                 bool IsVo = true;
                 bool IsVC = true;
-                long ct = 0;
+                long ct = intMaxThuaDaChuyen;
                 int SH_BD = 0;
                 int Ma_Thua = 0;
                 int iPos = 0;
@@ -429,7 +429,7 @@ namespace LIS
                         dou1 = 0;
                         strTem1 = "";
                         strTem2 = "";
-                        // ct is the new Ma_CSD and starts at 1 on every run. Both inserts below
+                        // ct is the new Ma_CSD, counted on from the largest code in use. Both inserts below
                         // use it to link the land user to its parcel.
                         ct++;
                         strSQL = "Insert into ChuSD(Ma_CSD, Ho_CSD, Ten_CSD, ChuHo, Gioi_Tinh," +

@@ -757,14 +757,13 @@ namespace LIS
             }
             if (strTenDiaDanh == "")
             {
-                // Removes every owner no longer referenced by a parcel, except the '-1'
-                // placeholder.
+                // Removes every owner of the commune no longer referenced by a parcel, except the
+                // '-1' placeholder.
                 strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
-                strSQL += " ( Select Distinct MA_CSD From  THUADAT   ";
-                strSQL += "   Group by MA_CSD)";
+                strSQL += " ( Select Distinct MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
+                strSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
+                bool s = oProcessData.DoSQL(strSQL);
             }
-
-            bool s = oProcessData.DoSQL(strSQL);
 
             oProcessData.CloseDB();
             prbar.Value = 0;

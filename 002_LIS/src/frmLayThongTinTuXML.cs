@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Xml;
 using A;
 using LIS.Components;
-using LIS.Components.emunType;
 namespace LIS {
     public partial class frmLayThongTinTuXML : System.Windows.Forms.Form {
         #region Define data member     

@@ -574,8 +574,8 @@ namespace LIS
                     // Points the SQLite helpers at the current checked file. It must be set before
                     // XaID and LoadThuaDat run for that file.
                     _strVirtualSource = "Data Source = " + ContactList.Items[i].SubItems[2].Text + " ";
-                    // The survey files are encrypted, so they open only with the password.
-                    _strVirtualSource += " ; Password=YOUR_GTP_PASSWORD ";
+                    // An encrypted survey file opens with the password the user set (GtpFile).
+                    _strVirtualSource += GtpFile.PasswordPart;
                     m_dbConnection = new SQLiteConnection(_strVirtualSource);
                     m_dbConnection.Open();
 
@@ -645,7 +645,7 @@ namespace LIS
                 SQLiteConnection m_dbConnection1;
                 m_dbConnection1 = new SQLiteConnection();
                 _strVirtualSource = "Data Source = " + ContactList.Items[0].SubItems[2].Text + " ";
-                _strVirtualSource += " ; Password=YOUR_GTP_PASSWORD ";
+                _strVirtualSource += GtpFile.PasswordPart;
                 m_dbConnection = new SQLiteConnection(_strVirtualSource);
                 m_dbConnection.Open();
 

@@ -74,7 +74,7 @@ namespace LIS
                     // SubItems[7] is the zero-width MCSD column, so every row must carry a.Ma_CSD
                     // as the eighth select column. The update is per owner, so an owner listed on
                     // several parcels is rewritten once per checked row.
-                    this.strSQL1 = this.strSQL1 + " Where Ma_CSD = '" + this.lvwThuaDat.Items[i].SubItems[7].Text.Replace("'", "''") + "'";
+                    this.strSQL1 = this.strSQL1 + " Where Ma_CSD = '" + this.lvwThuaDat.Items[i].SubItems[7].Text.Replace("'", "''") + "' and Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                     this.oData.DoSQL(this.strSQL1);
                 }
             }

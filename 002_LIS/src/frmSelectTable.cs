@@ -38,6 +38,7 @@ namespace LIS
             string strTable = lstTable.SelectedItem.ToString();
             switch (iForm)
             {
+                case 1: frmLayThongTinTuExcel.SelectedTable = strTable; break;
                 case 2: frmCapNhatThongTinTuExcel2.SelectedTable = strTable; break;
                 case 3: frmImportThongTinHoSoQuet.SelectedTable = strTable; break;
                 case 4: frmLayThongTinTuPhanMemKhac.SelectedTable = strTable; break;

@@ -262,15 +262,15 @@ namespace LIS
             // Xoa du lieu cu
             try
             {
-                // Clears every cadastral book entry. Any exception is swallowed so the rebuild
-                // continues.
-                bool bse = (oPro.DoSQL("Delete from SoDiaChinh "));
+                // Clears the commune's cadastral book entries. Any exception is swallowed so the
+                // rebuild continues.
+                bool bse = (oPro.DoSQL("Delete from SoDiaChinh Where MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'"));
                
             }
             catch { }
             bool bs = (oPro.DoSQL("Update MucDichSuDung set HanSuDung = 'Lâu dài' Where ( MucDichSuDung = 'ONT' or MucDichSuDung = 'ODT') and HanSuDung is null "));
             InsertData();
-            ProcessData();
+            RefreshSoDiaChinh();
 
             pBar.Value = 0;
             DeleteTableTmp();

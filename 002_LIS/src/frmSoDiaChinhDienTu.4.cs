@@ -434,16 +434,15 @@ namespace LIS
                     sodong++;
                     hotendaydu = soDiaChinhTDBD2["Ho_CSD"].ToString() + " " + soDiaChinhTDBD2["Ten_CSD"].ToString();
                     madoituong = soDiaChinhTDBD2["Ma_DTSD"].ToString().Trim();
-                    // Convert.ToBoolean on a string accepts only "True"/"False"
-                    // (case-insensitive). An empty value from a null column throws a
-                    // FormatException, which ends the whole export.
-                    gioitinh = Convert.ToBoolean(soDiaChinhTDBD2["Gioi_Tinh"].ToString());
-                    chuho = Convert.ToBoolean(soDiaChinhTDBD2["ChuHo"].ToString());
-                    dongsudung = Convert.ToBoolean(soDiaChinhTDBD2["DongChuSuDung"].ToString());
-                    gioitinhdongsudung = Convert.ToBoolean(soDiaChinhTDBD2["GioiTinhDongSuDung"].ToString());
-                    vochong = Convert.ToBoolean(soDiaChinhTDBD2["VoChong"].ToString());
-                    dudieukiencapgiay = Convert.ToBoolean(soDiaChinhTDBD2["dudieukiencapgiay"].ToString());
-                    dadangky = Convert.ToBoolean(soDiaChinhTDBD2["DN"].ToString());
+                    // Yes/No columns read as True/False or as a number (-1 or 1 is yes); an empty
+                    // value from a null column reads as no.
+                    gioitinh = CoKhong(soDiaChinhTDBD2["Gioi_Tinh"]);
+                    chuho = CoKhong(soDiaChinhTDBD2["ChuHo"]);
+                    dongsudung = CoKhong(soDiaChinhTDBD2["DongChuSuDung"]);
+                    gioitinhdongsudung = CoKhong(soDiaChinhTDBD2["GioiTinhDongSuDung"]);
+                    vochong = CoKhong(soDiaChinhTDBD2["VoChong"]);
+                    dudieukiencapgiay = CoKhong(soDiaChinhTDBD2["dudieukiencapgiay"]);
+                    dadangky = CoKhong(soDiaChinhTDBD2["DN"]);
                     // loaidonso is used only for province "68": it decides whether the "Hộ" title
                     // is used (line 498) and which template applies (line 1306).
                     loadonsoFromRow(soDiaChinhTDBD2, out loaidonso);
@@ -1734,17 +1733,6 @@ namespace LIS
                     ((Microsoft.Office.Interop.Word._Application)wordApp).Quit(ref oMissing, ref oMissing, ref oMissing);
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDoc);
-                    System.Diagnostics.Process[] wordProcesses = System.Diagnostics.Process.GetProcessesByName("winword");
-                    foreach (System.Diagnostics.Process ff in wordProcesses)
-                    {
-                        try
-                        {
-                            ff.Kill();
-                            ff.WaitForExit();
-                        }
-                        catch (System.ComponentModel.Win32Exception) { }
-                        catch (InvalidOperationException) { }
-                    }
                     string chuoidientich = dientich.ToString();
                     if (chkDauPhay.Checked)
                         chuoidientich = chuoidientich.Replace(".", ",");
@@ -1991,6 +1979,13 @@ namespace LIS
         /// <summary>
         /// Reads LoaiDon as an integer. An empty or non-numeric value throws a FormatException.
         /// </summary>
+        private static bool CoKhong(object o)
+        {
+            double d;
+            string v = o.ToString().Trim();
+            return v.Equals("True", StringComparison.OrdinalIgnoreCase) || (double.TryParse(v, out d) && d != 0);
+        }
+
         private static void loadonsoFromRow(DataRow row, out int loaidonso)
         {
             loaidonso = Convert.ToInt32(row["LoaiDon"].ToString().Trim());

@@ -29,15 +29,6 @@ namespace LIS
         }
 
         /// <summary>
-        /// Doubles single quotes so the value stays inside a quoted SQL literal: a'b becomes a''b.
-        /// Null becomes an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Returns the original text unchanged when it parses, otherwise the literal NULL. Only a
         /// leading sign and a decimal point are allowed: "12" and "-1.5" pass, while "1,5", "1e3"
         /// and text with inner spaces give NULL.
@@ -202,9 +193,9 @@ namespace LIS
                 case DialogResult.Yes:
                     try
                     {
-                        // Removes every row of SoDiaChinh, with no commune condition. If any step
-                        // throws, the catch hides it, so there is no message and no refresh.
-                        dt.DoSQL("Delete from SoDiaChinh ");
+                        // Removes the commune's rows of SoDiaChinh. If any step throws, the catch
+                        // hides it, so there is no message and no refresh.
+                        dt.DoSQL("Delete from SoDiaChinh Where MSXa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "'");
                         // Cleared before the reload so the list and grid no longer point at a
                         // sheet.
                         linkhoso = "";

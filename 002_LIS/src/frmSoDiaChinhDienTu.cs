@@ -102,6 +102,89 @@ namespace LIS
         private System.Windows.Forms.Panel pnBottom;
         private System.ComponentModel.IContainer components = null;
 
+        #region names the pieces use, pointed at the screen's data object, controls and lookups
+        LIS.Components.ProcessData oPro { get { return oKetnoi; } }
+        LIS.Components.ProcessData oCon { get { return oKetnoi; } }
+        LIS.Components.ProcessData dt { get { return oKetnoi; } }
+        LIS.Components.ProcessData ketnoicsdltdbd { get { return oKetnoi; } }
+        System.Windows.Forms.ProgressBar pBar { get { return pbStatus; } }
+        System.Windows.Forms.ProgressBar progressBar1 { get { return pbStatus; } }
+        System.Windows.Forms.ListView listHeThong { get { return lblClbSoTo; } }
+        string sCommand, strSQL, SQLPublic, linkhoso, loadSoDiaChinhTDBD;
+        DataTable oDtb, dtSoDiaChinh;
+        string strMachVuong = " m²", DVTDienTich = " m²", strDonViDienTich = " m²";
+        string quehuongquan { get { return LIS.Components.GlobalDefining.TenXa + ", " + LIS.Components.GlobalDefining.TenHuyen + ", " + LIS.Components.GlobalDefining.TenTinh; } }
+        Microsoft.Office.Interop.Word.Application wordApp;
+        Microsoft.Office.Interop.Word.Document wordDoc;
+        object oMissing = System.Reflection.Missing.Value, oFalse = false;
+        string cbf8f7afce0e10fcf661c70917a851ff4(string s) { return LoadLoaiDat(s); }
+        string GetTenMucDich_1(string s) { return LoadLoaiDat(s); }
+        string GetTenNguonGocSD(string s) { return LoadNguonGoc(s); }
+        string ConvertUpdateSuggest(string s) { return s.Trim(); }
+        string[] layNguonGocSuDung(string so_to, string so_thua) { return GetTenNguonGocSD(so_to, so_thua); }
+        string layThoiHanSuDung(string so_to, string so_thua) { return GetThoiHanSD(so_to, so_thua); }
+        string layMucDichSuDung(string so_to, string so_thua) { return GetMucDichSD_DiaChinh(so_to, so_thua); }
+        string layTenLoaiGCN(string s) { return LoadLoaiGCN(s); }
+        void Gan_SoTo_Vao_Bang(string so_to, string query) { loadDataBangGCN(so_to, query); }
+        void ListViewDataBase() { RefreshSoDiaChinh(); }
+        void check_boss() { RefreshSoDiaChinh(); }
+        void InsertData() { xuatsodiachinhdientu(); }
+        #endregion
+
+        /// <summary>"Vợ" (wife) after a male user, "Chồng" (husband) after a female one.</summary>
+        private string layTieuDeVoChong(bool bNam)
+        {
+            return bNam ? "Vợ" : "Chồng";
+        }
+
+        /// <summary>Decimal points written as commas: "79.6" gives "79,6".</summary>
+        private string doiDauThapPhan(string s)
+        {
+            return s.Replace(".", ",");
+        }
+
+        /// <summary>The number of the parcel's dossier: its barcode.</summary>
+        private string laySoHoSoTuMaVach(string strMaVach)
+        {
+            return strMaVach.Trim();
+        }
+
+        /// <summary>Origin beyond NguonGoc: none is kept apart, so both texts are empty.</summary>
+        private string[] layNguonGocBoSung(string so_to, string so_thua)
+        {
+            return new string[] { "", "" };
+        }
+
+        /// <summary>The parcel's shared and private area from its parts in MucDichSuDung (SuDungChung 1 is shared).</summary>
+        private double[] layDienTichChungRieng(string so_to, string so_thua)
+        {
+            double[] kq = { 0, 0 };
+            foreach (DataRow r in A.XmlExcel.Bang("Select SuDungChung, DienTich From MucDichSuDung Where MSXa = ? and SoHieuToBanDo = ? and SoThuTuThua = ?",
+                LIS.Components.GlobalDefining.strMaXa, so_to, so_thua).Rows)
+            {
+                double d;
+                double.TryParse(r["DienTich"].ToString(), out d);
+                kq[r["SuDungChung"].ToString().Trim() == "1" ? 0 : 1] += d;
+            }
+            return kq;
+        }
+
+        /// <summary>
+        /// The first co-user of the owner (DongChuSuDung): the line written for the next person, the
+        /// number of that line, the shared area text (none kept) and the name.
+        /// </summary>
+        private string[] layThongTinDongSuDung(string strMaCSD)
+        {
+            string[] kq = { "", "2.2", "", "" };
+            DataTable t = A.XmlExcel.Bang("Select * From DongChuSuDung Where Ma_CSD = ? order by MaDongChuSuDung", strMaCSD);
+            if (t.Rows.Count > 0)
+            {
+                kq[3] = (t.Rows[0]["Ho"] + " " + t.Rows[0]["Ten"]).Trim();
+                kq[0] = kq[3] + (t.Rows[0]["NamSinh"].ToString().Trim() != "" ? ", sinh năm " + t.Rows[0]["NamSinh"] : "");
+            }
+            return kq;
+        }
+
         public frmSoDiaChinhDienTu()
         {
             InitializeComponent();
@@ -251,10 +334,10 @@ namespace LIS
             oKetnoi.ConnectDB(strSelect);
 
             lblClbSoTo.Items.Clear();
-            A.c b = new A.c();
+            LIS.Components.ListViewHelper b = new LIS.Components.ListViewHelper();
             // This reads Tables[0] without checking Tables.Count, unlike the other lookups, so it
             // relies on ConnectDB always producing a table.
-            b.gSoLieuVaoCheckChangItems(lblClbSoTo, oKetnoi.oDataSet.Tables[0]);
+            b.fillListViewControl(lblClbSoTo, oKetnoi.oDataSet.Tables[0]);
 
             if (lblClbSoTo.Items.Count > 0)
             {

@@ -1838,25 +1838,6 @@ namespace LIS
                             // range starts and ends Word once for every owner row.
                             int release = Marshal.ReleaseComObject(oWord1);
                             Marshal.ReleaseComObject(WordDocument1);
-                            // After quitting, every process named winword on the machine is ended,
-                            // including Word windows the user opened, so the next parcel starts
-                            // with no Word instance left over. Processes that are already gone or
-                            // not accessible are ignored.
-                            var processList = Process.GetProcessesByName("winword");
-                            foreach (var process in processList)
-                            {
-                                try
-                                {
-                                    process.Kill();
-                                    process.WaitForExit();
-                                }
-                                catch (Win32Exception)
-                                {
-                                }
-                                catch (System.InvalidOperationException)
-                                {
-                                }
-                            }
                             // The area in the workbook uses the same decimal-separator choice as
                             // the document.
                             string daTa = dTich.ToString();

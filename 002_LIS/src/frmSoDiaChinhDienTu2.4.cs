@@ -8,6 +8,17 @@ namespace LIS
 {
 	public partial class frmSoDiaChinhDienTu2 : Form
 	{
+        private Panel panel1, panel6, panel4, panel3, panel2;
+        private GroupBox groupBox3, groupBox6, groupBox4, groupBox5, groupBox2, panel7, groupBox1;
+        private RadioButton optDangKy, optTatCa, optVaVoChong, optHienThiVoChong, optHienThiBaOng;
+        private MyXPButton btnSaveNgayVaoSo, cmdXoaSDC, btnThongTinSoDiaChinh, btnTimKiem;
+        private Label label8, label2, label4, label5, label3, lblMau2, label16, label10, label15, label14, label12, label13, label7, lblTieuDe, lblDiaDanh2, lblDiaDanh, label1, label6, txtFileSo, label87, label86, label85, label9, label11;
+        private TextBox txtNgayVaoSo, txtTaiLieuDoDac, txtDenThuaSo, txtTuThuaSo, txtToBanDo, txtTSoVaoSo, txtTSoPhatHanhGCN, txtTThuaSo, txtTToBD, txtTTen;
+        private CheckBox chkMau2, chkMau1, chkVoChongChung21, chkXuongHangNguonGoc, chkThemM2HanCheQSDD, chkDauPhay, chkNgayVaoSoLaNgayCapGCN, chkHoGDCN, chkToChuc;
+        private ProgressBar prbar, progressBar1;
+        private ListView lvwToBanDo;
+        private ColumnHeader colToBanDo;
+        private DataGridView dgvThuaDat;
 		/// <summary>
 		/// Builds every control and wires its events, with layout suspended until all are added.
 		/// </summary>
@@ -173,7 +184,7 @@ namespace LIS
 			btnSaveNgayVaoSo.TabIndex = 539;
 			btnSaveNgayVaoSo.Text = "Lưu ngày vào sổ";
 			btnSaveNgayVaoSo.UseVisualStyleBackColor = true;
-			btnSaveNgayVaoSo.Click += btnSaveNgayVaoSo_Click;
+			btnSaveNgayVaoSo.Click += btnLuuNgay_Click;
 			label8.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			label8.ForeColor = Color.White;
 			label8.Location = new Point(120, 15);
@@ -278,7 +289,7 @@ namespace LIS
 			chkMau2.Name = "chkMau2";
 			chkMau2.Size = new Size(20, 19);
 			chkMau2.TabIndex = 550;
-			chkMau2.CheckedChanged += chkMau2_CheckedChanged;
+			chkMau2.CheckedChanged += checkBox2B_CheckedChanged;
 			chkMau1.Checked = true;
 			chkMau1.CheckState = CheckState.Checked;
 			chkMau1.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -286,7 +297,7 @@ namespace LIS
 			chkMau1.Name = "chkMau1";
 			chkMau1.Size = new Size(20, 19);
 			chkMau1.TabIndex = 549;
-			chkMau1.CheckedChanged += chkMau1_CheckedChanged;
+			chkMau1.CheckedChanged += checkBox1_CheckedChanged;
 			chkVoChongChung21.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			chkVoChongChung21.Location = new Point(7, 14);
 			chkVoChongChung21.Name = "chkVoChongChung21";
@@ -401,7 +412,7 @@ namespace LIS
 			cmdXoaSDC.TabIndex = 16;
 			cmdXoaSDC.Text = "Xóa sổ địa chính những thửa này";
 			cmdXoaSDC.UseVisualStyleBackColor = true;
-			cmdXoaSDC.Click += cmdXoaSDC_Click;
+			cmdXoaSDC.Click += btnXoa_Click;
 			btnThongTinSoDiaChinh.AdjustImageLocation = new Point(0, 0);
 			btnThongTinSoDiaChinh.BtnShape = emunType.BtnShape.Rectangle;
 			btnThongTinSoDiaChinh.BtnStyle = emunType.XPStyle.Default;
@@ -411,7 +422,7 @@ namespace LIS
 			btnThongTinSoDiaChinh.TabIndex = 15;
 			btnThongTinSoDiaChinh.Text = "Tạo thông tin sổ địa chính điện tử ";
 			btnThongTinSoDiaChinh.UseVisualStyleBackColor = true;
-			btnThongTinSoDiaChinh.Click += btnThongTinSoDiaChinh_Click;
+			btnThongTinSoDiaChinh.Click += cmdCreateSo_Click;
 			prbar.Location = new Point(2, 29);
 			prbar.Name = "prbar";
 			prbar.Size = new Size(916, 15);
@@ -481,7 +492,7 @@ namespace LIS
 			lvwToBanDo.TabIndex = 75;
 			lvwToBanDo.UseCompatibleStateImageBehavior = false;
 			lvwToBanDo.View = View.Details;
-			lvwToBanDo.SelectedIndexChanged += lvwToBanDo_SelectedIndexChanged;
+			lvwToBanDo.SelectedIndexChanged += lvToBanDo_SelectedIndexChanged;
 			colToBanDo.Text = "Tờ bản đồ";
 			colToBanDo.TextAlign = HorizontalAlignment.Center;
 			colToBanDo.Width = 88;
@@ -517,7 +528,7 @@ namespace LIS
 			dgvThuaDat.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			dgvThuaDat.Size = new Size(771, 246);
 			dgvThuaDat.TabIndex = 6;
-			dgvThuaDat.CellClick += dgvThuaDat_CellClick;
+			dgvThuaDat.CellClick += dgvSoDiaChinh_CellContentClick;
 			lblDiaDanh.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			lblDiaDanh.ForeColor = Color.SteelBlue;
 			lblDiaDanh.Location = new Point(155, 8);
@@ -632,7 +643,7 @@ namespace LIS
 			chkHoGDCN.Name = "chkHoGDCN";
 			chkHoGDCN.Size = new Size(29, 24);
 			chkHoGDCN.TabIndex = 2;
-			chkHoGDCN.CheckedChanged += chkHoGDCN_CheckedChanged;
+			chkHoGDCN.CheckedChanged += checkBox2_CheckedChanged;
 			label9.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			label9.Location = new Point(5, 27);
 			label9.Name = "label9";
@@ -650,7 +661,7 @@ namespace LIS
 			chkToChuc.Name = "chkToChuc";
 			chkToChuc.Size = new Size(29, 24);
 			chkToChuc.TabIndex = 1;
-			chkToChuc.CheckedChanged += chkToChuc_CheckedChanged;
+			chkToChuc.CheckedChanged += checkBox2A_CheckedChanged;
 			AutoScaleDimensions = new SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(923, 560);

@@ -1,6 +1,5 @@
 #region
 using LIS.Components;
-using LIS.GroupControl;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +9,110 @@ namespace LIS
 {
     public partial class frmSoDiaChinhDienTu2 : Form
     {
+        public static frmSoDiaChinhDienTu2 fForm;
+
+        /// <summary>Keeps one open instance; closing the form clears it.</summary>
+        public static frmSoDiaChinhDienTu2 JustOnly()
+        {
+            if (fForm == null) fForm = new frmSoDiaChinhDienTu2();
+            return fForm;
+        }
+
+        public frmSoDiaChinhDienTu2()
+        {
+            InitializeComponent();
+            c372bf4d2ae6bb1101031e4284f567d82 = new ProcessData();
+            lblTieuDe.Text = GlobalDefining.TenXa + " - " + GlobalDefining.TenHuyen + " - " + GlobalDefining.TenTinh;
+            BinDataToListView();
+        }
+
+        private void frmSoDiaChinhDienTu2_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            fForm = null;
+        }
+
+        /// <summary>The map sheets the commune's cadastral book holds, in lvwToBanDo.</summary>
+        private void BinDataToListView()
+        {
+            lvwToBanDo.Items.Clear();
+            new ListViewHelper().fillListViewControl(lvwToBanDo, A.XmlExcel.Bang("Select Distinct SoToBanDo From SoDiaChinh Where MSXa = ? Order By SoToBanDo", GlobalDefining.strMaXa));
+        }
+
+        /// <summary>"Vợ chồng chung" ticked: the spouse is written with the user.</summary>
+        private void chkVoChongChung21_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkVoChongChung21.Checked) optHienThiVoChong.Checked = true;
+        }
+
+        /// <summary>The largest parcel number on the sheet.</summary>
+        private string laySoThuaLonNhat(int soTo)
+        {
+            DataTable t = A.XmlExcel.Bang("Select Max(Ma_Thua) As a From ThuaDat Where Ma_Xa = ? and SH_BD = ?", GlobalDefining.strMaXa, soTo);
+            return t.Rows.Count > 0 ? t.Rows[0]["a"].ToString() : "";
+        }
+
+        /// <summary>The names of the parcel's land kinds (MucDichSuDung joined with LoaiDat), joined by "; ".</summary>
+        private string takeLandType(string so_to, string so_thua)
+        {
+            List<string> l = new List<string>();
+            foreach (DataRow r in A.XmlExcel.Bang("Select b.Ten_LD From MucDichSuDung a, LoaiDat b Where a.MucDichSuDung = b.MDSuDung and a.MSXa = ? and SoHieuToBanDo = ? and SoThuTuThua = ?",
+                GlobalDefining.strMaXa, so_to, so_thua).Rows)
+                if (!l.Contains(r[0].ToString().Trim())) l.Add(r[0].ToString().Trim());
+            return string.Join("; ", l.ToArray());
+        }
+
+        #region names the pieces use, pointed at the data object and the controls of the view (.4)
+        string c3a5284bda04829d1197efa2211707da5, caff6004c57b0abcacef7a468b1de1a34, strSQL;
+        ProcessData c372bf4d2ae6bb1101031e4284f567d82;
+        ProcessData ocon { get { return c372bf4d2ae6bb1101031e4284f567d82; } }
+        DataTable ca007686a70c577c326a794043f0fdd3e, dtThuaDat;
+        System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339;
+        DataGridView c451e6b36b08b2ab0da6b8de6811fa394 { get { return dgvThuaDat; } }
+        ListView c5f9ecba2b7740712f6bfdb74f5050fff { get { return lvwToBanDo; } }
+        ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prbar; } }
+        TextBox c9807bb17802c65751aa932ff80975f34 { get { return txtTSoPhatHanhGCN; } }
+        TextBox c3e0d8e6655eeacf61de722d43937b6f6 { get { return txtTSoVaoSo; } }
+        TextBox c00b32d0e44409f2c1679a0710febff1d { get { return txtDenThuaSo; } }
+        TextBox c7df777321c0fb204483d1da311ed376d { get { return txtTuThuaSo; } }
+        TextBox cf28f71da7300a4ac9d1cf835f42eb436 { get { return txtToBanDo; } }
+        TextBox c41fd5e478964d10e988a5c3fb1c46836 { get { return txtNgayVaoSo; } }
+        TextBox c80102b3716ed26f5990a1865f81ac1d5 { get { return txtTToBD; } }
+        TextBox cbed7fe808d6513d92a5f71b93d3a1c49 { get { return txtTThuaSo; } }
+        TextBox c29475bfda9c1985a4e47621636b06f5d { get { return txtTTen; } }
+        TextBox textBox13 { get { return txtTaiLieuDoDac; } }
+        TextBox textBox8 { get { return txtToBanDo; } }
+        TextBox textBox28 { get { return txtTuThuaSo; } }
+        TextBox textBox5 { get { return txtDenThuaSo; } }
+        CheckBox cc87785250b3f67d90234bdd997db55bb { get { return chkDauPhay; } }
+        CheckBox checkBox8 { get { return chkDauPhay; } }
+        CheckBox checkBox13 { get { return chkThemM2HanCheQSDD; } }
+        CheckBox checkBoxNgayCapGCN { get { return chkNgayVaoSoLaNgayCapGCN; } }
+        RadioButton checkBox9 { get { return optDangKy; } }
+        CheckBox cf81bb51c9b22d7b347d84828195cbaf7 { get { return chkHoGDCN; } }
+        CheckBox cf2164dde88601ff85b76ac03836b5f34 { get { return chkToChuc; } }
+        CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75 { get { return chkMau1; } }
+        CheckBox cf0bdae01c7645d2932b44d9d29967afc { get { return chkMau2; } }
+        CheckBox cf3163e14237040cc267be8301f55a895 = new CheckBox(), checkBox1 = new CheckBox(), checkBox10 = new CheckBox();
+        RadioButton c19521cddbffc9e107fbdd719fa68087a = new RadioButton(), cf21fa7e1b162b6fc3ee4c3fd70bd799e = new RadioButton(), c5fcef9eb1e162bac1d706e8d6d3e1c37 = new RadioButton();
+        string cb6eff59e9c5bd4403f35c4d868a98827 = " m²", n1 = " m²";
+        string c90b15164e7e1c1e697b002f7571d71da { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
+        string tenDonViHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
+        Microsoft.Office.Interop.Word.Application oWord1;
+        Microsoft.Office.Interop.Word.Document WordDocument1;
+        object oMissing = System.Reflection.Missing.Value, oDoNotSave = false;
+        void ce06d14135b74ecd5355133d05c921228() { Execute(); }
+        void cf080c6d7c6e1c6ea587efff6ddfef049() { BinDataToListView(); }
+        void RefreshToBanDo() { BinDataToListView(); }
+        string[] laytiepTheoOquyenSD(string maCSD) { return fGetTenNguoiSuDung(maCSD); }
+        string tieuDeNhanThan(bool bGioiTinh) { return fLoaiQuanHe(bGioiTinh); }
+        double[] takeDoubleFromString(string so_to, string so_thua) { return fGetDienTichSuDungChungRieng(so_to, so_thua); }
+        string tinhThoiHanSD(string so_to, string so_thua) { return fHanSuDungSoDiaChinh(so_to, so_thua); }
+        string[] takeLandSourcesUse(string so_to, string so_thua) { return fGetNguonGocKeString(so_to, so_thua); }
+        string[] takeLandSourcesTemporary(string so_to, string so_thua) { return new string[] { "", "" }; }
+        string convertChuyenMucCap2009sd(string s) { return s.Replace(".", ","); }
+        string formatNumberEverage(string maVach) { return maVach.Trim(); }
+        string getMSLoaiGCN(string s) { return fGetTenLoaiGCN(s); }
+        #endregion
         /// <summary>
         /// Doubles each single quote so the value can sit inside a quoted SQL string literal. Null
         /// comes back as an empty string, so callers never get null.

@@ -239,7 +239,7 @@ namespace LIS
             sSql = "Drop table SoMucKe ";
             bool b = oProcess.DoSQL(sSql);
             //tao ra table cac thua tach thua
-            sSql2 = taocautructachthua();
+            sSql2 = taocautructachthuacu();
             bool bSql3 = oProcess.DoSQL(sSql2);
             sSql2 = "Update  ThuaDat set  ThoiDiemHinhThanhTaiSan = null ";
             bool ba = oProcess.DoSQL(sSql2);
@@ -251,8 +251,8 @@ namespace LIS
             bool bfa = oProcess.DoSQL(sSql2);
             sSql2 = "Update  SoMucKe set  DienTich = Dien_Tich ";
             bool bga = oProcess.DoSQL(sSql2);
-            TachTenDonVi(prbar);
-            UpdateCaNhan(prbar);
+            TachTenDonVi();
+            UpdateCaNhan();
             // Split rows with zero area are removed. Rows with TachThua 0 are kept, so every
             // parcel keeps at least its whole row.
             sSql = "Delete from SoMucKe Where Dien_tich = 0 and TachThua = 1 ";

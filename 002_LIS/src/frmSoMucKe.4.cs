@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using LIS.Components;
-using LandOfficeLogin_API;
 namespace LIS
 {
     public partial class frmSoMucKe : System.Windows.Forms.Form

@@ -427,16 +427,16 @@ namespace LIS
                         strQuery = "Update CHUSD set ";
                         // The full name is coded once as codetendc and once for each of the levels
                         // 0 to 5. The three name parts are then coded at level 0.
-                        strQuery = strQuery + " codetendc = " + oCodeTC.CodeTen(strDo);
-                        strQuery = strQuery + ", codeten = " + oCodeTC.CodeTen(strDo, 0);
-                        strQuery = strQuery + ", codeten2 = " + oCodeTC.CodeTen(strDo, 1);
-                        strQuery = strQuery + ", codeten3 = " + oCodeTC.CodeTen(strDo, 2);
-                        strQuery = strQuery + ", codeten4 = " + oCodeTC.CodeTen(strDo, 3);
-                        strQuery = strQuery + ", codeten5 = " + oCodeTC.CodeTen(strDo, 4);
-                        strQuery = strQuery + ", codeten6 = " + oCodeTC.CodeTen(strDo, 5);
-                        strQuery = strQuery + ", codeten7 = " + oCodeTC.CodeTen(HOCSD, 0);
-                        strQuery = strQuery + ", codeten8 = " + oCodeTC.CodeTen(TENCSD, 0);
-                        strQuery = strQuery + ", codeten89 = " + oCodeTC.CodeTen(HOTENCSD, 0);
+                        strQuery = strQuery + " codetendc = " + oCodeTC.sortCHUSD(strDo);
+                        strQuery = strQuery + ", codeten = " + oCodeTC.sortCHUSD(strDo, 0);
+                        strQuery = strQuery + ", codeten2 = " + oCodeTC.sortCHUSD(strDo, 1);
+                        strQuery = strQuery + ", codeten3 = " + oCodeTC.sortCHUSD(strDo, 2);
+                        strQuery = strQuery + ", codeten4 = " + oCodeTC.sortCHUSD(strDo, 3);
+                        strQuery = strQuery + ", codeten5 = " + oCodeTC.sortCHUSD(strDo, 4);
+                        strQuery = strQuery + ", codeten6 = " + oCodeTC.sortCHUSD(strDo, 5);
+                        strQuery = strQuery + ", codeten7 = " + oCodeTC.sortCHUSD(HOCSD, 0);
+                        strQuery = strQuery + ", codeten8 = " + oCodeTC.sortCHUSD(TENCSD, 0);
+                        strQuery = strQuery + ", codeten89 = " + oCodeTC.sortCHUSD(HOTENCSD, 0);
                         strQuery = strQuery + "  Where Ma_Xa = '" + SqlEscape(GlobalDefining.strMaXa) + "' and Ma_CSD = '" + SqlEscape(reader["Ma_CSD"].ToString()) + "'";
                     }
                     else

@@ -22,7 +22,6 @@ namespace LIS
         OleDbCommand oCmdDistrict = new OleDbCommand();
         OleDbDataReader oReadDistrict;
         cMauBanCao cNguoiKy = new cMauBanCao();
-        cDanhSachChuHo cTenChuHo = new cDanhSachChuHo();
         public static frmSoMucKe fForm = null;
         private Label txtNguoiHD;
         private TextBox txt200v;
@@ -78,6 +77,42 @@ namespace LIS
         private Label label14;
         private CheckBox chkTach;
         private Int32 iDem = 0;
+        #region names the pieces use, pointed at the screen's data object and controls
+        ProcessData oLIS { get { return DB; } }
+        ProcessData oProcess { get { return DB; } }
+        ProcessData oData { get { return DB; } }
+        ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return DB; } }
+        string strSql, sSql, sSql2, strQuery, strDo;
+        int intCount, u;
+        ProgressBar prbCuoiTrang { get { return prgBarSoMucKe; } }
+        ProgressBar prb { get { return prgBarSoMucKe; } }
+        ProgressBar prbMKe { get { return prgBarSoMucKe; } }
+        Label lbTongQuyen { get { return lblQuyenSo; } }
+        A.xString.Functions oCodeTC = new A.xString.Functions();
+        void XoaTrang_Sau(int iSoDong, string strTable) { SMK_Cuoi_Trang(iSoDong, strTable); }
+        void TaoSMK() { TaoBangGhiChu(); }
+        void SoMucKeUpdateTheoMDSD(ProgressBar prbar) { CHINH_MUC_DICH_SU_DUNG_GCN_Sql(prbar); setMucdichtong(prbar); }
+        int TaoThongtinSDKT() { return TongSoMucKe(); }
+        #endregion
+
+        /// <summary>Spouse names without leading or trailing spaces.</summary>
+        private void SuaHoTenVc()
+        {
+            DB.DoSQL("Update CHUSD Set HoTenVoChong = Trim(HoTenVoChong), [HO_TEN(V/C)] = Trim([HO_TEN(V/C)])");
+        }
+
+        /// <summary>Owner and organisation names without leading or trailing spaces.</summary>
+        private void SuaTenTl(ProgressBar prbar)
+        {
+            DB.DoSQL("Update CHUSD Set HO_CSD = Trim(HO_CSD), TEN_CSD = Trim(TEN_CSD), TENTC = Trim(TENTC)");
+        }
+
+        private void btnCapNhatTrangMucKe_Click(object sender, EventArgs e)
+        {
+            prgBarSoMucKe.Visible = true;
+            CapNhatLaiTrangQuyenSoMucKe(prgBarSoMucKe);
+            prgBarSoMucKe.Visible = false;
+        }
         private System.ComponentModel.IContainer components = null;
         private void frmSoMucKe_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -540,7 +575,7 @@ namespace LIS
                 int i = dt.Rows.Count;
                 if (dt.Rows.Count > 0)
                 {
-                    iCount = Int32.Parse(dt.Rows[0][0].ToString());
+                    Int32.TryParse(dt.Rows[0][0].ToString(), out iCount);
                 }
             }
             DB.CloseDB();

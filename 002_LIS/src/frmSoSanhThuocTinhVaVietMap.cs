@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LIS.Components.emunType;
 using System.Data.OleDb;
 using LIS.Common;
 using LIS.Components;

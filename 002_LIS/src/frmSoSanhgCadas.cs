@@ -8,7 +8,6 @@ using System.IO;
 using System.Data.SQLite;
 using System.Drawing.Imaging;
 using LIS.Components;
-using LIS.DataAccess;
 
 namespace LIS
 {
@@ -125,7 +124,7 @@ namespace LIS
                     // will split into extra keywords.
                     _connect = "Data Source = " + openFileDialog1.FileName + " ";
 
-                    _connect += " ; Password=<GCADAS_DB_PASSWORD> ";
+                    _connect += GtpFile.PasswordPart;
 
                     strConnect = _connect;
 
@@ -925,7 +924,7 @@ namespace LIS
         {
             if (txtPath.Text.Trim() == "")
             {
-                DialogResult dlr = MessageBox.Show("vui lòng chọn file VietMap để so sánh khác nhau với thuộc tính !", GlobalDefining.messCaption);
+                DialogResult dlr = MessageBox.Show("vui lòng chọn file gCadas (*.gtp) để so sánh khác nhau với thuộc tính !", GlobalDefining.messCaption);
                 
             }
             else

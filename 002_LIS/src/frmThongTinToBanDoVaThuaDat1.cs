@@ -313,10 +313,10 @@ namespace LIS
                 gridThuaCT.Columns["MDSDCu"].Width = 65;
                 
                 gridThuaCT.Columns["SH_BD"].HeaderText = "";
-                gridThuaCT.Columns["SH_BD"].Width = 0;
+                gridThuaCT.Columns["SH_BD"].Visible = false;
                 
                 gridThuaCT.Columns["Ma_Xa"].HeaderText = "";
-                gridThuaCT.Columns["Ma_Xa"].Width = 0;
+                gridThuaCT.Columns["Ma_Xa"].Visible = false;
             }
         }
 

@@ -466,8 +466,8 @@ namespace LIS
         dgvDTSD.Columns["DienTich"].Width = 115;
         dgvDTSD.Columns["DienTichDatO"].HeaderText = "Diện tích thổ";
         dgvDTSD.Columns["DienTichDatO"].Width = 99;
-        dgvDTSD.Columns["MatDoThua"].HeaderText = "Mật độ thửa/tờ bản đồ(ha)";
-        dgvDTSD.Columns["MatDoThua"].Width = 115;
+        dgvDTSD.Columns["matDoThua"].HeaderText = "Mật độ thửa/tờ bản đồ(ha)";
+        dgvDTSD.Columns["matDoThua"].Width = 115;
         
     }
 }

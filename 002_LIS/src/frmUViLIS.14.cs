@@ -140,7 +140,7 @@ namespace LIS
             catch
             {
             }
-            this.strSQL = " Update Nguoi set maCSD = null, Ma_CSD = '' , duThua = 0 ";
+            this.strSQL = " Update Nguoi set maCSD = null, Ma_CSD = '' , duThua = 0 Where XaID = " + this.strXaID;
             bool blnFlag2 = this.Execute(this.strSQL);
             string maCSD = "";
             string soHieuToBanDo = "";

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using LIS;
 using LIS.Components;
-using LIS.LISMessage;
 using System.Data.SQLite;
 
 namespace LIS
@@ -276,8 +275,6 @@ namespace LIS
             }
             return retVal;
         }
-
-        private string xaID = "0";
 
         /// <summary>
         /// MaXa is compared as a number, so "0012" and "12" match the same row. A non-numeric maXa

@@ -145,7 +145,7 @@ namespace LIS
                 bool kq = myCommon.DoSQL(SQLString);
                 SQLString = "Update ThuaDat set MDSDKiemKe = trim(MDSDKiemKe) ";
                 kq = myCommon.DoSQL(SQLString);
-                SQLString = "Update ThuaDat set DienTichTho = 0 Where lan(Ma_MDSD) < 5 ";
+                SQLString = "Update ThuaDat set DienTichTho = 0 Where len(Ma_MDSD) < 5 ";
                 kq = myCommon.DoSQL(SQLString);
             }
             catch { }

@@ -8,7 +8,7 @@ namespace LIS
 {
     public partial class frmUViLIS : Form
     {
-        ProcessData oPro;
+        ProcessData oPro = new ProcessData();
         string strSQL;
 
       
@@ -328,16 +328,15 @@ namespace LIS
                     {
                         xaID = GetXaDKVB(GlobalDefining.strMaXa);
                     }
-                    // The per-commune Paper table is dropped and ThongTinHoSoQuet and
-                    // DanhSachHoSoQuet are emptied without a filter. Only the HoSoQuet deletion is
-                    // limited to this commune.
+                    // The per-commune Paper table is dropped with the commune's HoSoQuet rows, their
+                    // ThongTinHoSoQuet rows and the DanhSachHoSoQuet lists no dossier refers to any more.
                     strSQL = "Drop Table " + TableName("Paper" + GlobalDefining.strMaXa);
                     bool b2 = ExecSQL(strSQL);
-                    strSQL = "Delete from ThongTinHoSoQuet ";
+                    strSQL = "Delete from ThongTinHoSoQuet Where HoSoQuetID in (Select HoSoQuetID from HoSoQuet Where XaID = " + SqlText(xaID) + ")";
                     b2 = ExecSQL(strSQL);
                     strSQL = "Delete from HoSoQuet  Where XaID = " + SqlText(xaID);
                     bool b1 = ExecSQL(strSQL);
-                    strSQL = "Delete from DanhSachHoSoQuet ";
+                    strSQL = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
                     b1 = ExecSQL(strSQL);
                     prbCapNhat.Value = 0;
                     MessageBox.Show("Đã xóa thông tin Hồ sơ quét Vilis.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

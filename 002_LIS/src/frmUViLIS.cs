@@ -275,9 +275,8 @@ namespace LIS
         {
             SqlConnection _oLocalSqlConnect;
             bool boolReturn = true;
-            // Only OleDbException sets the result to false. Any other exception, including
-            // SqlException from SqlClient, passes to the caller once the finally block has closed
-            // the connection.
+            // A SqlException sets the result to false. Any other exception passes to the caller once
+            // the finally block has closed the connection.
             try
             {
                 _oLocalSqlConnect = new SqlConnection(GetConnectionStringMDB());
@@ -290,7 +289,7 @@ namespace LIS
                         _oLocalSqlCmd.CommandTimeout = 9999;
                         int iRowAffect = _oLocalSqlCmd.ExecuteNonQuery();
                     }
-                    catch (System.Data.OleDb.OleDbException exp)
+                    catch (SqlException exp)
                     {
                         boolReturn = false;
                     }
@@ -301,7 +300,7 @@ namespace LIS
                     _oLocalSqlConnect.Dispose();
                 }
             }
-            catch (System.Data.OleDb.OleDbException exp)
+            catch (SqlException exp)
             {
                 boolReturn = false;
             }

@@ -5,12 +5,9 @@ namespace LIS
   using System.Data.SqlClient;
   using System.Windows.Forms;
 
-  using NKNetwork;
 
   using LIS.Components;
-  using LIS.DBUtils;
   using LIS.Properties;
-  using LIS.Sqlite;
 
   public partial class frmViLis : Form
   {
@@ -87,8 +84,9 @@ namespace LIS
             bool res3 = Cn(strSql);
 
 
-            strSql = " delete from GiayChungNhan Where XaID = " + strMaXa + " ) ";
-            strSql = " delete from  SoVaoSoGiayChungNhan Where XaID = " + strMaXa + " ) ";
+            strSql = " delete from GiayChungNhan Where XaID = " + strMaXa;
+            Cn(strSql);
+            strSql = " delete from  SoVaoSoGiayChungNhan Where XaID = " + strMaXa;
             Cn(strSql);
             strSql = " delete from SoHieuGiayChungNhan Where SoHieuGiayChungNhanID  in ";
             strSql = strSql + " (select Distinct SoHieuGiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";

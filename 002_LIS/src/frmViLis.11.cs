@@ -4,7 +4,6 @@ using System.Xml.XPath;
 using LIS.Components;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using LIS.QuanLyHoSo;
 
 namespace LIS
 {

@@ -134,7 +134,7 @@ namespace LIS
             }
             // Clears earlier results first, because Ma_CSD is built by appending and would
             // otherwise grow on every run.
-            strSQL = " Update Nguoi set maCSD = null, Ma_CSD = '' ";
+            strSQL = " Update Nguoi set maCSD = null, Ma_CSD = '' Where XaID = " + strXaId;
             execSQL(strSQL);
             String Ma_CSD = "";
             String SH_BD = "";
@@ -217,7 +217,7 @@ namespace LIS
 
 
             //Them dau ) cuoi
-            strSQL = "Update Nguoi set ma_CSD = ma_CSD + ')' ";
+            strSQL = "Update Nguoi set ma_CSD = ma_CSD + ')' Where XaID = " + strXaId;
             bool o5 = execSQL(strSQL);
         }
 

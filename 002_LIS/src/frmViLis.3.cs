@@ -417,7 +417,7 @@ namespace LIS
                 sql = "Update ThuaDat set MDSDKiemKe = trim(MDSDKiemKe) ";
                 bool bl1 = processData.DoSQL(sql);
 
-                sql = "Update ThuaDat set DienTichTho = 0 Where lan(Ma_MDSD) < 5 ";
+                sql = "Update ThuaDat set DienTichTho = 0 Where len(Ma_MDSD) < 5 ";
                 bool bl2 = processData.DoSQL(sql);
 
 

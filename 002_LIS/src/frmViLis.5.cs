@@ -259,9 +259,7 @@ namespace LIS
         {
             m_strSQL = "select giayChungNhanId, DaMucDichSuDungID ";
             m_strSQL += " from  DangKyThua  ";
-            // This query has no XaID filter, so it reads registrations of every commune already in
-            // DangKyThua and stamps all of them with the current m_Sothuadat.
-            m_strSQL += " Where GiayChungNhanID is not null ";
+            m_strSQL += " Where GiayChungNhanID is not null and XaID = " + m_Sothuadat;
             m_strSQL += " Group by  giayChungNhanId, DaMucDichSuDungID ";
             m_strSQL += " order by  giayChungNhanId ";
             LoadTable(m_strSQL);

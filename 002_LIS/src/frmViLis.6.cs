@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb ;
 using System.Data.SQLite;
-using MELLAZA ;
 
 namespace LIS
 {

@@ -498,8 +498,8 @@ namespace LIS
         } 
         /// <summary>
         /// Runs only after the user confirms. It drops the Paper table for the current commune and
-        /// empties ThongTinHoSoQuet and DanhSachHoSoQuet completely, but deletes HoSoQuet rows only
-        /// for the resolved commune id. Scanned files on disk are not touched. Any exception inside
+        /// deletes the resolved commune's HoSoQuet rows with their ThongTinHoSoQuet rows and the
+        /// DanhSachHoSoQuet lists no dossier refers to any more. Scanned files on disk are not touched. Any exception inside
         /// the try, even one after the connection has opened, shows the connection error message.
         /// </summary>
         private void cmdDel_Click(System.Object sender, System.EventArgs e)
@@ -527,11 +527,11 @@ namespace LIS
                     c3a5284bda04829d1197efa2211707da5 = "Drop " + "Table " + "Paper" + GlobalDefining.strMaXa;
                     bool b1 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
 
-                    c3a5284bda04829d1197efa2211707da5 = "Delete from ThongTinHoSoQuet ";
+                    c3a5284bda04829d1197efa2211707da5 = "Delete from ThongTinHoSoQuet Where HoSoQuetID in (Select HoSoQuetID from HoSoQuet Where XaID = " + c442a3727456db95f422d2113f8edabc4 + ")";
                     bool b = ExeSIP(c3a5284bda04829d1197efa2211707da5);
                     c3a5284bda04829d1197efa2211707da5 = "Delete from HoSoQuet  Where XaID = " + c442a3727456db95f422d2113f8edabc4;
                     bool b2 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = "Delete from DanhSachHoSoQuet ";
+                    c3a5284bda04829d1197efa2211707da5 = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
                     bool b4 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
                     c01ae082b3568a4efd730726a776ad768.Value = 0;
                     DialogResult myResult = System.Windows.Forms.MessageBox.Show("Đã xóa thông tin Hồ sơ quét Vilis.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -447,15 +447,6 @@ namespace LIS
         }
 
         /// <summary>
-        /// Doubles single quotes so a value can sit inside a SQL string literal; for example,
-        /// O'Neil becomes O''Neil. A null value stays null.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Text that parses as a decimal under the invariant culture is returned unchanged for
         /// inline use. For example, "12" stays 12, while "12a" or "1,5" becomes N'12a' or N'1,5'.
         /// </summary>

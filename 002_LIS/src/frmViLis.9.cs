@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data.SQLite;
 using System.Data;
-using LIS.Libraries;
 using LIS.Components;
-using LIS.Data;
 
 
 namespace LIS

@@ -257,7 +257,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Returns false only when an OleDbException is caught. The inner finally closes and
+        /// Returns false only when a SqlException is caught. The inner finally closes and
         /// disposes the connection whether or not the command succeeded.
         /// </summary>
         private bool Exc(string strQ)
@@ -274,7 +274,7 @@ namespace LIS
                     cmd.CommandTimeout = 9999;
                     int iSo = cmd.ExecuteNonQuery();
                 }
-                catch (OleDbException oleEx)
+                catch (SqlException oleEx)
                 {
                     ok = false;
                 }
@@ -284,7 +284,7 @@ namespace LIS
                     myConnection.Dispose();
                 }
             }
-            catch (OleDbException oleEx)
+            catch (SqlException oleEx)
             {
                 ok = false;
             }

@@ -158,49 +158,49 @@ namespace LIS
                 switch (MaMDSD_SOTEN)
                 {
                     case "ONT+LNC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: Lâu dài; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LNK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: Lâu dài; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+BHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+NHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt n\u00AD¬ng rÉy trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt n\u00AD¬ng rÉy trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LNQ":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+TSL":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt nu«i trång thuû s¶n n\u00ADíc lî, mÆn ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc lî, mÆn ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+TSN":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt nu«i trång thuû s¶n n\u00ADíc ngät ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc ngät ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LUC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LUK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: Lâu dài; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : Lâu dài; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: Lâu dài; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+BHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : Lâu dài; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNQ":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : Lâu dài; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LUC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : Lâu dài; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LUK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : Lâu dài; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
+                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
                         break;
                 }
                 // Only the combined-code texts go through AbsoluteMvList. Single-purpose terms are
@@ -211,7 +211,7 @@ namespace LIS
             return c3a5284bda04829d1197efa2211707da5;
         }
         /// <summary>
-        /// Checking this box clears the two others. Unchecking changes nothing, so all boxes may
+        /// Checking this box clears the three others. Unchecking changes nothing, so all boxes may
         /// end up unchecked.
         /// </summary>
         private void radMvList_CheckedChanged(object sender, EventArgs e)
@@ -220,6 +220,7 @@ namespace LIS
             {
                 cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
                 cd810443c645a6bb73449119a98c54a0f.Checked = false;
+                c05b015157e9494473b09db718da46041.Checked = false;
             }
             else
             {

@@ -332,7 +332,7 @@ namespace LIS
                             j = j + 1;
                             SQLiteConnection sqlconnection = new SQLiteConnection();
                             oconnectdata = "Data Source = " + lvwFile.Items[i].SubItems[2].Text + " ";
-                            oconnectdata = oconnectdata + " ; Password=YOUR_GTP_PASSWORD ";
+                            oconnectdata = oconnectdata + GtpFile.PasswordPart;
 
                             try
                             {

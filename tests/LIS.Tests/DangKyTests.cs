@@ -10,9 +10,9 @@ using Xunit;
 
 namespace LIS.Tests
 {
-    // FrmDangKy as FrmMain opens it (JustOnly, shown), on its own copy of the database, with commune
-    // 99999 holding two registered owners, an unregistered one, and a parcel of the first with two
-    // land uses.
+    // FrmDangKy as FrmMain opens it (JustOnly, shown) and showing the owner FrmChuaDangKy hands over,
+    // on its own copy of the database, with commune 99999 holding two registered owners, an
+    // unregistered one, and a parcel of the first with two land uses.
     public class DangKyTests : IDisposable
     {
         const string Xa = "99999";
@@ -35,6 +35,8 @@ namespace LIS.Tests
             FrmDangKy.fFrmDangKy = null;
             form = FrmDangKy.JustOnly();
             form.Show();
+            // The owner FrmChuaDangKy hands over after registering it.
+            form.loadDataPara("1");
         }
 
         public void Dispose()
@@ -99,7 +101,6 @@ namespace LIS.Tests
             GlobalDefining.strPaperPath = papers;
             Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (1, '99999', 5, 12)");
             Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('99999', 1, 1, 'GCN', '99999-GCN.jpg', '/99999/99999-GCN.jpg', False)");
-            Call("DisplayData", "1");
             DataGridView grid = Get<DataGridView>("dgList");
             Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
             AnswerDialogs(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));

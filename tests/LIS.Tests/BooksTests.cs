@@ -1,0 +1,95 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The statistics and land-book screens on the commune of Lists.Db, opened as their menus do.
+    public class BooksTests
+    {
+        public BooksTests() { Lists.Db(); }
+
+        [Fact]
+        public void LandStatisticsFillTheirTablesFromTheParcels()
+        {
+            // The statistics columns the code fills in every statistics table; the schema gives them to TKDatNongNghiep only.
+            for (int i = 4; i <= 22; i++)
+                foreach (string t in new[] { "TKDatDai", "TKDatPhiNongNghiep" }) TestDb.Sql("ALTER TABLE " + t + " ADD [" + i + "] DOUBLE");
+            frmThongKeDatDai f = Lists.Open<frmThongKeDatDai>();
+            Lists.Click(f, "btnTao_Click");
+            Assert.Equal("500", TestDb.Scalar("Select [6] From TKDatNongNghiep Where MDSuDung = 'RST'"));
+            Assert.Equal("500", TestDb.Scalar("Select [4] From TKDatNongNghiep Where MDSuDung = 'RST'"));
+        }
+
+        [Fact]
+        public void ParcelIndexBookIsBuiltAndWritten()
+        {
+            frmSoMucKe f = Lists.Open<frmSoMucKe>();
+            Lists.Click(f, "btnTachthongtin_Click");
+            Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoMucKe Where Ma_Xa = '99999' and TachThua = 0"));
+            Lists.Written(Lists.Xa + "SoMucKe.xls", "Nguyễn Văn An");
+        }
+
+        [Fact(Skip = "the Jet stand-in does not add the AutoIncrement column MSSoMucKe (ALTER TABLE SoMucKe add MSSoMucKe AutoIncrement) that the paging reads")]
+        public void ParcelIndexBookPagesAreNumbered()
+        {
+            frmSoMucKe f = Lists.Open<frmSoMucKe>();
+            Lists.Click(f, "btnTachthongtin_Click");
+            Lists.Click(f, "btnCapNhatTrangMucKe_Click");
+            Assert.NotEqual("", TestDb.Scalar("Select TrangMucKe From SoMucKe Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Assert.NotEqual("0", TestDb.Scalar("Select Count(*) From TrangSoMucKe"));
+        }
+
+        [Fact]
+        public void CadastralBookIsBuiltWithItsSheetAndPages()
+        {
+            frmSoDiaChinhDienTu f = Lists.Open<frmSoDiaChinhDienTu>();
+            Lists.Click(f, "btnCreate_Click");
+            Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
+            string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC");
+            Assert.Contains("Nguyễn Văn", File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls")));
+            Assert.NotEmpty(Directory.GetFiles(dir, "*.doc", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void CadastralBookBySheetIsBuilt()
+        {
+            frmSoDiaChinhDienTu2 f = Lists.Open<frmSoDiaChinhDienTu2>();
+            ((TextBox)Lists.Get(f, "txtToBanDo")).Text = "1";
+            Lists.Click(f, "cmdCreateSo_Click");
+            Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
+        }
+
+        [Fact]
+        public void GeneralInformationListsTheSplitParcels()
+        {
+            frmThongTinChungMucKeDiaChinh f = Lists.Open<frmThongTinChungMucKeDiaChinh>();
+            Lists.Click(f, "btnThongTinChung_Click");
+            Assert.NotEqual("", TestDb.Scalar("Select ThoiDiemHinhThanhTaiSan From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Assert.NotEqual("0", TestDb.Scalar("Select Count(*) From DSThuaDaTach"));
+        }
+
+        [Fact]
+        public void MapSheetBrowserListsTheSheetsAndSavesEdits()
+        {
+            frmThongTinToBanDoVaThuaDat f = Lists.Open<frmThongTinToBanDoVaThuaDat>();
+            Assert.Equal(2, ((ListView)Lists.Get(f, "lstSoBD")).Items.Count);
+            Assert.Equal("800", ((TextBox)Lists.Get(f, "txtDTBD")).Text);
+            DataGridView g = (DataGridView)Lists.Get(f, "gridThuaCT");
+            ((System.Data.DataTable)g.DataSource).Rows[0]["Dia_Danh"] = "Xóm mới";
+            Lists.Click(f, "gridThuaCT_RowUpdated", null, System.EventArgs.Empty);
+            Assert.Equal("Xóm mới", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+        }
+
+        [Fact]
+        public void SummaryPerSheetShowsAndExportsTheTotals()
+        {
+            frmThongTinTongHopToThua f = Lists.Open<frmThongTinTongHopToThua>();
+            Assert.Contains(((DataGridView)Lists.Get(f, "dgvDTSD")).Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
+            Lists.Click(f, "btnExport_Click");
+            Lists.Written(Lists.Xa + "ToBanDo.xls", "TỔNG TẤT CẢ");
+        }
+    }
+}

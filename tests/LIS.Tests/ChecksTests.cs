@@ -1,0 +1,240 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // Driving a screen the way the program does: fields and handlers by name, message boxes answered Yes/OK.
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object form, string name) =>
+            (T)(form.GetType().GetField(name, Any)?.GetValue(form) ?? form.GetType().GetProperty(name, Any).GetValue(form));
+
+        // Calls a handler (sender null, EventArgs.Empty) or a method with the given arguments, answering every
+        // dialog it raises; opening an output file with the desktop's program is no job of the test.
+        public static void Click(object form, string name, params object[] args)
+        {
+            MethodInfo m = form.GetType().GetMethods(Any).First(x => x.Name == name && (args.Length > 0 || x.GetParameters().Length != 1));
+            Answer(() =>
+            {
+                try { m.Invoke(form, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
+                catch (TargetInvocationException e) when (e.InnerException is Win32Exception || e.InnerException is FileNotFoundException) { }
+            });
+        }
+
+        public static void Answer(Action action)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        public static T Open<T>(Func<T> justOnly) where T : Form
+        {
+            T f = null;
+            Answer(() => { f = justOnly(); f.Show(); });
+            return f;
+        }
+
+        // A file the screen writes beside the program, emptied first.
+        public static string Out(params string[] parts)
+        {
+            string p = Path.Combine(new[] { Application.StartupPath }.Concat(parts).ToArray());
+            Directory.CreateDirectory(Path.GetDirectoryName(p));
+            if (File.Exists(p)) File.Delete(p);
+            return p;
+        }
+    }
+
+    // The data-check, merge, delete and parcel dialogs of issue 13, each opened as its caller does, on its own copy
+    // of the database, commune 99999 chosen. Commune 88888 holds rows of the same codes that no job may touch.
+    public class ChecksTests : IDisposable
+    {
+        readonly string db = TestDb.Copy();
+        static string Q(string sql) => TestDb.Scalar(sql);
+        static void Sql(string sql) => TestDb.Sql(sql);
+
+        public ChecksTests()
+        {
+            GlobalDefining.strMaXa = "99999";
+            Sql("Insert into Xa (Ma_Xa, Ten_Xa, Cap_HC, Ma_Huyen) Values ('99999', 'An Bình', 'Xã', '999')");
+            Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
+            foreach (string xa in new[] { "99999", "88888" })
+            {
+                Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, So_CMND, Gioi_Tinh, DN, ChuHo) Values ('" + xa + "', '1', 'Nguyễn Thị', 'An', '1', '123', True, False, True)");
+                Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, So_CMND, Gioi_Tinh, DN, ChuHo) Values ('" + xa + "', '2', 'Nguyễn Thị', 'An', '1', '123', False, False, True)");
+                Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, So_CMND, Gioi_Tinh, DN, ChuHo) Values ('" + xa + "', '3', 'Lê', 'Không Đất', '1', '9', True, False, True)");
+                Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat) Values ('" + xa + "', '1', 5, 10, 200, 'ONT', 'CNQ-KTT')");
+                Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat) Values ('" + xa + "', '2', 5, 11, 300, 'LUC', 'CNQ-KTT')");
+            }
+        }
+
+        public void Dispose() => File.Delete(db);
+
+        [Fact]
+        public void DeletesTheCommunesDataOnly()
+        {
+            Sql("Insert into LUUDLBDErr (Ma_Xa, TO_BD, TCT) Values ('88888', '1', '1')");
+            var f = new frmXoa();
+            f.Show();
+            Ui.Click(f, "btnDelete_Click");
+            Assert.Equal("0", Q("Select count(*) From ThuaDat Where Ma_Xa = '99999'"));
+            Assert.Equal("0", Q("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
+            Assert.Equal("3", Q("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
+            Assert.Equal("1", Q("Select count(*) From LUUDLBDErr"));
+        }
+
+        [Fact]
+        public void DeletesTheCommunesScannedRecords()
+        {
+            foreach (string xa in new[] { "99999", "88888" })
+            {
+                Sql("Insert into PaperPath (MSXa, PaperPath) Values ('" + xa + "', 'D:\\HSQ')");
+                Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (" + xa.Substring(0, 1) + ", '" + xa + "', 5, 10)");
+                Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, FileName) Values ('" + xa + "', 1, 1, 'a.pdf')");
+            }
+            var f = Ui.Open(frmXoaHoSoQuet.JustOnly);
+            Ui.Click(f, "btnDelete_Click");
+            Assert.Equal("0", Q("Select count(*) From HoSoQuet Where MSXa = '99999'") + Q("Select count(*) From Paper Where MSXa = '99999'") + Q("Select count(*) From PaperPath Where MSXa = '99999'"));
+            Assert.Equal("111", Q("Select count(*) From HoSoQuet Where MSXa = '88888'") + Q("Select count(*) From Paper Where MSXa = '88888'") + Q("Select count(*) From PaperPath Where MSXa = '88888'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ListsOwnersSharingAnIdCard()
+        {
+            string file = Ui.Out("99999", "99999TrungCMND.xls");
+            var f = Ui.Open(frmKTTrungCMND.JustOnly);
+            Ui.Click(f, "btnInKetQua_Click");
+            string text = File.ReadAllText(file);
+            Assert.Contains("123", text);
+            Assert.Contains("Nguyễn Thị An", text);
+            Assert.DoesNotContain("Không Đất", text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ListsMenWithAWomansMiddleName()
+        {
+            var f = Ui.Open(frmKTNhapGioiTinhChu.JustOnly);
+            var rows = ((DataTable)Ui.Get<DataGridView>(f, "dgvThuaDat").DataSource).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "1" }, rows.Select(r => r["Ma_CSD"].ToString()).ToArray());
+            f.Close();
+        }
+
+        [Fact]
+        public void ListsParcelsWithAWrongOrigin()
+        {
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat) Values ('99999', '2', 5, 12, 100, 'LUC', 'XYZ')");
+            var f = Ui.Open(frmKiemTraNguonGoc.JustOnly);
+            var rows = ((DataTable)Ui.Get<DataGridView>(f, "grdToBanDo1").DataSource).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "10", "12" }, rows.Select(r => r["Ma_Thua"].ToString()).OrderBy(s => s).ToArray());
+            f.Close();
+        }
+
+        [Fact]
+        public void MergesOwnersOfTheSameNameAndIdCard()
+        {
+            var f = Ui.Open(frmGopChuCungCMND.JustOnly);
+            Ui.Click(f, "cmd_Click");
+            Assert.Equal("1", Q("Select count(*) From (Select Distinct Ma_CSD From ThuaDat Where Ma_Xa = '99999')"));
+            Assert.Equal("1", Q("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
+            Assert.Equal("3", Q("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void FixesTheUserTypeOfPublicLand()
+        {
+            Sql("Delete From LoaiDat Where MDSuDung = 'TSC'");
+            Sql("Insert into LoaiDat (MDSuDung, Ten_LD, DoiTuongSDQL) Values ('TSC', 'Đất trụ sở cơ quan', 'TCN')");
+            Sql("Update ThuaDat Set Ma_MDSD = 'TSC' Where Ma_Thua = 11");
+            var f = Ui.Open(frmSaiDoiTuongSDQL.JustOnly);
+            ListView lv = Ui.Get<ListView>(f, "lvwThuaDat");
+            Assert.Equal(new[] { "11" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray());
+            lv.Items[0].Checked = true;
+            Ui.Click(f, "btnUpdate_Click");
+            Assert.Equal("3", Q("Select Ma_DTSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
+            Assert.Equal("1", Q("Select Ma_DTSD From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '2'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SortsNamesAndDeletesOwnersWithoutLand()
+        {
+            var f = Ui.Open(frmSapXep.JustOnly);
+            Ui.Click(f, "btnSapXep_Click");
+            Assert.NotEqual("0", Q("Select codeten From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            Ui.Click(f, "btnDelete_Click");
+            Assert.Equal("0", Q("Select count(*) From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '3'"));
+            Assert.Equal("1", Q("Select count(*) From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '3'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SavesThePurposesOfAParcel()
+        {
+            var f = new frmMucDichSuDung();
+            f.loadDataMDSD("5", "10", "200", "", "");
+            f.Show();
+            Ui.Get<TextBox>(f, "txtDienTich1").Text = "150";
+            Ui.Get<ComboBox>(f, "cboMucDichSuDung1").Text = "ONT";
+            Ui.Get<TextBox>(f, "txtHanSuDung1").Text = "Lâu dài";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("150|ONT|Lâu dài", Q("Select DienTichTho & '|' & MDSD1 & '|' & HanSuDungDatO From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            Assert.Equal("", Q("Select MDSD1 & '' From ThuaDat Where Ma_Xa = '88888' and SH_BD = 5 and Ma_Thua = 10"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintsTheResidentsOpinionSheet()
+        {
+            string file = Ui.Out("99999", "YKienKDC", "5-10-YKienKDC.doc");
+            var f = new frmYKienKhuDanCu();
+            f.yKienKhuDanCu("Nguyễn Thị An", "5", "10");
+            f.Show();
+            Ui.Get<TextBox>(f, "txtNguoi1").Text = "Trần Văn Bình";
+            Ui.Click(f, "mnuIn02_Click");
+            string text = File.ReadAllText(file);
+            Assert.Contains("Nguyễn Thị An", text);
+            Assert.Contains("Trần Văn Bình", text);
+            Assert.DoesNotContain("MERGEFIELD", text);
+            f.Close();
+        }
+
+        [Fact]
+        public void RecordsAnOldParcelAndPrintsTheSplitReason()
+        {
+            var f = new frmTachHopThua();
+            f.loadDataParaTachHop("5", "10");
+            f.Show();
+            Ui.Click(f, "btnThemThuaDat_Click");
+            Ui.Get<TextBox>(f, "txtToCu").Text = "2";
+            Ui.Get<TextBox>(f, "txtThuaCu").Text = "7";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("1", Q("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
+            Ui.Click(f, "btnTachThua_Click");
+            Assert.Contains("Nguyễn Thị An", File.ReadAllText(file));
+            f.Close();
+        }
+    }
+}

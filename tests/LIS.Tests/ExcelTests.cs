@@ -1,0 +1,251 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The screens that take owners and parcels from a workbook or another program's database, each opened as its
+    // menu handler does (X.JustOnly()) on its own copy of the database, commune 99999 chosen. Commune 88888 holds a
+    // parcel 1-1 and owner 1 that no job of 99999 may touch.
+    public class ExcelTests : IDisposable
+    {
+        const string Xa = "99999";
+        readonly string db = TestDb.Copy();
+
+        public ExcelTests()
+        {
+            GlobalDefining.strMaXa = Xa;
+            TestDb.Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
+            TestDb.Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            TestDb.Sql("Insert into Xa (Ma_Xa, Ten_Xa, Ma_Huyen) Values ('99999', 'Xã Thử', '999')");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN) Values ('99999', '1', 'Nguyễn', 'An', '1', False)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, DaDangKy, DuDieuKienCapGiay) Values ('99999', '1', 1, 1, 100, 'SKC', 'TK-CNQ-KTT', False, False)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN) Values ('88888', '1', 'Khác', 'Xã', '1', True)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, DaDangKy, DuDieuKienCapGiay) Values ('88888', '1', 1, 1, 100, 'SKC', 'TK-CNQ-KTT', True, True)");
+        }
+
+        public void Dispose() => File.Delete(db);
+
+        static string Scalar(string sql) => TestDb.Scalar(sql);
+
+        // A workbook with one sheet, every cell a text; the first row is the header.
+        static string Xlsx(params string[][] rows)
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "xl" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
+            {
+                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
+                const string ns = "http://schemas.openxmlformats.org/";
+                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
+                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
+                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/officeDocument' Target='xl/workbook.xml'/></Relationships>");
+                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + ns + "officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
+                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
+                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
+                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
+            }
+            return xlsx;
+        }
+
+        // A header row F1..Fn and data rows given as {column, value} pairs.
+        static string Sheet(int columns, params (int, string)[][] rows) =>
+            Xlsx(new[] { Enumerable.Range(1, columns).Select(i => "F" + i).ToArray() }.Concat(rows.Select(r =>
+            { var a = Enumerable.Repeat("", columns).ToArray(); foreach (var (i, v) in r) a[i] = v; return a; })).ToArray());
+
+        static Form Open(Type t)
+        {
+            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
+            t.GetField("fForm", s).SetValue(null, null);
+            t.GetField("SelectedTable", s)?.SetValue(null, "");
+            var f = (Form)t.GetMethod("JustOnly", s).Invoke(null, null);
+            f.Show();
+            return f;
+        }
+
+        static T Get<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        // Runs a private method (a designer handler gets null, EventArgs.Empty) answering the dialogs it raises: the
+        // sheet picker takes its first sheet, a message box its Yes/OK.
+        static void Run(Form f, string method) => Answer(() =>
+        {
+            MethodInfo m = f.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(f, m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : null);
+        });
+
+        // Clicks a button of the designer (visible or not) as the user does, through its wiring.
+        static void Click(Form f, string button) => Answer(() =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Button>(f, button), new object[] { EventArgs.Empty }));
+
+        static void Answer(Action action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Chọn" || x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        static string Parcel(string columns, string xa = Xa, int to = 1, int thua = 1) =>
+            Scalar("Select " + columns + " From ThuaDat Where Ma_Xa = '" + xa + "' and SH_BD = " + to + " and Ma_Thua = " + thua);
+
+        [Fact]
+        public void Excel2PutsTheSignerAndTheOriginDocumentInTheirFields()
+        {
+            Form f = Open(typeof(frmCapNhatThongTinTuExcel2));
+            Get<TextBox>(f, "txtFileName").Text = Sheet(12, new[] { (0, "1"), (1, "1"), (3, "55"), (4, "AB 123"), (10, "Giấy tờ nguồn gốc"), (11, "Trần Ký") });
+            Run(f, "GetExcel");
+            Get<CheckBox>(f, "chkSoPhatHanh").Checked = Get<CheckBox>(f, "chkNguoiKyGCN").Checked = Get<CheckBox>(f, "chkGiayTo").Checked = true;
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("AB 123|Trần Ký|Giấy tờ nguồn gốc", Parcel("SoPhatHanhGCN & '|' & NguoiKyGCN & '|' & GiayToVeNguonGoc"));
+            Assert.Equal("", Parcel("SoPhatHanhGCN & ''", "88888"));
+        }
+
+        [Fact]
+        public void Excel3UpdatesTheCertificateAndTheOwnerName()
+        {
+            Form f = Open(typeof(frmCapNhatThongTinTuExcel3));
+            Get<TextBox>(f, "txtFileName").Text = Sheet(11, new[] { (0, "CT45"), (1, "Lê Văn Bình"), (2, "AC 7"), (4, "1"), (5, "1"), (8, "250") });
+            Run(f, "ChonBangExcel");
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("45|CT|AC 7|250", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Dien_Tich"));
+            Assert.Equal("Lê Văn|Bình", Scalar("Select Ho_CSD & '|' & Ten_CSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            Assert.Equal("Khác", Scalar("Select Ho_CSD From ChuSD Where Ma_Xa = '88888'"));
+        }
+
+        [Fact]
+        public void LandIndexAddsOwnersAfterTheCodesInUse()
+        {
+            Form f = Open(typeof(frmLayThongTinTuSoMucKe));
+            Get<TextBox>(f, "txtFileName").Text = Sheet(8, new[] { (0, "2"), (1, "7"), (2, "Ông: Phạm Văn Cường"), (3, "GDC"), (4, "120,5"), (5, "ONT"), (6, "x") });
+            Run(f, "ShowPreData");
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("2|ONT|CNQ-CTT|120.5", Parcel("Ma_CSD & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & Dien_Tich", Xa, 2, 7));
+            Assert.Equal("Phạm Văn|Cường", Scalar("Select Ho_CSD & '|' & Ten_CSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
+        }
+
+        [Fact]
+        public void WorkbookImportAddsOwnerParcelAndPlace()
+        {
+            Form f = Open(typeof(frmLayThongTinTuExcel));
+            var row = new[] { (0, "7"), (2, "GDC"), (3, "Phạm Văn Cường"), (14, "Thôn 3"), (15, "Xã Thử"), (33, "3"), (34, "9"), (35, "150"), (48, "ONT"), (50, "CNQ-KTT"), (70, "x") };
+            Get<TextBox>(f, "txtFileName").Text = Sheet(94, new[] { (0, "STT") }, row);
+            Run(f, "ShowPreData");
+            Click(f, "btnLayThongTin");
+            Assert.Equal("Phạm Văn|Cường|Thôn 3", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '7'"));
+            Assert.Equal("7|150|ONT|Công nhận QSDĐ như giao đất không thu tiền sử dụng đất|", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGoc & '|' & MaVach", Xa, 3, 9));
+            Assert.Equal("1", Scalar("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Thôn 3'"));
+        }
+
+        [Fact]
+        public void ProgramCopyUpdatesRegisteredParcelsAndNormalisesTheCommune()
+        {
+            string other = TestDb.Copy();
+            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh, VoChong, DongChuSuDung, GioiTinhDongSuDung) Values ('99999', '1', 'Nguyễn', 'An', '1', True, True, True, False, False, False)");
+            TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, DuDieuKienCapGiay, DaDangKy, KhuDanCu) Values ('99999', '1', 1, 1, 321, 'SKC', 'TK-CNQ-KTT', True, True, False)");
+            GlobalDefining.sConn = TestDb.Conn(db);
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 1, 2, 5)");
+            Form f = Open(typeof(frmCapNhatThongTinTuMellaza));
+            FieldInfo fi = f.GetType().GetField("mellazaConnection", BindingFlags.NonPublic | BindingFlags.Instance);
+            object conn = Activator.CreateInstance(fi.FieldType, TestDb.Conn(other));
+            fi.FieldType.GetMethod("Open").Invoke(conn, null);
+            fi.SetValue(f, conn);
+            Get<RadioButton>(f, "rbThuaChuDDK").Checked = true;
+            Click(f, "btnTongHopThongTin");
+            Assert.Equal("321|NTK-CNQ-KTT", Parcel("Dien_Tich & '|' & NguonGocTat"));
+            Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Assert.Equal("TK-CNQ-KTT", Parcel("NguonGocTat", "88888"));
+        }
+
+        // frmLayThongTinTuPhanMemKhac: the GDS program's database (HOSO and the tables joined to it) into the commune.
+        [Fact]
+        public void OtherSoftwareImportAddsOwnersParcelsAndCoOwners()
+        {
+            string gds = Path.Combine(Path.GetTempPath(), "gds" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(gds, new byte[0]);
+            string hoso = "TO_ANH, THUA_ANH, TO_BD_CT, SO_THUA_CT, HO, TEN, NAM_SINH, GIOITINH, DIACHI, HO_VC, TEN_VC, NAM_SINH_VC, DIACHI_VC, CMND, CMND_NGAYCAP, CMND_NOICAP, CMND_VC, CMND_NGAYCAP_VC, CMND_NOICAP_VC, "
+                + "SOHOKHAU, SOHOKHAU_NGAY, HOGIADINH, LOAIQL, LOAIHOSO, DONG_SOHUU, XU_DONG, DIEN_TICH, DIEN_TICH_NHA, DIEN_TICH_LG, LRD, NGUONGOC_SD, GIAY_CN, VAOSO, NGAYKY_CN, GCN_GHI_CHU, GHI_CHU, LYDO";
+            TestDb.Sql(gds, "Create Table HOSO (" + string.Join(", ", hoso.Split(',').Select(c => c.Trim() + " Text(100)")) + ")");
+            TestDb.Sql(gds, "Insert into HOSO (" + hoso + ") Values ('A1', 'B1', '4', '5', 'Võ', 'Tâm', '1960', '0', 'Ấp 2', '', '', '', '', '', '', '', '', '', '', '', '', '1', '1', '', '', 'Ấp 2', '200', '', '', '05', '05', 'AB 1', 'CH9', '', '', '', '')");
+            foreach (string t in new[] { "Old_HoSo", "W_Don", "W_InCN" })
+                TestDb.Sql(gds, "Create Table " + t + " (TO_ANH Text(10), THUA_ANH Text(10), OLD_HO Text(50), OLD_TEN Text(50), OLD_DIACHI Text(50), OLD_LRD Text(10), OLD_TO_BD_CT Text(10), OLD_SO_THUA_CT Text(10), OLD_DIEN_TICH Text(10), "
+                    + "OLD_DIEN_TICH_NHA Text(10), OLD_GIAY_CN Text(10), OLD_VAOSO Text(10), OLD_NGAYKY_CN Text(10), GCN_GHI_CHU Text(10), GHI_CHU Text(10), LYDO Text(10), NG_SD Text(50), TH_SD Text(50), GCN_MAVACH Text(20))");
+            TestDb.Sql(gds, "Insert into W_InCN (TO_ANH, THUA_ANH, NG_SD, GCN_MAVACH) Values ('A1', 'B1', 'Giao đất', '123')");
+            TestDb.Sql(gds, "Create Table DONGSOHUU (TO_ANH Text(10), THUA_ANH Text(10), HO Text(50), TEN Text(50), GIOITINH Text(5), NAM_SINH Text(10), CMND Text(20), CMND_NGAYCAP Text(20), "
+                + "CMND_NOICAP Text(20), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DIACHI Text(100), NG_NGHIEP Text(50))");
+            TestDb.Sql(gds, "Insert into DONGSOHUU (TO_ANH, THUA_ANH, HO, TEN, GIOITINH) Values ('A1', 'B1', 'Lý', 'Hoa', '1')");
+            GlobalDefining.strMaXa = "77777";
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            f.GetType().GetField("stTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestDb.Conn(gds));
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("Võ|Tâm|Xâm canh", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '1'"));
+            Assert.Equal("1|200|LUC|CN-KTT|AB 1|123", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & SoPhatHanhGCN & '|' & MaVach", "77777", 4, 5));
+            Assert.Equal("Lý", Scalar("Select Ho From DongChuSuDung Where Ma_Xa = '77777' and Ma_CSD = '1'"));
+        }
+
+        [Fact]
+        public void OtherSoftwareSheetSetsCertificatesOfTheCommune()
+        {
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(13, new[] { (4, "AD 9"), (5, "77"), (6, "1"), (7, "1"), (11, "2015-03-04"), (12, "1") });
+            Run(f, "Open_Excel");
+            Click(f, "btnChuyenThongTinEXCEL");
+            Assert.Equal("AD 9|77|04/03/2015|1|-1", Parcel("SoPhatHanhGCN & '|' & SoGCN & '|' & NgayCapGCN & '|' & LoaiDon & '|' & DuDieuKienCapGiay"));
+            Assert.Equal("-1", Parcel("DuDieuKienCapGiay & ''", "88888"));
+        }
+
+        [Fact]
+        public void OtherSoftwareComparesWithTheMapDatabase()
+        {
+            string map = TestDb.Copy();
+            TestDb.Sql(map, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD) Values ('99999', '5', 'Đỗ', 'Lan', '1')");
+            TestDb.Sql(map, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy, DuDieuKienCapGiay) Values ('99999', '5', 6, 6, 80, 'LUC', False, False)");
+            GlobalDefining.sConn = TestDb.Conn(db);
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            f.GetType().GetField("stTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestDb.Conn(map));
+            Click(f, "btnChuyenThongTinBanDo");
+            Assert.Equal("Đỗ Lan|80", Scalar("Select HoVaTenCSD & '|' & DienTich From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 6 and ThuaSo = 6"));
+        }
+
+        [Fact]
+        public void OtherSoftwareSetsOwnerTypesFromPurposes()
+        {
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Click(f, "btnCapNhatMaDTSD");
+            Assert.Equal("2", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            Assert.Equal("1", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '1'"));
+        }
+
+        [Fact]
+        public void OtherSoftwareSummarySheetMarksRegisteredAndEligible()
+        {
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") });
+            Run(f, "Open_Excel");
+            Click(f, "btnCapNhatTongHopHauGiang");
+            Assert.Equal("12|CS|AE 5|ONT|-1", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Ma_MDSD & '|' & DuDieuKienCapGiay"));
+            Assert.Equal("Nguyễn Văn|Hải|-1", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & DN From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+        }
+
+        [Fact]
+        public void OtherSoftwareClearsRegisteredAndEligibleOfTheCommune()
+        {
+            TestDb.Sql("Update ThuaDat set DuDieuKienCapGiay = True Where Ma_Xa = '99999'");
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Click(f, "button1");
+            Assert.Equal("0|-1", Parcel("DuDieuKienCapGiay & ''") + "|" + Parcel("DuDieuKienCapGiay & ''", "88888"));
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace LIS.Tests
+{
+}

@@ -1,0 +1,249 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // A copy of the program's database holding commune 99999: owner 1 (household, applied) with parcels 1-1 (ONT, eligible,
+    // certificate) and 1-2 (RST, not eligible, no address), owner 2 (economic organisation, applied) with parcel 2-1 (SKC,
+    // eligible, change request) and owner 3 (household, not applied) with parcel 2-2 (CLN); commune 88888 holds a parcel that
+    // no list of 99999 may show. Screens are opened as the menus do (JustOnly) and their handlers called as the controls do.
+    static class Lists
+    {
+        public const string Xa = "99999";
+
+        public static void Db()
+        {
+            TestDb.Copy();
+            // The code reads these two as Yes/No (Convert.ToBoolean); the schema declares them DOUBLE.
+            TestDb.Sql("ALTER TABLE ChuSD ALTER COLUMN DongChuSuDung YESNO");
+            TestDb.Sql("ALTER TABLE ChuSD ALTER COLUMN GioiTinhDongSuDung YESNO");
+            string tpl = Path.Combine(Application.StartupPath, "Template");
+            Directory.CreateDirectory(tpl);
+            foreach (string t in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template")))
+                System.IO.File.Copy(t, Path.Combine(tpl, Path.GetFileName(t)), true);
+            GlobalDefining.strMaXa = Xa; GlobalDefining.strMaTinh = "12"; GlobalDefining.strMaHuyen = "999";
+            GlobalDefining.TenXa = "Xã Thử"; GlobalDefining.TenHuyen = "Huyện Thử"; GlobalDefining.TenTinh = "Tỉnh Thử";
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, NAM_SINH, Gioi_Tinh, Dia_Chi, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
+                + " Values ('99999', '1', '1', 'Nguyễn Văn', 'An', '1970', 'True', 'Thôn 1', 'Thôn 1', True, True, False, False, False)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, TENTC, HO_CSD, TEN_CSD, Gioi_Tinh, Dia_Chi, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
+                + " Values ('99999', '2', '2', 'Công ty Thử', '', 'Công ty Thử', 'True', 'Thôn 2', 'Thôn 2', True, False, False, False, False)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, Dia_Chi, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
+                + " Values ('99999', '3', '1', 'Trần', 'Ba', 'True', 'Thôn 1', 'Thôn 1', False, True, False, False, False)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Dia_DanhO, DN) Values ('88888', '9', '1', 'Phạm', 'Xa', 'Thôn 9', True)");
+            Parcel("1", 1, 1, "ONT", 300, "Thôn 1", true, 0, "AB 123456", "12");
+            Parcel("1", 1, 2, "RST", 500, null, false, 0, null, null);
+            Parcel("2", 2, 1, "SKC", 1000, "Thôn 2", true, 2, null, null);
+            Parcel("3", 2, 2, "CLN", 200, "Thôn 1", false, 0, null, null);
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DuDieuKienCapGiay) Values ('88888', '9', 1, 1, 'ONT', 50, True)");
+            TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
+            foreach (string ld in new[] { "ONT", "CLN", "SKC" })
+                TestDb.Sql("Insert into LoaiDat (MDSuDung, MDSuDungGCN, Ten_LD) Values ('" + ld + "', '" + ld + "', 'Đất " + ld + "')");
+        }
+
+        static void Parcel(string csd, int to, int thua, string mdsd, double dt, string dd, bool du, int loaiDon, string ph, string gcn)
+        {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2, Dia_Danh, DuDieuKienCapGiay, LoaiDon, NguonGoc, NguonGocTat, HanSuDung, SoPhatHanhGCN, SoGCN)"
+                + " Values ('99999', '" + csd + "', " + to + ", " + thua + ", '" + mdsd + "', " + dt + ", 0, 0, " + (dd == null ? "Null" : "'" + dd + "'") + ", " + du + ", " + loaiDon
+                + ", 'Nhà nước giao đất', 'DG-KTT', 'Lâu dài', " + (ph == null ? "Null" : "'" + ph + "'") + ", " + (gcn == null ? "Null" : "'" + gcn + "'") + ")");
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
+            FieldInfo f = typeof(T).GetField("fForm", s) ?? typeof(T).GetField("ffrmThongTinToBanDoVaThuaDat", s);
+            f.SetValue(null, null);
+            T form = (T)typeof(T).GetMethod("JustOnly", s).Invoke(null, null);
+            form.Show();
+            return form;
+        }
+
+        // A control or field of the screen by the name its code gives it (a field or a property pointing at one).
+        public static object Get(object o, string name)
+        {
+            const BindingFlags b = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            FieldInfo f = o.GetType().GetField(name, b);
+            return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, b).GetValue(o, null);
+        }
+
+        public static void Check(object o, string name, bool value)
+        {
+            object c = Get(o, name);
+            if (c is CheckBox) ((CheckBox)c).Checked = value; else ((RadioButton)c).Checked = value;
+        }
+
+        // Calls the handler as its control does, answering OK or Yes to each message box it raises. Opening the written file
+        // needs a program for its kind, which this machine may lack (Process.Start then throws Win32Exception).
+        public static void Click(object form, string handler, params object[] args)
+        {
+            MethodInfo m = form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == handler);
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); }
+            catch (TargetInvocationException e) when (e.InnerException is Win32Exception) { }
+            finally { timer.Stop(); }
+        }
+
+        public static string File(string name) => Path.Combine(Application.StartupPath, Xa, name);
+
+        // The written list: it exists and holds the given text.
+        public static void Written(string name, string text)
+        {
+            string f = File(name);
+            Assert.True(System.IO.File.Exists(f), f);
+            Assert.Contains(text, System.IO.File.ReadAllText(f));
+        }
+
+        public static void Clear(string name) { if (System.IO.File.Exists(File(name))) System.IO.File.Delete(File(name)); }
+    }
+
+    public class ListsTests
+    {
+        public ListsTests() { Lists.Db(); }
+
+        [Fact]
+        public void ApplicationListNumbersAndWritesTheCommunesApplicants()
+        {
+            Lists.Clear(Lists.Xa + "DSNopDonDK.xls");
+            frmDanhSachNopDon f = Lists.Open<frmDanhSachNopDon>();
+            Lists.Click(f, "btnTaoThongTinNopDon_Click");
+            Assert.Equal("1", TestDb.Scalar("Select Trang From DaDangKy Where ThuaSo = 1 and ToBanDo = 1"));
+            Lists.Written(Lists.Xa + "DSNopDonDK.xls", "Nguyễn Văn An");
+            Assert.DoesNotContain("Phạm", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSNopDonDK.xls")));
+        }
+
+        [Fact]
+        public void ExchangeListWritesTheRequestsToExchange()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_CSD = '1' and Ma_Thua = 1");
+            frmDanhSachNopDon f = Lists.Open<frmDanhSachNopDon>();
+            Lists.Click(f, "btnCapDoi_Click");
+            Lists.Written(Lists.Xa + "DSCapDoi5.xls", "Nguyễn Văn  An");
+        }
+
+        [Fact]
+        public void NotAppliedListWritesTheParcelsWithoutApplication()
+        {
+            FrmDanhSachChuaNopDon f = Lists.Open<FrmDanhSachChuaNopDon>();
+            Lists.Click(f, "Tao_ThongTinCMND_CLick");
+            Lists.Written(Lists.Xa + "DSChuaNopDonDK.xls", "Trần Ba");
+        }
+
+        [Fact]
+        public void NotEligibleListNumbersAndWritesTheParcels()
+        {
+            frmDanhSachChuaDuDieuKienCapGiay f = Lists.Open<frmDanhSachChuaDuDieuKienCapGiay>();
+            Lists.Click(f, "btnTaoThongTinDuDieuKienCapGiay_Click");
+            Assert.Equal("1", TestDb.Scalar("Select ThuTuDSCDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Lists.Written(Lists.Xa + "DSChuaDuDkCapGiay.xls", "RST");
+        }
+
+        [Fact]
+        public void MissingAddressesAreFilledFromTheOwners()
+        {
+            frmDanhSachChuaNhapDiaChiDat f = Lists.Open<frmDanhSachChuaNhapDiaChiDat>();
+            Lists.Click(f, "btnUpdateDiaChiDat_Click");
+            Assert.Equal("Thôn 1", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+        }
+
+        [Fact]
+        public void ApprovalListIsWrittenByLocality()
+        {
+            frmDSXetDuyet f = Lists.Open<frmDSXetDuyet>();
+            Lists.Click(f, "btnDanhSach_Click");
+            Lists.Written(Lists.Xa + "DSXetDuyet.xls", "Workbook");
+        }
+
+        [Fact]
+        public void MultiParcelApplicationWritesItsDocumentAndSheet()
+        {
+            frmDSNhieuThua f = new frmDSNhieuThua();
+            f.Show();
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            foreach (ListViewItem i in ((ListView)Lists.Get(f, "lvwThuaDat")).Items) i.Checked = true;
+            ((ComboBox)Lists.Get(f, "cboLoaiDon")).SelectedIndex = 0;
+            Lists.Click(f, "btnDonDangKy_Click");
+            string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua");
+            Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("Nguyễn"));
+            Assert.NotEmpty(Directory.GetFiles(dir, "*.xls"));
+        }
+
+        [Fact]
+        public void AppendicesNumberTheSheetsAndWriteAppendix07()
+        {
+            frmCacBieuVaPhuLucKhac f = Lists.Open<frmCacBieuVaPhuLucKhac>();
+            Lists.Click(f, "btnThongTin_Click");
+            Assert.Equal("2", TestDb.Scalar("Select ThuTuThongKe From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Lists.Check(f, "_rbPhuLuc07", true);
+            Lists.Click(f, "btnOpen_Click");
+            Lists.Written(Lists.Xa + "PhuLuc07.xls", "1200");
+        }
+
+        [Fact]
+        public void CertificateResultsListTheIssuedParcels()
+        {
+            frmKetQuaCapGiay f = Lists.Open<frmKetQuaCapGiay>();
+            Lists.Click(f, "btnCapGiay_Click");
+            Lists.Written(Lists.Xa + "KetQuaCapGiay.xls", "AB 123456");
+        }
+
+        [Fact]
+        public void EligiblePublicListIsNumberedAndWritten()
+        {
+            frmDanhSachCongKhaiDDKCG f = Lists.Open<frmDanhSachCongKhaiDDKCG>();
+            Lists.Click(f, "btnDSExcel_Click");
+            Assert.Equal("1", TestDb.Scalar("Select ThuTuDSDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", "An");
+        }
+
+        [Fact]
+        public void NotEligiblePublicListIsNumberedAndWritten()
+        {
+            frmDanhSachCongKhaiChuaDDKCG f = Lists.Open<frmDanhSachCongKhaiChuaDDKCG>();
+            Lists.Click(f, "btnDSExcel_Click");
+            Assert.Equal("1", TestDb.Scalar("Select ThuTuDSCDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An");
+        }
+
+        [Fact]
+        public void ChangeRequestListIsWritten()
+        {
+            frmDanhSachDeNghiCapDoiBienDong f = Lists.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            Lists.Check(f, "cfe671642a9158fa884a58615e87c6a54", true);
+            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", false);
+            Lists.Click(f, "btnProcess_Click");
+            Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
+        }
+
+        [Fact]
+        public void ReviewRoundTakesTheOwnersAndWritesItsNotice()
+        {
+            frmXetDuyetDonDangKy f = Lists.Open<frmXetDuyetDonDangKy>();
+            ListView src = (ListView)Lists.Get(f, "lvwCSD1");
+            Lists.Click(f, "ctlThon_Click");
+            Assert.NotEmpty(src.Items);
+            foreach (ListViewItem i in src.Items) i.Selected = true;
+            Lists.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
+            ((TextBox)Lists.Get(f, "txtDotXetDuyet")).Text = "1";
+            Lists.Click(f, "ctlThucHien_Click");
+            Assert.Equal("1", TestDb.Scalar("Select DotXetDuyet From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            ((ComboBox)Lists.Get(f, "cboDotCongKhai")).Text = "1";
+            Lists.Click(f, "btnSuaTBCongKhai_Click");
+            Assert.Contains("Xã Thử", System.IO.File.ReadAllText(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet", "1-ThongBao.doc")));
+        }
+    }
+}
