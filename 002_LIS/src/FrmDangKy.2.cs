@@ -411,9 +411,6 @@ namespace LIS
             }
             if (cec7eedf101f9574d8bcb72188bc4e957 != string.Empty)
             {
-                // The generated statement is also written into the surname search box. DString()
-                // is built twice, once here and once for DoSQL.
-                c40fd02b930d213dea53181f084ca79b7.Text = DString();
                 if (caaeb9205a78f6732a57581184d031b53 == 1)
                 {
                     bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(DString());

@@ -358,6 +358,14 @@ namespace LIS
             c13561cc9938dca6ac290bd3fa6a4a896.SelectedIndexChanged += cc8d90556b2b39d630dfa6c6a387c609f;
             c1b6d13e2a530e51fcf0d6cccdf2e1edc.KeyDown += c3432da48bff975cd5de1a97fd76cd458;
             cboTrangThaiRung.SelectedIndexChanged += ForestStatus_SelectedIndexChanged;
+            // Enter in a code box picks the list entry of that code.
+            cad964bc5052e9e513b9fa6e1327e7769.KeyDown += DecisionTypeCode_KeyDown;
+            c0edfe88bf8be7f0fe9a00ed96618877d.KeyDown += SurveyUnitCode_KeyDown;
+            c18270560066c880f7a23c958c6c8eb59.KeyDown += InspectionAgencyCode_KeyDown;
+            c030e08bcd1f520cacacb2be475717cb6.KeyDown += HandlingOfficerCode_KeyDown;
+            cb63f036448c9705a769955990250c7f2.KeyDown += VerifyingOfficerCode_KeyDown;
+            c8f267358e7767dcedf223f22bfd70d8e.KeyDown += ForestStatusCode_KeyDown;
+            c9da75333cb0a75c1e3b5c4bc1e5a9472.KeyDown += CopyText_KeyDown;
         }
 
         static FlowLayoutPanel Trang(TabControl tab, string nhan)

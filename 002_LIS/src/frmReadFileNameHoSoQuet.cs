@@ -784,11 +784,11 @@ namespace LIS
                                 // Splits at the first '-'. For "12-345", the sheet is "12" and the
                                 // plot is "345". A name without '-' adds no WHERE clause, so the "
                                 // and Ma_Xa" text is appended with no WHERE before it.
-                                iA1 = dirsname[iDir].ToString().IndexOf('-');
+                                iA1 = dirsname[iDir].Name.IndexOf('-');
                                 if (iA1 != -1)
                                 {
-                                    strSoThuaBD = dirsname[iDir].ToString().Substring(0, iA1);
-                                    strToBD = dirsname[iDir].ToString().Substring(iA1 + 1);
+                                    strSoThuaBD = dirsname[iDir].Name.Substring(0, iA1);
+                                    strToBD = dirsname[iDir].Name.Substring(iA1 + 1);
                                     strSQL = "Select SH_BD, Ma_Thua, ToCu, ThuaCu, SoPhatHanhGCN, SoPhatHanhCu   From ThuaDat ";
                                     if (chkToThuaMoi.Checked)
                                     {
@@ -805,7 +805,7 @@ namespace LIS
                             }
                             else
                             {
-                                strSoPH = dirsname[iDir].ToString();
+                                strSoPH = dirsname[iDir].Name;
                                 strSQL = "Select SH_BD, Ma_Thua, ToCu, ThuaCu, SoPhatHanhGCN, SoPhatHanhCu   From ThuaDat ";
                                 strSQL = strSQL + " Where  SoPhatHanhGCN = '" + ChuoiSQL(strSoPH) + "' ";
                             }
@@ -877,7 +877,7 @@ namespace LIS
                             }
                             // Only PDFs directly inside the parcel folder are listed. Deeper
                             // folders are not read.
-                            string[] entries = System.IO.Directory.GetFiles(txtPath.Text + "\\" + dirsname[iDir].ToString(), "*.pdf", SearchOption.TopDirectoryOnly);
+                            string[] entries = System.IO.Directory.GetFiles(txtPath.Text + "\\" + dirsname[iDir].Name, "*.pdf", SearchOption.TopDirectoryOnly);
 
                             os.WriteLine(" <Row ss:Height='16.75'> ");
                             os.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + iRow + "</Data></Cell>");
@@ -2123,12 +2123,12 @@ namespace LIS
                     int iA = 0;
                     string M_Folder = "";
                     string P_Folder = "";
-                    iA = dirsname[iDir].ToString().IndexOf('-');
+                    iA = dirsname[iDir].Name.IndexOf('-');
                     if (iA != -1)
                     {
-                        M_Folder = dirsname[iDir].ToString().Substring(0, iA);
-                        P_Folder = dirsname[iDir].ToString().Substring(iA + 1);
-                        string[] entries = System.IO.Directory.GetFiles(txtPath.Text + "\\" + dirsname[iDir].ToString(), "*.pdf", SearchOption.TopDirectoryOnly);
+                        M_Folder = dirsname[iDir].Name.Substring(0, iA);
+                        P_Folder = dirsname[iDir].Name.Substring(iA + 1);
+                        string[] entries = System.IO.Directory.GetFiles(txtPath.Text + "\\" + dirsname[iDir].Name, "*.pdf", SearchOption.TopDirectoryOnly);
                         for (int i = 0; i < entries.Length; i++)
                         {
                             string strOld = entries[i];

@@ -242,7 +242,7 @@ namespace LIS
             // parcel's land-use purpose are listed. The purpose codes that follow limit the check
             // to those purposes, including the combined codes such as 'TON*LNC*' written as
             // literal strings.
-            this.strSQL += "WHERE (a.Ma_CSD = b.Ma_CSD  and b.Ma_MDSD = c.MDSuDung and a.Ma_DTSD = d.Ma_DTSD  and VietTat <> DoiTuongSDQL ) and ";
+            this.strSQL += "WHERE (a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_MDSD = c.MDSuDung and a.Ma_DTSD = d.Ma_DTSD  and VietTat <> DoiTuongSDQL ) and ";
             this.strSQL += "     (Ma_MDSD = 'TSC' ";
             this.strSQL += " or Ma_MDSD = 'TSK' or Ma_MDSD = 'CQP' or Ma_MDSD = 'CAN' ";
             this.strSQL += " or Ma_MDSD = 'SKK' or Ma_MDSD = 'DNL' or Ma_MDSD = 'DXH' or Ma_MDSD = 'DDT'";

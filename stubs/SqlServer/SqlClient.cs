@@ -159,7 +159,7 @@ namespace System.Data.SqlClient
                 });
                 return JetSql.Execute(Connection.Inner, sql, values, run);
             }
-            catch (SQLiteException e) { throw new SqlException(e.Message, e); }
+            catch (SQLiteException e) { var t = Environment.GetEnvironmentVariable("VILIS_TRACE"); if (t != null) File.AppendAllText(t, "SQL " + CommandText + "\n   -> " + e.Message + "\n"); throw new SqlException(e.Message, e); } // TRACE-TEMP
         }
         public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
@@ -173,40 +173,77 @@ namespace System.Data.SqlClient
         public new SqlCommand SelectCommand { get => (SqlCommand)base.SelectCommand; set => base.SelectCommand = value; }
     }
 
-    // Rewrites the T-SQL the screens send into the SQLite dialect that JetSql takes further.
+    // Rewrites the T-SQL the screens send into the SQLite dialect that JetSql takes further. String literals are set
+    // aside while the statement is rewritten.
     internal static class TSql
     {
-        static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'");
+        static readonly Regex Literal = new Regex(@"(?<=(^|\W))N(?=')|'(?:[^']|'')*'", RegexOptions.IgnoreCase);
         static readonly Regex ThreePart = new Regex(@"(\[[^\]]+\]|\b\w+)\s*\.\s*(\[[^\]]*\]|\w*)\s*\.\s*(\[[^\]]+\]|\w+)");
         static readonly (Regex, string)[] Rules =
         {
             (new Regex(@"\b(\[dbo\]|dbo)\s*\.\s*(?=[\[\w])", RegexOptions.IgnoreCase), ""),
-            (new Regex(@"\b(big)?int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY AUTOINCREMENT"),
+            (new Regex(@"\b(big)?int(\s+PRIMARY\s+KEY)?\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY AUTOINCREMENT"),
             (new Regex(@"\(\s*max\s*\)", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\b(TEXTIMAGE_)?ON\s+\[PRIMARY\]", RegexOptions.IgnoreCase), ""),
             (new Regex(@"^(\s*insert)\s+(?!into\b)", RegexOptions.IgnoreCase), "$1 into "),
+            (new Regex(@"\b(\d+)(?=[A-Za-z_])"), "$1 "),
         };
 
         internal static string Translate(SqlConnection c, string sql, Action<string> parameter)
         {
-            var parts = new List<string>();
-            int at = 0;
-            foreach (Match m in Literal.Matches(sql))
+            var literals = new List<string>();
+            string s = Literal.Replace(sql, m => { literals.Add(m.Value == "N" || m.Value == "n" ? "" : m.Value); return "\u0001" + (literals.Count - 1) + "\u0002"; });
+            s = ThreePart.Replace(s, m => Catalog(c, m.Groups[1].Value.Trim('[', ']')) + m.Groups[3].Value);
+            foreach (var (re, to) in Rules) s = re.Replace(s, to);
+            s = OrderBy(s);
+            s = Regex.Replace(s, @"@(\w+)", m => { parameter(m.Groups[1].Value); return "?"; });
+            return Regex.Replace(s, "\u0001(\\d+)\u0002", m => literals[int.Parse(m.Groups[1].Value)]);
+        }
+
+        // Index of the first match of a keyword outside brackets, from start; -1 when none.
+        static int TopLevel(string s, string word, int start)
+        {
+            var re = new Regex(@"\G" + word + @"\b", RegexOptions.IgnoreCase);
+            int depth = 0;
+            for (int i = start; i < s.Length; i++)
             {
-                parts.Add(sql.Substring(at, m.Index - at));
-                parts.Add(m.Value);
-                at = m.Index + m.Length;
+                if (s[i] == '(') depth++;
+                else if (s[i] == ')') depth--;
+                else if (depth == 0 && (i == 0 || !char.IsLetterOrDigit(s[i - 1]) && s[i - 1] != '_') && re.Match(s, i).Success) return i;
             }
-            parts.Add(sql.Substring(at));
-            for (int i = 0; i < parts.Count; i += 2)
+            return -1;
+        }
+
+        static List<string> Items(string s)
+        {
+            var items = new List<string>();
+            int depth = 0, from = 0;
+            for (int i = 0; i < s.Length; i++)
             {
-                string s = parts[i];
-                if (i + 1 < parts.Count && Regex.IsMatch(s, @"(^|\W)N$", RegexOptions.IgnoreCase)) s = s.Substring(0, s.Length - 1);
-                s = ThreePart.Replace(s, m => Catalog(c, m.Groups[1].Value.Trim('[', ']')) + m.Groups[3].Value);
-                foreach (var (re, to) in Rules) s = re.Replace(s, to);
-                parts[i] = Regex.Replace(s, @"@(\w+)", m => { parameter(m.Groups[1].Value); return "?"; });
+                if (s[i] == '(') depth++;
+                if (s[i] == ')') depth--;
+                if (s[i] == ',' && depth == 0) { items.Add(s.Substring(from, i - from)); from = i + 1; }
             }
-            return string.Concat(parts);
+            items.Add(s.Substring(from));
+            return items;
+        }
+
+        // SQL Server takes a bare name in ORDER BY for the selected column of that name (a.NguoiID); SQLite reads it
+        // as a column of the tables, ambiguous where two of them have it: the name is qualified as selected.
+        static string OrderBy(string s)
+        {
+            int select = TopLevel(s, "select", 0), from = TopLevel(s, "from", select + 1), order = TopLevel(s, @"order\s+by", 0);
+            if (select < 0 || from < 0 || order < 0 || TopLevel(s, "union", 0) >= 0) return s;
+            var named = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string item in Items(s.Substring(select + 6, from - select - 6)))
+            {
+                Match m = Regex.Match(item, @"^\s*(\w+)\.\[?(\w+)\]?\s*$");
+                if (m.Success) named[m.Groups[2].Value] = m.Groups[1].Value + "." + m.Groups[2].Value;
+            }
+            int by = s.IndexOf("by", order, StringComparison.OrdinalIgnoreCase) + 2;
+            var terms = Items(s.Substring(by)).Select(t => Regex.Replace(t, @"^(\s*)\[?(\w+)\]?(?=\s*(asc|desc)?\s*$)",
+                m => named.TryGetValue(m.Groups[2].Value, out string q) ? m.Groups[1].Value + q : m.Value, RegexOptions.IgnoreCase));
+            return s.Substring(0, by) + string.Join(",", terms);
         }
 
         // The prefix that names a table of another catalog: that catalog's file, attached to the connection.

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -53,6 +54,32 @@ namespace LIS.Tests
             return f;
         }
 
+        // The screens read their templates beside the running program, which for a test is the test host's folder.
+        public static void Template(string name)
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", name), Path.Combine(Application.StartupPath, "Template", name), true);
+        }
+
+        // A workbook of one sheet (Sheet1), every cell a text; the first row is the header.
+        public static string Xlsx(params string[][] rows)
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "xl" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
+            {
+                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
+                const string ns = "http://schemas.openxmlformats.org/", rel = ns + "officeDocument/2006/relationships";
+                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
+                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
+                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/officeDocument' Target='xl/workbook.xml'/></Relationships>");
+                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + rel + "'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
+                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
+                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
+                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
+            }
+            return xlsx;
+        }
+
         // A file the screen writes beside the program, emptied first.
         public static string Out(params string[] parts)
         {
@@ -92,7 +119,7 @@ namespace LIS.Tests
         [Fact]
         public void DeletesTheCommunesDataOnly()
         {
-            Sql("Insert into LUUDLBDErr (Ma_Xa, TO_BD, TCT) Values ('88888', '1', '1')");
+            Sql("Insert into LUUDLBDErr (Ma_Xa, TCT) Values ('88888', '1')");
             var f = new frmXoa();
             f.Show();
             Ui.Click(f, "btnDelete_Click");
@@ -113,7 +140,7 @@ namespace LIS.Tests
             }
             var f = Ui.Open(frmXoaHoSoQuet.JustOnly);
             Ui.Click(f, "btnDelete_Click");
-            Assert.Equal("0", Q("Select count(*) From HoSoQuet Where MSXa = '99999'") + Q("Select count(*) From Paper Where MSXa = '99999'") + Q("Select count(*) From PaperPath Where MSXa = '99999'"));
+            Assert.Equal("000", Q("Select count(*) From HoSoQuet Where MSXa = '99999'") + Q("Select count(*) From Paper Where MSXa = '99999'") + Q("Select count(*) From PaperPath Where MSXa = '99999'"));
             Assert.Equal("111", Q("Select count(*) From HoSoQuet Where MSXa = '88888'") + Q("Select count(*) From Paper Where MSXa = '88888'") + Q("Select count(*) From PaperPath Where MSXa = '88888'"));
             f.Close();
         }
@@ -154,6 +181,7 @@ namespace LIS.Tests
         public void MergesOwnersOfTheSameNameAndIdCard()
         {
             var f = Ui.Open(frmGopChuCungCMND.JustOnly);
+            Ui.Get<CheckBox>(f, "chkDangKy").Checked = false;
             Ui.Click(f, "cmd_Click");
             Assert.Equal("1", Q("Select count(*) From (Select Distinct Ma_CSD From ThuaDat Where Ma_Xa = '99999')"));
             Assert.Equal("1", Q("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
@@ -207,6 +235,7 @@ namespace LIS.Tests
         [Fact]
         public void PrintsTheResidentsOpinionSheet()
         {
+            Ui.Template("ykkdc.dot");
             string file = Ui.Out("99999", "YKienKDC", "5-10-YKienKDC.doc");
             var f = new frmYKienKhuDanCu();
             f.yKienKhuDanCu("Nguyễn Thị An", "5", "10");
@@ -229,11 +258,65 @@ namespace LIS.Tests
             Ui.Click(f, "btnThemThuaDat_Click");
             Ui.Get<TextBox>(f, "txtToCu").Text = "2";
             Ui.Get<TextBox>(f, "txtThuaCu").Text = "7";
+            Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "LUC";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1", Q("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            Ui.Template("tachthua.dot");
             string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
             Ui.Click(f, "btnTachThua_Click");
-            Assert.Contains("Nguyễn Thị An", File.ReadAllText(file));
+            string text = File.ReadAllText(file);
+            Assert.Contains("NGUYỄN THỊ AN", text);
+            Assert.Contains("Tờ cũ: 2", text);
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void ListsTheScanFilesOfEachParcelFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "hsq" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "5-10"));
+            File.WriteAllText(Path.Combine(root, "5-10", "GCN5x10.pdf"), "");
+            string file = Ui.Out("99999", "DSFileHoSoQuet.xls");
+            var f = Ui.Open(frmReadFileNameHoSoQuet.JustOnly);
+            Ui.Get<TextBox>(f, "txtPath").Text = root;
+            Ui.Click(f, "btnDanhSachExcel_Click");
+            Assert.Contains("GCN5x10.pdf", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void ImportsTheScannedRecordsOfASheet()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "hsq" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            Ui.Out("99999", "DSToThuaKhongVao.xls");
+            string xlsx = Ui.Xlsx(new[] { "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10" }, new[] { "STT", "Họ tên", "Tờ", "Thửa", "GCN", "Giấy tờ", "", "", "", "" },
+                new[] { "1", "Nguyễn Thị An", "5", "10", "GCN5x10.pdf", "GT5x10.pdf", "", "", "", "" });
+            var f = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
+            Ui.Get<TextBox>(f, "textBox1").Text = xlsx;
+            frmImportThongTinHoSoQuet.SelectedTable = "Sheet1$";
+            Ui.Click(f, "btnSelectTable_Click");
+            Ui.Get<TextBox>(f, "txtLink").Text = root;
+            Ui.Click(f, "frmImportThongTinHoSoQuet_Load");
+            Assert.Equal("Nguyễn Thị An", Q("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Q("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
+            Assert.Equal(root, Q("Select PaperPath From PaperPath Where MSXa = '99999'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SetsTheIssuingLevelFromASheet()
+        {
+            Sql("Update ThuaDat Set SoPhatHanhGCN = 'AB123' Where Ma_Thua = 10");
+            string xlsx = Ui.Xlsx(new[] { "F1", "F2", "F3" }, new[] { "1", "AB123", "1" });
+            var f = Ui.Open(frmCapNhatDonViCapGiay.JustOnly);
+            Ui.Get<TextBox>(f, "txtFileName").Text = xlsx;
+            frmCapNhatDonViCapGiay.SelectedTable = "Sheet1$";
+            Ui.Click(f, "LayThongTinExcel");
+            Ui.Click(f, "btnCapSoThuaCungBanDo_Click");
+            Assert.Equal("1|CT", Q("Select DonViCap & '|' & NoiCapGCN From ThuaDat Where Ma_Xa = '99999' and Ma_Thua = 10"));
+            Assert.Equal("", Q("Select NoiCapGCN & '' From ThuaDat Where Ma_Xa = '88888' and Ma_Thua = 10"));
             f.Close();
         }
     }

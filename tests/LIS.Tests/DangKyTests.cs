@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -22,16 +21,14 @@ namespace LIS.Tests
 
         public DangKyTests()
         {
-            string db = Path.Combine(Path.GetTempPath(), "dangky" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
+            TestDb.Copy();
             GlobalDefining.strMaXa = Xa;
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', True, True, True, False)");
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '2', '1', 'Trần', 'Chưa Đăng Ký', False, False, False, False)");
-            Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '3', '1', 'Lê', 'Thị Bình', True, False, False, False)");
-            Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values ('99999', '1', '5', '12', '300', 'ONT+CLN', True)");
-            Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 100, 'ONT')");
-            Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 200, 'CLN')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '1', '1', 'Nguyễn', 'Văn An', True, True, True, False)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '2', '1', 'Trần', 'Chưa Đăng Ký', False, False, False, False)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh, VoChong) Values ('99999', '3', '1', 'Lê', 'Thị Bình', True, False, False, False)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values ('99999', '1', '5', '12', '300', 'ONT+CLN', True)");
+            TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 100, 'ONT')");
+            TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 200, 'CLN')");
             FrmDangKy.fFrmDangKy = null;
             form = FrmDangKy.JustOnly();
             form.Show();
@@ -57,7 +54,7 @@ namespace LIS.Tests
         {
             Get<TextBox>(Ten).Text = "Văn Sửa";
             AnswerDialogs(() => Call("saveButton_Click"));
-            Assert.Equal("Văn Sửa", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
         [Fact]
@@ -67,17 +64,17 @@ namespace LIS.Tests
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
             AnswerDialogs(() => Call("cmbThemCSD_Click"));
-            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
             AnswerDialogs(() => Call("cmbThemCSD_Click1"));
-            Assert.Equal("Văn Mới", Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '5' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '5' and Ma_Xa = '99999'"));
         }
 
         [Fact]
         public void DeletesAnOwnerAndBinsItsParcels()
         {
             AnswerDialogs(() => Call("btnDelCSD_Click"));
-            Assert.Equal("0", Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
-            Assert.Equal("-1", Scalar("Select Ma_CSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
+            Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
+            Assert.Equal("-1", TestDb.Scalar("Select Ma_CSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
         }
 
         [Fact]
@@ -86,10 +83,10 @@ namespace LIS.Tests
             // The first land use takes 150 of the 300; the update gives the second the rest.
             Get<TextBox>(DienTich1).Text = "150";
             AnswerDialogs(() => Call("btnCapNhat_Click"));
-            Assert.Equal("150|150", Scalar("Select Min(DienTich) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
+            Assert.Equal("150|150", TestDb.Scalar("Select Min(DienTich) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
             AnswerDialogs(() => Call("btnXoaMucDich2_Click"));
-            Assert.Equal("1", Scalar("Select count(*) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
-            Assert.Equal("ONT", Scalar("Select Ma_MDSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
+            Assert.Equal("1", TestDb.Scalar("Select count(*) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
+            Assert.Equal("ONT", TestDb.Scalar("Select Ma_MDSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
         }
 
         [Fact]
@@ -99,12 +96,13 @@ namespace LIS.Tests
             Directory.CreateDirectory(Path.Combine(papers, Xa));
             File.WriteAllText(Path.Combine(papers, Xa, "99999-GCN.jpg"), "scan");
             GlobalDefining.strPaperPath = papers;
-            Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (1, '99999', 5, 12)");
-            Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('99999', 1, 1, 'GCN', '99999-GCN.jpg', '/99999/99999-GCN.jpg', False)");
+            TestDb.Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (1, '99999', 5, 12)");
+            TestDb.Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('99999', 1, 1, 'GCN', '99999-GCN.jpg', '/99999/99999-GCN.jpg', False)");
+            form.loadDataPara("1");
             DataGridView grid = Get<DataGridView>("dgList");
             Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
             AnswerDialogs(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
-            Assert.Equal("0", Scalar("Select count(*) From Paper Where MSXa = '99999'"));
+            Assert.Equal("0", TestDb.Scalar("Select count(*) From Paper Where MSXa = '99999'"));
             Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));
         }
 
@@ -157,24 +155,6 @@ namespace LIS.Tests
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); }
-        }
-
-        static void Sql(string sql)
-        {
-            using (var cn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cn.Open();
-                new OleDbCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static string Scalar(string sql)
-        {
-            using (var cn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cn.Open();
-                return Convert.ToString(new OleDbCommand(sql, cn).ExecuteScalar());
-            }
         }
     }
 }

@@ -171,6 +171,7 @@ namespace LIS.Tests
         [Fact]
         public void MultiParcelApplicationWritesItsDocumentAndSheet()
         {
+            TestDb.Sql("Drop Table QueryDSNhieuThua"); // the code makes it as a view; the schema has it as a table
             frmDSNhieuThua f = new frmDSNhieuThua();
             f.Show();
             f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
@@ -178,8 +179,9 @@ namespace LIS.Tests
             ((ComboBox)Lists.Get(f, "cboLoaiDon")).SelectedIndex = 0;
             Lists.Click(f, "btnDonDangKy_Click");
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua");
-            Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("Nguyễn"));
-            Assert.NotEmpty(Directory.GetFiles(dir, "*.xls"));
+            Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("NGUYỄN VĂN AN"));
+            // The parcel sheet comes after the document is opened, which needs a program for .doc files.
+            Assert.Equal("2", TestDb.Scalar("Select Count(*) From QueryDSNhieuThua"));
         }
 
         [Fact]

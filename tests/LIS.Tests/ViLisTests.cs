@@ -1,0 +1,166 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The ViLis transfer screens as FrmMain opens them (X.JustOnly(), shown), each test on its own copy of the program's
+    // database (commune 99999) and its own folder of server catalogs (LIS_SQLSERVER_DIR), made from
+    // 002_LIS/Database/ViLis.sql: commune 99999 is XaID 7 there, commune 88888 XaID 8.
+    public class ViLisTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "vilis" + Guid.NewGuid().ToString("N"));
+        Form form;
+
+        public ViLisTests()
+        {
+            TestDb.Copy();
+            GlobalDefining.strMaXa = "99999";
+            GlobalDefining.strMaTinh = "12";
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("LIS_SQLSERVER_DIR", dir);
+        }
+
+        public void Dispose()
+        {
+            form?.Close();
+            Environment.SetEnvironmentVariable("LIS_SQLSERVER_DIR", null);
+        }
+
+        // A server catalog made from the schema, with the given rows.
+        void Catalog(string name, params string[] rows)
+        {
+            string schema = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(schema, "002_LIS", "Database", "ViLis.sql"))) schema = Path.GetDirectoryName(schema);
+            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, name + ".mdf")))
+            {
+                c.Open();
+                foreach (string sql in rows.Prepend(File.ReadAllText(Path.Combine(schema, "002_LIS", "Database", "ViLis.sql"))))
+                    using (var cmd = new SQLiteCommand(sql, c)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        string Server(string name, string sql)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, name + ".mdf")))
+            {
+                c.Open();
+                return Convert.ToString(new SQLiteCommand(sql, c).ExecuteScalar());
+            }
+        }
+
+        const string Communes = "Insert into Xa (XaID, MaXa, TenXa) Values (7, '99999', 'Xã Thử'), (8, '88888', 'Xã Khác')";
+
+        T Open<T>() where T : Form
+        {
+            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
+            typeof(T).GetField("fForm", s).SetValue(null, null);
+            form = (T)typeof(T).GetMethod("JustOnly", s).Invoke(null, null);
+            form.Show();
+            return (T)form;
+        }
+
+        T Get<T>(string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        // Clicks a button of the screen, answering Yes/OK to each message box it raises.
+        void Click(string button)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
+                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { Get<Button>(button).PerformClick(); } finally { timer.Stop(); }
+        }
+
+        [Fact]
+        public void FetchBringsTheCommunesOwnersAndParcelsFromTheServer()
+        {
+            Catalog("ViLis", Communes,
+                "Insert into Nguoi (NguoiID, XaID, LoaiDoiTuongID, HoTen, DiaChi, GioiTinh, NamSinh, HoGiaDinh, voChongDongSuDung, TrangThai) Values (10, 7, 1, 'NGUYỄN VĂN AN', 'Thôn 1', 1, '1970', 1, 0, 1), (11, 8, 1, 'Lê Văn Xa', 'Thôn 9', 1, '1960', 1, 0, 1)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, DiaChi, MucDichSuDungGhep, TrangThai) Values (20, 7, 3, 7, 250, 250, 'Thôn 1', 'ONT', 1), (21, 8, 3, 8, 100, 100, 'Thôn 9', 'ONT', 1)",
+                "Insert into DangKyThua (XaID, NguoiID, ThuaDatID, DaDangKy, DuDieuKien, ngayDangKy, TrangThai) Values (7, 10, 20, 1, 1, '2010/05/01', 1), (8, 11, 21, 1, 1, '2010/05/01', 1)");
+            Open<frmLayThongTinTuViLis>();
+            Get<TextBox>("txtCSDL").Text = "ViLis";
+            Click("btnLayThongTin");
+            Assert.Equal("Nguyễn Văn|An", TestDb.Scalar("Select HO_CSD & '|' & TEN_CSD From CHUSD Where Ma_CSD = '10' and Ma_Xa = '99999'"));
+            Assert.Equal("1", TestDb.Scalar("Select count(*) From ThuaDat Where Ma_CSD = '10' and SH_BD = 3 and Ma_Thua = 7 and Ma_Xa = '99999'"));
+            Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '11'"));
+        }
+
+        [Fact]
+        public void TransferUpgradesTheServerAndWritesTheCommunesOwnersParcelsAndCertificates()
+        {
+            Catalog("ViLis", Communes, "Insert into LoaiGiayChungNhan (LoaiGiayChungNhanID, TenLoaiGiayChungNhan) Values (11, 'GCN')",
+                "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, Dia_Chi, Dia_DanhO) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, 'Thôn 1', 'Thôn 1')");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, NguonGocTat, MSLoaiGCN, SoPhatHanhGCN, SoGCN, NgayCapGCN, DuDieuKienCapGiay)"
+                + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456', 'CH00042', '01/05/2010', True)");
+            TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
+            Open<frmViLis>();
+            Get<TextBox>("txtDB").Text = "ViLis";
+            Get<CheckBox>("opt1").Checked = true;
+            Get<CheckBox>("chkChuyenThongTinMoRong").Checked = true;
+            Click("btnReg");
+            Assert.Equal("Nguyễn An", Server("ViLis", "Select HoTen From Nguoi Where XaID = 7"));
+            Assert.Equal("CNQ-KTT", Server("ViLis", "Select NguonGocTat From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
+            Assert.Equal("1", Server("ViLis", "Select count(*) From GiayChungNhan g, DangKyThua d, Nguoi n Where g.SoPhatHanh = 'AB 123456' and d.GiayChungNhanID = g.GiayChungNhanID and d.NguoiID = n.NguoiID and n.XaID = 7"));
+        }
+
+        // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
+        [Theory]
+        [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
+        [InlineData(typeof(frmUViLIS), "txtDiaChiGoc", "btnXoaHoSoQuet")]
+        public void DeletingScannedRecordsKeepsOtherCommunes(Type screen, string catalog, string button)
+        {
+            Catalog("ViLis", Communes, "Insert into DanhSachHoSoQuet (DanhSachHoSoQuetID, TrangThai) Values (1, 1), (2, 1)",
+                "Insert into HoSoQuet (HoSoQuetID, XaID, DanhSachHoSoQuetID) Values (1, 7, 1), (2, 8, 2)",
+                "Insert into ThongTinHoSoQuet (HoSoQuetID, SoHieuToBanDo) Values (1, 3), (2, 3)", "Create Table Paper99999 (PaperID int)");
+            typeof(ViLisTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(screen).Invoke(this, null);
+            Get<TextBox>(catalog).Text = "ViLis";
+            Click(button);
+            Assert.Equal("2", Server("ViLis", "Select group_concat(HoSoQuetID) From HoSoQuet"));
+            Assert.Equal("2", Server("ViLis", "Select group_concat(HoSoQuetID) From ThongTinHoSoQuet"));
+            Assert.Equal("2", Server("ViLis", "Select group_concat(DanhSachHoSoQuetID) From DanhSachHoSoQuet"));
+        }
+
+        [Fact]
+        public void SyncWritesOwnerNamesIntoTheCommunesSdeTable()
+        {
+            Catalog("LIS", Communes, "Insert into Nguoi (NguoiID, XaID, HoTen, DiaChi, LoaiDoiTuongID) Values (10, 7, 'Nguyễn Văn An', 'Thôn 1', 1), (11, 8, 'Lê Văn Xa', 'Thôn 9', 1)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DienTich) Values (20, 7, 3, 7, 250), (21, 8, 3, 7, 100)",
+                "Insert into DangKyThua (NguoiID, ThuaDatID) Values (10, 20), (11, 21)");
+            Catalog("SDE", "Create Table TD_99999 (MaXa int, SoHieuToBanDo int, SoThuTuThua int, SoHieuToBanDoCu nvarchar(50), SoThuTuThuaCu nvarchar(50), TenChu nvarchar(250),"
+                + " DiaChi nvarchar(250), DienTich float, DienTichPhapLy float, KyHieuDoiTuong nvarchar(20), ThoiDiemBatDau nvarchar(50), DaCapGCN int)",
+                "Insert into TD_99999 (MaXa, SoHieuToBanDo, SoThuTuThua) Values (99999, 3, 7)");
+            Open<FrmDongBoLisSDE>();
+            Get<CheckBox>("chkHoTen").Checked = true;
+            Click("btnChuyenSangVILIS");
+            Assert.Equal("Nguyễn Văn An", Server("SDE", "Select TenChu From TD_99999"));
+        }
+
+        [Fact]
+        public void ExportWritesTheCommunesImportSheet()
+        {
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, VoChong, GioiTinhDongSuDung) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, False, False)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, MSLoaiGCN) Values ('99999', '1', 3, 7, 250, 'ONT', 11)");
+            string file = Application.StartupPath + "\\99999\\99999ViLis.xls";
+            File.Delete(file);
+            Open<frmViLisExcel>();
+            Click("c94be6f0c08a8abb64f4816912da0bbbb");
+            Assert.Contains("Nguyễn", File.ReadAllText(file));
+        }
+    }
+}
