@@ -674,32 +674,6 @@ CREATE TABLE [PaperPath] (
   [PaperPath] TEXT(255),
   PRIMARY KEY ([MSXa])
 );
-CREATE TABLE [QueryDSNhieuThua] (
-  [ToCu] TEXT,
-  [ThuaCu] TEXT,
-  [Ma_MDSD] TEXT,
-  [Dien_Tich] DOUBLE,
-  [DienTichTho] DOUBLE,
-  [DienTichThoCu] DOUBLE,
-  [HanSuDung] TEXT,
-  [HanSuDungCu] TEXT,
-  [SoPhatHanhCu] TEXT,
-  [SoVaoSoGCNCu] TEXT,
-  [NgayCapCu] TEXT,
-  [MDSDCu] TEXT,
-  [DienTichCu] DOUBLE,
-  [SH_BD] TEXT,
-  [Ma_Thua] TEXT
-);
-CREATE TABLE [QueryDSNhieuThuaHopThua] (
-  [SH_BD] TEXT,
-  [Ma_Thua] TEXT,
-  [ToCu] TEXT,
-  [ThuaCu] TEXT,
-  [SoTT] TEXT,
-  [ThuTuCot] TEXT,
-  [MSHopThua] INT
-);
 CREATE TABLE [SoDiaChinh] (
   [NamSinh] TEXT(20),
   [NamSinh2] TEXT(20),
@@ -1146,7 +1120,26 @@ CREATE TABLE [TKChuSuDung2] (
 CREATE TABLE [TKDatDai] (
   [MDSuDung] TEXT,
   [ThuTu] TEXT,
-  [TenLoaiDat] TEXT
+  [TenLoaiDat] TEXT,
+  [4] DOUBLE,
+  [5] DOUBLE,
+  [6] DOUBLE,
+  [7] DOUBLE,
+  [8] DOUBLE,
+  [9] DOUBLE,
+  [10] DOUBLE,
+  [11] DOUBLE,
+  [12] DOUBLE,
+  [13] DOUBLE,
+  [14] DOUBLE,
+  [15] DOUBLE,
+  [16] DOUBLE,
+  [17] DOUBLE,
+  [18] DOUBLE,
+  [19] DOUBLE,
+  [20] DOUBLE,
+  [21] DOUBLE,
+  [22] DOUBLE
 );
 CREATE TABLE [TKDatNongNghiep] (
   [ThuTu] TEXT,
@@ -1165,13 +1158,37 @@ CREATE TABLE [TKDatNongNghiep] (
   [14] DOUBLE,
   [15] DOUBLE,
   [16] DOUBLE,
-  [17] DOUBLE
+  [17] DOUBLE,
+  [18] DOUBLE,
+  [19] DOUBLE,
+  [20] DOUBLE,
+  [21] DOUBLE,
+  [22] DOUBLE
 );
 CREATE TABLE [TKDatPhiNongNghiep] (
   [MDSuDung] TEXT,
   [ThuTu] TEXT,
   [TenLoaiDat] TEXT,
-  [ThuTu2] INT
+  [ThuTu2] INT,
+  [4] DOUBLE,
+  [5] DOUBLE,
+  [6] DOUBLE,
+  [7] DOUBLE,
+  [8] DOUBLE,
+  [9] DOUBLE,
+  [10] DOUBLE,
+  [11] DOUBLE,
+  [12] DOUBLE,
+  [13] DOUBLE,
+  [14] DOUBLE,
+  [15] DOUBLE,
+  [16] DOUBLE,
+  [17] DOUBLE,
+  [18] DOUBLE,
+  [19] DOUBLE,
+  [20] DOUBLE,
+  [21] DOUBLE,
+  [22] DOUBLE
 );
 CREATE TABLE [ToBanDo] (
   [ToBDID] TEXT

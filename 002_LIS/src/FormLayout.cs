@@ -19,9 +19,11 @@ namespace LIS
         /// <summary>A group box or panel placed in flow, with the flow its own controls go into.</summary>
         internal static FlowLayoutPanel Group(Control flow, Control box, string name, string text = null)
         {
-            var f = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, MaximumSize = new Size(660, 0) };
+            var f = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MaximumSize = new Size(660, 0) };
             box.Controls.Add(f);
             box.AutoSize = true;
+            if (box is GroupBox g) g.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            if (box is Panel p) p.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Add(flow, box, name, text);
             return f;
         }

@@ -171,7 +171,7 @@ namespace LIS
                                     strSQL += " codeten89,  QuocTich )";
                                     strSQL += " Values( '" + CSDID + "', '" + GlobalDefining.strMaXa + "'  ";
 
-                                    strSQL += ", '.', '.' , '1', True, True, True, 'Việt Nam' ) ";
+                                    strSQL += ", '.', '.' , '1', True, True, True, 0, 'Việt Nam' ) ";
                                     bool bOke = database.DoSQL(strSQL);
                                     #endregion
                                 }

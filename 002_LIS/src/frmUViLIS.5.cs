@@ -99,7 +99,7 @@ namespace LIS
             //Update bảng nguoiPhapLy va DaMucDichSuDungPhapLy
             str = "select giayChungNhanId, DaMucDichSuDungID ";
             str += " from  DangKyThua  ";
-            str += " Where GiayChungNhanID is not null ";
+            str += " Where GiayChungNhanID is not null and XaID = " + strXaID;
             str += " Group by  giayChungNhanId, DaMucDichSuDungID ";
             str += " order by  giayChungNhanId ";
 

@@ -430,7 +430,7 @@ namespace LIS
                     if (dr["TaiLieuDoDacID"].ToString().Trim() != "" && dr["SoBanVe"].ToString().Trim() != "" )
                     {
                         strSQL = "Update ThuaDat set TaiLieuDoDacID = " + SqlText(dr["TaiLieuDoDacID"].ToString().Trim());
-                        strSQL = strSQL + " Where SoHieuToBanDo = " + SqlText(dr["SoBanVe"].ToString().Trim());
+                        strSQL = strSQL + " Where SoHieuToBanDo = " + SqlText(dr["SoBanVe"].ToString().Trim()) + " and XaID = " + SqlText(xaID);
                         strSQL += " and (TaiLieuDoDacID is null or TaiLieuDoDacID = 0) ";
                         bool b1 = ExecSQL(strSQL);
                     }

@@ -140,11 +140,11 @@ namespace LIS
         private bool cdc1bfaaa955a5e53e3054002e581cd04(string s) { return RunLocalSQLCommand(s); }
 
         // Lookups the pieces name differently from the ones frmUViLIS.cs, .3 and .4 hold.
-        private string XaIDCuaMaXa(string maXa) { return xaToId = LayXaID(maXa); }
+        private string XaIDCuaMaXa(string maXa) { return xaToId = xaID = LayXaID(maXa); }
         private string GetXaDKVB(string s) { return XaIDCuaMaXa(s); }
         private string GetStringAxaID(string s) { return XaIDCuaMaXa(s); }
         private string cd382f0e55a44a96ae13047543309c5a3(string s) { return XaIDCuaMaXa(s); }
-        private string GetTieuDe(string s) { return LayTenXa(s); }
+        private string GetTieuDe(string s) { return XaIDCuaMaXa(s); }
         private bool IsNumberStr(string s) { return Check_Is_Integer(s); }
         private bool fLaDateTimeHoSoQuet(string s) { return Check_is_DateTime(s); }
         private long LaySoVaoSoTuChuoi(string s) { return GetNumberFromWord(s); }

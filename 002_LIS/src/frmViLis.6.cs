@@ -157,7 +157,7 @@ namespace LIS
                         if (LaSo(dr["TaiLieuDoDacID"].ToString().Trim()) && LaSo(dr["SoBanVe"].ToString().Trim()))
                         {
                             strSQL = "Update ThuaDat set TaiLieuDoDacID = " + dr["TaiLieuDoDacID"].ToString().Trim(); 
-                            strSQL += " Where SoHieuToBanDo = " + dr["SoBanVe"].ToString().Trim();
+                            strSQL += " Where SoHieuToBanDo = " + dr["SoBanVe"].ToString().Trim() + " and XaID = " + strXaID;
                             // Only parcels that have no document yet (null or 0) are filled. When
                             // one map sheet has several documents, the first row processed wins,
                             // and DISTINCT gives no fixed order.

@@ -600,7 +600,7 @@ namespace LIS
 
 		/// <summary>
 		/// Uses ketCauHem as a marker for the current commune. Survey documents marked with strMaXa
-		/// are linked to parcels by map sheet number, and the marker is cleared afterwards. The
+		/// are linked to its parcels by map sheet number, and the marker is cleared afterwards. The
 		/// clear must come last, because clearing first would leave the select with no rows.
 		/// </summary>
 		private void thamdoGiapranh()
@@ -619,7 +619,7 @@ namespace LIS
                     if (dr["TaiLieuDoDacID"].ToString().Trim() != "" && dr["SoBanVe"].ToString().Trim() != "") 
                     {
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set TaiLieuDoDacID = " + sqlNumber(dr["TaiLieuDoDacID"]);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SoHieuToBanDo = " + sqlNumber(dr["SoBanVe"]);
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SoHieuToBanDo = " + sqlNumber(dr["SoBanVe"]) + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
                         // Parcels that already have a nonzero link keep it. When two documents
                         // share one sheet number, the first one processed wins.
                         c3a5284bda04829d1197efa2211707da5 += " and (TaiLieuDoDacID is null or TaiLieuDoDacID = 0) ";

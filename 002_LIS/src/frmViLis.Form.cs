@@ -249,7 +249,7 @@ namespace LIS
         private void ChuyenViDiaCu() { ALTER_TABLE(); }
         private void UpdateNgayCapGCN() { xoaDothiepnhan(); }
         private void ImportThong2() { add_the_menu_items_into_the_menu_strip(); }
-        private void ImportThong3() { Thuadat(); }
+        private void ImportThong3() { Thuadat(); Giaychungnhanthuadat(); }
         private void ImportThong4() { Nguoidondangki(); }
         private void ImportThong1() { pormatData8(); }
         private void importQLGiaoDat() { cnSoDienTu(); }
@@ -257,15 +257,16 @@ namespace LIS
         private void cnHoSoQuet() { SendData(); }
         private void cnHoSoQuet91() { tao(); }
         private void delete_TableOfCn() { CopyData(); }
-        private void GetCSD() { Custom_D186(); }
         private void ProcessDuLieuKhac() { ProcessThua_VC(); }
 
         // Steps whose bodies are not in the repository, nor the data they read (coordinates, plans, addresses of
-        // another version, an SQLite backup): declared only, so the calls to them compile to nothing.
+        // another version, an SQLite backup, the owners read before the parcel update): declared only, so the calls
+        // to them compile to nothing.
         partial void ImportToaDo();
         partial void TransferToaDoMinhKhai();
         partial void ImportPhuongAn();
         partial void chuyen_dia_chi();
         partial void get_BackupSQLite();
+        partial void GetCSD();
     }
 }

@@ -42,7 +42,7 @@ namespace System.Data.SqlClient
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
         // The file of a catalog, found whatever the case of its name.
-        internal static string File(string catalog)
+        internal static string CatalogFile(string catalog)
         {
             string dir = Environment.GetEnvironmentVariable("LIS_SQLSERVER_DIR");
             if (string.IsNullOrEmpty(dir)) dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer");
@@ -54,7 +54,7 @@ namespace System.Data.SqlClient
         public override void Open()
         {
             if (Inner != null) throw new InvalidOperationException("The connection is already open.");
-            var c = new SQLiteConnection("Data Source=" + File(Database) + ";DateTimeFormat=InvariantCulture");
+            var c = new SQLiteConnection("Data Source=" + CatalogFile(Database) + ";DateTimeFormat=InvariantCulture");
             try
             {
                 c.Open();
@@ -159,7 +159,7 @@ namespace System.Data.SqlClient
                 });
                 return JetSql.Execute(Connection.Inner, sql, values, run);
             }
-            catch (SQLiteException e) { var t = Environment.GetEnvironmentVariable("VILIS_TRACE"); if (t != null) File.AppendAllText(t, "SQL " + CommandText + "\n   -> " + e.Message + "\n"); throw new SqlException(e.Message, e); } // TRACE-TEMP
+            catch (SQLiteException e) { throw new SqlException(e.Message, e); }
         }
         public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
@@ -182,7 +182,7 @@ namespace System.Data.SqlClient
         static readonly (Regex, string)[] Rules =
         {
             (new Regex(@"\b(\[dbo\]|dbo)\s*\.\s*(?=[\[\w])", RegexOptions.IgnoreCase), ""),
-            (new Regex(@"\b(big)?int(\s+PRIMARY\s+KEY)?\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY AUTOINCREMENT"),
+            (new Regex(@"\b(big)?int(\s+PRIMARY\s+KEY)?\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY"),
             (new Regex(@"\(\s*max\s*\)", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\b(TEXTIMAGE_)?ON\s+\[PRIMARY\]", RegexOptions.IgnoreCase), ""),
             (new Regex(@"^(\s*insert)\s+(?!into\b)", RegexOptions.IgnoreCase), "$1 into "),
@@ -253,7 +253,7 @@ namespace System.Data.SqlClient
             if (c.Attached.Add(catalog))
                 using (var cmd = new SQLiteCommand("ATTACH DATABASE @f AS [" + catalog + "]", c.Inner))
                 {
-                    cmd.Parameters.AddWithValue("@f", SqlConnection.File(catalog));
+                    cmd.Parameters.AddWithValue("@f", SqlConnection.CatalogFile(catalog));
                     cmd.ExecuteNonQuery();
                 }
             return "[" + catalog + "].";

@@ -14,11 +14,6 @@ namespace LIS.Tests
         [Fact]
         public void LandStatisticsFillTheirTablesFromTheParcels()
         {
-            // The statistics columns [4] to [22] the code fills in every statistics table; the schema has [4] to [17] in
-            // TKDatNongNghiep only.
-            for (int i = 4; i <= 22; i++)
-                foreach (string t in new[] { "TKDatDai", "TKDatPhiNongNghiep", "TKDatNongNghiep" })
-                    if (t != "TKDatNongNghiep" || i > 17) TestDb.Sql("ALTER TABLE " + t + " ADD [" + i + "] DOUBLE");
             frmThongKeDatDai f = Lists.Open<frmThongKeDatDai>();
             Lists.Click(f, "btnTao_Click");
             Assert.Equal("500", TestDb.Scalar("Select [6] From TKDatNongNghiep Where MDSuDung = 'RST'"));
@@ -92,6 +87,13 @@ namespace LIS.Tests
             Assert.Contains(((DataGridView)Lists.Get(f, "dgvDTSD")).Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
             Lists.Click(f, "btnExport_Click");
             Lists.Written(Lists.Xa + "ToBanDo.xls", "TỔNG TẤT CẢ");
+        }
+            [Fact]
+        public void MapSheetSummaryByLandUseIsWritten()
+        {
+            frmThongTinToBanDoVaThuaDat f = Lists.Open<frmThongTinToBanDoVaThuaDat>();
+            Lists.Click(f, "badBietDoButton1_Click");
+            Lists.Written("BieuTongHopToThua.xls", "Workbook");
         }
     }
 }

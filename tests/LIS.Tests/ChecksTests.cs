@@ -39,6 +39,14 @@ namespace LIS.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
+                    // A file dialog gets the files the test picked, typed into its name box, and is opened.
+                    Button open = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Open");
+                    if (open != null && Files != null)
+                    {
+                        All(f).OfType<ComboBox>().First().Text = Files.Length == 1 ? Files[0] : string.Join(" ", Files.Select(x => "\"" + x + "\""));
+                        open.PerformClick();
+                        continue;
+                    }
                     Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
                     if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
                 }
@@ -46,6 +54,12 @@ namespace LIS.Tests
             timer.Start();
             try { action(); } finally { timer.Stop(); }
         }
+
+        // The files the next file dialog picks (null: the dialog is cancelled like any other).
+        public static string[] Files;
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         public static T Open<T>(Func<T> justOnly) where T : Form
         {
@@ -280,6 +294,7 @@ namespace LIS.Tests
             string file = Ui.Out("99999", "DSFileHoSoQuet.xls");
             var f = Ui.Open(frmReadFileNameHoSoQuet.JustOnly);
             Ui.Get<TextBox>(f, "txtPath").Text = root;
+            Ui.Get<RadioButton>(f, "optSubFolder").Checked = true;
             Ui.Click(f, "btnDanhSachExcel_Click");
             Assert.Contains("GCN5x10.pdf", File.ReadAllText(file));
             f.Close();

@@ -1,7 +1,8 @@
-namespace LIS.Tests { public class Dbg { [Xunit.Fact] public void D() {
- string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hsqdbg"); System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, "5-10")); System.IO.File.WriteAllText(System.IO.Path.Combine(root, "5-10", "GCN.pdf"), "");
- var d = new System.IO.DirectoryInfo(root).GetDirectories("*", System.IO.SearchOption.TopDirectoryOnly);
- string s = d[0].Name + "|" + d[0].ToString() + "|";
- try { s += string.Join(",", System.IO.Directory.GetFiles(root + "\\" + d[0].Name, "*.pdf", System.IO.SearchOption.TopDirectoryOnly)); } catch (System.Exception e) { s += e.GetType().Name + e.Message; }
- s += "|" + System.Environment.GetEnvironmentVariable("MONO_IOMAP");
+using System.Linq; using System.Windows.Forms;
+namespace LIS.Tests { public class Dbg { 
+ static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+ [Xunit.Fact] public void D() {
+ string s = ""; var t = new Timer { Interval = 200 };
+ t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) { s += f.GetType().FullName + " modal=" + f.Modal + ": " + string.Join(";", All(f).Select(c => c.GetType().Name + "/" + c.Name + "/" + c.Text)) + "\n"; f.DialogResult = DialogResult.Cancel; } };
+ t.Start(); new OpenFileDialog().ShowDialog(); t.Stop();
  throw new System.Exception(s); } } }

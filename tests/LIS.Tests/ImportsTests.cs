@@ -1,3 +1,144 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
 namespace LIS.Tests
 {
+    // The screens of issue 14 that read other programs' files (gCadas .gtp, VietMap/LandData .mdb, FAMIS .txt, XML)
+    // or write them, each opened as its menu handler does, on its own copy of the database, commune 99999 chosen.
+    // Commune 88888 holds rows of the same codes that no job may touch.
+    public class ImportsTests : IDisposable
+    {
+        readonly string db = TestDb.Copy();
+        readonly string dir = Path.Combine(Path.GetTempPath(), "imp" + Guid.NewGuid().ToString("N"));
+        readonly string cwd = Environment.CurrentDirectory;
+        static string Q(string sql) => TestDb.Scalar(sql);
+        static void Sql(string sql) => TestDb.Sql(sql);
+
+        public ImportsTests()
+        {
+            GlobalDefining.strMaXa = "99999";
+            Sql("Insert into Xa (Ma_Xa, Ten_Xa, Cap_HC, Ma_Huyen) Values ('99999', 'An Bình', 'Xã', '999')");
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo) Values ('88888', '1', 'Khác', 'Xã', '1', True, True)");
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('88888', '1', 5, 10, 100, 'LUC')");
+            Directory.CreateDirectory(dir);
+            // The file names the screens take from their lists are split at '\', so the files are named from here.
+            Environment.CurrentDirectory = dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = cwd;
+            File.Delete(db);
+        }
+
+        // An SQLite file (as gCadas .gtp files are) made with the given statements.
+        static void Lite(string file, params string[] sql)
+        {
+            using (var cn = new SQLiteConnection("Data Source=" + file))
+            {
+                cn.Open();
+                foreach (string s in sql) new SQLiteCommand(s, cn).ExecuteNonQuery();
+            }
+        }
+
+        static string LiteQ(string file, string sql)
+        {
+            using (var cn = new SQLiteConnection("Data Source=" + file))
+            {
+                cn.Open();
+                return Convert.ToString(new SQLiteCommand(sql, cn).ExecuteScalar());
+            }
+        }
+
+        static void List(ListView lv, string file)
+        {
+            var item = new ListViewItem("1");
+            item.SubItems.Add(file);
+            item.SubItems.Add(file);
+            item.Checked = true;
+            lv.Items.Add(item);
+        }
+
+        [Fact]
+        public void ImportsTheParcelsOfGCadasSheetFiles()
+        {
+            Lite("DC5.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 5, 21, 'Ấp 1', 250.5, 'ONT')",
+                "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
+                "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)");
+            var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
+            Ui.Get<RadioButton>(f, "rbDC").Checked = true;
+            List(Ui.Get<ListView>(f, "lvwFile"), "DC5.gtp");
+            typeof(frmLayThongTinTugCadas).GetField("openFilePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, new[] { "DC5.gtp" });
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("250.5|Ấp 1|ONT", Q("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 21"));
+            Assert.Equal("1", Q("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
+            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            f.Close();
+        }
+    
+
+        // A gCadas file with parcel 5-10 (ThuaDatID 7) of 250 m² registered to person 1.
+        static string Gtp(string file)
+        {
+            Lite(file, "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, DiaChi, soHieuToBanDoCu, soThuTuThuaCu, dienTichCu, SoPhatHanhCu, NgayCapGiayCu, MucDichSuDungCu, soVaoSoCu, loaiGiayToHienCo, khuDanCu, TrangThai)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDungGhep, TrangThai) Values (7, 1, 5, 10, 250, 'LUC', 1)",
+                "Create Table DangKyThua (DangKyThuaID, NguoiID, ThuaDatID, GiayChungNhanID, DonDangKyID, DaMucDichSuDungID, TrangThai, DaDangKy, DuDieuKien, ThoiHanSuDung)",
+                "Insert into DangKyThua Values (5, 1, 7, 3, 4, 6, 1, 1, 1, 'Lâu dài')",
+                "Create Table Nguoi (NguoiID, HoTen, namSinh, HoTen2, DiaChi2, namSinh2, gioiTinh, hoGiaDinh, inHoOngBa, voChongDongSuDung, DiaChi)",
+                "Insert into Nguoi (NguoiID, HoTen) Values (1, 'Người Cũ')",
+                "Create Table ThongTinBoSung (nguoiId, SoGiayTo, LoaiGiayTo, Ngaycap, noiCap)",
+                "Create Table GiayChungNhan (GiayChungNhanID, soHieuGiayChungNhanId, SoHieuGiayChungNhan, SoPhatHanh, SoVaoSo, SovaoSoCu, SoVaoSoMax, NgayVaoSo, NgayVaoSoCu, NgayVaoSoDiaChinh, MaVach, CoInMaVach, CoQuanCap, DonViCap, CanCuPhapLy, DaCongNhanPhapLy, GhiChuTrang2, LoaiGiayChungNhanID, NgayHetHan, SoHoSoGoc, SoHoSoGocCu, ThoiHan, TinhTrangGiayChungNhan, hinhThucSoHuu, TrangThai)",
+                "Insert into GiayChungNhan (GiayChungNhanID, TrangThai) Values (3, 1)",
+                "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, DienTich, LaMucDichChinh, MucDichSuDungChiTiet, SuDungChung, loaiMucDichSuDungId, loaiMucDichSuDungKiemKeId, thoiHanSuDung, TrangThai)",
+                "Insert into DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, DienTich, TrangThai) Values (6, 7, 250, 1)",
+                "Create Table NguonGocGiaoDat (NguonGocGiaoDatID, DaMucDichSuDungID, LoaiNguonGocSuDungDatID, ThuaDatID, TrangThai, chiTiet)");
+            return file;
+        }
+
+        void LocalParcel() 
+        {
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('99999', '1', 'Nguyễn Văn', 'An', '1', True, True, True)");
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat) Values ('99999', '1', 5, 10, 200, 'LUC', 'CNQ-KTT')");
+        }
+
+        [Fact]
+        public void WritesTheCommunesOwnersAndParcelsIntoAGCadasFile()
+        {
+            LocalParcel();
+            Gtp("DC5.gtp");
+            var f = Ui.Open(frmgCadas.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, "DC5.gtp") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Get<ListView>(f, "lvwFile").Items[0].SubItems[2].Text = "DC5.gtp";
+            Ui.Click(f, "btngCadas2MellaZa_Click");
+            Assert.Equal("Nguyễn Văn An", LiteQ("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
+            Assert.Equal("200", LiteQ("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ComparesAGCadasFileWithTheCommune()
+        {
+            LocalParcel();
+            Gtp("DC5.gtp");
+            string file = Ui.Out("99999", "99999KhacNhauMELLAZAgCADAS.xls");
+            var f = Ui.Open(frmSoSanhgCadas.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, "DC5.gtp") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnExportExcel_Click");
+            string text = File.ReadAllText(file);
+            Assert.Contains("250", text);
+            Assert.Contains("200", text);
+            f.Close();
+        }
+    }
 }

@@ -21,9 +21,6 @@ namespace LIS.Tests
         public static void Db()
         {
             TestDb.Copy();
-            // The code reads these two as Yes/No (Convert.ToBoolean); the schema declares them DOUBLE.
-            TestDb.Sql("ALTER TABLE ChuSD ALTER COLUMN DongChuSuDung YESNO");
-            TestDb.Sql("ALTER TABLE ChuSD ALTER COLUMN GioiTinhDongSuDung YESNO");
             string tpl = Path.Combine(Application.StartupPath, "Template");
             Directory.CreateDirectory(tpl);
             foreach (string t in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template")))
@@ -171,7 +168,6 @@ namespace LIS.Tests
         [Fact]
         public void MultiParcelApplicationWritesItsDocumentAndSheet()
         {
-            TestDb.Sql("Drop Table QueryDSNhieuThua"); // the code makes it as a view; the schema has it as a table
             frmDSNhieuThua f = new frmDSNhieuThua();
             f.Show();
             f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
@@ -181,7 +177,7 @@ namespace LIS.Tests
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua");
             Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("NGUYỄN VĂN AN"));
             // The parcel sheet comes after the document is opened, which needs a program for .doc files.
-            Assert.Equal("2", TestDb.Scalar("Select Count(*) From QueryDSNhieuThua"));
+            Assert.Equal("2", TestDb.Scalar("Select Count(*) From QueryDSNhieuThua Where Ma_CSD = '1'"));
         }
 
         [Fact]
@@ -246,6 +242,47 @@ namespace LIS.Tests
             ((ComboBox)Lists.Get(f, "cboDotCongKhai")).Text = "1";
             Lists.Click(f, "btnSuaTBCongKhai_Click");
             Assert.Contains("Xã Thử", System.IO.File.ReadAllText(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet", "1-ThongBao.doc")));
+        }
+            // The review screen with owner 1 put into round 1, as the add and save buttons do.
+        static frmXetDuyetDonDangKy Round1()
+        {
+            frmXetDuyetDonDangKy f = Lists.Open<frmXetDuyetDonDangKy>();
+            Lists.Click(f, "ctlThon_Click");
+            foreach (ListViewItem i in ((ListView)Lists.Get(f, "lvwCSD1")).Items) i.Selected = i.Text == "1";
+            Lists.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
+            ((TextBox)Lists.Get(f, "txtDotXetDuyet")).Text = "1";
+            Lists.Click(f, "ctlThucHien_Click");
+            ((ComboBox)Lists.Get(f, "cboDotCongKhai")).Text = "1";
+            return f;
+        }
+
+        static string Review(string name) => System.IO.File.ReadAllText(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet", name));
+
+        [Fact]
+        public void ReviewRoundWritesItsMinutes()
+        {
+            frmXetDuyetDonDangKy f = Round1();
+            Lists.Click(f, "btnSave_Click");
+            Assert.Contains("Thôn 1", Review("1BBXetDuyet.xls"));
+        }
+
+        [Fact]
+        public void ReviewRoundWritesItsSubmissionAndClosingNotice()
+        {
+            frmXetDuyetDonDangKy f = Round1();
+            Lists.Click(f, "btnSuaCapGiay_Click");
+            Assert.Contains("Số chủ sử dụng: 1", Review("1-CapGiay.doc"));
+            Lists.Click(f, "btnTaoDanhSach_Click");
+            Assert.Contains("Xã Thử", Review("1-KetThucThongBao.doc"));
+        }
+
+        [Fact]
+        public void ReviewRoundWritesItsPublicList()
+        {
+            frmXetDuyetDonDangKy f = Round1();
+            Lists.Click(f, "btnDanhSach06_Click");
+            Assert.Contains(Directory.GetFiles(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet"), "*CongKhaiDDK6.xls"),
+                x => System.IO.File.ReadAllText(x).Contains("An"));
         }
     }
 }
