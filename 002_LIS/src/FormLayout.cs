@@ -5,7 +5,7 @@ namespace LIS
 {
     /// <summary>
     /// Plain layout for the designers written for the ViLis transfer screens, which came without one: the form is
-    /// one scrolling column of groups; a group's controls flow in rows, and each label starts a new row.
+    /// one scrolling column of groups, and a group is a column of its controls.
     /// </summary>
     internal static class FormLayout
     {
@@ -16,10 +16,10 @@ namespace LIS
             return f;
         }
 
-        /// <summary>A group box or panel placed in flow, with the flow its own controls go into.</summary>
+        /// <summary>A group box or panel placed in flow, with the column its own controls go into.</summary>
         internal static FlowLayoutPanel Group(Control flow, Control box, string name, string text = null)
         {
-            var f = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MaximumSize = new Size(660, 0) };
+            var f = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             box.Controls.Add(f);
             box.AutoSize = true;
             if (box is GroupBox g) g.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -32,8 +32,6 @@ namespace LIS
         {
             c.Name = name;
             if (text != null) c.Text = text;
-            if (c is Label && flow.Controls.Count > 0 && flow is FlowLayoutPanel f)
-                f.SetFlowBreak(flow.Controls[flow.Controls.Count - 1], true);
             if (c is Label || c is ButtonBase) c.AutoSize = true;
             if (c is TextBox) c.Width = 180;
             if (c is ProgressBar) c.Width = 640;

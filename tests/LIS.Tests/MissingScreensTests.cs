@@ -202,7 +202,7 @@ namespace LIS.Tests
                 Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
                     + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
             }
-            Form f = Open(Type.GetType("LIS.frmCapNhatTuSoMucKe, LIS"));
+            Form f = Open(typeof(frmCapNhatTuSoMucKe));
             Get<TextBox>(f, "txtFileName").Text = xlsx;
             Get<Button>(f, "btnCapNhatThua").PerformClick();
             Assert.Equal("CLN|02|-1", Scalar("Select Ma_MDSD & '|' & Ma_LD & '|' & DuDieuKienCapGiay from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
