@@ -154,7 +154,7 @@ namespace System.Data.OleDb
 
         internal sealed class Statement
         {
-            public string Sql, Into, AlterTable, AlterColumn, AlterType;
+            public string Sql, Into, AlterTable, AlterColumn, AlterType, AddCounter, FirstArm;
         }
 
         internal static Statement Translate(string sql)
@@ -196,7 +196,14 @@ namespace System.Data.OleDb
                     x.X = t[n].X = "";
                 }
                 else if (ddl && (Is(x, "autoincrement") || Is(x, "counter")))
+                {
+                    if (Is(At(t, first), "alter") && st.AlterColumn == null)
+                    {
+                        st.AlterTable = t[Next(t, Next(t, first))].X;
+                        st.AddCounter = t[Next(t, i, -1)].X.Trim('[', ']');
+                    }
                     x.X = primary ? "INTEGER" : "INTEGER PRIMARY KEY AUTOINCREMENT";
+                }
                 else if (ddl && Is(x, "number")) x.X = "DOUBLE";
                 else if (ddl && Is(x, "alter") && i != first && Is(At(t, n), "column"))
                 {
@@ -206,6 +213,8 @@ namespace System.Data.OleDb
                     st.AlterType = string.Concat(t.Skip(c + 1).Select(y => y.X)).Trim();
                 }
             }
+            // The first SELECT of a UNION, which gives the columns their types.
+            int level = 0, union = t.FindIndex(y => (level += Is(y, 'p', "(") ? 1 : Is(y, 'p', ")") ? -1 : 0) == 0 && Is(y, "union"));
             // Access's & joins the text of its operands, taking Null as "".
             var opens = new HashSet<int>();
             var closes = new HashSet<int>();
@@ -220,6 +229,7 @@ namespace System.Data.OleDb
             foreach (int i in opens) t[i].X = "jstr(" + t[i].X;
             foreach (int i in closes) t[i].X += ")";
             st.Sql = string.Concat(t.Select(y => y.X));
+            if (union > 0) st.FirstArm = string.Concat(t.Take(union).Select(y => y.X));
             return st;
         }
 
@@ -239,9 +249,10 @@ namespace System.Data.OleDb
         internal static R Execute<R>(SQLiteConnection c, string sql, IList<object> values, Func<SQLiteCommand, R> run)
         {
             Statement st = Translate(sql);
-            if (st.AlterColumn != null)
+            if (st.AlterColumn != null || st.AddCounter != null)
             {
-                AlterColumn(c, st.AlterTable.Trim('[', ']'), st.AlterColumn, st.AlterType);
+                if (st.AddCounter != null) AddCounter(c, st.AlterTable.Trim('[', ']'), st.AddCounter);
+                else AlterColumn(c, st.AlterTable.Trim('[', ']'), st.AlterColumn, st.AlterType);
                 return run(new SQLiteCommand("SELECT 0 WHERE 0", c));
             }
             if (st.Into == null)
@@ -263,15 +274,42 @@ namespace System.Data.OleDb
             using (var cmd = Command(c, "INSERT INTO " + into + " " + st.Sql, values)) return run(cmd);
         }
 
-        // ALTER TABLE ... ALTER COLUMN: SQLite has none, so the column's declaration is rewritten in the schema.
-        static void AlterColumn(SQLiteConnection c, string table, string column, string type)
+        // The types of a UNION's columns, as Jet gives them: those of its first SELECT (run on the command's parameters).
+        internal static Type[] Types(SQLiteCommand c, string firstArm)
         {
-            string sql;
+            string all = c.CommandText;
+            c.CommandText = firstArm;
+            Type[] types;
+            using (var r = c.ExecuteReader()) types = r.Read() ? Enumerable.Range(0, r.FieldCount).Select(r.GetFieldType).ToArray() : null;
+            c.CommandText = all;
+            return types;
+        }
+
+        static string TableSql(SQLiteConnection c, string table)
+        {
             using (var cmd = new SQLiteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @t COLLATE NOCASE", c))
             {
                 cmd.Parameters.AddWithValue("@t", table);
-                sql = cmd.ExecuteScalar() as string ?? throw new SQLiteException("no such table: " + table);
+                return cmd.ExecuteScalar() as string ?? throw new SQLiteException("no such table: " + table);
             }
+        }
+
+        // ALTER TABLE ... ADD column COUNTER: SQLite cannot add a key column, so the table is built again with the column
+        // last; the rows keep their order and are numbered 1..n, as Jet numbers them, and new rows take the next numbers.
+        static void AddCounter(SQLiteConnection c, string table, string column)
+        {
+            string sql = TableSql(c, table), tmp = "[" + table + "$jet]";
+            int open = sql.IndexOf('(');
+            using (var cmd = new SQLiteCommand("CREATE TABLE " + tmp + " " + sql.Substring(open, sql.LastIndexOf(')') - open)
+                + ", [" + column + "] INTEGER PRIMARY KEY AUTOINCREMENT); INSERT INTO " + tmp + " SELECT *, NULL FROM [" + table
+                + "] ORDER BY rowid; DROP TABLE [" + table + "]; PRAGMA legacy_alter_table = ON; ALTER TABLE " + tmp
+                + " RENAME TO [" + table + "]; PRAGMA legacy_alter_table = OFF;", c)) cmd.ExecuteNonQuery();
+        }
+
+        // ALTER TABLE ... ALTER COLUMN: SQLite has none, so the column's declaration is rewritten in the schema.
+        static void AlterColumn(SQLiteConnection c, string table, string column, string type)
+        {
+            string sql = TableSql(c, table);
             int open = sql.IndexOf('('), depth = 0, start = open + 1;
             var parts = new List<string>();
             for (int i = start; i < sql.Length; i++)

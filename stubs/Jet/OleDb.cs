@@ -131,7 +131,7 @@ namespace System.Data.OleDb
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() => new OleDbParameter();
 
-        // Runs the translated statement; a SELECT ... INTO or ALTER COLUMN is carried out by JetSql itself.
+        // Runs the translated statement; a SELECT ... INTO, ALTER COLUMN or ADD ... COUNTER is carried out by JetSql itself.
         T Run<T>(Func<SQLiteCommand, T> run)
         {
             if (Connection == null || Connection.Inner == null)
@@ -147,8 +147,17 @@ namespace System.Data.OleDb
         public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
         public new OleDbDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior) =>
-            new OleDbDataReader(Run(c => c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection)), (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
+        public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            string firstArm = JetSql.Translate(CommandText).FirstArm;
+            Type[] types = null;
+            DbDataReader r = Run(c =>
+            {
+                if (firstArm != null) types = JetSql.Types(c, firstArm);
+                return c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection);
+            });
+            return new OleDbDataReader(r, (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null, types);
+        }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
     }
 
@@ -156,7 +165,8 @@ namespace System.Data.OleDb
     {
         readonly DbDataReader r;
         readonly OleDbConnection closeWith;
-        internal OleDbDataReader(DbDataReader reader, OleDbConnection closeWith) { r = reader; this.closeWith = closeWith; }
+        readonly Type[] types;
+        internal OleDbDataReader(DbDataReader reader, OleDbConnection closeWith, Type[] types) { r = reader; this.closeWith = closeWith; this.types = types; }
         public override object this[int ordinal] => r[ordinal];
         public override object this[string name] => r[name];
         public override int Depth => r.Depth;
@@ -174,7 +184,7 @@ namespace System.Data.OleDb
         public override decimal GetDecimal(int ordinal) => r.GetDecimal(ordinal);
         public override double GetDouble(int ordinal) => r.GetDouble(ordinal);
         public override IEnumerator GetEnumerator() => new DbEnumerator(this);
-        public override Type GetFieldType(int ordinal) => r.GetFieldType(ordinal);
+        public override Type GetFieldType(int ordinal) => types?[ordinal] ?? r.GetFieldType(ordinal);
         public override float GetFloat(int ordinal) => r.GetFloat(ordinal);
         public override Guid GetGuid(int ordinal) => r.GetGuid(ordinal);
         public override short GetInt16(int ordinal) => r.GetInt16(ordinal);

@@ -29,7 +29,7 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "SoMucKe.xls", "Nguyễn Văn An");
         }
 
-        [Fact(Skip = "the Jet stand-in does not add the AutoIncrement column MSSoMucKe (ALTER TABLE SoMucKe add MSSoMucKe AutoIncrement) that the paging reads")]
+        [Fact]
         public void ParcelIndexBookPagesAreNumbered()
         {
             frmSoMucKe f = Lists.Open<frmSoMucKe>();
@@ -80,7 +80,7 @@ namespace LIS.Tests
             Assert.Equal("Xóm mới", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
-        [Fact(Skip = "the Jet stand-in types the union's matDoThua column Double from its first sorted row and stops filling at the next row's '' (Access types it from the first SELECT, text)")]
+        [Fact]
         public void SummaryPerSheetShowsAndExportsTheTotals()
         {
             frmThongTinTongHopToThua f = Lists.Open<frmThongTinTongHopToThua>();
