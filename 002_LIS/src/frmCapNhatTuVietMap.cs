@@ -368,7 +368,7 @@ namespace LIS
                                 sql += " Where Ma_CSD in (Select Distinct Ma_CSD from ThuaDat ";
                                 sql = sql + " Where SH_BD  = " + ToSqlNumber(r["ToBD"].ToString());
                                 sql = sql + " and Ma_Thua  = " + ToSqlNumber(r["TCT"].ToString());
-                                sql = sql + " and Ma_xa  = '" + GlobalDefining.strMaXa + "' )";
+                                sql = sql + " and Ma_xa  = '" + GlobalDefining.strMaXa + "' ) and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                                 bool r3 = MyData.DoSQL(sql);
                             }
@@ -757,7 +757,7 @@ namespace LIS
                                 // still points to it.
                                 if (IsDelete_ChuSD(r["Ma_CSD"].ToString().Trim()) == false)
                                 {
-                                    string strSQL1 = "Delete from ChuSD Where  Ma_CSD = '" + r["Ma_CSD"].ToString().Trim().Replace("'", "''") + "'";
+                                    string strSQL1 = "Delete from ChuSD Where  Ma_CSD = '" + r["Ma_CSD"].ToString().Trim().Replace("'", "''") + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                                     bool r2 = MyData.DoSQL(strSQL1);
                                 }
 
@@ -795,7 +795,7 @@ namespace LIS
         private bool IsDelete_ChuSD(string MaCSD)
         {
             bool result = false;
-            string strSQL = "select * From ThuaDat Where Ma_CSD = '" + MaCSD.Replace("'", "''") + "' ";
+            string strSQL = "select * From ThuaDat Where Ma_CSD = '" + MaCSD.Replace("'", "''") + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
             MyData.ConnectDB( strSQL );
             if (MyData.oDataSet.Tables.Count > 0)
             {

@@ -14,6 +14,7 @@ namespace LIS
         #region  Struct declare
         #endregion
         #region  Variable declare
+        private String strSQL;
         
         private DataTable arrQuetTemp;
         private RadioButton rdFileNameInclude;

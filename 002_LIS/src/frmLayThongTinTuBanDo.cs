@@ -590,8 +590,8 @@ namespace LIS
                 proData.ConnectDB( sSQL);
                 proData.oDataSet.Tables[0].TableName = "BD";
                 dgvThuaDat.DataSource = proData.oDataSet.Tables["BD"];
-                dgvThuaDat.Columns["MA_XA"].HeaderText = "MSXã";
-                dgvThuaDat.Columns["MA_XA"].Width = 55;
+                dgvThuaDat.Columns["Ma_Xa"].HeaderText = "MSXã";
+                dgvThuaDat.Columns["Ma_Xa"].Width = 55;
                 dgvThuaDat.Columns["HO"].HeaderText = "Họ";
                 dgvThuaDat.Columns["HO"].Width = 90;
                 dgvThuaDat.Columns["TEN"].HeaderText = "Tên";

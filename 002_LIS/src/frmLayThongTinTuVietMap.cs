@@ -268,6 +268,7 @@ namespace LIS
                             {
                                 strSQL += " '" + TenDiaDanh.Replace("'", "''") + "', '" + dem + "')";
                             }
+                            oProcessData.DoSQL(strSQL);
                         }
                         // A place name is inserted only when it is not yet stored for the current
                         // commune (Ma_Xa), so re-importing does not duplicate it.

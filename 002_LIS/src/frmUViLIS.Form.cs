@@ -180,12 +180,110 @@ namespace LIS
         private void CapNhatChuHo() { Update(); }
         private void capNhatMau14SoLuongThatSo() { CapNhatTaiLieuDoDac(); }
 
-        // Steps whose bodies are not in this copy of the tool (creating parcels and owners is frmViLis's transfer)
-        // nor anywhere in the repository: declared only, so the calls to them compile to nothing.
-        partial void Prepare_TaoTD_CD();
-        partial void Creat_TD();
-        partial void Creat_CHUSD();
-        partial void Fill_Table_MDSD();
-        partial void LoadDienTich();
+        /// <summary>Before parcels and owners are created: the server id of the commune (the typed code first, as the
+        /// update steps take it), under which Creat_TD, Creat_CHUSD and Fill_Table_MDSD write, and the working columns
+        /// of ThuaDat that UpdateNguonGocGiaoDat reads and clears (added as frmViLis's transfer adds them).</summary>
+        private void Prepare_TaoTD_CD()
+        {
+            XaIDCuaMaXa(txDbName.Text != "" ? txDbName.Text : GlobalDefining.strMaXa);
+            RunLocalSQLCommand("ALTER TABLE ThuaDat ADD Tdsdd nvarchar(50) NULL  ");
+            RunLocalSQLCommand("ALTER TABLE ThuaDat ADD qtsd nvarchar(1000) NULL  ");
+        }
+
+        private static string MaXaSql => (GlobalDefining.strMaXa ?? "").Replace("'", "''");
+
+        /// <summary>
+        /// Creates on the server each parcel of the commune it does not hold yet (sheet, number, area, address), with
+        /// the owner code in ThoiDiemHinhThanh, where Creat_CHUSD and UpdateNguoiPhapLy join the owner to it (as in
+        /// frmViLis's transfer; UpdateNguonGocGiaoDat clears it).
+        /// </summary>
+        private void Creat_TD()
+        {
+            myCommon.ConnectDB("select b.* from ChuSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = '" + MaXaSql + "' order by SH_BD, Ma_Thua");
+            if (myCommon.oDataSet.Tables.Count == 0) return;
+            myTableDS = myCommon.oDataSet.Tables[0];
+            foreach (DataRow dr in myTableDS.Rows)
+            {
+                if (thuaDatId(dr["SH_BD"].ToString(), dr["Ma_Thua"].ToString()) == "0")
+                    RunLocalSQLCommand("Insert into ThuaDat(XaID, SoHieuToBanDo, SoThuTuThua, DienTich, DiaChi, ThoiDiemHinhThanh, TrangThai) Values (@xa, @to, @thua, @dt, @dc, @csd, 1)",
+                        new SqlParameter("@xa", xaID), new SqlParameter("@to", dr["SH_BD"]), new SqlParameter("@thua", dr["Ma_Thua"]),
+                        new SqlParameter("@dt", dr["Dien_Tich"]), new SqlParameter("@dc", dr["Dia_Danh"]), new SqlParameter("@csd", dr["Ma_CSD"].ToString()));
+                progBarSoLieu.PerformStep();
+            }
+        }
+
+        /// <summary>
+        /// Creates on the server each owner of the commune whom a parcel made by Creat_TD names and the server does not
+        /// hold yet (names, address, birth year; the owner code in NguoiSuaID as frmViLis's transfer keeps it), then
+        /// registers the owners on those parcels (DangKyThua).
+        /// </summary>
+        private void Creat_CHUSD()
+        {
+            myCommon.ConnectDB("select * from CHUSD Where Ma_Xa = '" + MaXaSql + "' order by Ma_CSD");
+            if (myCommon.oDataSet.Tables.Count > 0)
+            {
+                myTableDS = myCommon.oDataSet.Tables[0];
+                foreach (DataRow dr in myTableDS.Rows)
+                {
+                    string ho = dr["HO_CSD"].ToString().Trim(), ten = dr["TEN_CSD"].ToString().Trim();
+                    RunLocalSQLCommand("Insert into Nguoi(XaID, HoTen, HoDem, Ten, DiaChi, NamSinh, NguoiSuaID, TrangThai) Select @xa, @hoTen, @ho, @ten, @dc, @ns, @csd, 1"
+                        + " Where exists (Select ThuaDatID From ThuaDat Where XaID = @xa and ThoiDiemHinhThanh = @csd) and not exists (Select NguoiID From Nguoi Where XaID = @xa and NguoiSuaID = @csd)",
+                        new SqlParameter("@xa", xaID), new SqlParameter("@hoTen", (ho + " " + ten).Trim()), new SqlParameter("@ho", ho), new SqlParameter("@ten", ten),
+                        new SqlParameter("@dc", dr["DIA_CHI"]), new SqlParameter("@ns", dr["Nam_Sinh"]), new SqlParameter("@csd", dr["Ma_CSD"].ToString()));
+                    progBarSoLieu.PerformStep();
+                }
+            }
+            RunLocalSQLCommand("Insert into DangKyThua(XaID, NguoiID, ThuaDatID, DaDangKy, TrangThai) Select b.XaID, a.NguoiID, b.ThuaDatID, 1, 1 From Nguoi a, ThuaDat b"
+                + " Where a.NguoiSuaID = b.ThoiDiemHinhThanh and a.XaID = b.XaID and b.XaID = @xa"
+                + " and not exists (Select DangKyThuaID From DangKyThua d Where d.NguoiID = a.NguoiID and d.ThuaDatID = b.ThuaDatID)", new SqlParameter("@xa", xaID));
+        }
+
+        /// <summary>
+        /// Fills the land-use rows (DaMucDichSuDung) of the commune's server parcels that have none yet (the ones
+        /// Creat_TD made) from the working table MucDichSuDung: area, purpose, term and the origin code in SoHieu, which
+        /// UpdateNguonGocGiaoDat turns into NguonGocGiaoDat rows; the parcels' registrations then point at them.
+        /// </summary>
+        private void Fill_Table_MDSD()
+        {
+            RunLocalSQLSelect("Select ThuaDatID, SoHieuToBanDo, SoThuTuThua From ThuaDat t Where XaID = @xa"
+                + " and not exists (Select DaMucDichSuDungID From DaMucDichSuDung d Where d.ThuaDatID = t.ThuaDatID)", new SqlParameter("@xa", xaID));
+            var moi = new System.Collections.Generic.Dictionary<string, object>();
+            if (_mDataSetLocalSql.Tables.Count > 0)
+                foreach (DataRow r in _mDataSetLocalSql.Tables[0].Rows) moi[r["SoHieuToBanDo"] + "|" + r["SoThuTuThua"]] = r["ThuaDatID"];
+            if (moi.Count == 0) return;
+            myCommon.ConnectDB("Select * from MucDichSuDung where MSXa = '" + MaXaSql + "' order by SoHieuToBanDo, SoThuTuThua, MSChu, MucDichSuDung desc");
+            if (myCommon.oDataSet.Tables.Count == 0) return;
+            myTableDS = myCommon.oDataSet.Tables[0];
+            foreach (DataRow dr in myTableDS.Rows)
+            {
+                object thua;
+                if (!moi.TryGetValue(dr["SoHieuToBanDo"] + "|" + dr["SoThuTuThua"], out thua)) continue;
+                RunLocalSQLCommand("Insert into DaMucDichSuDung(XaID, ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, LaMucDichChinh, LoaiMucDichSuDungID, ThoiHanSuDung, SoHieu, TrangThai)"
+                    + " Values (@xa, @thua, @to, @so, @dt, 1, @loai, @han, @ng, 1)", new SqlParameter("@xa", xaID), new SqlParameter("@thua", thua),
+                    new SqlParameter("@to", dr["SoHieuToBanDo"]), new SqlParameter("@so", dr["SoThuTuThua"]), new SqlParameter("@dt", dr["DienTich"]),
+                    new SqlParameter("@loai", LayMucDich(dr["MucDichSuDung"].ToString().Trim())), new SqlParameter("@han", dr["HanSuDung"]), new SqlParameter("@ng", dr["NguonGoc"]));
+                progBarSoLieu.PerformStep();
+            }
+            RunLocalSQLCommand("Update DangKyThua set DaMucDichSuDungID = (Select Min(DaMucDichSuDungID) From DaMucDichSuDung d Where d.ThuaDatID = DangKyThua.ThuaDatID)"
+                + " Where XaID = @xa and DaMucDichSuDungID is null", new SqlParameter("@xa", xaID));
+        }
+
+        /// <summary>
+        /// Brings the parcel areas of the commune's land register (SoDiaChinh dienTich, dienTichDatO, dientich2, which
+        /// Update sums into SoDienTu) up to date with THUADAT (Dien_Tich, DienTichTho, DienTich2).
+        /// </summary>
+        private void LoadDienTich()
+        {
+            Func<object, string> so = v => v is DBNull ? "null" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            oPro.ConnectDB("select SH_BD, Ma_Thua, Dien_Tich, DienTichTho, DienTich2 from THUADAT Where Ma_Xa = '" + MaXaSql + "'");
+            if (oPro.oDataSet.Tables.Count == 0) return;
+            dtTemp2 = oPro.oDataSet.Tables[0];
+            foreach (DataRow dr in dtTemp2.Rows)
+            {
+                oPro.DoSQL("Update SoDiaChinh set dienTich = " + so(dr["Dien_Tich"]) + ", dienTichDatO = " + so(dr["DienTichTho"]) + ", dientich2 = " + so(dr["DienTich2"])
+                    + " Where MSXa = '" + MaXaSql + "' and soToBanDo = " + so(dr["SH_BD"]) + " and soThua = " + so(dr["Ma_Thua"]));
+                prbCapNhat.PerformStep();
+            }
+        }
     }
 }

@@ -271,7 +271,7 @@ namespace LIS
         /// <summary>
         /// executeCommandText
         /// </summary>
-        private bool RunLocalSQLCommand(string strLocalSQLQuery)
+        private bool RunLocalSQLCommand(string strLocalSQLQuery, params SqlParameter[] parameters)
         {
             SqlConnection _oLocalSqlConnect;
             bool boolReturn = true;
@@ -287,6 +287,7 @@ namespace LIS
                     {
                         SqlCommand _oLocalSqlCmd = new SqlCommand(strLocalSQLQuery, _oLocalSqlConnect);
                         _oLocalSqlCmd.CommandTimeout = 9999;
+                        _oLocalSqlCmd.Parameters.AddRange(parameters);
                         int iRowAffect = _oLocalSqlCmd.ExecuteNonQuery();
                     }
                     catch (SqlException exp)

@@ -259,14 +259,45 @@ namespace LIS
         private void delete_TableOfCn() { CopyData(); }
         private void ProcessDuLieuKhac() { ProcessThua_VC(); }
 
-        // Steps whose bodies are not in the repository, nor the data they read (coordinates, plans, addresses of
-        // another version, an SQLite backup, the owners read before the parcel update): declared only, so the calls
-        // to them compile to nothing.
+        /// <summary>
+        /// The street names of the commune's owners' addresses (CHUSD tenDuongPho1, tenDuongPho2) into the server's
+        /// street list Duong, each name once, before the owners and their addresses follow.
+        /// </summary>
+        private void chuyen_dia_chi()
+        {
+            objMyDataSet1.ConnectDB("select tenDuongPho1, tenDuongPho2 from CHUSD Where Ma_xa = '" + SqlText(GlobalDefining.strMaXa) + "'");
+            if (objMyDataSet1.oDataSet.Tables.Count == 0) return;
+            foreach (DataRow odr in objMyDataSet1.oDataSet.Tables[0].Rows)
+                foreach (object ten in odr.ItemArray)
+                    if (ten.ToString().Trim() != "")
+                        Exc("Insert into Duong(TenDuong) Select @ten Where not exists (Select DuongID From Duong Where TenDuong = @ten)",
+                            new SqlParameter("@ten", ten.ToString().Trim()));
+        }
+
+        /// <summary>
+        /// Before the parcels are updated: the commune's owners on the server (XaID in strSQL), found by the owner
+        /// code the transfer keeps in NguoiSuaID, take their names from CHUSD again, as the transfer writes them.
+        /// </summary>
+        private void GetCSD()
+        {
+            myUlti.ConnectDB("select Ma_CSD, HO_CSD, TEN_CSD from CHUSD Where Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'");
+            if (myUlti.oDataSet.Tables.Count == 0) return;
+            foreach (DataRow dr in myUlti.oDataSet.Tables[0].Rows)
+            {
+                string ho = dr["HO_CSD"].ToString().Trim(), ten = dr["TEN_CSD"].ToString().Trim();
+                if (ho == "") continue;
+                Exc("Update Nguoi set HoTen = @hoTen, HoDem = @ho, Ten = @ten Where NguoiSuaID = @ma and XaID = @xa",
+                    new SqlParameter("@hoTen", (ho + " " + ten).Trim()), new SqlParameter("@ho", ho), new SqlParameter("@ten", ten == "" ? "." : ten),
+                    new SqlParameter("@ma", dr["Ma_CSD"].ToString()), new SqlParameter("@xa", strSQL));
+                Process.PerformStep();
+            }
+        }
+
+        // Steps whose data the program's database does not hold (no coordinates, no plans, no SQLite backup):
+        // declared only, so the calls to them compile to nothing.
         partial void ImportToaDo();
         partial void TransferToaDoMinhKhai();
         partial void ImportPhuongAn();
-        partial void chuyen_dia_chi();
         partial void get_BackupSQLite();
-        partial void GetCSD();
     }
 }

@@ -260,7 +260,7 @@ namespace LIS
         /// Returns false only when a SqlException is caught. The inner finally closes and
         /// disposes the connection whether or not the command succeeded.
         /// </summary>
-        private bool Exc(string strQ)
+        private bool Exc(string strQ, params SqlParameter[] thamSo)
         {
             SqlConnection myConnection;
             bool ok = true;
@@ -272,6 +272,7 @@ namespace LIS
                 {
                     SqlCommand cmd = new SqlCommand(strQ, myConnection);
                     cmd.CommandTimeout = 9999;
+                    cmd.Parameters.AddRange(thamSo);
                     int iSo = cmd.ExecuteNonQuery();
                 }
                 catch (SqlException oleEx)

@@ -35,18 +35,20 @@ namespace LIS.Tests
         public static void Answer(Action action)
         {
             var timer = new Timer { Interval = 100 };
+            var tried = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
                     // A file dialog gets the files the test picked, typed into its name box, and is opened.
                     Button open = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Open");
-                    if (open != null && Files != null)
+                    if (open != null && Files != null && tried.Add(f))
                     {
-                        All(f).OfType<ComboBox>().First().Text = Files.Length == 1 ? Files[0] : string.Join(" ", Files.Select(x => "\"" + x + "\""));
+                        All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = Files.Length == 1 ? Files[0] : string.Join(" ", Files.Select(x => "\"" + x + "\""));
                         open.PerformClick();
                         continue;
                     }
+                    Said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f)));
                     Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
                     if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
                 }
@@ -57,6 +59,9 @@ namespace LIS.Tests
 
         // The files the next file dialog picks (null: the dialog is cancelled like any other).
         public static string[] Files;
+
+        // What the answered dialogs said.
+        public static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

@@ -93,7 +93,7 @@ namespace LIS.Tests
                 "Insert into DangKyThua Values (5, 1, 7, 3, 4, 6, 1, 1, 1, 'Lâu dài')",
                 "Create Table Nguoi (NguoiID, HoTen, namSinh, HoTen2, DiaChi2, namSinh2, gioiTinh, hoGiaDinh, inHoOngBa, voChongDongSuDung, DiaChi)",
                 "Insert into Nguoi (NguoiID, HoTen) Values (1, 'Người Cũ')",
-                "Create Table ThongTinBoSung (nguoiId, SoGiayTo, LoaiGiayTo, Ngaycap, noiCap)",
+                "Create Table ThongTinBoSung (nguoiId, SoGiayTo, LoaiGiayTo, Ngaycap, noiCap, laThongTinCuaChuThe)",
                 "Create Table GiayChungNhan (GiayChungNhanID, soHieuGiayChungNhanId, SoHieuGiayChungNhan, SoPhatHanh, SoVaoSo, SovaoSoCu, SoVaoSoMax, NgayVaoSo, NgayVaoSoCu, NgayVaoSoDiaChinh, MaVach, CoInMaVach, CoQuanCap, DonViCap, CanCuPhapLy, DaCongNhanPhapLy, GhiChuTrang2, LoaiGiayChungNhanID, NgayHetHan, SoHoSoGoc, SoHoSoGocCu, ThoiHan, TinhTrangGiayChungNhan, hinhThucSoHuu, TrangThai)",
                 "Insert into GiayChungNhan (GiayChungNhanID, TrangThai) Values (3, 1)",
                 "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, DienTich, LaMucDichChinh, MucDichSuDungChiTiet, SuDungChung, loaiMucDichSuDungId, loaiMucDichSuDungKiemKeId, thoiHanSuDung, TrangThai)",
@@ -138,6 +138,111 @@ namespace LIS.Tests
             string text = File.ReadAllText(file);
             Assert.Contains("250", text);
             Assert.Contains("200", text);
+            f.Close();
+        }
+    
+
+        static void SetField(object f, string name, object value) =>
+            f.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, value);
+
+        // A VietMap map file of sheet 5 (the sheet is the name's digits): two parcels of one owner.
+        static string VietMap(string file)
+        {
+            Lite(file, "Create Table ThuaDat (ToBD, TCT, XuDong, TenChu, DiaChi, LRD, DienTich, dtThocu)",
+                "Insert into ThuaDat Values (5, 10, 'Ấp Một', 'Trần Văn Bình', 'Ấp Một', 'LUC', 300, 0)",
+                "Insert into ThuaDat Values (5, 11, 'Ấp Một', 'Trần Văn Bình', 'Ấp Một', 'ONT', 150, 0)");
+            return file;
+        }
+
+        [Fact]
+        public void ImportsOwnersAndParcelsFromVietMapFiles()
+        {
+            var f = Ui.Open(frmLayThongTinTuVietMap.JustOnly);
+            SetField(f, "Files", new[] { VietMap("DC5.mdb") });
+            Ui.Click(f, "btnChuyenThongTin_Click");
+            Assert.Equal("150|300", Q("Select Min(Dien_Tich) & '|' & Max(Dien_Tich) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua in (10, 11)"));
+            Assert.Equal("Trần Văn", Q("Select c.Ho_CSD From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 10"));
+            Assert.Equal("1", Q("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Ấp Một'"));
+            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void UpdatesTheCommunesParcelsFromAVietMapFile()
+        {
+            LocalParcel();
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 5, 12, 90, 'LUC')");
+            var f = Ui.Open(frmCapNhatTuVietMap.JustOnly);
+            SetField(f, "lstFileName", new[] { VietMap("DC5.mdb") });
+            var item = new ListViewItem(new[] { "5", "DC5.mdb", "DC5.mdb" }) { Checked = true };
+            Ui.Get<ListView>(f, "lvwFile").Items.Add(item);
+            Ui.Click(f, "btnChuyenThongTin_Click");
+            Assert.Equal("300", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            Assert.Equal("0", Q("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 12"));
+            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("Khác", Q("Select Ho_CSD From ChuSD Where Ma_Xa = '88888'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ComparesTheCommuneWithAVietMapFile()
+        {
+            LocalParcel();
+            string file = Ui.Out("99999", "99999KhacNhauViNaLanvaVietMap.xls");
+            var f = Ui.Open(frmSoSanhThuocTinhVaVietMap.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, VietMap("DC5.mdb")) };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnExportExcel_Click");
+            string text = File.ReadAllText(file);
+            Assert.Contains("300", text);
+            Assert.Contains("200", text);
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void ReadsTheDossiersOfAnXmlFile()
+        {
+            File.WriteAllText("hs.xml", "<ThongTinHoSo><HoSoXml><DC_TinhHinhDangKy><tinhHinhDangKyId>4</tinhHinhDangKyId><maXa>99999</maXa></DC_TinhHinhDangKy>"
+                + "<ThongTinTaiSan><ThongTinThuaDat><DC_ThuaDat><thuaDatId>7</thuaDatId><soHieuToBanDo>5</soHieuToBanDo><soThuTuThua>10</soThuTuThua><dienTich>250</dienTich></DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan></HoSoXml></ThongTinHoSo>");
+            var f = Ui.Open(frmLayThongTinTuXML.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, "hs.xml") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Said.Clear();
+            Ui.Click(f, "btnXML_to_SQLteTemp_Click");
+            Assert.Contains("Mã xã: 99999, id: 4", Ui.Said);
+            f.Close();
+        }
+
+        [Fact]
+        public void ExportsTheDossiersOfASheetToXml()
+        {
+            Sql("Insert into Xa (Ma_Xa, MaXa, XaID) Values ('99998', '99999', '1')");
+            Sql("Insert into ThuaDat (Ma_Xa, thuaDatid, Xaid, SoHieuToBanDo, SoThuTuThua, DienTich, DiaChi) Values ('99999', 7, '1', 5, 10, 250, 'Ấp Một')");
+            Sql("Insert into ThuaDat (Ma_Xa, thuaDatid, Xaid, SoHieuToBanDo, SoThuTuThua, DienTich, DiaChi) Values ('99999', 8, '1', 6, 1, 90, 'Ấp Hai')");
+            string file = Ui.Out("99999", "99999XML", "99999-5-10.xml");
+            string glis = Ui.Out("99999", "99999-GLis.xml");
+            var f = Ui.Open(frmGMLXML.JustOnly);
+            Ui.Get<TextBox>(f, "textBox1").Text = "5";
+            Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
+            Assert.Contains("<dienTich>250</dienTich>", File.ReadAllText(file));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "99999-6-1.xml")));
+            Assert.Contains("<gLIS>", File.ReadAllText(glis));
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void ReadsAFamisMapReport()
+        {
+            File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|" });
+            var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
+            SetField(f, "strFiles", new[] { "DC5.txt" });
+            Ui.Click(f, "btnLayThongTin_Click");
+            Assert.Equal("1", Q("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TCT = '10' and DT = 250"));
             f.Close();
         }
     }

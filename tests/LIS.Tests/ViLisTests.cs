@@ -105,7 +105,7 @@ namespace LIS.Tests
         {
             Catalog("ViLis", Communes, "Insert into LoaiGiayChungNhan (LoaiGiayChungNhanID, TenLoaiGiayChungNhan) Values (11, 'GCN')",
                 "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')");
-            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, Dia_Chi, Dia_DanhO) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, 'Thôn 1', 'Thôn 1')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, Dia_Chi, Dia_DanhO, tenDuongPho1) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, 'Thôn 1', 'Thôn 1', 'Đường Số 1')");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, NguonGocTat, MSLoaiGCN, SoPhatHanhGCN, SoGCN, NgayCapGCN, DuDieuKienCapGiay)"
                 + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456', 'CH00042', '01/05/2010', True)");
             TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
@@ -115,6 +115,7 @@ namespace LIS.Tests
             Get<CheckBox>("chkChuyenThongTinMoRong").Checked = true;
             Click("btnReg");
             Assert.Equal("Nguyễn An", Server("ViLis", "Select HoTen From Nguoi Where XaID = 7"));
+            Assert.Equal("Đường Số 1", Server("ViLis", "Select group_concat(TenDuong) From Duong"));
             Assert.Equal("CNQ-KTT", Server("ViLis", "Select NguonGocTat From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
             Assert.Equal("1", Server("ViLis", "Select count(*) From GiayChungNhan g, DangKyThua d, Nguoi n Where g.SoPhatHanh = 'AB 123456' and d.GiayChungNhanID = g.GiayChungNhanID and d.NguoiID = n.NguoiID and n.XaID = 7"));
         }
@@ -128,12 +129,15 @@ namespace LIS.Tests
             Catalog("ViLis", Communes, "Insert into DanhSachHoSoQuet (DanhSachHoSoQuetID, TrangThai) Values (1, 1), (2, 1)",
                 "Insert into HoSoQuet (HoSoQuetID, XaID, DanhSachHoSoQuetID) Values (1, 7, 1), (2, 8, 2)",
                 "Insert into ThongTinHoSoQuet (HoSoQuetID, SoHieuToBanDo) Values (1, 3), (2, 3)", "Create Table Paper99999 (PaperID int)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich) Values ('99999', 3, 7, 100)");
             typeof(ViLisTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(screen).Invoke(this, null);
             Get<TextBox>(catalog).Text = "ViLis";
             Click(button);
             Assert.Equal("2", Server("ViLis", "Select group_concat(HoSoQuetID) From HoSoQuet"));
             Assert.Equal("2", Server("ViLis", "Select group_concat(HoSoQuetID) From ThongTinHoSoQuet"));
             Assert.Equal("2", Server("ViLis", "Select group_concat(DanhSachHoSoQuetID) From DanhSachHoSoQuet"));
+            Assert.Equal(screen == typeof(frmUViLIS) ? "250" : "100", TestDb.Scalar("Select dienTich From SoDiaChinh"));
         }
 
         [Fact]
