@@ -330,6 +330,7 @@ CREATE TABLE [GiayChungNhanTruocBienDong] (
   [GiayChungNhanTruocBienDongID] TEXT
 );
 CREATE TABLE [HopThua] (
+  [MSHopThua] INTEGER PRIMARY KEY AUTOINCREMENT,
   [ThuaSo] TEXT,
   [ToCu] TEXT,
   [ThuaCu] TEXT,
@@ -402,7 +403,7 @@ CREATE TABLE [HoSoQuet] (
   [giayChungNhanTruoc] TEXT(255),
   [giayChungNhanSau] TEXT(255),
   [giayMoiNhat] YESNO DEFAULT 0,
-  [MSHoSoQuet] INT,
+  [MSHoSoQuet] INTEGER PRIMARY KEY AUTOINCREMENT,
   [MSXa] TEXT(20),
   [MSChuSD] TEXT(20),
   [HoTen] TEXT(255),
@@ -435,7 +436,7 @@ CREATE TABLE [HoSoQuet] (
   [GhiChu] TEXT,
   [khoHoSo2] TEXT,
   [dayHoSo2] TEXT,
-  PRIMARY KEY ([SoHieuToBanDo], [SoThuTuThua], [MSXa])
+  UNIQUE ([SoHieuToBanDo], [SoThuTuThua], [MSXa])
 );
 CREATE TABLE [Huyen] (
   [HuyenID] TEXT,
@@ -557,6 +558,8 @@ CREATE TABLE [LuuDLBD] (
   [ThoiDiemBienDong] TEXT
 );
 CREATE TABLE [LUUDLBDErr] (
+  [TO_BD] DOUBLE,
+  [KH1] TEXT,
   [TCT] TEXT,
   [LRD] TEXT,
   [DT] DOUBLE,
@@ -1038,6 +1041,12 @@ CREATE TABLE [ThuaDat] (
   [ToSo] INT,
   [ChuyenNhuong] YESNO DEFAULT 0,
   [QuyenSoMucKe] TEXT,
+  [SoHieuToBanDo] INT,
+  [SoThuTuThua] INT,
+  [DienTich] DOUBLE,
+  [maThua] TEXT,
+  [dienTichDaMucDichSuDung] DOUBLE,
+  [dienTichChuan] DOUBLE,
   PRIMARY KEY ([Ma_Xa], [SH_BD], [Ma_Thua])
 );
 CREATE TABLE [ThuaTrung] (

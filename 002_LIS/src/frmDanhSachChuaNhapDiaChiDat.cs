@@ -16,7 +16,7 @@ namespace LIS
             InitializeComponent();
             // The list also counts '.' and 'CN' as a missing address. The same query is passed
             // back to UpdateDB when saving grid edits.
-            sSQL = "Select SH_BD , Ma_Thua ,Dia_danh, Ma_MDSD ,Ma_Xa  from ThuaDat ";
+            sSQL = "Select SH_BD , Ma_Thua ,Dia_Danh, Ma_MDSD ,Ma_Xa  from ThuaDat ";
             sSQL += " Where  Dia_danh is null or Dia_Danh = \"\"  or Dia_Danh = '.' or Dia_Danh = 'CN' ";
             sSQL += " Order by SH_BD , Ma_Thua, Ma_MDSD, Ma_LD,SH_BD, Ma_Thua ";
 

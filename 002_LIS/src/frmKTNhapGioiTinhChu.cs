@@ -122,13 +122,13 @@ namespace LIS
                 dgvThuaDat.Columns["NamSinhVC"].HeaderText = "Năm sinh VC";
                 dgvThuaDat.Columns["NamSinhVC"].Width = 58;
 
-                // Ma_CSD and Ma_Xa are loaded only to identify the rows and are hidden by setting
-                // their width to zero. Keep them in the SELECT.
+                // Ma_CSD and Ma_Xa are loaded only to identify the rows and are hidden. Keep them
+                // in the SELECT.
                 dgvThuaDat.Columns["Ma_CSD"].HeaderText = "Nguoi";
-                dgvThuaDat.Columns["Ma_CSD"].Width = 0;
+                dgvThuaDat.Columns["Ma_CSD"].Visible = false;
 
                 dgvThuaDat.Columns["Ma_Xa"].HeaderText = "Xa";
-                dgvThuaDat.Columns["Ma_Xa"].Width = 0;
+                dgvThuaDat.Columns["Ma_Xa"].Visible = false;
 
                 DataTable dTable = khoData.oDataSet.Tables[0];
                 if (dTable.Rows.Count > 0)

@@ -205,6 +205,17 @@ namespace System.Data.OleDb
                     x.X = primary ? "INTEGER" : "INTEGER PRIMARY KEY AUTOINCREMENT";
                 }
                 else if (ddl && Is(x, "number")) x.X = "DOUBLE";
+                // Jet compares a function's text with a number as numbers (Trim(ToBD) = 5): a NUMERIC-typed number makes
+                // SQLite convert the text.
+                else if (x.K == 'p' && "= <> < > <= >=".Split(' ').Contains(x.X) && At(t, n)?.K == 'i' && char.IsDigit(t[n].X[0])
+                         && Is(At(t, Next(t, i, -1)), 'p', ")") && At(t, Next(t, Match(t, Next(t, i, -1), -1), -1)) is T f
+                         && f.K == 'i' && !Stops.Contains(f.X))
+                {
+                    int e = n;
+                    while (e + 1 < t.Count && (Is(t[e + 1], 'p', ".") || t[e + 1].K == 'i' && char.IsDigit(t[e + 1].X[0]))) e++;
+                    t[n].X = "CAST(" + t[n].X;
+                    t[e].X += " AS NUMERIC)";
+                }
                 else if (ddl && Is(x, "alter") && i != first && Is(At(t, n), "column"))
                 {
                     int c = Next(t, n);
@@ -215,6 +226,29 @@ namespace System.Data.OleDb
             }
             // The first SELECT of a UNION, which gives the columns their types.
             int level = 0, union = t.FindIndex(y => (level += Is(y, 'p', "(") ? 1 : Is(y, 'p', ")") ? -1 : 0) == 0 && Is(y, "union"));
+            // Access names a column given plainly (Ho_CSD, c.Ho_CSD, [Ho_CSD]) as the query writes it, SQLite as the table does.
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Is(t[i], "select")) continue;
+                var item = new List<int>();
+                for (int j = i + 1, depth = 0; j <= t.Count && depth >= 0; j++)
+                {
+                    T y = At(t, j);
+                    if (y != null && y.K != 'w' && y.X != "" && item.Count == 0 && (Is(y, "distinct") || Is(y, "all"))) continue;
+                    if (y == null || depth == 0 && (Is(y, 'p', ",") || Is(y, 'p', ")") || Is(y, "from") || Is(y, "union") || Is(y, 'p', ";")))
+                    {
+                        bool name(int k) => t[k].K == 'q' || t[k].K == 'i' && (char.IsLetter(t[k].X[0]) || t[k].X[0] == '_') && !Stops.Contains(t[k].X);
+                        if (item.Count == 1 && name(item[0]) || item.Count == 3 && name(item[0]) && Is(t[item[1]], 'p', ".") && name(item[2]))
+                            t[item.Last()].X += " AS " + (t[item.Last()].K == 'q' ? t[item.Last()].X : "[" + t[item.Last()].X + "]");
+                        item.Clear();
+                        if (y == null || !Is(y, 'p', ",")) break;
+                        continue;
+                    }
+                    if (Is(y, 'p', "(")) depth++;
+                    if (Is(y, 'p', ")")) depth--;
+                    if (y.K != 'w' && y.X != "") item.Add(j);
+                }
+            }
             // Access's & joins the text of its operands, taking Null as "".
             var opens = new HashSet<int>();
             var closes = new HashSet<int>();

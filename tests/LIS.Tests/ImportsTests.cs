@@ -174,6 +174,7 @@ namespace LIS.Tests
             LocalParcel();
             Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 5, 12, 90, 'LUC')");
             var f = Ui.Open(frmCapNhatTuVietMap.JustOnly);
+            Ui.Get<CheckBox>(f, "ckbDienTich").Checked = true;
             SetField(f, "lstFileName", new[] { VietMap("DC5.mdb") });
             var item = new ListViewItem(new[] { "5", "DC5.mdb", "DC5.mdb" }) { Checked = true };
             Ui.Get<ListView>(f, "lvwFile").Items.Add(item);
