@@ -188,7 +188,7 @@ namespace LIS
             Them(pnlPhai, "PaperPath", ca8a2173eaf268643c82122500644f303 = new TextBox());
             Them(pnlPhai, null, cad4f92a85ecfd9523b426060e4eb72aa = new CheckBox { Text = "", AutoSize = true });
             Them(pnlPhai, null, c25f22e9355b33d14fc9853bcef1cda33 = new CheckBox { Text = "", AutoSize = true });
-            Them(pnlPhai, null, c977988ef4f6ff9d1cc092dd9f733901a = new ComboBox());
+            Them(pnlPhai, null, c977988ef4f6ff9d1cc092dd9f733901a = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
             Them(pnlPhai, "DTSD", c10d63f3211d0bafcb92678aa1c96c172 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
             Them(pnlPhai, "Dia_Danh", cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             Them(pnlPhai, "LoaiDat", cea9d10694ff588a6590b0ce0d1c48c9d = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "Ten" });

@@ -26,6 +26,9 @@ namespace MdiTabControl
             DrawMode = TabDrawMode.OwnerDrawFixed;
         }
 
+        // Mono's TabControl reads its selected page on Enter, which fails while its last page is being removed.
+        protected override void OnEnter(EventArgs e) { if (SelectedIndex < TabCount) base.OnEnter(e); }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             Rectangle r = e.Bounds;

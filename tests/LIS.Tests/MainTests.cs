@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -95,6 +96,55 @@ namespace LIS.Tests
             Assert.Equal("Thêm", Scalar("Select " + name + " From " + table + " Where " + key + " = '98'"));
             Assert.Equal("0", Scalar("Select count(*) From " + table + " Where " + key + " = '96'"));
         }
+
+        // From the start: the commune is chosen in the picker (routed to the registered owners), then every menu item is
+        // clicked, each screen closed again; each opens its screen as a tab or a dialog (a message box where an outside
+        // program this machine lacks would start), "Thoát" closes the window, and nothing throws.
+        [Fact]
+        public void EveryMenuItemOpensItsScreenFromTheStart()
+        {
+            foreach (Type t in typeof(FrmMain).Assembly.GetTypes().Where(t => typeof(Form).IsAssignableFrom(t) && !t.ContainsGenericParameters))
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy).Where(f => f.FieldType == t))
+                    f.SetValue(null, null);
+            var errors = new List<string>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException += onError;
+            var main = new FrmMain();
+            main.Show();
+            var tabs = (TabControl)Get<MdiTabControl.TabControl>(main, "tabControl1");
+            void CloseTabs() { foreach (TabPage p in tabs.TabPages.Cast<TabPage>().ToArray()) ((Form)p.Controls[0]).Close(); }
+            var dialogs = new List<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    dialogs.Add(f);
+                    if (!(f is frmLietKeDiaDanh)) { f.DialogResult = DialogResult.OK; continue; }
+                    var grid = Get<DataGridView>(f, "dgXa");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99999").Cells[0];
+                    Get<Button>(f, "btnDangKy").PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                foreach (ToolStripMenuItem item in Leaves(main.MainMenuStrip.Items).OrderBy(i => i.Text == "Thoát"))
+                {
+                    dialogs.Clear();
+                    try { item.PerformClick(); Application.DoEvents(); }
+                    catch (Exception e) { errors.Add(item.Text + ": " + e); }
+                    Assert.True(tabs.TabPages.Count + dialogs.Count > 0 || main.IsDisposed, item.Text);
+                    CloseTabs();
+                }
+            }
+            finally { timer.Stop(); Application.ThreadException -= onError; CloseTabs(); main.Dispose(); }
+            Assert.Equal("99999", GlobalDefining.strMaXa);
+            Assert.Empty(errors);
+        }
+
+        static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items) =>
+            items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Count > 0 ? Leaves(m.DropDownItems) : new[] { m });
 
         [Fact]
         public void BackUpWritesACopyOfTheDatabase()
