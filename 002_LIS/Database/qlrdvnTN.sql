@@ -629,7 +629,7 @@ CREATE TABLE [NguoiDonDangKy] (
   [NguoiDonDangKyId] TEXT
 );
 CREATE TABLE [NguoiDung] (
-  [MSNguoiDung] TEXT,
+  [MSNguoiDung] TEXT PRIMARY KEY,
   [HoTen] TEXT
 );
 CREATE TABLE [NguoiTruocBienDong] (

@@ -76,6 +76,7 @@ namespace LIS.Tests
         [InlineData(typeof(frmDonViDoVe), "DonViDoVe", "MSDonViDoVe", "TenDonViDoVe")]
         [InlineData(typeof(frmDonViKiemDinh), "CoQuanKiemDinh", "MSCoQuanKiemDinh", "TenCoQuanKiemDinh")]
         [InlineData(typeof(frmLoaiQuyetDinh), "LoaiQuyetDinh", "MSLoaiQuyetDinh", "TenLoaiQuyetDinh")]
+        [InlineData(typeof(frmUser), "NguoiDung", "MSNguoiDung", "HoTen")]
         public void CatalogSavesEditedAddedAndDeletedRows(Type catalog, string table, string key, string name)
         {
             GlobalDefining.strMaXa = "99999";
