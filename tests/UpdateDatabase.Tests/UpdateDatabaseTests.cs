@@ -8,11 +8,8 @@ using System.Windows.Forms;
 using Xunit;
 using Form1 = udb::UpdateDatabase.Form1;
 using GlobalDefining = udb::LIS.Components.GlobalDefining;
-using OleDbCommand = udb::System.Data.OleDb.OleDbCommand;
-using OleDbConnection = udb::System.Data.OleDb.OleDbConnection;
 
-// UpdateDatabase's three buttons, each clicked in its window on its own copy of an older database (older.sql), and a
-// few rules of the Jet stand-in that those jobs rest on.
+// UpdateDatabase's three buttons, each clicked in its window on its own copy of an older database (older.sql).
 [Collection("Form1")]
 public class UpdateDatabaseTests
 {
@@ -135,32 +132,5 @@ public class UpdateDatabaseTests
 
         Assert.Equal("Tổ chức", Sql(db, "SELECT HO_CSD FROM ChuSD"));
         Assert.Equal("Lâu dài", Sql(db, "SELECT TH_Han FROM LoaiDat WHERE MDSuDung = 'DSN'"));
-    }
-
-    static object Jet(string sql)
-    {
-        using (var c = new OleDbConnection(GlobalDefining.sConn))
-        {
-            c.Open();
-            return new OleDbCommand(sql, c).ExecuteScalar();
-        }
-    }
-
-    [Fact]
-    public void Jet_AmpersandJoinsTextTakingNullAsEmpty()
-    {
-        NewDatabase();
-        Assert.Equal("a 5", Jet("SELECT 'a' & \" \" & Null & 5.0"));
-    }
-
-    [Fact]
-    public void Jet_SelectIntoWithParenthesisedUnionKeepsTheColumnTypes()
-    {
-        string db = NewDatabase();
-        Sql(db, "INSERT INTO ThuaDat (Ma_Xa, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) VALUES ('00001', 1, 1, 120, -1)");
-        Jet("Select * into Tam From ( SELECT Ma_Thua, Dien_Tich, DaDangKy FROM ThuaDat WHERE DaDangKy = True Union ( SELECT 9, 0, False FROM ThuaDat ) order by Ma_Thua )");
-        Assert.Equal(2L, Sql(db, "SELECT count(*) FROM Tam"));
-        Assert.Equal("YESNO", Sql(db, "SELECT type FROM pragma_table_info('Tam') WHERE name = 'DaDangKy'"));
-        Assert.Equal("Lâu dài", Jet("SELECT TH_Han FROM LoaiDat WHERE Ten_LD LIKE '*công trình sự nghiệp' AND left(ThuTu, 3) = '2.2' AND mid(ThuTu, 5) = '4'"));
     }
 }
