@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
+using static LIS.FormLayout;
 
 namespace LIS
 {
@@ -370,19 +371,6 @@ namespace LIS
             c9da75333cb0a75c1e3b5c4bc1e5a9472.KeyDown += cf6d4e0bce2bf975e206f664e766ec238;
             ce96e4c2803b9c92f9de0f33101b996de.SelectedIndexChanged += c2e9ce77333db96471986c42defdf19cc;
             c0e89d1783f7f0317ba8e769c0ba3b2fa.Click += OnChkCheckedChanged;
-        }
-
-        static void Them(Control cha, string nhan, Control c)
-        {
-            if (nhan != null) cha.Controls.Add(new Label { Text = nhan, AutoSize = true });
-            cha.Controls.Add(c);
-        }
-
-        static Button NutLoc(string nhan, int rong, EventHandler xuLy)
-        {
-            Button b = new Button { Text = nhan, Width = rong };
-            b.Click += xuLy;
-            return b;
         }
     }
 }

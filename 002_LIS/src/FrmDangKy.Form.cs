@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
+using static LIS.FormLayout;
 
 namespace LIS
 {
@@ -366,33 +367,6 @@ namespace LIS
             cb63f036448c9705a769955990250c7f2.KeyDown += VerifyingOfficerCode_KeyDown;
             c8f267358e7767dcedf223f22bfd70d8e.KeyDown += ForestStatusCode_KeyDown;
             c9da75333cb0a75c1e3b5c4bc1e5a9472.KeyDown += CopyText_KeyDown;
-        }
-
-        static FlowLayoutPanel Trang(TabControl tab, string nhan)
-        {
-            TabPage trang = new TabPage(nhan);
-            FlowLayoutPanel pnl = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            trang.Controls.Add(pnl);
-            tab.TabPages.Add(trang);
-            return pnl;
-        }
-
-        static void Them(Control cha, string nhan, Control c)
-        {
-            if (nhan != null) cha.Controls.Add(new Label { Text = nhan, AutoSize = true });
-            cha.Controls.Add(c);
-        }
-
-        static CheckBox Hop(string nhan)
-        {
-            return new CheckBox { Text = nhan, AutoSize = true };
-        }
-
-        static Button NutLoc(string ten, string nhan, int rong, EventHandler xuLy)
-        {
-            Button b = new Button { Name = ten, Text = nhan, Width = rong };
-            if (xuLy != null) b.Click += xuLy;
-            return b;
         }
     }
 }

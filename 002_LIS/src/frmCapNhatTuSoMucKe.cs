@@ -21,24 +21,8 @@ namespace LIS
         public frmCapNhatTuSoMucKe()
         {
             Text = "Cập nhật thông tin từ sổ mục kê";
-            FlowLayoutPanel pnl = new FlowLayoutPanel();
-            pnl.Dock = DockStyle.Fill;
-            txtFileName.Width = 420;
-            btnChonFile.Text = "Chọn file excel";
-            btnCapNhatThua.Text = "Cập nhật thửa đất từ sổ mục kê";
-            btnChonFile.AutoSize = btnCapNhatThua.AutoSize = lblKetQua.AutoSize = true;
-            btnChonFile.Click += btnChonFile_Click;
-            btnCapNhatThua.Click += btnCapNhatThua_Click;
-            pnl.Controls.AddRange(new Control[] { txtFileName, btnChonFile, btnCapNhatThua, lblKetQua });
-            Controls.Add(pnl);
-            ClientSize = new Size(700, 200);
-        }
-
-        void btnChonFile_Click(object sender, EventArgs e)
-        {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "Excel files | *.xls;*.xlsx";
-            if (dlg.ShowDialog() == DialogResult.OK) txtFileName.Text = dlg.FileName;
+            ThemDongChonFile(txtFileName, btnChonFile, "Chọn file excel", "Excel files | *.xls;*.xlsx",
+                btnCapNhatThua, "Cập nhật thửa đất từ sổ mục kê", btnCapNhatThua_Click, lblKetQua);
         }
 
         void btnCapNhatThua_Click(object sender, EventArgs e)

@@ -22,24 +22,8 @@ namespace LIS
         public frmChuyenVaoVietMap()
         {
             Text = "Chuyển thông tin vào bản đồ VietMap";
-            FlowLayoutPanel pnl = new FlowLayoutPanel();
-            pnl.Dock = DockStyle.Fill;
-            txtFileName.Width = 420;
-            btnChonFile.Text = "Chọn file bản đồ VietMap (*.mdb)";
-            btnChuyen.Text = "Chuyển vào VietMap";
-            btnChonFile.AutoSize = btnChuyen.AutoSize = lblKetQua.AutoSize = true;
-            btnChonFile.Click += btnChonFile_Click;
-            btnChuyen.Click += btnChuyen_Click;
-            pnl.Controls.AddRange(new Control[] { txtFileName, btnChonFile, btnChuyen, lblKetQua });
-            Controls.Add(pnl);
-            ClientSize = new Size(700, 200);
-        }
-
-        void btnChonFile_Click(object sender, EventArgs e)
-        {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "Access files (VietMap) | *.mdb";
-            if (dlg.ShowDialog() == DialogResult.OK) txtFileName.Text = dlg.FileName;
+            ThemDongChonFile(txtFileName, btnChonFile, "Chọn file bản đồ VietMap (*.mdb)", "Access files (VietMap) | *.mdb",
+                btnChuyen, "Chuyển vào VietMap", btnChuyen_Click, lblKetQua);
         }
 
         void btnChuyen_Click(object sender, EventArgs e)

@@ -97,6 +97,31 @@ namespace LIS
             return btn;
         }
 
+        /// <summary>
+        /// The screen of a job on a chosen file: the file box, the button that picks the file (of the
+        /// dialog filter strLoc), the button that runs the job, and the label of its result, in one row
+        /// that fills the screen.
+        /// </summary>
+        protected void ThemDongChonFile(TextBox txtFile, Button btnChon, string strChon, string strLoc, Button btnLam, string strLam, EventHandler lam, Label lblKetQua)
+        {
+            FlowLayoutPanel pnl = new FlowLayoutPanel();
+            pnl.Dock = DockStyle.Fill;
+            txtFile.Width = 420;
+            btnChon.Text = strChon;
+            btnLam.Text = strLam;
+            btnChon.AutoSize = btnLam.AutoSize = lblKetQua.AutoSize = true;
+            btnChon.Click += delegate
+            {
+                OpenFileDialog dlg = new OpenFileDialog();
+                dlg.Filter = strLoc;
+                if (dlg.ShowDialog() == DialogResult.OK) txtFile.Text = dlg.FileName;
+            };
+            btnLam.Click += lam;
+            pnl.Controls.AddRange(new Control[] { txtFile, btnChon, btnLam, lblKetQua });
+            Controls.Add(pnl);
+            ClientSize = new Size(700, 200);
+        }
+
         protected static string TieuDe(string strCot)
         {
             string s;
