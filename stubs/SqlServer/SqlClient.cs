@@ -4,7 +4,6 @@
 // "Data Source" and the login are not used, so nothing outside this machine is called. The T-SQL the screens send is
 // rewritten by TSql and then run through the Jet stand-in's translation (JetSql: TOP, + with text, LEN, LEFT, SELECT INTO,
 // ALTER COLUMN).
-using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.OleDb;
@@ -20,26 +19,15 @@ namespace System.Data.SqlClient
         public SqlException(string message, Exception inner) : base(message, inner) { }
     }
 
-    public sealed class SqlConnection : DbConnection
+    public sealed class SqlConnection : StandInConnection
     {
-        string cs = "";
-        internal SQLiteConnection Inner;
         internal readonly HashSet<string> Attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        public SqlConnection() { }
-        public SqlConnection(string connectionString) { cs = connectionString; }
+        public SqlConnection(string connectionString) : base(connectionString) { }
 
-        public override string ConnectionString { get => cs; set => cs = value; }
-        string Part(string key)
-        {
-            var b = new DbConnectionStringBuilder { ConnectionString = cs };
-            return b.TryGetValue(key, out object v) ? v.ToString().Trim() : "";
-        }
         public override string DataSource => Part("Data Source");
         public override string Database => Part("Initial Catalog");
         public override string ServerVersion => "09.00.0000";
-        public override ConnectionState State => Inner == null ? ConnectionState.Closed : ConnectionState.Open;
-        public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
         // The file of a catalog, found whatever the case of its name.
         internal static string CatalogFile(string catalog)
@@ -51,97 +39,30 @@ namespace System.Data.SqlClient
             return f ?? throw new SqlException("Cannot open database \"" + catalog + "\" requested by the login. The login failed.", null);
         }
 
-        public override void Open()
-        {
-            if (Inner != null) throw new InvalidOperationException("The connection is already open.");
-            var c = new SQLiteConnection("Data Source=" + CatalogFile(Database) + ";DateTimeFormat=InvariantCulture");
-            try
-            {
-                c.Open();
-                JetSql.Bind(c);
-            }
-            catch (SQLiteException e)
-            {
-                c.Dispose();
-                throw new SqlException(e.Message, e);
-            }
-            Inner = c;
-        }
+        internal override DbException Error(string message, Exception inner) => new SqlException(message, inner);
+        protected override string SQLiteFile() => CatalogFile(Database);
         public override void Close()
         {
-            if (Inner == null) return;
-            Inner.Dispose();
-            Inner = null;
+            base.Close();
             Attached.Clear();
         }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => Inner.BeginTransaction(isolationLevel);
         protected override DbCommand CreateDbCommand() => new SqlCommand(null, this);
-        protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
     }
 
-    public sealed class SqlParameter : DbParameter
+    public sealed class SqlParameter : StandInParameter
     {
         public SqlParameter() { }
         public SqlParameter(string parameterName, object value) { ParameterName = parameterName; Value = value; }
-        public override DbType DbType { get; set; } = DbType.Object;
-        public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
-        public override bool IsNullable { get; set; }
-        public override string ParameterName { get; set; } = "";
-        public override int Size { get; set; }
-        public override string SourceColumn { get; set; } = "";
-        public override bool SourceColumnNullMapping { get; set; }
-        public override DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
-        public override object Value { get; set; }
-        public override void ResetDbType() { DbType = DbType.Object; }
     }
 
-    public sealed class SqlParameterCollection : DbParameterCollection
+    public sealed class SqlParameterCollection : StandInParameterCollection<SqlParameter>
     {
-        readonly List<SqlParameter> list = new List<SqlParameter>();
-        public SqlParameter Add(SqlParameter value) { list.Add(value); return value; }
-        public SqlParameter AddWithValue(string parameterName, object value) => Add(new SqlParameter(parameterName, value));
-        public void AddRange(SqlParameter[] values) => list.AddRange(values);
-        public override int Add(object value) { list.Add((SqlParameter)value); return list.Count - 1; }
-        public override void AddRange(Array values) { foreach (object v in values) Add(v); }
-        public override void Clear() => list.Clear();
-        public override bool Contains(object value) => list.Contains((SqlParameter)value);
-        public override bool Contains(string value) => IndexOf(value) >= 0;
-        public override void CopyTo(Array array, int index) => ((ICollection)list).CopyTo(array, index);
-        public override int Count => list.Count;
-        public override IEnumerator GetEnumerator() => list.GetEnumerator();
-        protected override DbParameter GetParameter(int index) => list[index];
-        protected override DbParameter GetParameter(string parameterName) => list[IndexOf(parameterName)];
-        public override int IndexOf(object value) => list.IndexOf((SqlParameter)value);
-        public override int IndexOf(string parameterName) =>
-            list.FindIndex(p => string.Equals(p.ParameterName.TrimStart('@'), parameterName.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
-        public override void Insert(int index, object value) => list.Insert(index, (SqlParameter)value);
-        public override void Remove(object value) => list.Remove((SqlParameter)value);
-        public override void RemoveAt(int index) => list.RemoveAt(index);
-        public override void RemoveAt(string parameterName) => list.RemoveAt(IndexOf(parameterName));
-        protected override void SetParameter(int index, DbParameter value) => list[index] = (SqlParameter)value;
-        protected override void SetParameter(string parameterName, DbParameter value) => list[IndexOf(parameterName)] = (SqlParameter)value;
-        public override object SyncRoot => list;
+        protected override bool SameName(string a, string b) => string.Equals(a.TrimStart('@'), b.TrimStart('@'), StringComparison.OrdinalIgnoreCase);
     }
 
-    public sealed class SqlCommand : DbCommand
+    public sealed class SqlCommand : StandInCommand<SqlConnection, SqlParameter, SqlParameterCollection>
     {
-        readonly SqlParameterCollection parameters = new SqlParameterCollection();
-        public SqlCommand() { }
         public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
-
-        public override string CommandText { get; set; } = "";
-        public override int CommandTimeout { get; set; } = 30;
-        public override CommandType CommandType { get; set; } = CommandType.Text;
-        public override bool DesignTimeVisible { get; set; }
-        public override UpdateRowSource UpdatedRowSource { get; set; }
-        public new SqlConnection Connection { get; set; }
-        protected override DbConnection DbConnection { get => Connection; set => Connection = (SqlConnection)value; }
-        public new SqlParameterCollection Parameters => parameters;
-        protected override DbParameterCollection DbParameterCollection => parameters;
-        protected override DbTransaction DbTransaction { get; set; }
-        public override void Cancel() { }
-        public override void Prepare() { }
-        protected override DbParameter CreateDbParameter() => new SqlParameter();
 
         T Run<T>(Func<SQLiteCommand, T> run)
         {
@@ -152,9 +73,9 @@ namespace System.Data.SqlClient
                 var values = new List<object>();
                 string sql = TSql.Translate(Connection, CommandText, name =>
                 {
-                    int i = parameters.IndexOf(name);
+                    int i = Parameters.IndexOf(name);
                     if (i < 0) throw new SqlException("Must declare the scalar variable \"@" + name + "\".", null);
-                    object v = parameters[i].Value;
+                    object v = Parameters[i].Value;
                     values.Add(v is bool b ? (b ? 1 : 0) : v);
                 });
                 return JetSql.Execute(Connection.Inner, sql, values, run);
@@ -168,7 +89,6 @@ namespace System.Data.SqlClient
 
     public sealed class SqlDataAdapter : DbDataAdapter
     {
-        public SqlDataAdapter() { }
         public SqlDataAdapter(SqlCommand selectCommand) { SelectCommand = selectCommand; }
         public new SqlCommand SelectCommand { get => (SqlCommand)base.SelectCommand; set => base.SelectCommand = value; }
     }
