@@ -22,21 +22,16 @@ namespace Microsoft.Office.Interop.Word
             Selection = new Selection(this);
         }
 
-        public void Quit() { Documents.list.Clear(); active = null; }
-        public void Quit(ref object SaveChanges) { Quit(); }
+        public void Quit() { active = null; }
         public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { Quit(); }
     }
 
     public class Application : _Application { }
 
-    public class Documents : IEnumerable
+    public class Documents
     {
         readonly _Application app;
-        internal readonly List<Document> list = new List<Document>();
         internal Documents(_Application app) { this.app = app; }
-
-        public int Count => list.Count;
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 
         /// <summary>A new document from the template file, or an empty one when no template is given.</summary>
         public Document Add(ref object Template)
@@ -48,13 +43,11 @@ namespace Microsoft.Office.Interop.Word
                 if (!File.Exists(path)) throw new FileNotFoundException("The template was not found.", path);
                 doc.Parse(File.ReadAllText(path));
             }
-            list.Add(doc);
             app.active = doc;
             app.Selection.part = -1;
             app.Selection.field = null;
             return doc;
         }
-        public Document Add(ref object Template, ref object NewTemplate) { return Add(ref Template); }
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible) { return Add(ref Template); }
     }
 
@@ -101,7 +94,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public void SaveAs(ref object FileName) { File.WriteAllText(FileName.ToString(), Text(), Encoding.UTF8); }
-        public void SaveAs(ref object FileName, ref object FileFormat) { SaveAs(ref FileName); }
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password, ref object AddToRecentFiles,
             ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts, ref object SaveNativePictureFormat,
             ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks,
@@ -112,12 +104,9 @@ namespace Microsoft.Office.Interop.Word
 
         public void Close()
         {
-            if (app == null) return;
-            app.Documents.list.Remove((Document)this);
-            if (app.active == this) app.active = null;
+            if (app != null && app.active == this) app.active = null;
         }
         public void Close(ref object SaveChanges) { Close(); }
-        public void Close(ref object SaveChanges, ref object OriginalFormat) { Close(); }
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { Close(); }
 
         /// <summary>Writes the document's text as a PDF file, one line of text a line on A4 pages.</summary>
@@ -136,9 +125,6 @@ namespace Microsoft.Office.Interop.Word
     {
         readonly List<Field> list;
         internal Fields(List<Field> list) { this.list = list; }
-        public int Count => list.Count;
-        /// <summary>1-based, as in Word.</summary>
-        public Field this[int Index] => list[Index - 1];
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
