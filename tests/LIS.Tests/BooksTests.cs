@@ -14,8 +14,8 @@ namespace LIS.Tests
         [Fact]
         public void LandStatisticsFillTheirTablesFromTheParcels()
         {
-            frmThongKeDatDai f = Lists.Open<frmThongKeDatDai>();
-            Lists.Click(f, "btnTao_Click");
+            frmThongKeDatDai f = Ui.Open<frmThongKeDatDai>();
+            Ui.Click(f, "btnTao_Click");
             Assert.Equal("500", TestDb.Scalar("Select [6] From TKDatNongNghiep Where MDSuDung = 'RST'"));
             Assert.Equal("500", TestDb.Scalar("Select [4] From TKDatNongNghiep Where MDSuDung = 'RST'"));
         }
@@ -23,8 +23,8 @@ namespace LIS.Tests
         [Fact]
         public void ParcelIndexBookIsBuiltAndWritten()
         {
-            frmSoMucKe f = Lists.Open<frmSoMucKe>();
-            Lists.Click(f, "btnTachthongtin_Click");
+            frmSoMucKe f = Ui.Open<frmSoMucKe>();
+            Ui.Click(f, "btnTachthongtin_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoMucKe Where Ma_Xa = '99999' and TachThua = 0"));
             Lists.Written(Lists.Xa + "SoMucKe.xls", "Nguyễn Văn An");
         }
@@ -32,9 +32,9 @@ namespace LIS.Tests
         [Fact]
         public void ParcelIndexBookPagesAreNumbered()
         {
-            frmSoMucKe f = Lists.Open<frmSoMucKe>();
-            Lists.Click(f, "btnTachthongtin_Click");
-            Lists.Click(f, "btnCapNhatTrangMucKe_Click");
+            frmSoMucKe f = Ui.Open<frmSoMucKe>();
+            Ui.Click(f, "btnTachthongtin_Click");
+            Ui.Click(f, "btnCapNhatTrangMucKe_Click");
             Assert.NotEqual("", TestDb.Scalar("Select TrangMucKe From SoMucKe Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
             Assert.NotEqual("0", TestDb.Scalar("Select Count(*) From TrangSoMucKe"));
         }
@@ -42,8 +42,8 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookIsBuiltWithItsSheetAndPages()
         {
-            frmSoDiaChinhDienTu f = Lists.Open<frmSoDiaChinhDienTu>();
-            Lists.Click(f, "btnCreate_Click");
+            frmSoDiaChinhDienTu f = Ui.Open<frmSoDiaChinhDienTu>();
+            Ui.Click(f, "btnCreate_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC");
             Assert.Contains("NGUYỄN VĂN AN", File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls")));
@@ -53,17 +53,17 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookBySheetIsBuilt()
         {
-            frmSoDiaChinhDienTu2 f = Lists.Open<frmSoDiaChinhDienTu2>();
-            ((TextBox)Lists.Get(f, "txtToBanDo")).Text = "1";
-            Lists.Click(f, "cmdCreateSo_Click");
+            frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
+            Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
+            Ui.Click(f, "cmdCreateSo_Click");
             Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
         }
 
         [Fact]
         public void GeneralInformationListsTheSplitParcels()
         {
-            frmThongTinChungMucKeDiaChinh f = Lists.Open<frmThongTinChungMucKeDiaChinh>();
-            Lists.Click(f, "btnThongTinChung_Click");
+            frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
+            Ui.Click(f, "btnThongTinChung_Click");
             Assert.NotEqual("", TestDb.Scalar("Select ThoiDiemHinhThanhTaiSan From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
             Assert.NotEqual("0", TestDb.Scalar("Select Count(*) From DSThuaDaTach"));
         }
@@ -71,28 +71,29 @@ namespace LIS.Tests
         [Fact]
         public void MapSheetBrowserListsTheSheetsAndSavesEdits()
         {
-            frmThongTinToBanDoVaThuaDat f = Lists.Open<frmThongTinToBanDoVaThuaDat>();
-            Assert.Equal(2, ((ListView)Lists.Get(f, "lstSoBD")).Items.Count);
-            Assert.Equal("800", ((TextBox)Lists.Get(f, "txtDTBD")).Text);
-            DataGridView g = (DataGridView)Lists.Get(f, "gridThuaCT");
+            frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
+            Assert.Equal(2, Ui.Get<ListView>(f, "lstSoBD").Items.Count);
+            Assert.Equal("800", Ui.Get<TextBox>(f, "txtDTBD").Text);
+            DataGridView g = Ui.Get<DataGridView>(f, "gridThuaCT");
             ((System.Data.DataTable)g.DataSource).Rows[0]["Dia_Danh"] = "Xóm mới";
-            Lists.Click(f, "gridThuaCT_RowUpdated", null, System.EventArgs.Empty);
+            Ui.Click(f, "gridThuaCT_RowUpdated", null, System.EventArgs.Empty);
             Assert.Equal("Xóm mới", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
         [Fact]
         public void SummaryPerSheetShowsAndExportsTheTotals()
         {
-            frmThongTinTongHopToThua f = Lists.Open<frmThongTinTongHopToThua>();
-            Assert.Contains(((DataGridView)Lists.Get(f, "dgvDTSD")).Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
-            Lists.Click(f, "btnExport_Click");
+            frmThongTinTongHopToThua f = Ui.Open<frmThongTinTongHopToThua>();
+            Assert.Contains(Ui.Get<DataGridView>(f, "dgvDTSD").Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
+            Ui.Click(f, "btnExport_Click");
             Lists.Written(Lists.Xa + "ToBanDo.xls", "TỔNG TẤT CẢ");
         }
-            [Fact]
+
+        [Fact]
         public void MapSheetSummaryByLandUseIsWritten()
         {
-            frmThongTinToBanDoVaThuaDat f = Lists.Open<frmThongTinToBanDoVaThuaDat>();
-            Lists.Click(f, "badBietDoButton1_Click");
+            frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
+            Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
         }
     }

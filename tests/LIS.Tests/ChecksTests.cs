@@ -1,121 +1,20 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
 using Xunit;
+using static LIS.Tests.TestDb;
 
 namespace LIS.Tests
 {
-    // Driving a screen the way the program does: fields and handlers by name, message boxes answered Yes/OK.
-    static class Ui
-    {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        public static T Get<T>(object form, string name) =>
-            (T)(form.GetType().GetField(name, Any)?.GetValue(form) ?? form.GetType().GetProperty(name, Any).GetValue(form));
-
-        // Calls a handler (sender null, EventArgs.Empty) or a method with the given arguments, answering every
-        // dialog it raises; opening an output file with the desktop's program is no job of the test.
-        public static void Click(object form, string name, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethods(Any).First(x => x.Name == name && (args.Length > 0 || x.GetParameters().Length != 1));
-            Answer(() =>
-            {
-                try { m.Invoke(form, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
-                catch (TargetInvocationException e) when (e.InnerException is Win32Exception || e.InnerException is FileNotFoundException) { }
-            });
-        }
-
-        public static void Answer(Action action)
-        {
-            var timer = new Timer { Interval = 100 };
-            var tried = new System.Collections.Generic.HashSet<Form>();
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    // A file dialog gets the files the test picked, typed into its name box, and is opened.
-                    Button open = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Open");
-                    if (open != null && Files != null && tried.Add(f))
-                    {
-                        All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = Files.Length == 1 ? Files[0] : string.Join(" ", Files.Select(x => "\"" + x + "\""));
-                        open.PerformClick();
-                        continue;
-                    }
-                    Said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f)));
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
-
-        // The files the next file dialog picks (null: the dialog is cancelled like any other).
-        public static string[] Files;
-
-        // What the answered dialogs said.
-        public static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-
-        public static T Open<T>(Func<T> justOnly) where T : Form
-        {
-            T f = null;
-            Answer(() => { f = justOnly(); f.Show(); });
-            return f;
-        }
-
-        // The screens read their templates beside the running program, which for a test is the test host's folder.
-        public static void Template(string name)
-        {
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", name), Path.Combine(Application.StartupPath, "Template", name), true);
-        }
-
-        // A workbook of one sheet (Sheet1), every cell a text; the first row is the header.
-        public static string Xlsx(params string[][] rows)
-        {
-            string xlsx = Path.Combine(Path.GetTempPath(), "xl" + Guid.NewGuid().ToString("N") + ".xlsx");
-            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
-            {
-                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
-                const string ns = "http://schemas.openxmlformats.org/", rel = ns + "officeDocument/2006/relationships";
-                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
-                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
-                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/officeDocument' Target='xl/workbook.xml'/></Relationships>");
-                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + rel + "'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
-                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + rel + "/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
-                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
-                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
-            }
-            return xlsx;
-        }
-
-        // A file the screen writes beside the program, emptied first.
-        public static string Out(params string[] parts)
-        {
-            string p = Path.Combine(new[] { Application.StartupPath }.Concat(parts).ToArray());
-            Directory.CreateDirectory(Path.GetDirectoryName(p));
-            if (File.Exists(p)) File.Delete(p);
-            return p;
-        }
-    }
-
     // The data-check, merge, delete and parcel dialogs of issue 13, each opened as its caller does, on its own copy
     // of the database, commune 99999 chosen. Commune 88888 holds rows of the same codes that no job may touch.
     public class ChecksTests : IDisposable
     {
         readonly string db = TestDb.Copy();
-        static string Q(string sql) => TestDb.Scalar(sql);
-        static void Sql(string sql) => TestDb.Sql(sql);
 
         public ChecksTests()
         {
@@ -142,10 +41,10 @@ namespace LIS.Tests
             var f = new frmXoa();
             f.Show();
             Ui.Click(f, "btnDelete_Click");
-            Assert.Equal("0", Q("Select count(*) From ThuaDat Where Ma_Xa = '99999'"));
-            Assert.Equal("0", Q("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
-            Assert.Equal("3", Q("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
-            Assert.Equal("1", Q("Select count(*) From LUUDLBDErr"));
+            Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999'"));
+            Assert.Equal("0", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
+            Assert.Equal("3", Scalar("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
+            Assert.Equal("1", Scalar("Select count(*) From LUUDLBDErr"));
         }
 
         [Fact]
@@ -159,8 +58,8 @@ namespace LIS.Tests
             }
             var f = Ui.Open(frmXoaHoSoQuet.JustOnly);
             Ui.Click(f, "btnDelete_Click");
-            Assert.Equal("000", Q("Select count(*) From HoSoQuet Where MSXa = '99999'") + Q("Select count(*) From Paper Where MSXa = '99999'") + Q("Select count(*) From PaperPath Where MSXa = '99999'"));
-            Assert.Equal("111", Q("Select count(*) From HoSoQuet Where MSXa = '88888'") + Q("Select count(*) From Paper Where MSXa = '88888'") + Q("Select count(*) From PaperPath Where MSXa = '88888'"));
+            Assert.Equal("000", Scalar("Select count(*) From HoSoQuet Where MSXa = '99999'") + Scalar("Select count(*) From Paper Where MSXa = '99999'") + Scalar("Select count(*) From PaperPath Where MSXa = '99999'"));
+            Assert.Equal("111", Scalar("Select count(*) From HoSoQuet Where MSXa = '88888'") + Scalar("Select count(*) From Paper Where MSXa = '88888'") + Scalar("Select count(*) From PaperPath Where MSXa = '88888'"));
             f.Close();
         }
 
@@ -202,9 +101,9 @@ namespace LIS.Tests
             var f = Ui.Open(frmGopChuCungCMND.JustOnly);
             Ui.Get<CheckBox>(f, "chkDangKy").Checked = false;
             Ui.Click(f, "cmd_Click");
-            Assert.Equal("1", Q("Select count(*) From (Select Distinct Ma_CSD From ThuaDat Where Ma_Xa = '99999')"));
-            Assert.Equal("1", Q("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
-            Assert.Equal("3", Q("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
+            Assert.Equal("1", Scalar("Select count(*) From (Select Distinct Ma_CSD From ThuaDat Where Ma_Xa = '99999')"));
+            Assert.Equal("1", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
+            Assert.Equal("3", Scalar("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
             f.Close();
         }
 
@@ -219,8 +118,8 @@ namespace LIS.Tests
             Assert.Equal(new[] { "11" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray());
             lv.Items[0].Checked = true;
             Ui.Click(f, "btnUpdate_Click");
-            Assert.Equal("3", Q("Select Ma_DTSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
-            Assert.Equal("1", Q("Select Ma_DTSD From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '2'"));
+            Assert.Equal("3", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
+            Assert.Equal("1", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '2'"));
             f.Close();
         }
 
@@ -229,10 +128,10 @@ namespace LIS.Tests
         {
             var f = Ui.Open(frmSapXep.JustOnly);
             Ui.Click(f, "btnSapXep_Click");
-            Assert.NotEqual("0", Q("Select codeten From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            Assert.NotEqual("0", Scalar("Select codeten From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
             Ui.Click(f, "btnDelete_Click");
-            Assert.Equal("0", Q("Select count(*) From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '3'"));
-            Assert.Equal("1", Q("Select count(*) From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '3'"));
+            Assert.Equal("0", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '3'"));
+            Assert.Equal("1", Scalar("Select count(*) From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '3'"));
             f.Close();
         }
 
@@ -246,8 +145,8 @@ namespace LIS.Tests
             Ui.Get<ComboBox>(f, "cboMucDichSuDung1").Text = "ONT";
             Ui.Get<TextBox>(f, "txtHanSuDung1").Text = "Lâu dài";
             Ui.Click(f, "btnLuuThuaDat_Click");
-            Assert.Equal("150|ONT|Lâu dài", Q("Select DienTichTho & '|' & MDSD1 & '|' & HanSuDungDatO From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
-            Assert.Equal("", Q("Select MDSD1 & '' From ThuaDat Where Ma_Xa = '88888' and SH_BD = 5 and Ma_Thua = 10"));
+            Assert.Equal("150|ONT|Lâu dài", Scalar("Select DienTichTho & '|' & MDSD1 & '|' & HanSuDungDatO From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            Assert.Equal("", Scalar("Select MDSD1 & '' From ThuaDat Where Ma_Xa = '88888' and SH_BD = 5 and Ma_Thua = 10"));
             f.Close();
         }
 
@@ -279,7 +178,7 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtThuaCu").Text = "7";
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "LUC";
             Ui.Click(f, "btnLuuThuaDat_Click");
-            Assert.Equal("1", Q("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            Assert.Equal("1", Scalar("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
             Ui.Template("tachthua.dot");
             string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
             Ui.Click(f, "btnTachThua_Click");
@@ -288,7 +187,6 @@ namespace LIS.Tests
             Assert.Contains("Tờ cũ: 2", text);
             f.Close();
         }
-    
 
         [Fact]
         public void ListsTheScanFilesOfEachParcelFolder()
@@ -319,9 +217,9 @@ namespace LIS.Tests
             Ui.Click(f, "btnSelectTable_Click");
             Ui.Get<TextBox>(f, "txtLink").Text = root;
             Ui.Click(f, "frmImportThongTinHoSoQuet_Load");
-            Assert.Equal("Nguyễn Thị An", Q("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
-            Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Q("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
-            Assert.Equal(root, Q("Select PaperPath From PaperPath Where MSXa = '99999'"));
+            Assert.Equal("Nguyễn Thị An", Scalar("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Scalar("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
+            Assert.Equal(root, Scalar("Select PaperPath From PaperPath Where MSXa = '99999'"));
             f.Close();
         }
 
@@ -335,8 +233,8 @@ namespace LIS.Tests
             frmCapNhatDonViCapGiay.SelectedTable = "Sheet1$";
             Ui.Click(f, "LayThongTinExcel");
             Ui.Click(f, "btnCapSoThuaCungBanDo_Click");
-            Assert.Equal("1|CT", Q("Select DonViCap & '|' & NoiCapGCN From ThuaDat Where Ma_Xa = '99999' and Ma_Thua = 10"));
-            Assert.Equal("", Q("Select NoiCapGCN & '' From ThuaDat Where Ma_Xa = '88888' and Ma_Thua = 10"));
+            Assert.Equal("1|CT", Scalar("Select DonViCap & '|' & NoiCapGCN From ThuaDat Where Ma_Xa = '99999' and Ma_Thua = 10"));
+            Assert.Equal("", Scalar("Select NoiCapGCN & '' From ThuaDat Where Ma_Xa = '88888' and Ma_Thua = 10"));
             f.Close();
         }
     }

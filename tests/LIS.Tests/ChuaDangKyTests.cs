@@ -49,7 +49,7 @@ namespace LIS.Tests
             Call("c569fadcf972a98de68bb5331e9930754");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
-            AnswerDialogs(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
+            Ui.Answer(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
             Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
         }
 
@@ -57,14 +57,14 @@ namespace LIS.Tests
         public void UpdatesTheChosenOwner()
         {
             Get<TextBox>(Ten).Text = "Văn Sửa";
-            AnswerDialogs(() => Call("cd55cfa68ac2db74b8731f82e301a3fe6"));
+            Ui.Answer(() => Call("cd55cfa68ac2db74b8731f82e301a3fe6"));
             Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
         [Fact]
         public void DeletesTheChosenOwnerAndBinsItsParcels()
         {
-            AnswerDialogs(() => Call("c97ed52949d638f9c919e252d589a607f"));
+            Ui.Answer(() => Call("c97ed52949d638f9c919e252d589a607f"));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
             Assert.Equal("-1", TestDb.Scalar("Select Ma_CSD From THUADAT Where SH_BD = 5 and Ma_Thua = 12 and Ma_Xa = '99999'"));
         }
@@ -74,8 +74,7 @@ namespace LIS.Tests
         {
             // The screen reads its template and writes its notice beside the running program, which
             // for a test is the test host's folder.
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "PhuLuc15.dot"), Path.Combine(Application.StartupPath, "Template", "PhuLuc15.dot"), true);
+            Ui.Template("PhuLuc15.dot");
             string folder = Path.Combine(Application.StartupPath, Xa, "ThongBaoDangKy");
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             try { Call("button1_Click"); }
@@ -86,28 +85,8 @@ namespace LIS.Tests
             Assert.DoesNotContain("MERGEFIELD HoTen", text);
         }
 
-        T Get<T>(string name) => (T)typeof(FrmChuaDangKy).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        T Get<T>(string name) => Ui.Get<T>(form, name);
 
-        void Call(string name, params object[] args)
-        {
-            MethodInfo m = typeof(FrmChuaDangKy).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(x => x.Name == name);
-            m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        // Clicks Yes or OK on each message box the action raises.
-        static void AnswerDialogs(Action action)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
+        void Call(string name, params object[] args) => Ui.Call(form, name, args);
     }
 }

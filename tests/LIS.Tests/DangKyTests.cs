@@ -53,7 +53,7 @@ namespace LIS.Tests
         public void SavesAnEditedOwner()
         {
             Get<TextBox>(Ten).Text = "Văn Sửa";
-            AnswerDialogs(() => Call("saveButton_Click"));
+            Ui.Answer(() => Call("saveButton_Click"));
             Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
@@ -63,16 +63,16 @@ namespace LIS.Tests
             Call("BtnBoQua_Click");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
-            AnswerDialogs(() => Call("cmbThemCSD_Click"));
+            Ui.Answer(() => Call("cmbThemCSD_Click"));
             Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
-            AnswerDialogs(() => Call("cmbThemCSD_Click1"));
+            Ui.Answer(() => Call("cmbThemCSD_Click1"));
             Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '5' and Ma_Xa = '99999'"));
         }
 
         [Fact]
         public void DeletesAnOwnerAndBinsItsParcels()
         {
-            AnswerDialogs(() => Call("btnDelCSD_Click"));
+            Ui.Answer(() => Call("btnDelCSD_Click"));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
             Assert.Equal("-1", TestDb.Scalar("Select Ma_CSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
         }
@@ -82,9 +82,9 @@ namespace LIS.Tests
         {
             // The first land use takes 150 of the 300; the update gives the second the rest.
             Get<TextBox>(DienTich1).Text = "150";
-            AnswerDialogs(() => Call("btnCapNhat_Click"));
+            Ui.Answer(() => Call("btnCapNhat_Click"));
             Assert.Equal("150|150", TestDb.Scalar("Select Min(DienTich) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
-            AnswerDialogs(() => Call("btnXoaMucDich2_Click"));
+            Ui.Answer(() => Call("btnXoaMucDich2_Click"));
             Assert.Equal("1", TestDb.Scalar("Select count(*) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
             Assert.Equal("ONT", TestDb.Scalar("Select Ma_MDSD From THUADAT Where SH_BD = '5' and Ma_Thua = '12' and Ma_Xa = '99999'"));
         }
@@ -101,7 +101,7 @@ namespace LIS.Tests
             form.loadDataPara("1");
             DataGridView grid = Get<DataGridView>("dgList");
             Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
-            AnswerDialogs(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
+            Ui.Answer(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From Paper Where MSXa = '99999'"));
             Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));
         }
@@ -111,11 +111,7 @@ namespace LIS.Tests
         {
             // The screen reads its templates and writes its documents beside the running program,
             // which for a test is the test host's folder.
-            foreach (string t in new[] { "ToTrinh7.dot", "PhuLuc15.dot" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", t), Path.Combine(Application.StartupPath, "Template", t), true);
-            }
+            Ui.Template("ToTrinh7.dot", "PhuLuc15.dot");
             string folder = Path.Combine(Application.StartupPath, Xa);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Shell(() => Call("cmdInToTrinh_Click"));
@@ -133,28 +129,8 @@ namespace LIS.Tests
             try { action(); } catch (TargetInvocationException) { }
         }
 
-        T Get<T>(string name) => (T)typeof(FrmDangKy).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        T Get<T>(string name) => Ui.Get<T>(form, name);
 
-        void Call(string name, params object[] args)
-        {
-            MethodInfo m = typeof(FrmDangKy).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(x => x.Name == name);
-            m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        // Clicks Yes or OK on each message box the action raises.
-        static void AnswerDialogs(Action action)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
+        void Call(string name, params object[] args) => Ui.Call(form, name, args);
     }
 }

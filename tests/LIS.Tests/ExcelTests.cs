@@ -1,12 +1,12 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
 using Xunit;
+using static LIS.Tests.TestDb;
 
 namespace LIS.Tests
 {
@@ -32,71 +32,25 @@ namespace LIS.Tests
 
         public void Dispose() => File.Delete(db);
 
-        static string Scalar(string sql) => TestDb.Scalar(sql);
-
-        // A workbook with one sheet, every cell a text; the first row is the header.
-        static string Xlsx(params string[][] rows)
-        {
-            string xlsx = Path.Combine(Path.GetTempPath(), "xl" + Guid.NewGuid().ToString("N") + ".xlsx");
-            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
-            {
-                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
-                const string ns = "http://schemas.openxmlformats.org/";
-                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
-                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
-                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/officeDocument' Target='xl/workbook.xml'/></Relationships>");
-                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + ns + "officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
-                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
-                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
-                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
-            }
-            return xlsx;
-        }
-
         // A header row F1..Fn and data rows given as {column, value} pairs.
         static string Sheet(int columns, params (int, string)[][] rows) =>
-            Xlsx(new[] { Enumerable.Range(1, columns).Select(i => "F" + i).ToArray() }.Concat(rows.Select(r =>
+            Ui.Xlsx(new[] { Enumerable.Range(1, columns).Select(i => "F" + i).ToArray() }.Concat(rows.Select(r =>
             { var a = Enumerable.Repeat("", columns).ToArray(); foreach (var (i, v) in r) a[i] = v; return a; })).ToArray());
 
+        // The screen as its menu handler opens it, no sheet chosen yet.
         static Form Open(Type t)
         {
-            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
-            t.GetField("fForm", s).SetValue(null, null);
-            t.GetField("SelectedTable", s)?.SetValue(null, "");
-            var f = (Form)t.GetMethod("JustOnly", s).Invoke(null, null);
-            f.Show();
-            return f;
+            t.GetField("SelectedTable", BindingFlags.Public | BindingFlags.Static)?.SetValue(null, "");
+            return Ui.Open(t);
         }
-
-        static T Get<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         // Runs a private method (a designer handler gets null, EventArgs.Empty) answering the dialogs it raises: the
         // sheet picker takes its first sheet, a message box its Yes/OK.
-        static void Run(Form f, string method) => Answer(() =>
-        {
-            MethodInfo m = f.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(f, m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : null);
-        });
+        static void Run(Form f, string method) => Ui.Answer(() => Ui.Call(f, method), pickSheet: true);
 
         // Clicks a button of the designer (visible or not) as the user does, through its wiring.
-        static void Click(Form f, string button) => Answer(() =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Button>(f, button), new object[] { EventArgs.Empty }));
-
-        static void Answer(Action action)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Chọn" || x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
+        static void Click(Form f, string button) => Ui.Answer(() =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Get<Button>(f, button), new object[] { EventArgs.Empty }), pickSheet: true);
 
         static string Parcel(string columns, string xa = Xa, int to = 1, int thua = 1) =>
             Scalar("Select " + columns + " From ThuaDat Where Ma_Xa = '" + xa + "' and SH_BD = " + to + " and Ma_Thua = " + thua);
@@ -105,9 +59,9 @@ namespace LIS.Tests
         public void Excel2PutsTheSignerAndTheOriginDocumentInTheirFields()
         {
             Form f = Open(typeof(frmCapNhatThongTinTuExcel2));
-            Get<TextBox>(f, "txtFileName").Text = Sheet(12, new[] { (0, "1"), (1, "1"), (3, "55"), (4, "AB 123"), (10, "Giấy tờ nguồn gốc"), (11, "Trần Ký") });
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(12, new[] { (0, "1"), (1, "1"), (3, "55"), (4, "AB 123"), (10, "Giấy tờ nguồn gốc"), (11, "Trần Ký") });
             Run(f, "GetExcel");
-            Get<CheckBox>(f, "chkSoPhatHanh").Checked = Get<CheckBox>(f, "chkNguoiKyGCN").Checked = Get<CheckBox>(f, "chkGiayTo").Checked = true;
+            Ui.Get<CheckBox>(f, "chkSoPhatHanh").Checked = Ui.Get<CheckBox>(f, "chkNguoiKyGCN").Checked = Ui.Get<CheckBox>(f, "chkGiayTo").Checked = true;
             Click(f, "btnChuyenThongTin");
             Assert.Equal("AB 123|Trần Ký|Giấy tờ nguồn gốc", Parcel("SoPhatHanhGCN & '|' & NguoiKyGCN & '|' & GiayToVeNguonGoc"));
             Assert.Equal("", Parcel("SoPhatHanhGCN & ''", "88888"));
@@ -117,7 +71,7 @@ namespace LIS.Tests
         public void Excel3UpdatesTheCertificateAndTheOwnerName()
         {
             Form f = Open(typeof(frmCapNhatThongTinTuExcel3));
-            Get<TextBox>(f, "txtFileName").Text = Sheet(11, new[] { (0, "CT45"), (1, "Lê Văn Bình"), (2, "AC 7"), (4, "1"), (5, "1"), (8, "250") });
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(11, new[] { (0, "CT45"), (1, "Lê Văn Bình"), (2, "AC 7"), (4, "1"), (5, "1"), (8, "250") });
             Run(f, "ChonBangExcel");
             Click(f, "btnChuyenThongTin");
             Assert.Equal("45|CT|AC 7|250", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Dien_Tich"));
@@ -129,7 +83,7 @@ namespace LIS.Tests
         public void LandIndexAddsOwnersAfterTheCodesInUse()
         {
             Form f = Open(typeof(frmLayThongTinTuSoMucKe));
-            Get<TextBox>(f, "txtFileName").Text = Sheet(8, new[] { (0, "2"), (1, "7"), (2, "Ông: Phạm Văn Cường"), (3, "GDC"), (4, "120,5"), (5, "ONT"), (6, "x") });
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(8, new[] { (0, "2"), (1, "7"), (2, "Ông: Phạm Văn Cường"), (3, "GDC"), (4, "120,5"), (5, "ONT"), (6, "x") });
             Run(f, "ShowPreData");
             Click(f, "btnChuyenThongTin");
             Assert.Equal("2|ONT|CNQ-CTT|120.5", Parcel("Ma_CSD & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & Dien_Tich", Xa, 2, 7));
@@ -141,7 +95,7 @@ namespace LIS.Tests
         {
             Form f = Open(typeof(frmLayThongTinTuExcel));
             var row = new[] { (0, "7"), (2, "GDC"), (3, "Phạm Văn Cường"), (14, "Thôn 3"), (15, "Xã Thử"), (33, "3"), (34, "9"), (35, "150"), (48, "ONT"), (50, "CNQ-KTT"), (70, "x") };
-            Get<TextBox>(f, "txtFileName").Text = Sheet(94, new[] { (0, "STT") }, row);
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(94, new[] { (0, "STT") }, row);
             Run(f, "ShowPreData");
             Click(f, "btnLayThongTin");
             Assert.Equal("Phạm Văn|Cường|Thôn 3", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '7'"));
@@ -152,17 +106,16 @@ namespace LIS.Tests
         [Fact]
         public void ProgramCopyUpdatesRegisteredParcelsAndNormalisesTheCommune()
         {
-            string other = TestDb.Copy();
+            string other = TestDb.Other();
             TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh, VoChong, DongChuSuDung, GioiTinhDongSuDung) Values ('99999', '1', 'Nguyễn', 'An', '1', True, True, True, False, False, False)");
             TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, DuDieuKienCapGiay, DaDangKy, KhuDanCu) Values ('99999', '1', 1, 1, 321, 'SKC', 'TK-CNQ-KTT', True, True, False)");
-            GlobalDefining.sConn = TestDb.Conn(db);
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 1, 2, 5)");
             Form f = Open(typeof(frmCapNhatThongTinTuMellaza));
             FieldInfo fi = f.GetType().GetField("mellazaConnection", BindingFlags.NonPublic | BindingFlags.Instance);
             object conn = Activator.CreateInstance(fi.FieldType, TestDb.Conn(other));
             fi.FieldType.GetMethod("Open").Invoke(conn, null);
             fi.SetValue(f, conn);
-            Get<RadioButton>(f, "rbThuaChuDDK").Checked = true;
+            Ui.Get<RadioButton>(f, "rbThuaChuDDK").Checked = true;
             Click(f, "btnTongHopThongTin");
             Assert.Equal("321|NTK-CNQ-KTT", Parcel("Dien_Tich & '|' & NguonGocTat"));
             Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
@@ -188,7 +141,7 @@ namespace LIS.Tests
             TestDb.Sql(gds, "Insert into DONGSOHUU (TO_ANH, THUA_ANH, HO, TEN, GIOITINH) Values ('A1', 'B1', 'Lý', 'Hoa', '1')");
             GlobalDefining.strMaXa = "77777";
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            f.GetType().GetField("stTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestDb.Conn(gds));
+            Ui.Set(f, "stTemp", TestDb.Conn(gds));
             Click(f, "btnChuyenThongTin");
             Assert.Equal("Võ|Tâm|Xâm canh", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '1'"));
             Assert.Equal("1|200|LUC|CN-KTT|AB 1|123", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & SoPhatHanhGCN & '|' & MaVach", "77777", 4, 5));
@@ -199,7 +152,7 @@ namespace LIS.Tests
         public void OtherSoftwareSheetSetsCertificatesOfTheCommune()
         {
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(13, new[] { (4, "AD 9"), (5, "77"), (6, "1"), (7, "1"), (11, "2015-03-04"), (12, "1") });
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(13, new[] { (4, "AD 9"), (5, "77"), (6, "1"), (7, "1"), (11, "2015-03-04"), (12, "1") });
             Run(f, "Open_Excel");
             Click(f, "btnChuyenThongTinEXCEL");
             Assert.Equal("AD 9|77|04/03/2015|1|-1", Parcel("SoPhatHanhGCN & '|' & SoGCN & '|' & NgayCapGCN & '|' & LoaiDon & '|' & DuDieuKienCapGiay"));
@@ -209,12 +162,11 @@ namespace LIS.Tests
         [Fact]
         public void OtherSoftwareComparesWithTheMapDatabase()
         {
-            string map = TestDb.Copy();
+            string map = TestDb.Other();
             TestDb.Sql(map, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD) Values ('99999', '5', 'Đỗ', 'Lan', '1')");
             TestDb.Sql(map, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy, DuDieuKienCapGiay) Values ('99999', '5', 6, 6, 80, 'LUC', False, False)");
-            GlobalDefining.sConn = TestDb.Conn(db);
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            f.GetType().GetField("stTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestDb.Conn(map));
+            Ui.Set(f, "stTemp", TestDb.Conn(map));
             Click(f, "btnChuyenThongTinBanDo");
             Assert.Equal("Đỗ Lan|80", Scalar("Select HoVaTenCSD & '|' & DienTich From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 6 and ThuaSo = 6"));
         }
@@ -232,7 +184,7 @@ namespace LIS.Tests
         public void OtherSoftwareSummarySheetMarksRegisteredAndEligible()
         {
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") });
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") });
             Run(f, "Open_Excel");
             Click(f, "btnCapNhatTongHopHauGiang");
             Assert.Equal("12|CS|AE 5|ONT|-1", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Ma_MDSD & '|' & DuDieuKienCapGiay"));

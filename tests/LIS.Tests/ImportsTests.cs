@@ -1,11 +1,10 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
 using Xunit;
+using static LIS.Tests.TestDb;
 
 namespace LIS.Tests
 {
@@ -17,8 +16,6 @@ namespace LIS.Tests
         readonly string db = TestDb.Copy();
         readonly string dir = Path.Combine(Path.GetTempPath(), "imp" + Guid.NewGuid().ToString("N"));
         readonly string cwd = Environment.CurrentDirectory;
-        static string Q(string sql) => TestDb.Scalar(sql);
-        static void Sql(string sql) => TestDb.Sql(sql);
 
         public ImportsTests()
         {
@@ -35,25 +32,6 @@ namespace LIS.Tests
         {
             Environment.CurrentDirectory = cwd;
             File.Delete(db);
-        }
-
-        // An SQLite file (as gCadas .gtp files are) made with the given statements.
-        static void Lite(string file, params string[] sql)
-        {
-            using (var cn = new SQLiteConnection("Data Source=" + file))
-            {
-                cn.Open();
-                foreach (string s in sql) new SQLiteCommand(s, cn).ExecuteNonQuery();
-            }
-        }
-
-        static string LiteQ(string file, string sql)
-        {
-            using (var cn = new SQLiteConnection("Data Source=" + file))
-            {
-                cn.Open();
-                return Convert.ToString(new SQLiteCommand(sql, cn).ExecuteScalar());
-            }
         }
 
         static void List(ListView lv, string file)
@@ -75,14 +53,13 @@ namespace LIS.Tests
             var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
             Ui.Get<RadioButton>(f, "rbDC").Checked = true;
             List(Ui.Get<ListView>(f, "lvwFile"), "DC5.gtp");
-            typeof(frmLayThongTinTugCadas).GetField("openFilePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, new[] { "DC5.gtp" });
+            Ui.Set(f, "openFilePath", new[] { "DC5.gtp" });
             Ui.Click(f, "btnThucHien_Click");
-            Assert.Equal("250.5|Ấp 1|ONT", Q("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 21"));
-            Assert.Equal("1", Q("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
-            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("250.5|Ấp 1|ONT", Scalar("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 21"));
+            Assert.Equal("1", Scalar("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
+            Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
             f.Close();
         }
-    
 
         // A gCadas file with parcel 5-10 (ThuaDatID 7) of 250 m² registered to person 1.
         static string Gtp(string file)
@@ -102,7 +79,7 @@ namespace LIS.Tests
             return file;
         }
 
-        void LocalParcel() 
+        void LocalParcel()
         {
             Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('99999', '1', 'Nguyễn Văn', 'An', '1', True, True, True)");
             Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat) Values ('99999', '1', 5, 10, 200, 'LUC', 'CNQ-KTT')");
@@ -119,8 +96,8 @@ namespace LIS.Tests
             Ui.Files = null;
             Ui.Get<ListView>(f, "lvwFile").Items[0].SubItems[2].Text = "DC5.gtp";
             Ui.Click(f, "btngCadas2MellaZa_Click");
-            Assert.Equal("Nguyễn Văn An", LiteQ("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
-            Assert.Equal("200", LiteQ("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
+            Assert.Equal("Nguyễn Văn An", LiteScalar("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
+            Assert.Equal("200", LiteScalar("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
             f.Close();
         }
 
@@ -140,10 +117,6 @@ namespace LIS.Tests
             Assert.Contains("200", text);
             f.Close();
         }
-    
-
-        static void SetField(object f, string name, object value) =>
-            f.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, value);
 
         // A VietMap map file of sheet 5 (the sheet is the name's digits): two parcels of one owner.
         static string VietMap(string file)
@@ -158,15 +131,14 @@ namespace LIS.Tests
         public void ImportsOwnersAndParcelsFromVietMapFiles()
         {
             var f = Ui.Open(frmLayThongTinTuVietMap.JustOnly);
-            SetField(f, "Files", new[] { VietMap("DC5.mdb") });
+            Ui.Set(f, "Files", new[] { VietMap("DC5.mdb") });
             Ui.Click(f, "btnChuyenThongTin_Click");
-            Assert.Equal("150|300", Q("Select Min(Dien_Tich) & '|' & Max(Dien_Tich) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua in (10, 11)"));
-            Assert.Equal("Trần Văn", Q("Select c.Ho_CSD From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 10"));
-            Assert.Equal("1", Q("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Ấp Một'"));
-            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("150|300", Scalar("Select Min(Dien_Tich) & '|' & Max(Dien_Tich) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua in (10, 11)"));
+            Assert.Equal("Trần Văn", Scalar("Select c.Ho_CSD From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 10"));
+            Assert.Equal("1", Scalar("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Ấp Một'"));
+            Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
             f.Close();
         }
-    
 
         [Fact]
         public void UpdatesTheCommunesParcelsFromAVietMapFile()
@@ -175,14 +147,14 @@ namespace LIS.Tests
             Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 5, 12, 90, 'LUC')");
             var f = Ui.Open(frmCapNhatTuVietMap.JustOnly);
             Ui.Get<CheckBox>(f, "ckbDienTich").Checked = true;
-            SetField(f, "lstFileName", new[] { VietMap("DC5.mdb") });
+            Ui.Set(f, "lstFileName", new[] { VietMap("DC5.mdb") });
             var item = new ListViewItem(new[] { "5", "DC5.mdb", "DC5.mdb" }) { Checked = true };
             Ui.Get<ListView>(f, "lvwFile").Items.Add(item);
             Ui.Click(f, "btnChuyenThongTin_Click");
-            Assert.Equal("300", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
-            Assert.Equal("0", Q("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 12"));
-            Assert.Equal("100", Q("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
-            Assert.Equal("Khác", Q("Select Ho_CSD From ChuSD Where Ma_Xa = '88888'"));
+            Assert.Equal("300", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 12"));
+            Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("Khác", Scalar("Select Ho_CSD From ChuSD Where Ma_Xa = '88888'"));
             f.Close();
         }
 
@@ -201,7 +173,6 @@ namespace LIS.Tests
             Assert.Contains("200", text);
             f.Close();
         }
-    
 
         [Fact]
         public void ReadsTheDossiersOfAnXmlFile()
@@ -234,16 +205,15 @@ namespace LIS.Tests
             Assert.Contains("<gLIS>", File.ReadAllText(glis));
             f.Close();
         }
-    
 
         [Fact]
         public void ReadsAFamisMapReport()
         {
             File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|" });
             var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
-            SetField(f, "strFiles", new[] { "DC5.txt" });
+            Ui.Set(f, "strFiles", new[] { "DC5.txt" });
             Ui.Click(f, "btnLayThongTin_Click");
-            Assert.Equal("1", Q("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TCT = '10' and DT = 250"));
+            Assert.Equal("1", Scalar("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TCT = '10' and DT = 250"));
             f.Close();
         }
     }

@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -21,10 +19,7 @@ namespace LIS.Tests
         public static void Db()
         {
             TestDb.Copy();
-            string tpl = Path.Combine(Application.StartupPath, "Template");
-            Directory.CreateDirectory(tpl);
-            foreach (string t in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template")))
-                System.IO.File.Copy(t, Path.Combine(tpl, Path.GetFileName(t)), true);
+            Ui.Template(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template")).Select(Path.GetFileName).ToArray());
             GlobalDefining.strMaXa = Xa; GlobalDefining.strMaTinh = "12"; GlobalDefining.strMaHuyen = "999";
             GlobalDefining.TenXa = "Xã Thử"; GlobalDefining.TenHuyen = "Huyện Thử"; GlobalDefining.TenTinh = "Tỉnh Thử";
             TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, NAM_SINH, Gioi_Tinh, Dia_Chi, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
@@ -51,48 +46,10 @@ namespace LIS.Tests
                 + ", 'Nhà nước giao đất', 'DG-KTT', 'Lâu dài', " + (ph == null ? "Null" : "'" + ph + "'") + ", " + (gcn == null ? "Null" : "'" + gcn + "'") + ")");
         }
 
-        public static T Open<T>() where T : Form
-        {
-            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
-            FieldInfo f = typeof(T).GetField("fForm", s) ?? typeof(T).GetField("ffrmThongTinToBanDoVaThuaDat", s);
-            f.SetValue(null, null);
-            T form = (T)typeof(T).GetMethod("JustOnly", s).Invoke(null, null);
-            form.Show();
-            return form;
-        }
-
-        // A control or field of the screen by the name its code gives it (a field or a property pointing at one).
-        public static object Get(object o, string name)
-        {
-            const BindingFlags b = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            FieldInfo f = o.GetType().GetField(name, b);
-            return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, b).GetValue(o, null);
-        }
-
         public static void Check(object o, string name, bool value)
         {
-            object c = Get(o, name);
+            object c = Ui.Get<object>(o, name);
             if (c is CheckBox) ((CheckBox)c).Checked = value; else ((RadioButton)c).Checked = value;
-        }
-
-        // Calls the handler as its control does, answering OK or Yes to each message box it raises. Opening the written file
-        // needs a program for its kind, which this machine may lack (Process.Start then throws Win32Exception).
-        public static void Click(object form, string handler, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == handler);
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); }
-            catch (TargetInvocationException e) when (e.InnerException is Win32Exception) { }
-            finally { timer.Stop(); }
         }
 
         public static string File(string name) => Path.Combine(Application.StartupPath, Xa, name);
@@ -104,8 +61,6 @@ namespace LIS.Tests
             Assert.True(System.IO.File.Exists(f), f);
             Assert.Contains(text, System.IO.File.ReadAllText(f));
         }
-
-        public static void Clear(string name) { if (System.IO.File.Exists(File(name))) System.IO.File.Delete(File(name)); }
     }
 
     public class ListsTests
@@ -115,9 +70,9 @@ namespace LIS.Tests
         [Fact]
         public void ApplicationListNumbersAndWritesTheCommunesApplicants()
         {
-            Lists.Clear(Lists.Xa + "DSNopDonDK.xls");
-            frmDanhSachNopDon f = Lists.Open<frmDanhSachNopDon>();
-            Lists.Click(f, "btnTaoThongTinNopDon_Click");
+            Ui.Out(Lists.Xa, Lists.Xa + "DSNopDonDK.xls");
+            frmDanhSachNopDon f = Ui.Open<frmDanhSachNopDon>();
+            Ui.Click(f, "btnTaoThongTinNopDon_Click");
             Assert.Equal("1", TestDb.Scalar("Select Trang From DaDangKy Where ThuaSo = 1 and ToBanDo = 1"));
             Lists.Written(Lists.Xa + "DSNopDonDK.xls", "Nguyễn Văn An");
             Assert.DoesNotContain("Phạm", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSNopDonDK.xls")));
@@ -127,24 +82,24 @@ namespace LIS.Tests
         public void ExchangeListWritesTheRequestsToExchange()
         {
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_CSD = '1' and Ma_Thua = 1");
-            frmDanhSachNopDon f = Lists.Open<frmDanhSachNopDon>();
-            Lists.Click(f, "btnCapDoi_Click");
+            frmDanhSachNopDon f = Ui.Open<frmDanhSachNopDon>();
+            Ui.Click(f, "btnCapDoi_Click");
             Lists.Written(Lists.Xa + "DSCapDoi5.xls", "Nguyễn Văn  An");
         }
 
         [Fact]
         public void NotAppliedListWritesTheParcelsWithoutApplication()
         {
-            FrmDanhSachChuaNopDon f = Lists.Open<FrmDanhSachChuaNopDon>();
-            Lists.Click(f, "Tao_ThongTinCMND_CLick");
+            FrmDanhSachChuaNopDon f = Ui.Open<FrmDanhSachChuaNopDon>();
+            Ui.Click(f, "Tao_ThongTinCMND_CLick");
             Lists.Written(Lists.Xa + "DSChuaNopDonDK.xls", "Trần Ba");
         }
 
         [Fact]
         public void NotEligibleListNumbersAndWritesTheParcels()
         {
-            frmDanhSachChuaDuDieuKienCapGiay f = Lists.Open<frmDanhSachChuaDuDieuKienCapGiay>();
-            Lists.Click(f, "btnTaoThongTinDuDieuKienCapGiay_Click");
+            frmDanhSachChuaDuDieuKienCapGiay f = Ui.Open<frmDanhSachChuaDuDieuKienCapGiay>();
+            Ui.Click(f, "btnTaoThongTinDuDieuKienCapGiay_Click");
             Assert.Equal("1", TestDb.Scalar("Select ThuTuDSCDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Lists.Written(Lists.Xa + "DSChuaDuDkCapGiay.xls", "RST");
         }
@@ -152,16 +107,16 @@ namespace LIS.Tests
         [Fact]
         public void MissingAddressesAreFilledFromTheOwners()
         {
-            frmDanhSachChuaNhapDiaChiDat f = Lists.Open<frmDanhSachChuaNhapDiaChiDat>();
-            Lists.Click(f, "btnUpdateDiaChiDat_Click");
+            frmDanhSachChuaNhapDiaChiDat f = Ui.Open<frmDanhSachChuaNhapDiaChiDat>();
+            Ui.Click(f, "btnUpdateDiaChiDat_Click");
             Assert.Equal("Thôn 1", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
         }
 
         [Fact]
         public void ApprovalListIsWrittenByLocality()
         {
-            frmDSXetDuyet f = Lists.Open<frmDSXetDuyet>();
-            Lists.Click(f, "btnDanhSach_Click");
+            frmDSXetDuyet f = Ui.Open<frmDSXetDuyet>();
+            Ui.Click(f, "btnDanhSach_Click");
             Lists.Written(Lists.Xa + "DSXetDuyet.xls", "Workbook");
         }
 
@@ -171,9 +126,9 @@ namespace LIS.Tests
             frmDSNhieuThua f = new frmDSNhieuThua();
             f.Show();
             f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
-            foreach (ListViewItem i in ((ListView)Lists.Get(f, "lvwThuaDat")).Items) i.Checked = true;
-            ((ComboBox)Lists.Get(f, "cboLoaiDon")).SelectedIndex = 0;
-            Lists.Click(f, "btnDonDangKy_Click");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 0;
+            Ui.Click(f, "btnDonDangKy_Click");
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua");
             Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("NGUYỄN VĂN AN"));
             // The parcel sheet comes after the document is opened, which needs a program for .doc files.
@@ -183,27 +138,27 @@ namespace LIS.Tests
         [Fact]
         public void AppendicesNumberTheSheetsAndWriteAppendix07()
         {
-            frmCacBieuVaPhuLucKhac f = Lists.Open<frmCacBieuVaPhuLucKhac>();
-            Lists.Click(f, "btnThongTin_Click");
+            frmCacBieuVaPhuLucKhac f = Ui.Open<frmCacBieuVaPhuLucKhac>();
+            Ui.Click(f, "btnThongTin_Click");
             Assert.Equal("2", TestDb.Scalar("Select ThuTuThongKe From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Lists.Check(f, "_rbPhuLuc07", true);
-            Lists.Click(f, "btnOpen_Click");
+            Ui.Click(f, "btnOpen_Click");
             Lists.Written(Lists.Xa + "PhuLuc07.xls", "1200");
         }
 
         [Fact]
         public void CertificateResultsListTheIssuedParcels()
         {
-            frmKetQuaCapGiay f = Lists.Open<frmKetQuaCapGiay>();
-            Lists.Click(f, "btnCapGiay_Click");
+            frmKetQuaCapGiay f = Ui.Open<frmKetQuaCapGiay>();
+            Ui.Click(f, "btnCapGiay_Click");
             Lists.Written(Lists.Xa + "KetQuaCapGiay.xls", "AB 123456");
         }
 
         [Fact]
         public void EligiblePublicListIsNumberedAndWritten()
         {
-            frmDanhSachCongKhaiDDKCG f = Lists.Open<frmDanhSachCongKhaiDDKCG>();
-            Lists.Click(f, "btnDSExcel_Click");
+            frmDanhSachCongKhaiDDKCG f = Ui.Open<frmDanhSachCongKhaiDDKCG>();
+            Ui.Click(f, "btnDSExcel_Click");
             Assert.Equal("1", TestDb.Scalar("Select ThuTuDSDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
             Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", "An");
         }
@@ -211,8 +166,8 @@ namespace LIS.Tests
         [Fact]
         public void NotEligiblePublicListIsNumberedAndWritten()
         {
-            frmDanhSachCongKhaiChuaDDKCG f = Lists.Open<frmDanhSachCongKhaiChuaDDKCG>();
-            Lists.Click(f, "btnDSExcel_Click");
+            frmDanhSachCongKhaiChuaDDKCG f = Ui.Open<frmDanhSachCongKhaiChuaDDKCG>();
+            Ui.Click(f, "btnDSExcel_Click");
             Assert.Equal("1", TestDb.Scalar("Select ThuTuDSCDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An");
         }
@@ -220,39 +175,40 @@ namespace LIS.Tests
         [Fact]
         public void ChangeRequestListIsWritten()
         {
-            frmDanhSachDeNghiCapDoiBienDong f = Lists.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
             Lists.Check(f, "cfe671642a9158fa884a58615e87c6a54", true);
             Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", false);
-            Lists.Click(f, "btnProcess_Click");
+            Ui.Click(f, "btnProcess_Click");
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
         }
 
         [Fact]
         public void ReviewRoundTakesTheOwnersAndWritesItsNotice()
         {
-            frmXetDuyetDonDangKy f = Lists.Open<frmXetDuyetDonDangKy>();
-            ListView src = (ListView)Lists.Get(f, "lvwCSD1");
-            Lists.Click(f, "ctlThon_Click");
+            frmXetDuyetDonDangKy f = Ui.Open<frmXetDuyetDonDangKy>();
+            ListView src = Ui.Get<ListView>(f, "lvwCSD1");
+            Ui.Click(f, "ctlThon_Click");
             Assert.NotEmpty(src.Items);
             foreach (ListViewItem i in src.Items) i.Selected = true;
-            Lists.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
-            ((TextBox)Lists.Get(f, "txtDotXetDuyet")).Text = "1";
-            Lists.Click(f, "ctlThucHien_Click");
+            Ui.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
+            Ui.Get<TextBox>(f, "txtDotXetDuyet").Text = "1";
+            Ui.Click(f, "ctlThucHien_Click");
             Assert.Equal("1", TestDb.Scalar("Select DotXetDuyet From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
-            ((ComboBox)Lists.Get(f, "cboDotCongKhai")).Text = "1";
-            Lists.Click(f, "btnSuaTBCongKhai_Click");
+            Ui.Get<ComboBox>(f, "cboDotCongKhai").Text = "1";
+            Ui.Click(f, "btnSuaTBCongKhai_Click");
             Assert.Contains("Xã Thử", System.IO.File.ReadAllText(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet", "1-ThongBao.doc")));
         }
-            // The review screen with owner 1 put into round 1, as the add and save buttons do.
+
+        // The review screen with owner 1 put into round 1, as the add and save buttons do.
         static frmXetDuyetDonDangKy Round1()
         {
-            frmXetDuyetDonDangKy f = Lists.Open<frmXetDuyetDonDangKy>();
-            Lists.Click(f, "ctlThon_Click");
-            foreach (ListViewItem i in ((ListView)Lists.Get(f, "lvwCSD1")).Items) i.Selected = i.Text == "1";
-            Lists.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
-            ((TextBox)Lists.Get(f, "txtDotXetDuyet")).Text = "1";
-            Lists.Click(f, "ctlThucHien_Click");
-            ((ComboBox)Lists.Get(f, "cboDotCongKhai")).Text = "1";
+            frmXetDuyetDonDangKy f = Ui.Open<frmXetDuyetDonDangKy>();
+            Ui.Click(f, "ctlThon_Click");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwCSD1").Items) i.Selected = i.Text == "1";
+            Ui.Click(f, "ctlChuyenSangDanhSachXETDUYET_Click");
+            Ui.Get<TextBox>(f, "txtDotXetDuyet").Text = "1";
+            Ui.Click(f, "ctlThucHien_Click");
+            Ui.Get<ComboBox>(f, "cboDotCongKhai").Text = "1";
             return f;
         }
 
@@ -262,7 +218,7 @@ namespace LIS.Tests
         public void ReviewRoundWritesItsMinutes()
         {
             frmXetDuyetDonDangKy f = Round1();
-            Lists.Click(f, "btnSave_Click");
+            Ui.Click(f, "btnSave_Click");
             Assert.Contains("Thôn 1", Review("1BBXetDuyet.xls"));
         }
 
@@ -270,9 +226,9 @@ namespace LIS.Tests
         public void ReviewRoundWritesItsSubmissionAndClosingNotice()
         {
             frmXetDuyetDonDangKy f = Round1();
-            Lists.Click(f, "btnSuaCapGiay_Click");
+            Ui.Click(f, "btnSuaCapGiay_Click");
             Assert.Contains("Số chủ sử dụng: 1", Review("1-CapGiay.doc"));
-            Lists.Click(f, "btnTaoDanhSach_Click");
+            Ui.Click(f, "btnTaoDanhSach_Click");
             Assert.Contains("Xã Thử", Review("1-KetThucThongBao.doc"));
         }
 
@@ -280,7 +236,7 @@ namespace LIS.Tests
         public void ReviewRoundWritesItsPublicList()
         {
             frmXetDuyetDonDangKy f = Round1();
-            Lists.Click(f, "btnDanhSach06_Click");
+            Ui.Click(f, "btnDanhSach06_Click");
             Assert.Contains(Directory.GetFiles(Path.Combine(Application.StartupPath, Lists.Xa, "CongKhaiXetDuyet"), "*CongKhaiDDK6.xls"),
                 x => System.IO.File.ReadAllText(x).Contains("An"));
         }

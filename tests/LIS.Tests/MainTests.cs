@@ -8,18 +8,17 @@ using System.Windows.Forms;
 using LIS;
 using LIS.Components;
 using Xunit;
+using static LIS.Tests.TestDb;
 
 namespace LIS.Tests
 {
     // FrmMain, its commune picker and its catalog dialogs, each test on its own copy of the database.
     public class MainTests : IDisposable
     {
-        readonly string db = Path.Combine(Path.GetTempPath(), "main" + Guid.NewGuid().ToString("N") + ".mdb");
+        readonly string db = TestDb.Copy();
 
         public MainTests()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
             GlobalDefining.strMaXa = "";
             Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
             Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
@@ -33,9 +32,9 @@ namespace LIS.Tests
         {
             var main = new FrmMain();
             main.Show();
-            Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
-            Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
-            var tabs = Get<MdiTabControl.TabControl>(main, "tabControl1");
+            Ui.Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
+            Ui.Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
+            var tabs = Ui.Get<MdiTabControl.TabControl>(main, "tabControl1");
             Assert.Equal(1, tabs.TabPages.Count);
             Assert.NotNull(tabs.TabPages[frmLietKeDiaDanh.fForm]);
             Assert.Equal(DockStyle.Fill, tabs.Dock);
@@ -50,9 +49,9 @@ namespace LIS.Tests
         {
             var picker = frmLietKeDiaDanh.JustOnly();
             picker.Show();
-            var grid = Get<DataGridView>(picker, "dgXa");
+            var grid = Ui.Get<DataGridView>(picker, "dgXa");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99999").Cells[0];
-            Get<Button>(picker, "btnDangKy").PerformClick();
+            Ui.Get<Button>(picker, "btnDangKy").PerformClick();
             Assert.Equal(new[] { "99999", "Xã Thử", "999", "Huyện Thử", "99", "Tỉnh Thử" },
                 new[] { GlobalDefining.strMaXa, GlobalDefining.TenXa, GlobalDefining.strMaHuyen, GlobalDefining.TenHuyen, GlobalDefining.strMaTinh, GlobalDefining.TenTinh });
             Assert.Equal(2, GlobalDefining.OPEN_FROM_DIADANH);
@@ -84,14 +83,14 @@ namespace LIS.Tests
                 Sql("Insert into " + table + " (" + key + ", " + name + (table == "Dia_Danh" ? ", Ma_Xa" : "") + ") Values ('" + k + "', 'Cũ'" + (table == "Dia_Danh" ? ", '99999'" : "") + ")");
             var form = (Form)Activator.CreateInstance(catalog);
             form.Show();
-            var rows = (DataTable)Get<DataGridView>(form, "dgDanhMuc").DataSource;
+            var rows = (DataTable)Ui.Get<DataGridView>(form, "dgDanhMuc").DataSource;
             rows.Select(key + " = '97'")[0][name] = "Mới";
             rows.Select(key + " = '96'")[0].Delete();
             DataRow added = rows.NewRow();
             added[key] = "98";
             added[name] = "Thêm";
             rows.Rows.Add(added);
-            Get<Button>(form, "btnLuu").PerformClick();
+            Ui.Get<Button>(form, "btnLuu").PerformClick();
             form.Close();
             Assert.Equal("Mới", Scalar("Select " + name + " From " + table + " Where " + key + " = '97'"));
             Assert.Equal("Thêm", Scalar("Select " + name + " From " + table + " Where " + key + " = '98'"));
@@ -112,7 +111,7 @@ namespace LIS.Tests
             Application.ThreadException += onError;
             var main = new FrmMain();
             main.Show();
-            var tabs = (TabControl)Get<MdiTabControl.TabControl>(main, "tabControl1");
+            var tabs = (TabControl)Ui.Get<MdiTabControl.TabControl>(main, "tabControl1");
             void CloseTabs() { foreach (TabPage p in tabs.TabPages.Cast<TabPage>().ToArray()) ((Form)p.Controls[0]).Close(); }
             var dialogs = new List<Form>();
             var timer = new Timer { Interval = 100 };
@@ -122,9 +121,9 @@ namespace LIS.Tests
                 {
                     dialogs.Add(f);
                     if (!(f is frmLietKeDiaDanh)) { f.DialogResult = DialogResult.OK; continue; }
-                    var grid = Get<DataGridView>(f, "dgXa");
+                    var grid = Ui.Get<DataGridView>(f, "dgXa");
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99999").Cells[0];
-                    Get<Button>(f, "btnDangKy").PerformClick();
+                    Ui.Get<Button>(f, "btnDangKy").PerformClick();
                 }
             };
             timer.Start();
@@ -153,46 +152,11 @@ namespace LIS.Tests
             string copy = db + ".bak";
             var form = new frmBackUp();
             form.Show();
-            Get<TextBox>(form, "txtFile").Text = copy;
-            AnswerDialogs(() => Get<Button>(form, "btnSaoLuu").PerformClick());
+            Ui.Get<TextBox>(form, "txtFile").Text = copy;
+            Ui.Answer(() => Ui.Get<Button>(form, "btnSaoLuu").PerformClick());
             form.Close();
             Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(copy));
             File.Delete(copy);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Call(object o, string name) =>
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-
-        // Clicks OK on each message box the action raises.
-        static void AnswerDialogs(Action action)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    f.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-        }
-
-        static void Sql(string sql) => Assert.True(new ProcessData().DoSQL(sql));
-
-        static string Scalar(string sql)
-        {
-            var p = new ProcessData();
-            p.ConnectDB(sql);
-            return Convert.ToString(p.oDataSet.Tables[0].Rows[0][0]);
         }
     }
 }

@@ -1,13 +1,12 @@
 using System;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
 using Xunit;
+using static LIS.Tests.TestDb;
 
 namespace LIS.Tests
 {
@@ -20,12 +19,10 @@ namespace LIS.Tests
     public class MissingScreensTests
     {
         const string Xa = "99999";
-        readonly string db = Path.Combine(Path.GetTempPath(), "missing" + Guid.NewGuid().ToString("N") + ".mdb");
+        readonly string db = TestDb.Copy();
 
         public MissingScreensTests()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
             GlobalDefining.strMaXa = Xa;
             GlobalDefining.strMaTinh = "12";
             Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, Nam_Sinh, So_CMND, LoaiGiayTo1, Dia_Chi, Dia_DanhO, HoTenVoChong, CMNDVC, LoaiGiayTo2, DN)"
@@ -47,24 +44,7 @@ namespace LIS.Tests
             Sql(db, "Insert into DanToc (MSDanToc, TenDanToc) Values (92, 'Dân tộc thử')");
         }
 
-        static void Sql(string file, string sql) => TestDb.Sql(file, sql);
-
-        static string Scalar(string sql) => TestDb.Scalar(sql);
-
-        // The screen as FrmMain opens it: X.JustOnly() on a cleared X.fForm, then shown.
-        static Form Open(Type t)
-        {
-            const BindingFlags s = BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy;
-            t.GetField("fForm", s).SetValue(null, null);
-            var f = (Form)t.GetMethod("JustOnly", s).Invoke(null, null);
-            f.Show();
-            return f;
-        }
-
-        static T Get<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static DataTable Rows(Form f) => Get<DataTable>(f, "tblDanhSach");
+        static DataTable Rows(Form f) => Ui.Get<DataTable>(f, "tblDanhSach");
 
         static string[] Keys(Form f) => Rows(f).Rows.Cast<DataRow>()
             .Select(r => r.Table.Columns.Contains("Ma_Thua") ? r["SH_BD"] + "-" + r["Ma_Thua"] : r["Ma_CSD"].ToString()).OrderBy(k => k).ToArray();
@@ -79,7 +59,7 @@ namespace LIS.Tests
         [InlineData(typeof(frmKiemTraThongTinChu), "2")]
         public void CheckListsExactlyTheFailingRows(Type screen, string failing)
         {
-            Assert.Equal(failing.Split(','), Keys(Open(screen)));
+            Assert.Equal(failing.Split(','), Keys(Ui.Open(screen)));
         }
 
         [Theory]
@@ -93,9 +73,9 @@ namespace LIS.Tests
         [InlineData(typeof(frmSoMucKeTam), 3)]
         public void ListWritesTheCommunesRowsAsASheet(Type screen, int rows)
         {
-            Form f = Open(screen);
-            Get<Button>(f, "btnTaoDanhSach").PerformClick();
-            string sheet = File.ReadAllText(Get<Label>(f, "lblSoDong").Text.Substring("Đã tạo danh sách ".Length));
+            Form f = Ui.Open(screen);
+            Ui.Get<Button>(f, "btnTaoDanhSach").PerformClick();
+            string sheet = File.ReadAllText(Ui.Get<Label>(f, "lblSoDong").Text.Substring("Đã tạo danh sách ".Length));
             Assert.Equal(rows + 1, sheet.Split(new[] { "<Row>" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("Nguyễn", sheet);
             Assert.DoesNotContain("Phạm", sheet);
@@ -104,9 +84,9 @@ namespace LIS.Tests
         [Fact]
         public void CheckSavesTheCorrectedRows()
         {
-            Form f = Open(typeof(frmSaiMucDichSuDung));
+            Form f = Ui.Open(typeof(frmSaiMucDichSuDung));
             Rows(f).Rows[0]["Ma_MDSD"] = "CLN";
-            Get<Button>(f, "btnCapNhat").PerformClick();
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
             Assert.Equal("CLN", Scalar("Select Ma_MDSD from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Assert.Empty(Rows(f).Rows);
         }
@@ -114,7 +94,7 @@ namespace LIS.Tests
         [Fact]
         public void FillsTheDetailedPurposeFromTheLandTypes()
         {
-            Get<Button>(Open(typeof(frmCapNhatMucDichChiTiet)), "btnLayTuLoaiDat").PerformClick();
+            Ui.Get<Button>(Ui.Open(typeof(frmCapNhatMucDichChiTiet)), "btnLayTuLoaiDat").PerformClick();
             Assert.Equal("Đất ở tại nông thôn, Đất trồng cây lâu năm", Scalar("Select MDSDChiTiet from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
@@ -122,17 +102,17 @@ namespace LIS.Tests
         public void BuildsTheBarcodeFromTheRegisterNumber()
         {
             Sql(db, "Update ThuaDat Set MaVach = null Where SH_BD = 1 and Ma_Thua = 1");
-            Get<Button>(Open(typeof(frmCapNhatMaVachSoVaoSo)), "btnTaoMaVach").PerformClick();
+            Ui.Get<Button>(Ui.Open(typeof(frmCapNhatMaVachSoVaoSo)), "btnTaoMaVach").PerformClick();
             Assert.Equal("1299999" + DateTime.Now.ToString("yy") + "000042", Scalar("Select MaVach from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
         [Fact]
         public void GivesTheChosenEthnicGroupToThoseWithout()
         {
-            Form f = Open(typeof(frmThongTinDanToc));
-            var cbo = Get<ComboBox>(f, "cboDanToc");
+            Form f = Ui.Open(typeof(frmThongTinDanToc));
+            var cbo = Ui.Get<ComboBox>(f, "cboDanToc");
             cbo.SelectedIndex = cbo.FindStringExact("Dân tộc thử");
-            Get<Button>(f, "btnGanDanToc").PerformClick();
+            Ui.Get<Button>(f, "btnGanDanToc").PerformClick();
             Assert.Equal("92", Scalar("Select MSDanToc1 from ChuSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
             Assert.Equal("92", Scalar("Select MSDanToc2 from ChuSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
             Assert.Equal("1", Scalar("Select MSDanToc1 from ChuSD Where Ma_CSD = '2' and Ma_Xa = '99999'"));
@@ -141,20 +121,20 @@ namespace LIS.Tests
         [Fact]
         public void EntersTheCertificateNumbersOfOneMapSheet()
         {
-            Form f = Open(typeof(frmNhapSoPhatHanhTheoToBanDo));
-            Get<ComboBox>(f, "cboLoc").SelectedIndex = 1;
+            Form f = Ui.Open(typeof(frmNhapSoPhatHanhTheoToBanDo));
+            Ui.Get<ComboBox>(f, "cboLoc").SelectedIndex = 1;
             Assert.Equal(new[] { "2-1" }, Keys(f));
             Rows(f).Rows[0]["SoPhatHanhGCN"] = "CD 999";
-            Get<Button>(f, "btnCapNhat").PerformClick();
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
             Assert.Equal("CD 999", Scalar("Select SoPhatHanhGCN from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
         }
 
         [Fact]
         public void AddsARegistrationRoundOfTheCommune()
         {
-            Form f = Open(typeof(frmDotDangKy));
+            Form f = Ui.Open(typeof(frmDotDangKy));
             Rows(f).Rows.Add()["TenDot"] = "Đợt 2";
-            Get<Button>(f, "btnCapNhat").PerformClick();
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
             Assert.Equal("99999", Scalar("Select MSXa from DotDangKy Where TenDot = 'Đợt 2'"));
         }
 
@@ -163,8 +143,8 @@ namespace LIS.Tests
         {
             Sql(db, "Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (7, '99999', 1, 1)");
             Sql(db, "Insert into Paper (MSXa, MSHoSoQuet, Num, FileName) Values ('99999', 7, 1, '99999-1-1-1.pdf')");
-            Form f = Open(typeof(frmExportThongTinHoSoQuet));
-            Get<Button>(f, "btnTaoDanhSach").PerformClick();
+            Form f = Ui.Open(typeof(frmExportThongTinHoSoQuet));
+            Ui.Get<Button>(f, "btnTaoDanhSach").PerformClick();
             string sheet = File.ReadAllText(Path.Combine(Application.StartupPath, Xa, Xa + "ThongTinHoSoQuet.xls"));
             Assert.Contains("<Row><Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>Nguyễn An</Data></Cell><Cell><Data ss:Type='String'>1</Data></Cell>"
                 + "<Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>99999-1-1-1.pdf</Data></Cell>", sheet);
@@ -173,14 +153,13 @@ namespace LIS.Tests
         [Fact]
         public void GathersTheParcelsEnteredOnAnotherMachine()
         {
-            string other = Path.Combine(Path.GetTempPath(), "other" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), other);
+            string other = TestDb.Other();
             Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD) Values ('99999', '1', 'Võ', 'Mới')");
             Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 1, 1, 1)");
             Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 5, 55)");
-            Form f = Open(typeof(frmTongHopTuNhieuMay));
-            Get<ListBox>(f, "lstFile").Items.Add(other);
-            Get<Button>(f, "btnTongHop").PerformClick();
+            Form f = Ui.Open(typeof(frmTongHopTuNhieuMay));
+            Ui.Get<ListBox>(f, "lstFile").Items.Add(other);
+            Ui.Get<Button>(f, "btnTongHop").PerformClick();
             Assert.Equal("Mới", Scalar("Select b.Ten_CSD from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = '99999' and SH_BD = 3 and Ma_Thua = 5"));
             Assert.Equal("300", Scalar("Select Dien_Tich from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
@@ -188,23 +167,10 @@ namespace LIS.Tests
         [Fact]
         public void UpdatesTheParcelsFromTheLandIndexWorkbook()
         {
-            string xlsx = Path.Combine(Path.GetTempPath(), "smk" + Guid.NewGuid().ToString("N") + ".xlsx");
-            using (var zip = new ZipArchive(File.Create(xlsx), ZipArchiveMode.Create))
-            {
-                void Put(string name, string xml) { using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(xml); }
-                const string ns = "http://schemas.openxmlformats.org/";
-                Put("[Content_Types].xml", "<Types xmlns='" + ns + "package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/>"
-                    + "<Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>");
-                Put("_rels/.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/officeDocument' Target='xl/workbook.xml'/></Relationships>");
-                Put("xl/workbook.xml", "<workbook xmlns='" + ns + "spreadsheetml/2006/main' xmlns:r='" + ns + "officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='r1'/></sheets></workbook>");
-                Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + ns + "package/2006/relationships'><Relationship Id='r1' Type='" + ns + "officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
-                string[][] rows = { new[] { "To", "Thua", "Ten", "DT", "DienTich", "MDSD", "DDK", "Serial" }, new[] { "2", "1", "Lê Ba", "GDC", "120", "CLN", "x", "" } };
-                Put("xl/worksheets/sheet1.xml", "<worksheet xmlns='" + ns + "spreadsheetml/2006/main'><sheetData>" + string.Concat(rows.Select(r => "<row>"
-                    + string.Concat(r.Select(c => "<c t='inlineStr'><is><t>" + c + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
-            }
-            Form f = Open(typeof(frmCapNhatTuSoMucKe));
-            Get<TextBox>(f, "txtFileName").Text = xlsx;
-            Get<Button>(f, "btnCapNhatThua").PerformClick();
+            string xlsx = Ui.Xlsx(new[] { "To", "Thua", "Ten", "DT", "DienTich", "MDSD", "DDK", "Serial" }, new[] { "2", "1", "Lê Ba", "GDC", "120", "CLN", "x", "" });
+            Form f = Ui.Open(typeof(frmCapNhatTuSoMucKe));
+            Ui.Get<TextBox>(f, "txtFileName").Text = xlsx;
+            Ui.Get<Button>(f, "btnCapNhatThua").PerformClick();
             Assert.Equal("CLN|02|-1", Scalar("Select Ma_MDSD & '|' & Ma_LD & '|' & DuDieuKienCapGiay from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
             Assert.Equal(120, double.Parse(Scalar("Select Dien_Tich from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1")));
         }
@@ -216,10 +182,10 @@ namespace LIS.Tests
             File.WriteAllBytes(map, new byte[0]);
             Sql(map, "Create Table Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), XuDong Text(100), DienTich Double, LRD Text(20))");
             Sql(map, "Insert into Thuadat (ToBD, TCT) Values ('1', 1)");
-            Form f = Open(typeof(frmChuyenVaoVietMap));
-            Get<TextBox>(f, "txtFileName").Text = map;
-            Get<Button>(f, "btnChuyen").PerformClick();
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + map;
+            Form f = Ui.Open(typeof(frmChuyenVaoVietMap));
+            Ui.Get<TextBox>(f, "txtFileName").Text = map;
+            Ui.Get<Button>(f, "btnChuyen").PerformClick();
+            GlobalDefining.sConn = Conn(map);
             Assert.Equal("Nguyễn An|Thôn 1|300|ONT+CLN", Scalar("Select TenChu & '|' & XuDong & '|' & DienTich & '|' & LRD from Thuadat"));
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using LIS.Components;
 using Xunit;
@@ -17,9 +18,16 @@ namespace LIS.Tests
         // A fresh copy of the program's database, made the one the program works on.
         public static string Copy()
         {
+            string db = Other();
+            GlobalDefining.sConn = Conn(db);
+            return db;
+        }
+
+        // A fresh copy of the program's database beside the one the program works on (another machine's, a map's).
+        public static string Other()
+        {
             string db = Path.Combine(Path.GetTempPath(), "lis" + Guid.NewGuid().ToString("N") + ".mdb");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "qlrdvnTN.mdb"), db);
-            GlobalDefining.sConn = Conn(db);
             return db;
         }
 
@@ -38,6 +46,26 @@ namespace LIS.Tests
             ProcessData p = new ProcessData();
             p.ConnectDB(sql);
             return Convert.ToString(p.oDataSet.Tables[0].Rows[0][0]);
+        }
+
+        // An SQLite file (a server catalog of the stand-in, a gCadas .gtp file) made with the given statements.
+        public static void Lite(string file, params string[] sql)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + file))
+            {
+                c.Open();
+                foreach (string s in sql)
+                    using (var cmd = new SQLiteCommand(s, c)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static string LiteScalar(string file, string sql)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + file))
+            {
+                c.Open();
+                return Convert.ToString(new SQLiteCommand(sql, c).ExecuteScalar());
+            }
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -38,52 +36,19 @@ namespace LIS.Tests
         {
             string schema = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(schema, "002_LIS", "Database", "ViLis.sql"))) schema = Path.GetDirectoryName(schema);
-            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, name + ".mdf")))
-            {
-                c.Open();
-                foreach (string sql in rows.Prepend(File.ReadAllText(Path.Combine(schema, "002_LIS", "Database", "ViLis.sql"))))
-                    using (var cmd = new SQLiteCommand(sql, c)) cmd.ExecuteNonQuery();
-            }
+            TestDb.Lite(Path.Combine(dir, name + ".mdf"), rows.Prepend(File.ReadAllText(Path.Combine(schema, "002_LIS", "Database", "ViLis.sql"))).ToArray());
         }
 
-        string Server(string name, string sql)
-        {
-            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, name + ".mdf")))
-            {
-                c.Open();
-                return Convert.ToString(new SQLiteCommand(sql, c).ExecuteScalar());
-            }
-        }
+        string Server(string name, string sql) => TestDb.LiteScalar(Path.Combine(dir, name + ".mdf"), sql);
 
         const string Communes = "Insert into Xa (XaID, MaXa, TenXa) Values (7, '99999', 'Xã Thử'), (8, '88888', 'Xã Khác')";
 
-        T Open<T>() where T : Form
-        {
-            const BindingFlags s = BindingFlags.Public | BindingFlags.Static;
-            typeof(T).GetField("fForm", s).SetValue(null, null);
-            form = (T)typeof(T).GetMethod("JustOnly", s).Invoke(null, null);
-            form.Show();
-            return (T)form;
-        }
+        void Open(Type screen) => form = Ui.Open(screen);
 
-        T Get<T>(string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        T Get<T>(string name) => Ui.Get<T>(form, name);
 
         // Clicks a button of the screen, answering Yes/OK to each message box it raises.
-        void Click(string button)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes || x.DialogResult == DialogResult.OK);
-                    if (b != null) b.PerformClick(); else f.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { Get<Button>(button).PerformClick(); } finally { timer.Stop(); }
-        }
+        void Click(string button) => Ui.Answer(() => Get<Button>(button).PerformClick());
 
         [Fact]
         public void FetchBringsTheCommunesOwnersAndParcelsFromTheServer()
@@ -92,7 +57,7 @@ namespace LIS.Tests
                 "Insert into Nguoi (NguoiID, XaID, LoaiDoiTuongID, HoTen, DiaChi, GioiTinh, NamSinh, HoGiaDinh, voChongDongSuDung, TrangThai) Values (10, 7, 1, 'NGUYỄN VĂN AN', 'Thôn 1', 1, '1970', 1, 0, 1), (11, 8, 1, 'Lê Văn Xa', 'Thôn 9', 1, '1960', 1, 0, 1)",
                 "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, DiaChi, MucDichSuDungGhep, TrangThai) Values (20, 7, 3, 7, 250, 250, 'Thôn 1', 'ONT', 1), (21, 8, 3, 8, 100, 100, 'Thôn 9', 'ONT', 1)",
                 "Insert into DangKyThua (XaID, NguoiID, ThuaDatID, DaDangKy, DuDieuKien, ngayDangKy, TrangThai) Values (7, 10, 20, 1, 1, '2010/05/01', 1), (8, 11, 21, 1, 1, '2010/05/01', 1)");
-            Open<frmLayThongTinTuViLis>();
+            Open(typeof(frmLayThongTinTuViLis));
             Get<TextBox>("txtCSDL").Text = "ViLis";
             Click("btnLayThongTin");
             Assert.Equal("Nguyễn Văn|An", TestDb.Scalar("Select HO_CSD & '|' & TEN_CSD From CHUSD Where Ma_CSD = '10' and Ma_Xa = '99999'"));
@@ -109,7 +74,7 @@ namespace LIS.Tests
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, NguonGocTat, MSLoaiGCN, SoPhatHanhGCN, SoGCN, NgayCapGCN, DuDieuKienCapGiay)"
                 + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456', 'CH00042', '01/05/2010', True)");
             TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
-            Open<frmViLis>();
+            Open(typeof(frmViLis));
             Get<TextBox>("txtDB").Text = "ViLis";
             Get<CheckBox>("opt1").Checked = true;
             Get<CheckBox>("chkChuyenThongTinMoRong").Checked = true;
@@ -131,7 +96,7 @@ namespace LIS.Tests
                 "Insert into ThongTinHoSoQuet (HoSoQuetID, SoHieuToBanDo) Values (1, 3), (2, 3)", "Create Table Paper99999 (PaperID int)");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
             TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich) Values ('99999', 3, 7, 100)");
-            typeof(ViLisTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(screen).Invoke(this, null);
+            Open(screen);
             Get<TextBox>(catalog).Text = "ViLis";
             Click(button);
             Assert.Equal("2", Server("ViLis", "Select group_concat(HoSoQuetID) From HoSoQuet"));
@@ -149,7 +114,7 @@ namespace LIS.Tests
             Catalog("SDE", "Create Table TD_99999 (MaXa int, SoHieuToBanDo int, SoThuTuThua int, SoHieuToBanDoCu nvarchar(50), SoThuTuThuaCu nvarchar(50), TenChu nvarchar(250),"
                 + " DiaChi nvarchar(250), DienTich float, DienTichPhapLy float, KyHieuDoiTuong nvarchar(20), ThoiDiemBatDau nvarchar(50), DaCapGCN int)",
                 "Insert into TD_99999 (MaXa, SoHieuToBanDo, SoThuTuThua) Values (99999, 3, 7)");
-            Open<FrmDongBoLisSDE>();
+            Open(typeof(FrmDongBoLisSDE));
             Get<CheckBox>("chkHoTen").Checked = true;
             Click("btnChuyenSangVILIS");
             Assert.Equal("Nguyễn Văn An", Server("SDE", "Select TenChu From TD_99999"));
@@ -160,9 +125,8 @@ namespace LIS.Tests
         {
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, VoChong, GioiTinhDongSuDung) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, False, False)");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, MSLoaiGCN) Values ('99999', '1', 3, 7, 250, 'ONT', 11)");
-            string file = Application.StartupPath + "\\99999\\99999ViLis.xls";
-            File.Delete(file);
-            Open<frmViLisExcel>();
+            string file = Ui.Out("99999", "99999ViLis.xls");
+            Open(typeof(frmViLisExcel));
             Click("c94be6f0c08a8abb64f4816912da0bbbb");
             Assert.Contains("Nguyễn", File.ReadAllText(file));
         }
