@@ -12,30 +12,11 @@ namespace LIS
     {
         private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
 
-        /// <summary>One item a row: the first column is the item text, the other columns its subitems.</summary>
-        public void ShowlistView(ListView lvw, DataTable dt)
-        {
-            foreach (DataRow row in dt.Rows)
-            {
-                ListViewItem item = lvw.Items.Add(row[0].ToString());
-                for (int i = 1; i < dt.Columns.Count; i++)
-                    item.SubItems.Add(row[i].ToString());
-            }
-        }
+        /// <summary>One item a row: the first column is the item text, the other columns its subitems (A.CommonFunction.fillDataGrid).</summary>
+        public void ShowlistView(ListView lvw, DataTable dt) { new A.CommonFunction().fillDataGrid(lvw, dt); }
 
-        /// <summary>Selects and scrolls to the first item whose text is the value.</summary>
-        public void SetValuelistView(ListView lvw, string strValue)
-        {
-            foreach (ListViewItem item in lvw.Items)
-            {
-                if (item.Text == strValue)
-                {
-                    item.Selected = true;
-                    item.EnsureVisible();
-                    break;
-                }
-            }
-        }
+        /// <summary>Selects and scrolls to the first item whose text is the value (A.CommonFunction.findInListView).</summary>
+        public void SetValuelistView(ListView lvw, string strValue) { new A.CommonFunction().findInListView(lvw, strValue); }
 
         public string GetTieuDe(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
 

@@ -56,17 +56,7 @@ namespace LIS
         /// <summary>First value of a query on the chosen commune; "" when the read fails.</summary>
         private static string Doc(OleDbConnection oConnect, string sql)
         {
-            try
-            {
-                OleDbCommand command = new OleDbCommand(sql, oConnect);
-                command.Parameters.AddWithValue("?", GlobalDefining.strMaXa ?? "");
-                object value = command.ExecuteScalar();
-                return value == null || value == DBNull.Value ? "" : value.ToString();
-            }
-            catch (Exception)
-            {
-                return "";
-            }
+            return A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, sql, GlobalDefining.strMaXa ?? "");
         }
     }
 }

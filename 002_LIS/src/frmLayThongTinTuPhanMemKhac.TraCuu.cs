@@ -65,23 +65,7 @@ namespace LIS
         internal static string Doc(OleDbConnection oConnect, string strSQL, params string[] arrGiaTri)
         {
             OleDbConnection c = oConnect ?? new OleDbConnection(GlobalDefining.sConn);
-            bool bMo = c.State != ConnectionState.Open;
-            try
-            {
-                if (bMo) c.Open();
-                OleDbCommand cmd = new OleDbCommand(strSQL, c);
-                foreach (string strGiaTri in arrGiaTri) cmd.Parameters.AddWithValue("?", (strGiaTri ?? "").Trim());
-                object value = cmd.ExecuteScalar();
-                return value == null || value == DBNull.Value ? "" : value.ToString().Trim();
-            }
-            catch
-            {
-                return "";
-            }
-            finally
-            {
-                if (bMo) c.Close();
-            }
+            return A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(c, strSQL, Array.ConvertAll(arrGiaTri, s => (object)(s ?? "").Trim()));
         }
 
         // Owner of a parcel of the commune, by map sheet and parcel number.

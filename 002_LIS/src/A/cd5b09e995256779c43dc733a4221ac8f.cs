@@ -60,17 +60,26 @@ namespace A
         }
 
         /// <summary>
-        /// First value of the query, with the chosen commune code as its parameter when withXa. A
-        /// failed read gives "". A closed connection is opened for the read and closed again.
+        /// First value of the query, with the chosen commune code as its parameter when withXa.
         /// </summary>
         private string Doc(OleDbConnection oConnect, string strSQL, bool withXa)
+        {
+            return withXa ? DocGiaTri(oConnect, strSQL, GlobalDefining.strMaXa) : DocGiaTri(oConnect, strSQL);
+        }
+
+        /// <summary>
+        /// First value of a query, trimmed, with the values as its ? parameters in order; "" when
+        /// there is none or the read fails. A closed connection is opened for the read and closed
+        /// again. The one scalar read of the commune, owner-list and lookup helpers.
+        /// </summary>
+        internal static string DocGiaTri(OleDbConnection oConnect, string strSQL, params object[] arrGiaTri)
         {
             bool opened = oConnect.State != System.Data.ConnectionState.Open;
             try
             {
                 if (opened) oConnect.Open();
                 OleDbCommand cmd = new OleDbCommand(strSQL, oConnect);
-                if (withXa) cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+                foreach (object giaTri in arrGiaTri) cmd.Parameters.AddWithValue("?", giaTri);
                 object value = cmd.ExecuteScalar();
                 return value == null || value == DBNull.Value ? "" : value.ToString().Trim();
             }

@@ -41,19 +41,10 @@ namespace LIS.Globals
             return strTong == "" ? "0" : strTong;
         }
 
-        private string Doc(OleDbConnection oConnect, string strSQL, bool withXa)
+        private static string Doc(OleDbConnection oConnect, string strSQL, bool withXa)
         {
-            try
-            {
-                OleDbCommand cmd = new OleDbCommand(strSQL, oConnect);
-                if (withXa) cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
-                object value = cmd.ExecuteScalar();
-                return value == null || value == DBNull.Value ? "" : value.ToString().Trim();
-            }
-            catch
-            {
-                return "";
-            }
+            return withXa ? A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, strSQL, GlobalDefining.strMaXa)
+                : A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, strSQL);
         }
     }
 }
