@@ -11,8 +11,7 @@ namespace A
         private static string Read(OleDbConnection oConnect, string sql)
         {
             // Like ProcessData.ConnectDB, a failing query gives nothing instead of an error.
-            try { object o = new OleDbCommand(sql, oConnect).ExecuteScalar(); return o == null ? "" : o.ToString(); }
-            catch (OleDbException) { return ""; }
+            return cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, sql);
         }
         /// <summary>The largest certificate entry number (soVaoSo).</summary>
         public string GetMax_SoVaoSoGCN(OleDbConnection oConnect) { return Read(oConnect, "Select Max(soVaoSo) From GiayChungNhan"); }
