@@ -69,6 +69,7 @@ namespace LIS
 			this.cmbNhapDat.Enabled = true;
 			this.ContextMenuCSD_Chuyen2.Enabled = true;
 			this.BtnBoQua.Enabled = false;
+			QuyenXoaCSD();
 		}
 
 		/// <summary>
@@ -537,6 +538,16 @@ namespace LIS
 
                 // This overrides the enable above: delete is always allowed when bTinh is set,
                 // otherwise it follows VISA.
+                QuyenXoaCSD();
+            }
+            command.Dispose();
+            reader.Close();
+            ConnectDataBase.oConnect.Close();
+        }
+
+        // The licence rule of "Xóa chủ", applied wherever an owner is shown.
+        private void QuyenXoaCSD()
+        {
                 if (GlobalDefining.bTinh == true)
                 {
                     this.cmbXoaCSD.Enabled = true;
@@ -545,10 +556,6 @@ namespace LIS
                 {
                     this.cmbXoaCSD.Enabled = GlobalDefining.VISA;
                 }       
-            }
-            command.Dispose();
-            reader.Close();
-            ConnectDataBase.oConnect.Close();
         }
 	}
 }

@@ -99,6 +99,7 @@ namespace LIS
                 ca7fe3d3bb7769bccadea92ea323d2bea.Text = r[strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND"].ToString();
             }
             tabChiTietLydo.SelectedIndex = caaeb9205a78f6732a57581184d031b53 == 1 ? 0 : 1;
+            QuyenXoaCSD();
             DataTable thua = Bang("Select SH_BD, Ma_Thua From THUADAT Where Ma_CSD = ? and Ma_Xa = ? order by SH_BD, Ma_Thua", strMaCSD, GlobalDefining.strMaXa);
             cdff1f114554be320f0222af1cb0f78db = thua.Rows.Count > 0 ? thua.Rows[0]["SH_BD"].ToString() : "";
             c07dd034a42bcba2432f09ccab33788dd = thua.Rows.Count > 0 ? thua.Rows[0]["Ma_Thua"].ToString() : "";
@@ -112,6 +113,8 @@ namespace LIS
             Xoa(CotToChuc());
             c5720e3ce5bae2cebcd939b60a5280697.Text = "";
             ca7fe3d3bb7769bccadea92ea323d2bea.Text = "";
+            // This screen's owners are registered: a new one is added as registered.
+            c0d8e4d3136ca24370f8971558c94b239.Checked = c6ba071c3daf83763f233c03d1f60b606.Checked = true;
         }
 
         /// <summary>The UPDATE of the shown individual, the columns of BuildPersonInsertSql.</summary>

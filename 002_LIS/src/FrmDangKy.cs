@@ -345,6 +345,8 @@ namespace LIS {
 				strDiaChi = oToolKit.GetDiaChi(oProcessData.oConnect);
 				strMaTinh = oToolKit.GetMaTinh(oProcessData.oConnect);
 				strMaHuyen = oToolKit.GetMaHuyen(oProcessData.oConnect);
+				// The kind of the commune (xã, phường...) heads its name: "Xã " + "An Bình".
+				c6ff1a290581e4fd20d59b5f87e9b316b = new HelpClass().strGetPhanHieu(oProcessData.oConnect) + " ";
 				oProcessData.oConnect.Close();
 			} catch {
 			}
@@ -363,6 +365,8 @@ namespace LIS {
 				cboLocThon.DataSource = oProcessData.oDataSet.Tables[0];
 				} catch {
 			}
+
+			QuyenXoaCSD();
 
 			// The list is loaded only after the combos and totals are filled. Empty arguments mean
 			// no filter on owner, parcel or map.

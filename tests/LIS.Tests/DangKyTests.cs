@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +30,9 @@ namespace LIS.Tests
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values ('99999', '1', '5', '12', '300', 'ONT+CLN', True)");
             TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 100, 'ONT')");
             TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 5, 12, 200, 'CLN')");
+            TestDb.Sql("Insert into Xa (Ma_Xa, Ten_Xa, Cap_HC, Ma_Huyen) Values ('99999', 'An Bình', 'Xã', '999')");
+            TestDb.Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            TestDb.Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
             FrmDangKy.fFrmDangKy = null;
             form = FrmDangKy.JustOnly();
             form.Show();
@@ -47,6 +51,8 @@ namespace LIS.Tests
         {
             var items = Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
             Assert.Equal(new[] { "1", "3" }, items);
+            // The licence gate: with neither bTinh nor VISA an owner shown can't be deleted.
+            Assert.False(Get<Button>("cmbXoaCSD").Enabled);
         }
 
         [Fact]
@@ -64,7 +70,9 @@ namespace LIS.Tests
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
             Ui.Answer(() => Call("cmbThemCSD_Click"));
-            Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Mới|-1", TestDb.Scalar("Select TEN_CSD & '|' & DN From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
+            Assert.Contains("4", Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.False(Get<Button>("cmbXoaCSD").Enabled);
             Ui.Answer(() => Call("cmbThemCSD_Click1"));
             Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '5' and Ma_Xa = '99999'"));
         }
@@ -120,7 +128,34 @@ namespace LIS.Tests
             Assert.Contains("Nguyễn Văn An", text);
             Assert.Contains("Diện tích: 300", text);
             Assert.DoesNotContain("MERGEFIELD", text);
-            Assert.Contains("Nguyễn Văn An", File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "ThongBaoDangKy"), "*-TBCapGiay.doc").Single()));
+            string notice = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "ThongBaoDangKy"), "*-TBCapGiay.doc").Single());
+            Assert.Contains("Nguyễn Văn An", notice);
+            Assert.Contains("Đơn vị hành chính: Xã", notice);
+        }
+
+        [Fact]
+        public void SavesTheOwnersCoOwnersOfTheCommune()
+        {
+            TestDb.Sql("Insert into DongChuSuDung (Ma_xa, Ma_CSD, MaDongChuSuDung, Ho, Ten) Values ('88888', '1', '1', 'Đỗ', 'Xã Khác')");
+            Call("btnDsCSD_Click");
+            Form f = Application.OpenForms.OfType<frmDongChuSuDung>().Single();
+            DataTable Grid() => (DataTable)Ui.Get<DataGridView>(f, "dgDongChu").DataSource;
+            Assert.Empty(Grid().Rows);
+            foreach (string ten in new[] { "Một", "Hai" })
+            {
+                // A row typed into the grid's new-row line.
+                DataRow r = Grid().NewRow();
+                r["Ho"] = "Lý";
+                r["Ten"] = ten;
+                Grid().Rows.Add(r);
+            }
+            Ui.Answer(() => Ui.Call(f, "btnLuu_Click"));
+            Assert.Equal("Hai|Một", string.Join("|", Grid().Rows.Cast<DataRow>().Select(r => r["Ten"]).OrderBy(t => t)));
+            Grid().Rows[0]["Ten"] = "Sửa";
+            Grid().Rows[1].Delete();
+            Ui.Answer(() => Ui.Call(f, "btnLuu_Click"));
+            Assert.Equal("1|Sửa", TestDb.Scalar("Select count(*) & '|' & Min(Ten) From DongChuSuDung Where Ma_xa = '99999' and Ma_CSD = '1'"));
+            f.Close();
         }
 
         // Opening the written file with the shell is not these tests' concern.
