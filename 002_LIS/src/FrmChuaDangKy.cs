@@ -79,6 +79,8 @@ namespace LIS
             AssignGranted();
             CleanUpTempFiles();
             caaeb9205a78f6732a57581184d031b53 = GetTinhStatus();
+            c7895096e6b3d2eef65e58bac80e61f49();
+            cce1df40b32612846ea9a322fdfe06779();
             
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ";
             // ConnectDB refills oDataSet on each call, and each combo is bound to Tables[0] right
@@ -188,6 +190,7 @@ namespace LIS
                 c8e212cc6790ff97361f8cd0d14881ff2 = helpClass.strGetMaTinh(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 cc6450e00b6c0608ce1f70eb6e01caf9a = helpClass.strGetMaXa(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 sPHanHieu = helpClass.strGetPhanHieu(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
+                c6ff1a290581e4fd20d59b5f87e9b316b = sPHanHieu + " ";
                 cde7ee1547b35cd2df4702ecbef446aff = helpClass.strTaiCauHinh_RangBuoc4(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 c48aa044e9544dace4cf75af5c010a4f1 = helpClass.strTaiCauHinh_RangBuoc6(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 c796bc36fd9e793ed04beb6cf2cc8c2ba = helpClass.strTaiCauHinh_RangBuoc7(c372bf4d2ae6bb1101031e4284f567d82.oConnect);

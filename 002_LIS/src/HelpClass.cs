@@ -34,7 +34,7 @@ namespace LIS
         /// <summary>Area of the parcels of the owners not registered yet; "0" when there is none.</summary>
         public string strTaiCauHinh_RangBuoc5(OleDbConnection oConnect)
         {
-            string dienTich = Doc(oConnect, "Select sum(Dien_Tich) From CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and DN = 0 and b.Ma_Xa = ?");
+            string dienTich = Doc(oConnect, "Select sum(Dien_Tich) From CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and DN = 0 and b.Ma_Xa = ?");
             return dienTich == "" ? "0" : dienTich;
         }
 

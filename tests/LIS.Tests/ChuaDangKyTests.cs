@@ -25,6 +25,11 @@ namespace LIS.Tests
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '2', '1', 'Trần', 'Thị Bình', False, False, False)");
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('99999', '3', '1', 'Lê', 'Đã Đăng Ký', True, False, True)");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('99999', '1', 5, 12, 300, False)");
+            // Another commune's owner of the same code.
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, CHUHO, Gioi_Tinh) Values ('88888', '1', '1', 'Đỗ', 'Xã Khác', False, True, True)");
+            TestDb.Sql("Insert into Xa (Ma_Xa, Ten_Xa, Cap_HC, Ma_Huyen) Values ('99999', 'An Bình', 'Xã', '999')");
+            TestDb.Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            TestDb.Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
             FrmChuaDangKy.fFrmChuaDangKy = null;
             form = FrmChuaDangKy.JustOnly();
             form.Show();
@@ -41,6 +46,7 @@ namespace LIS.Tests
         {
             var items = Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
             Assert.Equal(new[] { "1", "2" }, items);
+            Assert.Contains("=  300 m2", Get<Label>("c06e309e1753c40540b1265d18e627177").Text);
         }
 
         [Fact]
@@ -49,8 +55,11 @@ namespace LIS.Tests
             Call("c569fadcf972a98de68bb5331e9930754");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
+            ComboBox giayTo = Get<ComboBox>("c5d4f17433cfacc8fbcd445b6953b3c1b");
+            giayTo.SelectedIndex = giayTo.FindStringExact("GKS");
+            Assert.Equal(new[] { "CH", "CS", "CT" }, Get<ComboBox>("cc868897c68935615ee7d1046b8a15905").Items.Cast<string>());
             Ui.Answer(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
-            Assert.Equal("Văn Mới", TestDb.Scalar("Select TEN_CSD From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
+            Assert.Equal("Văn Mới|GKS", TestDb.Scalar("Select TEN_CSD & '|' & LoaiGiayTo1 From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
         }
 
         [Fact]
@@ -82,6 +91,7 @@ namespace LIS.Tests
             string text = File.ReadAllText(Directory.GetFiles(folder, "*-TBCapGiay.doc").Single());
             Assert.Contains("Nguyễn Văn An", text);
             Assert.Contains("hộ ông", text);
+            Assert.Contains("Đơn vị hành chính: Xã", text);
             Assert.DoesNotContain("MERGEFIELD HoTen", text);
         }
 
