@@ -240,7 +240,8 @@ CREATE TABLE [DongChuSuDung] (
   [DiaChiXamCanh] TEXT,
   [MaDTSD] TEXT,
   [QuocTich] TEXT,
-  [Ma_xa] TEXT
+  [Ma_xa] TEXT,
+  PRIMARY KEY ([Ma_xa], [Ma_CSD], [MaDongChuSuDung])
 );
 CREATE TABLE [DonViDoVe] (
   [MSDonViDoVe] INTEGER,

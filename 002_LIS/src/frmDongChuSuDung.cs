@@ -52,8 +52,9 @@ namespace LIS
             {
                 using (OleDbConnection oConnect = new OleDbConnection(GlobalDefining.sConn))
                 {
-                    OleDbDataAdapter da = new OleDbDataAdapter("Select * From DongChuSuDung Where Ma_CSD = ? order by MaDongChuSuDung", oConnect);
+                    OleDbDataAdapter da = new OleDbDataAdapter("Select * From DongChuSuDung Where Ma_CSD = ? and Ma_xa = ? order by MaDongChuSuDung", oConnect);
                     da.SelectCommand.Parameters.AddWithValue("@Ma_CSD", strMaCSD);
+                    da.SelectCommand.Parameters.AddWithValue("@Ma_xa", GlobalDefining.strMaXa);
                     da.Fill(dsDong, "DongChuSuDung");
                 }
             }
