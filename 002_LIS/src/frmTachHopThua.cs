@@ -366,7 +366,7 @@ namespace LIS
                     
                     bool ok = oProcessData.DoSQL(strSQL);
 
-                    isInsert = true;
+                    this.isInsert = true;
 
                     if (ok)
                     {
@@ -1414,7 +1414,7 @@ namespace LIS
 					if (fieldName == "TenXa")
 					{
 						myMergeField.Select();
-						oWord.Selection.TypeText(tinh);
+						oWord.Selection.TypeText(tenxa);
 					}
 					if (fieldName == "ToBanDo")
 					{

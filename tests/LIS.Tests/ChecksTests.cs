@@ -179,12 +179,17 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "LUC";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1", Scalar("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            // Saving it again after an edit updates it.
+            Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "ONT";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("1|ONT", Scalar("Select count(*) & '|' & Max(MDSDCu) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
             Ui.Template("tachthua.dot");
             string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
             Ui.Click(f, "btnTachThua_Click");
             string text = File.ReadAllText(file);
             Assert.Contains("NGUYỄN THỊ AN", text);
             Assert.Contains("Tờ cũ: 2", text);
+            Assert.Contains("Xã: An Bình", text);
             f.Close();
         }
 
