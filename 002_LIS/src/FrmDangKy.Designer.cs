@@ -22,7 +22,7 @@ namespace LIS
             string root = System.IO.Path.GetFullPath(baseDir).TrimEnd('\\');
             string full = System.IO.Path.GetFullPath(path).TrimEnd('\\');
             return full.Equals(root, System.StringComparison.OrdinalIgnoreCase)
-                || full.StartsWith(root + "\\", System.StringComparison.OrdinalIgnoreCase);
+                || full.StartsWith(root + System.IO.Path.DirectorySeparatorChar, System.StringComparison.OrdinalIgnoreCase);
         }
 
         private void LoadDataGrid()
@@ -283,7 +283,7 @@ namespace LIS
                             if (idLoaiCap == 0)
                                 idLoaiCap = iMaGiayTo;
                             // Xử lý lưu file
-                            int iPosFile = dgList.Rows[cellRowIndex].Cells[3].Value.ToString().Trim().LastIndexOf("\\");
+                            int iPosFile = dgList.Rows[cellRowIndex].Cells[3].Value.ToString().Trim().LastIndexOfAny(new[] { '\\', '/' });
                             string sFile = dgList.Rows[cellRowIndex].Cells[3].Value.ToString().Trim().Substring(iPosFile + 1);
                             iPosFile = sFile.LastIndexOf(".");
                             string kieuFile = sFile.Substring(iPosFile);

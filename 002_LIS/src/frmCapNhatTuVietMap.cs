@@ -94,7 +94,7 @@ namespace LIS
                     {
                         string[] strRow = new string[3];
 
-                        int t1 = n.LastIndexOf('\\');
+                        int t1 = n.LastIndexOfAny(new[] { '\\', '/' });
                         string fileName = n.Substring(t1 + 1);
 
                         iRow = fileName.LastIndexOf( "\\" );

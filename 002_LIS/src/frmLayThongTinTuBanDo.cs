@@ -96,7 +96,7 @@ namespace LIS
                     {
                         ListViewItem item = new ListViewItem();
                         item.Text = (count + 1).ToString();
-                        int mylastindex = selectedFile.LastIndexOf('\\');
+                        int mylastindex = selectedFile.LastIndexOfAny(new[] { '\\', '/' });
                         ListViewItem.ListViewSubItem titem = item.SubItems.Add(selectedFile.Substring(mylastindex + 1));
                         ListViewItem cItem = lvwFile.Items.Add(item);
                         count ++;
@@ -124,7 +124,7 @@ namespace LIS
                     string strData = "";
                     StreamReader oFile = new StreamReader(selectedFile, Encoding.GetEncoding("ISO-8859-1"));
                     string fileName = selectedFile;
-                    dem = fileName.LastIndexOf("\\");
+                    dem = fileName.LastIndexOfAny(new[] { '\\', '/' });
                     fileName = fileName.Substring(dem + 1);
                     viTri = fileName.Length;
                     dem = fileName.LastIndexOf(".");

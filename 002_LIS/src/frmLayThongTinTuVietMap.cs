@@ -142,7 +142,7 @@ namespace LIS
                         {
                             ListViewItem lv = new ListViewItem();
                             lv.Text = (STT + 1).ToString();
-                            int LastIndex = file.LastIndexOf('\\');
+                            int LastIndex = file.LastIndexOfAny(new[] { '\\', '/' });
                             lv.SubItems.Add(file.Substring(LastIndex + 1));
                             lv.SubItems.Add(file);
                             lv.Checked = true;
@@ -193,7 +193,7 @@ namespace LIS
                         continue;
                     }
                     strFile = filename;
-                    len = strFile.LastIndexOf("\\");
+                    len = strFile.LastIndexOfAny(new[] { '\\', '/' });
                     strFile = strFile.Substring(len + 1);
                     // The map sheet number is the file name minus its first two characters and its
                     // extension. For "DC12.mdb": 8 - 4 (".mdb") - 2 = 2, so Substring(2, 2) gives

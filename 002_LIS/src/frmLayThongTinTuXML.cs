@@ -89,7 +89,7 @@ namespace LIS {
                         lvwItem.Text = (i + 1).ToString();
                         // Everything after the last backslash is shown as the file name; the full
                         // path goes in the hidden third column.
-                        int indexofColon = kpFile.LastIndexOf('\\');
+                        int indexofColon = kpFile.LastIndexOfAny(new[] { '\\', '/' });
                         lvwItem.SubItems.Add(kpFile.Substring(indexofColon + 1));
                         lvwItem.SubItems.Add(kpFile);
                         lvwItem.Checked = true;

@@ -361,7 +361,7 @@ namespace LIS
                         ListViewItem item = new ListViewItem();
                         // Numbering starts at 1. These numbers are listed in the finish message.
                         item.Text = (i + 1).ToString();
-                        int j = filename.LastIndexOf('\\');
+                        int j = filename.LastIndexOfAny(new[] { '\\', '/' });
                         ListViewItem.ListViewSubItem lsiNameFile = item.SubItems.Add(filename.Substring(j + 1));
                         // SubItems[2] holds the full path. The import methods build their
                         // connection string from this column.
@@ -592,7 +592,7 @@ namespace LIS
                     // strSQL is reused here as scratch space for the file name.
                     strSQL = ContactList.Items[i].SubItems[2].Text;
 
-                    iPos = strSQL.LastIndexOf("\\");
+                    iPos = strSQL.LastIndexOfAny(new[] { '\\', '/' });
 
                     strSQL = strSQL.Substring(iPos + 1);
                     lengan = strSQL.Length;

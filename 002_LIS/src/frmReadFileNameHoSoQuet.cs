@@ -887,7 +887,7 @@ namespace LIS
 
                             for (int i = 0; i < entries.Length; i++)
                             {
-                                iA1 = entries[i].LastIndexOf('\\');
+                                iA1 = entries[i].LastIndexOfAny(new[] { '\\', '/' });
                                 iA1++;
                                 string iname1 = entries[i].Substring(iA1);
                                 os.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + iname1 + "</Data></Cell>");
@@ -1459,7 +1459,7 @@ namespace LIS
                     string M_Folder = "0";
                     int iA = 0;
                     string P_Folder = "0";
-                    int iA1 = arrFile[iDir].LastIndexOf('\\');
+                    int iA1 = arrFile[iDir].LastIndexOfAny(new[] { '\\', '/' });
                     iA1++;
                     string iname = arrFile[iDir].Substring(iA1);
                     arrFMaXa = arrFile[iDir].Split('-');
@@ -2132,7 +2132,7 @@ namespace LIS
                         for (int i = 0; i < entries.Length; i++)
                         {
                             string strOld = entries[i];
-                            iA = entries[i].LastIndexOf('\\');
+                            iA = entries[i].LastIndexOfAny(new[] { '\\', '/' });
                             string path = entries[i].Substring(0, iA);
                             iA++;
                             string _Name = entries[i].Substring(iA);

@@ -261,7 +261,7 @@ namespace LIS
                         {
                            ListViewItem lvi = new ListViewItem();
                             lvi.Text = (j + 1).ToString();
-                            int i = file.LastIndexOf('\\');
+                            int i = file.LastIndexOfAny(new[] { '\\', '/' });
                             ListViewItem.ListViewSubItem lv1 = lvi.SubItems.Add(file.Substring(i + 1));
                             ListViewItem.ListViewSubItem lv2 = lvi.SubItems.Add(file);
                             lvi.Checked = true;
@@ -340,7 +340,7 @@ namespace LIS
                                 oConnect.Open();
                                 strMaXa = GetMaXaByMaCSD(GlobalDefining.strMaXa);
                                 str = lvwFile.Items[i].SubItems[2].Text;
-                                int k = str.LastIndexOf("\\");
+                                int k = str.LastIndexOfAny(new[] { '\\', '/' });
                                 str = str.Substring(k + 1);
 
                                 N = str.Length;
