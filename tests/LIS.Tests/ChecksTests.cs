@@ -199,7 +199,12 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtPath").Text = root;
             Ui.Get<RadioButton>(f, "optSubFolder").Checked = true;
             Ui.Click(f, "btnDanhSachExcel_Click");
-            Assert.Contains("GCN5x10.pdf", File.ReadAllText(file));
+            Assert.Contains(">GCN5x10.pdf<", File.ReadAllText(file));
+            // Without subfolders the names of the folder's own files (commune-sheet-parcel-paper) are listed.
+            File.WriteAllText(Path.Combine(root, "99999-5-10-GT.pdf"), "");
+            Ui.Get<RadioButton>(f, "optFolder").Checked = true;
+            Ui.Click(f, "btnDanhSachExcel_Click");
+            Assert.Contains(">99999-5-10-GT.pdf<", File.ReadAllText(file));
             f.Close();
         }
 

@@ -90,12 +90,20 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void ScannedPaperGridDeletesAPaperAndItsFile()
+        public void ScannedPaperGridDeletesAndAddsAPaperAndItsFile()
         {
             string papers = Path.Combine(Path.GetTempPath(), "papers" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(papers, Xa));
             File.WriteAllText(Path.Combine(papers, Xa, "99999-GCN.jpg"), "scan");
-            GlobalDefining.strPaperPath = papers;
+            // After a restart the paper folder is the one stored for the commune, taken when the commune is chosen.
+            GlobalDefining.strPaperPath = "";
+            TestDb.Sql("Insert into PaperPath (MSXa, PaperPath) Values ('99999', '" + papers + "')");
+            TestDb.Sql("Insert into Xa (Ma_Xa, Ten_Xa) Values ('99999', 'An Bình')");
+            var picker = frmLietKeDiaDanh.JustOnly();
+            picker.Show();
+            var xa = Ui.Get<DataGridView>(picker, "dgXa");
+            xa.CurrentCell = xa.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == Xa).Cells[0];
+            Ui.Get<Button>(picker, "btnDangKy").PerformClick();
             TestDb.Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (1, '99999', 5, 12)");
             TestDb.Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('99999', 1, 1, 'GCN', '99999-GCN.jpg', '/99999/99999-GCN.jpg', False)");
             form.loadDataPara("1");
@@ -104,6 +112,15 @@ namespace LIS.Tests
             Ui.Answer(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From Paper Where MSXa = '99999'"));
             Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));
+            // A scan picked in the file dialog (a full path) through the T cell of the empty row.
+            string scan = Path.Combine(papers, "scan.jpg");
+            File.WriteAllText(scan, "new scan");
+            Ui.Files = new[] { scan };
+            grid.CurrentCell = grid.Rows[0].Cells[6];
+            Ui.Answer(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(6, 0)));
+            Ui.Files = null;
+            Assert.Equal("/99999/99999-5-12-GCN.jpg", TestDb.Scalar("Select FilePath From Paper Where MSXa = '99999' and MSHoSoQuet = 1"));
+            Assert.Equal("new scan", File.ReadAllText(Path.Combine(papers, Xa, "99999-5-12-GCN.jpg")));
         }
 
         [Fact]

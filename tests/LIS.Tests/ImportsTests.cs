@@ -24,7 +24,7 @@ namespace LIS.Tests
             Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo) Values ('88888', '1', 'Khác', 'Xã', '1', True, True)");
             Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('88888', '1', 5, 10, 100, 'LUC')");
             Directory.CreateDirectory(dir);
-            // The file names the screens take from their lists are split at '\', so the files are named from here.
+            // The files are made here and picked in the file dialogs by their full path.
             Environment.CurrentDirectory = dir;
         }
 
@@ -34,28 +34,20 @@ namespace LIS.Tests
             File.Delete(db);
         }
 
-        static void List(ListView lv, string file)
-        {
-            var item = new ListViewItem("1");
-            item.SubItems.Add(file);
-            item.SubItems.Add(file);
-            item.Checked = true;
-            lv.Items.Add(item);
-        }
-
         [Fact]
         public void ImportsTheParcelsOfGCadasSheetFiles()
         {
-            Lite("DC5.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
-                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 5, 21, 'Ấp 1', 250.5, 'ONT')",
+            Lite("DC7.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 'Ấp 1', 250.5, 'ONT')",
                 "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
                 "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)");
             var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
             Ui.Get<RadioButton>(f, "rbDC").Checked = true;
-            List(Ui.Get<ListView>(f, "lvwFile"), "DC5.gtp");
-            Ui.Set(f, "openFilePath", new[] { "DC5.gtp" });
+            Ui.Files = new[] { Path.Combine(dir, "DC7.gtp") };
+            Ui.Click(f, "frmTinhMapIndex_Load");
+            Ui.Files = null;
             Ui.Click(f, "btnThucHien_Click");
-            Assert.Equal("250.5|Ấp 1|ONT", Scalar("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 21"));
+            Assert.Equal("250.5|Ấp 1|ONT", Scalar("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
             Assert.Equal("1", Scalar("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
             Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
             f.Close();
@@ -94,7 +86,6 @@ namespace LIS.Tests
             Ui.Files = new[] { Path.Combine(dir, "DC5.gtp") };
             Ui.Click(f, "btnOpenFileDlg_Click");
             Ui.Files = null;
-            Ui.Get<ListView>(f, "lvwFile").Items[0].SubItems[2].Text = "DC5.gtp";
             Ui.Click(f, "btngCadas2MellaZa_Click");
             Assert.Equal("Nguyễn Văn An", LiteScalar("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
             Assert.Equal("200", LiteScalar("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
@@ -131,7 +122,9 @@ namespace LIS.Tests
         public void ImportsOwnersAndParcelsFromVietMapFiles()
         {
             var f = Ui.Open(frmLayThongTinTuVietMap.JustOnly);
-            Ui.Set(f, "Files", new[] { VietMap("DC5.mdb") });
+            Ui.Files = new[] { Path.Combine(dir, VietMap("DC5.mdb")) };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
             Ui.Click(f, "btnChuyenThongTin_Click");
             Assert.Equal("150|300", Scalar("Select Min(Dien_Tich) & '|' & Max(Dien_Tich) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua in (10, 11)"));
             Assert.Equal("Trần Văn", Scalar("Select c.Ho_CSD From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 10"));
@@ -147,9 +140,10 @@ namespace LIS.Tests
             Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 5, 12, 90, 'LUC')");
             var f = Ui.Open(frmCapNhatTuVietMap.JustOnly);
             Ui.Get<CheckBox>(f, "ckbDienTich").Checked = true;
-            Ui.Set(f, "lstFileName", new[] { VietMap("DC5.mdb") });
-            var item = new ListViewItem(new[] { "5", "DC5.mdb", "DC5.mdb" }) { Checked = true };
-            Ui.Get<ListView>(f, "lvwFile").Items.Add(item);
+            Ui.Files = new[] { Path.Combine(dir, VietMap("DC5.mdb")) };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Get<ListView>(f, "lvwFile").Items[0].Checked = true;
             Ui.Click(f, "btnChuyenThongTin_Click");
             Assert.Equal("300", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
             Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 12"));
@@ -211,9 +205,11 @@ namespace LIS.Tests
         {
             File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|" });
             var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
-            Ui.Set(f, "strFiles", new[] { "DC5.txt" });
+            Ui.Files = new[] { Path.Combine(dir, "DC5.txt") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
             Ui.Click(f, "btnLayThongTin_Click");
-            Assert.Equal("1", Scalar("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TCT = '10' and DT = 250"));
+            Assert.Equal("1", Scalar("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TO_BD = 5 and TCT = '10' and DT = 250"));
             f.Close();
         }
     }
