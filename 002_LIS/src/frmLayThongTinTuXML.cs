@@ -87,7 +87,7 @@ namespace LIS {
                     foreach (string kpFile in ooFileNames) {
                         ListViewItem lvwItem = new ListViewItem();
                         lvwItem.Text = (i + 1).ToString();
-                        // Everything after the last backslash is shown as the file name; the full
+                        // Everything after the last path separator is shown as the file name; the full
                         // path goes in the hidden third column.
                         int indexofColon = kpFile.LastIndexOfAny(new[] { '\\', '/' });
                         lvwItem.SubItems.Add(kpFile.Substring(indexofColon + 1));
