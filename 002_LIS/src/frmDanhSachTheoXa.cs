@@ -193,6 +193,7 @@ namespace LIS
         protected void btnCapNhat_Click(object sender, EventArgs e)
         {
             dgvDanhSach.EndEdit();
+            if (tblDanhSach != null) BindingContext[tblDanhSach].EndCurrentEdit();
             if (tblDanhSach == null || tblDanhSach.GetChanges() == null) return;
             try
             {

@@ -85,7 +85,7 @@ namespace LIS.Tests
         public void CheckSavesTheCorrectedRows()
         {
             Form f = Ui.Open(typeof(frmSaiMucDichSuDung));
-            Rows(f).Rows[0]["Ma_MDSD"] = "CLN";
+            Ui.Get<DataGridView>(f, "dgvDanhSach").Rows[0].Cells["Ma_MDSD"].Value = "CLN";
             Ui.Get<Button>(f, "btnCapNhat").PerformClick();
             Assert.Equal("CLN", Scalar("Select Ma_MDSD from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Assert.Empty(Rows(f).Rows);
