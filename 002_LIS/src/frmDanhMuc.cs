@@ -81,9 +81,10 @@ namespace LIS
     public class frmLoaiQuyetDinh : frmDanhMuc { public frmLoaiQuyetDinh() : base("Loại quyết định", "Select * From LoaiQuyetDinh order by MSLoaiQuyetDinh") { } }
     public class frmUser : frmDanhMuc { public frmUser() : base("Người dùng", "Select * From NguoiDung order by MSNguoiDung") { } }
 
-    /// <summary>The parcels whose owner code names no owner in CHUSD.</summary>
+    /// <summary>The commune's parcels whose owner code (or none) names no owner of the commune in CHUSD.</summary>
     public class frmSaiThuaDatChuaCoChuSD : frmDanhMuc
     {
-        public frmSaiThuaDatChuaCoChuSD() : base("Thửa đất chưa có chủ sử dụng", "Select * From THUADAT Where Ma_CSD not in (Select Ma_CSD From CHUSD) order by Ma_Xa, SH_BD, Ma_Thua") { }
+        public frmSaiThuaDatChuaCoChuSD() : base("Thửa đất chưa có chủ sử dụng", "Select SH_BD, Ma_Thua, Ma_CSD, Dien_Tich, Ma_MDSD, Dia_Danh, Ma_Xa From THUADAT a"
+            + " Where not exists (Select * From CHUSD b Where b.Ma_Xa = a.Ma_Xa and b.Ma_CSD = a.Ma_CSD) order by SH_BD, Ma_Thua", "Ma_Xa") { }
     }
 }

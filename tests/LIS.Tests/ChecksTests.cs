@@ -96,6 +96,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ListsTheCommunesParcelsWithoutOwner()
+        {
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD) Values ('88888', '4', 'Lê', 'Xa')");
+            foreach (string s in new[] { "'99999', null, 5, 12", "'99999', '4', 5, 13", "'88888', null, 5, 14" })
+                Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua) Values (" + s + ")");
+            var f = new frmSaiThuaDatChuaCoChuSD();
+            f.Show();
+            var g = Ui.Get<DataGridView>(f, "dgDanhMuc");
+            Assert.Equal(new[] { "SH_BD", "Ma_Thua" }, g.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(2).Select(c => c.DataPropertyName));
+            Assert.Equal(new[] { "5-12", "5-13" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["SH_BD"].Value + "-" + r.Cells["Ma_Thua"].Value));
+            f.Close();
+        }
+
+        [Fact]
         public void MergesOwnersOfTheSameNameAndIdCard()
         {
             var f = Ui.Open(frmGopChuCungCMND.JustOnly);
