@@ -36,6 +36,8 @@ namespace LIS
         protected DataGridView dgvDanhSach = new DataGridView();
         protected FlowLayoutPanel pnlNut = new FlowLayoutPanel();
         protected Button btnCapNhat, btnTaoDanhSach, btnMoDanhSach;
+        /// <summary>The sheet opens with the screen's title on a row of its own, above the column titles.</summary>
+        protected bool bTieuDe;
 
         static readonly Dictionary<string, string> dicTieuDe = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -227,6 +229,7 @@ namespace LIS
                 sw.WriteLine("<?mso-application progid='Excel.Sheet'?>");
                 sw.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>");
                 sw.WriteLine("<Worksheet ss:Name='" + strTenFile + "'><Table>");
+                if (bTieuDe) GhiDong(sw, new object[] { Text });
                 List<object> lstTieuDe = new List<object>();
                 foreach (DataColumn c in tblDanhSach.Columns) lstTieuDe.Add(TieuDe(c.ColumnName));
                 GhiDong(sw, lstTieuDe.ToArray());

@@ -7,8 +7,9 @@ namespace LIS
 {
     /// <summary>
     /// Writes the commune's parcels as the scanned-record sheet that frmImportThongTinHoSoQuet
-    /// reads: STT, owner, map sheet, parcel, then the certificate file and up to five document
-    /// files already recorded for the parcel (Paper rows of its HoSoQuet, in Num order).
+    /// reads: a title row, then the column titles and a row a parcel: STT, owner, map sheet, parcel,
+    /// then the certificate file and up to five document files already recorded for the parcel
+    /// (Paper rows of its HoSoQuet, in Num order).
     /// </summary>
     public class frmExportThongTinHoSoQuet : frmDanhSachTheoXa<frmExportThongTinHoSoQuet>
     {
@@ -18,7 +19,10 @@ namespace LIS
         public frmExportThongTinHoSoQuet()
             : base("Thông tin hồ sơ quét",
                 "Select a.HO_CSD, a.Ten_CSD, b.SH_BD, b.Ma_Thua from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? Order by b.SH_BD, b.Ma_Thua",
-                "ThongTinHoSoQuet", false) { }
+                "ThongTinHoSoQuet", false)
+        {
+            bTieuDe = true;
+        }
 
         protected override DataTable XuLy(DataTable tbl)
         {

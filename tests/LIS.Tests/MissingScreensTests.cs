@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -148,6 +149,19 @@ namespace LIS.Tests
             string sheet = File.ReadAllText(Path.Combine(Application.StartupPath, Xa, Xa + "ThongTinHoSoQuet.xls"));
             Assert.Contains("<Row><Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>Nguyễn An</Data></Cell><Cell><Data ss:Type='String'>1</Data></Cell>"
                 + "<Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>99999-1-1-1.pdf</Data></Cell>", sheet);
+            // Saved as a workbook in Excel and read back, once the records are cleared, by "Nhập thông tin hồ sơ quét": every parcel gets its record.
+            Sql(db, "Delete From HoSoQuet");
+            string[][] rows = Regex.Matches(sheet, "<Row>.*?</Row>").Cast<Match>()
+                .Select(m => Regex.Matches(m.Value, "<Data[^>]*>(.*?)</Data>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray()).ToArray();
+            Ui.Out(Xa, "DSToThuaKhongVao.xls");
+            Form imp = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
+            Ui.Get<TextBox>(imp, "textBox1").Text = Ui.Xlsx(rows);
+            frmImportThongTinHoSoQuet.SelectedTable = "Sheet1$";
+            Ui.Click(imp, "btnSelectTable_Click");
+            Ui.Get<TextBox>(imp, "txtLink").Text = Path.GetTempPath();
+            Ui.Click(imp, "frmImportThongTinHoSoQuet_Load");
+            Assert.Equal("3", Scalar("Select count(*) From HoSoQuet Where MSXa = '99999'"));
+            imp.Close();
         }
 
         [Fact]
