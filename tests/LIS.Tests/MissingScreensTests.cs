@@ -165,6 +165,17 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void DeletesAScannedRecordWithItsPapers()
+        {
+            Sql(db, "Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (7, '99999', 1, 1), (8, '99999', 1, 2)");
+            Sql(db, "Insert into Paper (MSXa, MSHoSoQuet, Num, FileName) Values ('99999', 7, 1, 'a.pdf'), ('99999', 8, 1, 'b.pdf')");
+            Form f = Ui.Open(typeof(frmThongTinHoSoQuet));
+            Rows(f).Rows[0].Delete();
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("8|8", Scalar("Select group_concat(MSHoSoQuet) From HoSoQuet") + "|" + Scalar("Select group_concat(MSHoSoQuet) From Paper"));
+        }
+
+        [Fact]
         public void GathersTheParcelsEnteredOnAnotherMachine()
         {
             string other = TestDb.Other();
