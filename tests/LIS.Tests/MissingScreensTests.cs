@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -87,7 +88,7 @@ namespace LIS.Tests
         public void CheckSavesTheCorrectedRows()
         {
             Form f = Ui.Open(typeof(frmSaiMucDichSuDung));
-            Rows(f).Rows[0]["Ma_MDSD"] = "CLN";
+            Ui.Get<DataGridView>(f, "dgvDanhSach").Rows[0].Cells["Ma_MDSD"].Value = "CLN";
             Ui.Get<Button>(f, "btnCapNhat").PerformClick();
             Assert.Equal("CLN", Scalar("Select Ma_MDSD from ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
             Assert.Empty(Rows(f).Rows);
@@ -150,6 +151,30 @@ namespace LIS.Tests
             string sheet = File.ReadAllText(Path.Combine(Application.StartupPath, Xa, Xa + "ThongTinHoSoQuet.xls"));
             Assert.Contains("<Row><Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>Nguyễn An</Data></Cell><Cell><Data ss:Type='String'>1</Data></Cell>"
                 + "<Cell><Data ss:Type='String'>1</Data></Cell><Cell><Data ss:Type='String'>99999-1-1-1.pdf</Data></Cell>", sheet);
+            // Saved as a workbook in Excel and read back, once the records are cleared, by "Nhập thông tin hồ sơ quét": every parcel gets its record.
+            Sql(db, "Delete From HoSoQuet");
+            string[][] rows = Regex.Matches(sheet, "<Row>.*?</Row>").Cast<Match>()
+                .Select(m => Regex.Matches(m.Value, "<Data[^>]*>(.*?)</Data>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray()).ToArray();
+            Ui.Out(Xa, "DSToThuaKhongVao.xls");
+            Form imp = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
+            Ui.Get<TextBox>(imp, "textBox1").Text = Ui.Xlsx(rows);
+            frmImportThongTinHoSoQuet.SelectedTable = "Sheet1$";
+            Ui.Click(imp, "btnSelectTable_Click");
+            Ui.Get<TextBox>(imp, "txtLink").Text = Path.GetTempPath();
+            Ui.Click(imp, "frmImportThongTinHoSoQuet_Load");
+            Assert.Equal("3", Scalar("Select count(*) From HoSoQuet Where MSXa = '99999'"));
+            imp.Close();
+        }
+
+        [Fact]
+        public void DeletesAScannedRecordWithItsPapers()
+        {
+            Sql(db, "Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (7, '99999', 1, 1), (8, '99999', 1, 2)");
+            Sql(db, "Insert into Paper (MSXa, MSHoSoQuet, Num, FileName) Values ('99999', 7, 1, 'a.pdf'), ('99999', 8, 1, 'b.pdf')");
+            Form f = Ui.Open(typeof(frmThongTinHoSoQuet));
+            Rows(f).Rows[0].Delete();
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("8|8", Scalar("Select group_concat(MSHoSoQuet) From HoSoQuet") + "|" + Scalar("Select group_concat(MSHoSoQuet) From Paper"));
         }
 
         [Fact]
