@@ -16,6 +16,16 @@ namespace LIS
 
         public string mChuyenMaVNI2Unicode(string s)
         {
+            // Text already in Unicode comes out as it went in: VNI text holds marks (the first 17 letters) after vowels,
+            // never a letter past Latin-1 (ă, ơ, ạ ...), a mark after another letter (the "â" of "Tây") or no mark at all.
+            bool vni = false;
+            for (int k = 0; k < s.Length; k++)
+            {
+                int i = Vni.IndexOf(s[k]) % Uni.Length;
+                if (s[k] > 'ÿ' || i >= 0 && i < 17 && (k == 0 || "aeiouyôöAEIOUYÔÖ".IndexOf(s[k - 1]) < 0)) return s;
+                vni |= i >= 0 && i < 17;
+            }
+            if (!vni) return s;
             StringBuilder sb = new StringBuilder();
             foreach (char c in s)
             {

@@ -35,8 +35,6 @@ namespace LIS.Tests
             Parcel("3", 2, 2, "CLN", 200, "Thôn 1", false, 0, null, null);
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DuDieuKienCapGiay) Values ('88888', '9', 1, 1, 'ONT', 50, True)");
             TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
-            foreach (string ld in new[] { "ONT", "CLN", "SKC" })
-                TestDb.Sql("Insert into LoaiDat (MDSuDung, MDSuDungGCN, Ten_LD) Values ('" + ld + "', '" + ld + "', 'Đất " + ld + "')");
         }
 
         static void Parcel(string csd, int to, int thua, string mdsd, double dt, string dd, bool du, int loaiDon, string ph, string gcn)
@@ -117,7 +115,8 @@ namespace LIS.Tests
         {
             frmDSXetDuyet f = Ui.Open<frmDSXetDuyet>();
             Ui.Click(f, "btnDanhSach_Click");
-            Lists.Written(Lists.Xa + "DSXetDuyet.xls", "Workbook");
+            Lists.Written(Lists.Xa + "DSXetDuyet.xls", "Tại Thôn 1, Xã Thử, Huyện Thử, Tỉnh Thử");
+            Lists.Written(Lists.Xa + "DSXetDuyet.xls", "Nguyễn Văn  An");
         }
 
         [Fact]
@@ -144,6 +143,7 @@ namespace LIS.Tests
             Lists.Check(f, "_rbPhuLuc07", true);
             Ui.Click(f, "btnOpen_Click");
             Lists.Written(Lists.Xa + "PhuLuc07.xls", "1200");
+            Lists.Written(Lists.Xa + "PhuLuc07.xls", "Xã Thử, Huyện Thử, Tỉnh Thử");
         }
 
         [Fact]

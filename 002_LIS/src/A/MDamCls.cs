@@ -17,7 +17,8 @@ namespace A
         public string layMaHuyen(OleDbConnection conn) { return GlobalDefining.strMaHuyen; }
         public string layCapTinh(OleDbConnection conn) { return GlobalDefining.TenTinh; }
         public string layCapHuyen(OleDbConnection conn) { return GlobalDefining.TenHuyen; }
-        public string layTenHuyen(OleDbConnection conn) { return GlobalDefining.TenHuyen; }
+        // The appendices' callers pass it where the commune goes (strXa), after the province and district.
+        public string layTenHuyen(OleDbConnection conn) { return GlobalDefining.TenXa; }
         public string layMaHuyenHienHanh(OleDbConnection conn) { return GlobalDefining.strMaHuyen; }
         public string layMaTinhHienHanh(OleDbConnection conn) { return GlobalDefining.strMaTinh; }
     }
