@@ -14,10 +14,16 @@ namespace LIS.Tests
         [Fact]
         public void LandStatisticsFillTheirTablesFromTheParcels()
         {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', 2, 3, 'LUC', 700)");
             frmThongKeDatDai f = Ui.Open<frmThongKeDatDai>();
             Ui.Click(f, "btnTao_Click");
             Assert.Equal("500", TestDb.Scalar("Select [6] From TKDatNongNghiep Where MDSuDung = 'RST'"));
             Assert.Equal("500", TestDb.Scalar("Select [4] From TKDatNongNghiep Where MDSuDung = 'RST'"));
+            Assert.Equal("4", TestDb.Scalar("Select Count(*) From TKDatDai Where MDSuDung & '=' & [4] In ('ONT=300', 'LUC=700', 'CLN=200', 'SKC=1000')"));
+            frmCacBieuVaPhuLucKhac b = Ui.Open<frmCacBieuVaPhuLucKhac>();
+            Lists.Check(b, "_rb13A", true);
+            Ui.Click(b, "btnOpen_Click");
+            Lists.Written(Lists.Xa + "Bieu13A.xls", "Đất chuyên trồng lúa nước");
         }
 
         [Fact]

@@ -37,8 +37,8 @@ namespace LIS.Tests
             Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, Dia_Danh, DuDieuKienCapGiay, MaVach)"
                 + " Values ('99999', '2', 2, 1, 'ONT+CLN', 100, 0, 'Thôn 2', False, '129999923000001')");
             Sql(db, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, Dia_Danh, SoGCN) Values ('88888', '3', 1, 1, 'XYZ', 0, '?', '7')");
-            Sql(db, "Insert into LoaiDat (MDSuDung, Ten_LD, Ma_LD) Values ('ONT', 'Đất ở tại nông thôn', '01')");
-            Sql(db, "Insert into LoaiDat (MDSuDung, Ten_LD, Ma_LD) Values ('CLN', 'Đất trồng cây lâu năm', '02')");
+            Sql(db, "Update LoaiDat Set Ma_LD = '01' Where MDSuDung = 'ONT'");
+            Sql(db, "Update LoaiDat Set Ma_LD = '02' Where MDSuDung = 'CLN'");
             Sql(db, "Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
             Sql(db, "Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (2, 'Thôn 2', '99999')");
             Sql(db, "Insert into DanToc (MSDanToc, TenDanToc) Values (92, 'Dân tộc thử')");
