@@ -7,7 +7,8 @@ namespace LIS
 {
     /// <summary>
     /// Entry of the certificate numbers (serial SoPhatHanhGCN, register number SoGCN, issue date)
-    /// of the commune's parcels, one value of a ThuaDat column (map sheet or place) at a time.
+    /// of the commune's parcels, one value of a ThuaDat column (map sheet or place) at a time; the
+    /// empty value takes the parcels without one (Null or "", compared as text).
     /// </summary>
     public class frmNhapSoPhatHanh<T> : frmDanhSachTheoXa<T> where T : frmNhapSoPhatHanh<T>, new()
     {
@@ -15,7 +16,7 @@ namespace LIS
 
         public frmNhapSoPhatHanh(string strTieuDe, string strCot, string strTenFile)
             : base(strTieuDe, "Select SH_BD, Ma_Thua, Dia_Danh, Dien_Tich, SoPhatHanhGCN, SoGCN, NgayCapGCN, Ma_Xa from ThuaDat Where Ma_Xa = ? and "
-                + strCot + " = ? Order by SH_BD, Ma_Thua", strTenFile, true)
+                + strCot + " & '' = ? & '' Order by SH_BD, Ma_Thua", strTenFile, true)
         {
             cboLoc = new ComboBox();
             cboLoc.DropDownStyle = ComboBoxStyle.DropDownList;

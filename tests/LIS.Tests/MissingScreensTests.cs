@@ -130,6 +130,18 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void EntersTheCertificateNumbersOfTheParcelsWithNoPlace()
+        {
+            Sql(db, "Update ThuaDat Set Dia_Danh = Null Where Ma_Xa = '99999' and SH_BD = 2");
+            Form f = Ui.Open(typeof(frmNhapSoPhatHanhTheoDiaDanh));
+            Ui.Get<ComboBox>(f, "cboLoc").SelectedIndex = 0;
+            Assert.Equal(new[] { "2-1" }, Keys(f));
+            Rows(f).Rows[0]["SoPhatHanhGCN"] = "CD 998";
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("CD 998", Scalar("Select SoPhatHanhGCN from ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
+        }
+
+        [Fact]
         public void AddsARegistrationRoundOfTheCommune()
         {
             Form f = Ui.Open(typeof(frmDotDangKy));
