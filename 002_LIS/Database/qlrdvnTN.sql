@@ -139,6 +139,11 @@ CREATE TABLE [DaDangKy] (
   [codeten8] TEXT
 );
 CREATE TABLE [DaMucDichSuDung] (
+  [loaiMucDichSuDungKiemKeID] TEXT,
+  [mucDichSudungChiTiet] TEXT,
+  [soHieuToBanDo] INT,
+  [soThuTuThua] INT,
+  [suDungChung] INT,
   [DaMucDichSuDungID] DOUBLE,
   [TrangThai] DOUBLE,
   [DienTich] DOUBLE,
@@ -209,6 +214,7 @@ CREATE TABLE [DiaDanh] (
   PRIMARY KEY ([DD_ID])
 );
 CREATE TABLE [DonDangKy] (
+  [daiDienKhaiTrinhId] INT,
   [DonDangKyID] DOUBLE,
   [ngayDangKy] TEXT,
   [MaDon] TEXT,
@@ -310,6 +316,10 @@ CREATE TABLE [giaoDichBaoDam] (
   [giaoDichBaoDamID] TEXT
 );
 CREATE TABLE [GiayChungNhan] (
+  [daCongNhanPhapLy] INT,
+  [soPhatHanh] TEXT,
+  [soVaoSo] INT,
+  [soHoSoGoc] TEXT,
   [GiayChungNhanID] DOUBLE,
   [TrangThai] DOUBLE,
   [maVach] TEXT,
@@ -606,15 +616,17 @@ CREATE TABLE [MucLuc] (
   [codeten99] INT
 );
 CREATE TABLE [Nguoi] (
+  [HoDem2] TEXT,
+  [Ten2] TEXT,
   [NguoiID] DOUBLE,
   [trangThai] DOUBLE,
   [loaiDoiTuongId] TEXT,
   [HoTen2] TEXT,
-  [HoGiaDinh] TEXT,
-  [InHoOngBa] TEXT,
+  [HoGiaDinh] YESNO DEFAULT 0,
+  [InHoOngBa] YESNO DEFAULT 0,
   [HoTen] TEXT,
   [namSinh] TEXT,
-  [gioiTinh] TEXT,
+  [gioiTinh] YESNO DEFAULT 0,
   [diaChi] TEXT,
   [dantocID] TEXT,
   [namSinh2] TEXT,
@@ -626,6 +638,8 @@ CREATE TABLE [Nguoi] (
   [voChongDongSuDung] YESNO DEFAULT 0
 );
 CREATE TABLE [NguoiDonDangKy] (
+  [NguoiID] INT,
+  [donDangKyID] INT,
   [NguoiDonDangKyId] TEXT
 );
 CREATE TABLE [NguoiDung] (
@@ -647,6 +661,8 @@ CREATE TABLE [NguonGoc] (
   PRIMARY KEY ([MSNguonGoc])
 );
 CREATE TABLE [nguonGocGiaoDat] (
+  [thuaDatID] INT,
+  [ChiTiet] TEXT,
   [loaiNguonGocSuDungDatId] TEXT,
   [DaMucDichSuDungID] TEXT,
   [trangThai] DOUBLE,
@@ -805,6 +821,9 @@ CREATE TABLE [TaiLieuDoDac] (
   PRIMARY KEY ([MSTaiLieuDoDac])
 );
 CREATE TABLE [ThongTinBoSung] (
+  [soGiayTo] TEXT,
+  [NoiCap] TEXT,
+  [laThongTinChinh] YESNO DEFAULT 0,
   [NguoiID] DOUBLE,
   [TrangThai] DOUBLE,
   [laThongTinCuaChuThe] DOUBLE,

@@ -66,26 +66,28 @@ namespace LIS
         /// <summary>
         /// Writes one dossier XML a parcel of the commune (XuatHoSoXML_GM) into the XML folder, for the
         /// sheet typed (all sheets when none), all its parcels or those from "Từ thửa số" to "đến
-        /// thửa số" (only the first when the second is empty), then the commune's gLIS file.
+        /// thửa số" (only the first when the second is empty), then the commune's gLIS file. The
+        /// parcels are taken by the keys the program writes (Ma_Xa, SH_BD, Ma_Thua): no job of it
+        /// fills the server's (XaID, SoHieuToBanDo, SoThuTuThua).
         /// </summary>
         private void ThucHienTruyXuatDuLieu(string fileName)
         {
-            OleDbCommand cmd = new OleDbCommand("Select ThuaDatID, SoHieuToBanDo, SoThuTuThua, SoHieuToBanDoCu, SoThuTuThuaCu, DienTich, DienTichPhapLy, DiaChi, InSoLieuCu From ThuaDat Where XaID = ?");
-            cmd.Parameters.AddWithValue("?", strXaID);
+            OleDbCommand cmd = new OleDbCommand("Select ThuaDatID, SH_BD, Ma_Thua, ToCu, ThuaCu, Dien_Tich, DienTichPhapLy, Dia_Danh, InSoLieuCu From ThuaDat Where Ma_Xa = ?");
+            cmd.Parameters.AddWithValue("?", GlobalDefining.strMaXa);
             long to, tu, den;
             if (long.TryParse(textBox1.Text.Trim(), out to))
             {
-                cmd.CommandText += " and SoHieuToBanDo = ?";
+                cmd.CommandText += " and SH_BD = ?";
                 cmd.Parameters.AddWithValue("?", to);
                 if (long.TryParse(textBox2.Text.Trim(), out tu))
                 {
                     if (!long.TryParse(textBox3.Text.Trim(), out den)) den = tu;
-                    cmd.CommandText += " and SoThuTuThua >= ? and SoThuTuThua <= ?";
+                    cmd.CommandText += " and Ma_Thua >= ? and Ma_Thua <= ?";
                     cmd.Parameters.AddWithValue("?", tu);
                     cmd.Parameters.AddWithValue("?", den);
                 }
             }
-            cmd.CommandText += " Order by SoHieuToBanDo, SoThuTuThua";
+            cmd.CommandText += " Order by SH_BD, Ma_Thua";
             clsPro.OpenConnect();
             cmd.Connection = clsPro.oConnect;
             DataTable tbl = new DataTable();
@@ -93,8 +95,8 @@ namespace LIS
             clsPro.oConnect.Close();
             foreach (DataRow r in tbl.Rows)
             {
-                XuatHoSoXML_GM(r["ThuaDatID"].ToString(), r["SoHieuToBanDo"].ToString(), r["SoThuTuThua"].ToString(), r["SoHieuToBanDoCu"].ToString(),
-                    r["SoThuTuThuaCu"].ToString(), r["DienTich"].ToString(), r["DienTichPhapLy"].ToString(), r["DiaChi"].ToString(), r["InSoLieuCu"].ToString());
+                XuatHoSoXML_GM(r["ThuaDatID"].ToString(), r["SH_BD"].ToString(), r["Ma_Thua"].ToString(), r["ToCu"].ToString(),
+                    r["ThuaCu"].ToString(), r["Dien_Tich"].ToString(), r["DienTichPhapLy"].ToString(), r["Dia_Danh"].ToString(), r["InSoLieuCu"].ToString());
             }
             loadXMLStructure(fileName);
             MessageBox.Show("Đã kết xuất " + tbl.Rows.Count + " hồ sơ XML tại: " + strDuongDanFile, GlobalDefining.messCaption);

@@ -192,9 +192,11 @@ namespace LIS.Tests
         [Fact]
         public void ExportsTheDossiersOfASheetToXml()
         {
-            Sql("Insert into Xa (Ma_Xa, MaXa, XaID) Values ('99998', '99999', '1')");
-            Sql("Insert into ThuaDat (Ma_Xa, thuaDatid, Xaid, SoHieuToBanDo, SoThuTuThua, DienTich, DiaChi) Values ('99999', 7, '1', 5, 10, 250, 'Ấp Một')");
-            Sql("Insert into ThuaDat (Ma_Xa, thuaDatid, Xaid, SoHieuToBanDo, SoThuTuThua, DienTich, DiaChi) Values ('99999', 8, '1', 6, 1, 90, 'Ấp Hai')");
+            // Parcels as the program writes them (no job of it fills the server's keys); a person of the server's form.
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo) Values ('99999', '1', 'Nguyễn', 'An', '1', True, True)");
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Dia_Danh) Values ('99999', '1', 5, 10, 250, 'Ấp Một')");
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Dia_Danh) Values ('99999', '1', 6, 1, 90, 'Ấp Hai')");
+            Sql("Insert into Nguoi (NguoiID, HoTen) Values (1, 'Lê Bình')");
             string file = Ui.Out("99999", "99999XML", "99999-5-10.xml");
             string glis = Ui.Out("99999", "99999-GLis.xml");
             var f = Ui.Open(frmGMLXML.JustOnly);
@@ -202,7 +204,9 @@ namespace LIS.Tests
             Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
             Assert.Contains("<dienTich>250</dienTich>", File.ReadAllText(file));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "99999-6-1.xml")));
-            Assert.Contains("<gLIS>", File.ReadAllText(glis));
+            new System.Xml.XmlDocument().Load(file);
+            new System.Xml.XmlDocument().Load(glis);
+            Assert.Contains("<hoTen>Lê Bình</hoTen>", File.ReadAllText(glis));
             f.Close();
         }
 
