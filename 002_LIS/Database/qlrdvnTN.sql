@@ -139,6 +139,11 @@ CREATE TABLE [DaDangKy] (
   [codeten8] TEXT
 );
 CREATE TABLE [DaMucDichSuDung] (
+  [loaiMucDichSuDungKiemKeID] TEXT,
+  [mucDichSudungChiTiet] TEXT,
+  [soHieuToBanDo] INT,
+  [soThuTuThua] INT,
+  [suDungChung] INT,
   [DaMucDichSuDungID] DOUBLE,
   [TrangThai] DOUBLE,
   [DienTich] DOUBLE,
@@ -209,6 +214,7 @@ CREATE TABLE [DiaDanh] (
   PRIMARY KEY ([DD_ID])
 );
 CREATE TABLE [DonDangKy] (
+  [daiDienKhaiTrinhId] INT,
   [DonDangKyID] DOUBLE,
   [ngayDangKy] TEXT,
   [MaDon] TEXT,
@@ -311,6 +317,10 @@ CREATE TABLE [giaoDichBaoDam] (
   [giaoDichBaoDamID] TEXT
 );
 CREATE TABLE [GiayChungNhan] (
+  [daCongNhanPhapLy] INT,
+  [soPhatHanh] TEXT,
+  [soVaoSo] INT,
+  [soHoSoGoc] TEXT,
   [GiayChungNhanID] DOUBLE,
   [TrangThai] DOUBLE,
   [maVach] TEXT,
@@ -607,15 +617,17 @@ CREATE TABLE [MucLuc] (
   [codeten99] INT
 );
 CREATE TABLE [Nguoi] (
+  [HoDem2] TEXT,
+  [Ten2] TEXT,
   [NguoiID] DOUBLE,
   [trangThai] DOUBLE,
   [loaiDoiTuongId] TEXT,
   [HoTen2] TEXT,
-  [HoGiaDinh] TEXT,
-  [InHoOngBa] TEXT,
+  [HoGiaDinh] YESNO DEFAULT 0,
+  [InHoOngBa] YESNO DEFAULT 0,
   [HoTen] TEXT,
   [namSinh] TEXT,
-  [gioiTinh] TEXT,
+  [gioiTinh] YESNO DEFAULT 0,
   [diaChi] TEXT,
   [dantocID] TEXT,
   [namSinh2] TEXT,
@@ -627,6 +639,8 @@ CREATE TABLE [Nguoi] (
   [voChongDongSuDung] YESNO DEFAULT 0
 );
 CREATE TABLE [NguoiDonDangKy] (
+  [NguoiID] INT,
+  [donDangKyID] INT,
   [NguoiDonDangKyId] TEXT
 );
 CREATE TABLE [NguoiDung] (
@@ -648,6 +662,8 @@ CREATE TABLE [NguonGoc] (
   PRIMARY KEY ([MSNguonGoc])
 );
 CREATE TABLE [nguonGocGiaoDat] (
+  [thuaDatID] INT,
+  [ChiTiet] TEXT,
   [loaiNguonGocSuDungDatId] TEXT,
   [DaMucDichSuDungID] TEXT,
   [trangThai] DOUBLE,
@@ -806,6 +822,9 @@ CREATE TABLE [TaiLieuDoDac] (
   PRIMARY KEY ([MSTaiLieuDoDac])
 );
 CREATE TABLE [ThongTinBoSung] (
+  [soGiayTo] TEXT,
+  [NoiCap] TEXT,
+  [laThongTinChinh] YESNO DEFAULT 0,
   [NguoiID] DOUBLE,
   [TrangThai] DOUBLE,
   [laThongTinCuaChuThe] DOUBLE,
@@ -1413,6 +1432,61 @@ INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSu
 INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDN',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng tự nhiên','1.2.3.1','50 năm',NULL,NULL);
 INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDT',NULL,NULL,'RDD','     Đất có rừng đặc dụng là rừng trồng','1.2.3.2','50 năm',NULL,NULL);
 INSERT INTO LoaiDat(ChiTiet,DoiTuongSDQL,MDSuDung,LoaiMucDichSuDungID,Ma_LD,MDSuDungGCN,Ten_LD,ThuTu,TH_Han,MaLoaiDat,Ky_Hieu) VALUES(1,NULL,'RDM',NULL,NULL,'RDD','     Đất đang được sử dụng để phát triển rừng đặc dụng','1.2.3.3','50 năm',NULL,NULL);
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'NNP','NNP','Đất nông nghiệp','1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'SXN','SXN','Đất sản xuất nông nghiệp','1.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'CHN','CHN','   Đất trồng cây hàng năm','1.1.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'LUA','LUA','      Đất trồng lúa','1.1.1.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'LUC','LUC','         Đất chuyên trồng lúa nước','1.1.1.1.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'LUK','LUK','         Đất trồng lúa nước còn lại','1.1.1.1.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'LUN','LUN','         Đất trồng lúa nương','1.1.1.1.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'HNK','HNK','      Đất trồng cây hàng năm khác','1.1.1.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'BHK','BHK','         Đất bằng trồng cây hàng năm khác','1.1.1.2.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'NHK','NHK','         Đất nương rẫy trồng cây hàng năm khác','1.1.1.2.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'CLN','CLN','   Đất trồng cây lâu năm','1.1.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'LNP','LNP','Đất lâm nghiệp','1.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'RSX','RSX','   Đất rừng sản xuất','1.2.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'RPH','RPH','   Đất rừng phòng hộ','1.2.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'RDD','RDD','   Đất rừng đặc dụng','1.2.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'NTS','NTS','Đất nuôi trồng thủy sản','1.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'LMU','LMU','Đất làm muối','1.4');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'NKH','NKH','Đất nông nghiệp khác','1.5');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'PNN','PNN','Đất phi nông nghiệp','2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'OCT','OCT','Đất ở','2.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'ONT','ONT','   Đất ở tại nông thôn','2.1.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'ODT','ODT','   Đất ở tại đô thị','2.1.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'CDG','CDG','Đất chuyên dùng','2.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'TSC','TSC','   Đất xây dựng trụ sở cơ quan','2.2.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'CQP','CQP','   Đất quốc phòng','2.2.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'CAN','CAN','   Đất an ninh','2.2.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DTS','DTS','      Đất xây dựng trụ sở của tổ chức sự nghiệp','2.2.4.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DVH','DVH','      Đất xây dựng cơ sở văn hóa','2.2.4.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DXH','DXH','      Đất xây dựng cơ sở dịch vụ xã hội','2.2.4.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DYT','DYT','      Đất xây dựng cơ sở y tế','2.2.4.4');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DGD','DGD','      Đất xây dựng cơ sở giáo dục và đào tạo','2.2.4.5');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DTT','DTT','      Đất xây dựng cơ sở thể dục thể thao','2.2.4.6');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DKH','DKH','      Đất xây dựng cơ sở khoa học và công nghệ','2.2.4.7');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'CSK','CSK','   Đất sản xuất, kinh doanh phi nông nghiệp','2.2.5');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'SKC','SKC','      Đất cơ sở sản xuất phi nông nghiệp','2.2.5.5');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'SKS','SKS','      Đất sử dụng cho hoạt động khoáng sản','2.2.5.6');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'SKX','SKX','      Đất sản xuất vật liệu xây dựng, làm đồ gốm','2.2.5.7');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'CCC','CCC','   Đất có mục đích công cộng','2.2.6');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DGT','DGT','      Đất giao thông','2.2.6.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DTL','DTL','      Đất thủy lợi','2.2.6.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DDT','DDT','      Đất có di tích lịch sử - văn hóa','2.2.6.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DNL','DNL','      Đất công trình năng lượng','2.2.6.7');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DBV','DBV','      Đất công trình bưu chính, viễn thông','2.2.6.8');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DCH','DCH','      Đất chợ','2.2.6.9');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DRA','DRA','      Đất bãi thải, xử lý chất thải','2.2.6.10');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'TON','TON','Đất cơ sở tôn giáo','2.3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'TIN','TIN','Đất cơ sở tín ngưỡng','2.4');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'NTD','NTD','Đất làm nghĩa trang, nghĩa địa, nhà tang lễ, nhà hỏa táng','2.5');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'SON','SON','Đất sông, ngòi, kênh, rạch, suối','2.6');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'MNC','MNC','Đất có mặt nước chuyên dùng','2.7');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'PNK','PNK','Đất phi nông nghiệp khác','2.8');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(0,'CSD','CSD','Đất chưa sử dụng','3');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'BCS','BCS','Đất bằng chưa sử dụng','3.1');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'DCS','DCS','Đất đồi núi chưa sử dụng','3.2');
+INSERT INTO LoaiDat(ChiTiet,MDSuDung,MDSuDungGCN,Ten_LD,ThuTu) VALUES(1,'NCS','NCS','Núi đá không có rừng cây','3.3');
 INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(0.0,'Cấp mới');
 INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(1.0,'Cấp đổi');
 INSERT INTO LoaiDon(LoaiDon,TenLoaiDon) VALUES(2.0,'Biến động');
@@ -1503,6 +1577,71 @@ INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDS
 INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NPC-CNQ-KTT',41.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất không thu tiền sử dụng đất',NULL,NULL);
 INSERT INTO NguonGoc(loaiNguonGocSuDungDatId,NguonGocTat,MSNguonGoc,NguonGoc,MDSuDungGCN,NguonGocID) VALUES(NULL,'NPC-CNQ-CTT',42.0,'Nhận quyền theo thỏa thuận phân chia tài sản được công nhận QSDĐ như giao đất có thu tiền sử dụng đất',NULL,NULL);
 INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NNP','1','Đất nông nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SXN','1.1','Đất sản xuất nông nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CHN','1.1.1','   Đất trồng cây hàng năm');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUA','1.1.1.1','      Đất trồng lúa');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUC','1.1.1.1.1','         Đất chuyên trồng lúa nước');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUK','1.1.1.1.2','         Đất trồng lúa nước còn lại');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUN','1.1.1.1.3','         Đất trồng lúa nương');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('HNK','1.1.1.2','      Đất trồng cây hàng năm khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('BHK','1.1.1.2.1','         Đất bằng trồng cây hàng năm khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NHK','1.1.1.2.2','         Đất nương rẫy trồng cây hàng năm khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CLN','1.1.2','   Đất trồng cây lâu năm');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LNP','1.2','Đất lâm nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('RSX','1.2.1','   Đất rừng sản xuất');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('RPH','1.2.2','   Đất rừng phòng hộ');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('RDD','1.2.3','   Đất rừng đặc dụng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NTS','1.3','Đất nuôi trồng thủy sản');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('LMU','1.4','Đất làm muối');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NKH','1.5','Đất nông nghiệp khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('PNN','2','Đất phi nông nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('OCT','2.1','Đất ở');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('ONT','2.1.1','   Đất ở tại nông thôn');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('ODT','2.1.2','   Đất ở tại đô thị');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CDG','2.2','Đất chuyên dùng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('TSC','2.2.1','   Đất xây dựng trụ sở cơ quan');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CQP','2.2.2','   Đất quốc phòng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CAN','2.2.3','   Đất an ninh');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTS','2.2.4.1','      Đất xây dựng trụ sở của tổ chức sự nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DVH','2.2.4.2','      Đất xây dựng cơ sở văn hóa');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DXH','2.2.4.3','      Đất xây dựng cơ sở dịch vụ xã hội');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DYT','2.2.4.4','      Đất xây dựng cơ sở y tế');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DGD','2.2.4.5','      Đất xây dựng cơ sở giáo dục và đào tạo');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTT','2.2.4.6','      Đất xây dựng cơ sở thể dục thể thao');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DKH','2.2.4.7','      Đất xây dựng cơ sở khoa học và công nghệ');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DNG','2.2.4.8','      Đất xây dựng cơ sở ngoại giao');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DSK','2.2.4.9','      Đất xây dựng công trình sự nghiệp khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CSK','2.2.5','   Đất sản xuất, kinh doanh phi nông nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKK','2.2.5.1','      Đất khu công nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKN','2.2.5.2','      Đất cụm công nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKT','2.2.5.3','      Đất khu chế xuất');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('TMD','2.2.5.4','      Đất thương mại, dịch vụ');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKC','2.2.5.5','      Đất cơ sở sản xuất phi nông nghiệp');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKS','2.2.5.6','      Đất sử dụng cho hoạt động khoáng sản');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKX','2.2.5.7','      Đất sản xuất vật liệu xây dựng, làm đồ gốm');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CCC','2.2.6','   Đất có mục đích công cộng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DGT','2.2.6.1','      Đất giao thông');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTL','2.2.6.2','      Đất thủy lợi');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DDT','2.2.6.3','      Đất có di tích lịch sử - văn hóa');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DDL','2.2.6.4','      Đất danh lam thắng cảnh');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DSH','2.2.6.5','      Đất sinh hoạt cộng đồng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DKV','2.2.6.6','      Đất khu vui chơi, giải trí công cộng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DNL','2.2.6.7','      Đất công trình năng lượng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DBV','2.2.6.8','      Đất công trình bưu chính, viễn thông');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DCH','2.2.6.9','      Đất chợ');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DRA','2.2.6.10','      Đất bãi thải, xử lý chất thải');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DCK','2.2.6.11','      Đất công trình công cộng khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('TON','2.3','Đất cơ sở tôn giáo');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('TIN','2.4','Đất cơ sở tín ngưỡng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NTD','2.5','Đất làm nghĩa trang, nghĩa địa, nhà tang lễ, nhà hỏa táng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('SON','2.6','Đất sông, ngòi, kênh, rạch, suối');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('MNC','2.7','Đất có mặt nước chuyên dùng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('PNK','2.8','Đất phi nông nghiệp khác');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('CSD','3','Đất chưa sử dụng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('BCS','3.1','Đất bằng chưa sử dụng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('DCS','3.2','Đất đồi núi chưa sử dụng');
+INSERT INTO TKDatDai(MDSuDung,ThuTu,TenLoaiDat) VALUES('NCS','3.3','Núi đá không có rừng cây');
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.1','     Đất có rừng sản xuất là rừng tự nhiên','RSN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.2','     Đất có rừng sản xuất là rừng trồng','RST',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.1.3','     Đất đang được sử dụng để phát triển rừng sản xuất','RSM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
@@ -1512,6 +1651,24 @@ INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","1
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.1','     Đất có rừng đặc dụng là rừng tự nhiên','RDN',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.2','     Đất có rừng đặc dụng là rừng trồng','RDT',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
 INSERT INTO TKDatNongNghiep(ThuTu,TenLoaiDat,MDSuDung,"4","5","6","7","8","9","10","11","12","13","14","15","16","17") VALUES('1.2.3.3','     Đất đang được sử dụng để phát triển rừng đặc dụng','RDM',NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL);
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('NNP','1','Đất nông nghiệp');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('SXN','1.1','Đất sản xuất nông nghiệp');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CHN','1.1.1','   Đất trồng cây hàng năm');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUA','1.1.1.1','      Đất trồng lúa');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUC','1.1.1.1.1','         Đất chuyên trồng lúa nước');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUK','1.1.1.1.2','         Đất trồng lúa nước còn lại');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LUN','1.1.1.1.3','         Đất trồng lúa nương');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('HNK','1.1.1.2','      Đất trồng cây hàng năm khác');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('BHK','1.1.1.2.1','         Đất bằng trồng cây hàng năm khác');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('NHK','1.1.1.2.2','         Đất nương rẫy trồng cây hàng năm khác');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CLN','1.1.2','   Đất trồng cây lâu năm');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LNP','1.2','Đất lâm nghiệp');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('RSX','1.2.1','   Đất rừng sản xuất');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('RPH','1.2.2','   Đất rừng phòng hộ');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('RDD','1.2.3','   Đất rừng đặc dụng');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('NTS','1.3','Đất nuôi trồng thủy sản');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('LMU','1.4','Đất làm muối');
+INSERT INTO TKDatNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('NKH','1.5','Đất nông nghiệp khác');
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSN','2.2.4','   Đất xây dựng công trình sự nghiệp',1);
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DNG','2.2.4.8','      Đất xây dựng cơ sở ngoại giao',2);
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSK','2.2.4.9','      Đất xây dựng công trình sự nghiệp khác',3);
@@ -1523,6 +1680,39 @@ INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DCK','2
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DDL','2.2.6.4','      Đất có danh lam thắng cảnh',8);
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DSH','2.2.6.5','      Đất sinh hoạt cộng đồng',9);
 INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat,ThuTu2) VALUES('DKV','2.2.6.6','      Đất khu vui chơi, giải trí công cộng',10);
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('PNN','2','Đất phi nông nghiệp');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('OCT','2.1','Đất ở');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('ONT','2.1.1','   Đất ở tại nông thôn');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('ODT','2.1.2','   Đất ở tại đô thị');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CDG','2.2','Đất chuyên dùng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('TSC','2.2.1','   Đất xây dựng trụ sở cơ quan');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CQP','2.2.2','   Đất quốc phòng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CAN','2.2.3','   Đất an ninh');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTS','2.2.4.1','      Đất xây dựng trụ sở của tổ chức sự nghiệp');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DVH','2.2.4.2','      Đất xây dựng cơ sở văn hóa');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DXH','2.2.4.3','      Đất xây dựng cơ sở dịch vụ xã hội');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DYT','2.2.4.4','      Đất xây dựng cơ sở y tế');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DGD','2.2.4.5','      Đất xây dựng cơ sở giáo dục và đào tạo');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTT','2.2.4.6','      Đất xây dựng cơ sở thể dục thể thao');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DKH','2.2.4.7','      Đất xây dựng cơ sở khoa học và công nghệ');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CSK','2.2.5','   Đất sản xuất, kinh doanh phi nông nghiệp');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKC','2.2.5.5','      Đất cơ sở sản xuất phi nông nghiệp');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKS','2.2.5.6','      Đất sử dụng cho hoạt động khoáng sản');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('SKX','2.2.5.7','      Đất sản xuất vật liệu xây dựng, làm đồ gốm');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('CCC','2.2.6','   Đất có mục đích công cộng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DGT','2.2.6.1','      Đất giao thông');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DTL','2.2.6.2','      Đất thủy lợi');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DDT','2.2.6.3','      Đất có di tích lịch sử - văn hóa');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DNL','2.2.6.7','      Đất công trình năng lượng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DBV','2.2.6.8','      Đất công trình bưu chính, viễn thông');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DCH','2.2.6.9','      Đất chợ');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('DRA','2.2.6.10','      Đất bãi thải, xử lý chất thải');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('TON','2.3','Đất cơ sở tôn giáo');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('TIN','2.4','Đất cơ sở tín ngưỡng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('NTD','2.5','Đất làm nghĩa trang, nghĩa địa, nhà tang lễ, nhà hỏa táng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('SON','2.6','Đất sông, ngòi, kênh, rạch, suối');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('MNC','2.7','Đất có mặt nước chuyên dùng');
+INSERT INTO TKDatPhiNongNghiep(MDSuDung,ThuTu,TenLoaiDat) VALUES('PNK','2.8','Đất phi nông nghiệp khác');
 INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(1,'Bản đồ địa chính chính quy');
 INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(2,'Bản đồ giải thửa');
 INSERT INTO TaiLieuDoDac(MSTaiLieuDoDac,TaiLieuDoDac) VALUES(3,'Trích đo địa chính');
