@@ -185,13 +185,13 @@ CREATE TABLE [DangKyThua] (
   [dangKyThuaId] TEXT
 );
 CREATE TABLE [DanToc] (
-  [MSDanToc] DOUBLE,
+  [MSDanToc] DOUBLE NOT NULL,
   [TenDanToc] TEXT(100),
   [TenGoiKhac] TEXT(255),
   PRIMARY KEY ([MSDanToc])
 );
 CREATE TABLE [Dia_Danh] (
-  [DD_ID] TEXT,
+  [DD_ID] TEXT NOT NULL,
   [Ten_DD] TEXT,
   [Ma_Xa] TEXT,
   PRIMARY KEY ([DD_ID])
@@ -299,7 +299,7 @@ CREATE TABLE [DSThuaDaTach] (
   [codeten8] TEXT
 );
 CREATE TABLE [DTSD] (
-  [Ma_DTSD] TEXT,
+  [Ma_DTSD] TEXT NOT NULL,
   [TEN_DTSD] TEXT,
   [VietTat] TEXT,
   PRIMARY KEY ([Ma_DTSD])
@@ -443,7 +443,7 @@ CREATE TABLE [Huyen] (
   [HuyenID] TEXT,
   [TinhID] TEXT,
   [Ma_Tinh] TEXT,
-  [Ma_Huyen] TEXT,
+  [Ma_Huyen] TEXT NOT NULL,
   [Ten_Huyen] TEXT,
   PRIMARY KEY ([Ma_Huyen])
 );
@@ -456,7 +456,7 @@ CREATE TABLE [LienKetDiaChi] (
 );
 CREATE TABLE [LoaiBienDong] (
   [MSLoaiBienDong] DOUBLE,
-  [KyHieuBienDong] TEXT(50),
+  [KyHieuBienDong] TEXT(50) NOT NULL,
   [TenLoaiBienDong] TEXT(255),
   [MoTa] MEMO,
   [ThuTu] INT,
@@ -466,7 +466,7 @@ CREATE TABLE [LoaiBienDong] (
 CREATE TABLE [LoaiDat] (
   [ChiTiet] INT,
   [DoiTuongSDQL] TEXT(20),
-  [MDSuDung] TEXT,
+  [MDSuDung] TEXT NOT NULL,
   [LoaiMucDichSuDungID] INT,
   [Ma_LD] TEXT,
   [MDSuDungGCN] TEXT,
@@ -487,7 +487,7 @@ CREATE TABLE [LoaiDon] (
   PRIMARY KEY ([LoaiDon])
 );
 CREATE TABLE [LoaiGiayCN] (
-  [MSLoaiGCN] DOUBLE,
+  [MSLoaiGCN] DOUBLE NOT NULL,
   [LoaiGCN] TEXT(255),
   [TenLoaiGCN] MEMO,
   [VietTatLoaiGCN] TEXT(20),
@@ -641,7 +641,7 @@ CREATE TABLE [NguoiTruocBienDong] (
 CREATE TABLE [NguonGoc] (
   [loaiNguonGocSuDungDatId] INT,
   [NguonGocTat] TEXT,
-  [MSNguonGoc] DOUBLE,
+  [MSNguonGoc] DOUBLE NOT NULL,
   [NguonGoc] TEXT,
   [MDSuDungGCN] TEXT,
   [NguonGocID] TEXT,
@@ -1085,7 +1085,7 @@ CREATE TABLE [TieuDeTongHopMucKe] (
 );
 CREATE TABLE [Tinh] (
   [DauSoCMND] TEXT(5),
-  [MA_TINH] TEXT,
+  [MA_TINH] TEXT NOT NULL,
   [DauSoCCCD] TEXT(5),
   [TinhID] TEXT,
   [Ten_Tinh] TEXT,
@@ -1252,7 +1252,7 @@ CREATE TABLE [TrangSoMucKe] (
   [ToBanDo] DOUBLE
 );
 CREATE TABLE [TrangThaiRung] (
-  [MSTrangThaiRung] TEXT,
+  [MSTrangThaiRung] TEXT NOT NULL,
   [TenTrangThaiRung] TEXT,
   PRIMARY KEY ([MSTrangThaiRung])
 );
@@ -1261,7 +1261,7 @@ CREATE TABLE [Xa] (
   [HuyenID] TEXT,
   [MaXa] TEXT,
   [Ma_Huyen] TEXT,
-  [Ma_Xa] TEXT,
+  [Ma_Xa] TEXT NOT NULL,
   [TenXa] TEXT,
   [TongDienTich] DOUBLE,
   [TongThua] INT,

@@ -109,6 +109,7 @@ namespace LIS
                 // instead.
                 MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(cbb2258dc683fb17969ddd9df7c99f261);
                 c69df65fc00dba632d644740f0442f623.TabPages[cbb2258dc683fb17969ddd9df7c99f261].Select();
+                cbb2258dc683fb17969ddd9df7c99f261.FormClosed += delegate { ChonXa(sender, e); };
 
                
             }

@@ -370,6 +370,15 @@ namespace LIS
             // ShowDialog blocks until the picker closes, so OPEN_FROM_DIADANH is only read after
             // the user has finished with it. The dialog result itself does not decide the routing.
             System.Windows.Forms.DialogResult result = frm.ShowDialog();
+            ChonXa(sender, e);
+        }
+
+        /// <summary>
+        /// Takes the commune chosen in the picker, as a dialog or in its tab: opens the screen its button names and
+        /// sets the status bar, VISA and the "Đăng ký" menu.
+        /// </summary>
+        private void ChonXa(object sender, System.EventArgs e)
+        {
             // Value 1 opens the unregistered-parcel tool, 2 runs the showTrans2 handler and 3 runs
             // the showTrans3 handler. Any other value, including an unchanged one, opens nothing
             // but still runs the status bar, licence and menu steps below.

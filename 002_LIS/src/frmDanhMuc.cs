@@ -53,7 +53,7 @@ namespace LIS
         private void btnLuu_Click(object sender, EventArgs e)
         {
             dgDanhMuc.EndEdit();
-            if (dgDanhMuc.DataSource != null) BindingContext[dgDanhMuc.DataSource].EndCurrentEdit();
+            if (dgDanhMuc.DataSource != null && dgDanhMuc.CurrentRow?.IsNewRow != true) BindingContext[dgDanhMuc.DataSource].EndCurrentEdit();
             if (oData.oDataSet.HasChanges())
             {
                 oData.UpdateDB(oData.oDataSet, "DM", strSQL);
@@ -79,7 +79,6 @@ namespace LIS
     public class frmDonViDoVe : frmDanhMuc { public frmDonViDoVe() : base("Đơn vị đo vẽ", "Select * From DonViDoVe order by MSDonViDoVe") { } }
     public class frmDonViKiemDinh : frmDanhMuc { public frmDonViKiemDinh() : base("Đơn vị kiểm định", "Select * From CoQuanKiemDinh order by MSCoQuanKiemDinh") { } }
     public class frmLoaiQuyetDinh : frmDanhMuc { public frmLoaiQuyetDinh() : base("Loại quyết định", "Select * From LoaiQuyetDinh order by MSLoaiQuyetDinh") { } }
-    public class frmUser : frmDanhMuc { public frmUser() : base("Người dùng", "Select * From NguoiDung order by MSNguoiDung") { } }
 
     /// <summary>The commune's parcels whose owner code (or none) names no owner of the commune in CHUSD.</summary>
     public class frmSaiThuaDatChuaCoChuSD : frmDanhMuc

@@ -53,6 +53,7 @@ namespace LIS
             DataRowView r = (DataRowView)dgXa.CurrentRow.DataBoundItem;
             GlobalDefining.strMaXa = GlobalDefining.strMaXa2 = r["Ma_Xa"].ToString();
             GlobalDefining.strPaperPath = A.XmlExcel.Bang("Select Max(PaperPath) From PaperPath Where MSXa = ?", GlobalDefining.strMaXa).Rows[0][0].ToString();
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\" + GlobalDefining.strMaXa);
             GlobalDefining.TenXa = r["Ten_Xa"].ToString();
             GlobalDefining.strMaHuyen = r["Ma_Huyen"].ToString();
             GlobalDefining.TenHuyen = r["Ten_Huyen"].ToString();

@@ -44,17 +44,31 @@ namespace LIS.Tests
             main.Close();
         }
 
+        // The commune just added, chosen in the picker's tab, gets its folder and the map sheet screen opens on it.
         [Fact]
         public void PickerSetsTheChosenCommune()
         {
-            var picker = frmLietKeDiaDanh.JustOnly();
-            picker.Show();
+            string dir = Path.Combine(Application.StartupPath, "99998");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Sql("Insert into Xa (Ma_Xa, Ten_Xa, Ma_Huyen) Values ('99998', 'Xã Mới', '999')");
+            frmThongTinToBanDoVaThuaDat.ffrmThongTinToBanDoVaThuaDat = null;
+            var main = new FrmMain();
+            main.Show();
+            Ui.Call(main, "lietKeDiaDanhToolStripMenuItem_Click");
+            var picker = frmLietKeDiaDanh.fForm;
             var grid = Ui.Get<DataGridView>(picker, "dgXa");
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99999").Cells[0];
-            Ui.Get<Button>(picker, "btnDangKy").PerformClick();
-            Assert.Equal(new[] { "99999", "Xã Thử", "999", "Huyện Thử", "99", "Tỉnh Thử" },
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Ma_Xa"].Value.ToString() == "99998").Cells[0];
+            Ui.Get<Button>(picker, "btnToBanDo").PerformClick();
+            Assert.Equal(new[] { "99998", "Xã Mới", "999", "Huyện Thử", "99", "Tỉnh Thử" },
                 new[] { GlobalDefining.strMaXa, GlobalDefining.TenXa, GlobalDefining.strMaHuyen, GlobalDefining.TenHuyen, GlobalDefining.strMaTinh, GlobalDefining.TenTinh });
-            Assert.Equal(2, GlobalDefining.OPEN_FROM_DIADANH);
+            Assert.Equal(3, GlobalDefining.OPEN_FROM_DIADANH);
+            Assert.NotEqual("", Ui.Get<ToolStripStatusLabel>(main, "statuPaneTin1").Text);
+            Assert.True(Ui.Get<ToolStripMenuItem>(main, "showDangKyToolStripMenuItem").Available);
+            var screen = frmThongTinToBanDoVaThuaDat.ffrmThongTinToBanDoVaThuaDat;
+            Assert.NotNull(Ui.Get<MdiTabControl.TabControl>(main, "tabControl1").TabPages[screen]);
+            Ui.Click(screen, "badBietDoButton1_Click");
+            main.Dispose();
+            Assert.True(File.Exists(Path.Combine(dir, "BieuTongHopToThua.xls")));
         }
 
         [Theory]
@@ -75,23 +89,35 @@ namespace LIS.Tests
         [InlineData(typeof(frmDonViDoVe), "DonViDoVe", "MSDonViDoVe", "TenDonViDoVe")]
         [InlineData(typeof(frmDonViKiemDinh), "CoQuanKiemDinh", "MSCoQuanKiemDinh", "TenCoQuanKiemDinh")]
         [InlineData(typeof(frmLoaiQuyetDinh), "LoaiQuyetDinh", "MSLoaiQuyetDinh", "TenLoaiQuyetDinh")]
-        [InlineData(typeof(frmUser), "NguoiDung", "MSNguoiDung", "HoTen")]
         public void CatalogSavesEditedAddedAndDeletedRows(Type catalog, string table, string key, string name)
         {
             GlobalDefining.strMaXa = "99999";
             foreach (string k in new[] { "96", "97" })
                 Sql("Insert into " + table + " (" + key + ", " + name + (table == "Dia_Danh" ? ", Ma_Xa" : "") + ") Values ('" + k + "', 'Cũ'" + (table == "Dia_Danh" ? ", '99999'" : "") + ")");
+            string count = Scalar("Select count(*) From " + table);
             var form = (Form)Activator.CreateInstance(catalog);
             form.Show();
-            var rows = (DataTable)Ui.Get<DataGridView>(form, "dgDanhMuc").DataSource;
+            var grid = Ui.Get<DataGridView>(form, "dgDanhMuc");
+            var rows = (DataTable)grid.DataSource;
             rows.Select(key + " = '97'")[0][name] = "Mới";
             rows.Select(key + " = '96'")[0].Delete();
             DataRow added = rows.NewRow();
             added[key] = "98";
             added[name] = "Thêm";
             rows.Rows.Add(added);
-            Ui.Get<Button>(form, "btnLuu").PerformClick();
+            // Saved with the cursor on the grid's blank row for a new one, then a row typed without its key.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            Ui.Said.Clear();
+            Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
+            Assert.Empty(Ui.Said);
+            Assert.Equal(count, Scalar("Select count(*) From " + table));
+            rows = (DataTable)grid.DataSource;
+            added = rows.NewRow();
+            added[name] = "Trống";
+            rows.Rows.Add(added);
+            Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
             form.Close();
+            Assert.Equal("0", Scalar("Select count(*) From " + table + " Where " + key + " Is Null"));
             Assert.Equal("Mới", Scalar("Select " + name + " From " + table + " Where " + key + " = '97'"));
             Assert.Equal("Thêm", Scalar("Select " + name + " From " + table + " Where " + key + " = '98'"));
             Assert.Equal("0", Scalar("Select count(*) From " + table + " Where " + key + " = '96'"));
