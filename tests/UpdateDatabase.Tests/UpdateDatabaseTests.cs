@@ -59,7 +59,7 @@ public class UpdateDatabaseTests
     [Fact]
     public void SuaLoiVaNen_CompactsTheDatabase()
     {
-        string file = Path.Combine(Application.StartupPath, "Database", "qlrdvn.mdb");
+        string file = Path.Combine(Application.StartupPath, "Database", "qlrdvnTN.mdb");
         OlderDatabase(file);
         Sql(file, "CREATE TABLE Rac(x); WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000) INSERT INTO Rac SELECT randomblob(500) FROM n; DROP TABLE Rac;");
         long before = new FileInfo(file).Length;
@@ -70,7 +70,7 @@ public class UpdateDatabaseTests
         Assert.Equal(0L, Convert.ToInt64(Sql(file, "PRAGMA freelist_count")));
         Assert.True(new FileInfo(file).Length < before);
         Assert.Equal(55L, Convert.ToInt64(Sql(file, "SELECT count(*) FROM DanToc")));
-        Assert.False(File.Exists(Path.Combine(Application.StartupPath, "Database", "qlrdvn2.mdb")));
+        Assert.False(File.Exists(Path.Combine(Application.StartupPath, "Database", "qlrdvnTN2.mdb")));
         File.Delete(file);
     }
 

@@ -628,8 +628,8 @@ namespace UpdateDatabase
         public static bool compactDB()
         {
             JRO.JetEngine oJetEngine = new JRO.JetEngine();
-            string SRCDB = Application.StartupPath + "\\Database\\qlrdvn.mdb";
-            string DSTDB = Application.StartupPath + "\\Database\\qlrdvn2.mdb";            
+            string SRCDB = Application.StartupPath + "\\Database\\qlrdvnTN.mdb";
+            string DSTDB = Application.StartupPath + "\\Database\\qlrdvnTN2.mdb";            
 
             // Delete DSTDB file if it already exists as JRO will not overwrite
             if (System.IO.File.Exists(DSTDB))
@@ -644,7 +644,7 @@ namespace UpdateDatabase
                     + SRCDB, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DSTDB + ";Jet OLEDB:Engine Type=5");
 
                 // If the delete succeeds but the move fails, the catch returns false while only
-                // qlrdvn2.mdb holds the data.
+                // qlrdvnTN2.mdb holds the data.
                 System.IO.File.Delete(SRCDB);
                 System.IO.File.Move(DSTDB, SRCDB);
                 return true;
