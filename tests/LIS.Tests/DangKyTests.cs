@@ -106,7 +106,6 @@ namespace LIS.Tests
             // After a restart the paper folder is the one stored for the commune, taken when the commune is chosen.
             GlobalDefining.strPaperPath = "";
             TestDb.Sql("Insert into PaperPath (MSXa, PaperPath) Values ('99999', '" + papers + "')");
-            TestDb.Sql("Insert into Xa (Ma_Xa, Ten_Xa) Values ('99999', 'An Bình')");
             var picker = frmLietKeDiaDanh.JustOnly();
             picker.Show();
             var xa = Ui.Get<DataGridView>(picker, "dgXa");
