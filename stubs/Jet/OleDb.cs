@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 
 namespace System.Data.OleDb
 {
@@ -76,44 +77,69 @@ namespace System.Data.OleDb
         }
     }
 
+    // Reads its rows at once: SQLite keeps the file locked against writers while a statement runs, and Jet lets a program
+    // write while its readers are open. The SQLite reader stays open for the names of the columns.
     public sealed class OleDbDataReader : DbDataReader
     {
         readonly DbDataReader r;
         readonly OleDbConnection closeWith;
         readonly Type[] types;
-        internal OleDbDataReader(DbDataReader reader, OleDbConnection closeWith, Type[] types) { r = reader; this.closeWith = closeWith; this.types = types; }
-        public override object this[int ordinal] => r[ordinal];
-        public override object this[string name] => r[name];
+        readonly List<object[]> rows = new List<object[]>();
+        int row = -1;
+        internal OleDbDataReader(DbDataReader reader, OleDbConnection closeWith, Type[] types)
+        {
+            r = reader; this.closeWith = closeWith;
+            this.types = types ?? Enumerable.Range(0, r.FieldCount).Select(r.GetFieldType).ToArray();
+            while (r.Read())
+            {
+                rows.Add(new object[r.FieldCount]);
+                r.GetValues(rows[rows.Count - 1]);
+            }
+        }
+        public override object this[int ordinal] => GetValue(ordinal);
+        public override object this[string name] => GetValue(GetOrdinal(name));
         public override int Depth => r.Depth;
         public override int FieldCount => r.FieldCount;
-        public override bool HasRows => r.HasRows;
+        public override bool HasRows => rows.Count > 0;
         public override bool IsClosed => r.IsClosed;
         public override int RecordsAffected => r.RecordsAffected;
-        public override bool GetBoolean(int ordinal) => r.GetBoolean(ordinal);
-        public override byte GetByte(int ordinal) => r.GetByte(ordinal);
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => r.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
-        public override char GetChar(int ordinal) => r.GetChar(ordinal);
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => r.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
+        public override bool GetBoolean(int ordinal) => Convert.ToBoolean(GetValue(ordinal));
+        public override byte GetByte(int ordinal) => Convert.ToByte(GetValue(ordinal));
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => Copy((byte[])GetValue(ordinal), dataOffset, buffer, bufferOffset, length);
+        public override char GetChar(int ordinal) => Convert.ToChar(GetValue(ordinal));
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => Copy(GetString(ordinal).ToCharArray(), dataOffset, buffer, bufferOffset, length);
+        static long Copy<T>(T[] a, long from, T[] to, int at, int length)
+        {
+            if (to == null) return a.Length;
+            length = (int)Math.Max(0, Math.Min(length, a.Length - from));
+            Array.Copy(a, from, to, at, length);
+            return length;
+        }
         public override string GetDataTypeName(int ordinal) => r.GetDataTypeName(ordinal);
-        public override DateTime GetDateTime(int ordinal) => r.GetDateTime(ordinal);
-        public override decimal GetDecimal(int ordinal) => r.GetDecimal(ordinal);
-        public override double GetDouble(int ordinal) => r.GetDouble(ordinal);
+        public override DateTime GetDateTime(int ordinal) => Convert.ToDateTime(GetValue(ordinal));
+        public override decimal GetDecimal(int ordinal) => Convert.ToDecimal(GetValue(ordinal));
+        public override double GetDouble(int ordinal) => Convert.ToDouble(GetValue(ordinal));
         public override IEnumerator GetEnumerator() => new DbEnumerator(this);
-        public override Type GetFieldType(int ordinal) => types?[ordinal] ?? r.GetFieldType(ordinal);
-        public override float GetFloat(int ordinal) => r.GetFloat(ordinal);
-        public override Guid GetGuid(int ordinal) => r.GetGuid(ordinal);
-        public override short GetInt16(int ordinal) => r.GetInt16(ordinal);
-        public override int GetInt32(int ordinal) => r.GetInt32(ordinal);
-        public override long GetInt64(int ordinal) => r.GetInt64(ordinal);
+        public override Type GetFieldType(int ordinal) => types[ordinal];
+        public override float GetFloat(int ordinal) => Convert.ToSingle(GetValue(ordinal));
+        public override Guid GetGuid(int ordinal) => (Guid)GetValue(ordinal);
+        public override short GetInt16(int ordinal) => Convert.ToInt16(GetValue(ordinal));
+        public override int GetInt32(int ordinal) => Convert.ToInt32(GetValue(ordinal));
+        public override long GetInt64(int ordinal) => Convert.ToInt64(GetValue(ordinal));
         public override string GetName(int ordinal) => r.GetName(ordinal);
         public override int GetOrdinal(string name) => r.GetOrdinal(name);
         public override DataTable GetSchemaTable() => r.GetSchemaTable();
-        public override string GetString(int ordinal) => r.GetString(ordinal);
-        public override object GetValue(int ordinal) => r.GetValue(ordinal);
-        public override int GetValues(object[] values) => r.GetValues(values);
-        public override bool IsDBNull(int ordinal) => r.IsDBNull(ordinal);
+        public override string GetString(int ordinal) => (string)GetValue(ordinal);
+        public override object GetValue(int ordinal) => rows[row][ordinal];
+        public override int GetValues(object[] values)
+        {
+            int n = Math.Min(values.Length, FieldCount);
+            Array.Copy(rows[row], values, n);
+            return n;
+        }
+        public override bool IsDBNull(int ordinal) => GetValue(ordinal) is DBNull;
         public override bool NextResult() => r.NextResult();
-        public override bool Read() => r.Read();
+        public override bool Read() => ++row < rows.Count;
         public override void Close() { r.Close(); closeWith?.Close(); }
     }
 

@@ -142,7 +142,7 @@ namespace LIS.Tests
         {
             var f = Ui.Open(frmSapXep.JustOnly);
             Ui.Click(f, "btnSapXep_Click");
-            Assert.NotEqual("0", Scalar("Select codeten From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            Assert.Equal("3", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999' and codeten > 0"));
             Ui.Click(f, "btnDelete_Click");
             Assert.Equal("0", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '3'"));
             Assert.Equal("1", Scalar("Select count(*) From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '3'"));

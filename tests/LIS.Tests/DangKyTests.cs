@@ -147,6 +147,9 @@ namespace LIS.Tests
             string notice = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "ThongBaoDangKy"), "*-TBCapGiay.doc").Single());
             Assert.Contains("Nguyễn Văn An", notice);
             Assert.Contains("Đơn vị hành chính: Xã", notice);
+            Get<TextBox>(Ten).Text = "Văn Sửa";
+            Ui.Answer(() => Call("saveButton_Click"));
+            Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
         [Fact]

@@ -207,13 +207,17 @@ namespace LIS.Tests
         [Fact]
         public void ReadsAFamisMapReport()
         {
-            File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|" });
+            File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|", "|11| | |120| | |Tran Thi Binh|Ap Mot 2|LUC|" });
+            Sql("Insert into Huyen (Ma_Huyen, Ten_Huyen, Ma_Tinh) Values ('999', 'Huyện Thử', '99')");
+            Sql("Insert into Tinh (Ma_Tinh, Ten_Tinh) Values ('99', 'Tỉnh Thử')");
             var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
             Ui.Files = new[] { Path.Combine(dir, "DC5.txt") };
             Ui.Click(f, "btnOpenFileDlg_Click");
             Ui.Files = null;
             Ui.Click(f, "btnLayThongTin_Click");
             Assert.Equal("1", Scalar("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TO_BD = 5 and TCT = '10' and DT = 250"));
+            Ui.Click(f, "btnChuyenThongTin_Click");
+            Assert.Equal("2", Scalar("Select count(*) From ThuaDat t, ChuSD c Where t.Ma_Xa = '99999' and c.Ma_Xa = '99999' and t.Ma_CSD = c.Ma_CSD"));
             f.Close();
         }
     }
