@@ -40,6 +40,8 @@ namespace System.Data.OleDb
             try
             {
                 c.Open();
+                // SQLite reads the file at its first statement: a file that is no database fails here, as in Jet's Open.
+                using (var cmd = new SQLiteCommand("SELECT count(*) FROM sqlite_master", c)) cmd.ExecuteScalar();
                 JetSql.Bind(c);
                 Load(c);
             }

@@ -111,6 +111,13 @@ namespace LIS.Tests
             TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, DuDieuKienCapGiay, DaDangKy, KhuDanCu) Values ('99999', '1', 1, 1, 321, 'SKC', 'TK-CNQ-KTT', True, True, False)");
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 1, 2, 5)");
             Form f = Open(typeof(frmCapNhatThongTinTuMellaza));
+            string text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllText(text, "no database");
+            Ui.Files = new[] { text };
+            Ui.Said.Clear();
+            Click(f, "btnOpenFileDlg");
+            Ui.Files = null;
+            Assert.Contains("Không kết nối được với Mellaza, vui lòng chọn lại file !", Ui.Said);
             FieldInfo fi = f.GetType().GetField("mellazaConnection", BindingFlags.NonPublic | BindingFlags.Instance);
             object conn = Activator.CreateInstance(fi.FieldType, TestDb.Conn(other));
             fi.FieldType.GetMethod("Open").Invoke(conn, null);
