@@ -24,7 +24,8 @@ namespace System.Data.OleDb
                     {
                         var row = new object[reader.FieldCount];
                         for (int i = 0; i < row.Length; i++) row[i] = reader.GetValue(i);
-                        if (row.Any(v => v != null)) rows.Add(row);
+                        // Blank rows count from the first used one on, as in the sheet's used range.
+                        if (rows.Count > 0 || row.Any(v => v != null)) rows.Add(row);
                     }
                     int n = rows.Count == 0 ? 1 : rows.Max(r => r.Length);
                     var names = new List<string>();

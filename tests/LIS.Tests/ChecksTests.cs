@@ -234,7 +234,7 @@ namespace LIS.Tests
             Directory.CreateDirectory(root);
             Ui.Out("99999", "DSToThuaKhongVao.xls");
             string xlsx = Ui.Xlsx(new[] { "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10" }, new[] { "STT", "Họ tên", "Tờ", "Thửa", "GCN", "Giấy tờ", "", "", "", "" },
-                new[] { "1", "Nguyễn Thị An", "5", "10", "GCN5x10.pdf", "GT5x10.pdf", "", "", "", "" });
+                new string[0], new[] { "1", "Nguyễn Thị An", "5", "10", "GCN5x10.pdf", "GT5x10.pdf", "", "", "", "" });
             var f = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
             Ui.Get<TextBox>(f, "textBox1").Text = xlsx;
             frmImportThongTinHoSoQuet.SelectedTable = "Sheet1$";
@@ -244,6 +244,9 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Thị An", Scalar("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
             Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Scalar("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
             Assert.Equal(root, Scalar("Select PaperPath From PaperPath Where MSXa = '99999'"));
+            string missing = Ui.Out("99999", "DSFileLoi.xls");
+            Ui.Click(f, "btnCheckDataExcel_Click");
+            Assert.Contains("GCN5x10.pdf", File.ReadAllText(missing));
             f.Close();
         }
 
