@@ -205,6 +205,8 @@ namespace System.Data.OleDb
                     x.X = primary ? "INTEGER" : "INTEGER PRIMARY KEY AUTOINCREMENT";
                 }
                 else if (ddl && Is(x, "number")) x.X = "DOUBLE";
+                // A Yes/No field is never Null: a new row, or a Null given it, holds False.
+                else if (ddl && Is(x, "yesno")) x.X += " NOT NULL ON CONFLICT REPLACE DEFAULT 0";
                 // Jet compares a function's text with a number as numbers (Trim(ToBD) = 5): a NUMERIC-typed number makes
                 // SQLite convert the text.
                 else if (x.K == 'p' && "= <> < > <= >=".Split(' ').Contains(x.X) && At(t, n)?.K == 'i' && char.IsDigit(t[n].X[0])

@@ -176,6 +176,9 @@ namespace LIS.Tests
             Ui.Set(f, "stTemp", TestDb.Conn(map));
             Click(f, "btnChuyenThongTinBanDo");
             Assert.Equal("Đỗ Lan|80", Scalar("Select HoVaTenCSD & '|' & DienTich From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 6 and ThuaSo = 6"));
+            string sheet = Ui.Out("BieuMau", "DSSoSanhBanDoVaPhanMemGDS.xls");
+            Ui.Click(f, "cmdSoSanhExcel_Click");
+            Assert.Contains("Đỗ Lan", File.ReadAllText(sheet));
         }
 
         [Fact]
