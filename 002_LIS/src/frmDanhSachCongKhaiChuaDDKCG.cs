@@ -401,7 +401,7 @@ namespace LIS
         private void CapNhatStt(string sOrder)
         {
             int iStt = 0;
-            foreach (DataRow oRow in A.XmlExcel.Bang("Select b.SH_BD, b.Ma_Thua From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ?"
+            foreach (DataRow oRow in A.XmlExcel.Bang("Select b.SH_BD, b.Ma_Thua From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ?"
                 + " and Abs(DN) = 1 and Abs(DuDieuKienCapGiay) = 0 Order By " + sOrder, LIS.Components.GlobalDefining.strMaXa).Rows)
             {
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("Update ThuaDat set ThuTuDSCDDKCG = ? Where SH_BD = ? and Ma_Thua = ? and Ma_Xa = ?",

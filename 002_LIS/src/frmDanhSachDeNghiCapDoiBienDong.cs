@@ -161,7 +161,7 @@ namespace LIS
         {
             string strFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + (bHoGiaDinh ? "DSDeNghiCapDoiBienDong4.xls" : "DSTCCapDoiBienDong4.xls");
             _sqlstr = "Select Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_Chi, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, SoPhatHanhGCN, SoGCN, a.Ma_DTSD, LoaiDon";
-            _sqlstr += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and Abs(DN) = 1 and (LoaiDon = 1 or LoaiDon = 2) and a.Ma_DTSD " + (bHoGiaDinh ? "=" : "<>") + " '1'";
+            _sqlstr += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? and Abs(DN) = 1 and (LoaiDon = 1 or LoaiDon = 2) and a.Ma_DTSD " + (bHoGiaDinh ? "=" : "<>") + " '1'";
             _sqlstr += c813a8d785a3b6de7aa06aef6694abfcc.Checked ? " Order By SH_BD, Ma_Thua" : " Order By codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, a.Ma_CSD, SH_BD, Ma_Thua";
             StreamWriter sw = A.XmlExcel.Mo(strFile, "DSDeNghi", 11);
             A.XmlExcel.Tieu(sw, 11, "UBND " + GlobalDefining.TenXa.ToUpper());

@@ -18,7 +18,7 @@ namespace LIS
 
         public frmExportThongTinHoSoQuet()
             : base("Thông tin hồ sơ quét",
-                "Select a.HO_CSD, a.Ten_CSD, b.SH_BD, b.Ma_Thua from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? Order by b.SH_BD, b.Ma_Thua",
+                "Select a.HO_CSD, a.Ten_CSD, b.SH_BD, b.Ma_Thua from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? Order by b.SH_BD, b.Ma_Thua",
                 "ThongTinHoSoQuet", false)
         {
             bTieuDe = true;

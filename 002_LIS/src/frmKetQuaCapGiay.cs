@@ -91,7 +91,7 @@ namespace LIS
         {
             string strFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "KetQuaCapGiay.xls";
             strSQL = "Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_Chi, SoPhatHanhGCN, SoGCN, NgayCapGCN";
-            strSQL += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and ((SoPhatHanhGCN <> '' and SoPhatHanhGCN <> '0') or (SoGCN <> '' and SoGCN <> '0'))";
+            strSQL += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? and ((SoPhatHanhGCN <> '' and SoPhatHanhGCN <> '0') or (SoGCN <> '' and SoGCN <> '0'))";
             strSQL += " Order By SH_BD, Ma_Thua";
             System.IO.StreamWriter sw = A.XmlExcel.Mo(strFile, "KetQuaCapGiay", 10);
             A.XmlExcel.Tieu(sw, 10, lblTenXN.Text);

@@ -9,7 +9,7 @@ namespace LIS
         public frmSoMucKeTam()
             : base("Sổ mục kê tạm",
                 "Select b.SH_BD, b.Ma_Thua, a.HO_CSD, a.Ten_CSD, b.Dien_Tich, b.DienTichTho, b.Ma_MDSD, b.Ma_LD, b.Dia_Danh from ChuSD a, ThuaDat b"
-                + " Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? Order by b.SH_BD, b.Ma_Thua",
+                + " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? Order by b.SH_BD, b.Ma_Thua",
                 "SoMucKeTam", false) { }
     }
 }

@@ -149,9 +149,11 @@ namespace LIS.Tests
         [Fact]
         public void CertificateResultsListTheIssuedParcels()
         {
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
             frmKetQuaCapGiay f = Ui.Open<frmKetQuaCapGiay>();
             Ui.Click(f, "btnCapGiay_Click");
             Lists.Written(Lists.Xa + "KetQuaCapGiay.xls", "AB 123456");
+            Assert.DoesNotContain("Trùng", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "KetQuaCapGiay.xls")));
         }
 
         [Fact]

@@ -74,8 +74,8 @@ namespace LIS.Tests
         [InlineData(typeof(frmSoMucKeTam), 3)]
         public void ListWritesTheCommunesRowsAsASheet(Type screen, int rows)
         {
-            if (screen == typeof(frmDonDangKy)) // another commune's owner of a code this one uses
-                Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
+            // Another commune's owner of a code this one uses.
+            Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
             Form f = Ui.Open(screen);
             Ui.Get<Button>(f, "btnTaoDanhSach").PerformClick();
             string sheet = File.ReadAllText(Ui.Get<Label>(f, "lblSoDong").Text.Substring("Đã tạo danh sách ".Length));

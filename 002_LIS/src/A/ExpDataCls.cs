@@ -46,7 +46,7 @@ namespace A
             StreamWriter sw = Mo("PhuLuc15", "THỐNG KÊ DIỆN TÍCH ĐẤT ĐAI THEO HIỆN TRẠNG ĐO ĐẠC (PHỤ LỤC 15)", strTinh, strHuyen, strXa);
             string trang = null;
             foreach (DataRow r in XmlExcel.Bang("Select SH_BD, TrangThongKe, ThuTuThongKe, Ma_Thua, Dien_Tich, Ma_MDSD, Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC"
-                + " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? Order By SH_BD, TrangThongKe, ThuTuThongKe", strMaXa).Rows)
+                + " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? Order By SH_BD, TrangThongKe, ThuTuThongKe", strMaXa).Rows)
             {
                 if (r["SH_BD"] + "-" + r["TrangThongKe"] != trang)
                 {

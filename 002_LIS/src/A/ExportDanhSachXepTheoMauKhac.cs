@@ -16,7 +16,7 @@ namespace A
         public void ExportDanhSachXep1(ProgressBar prbar, string strTenDonVi, string strTenKhuVuc, string strGiamDoc)
         {
             DataTable t = XmlExcel.Bang("Select Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_DanhO, Dia_Chi, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGocTat, VietTat, TrangCDDKCG, ThuTuDSCDDKCG"
-                + " From ChuSD a, ThuaDat b, DTSD c Where a.Ma_CSD = b.Ma_CSD and c.Ma_DTSD = a.Ma_DTSD and Abs(DN) = 1 and Abs(DuDieuKienCapGiay) = 0 and b.Ma_Xa = ?"
+                + " From ChuSD a, ThuaDat b, DTSD c Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and c.Ma_DTSD = a.Ma_DTSD and Abs(DN) = 1 and Abs(DuDieuKienCapGiay) = 0 and b.Ma_Xa = ?"
                 + " Order By VietTat <> 'GDC', Dia_DanhO, TrangCDDKCG, ThuTuDSCDDKCG", GlobalDefining.strMaXa);
             StreamWriter sw = XmlExcel.Mo(XmlExcel.ThuMuc() + GlobalDefining.strMaXa + "DSChuaDuDkCapGiay.xls", "DSChuaDuDKCapGiay", 9);
             XmlExcel.Tieu(sw, 9, strTenKhuVuc.ToUpper() + " - " + strTenDonVi.ToUpper());

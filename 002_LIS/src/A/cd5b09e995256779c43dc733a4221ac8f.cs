@@ -32,7 +32,7 @@ namespace A
         /// <summary>The number of parcels of the commune whose owners have not registered (DN = 0).</summary>
         public string So7Xa(OleDbConnection oConnect)
         {
-            return Doc(oConnect, "Select count(*) From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and ABS(a.DN) = 0 and b.Ma_Xa = ?", true);
+            return Doc(oConnect, "Select count(*) From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and ABS(a.DN) = 0 and b.Ma_Xa = ?", true);
         }
 
         /// <summary>The title of a list: the commune with its kind, district and province, e.g. "Xã A - Huyện B - Tỉnh C".</summary>

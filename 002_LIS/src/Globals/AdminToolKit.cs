@@ -35,7 +35,7 @@ namespace LIS.Globals
         /// <summary>The area of the registered owners' parcels: all of them (0) or those eligible for a certificate (1).</summary>
         public string GetTongDienTich(OleDbConnection oConnect, int iLoai)
         {
-            string strSQL = "Select Sum(b.Dien_Tich) From CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and ABS(a.DN) = 1 and b.Ma_Xa = ?";
+            string strSQL = "Select Sum(b.Dien_Tich) From CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and ABS(a.DN) = 1 and b.Ma_Xa = ?";
             if (iLoai == 1) strSQL += " and abs(b.DuDieuKienCapGiay) = 1";
             string strTong = Doc(oConnect, strSQL, true);
             return strTong == "" ? "0" : strTong;
