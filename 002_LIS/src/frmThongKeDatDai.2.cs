@@ -70,7 +70,7 @@ namespace LIS
             XoaThongKe();
             string[] bang = { "TKDatNongNghiep", "TKDatPhiNongNghiep", "TKDatDai" };
             DataTable t = A.XmlExcel.Bang("Select m.MucDichSuDung, c.Ma_DTSD, Sum(m.DienTich) As DienTich From MucDichSuDung m, ChuSD c"
-                + " Where m.MSChu = c.Ma_CSD and m.MSXa = ? Group By m.MucDichSuDung, c.Ma_DTSD", GlobalDefining.strMaXa);
+                + " Where m.MSChu = c.Ma_CSD and c.Ma_Xa = m.MSXa and m.MSXa = ? Group By m.MucDichSuDung, c.Ma_DTSD", GlobalDefining.strMaXa);
             foreach (DataRow r in t.Rows)
             {
                 int iMa;
