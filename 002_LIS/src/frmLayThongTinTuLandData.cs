@@ -248,7 +248,7 @@ namespace LIS
         private bool CheckXamCanh(string txt)
         {
             bool bo = false;
-            strmeno = "SELECT * from DiaChiThuaDat "
+            string strmeno = "SELECT * from DiaChiThuaDat "
                 + " Where DiaChiThuaDat = ?";
             OleDbCommand cmd = new OleDbCommand(strmeno, oleDbConn1);
             cmd.Parameters.AddWithValue("@DiaChiThuaDat", txt.Trim());

@@ -134,6 +134,32 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ImportsOwnersAndParcelsFromALandDataFile()
+        {
+            Lite("LD.mdb", "Create Table DiaChiThuaDat (DiaChiThuaDatID, DiaChiThuaDat)", "Insert into DiaChiThuaDat Values (1, 'Ấp Một')",
+                "Create Table DiaChiCSD (DiaChiCSDID, DiaChiCSD)", "Insert into DiaChiCSD Values (1, 'Ấp Một')",
+                "Create Table ChuSuDung (ChuSDID, DTSDID, HoDem, TEN, DiaChiCSDID, TenSapXep, GIOITINH, SoCMND, NgayCapCMND, NoiCapCMNDID, NAMSINH, SOHOKHAU, NgayCapHoKhau,"
+                + " HoTenVC, NamSinhVC, SoCMNDVC, NgayCapCMNDVC, NoiCapCMNDVCID, DiaChiVC, DanTocID, DanTocVCID, HoGiaDinh, DaDangKy)",
+                "Insert into ChuSuDung (ChuSDID, DTSDID, HoDem, TEN, DiaChiCSDID, TenSapXep) Values (1, 1, 'Trần Văn', 'Bình', 1, 'a'), (2, 1, 'Lê Thị', 'Cúc', 1, 'b')",
+                "Create Table ToBanDo (ToBDID, ToBanDo)", "Insert into ToBanDo Values (1, '5')",
+                "Create Table ThuaDat (ThuaDatID, ToBanDoID, DiaChiThuaDatID, ThuaDatSo, DienTich, DienTichHLGT)",
+                "Insert into ThuaDat Values (1, 1, 1, '10', 300, null), (2, 1, 1, '11', 150, null)",
+                "Create Table DangKyQSDD (DangKyID, ThuaID, ChuSDID, DonDangKyID, MDSD, DaDangKy, GhiChu, LoaiCap, DuDieuKienCapGiay)",
+                "Insert into DangKyQSDD (DangKyID, ThuaID, ChuSDID, DonDangKyID, MDSD) Values (1, 1, 1, 1, 'LUC'), (2, 2, 2, 2, 'ONT')",
+                "Create Table DangKyMDSD (DangKyID, ThuTuMDSD, DienTich, ThoiHanSDID, NguonGocID)",
+                "Create Table DonDangKy (DonDangKyID, SoPhatHanhCu, SoVaoSoCu, NgayCapCu)",
+                "Create Table ThuaCu (ThuaDatID, ToCu, ThuaCu, DienTichCu, DienTichDatOCu, DiaChiThuaCuID, LoaiDatCuID)");
+            var f = Ui.Open(frmLayThongTinTuLandData.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, "LD.mdb") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Equal("Trần Văn Bình 300|Lê Thị Cúc 150", Scalar("Select group_concat(c.Ho_CSD & ' ' & c.Ten_CSD & ' ' & t.Dien_Tich, '|') From ChuSD c, ThuaDat t"
+                + " Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.SH_BD = 5"));
+            f.Close();
+        }
+
+        [Fact]
         public void UpdatesTheCommunesParcelsFromAVietMapFile()
         {
             LocalParcel();
