@@ -27,7 +27,14 @@ namespace LIS
 
         private void RunSQL(string sql) { doSQLiteQB(sql); }
         private void XmlDocDuLieu(string sql) { doSQLiteQB(sql); }
-        private void LoadThuaDat(string tenfile) { ThucHienChuyenDoi(tenfile); }
+        /// <summary>The parcels of one sheet (a DC*.gtp file), or of every sheet the file holds (the whole-file gtp, tenfile empty).</summary>
+        private void LoadThuaDat(string tenfile)
+        {
+            if (tenfile != "") { ThucHienChuyenDoi(tenfile); return; }
+            RunSQL("Select distinct SoHieuToBanDo From ThuaDat Where SoHieuToBanDo is not null");
+            if (ds.Tables.Count == 0) return;
+            foreach (DataRow r in ds.Tables[0].Rows) ThucHienChuyenDoi(r[0].ToString());
+        }
         private void CreateData() { CapNhatMaDanhMucChuan(); }
         private void UpdateGTPGRShow() { BoSungNguonGoc_TruongHop2(); }
 

@@ -38,7 +38,7 @@ namespace LIS.Tests
         public void ImportsTheParcelsOfGCadasSheetFiles()
         {
             Lite("DC7.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
-                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 'Ấp 1', 250.5, 'ONT')",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 'Ấp 1', 250.5, 'ONT'), (8, 1, 6, 3, 'Ấp 2', 80, 'LUC')",
                 "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
                 "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)");
             var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
@@ -50,6 +50,11 @@ namespace LIS.Tests
             Assert.Equal("250.5|Ấp 1|ONT", Scalar("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
             Assert.Equal("1", Scalar("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
             Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6"));
+            // The whole-file option takes every sheet of the file.
+            Ui.Get<RadioButton>(f, "rbTong").Checked = true;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("80", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6 and Ma_Thua = 3"));
             f.Close();
         }
 
