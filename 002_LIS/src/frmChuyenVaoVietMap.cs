@@ -32,7 +32,7 @@ namespace LIS
             try
             {
                 DataTable tbl = Doc("Select a.HO_CSD, a.Ten_CSD, a.Dia_Chi, b.SH_BD, b.Ma_Thua, b.Dia_Danh, b.Dien_Tich, b.Ma_MDSD from ChuSD a, ThuaDat b"
-                    + " Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ?", GlobalDefining.strMaXa);
+                    + " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ?", GlobalDefining.strMaXa);
                 using (OleDbConnection cn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + txtFileName.Text.Trim() + "; Persist Security Info=False"))
                 {
                     cn.Open();

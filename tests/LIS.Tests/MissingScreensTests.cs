@@ -221,9 +221,11 @@ namespace LIS.Tests
             File.WriteAllBytes(map, new byte[0]);
             Sql(map, "Create Table Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), XuDong Text(100), DienTich Double, LRD Text(20))");
             Sql(map, "Insert into Thuadat (ToBD, TCT) Values ('1', 1)");
+            Sql(db, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, Ten_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Khác', True)");
             Form f = Ui.Open(typeof(frmChuyenVaoVietMap));
             Ui.Get<TextBox>(f, "txtFileName").Text = map;
             Ui.Get<Button>(f, "btnChuyen").PerformClick();
+            Assert.Equal("Đã chuyển 1 thửa vào VietMap", Ui.Get<Label>(f, "lblKetQua").Text);
             GlobalDefining.sConn = Conn(map);
             Assert.Equal("Nguyễn An|Thôn 1|300|ONT+CLN", Scalar("Select TenChu & '|' & XuDong & '|' & DienTich & '|' & LRD from Thuadat"));
         }
