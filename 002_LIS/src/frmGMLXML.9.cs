@@ -651,13 +651,13 @@ namespace LIS
                     // column.
                     tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa> ");
                     tw.WriteLine("<maThua>" + dr["maThua"].ToString() + "</maThua> ");
-                    tw.WriteLine("<soHieuToBanDo>" + dr["soHieuToBanDo"].ToString() + "</soHieuToBanDo> ");
-                    tw.WriteLine("<soThuTuThua>" + dr["soThuTuThua"].ToString() + "</soThuTuThua> ");
+                    tw.WriteLine("<soHieuToBanDo>" + dr["SH_BD"].ToString() + "</soHieuToBanDo> ");
+                    tw.WriteLine("<soThuTuThua>" + dr["Ma_Thua"].ToString() + "</soThuTuThua> ");
                     tw.WriteLine("<soHieuToBanDoCu>" + dr["soHieuToBanDoCu"].ToString() + "</soHieuToBanDoCu> ");
                     tw.WriteLine("<soThuTuThuaCu>" + dr["soThuTuThuaCu"].ToString() + "</soThuTuThuaCu> ");
                     // dienTich and dienTichPhapLy are xs:float. A value written with a comma as
                     // the decimal mark, as some cultures format it, fails schema typing.
-                    tw.WriteLine("<dienTich>" + dr["dienTich"].ToString() + "</dienTich> ");
+                    tw.WriteLine("<dienTich>" + dr["Dien_Tich"].ToString() + "</dienTich> ");
                     tw.WriteLine("<dienTichPhapLy>" + dr["dienTichPhapLy"].ToString() + "</dienTichPhapLy> ");
                     tw.WriteLine("<khuDanCu>0</khuDanCu> ");
                     tw.WriteLine("<diaChi>" + dr["diaChi"].ToString() + "</diaChi> ");
@@ -665,7 +665,7 @@ namespace LIS
                     tw.WriteLine("<trangThai>1</trangThai> ");
                     // dienTichBanDo reuses the row's dienTich value rather than a separate source
                     // column, so both elements always hold the same number.
-                    tw.WriteLine("<dienTichBanDo>" + dr["dienTich"].ToString() + "</dienTichBanDo> ");
+                    tw.WriteLine("<dienTichBanDo>" + dr["Dien_Tich"].ToString() + "</dienTichBanDo> ");
                     tw.WriteLine("<dienTichDaMucDichSuDung>" + dr["dienTichDaMucDichSuDung"].ToString() + "</dienTichDaMucDichSuDung> ");
                     tw.WriteLine("<dienTichChuan>" + dr["dienTichChuan"].ToString() + "</dienTichChuan> ");
                     tw.WriteLine("</ThuaDat>    ");

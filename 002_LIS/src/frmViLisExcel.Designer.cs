@@ -528,7 +528,7 @@ namespace LIS
 
 
                 int i = 0;
-                strSQL = "  Select a.*, b.*, TenLoaiGCN, VietTat, m.DienTich, MucDichSuDung, MucDichSuDungGCN, m.HanSuDung as HanSuDungThanhPhan , m.NguonGoc as NguonGocThanhPhan  From ChuSD a, ThuaDat b , DTSD c, LoaiGiayCN d, MucDichSuDung m  ";
+                strSQL = "  Select a.*, b.*, TenLoaiGCN, VietTat, DienTich, MucDichSuDung, MucDichSuDungGCN, m.HanSuDung as HanSuDungThanhPhan , m.NguonGoc as NguonGocThanhPhan  From ChuSD a, ThuaDat b , DTSD c, LoaiGiayCN d, MucDichSuDung m  ";
                 strSQL = strSQL + " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and c.Ma_DTSD = a.Ma_DTSD  and a.Ma_Xa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                 strSQL += " and b.MSLoaiGCN = d.MSLoaiGCN  and b.SH_BD = m.SoHieuToBanDo and b.Ma_Thua = m.SoThuTuThua ";
 

@@ -129,6 +129,7 @@ namespace LIS.Tests
             Open(typeof(frmViLisExcel));
             Click("c94be6f0c08a8abb64f4816912da0bbbb");
             Assert.Contains("Nguyễn", File.ReadAllText(file));
+            Assert.Contains("<Cell ss:StyleID='s81'><Data ss:Type='Number'>250</Data>", File.ReadAllText(file));
         }
     }
 }
