@@ -486,7 +486,7 @@ namespace LIS
             }
         }
         /// <summary>
-        /// Same open-once tab pattern, for frmXoaHoSoQuetViLIS.
+        /// Same open-once tab pattern, for the screen that deletes the server's scanned records (frmViLis, "Xóa hồ sơ quét ViLis"; the tab of "ViLis").
         /// </summary>
         private void cbbf24eb5fa259b2860d435fd555f7f6f(object sender, System.EventArgs e)
         {
@@ -495,18 +495,18 @@ namespace LIS
             {
                 if (this.c69df65fc00dba632d644740f0442f623.Dock == System.Windows.Forms.DockStyle.None) this.c69df65fc00dba632d644740f0442f623.Dock = System.Windows.Forms.DockStyle.Fill;
                 // The static fForm guard prevents a second tab for this tool.
-                if (frmXoaHoSoQuet.fForm == null)
+                if (frmViLis.fForm == null)
                 {
-                    this.c903fed556471b11d4b97f1c0e6c3591a = frmXoaHoSoQuet.JustOnly();
-                    this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c903fed556471b11d4b97f1c0e6c3591a);
-                    this.c69df65fc00dba632d644740f0442f623.TabPages[this.c903fed556471b11d4b97f1c0e6c3591a].Select();
+                    this.c2f0960272c2cb44350c3bb42f91e19d1 = frmViLis.JustOnly();
+                    this.c69df65fc00dba632d644740f0442f623.TabPages.Add(this.c2f0960272c2cb44350c3bb42f91e19d1);
+                    this.c69df65fc00dba632d644740f0442f623.TabPages[this.c2f0960272c2cb44350c3bb42f91e19d1].Select();
 
                 }
                 else
                 {
-                    this.c69df65fc00dba632d644740f0442f623.TabPages[this.c903fed556471b11d4b97f1c0e6c3591a].Select();
+                    this.c69df65fc00dba632d644740f0442f623.TabPages[this.c2f0960272c2cb44350c3bb42f91e19d1].Select();
                 }
-                this.c903fed556471b11d4b97f1c0e6c3591a.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.cef67554a07ccc876daef49a6d4a04c1c);
+                this.c2f0960272c2cb44350c3bb42f91e19d1.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.cef67554a07ccc876daef49a6d4a04c1c);
 
             }
             else

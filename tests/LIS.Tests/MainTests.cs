@@ -161,6 +161,7 @@ namespace LIS.Tests
                     try { item.PerformClick(); Application.DoEvents(); }
                     catch (Exception e) { errors.Add(item.Text + ": " + e); }
                     Assert.True(tabs.TabPages.Count + dialogs.Count > 0 || main.IsDisposed, item.Text);
+                    if (item.Text == "Xóa hồ sơ quét ViLIS") Assert.IsType<frmViLis>(tabs.TabPages[0].Controls[0]);
                     CloseTabs();
                 }
             }
