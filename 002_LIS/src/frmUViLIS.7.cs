@@ -389,10 +389,9 @@ namespace LIS
             }
             
             LoadDienTich();
-            capNhatMau14SoLuongThatSo();
             
             // The connection is opened only after the schema changes, and the commune id is
-            // resolved before CapNhatChuHo runs.
+            // resolved before the survey documents are linked and CapNhatChuHo runs.
             cnn = new SqlConnection(strConnect);
             cnn.Open();
             if (txtXaID.Text != "")
@@ -403,6 +402,7 @@ namespace LIS
             {
                 xaID = GetXaDKVB(GlobalDefining.strMaXa);
             }
+            capNhatMau14SoLuongThatSo();
             CapNhatChuHo();
             prbCapNhat.Value = 0;
             DialogResult r = MessageBox.Show("Đã cập nhật xong thông tin Hồ sơ quét sang Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -241,10 +241,13 @@ namespace LIS
         /// <summary>
         /// Fills the land-use rows (DaMucDichSuDung) of the commune's server parcels that have none yet (the ones
         /// Creat_TD made) from the working table MucDichSuDung: area, purpose, term and the origin code in SoHieu, which
-        /// UpdateNguonGocGiaoDat turns into NguonGocGiaoDat rows; the parcels' registrations then point at them.
+        /// UpdateNguonGocGiaoDat turns into NguonGocGiaoDat rows; the parcels' registrations then point at them. The
+        /// commune's server id is read first (the typed code first), as "Cập nhật lần 1" and the date mode come here
+        /// before anything else reads it.
         /// </summary>
         private void Fill_Table_MDSD()
         {
+            XaIDCuaMaXa(txDbName.Text != "" ? txDbName.Text : GlobalDefining.strMaXa);
             RunLocalSQLSelect("Select ThuaDatID, SoHieuToBanDo, SoThuTuThua From ThuaDat t Where XaID = @xa"
                 + " and not exists (Select DaMucDichSuDungID From DaMucDichSuDung d Where d.ThuaDatID = t.ThuaDatID)", new SqlParameter("@xa", xaID));
             var moi = new System.Collections.Generic.Dictionary<string, object>();

@@ -85,6 +85,28 @@ namespace LIS.Tests
             Assert.Equal("1", Server("ViLis", "Select count(*) From GiayChungNhan g, DangKyThua d, Nguoi n Where g.SoPhatHanh = 'AB 123456' and d.GiayChungNhanID = g.GiayChungNhanID and d.NguoiID = n.NguoiID and n.XaID = 7"));
         }
 
+        // On a newly opened screen: "Cập nhật lần 1" gives the commune's server parcel its land-use row and its details;
+        // on another, "Cập nhật hồ sơ quét" links the commune's survey document to the parcels of its sheet.
+        [Fact]
+        public void UpdateWritesLandUseRowsParcelDetailsAndSurveyDocumentsAtTheFirstClick()
+        {
+            Catalog("ViLis", Communes, "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (20, 7, 3, 7, 1), (21, 8, 3, 7, 1)",
+                "Insert into TaiLieuDoDac (TaiLieuDoDacID, ketCauHem, SoBanVe) Values (5, '99999', '3')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, ThoiDiemSuDungDat, GhiChu) Values ('99999', '1', 3, 7, 250, 'ONT', '1990', 'Ghi chú')");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            Click("myXPButton2");
+            Assert.Equal("1", Server("ViLis", "Select count(*) From DaMucDichSuDung Where ThuaDatID = 20 and DienTich = 250"));
+            Assert.Equal("1990|Ghi chú", Server("ViLis", "Select ThoiDiemSuDungDat || '|' || GhiChu From ThuaDat Where ThuaDatID = 20"));
+            form.Close();
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            Click("btnCapNhat");
+            Assert.Equal("5|", Server("ViLis", "Select group_concat(ifnull(TaiLieuDoDacID, ''), '|') From ThuaDat Order by ThuaDatID"));
+        }
+
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
         [Theory]
         [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
