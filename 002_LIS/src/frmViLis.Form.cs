@@ -275,20 +275,22 @@ namespace LIS
         }
 
         /// <summary>
-        /// Before the parcels are updated: the commune's owners on the server (XaID in strSQL), found by the owner
-        /// code the transfer keeps in NguoiSuaID, take their names from CHUSD again, as the transfer writes them.
+        /// Before the parcels are updated: the commune's owners on the server (XaID in strSQL), found as the transfer
+        /// links them (DangKyThua of the server parcel with the same sheet and number), take their names from CHUSD
+        /// again, as the transfer writes them.
         /// </summary>
         private void GetCSD()
         {
-            myUlti.ConnectDB("select Ma_CSD, HO_CSD, TEN_CSD from CHUSD Where Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'");
+            myUlti.ConnectDB("select HO_CSD, TEN_CSD, SH_BD, Ma_Thua from CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'");
             if (myUlti.oDataSet.Tables.Count == 0) return;
             foreach (DataRow dr in myUlti.oDataSet.Tables[0].Rows)
             {
                 string ho = dr["HO_CSD"].ToString().Trim(), ten = dr["TEN_CSD"].ToString().Trim();
                 if (ho == "") continue;
-                Exc("Update Nguoi set HoTen = @hoTen, HoDem = @ho, Ten = @ten Where NguoiSuaID = @ma and XaID = @xa",
+                Exc("Update Nguoi set HoTen = @hoTen, HoDem = @ho, Ten = @ten Where XaID = @xa and NguoiID in (Select d.NguoiID From DangKyThua d, ThuaDat t"
+                    + " Where d.ThuaDatID = t.ThuaDatID and t.XaID = @xa and t.SoHieuToBanDo = @to and t.SoThuTuThua = @thua)",
                     new SqlParameter("@hoTen", (ho + " " + ten).Trim()), new SqlParameter("@ho", ho), new SqlParameter("@ten", ten == "" ? "." : ten),
-                    new SqlParameter("@ma", dr["Ma_CSD"].ToString()), new SqlParameter("@xa", strSQL));
+                    new SqlParameter("@xa", strSQL), new SqlParameter("@to", dr["SH_BD"]), new SqlParameter("@thua", dr["Ma_Thua"]));
                 Process.PerformStep();
             }
         }
