@@ -38,7 +38,7 @@ namespace LIS.Tests
         public void ImportsTheParcelsOfGCadasSheetFiles()
         {
             Lite("DC7.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
-                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 'Ấp 1', 250.5, 'ONT')",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 'Ấp 1', 250.5, 'ONT'), (8, 1, 6, 3, 'Ấp 2', 80, 'LUC')",
                 "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
                 "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)");
             var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
@@ -50,6 +50,11 @@ namespace LIS.Tests
             Assert.Equal("250.5|Ấp 1|ONT", Scalar("Select Dien_Tich & '|' & Dia_Danh & '|' & Ma_MDSD From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
             Assert.Equal("1", Scalar("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
             Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6"));
+            // The whole-file option takes every sheet of the file.
+            Ui.Get<RadioButton>(f, "rbTong").Checked = true;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("80", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6 and Ma_Thua = 3"));
             f.Close();
         }
 
@@ -130,6 +135,32 @@ namespace LIS.Tests
             Assert.Equal("Trần Văn", Scalar("Select c.Ho_CSD From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 10"));
             Assert.Equal("1", Scalar("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Ấp Một'"));
             Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ImportsOwnersAndParcelsFromALandDataFile()
+        {
+            Lite("LD.mdb", "Create Table DiaChiThuaDat (DiaChiThuaDatID, DiaChiThuaDat)", "Insert into DiaChiThuaDat Values (1, 'Ấp Một')",
+                "Create Table DiaChiCSD (DiaChiCSDID, DiaChiCSD)", "Insert into DiaChiCSD Values (1, 'Ấp Một')",
+                "Create Table ChuSuDung (ChuSDID, DTSDID, HoDem, TEN, DiaChiCSDID, TenSapXep, GIOITINH, SoCMND, NgayCapCMND, NoiCapCMNDID, NAMSINH, SOHOKHAU, NgayCapHoKhau,"
+                + " HoTenVC, NamSinhVC, SoCMNDVC, NgayCapCMNDVC, NoiCapCMNDVCID, DiaChiVC, DanTocID, DanTocVCID, HoGiaDinh, DaDangKy)",
+                "Insert into ChuSuDung (ChuSDID, DTSDID, HoDem, TEN, DiaChiCSDID, TenSapXep) Values (1, 1, 'Trần Văn', 'Bình', 1, 'a'), (2, 1, 'Lê Thị', 'Cúc', 1, 'b')",
+                "Create Table ToBanDo (ToBDID, ToBanDo)", "Insert into ToBanDo Values (1, '5')",
+                "Create Table ThuaDat (ThuaDatID, ToBanDoID, DiaChiThuaDatID, ThuaDatSo, DienTich, DienTichHLGT)",
+                "Insert into ThuaDat Values (1, 1, 1, '10', 300, null), (2, 1, 1, '11', 150, null)",
+                "Create Table DangKyQSDD (DangKyID, ThuaID, ChuSDID, DonDangKyID, MDSD, DaDangKy, GhiChu, LoaiCap, DuDieuKienCapGiay)",
+                "Insert into DangKyQSDD (DangKyID, ThuaID, ChuSDID, DonDangKyID, MDSD) Values (1, 1, 1, 1, 'LUC'), (2, 2, 2, 2, 'ONT')",
+                "Create Table DangKyMDSD (DangKyID, ThuTuMDSD, DienTich, ThoiHanSDID, NguonGocID)",
+                "Create Table DonDangKy (DonDangKyID, SoPhatHanhCu, SoVaoSoCu, NgayCapCu)",
+                "Create Table ThuaCu (ThuaDatID, ToCu, ThuaCu, DienTichCu, DienTichDatOCu, DiaChiThuaCuID, LoaiDatCuID)");
+            var f = Ui.Open(frmLayThongTinTuLandData.JustOnly);
+            Ui.Files = new[] { Path.Combine(dir, "LD.mdb") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Equal("Trần Văn Bình 300|Lê Thị Cúc 150", Scalar("Select group_concat(c.Ho_CSD & ' ' & c.Ten_CSD & ' ' & t.Dien_Tich, '|') From ChuSD c, ThuaDat t"
+                + " Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.SH_BD = 5"));
             f.Close();
         }
 
