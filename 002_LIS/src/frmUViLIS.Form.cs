@@ -199,7 +199,7 @@ namespace LIS
         /// </summary>
         private void Creat_TD()
         {
-            myCommon.ConnectDB("select b.* from ChuSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = '" + MaXaSql + "' order by SH_BD, Ma_Thua");
+            myCommon.ConnectDB("select b.* from ChuSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = '" + MaXaSql + "' order by SH_BD, Ma_Thua");
             if (myCommon.oDataSet.Tables.Count == 0) return;
             myTableDS = myCommon.oDataSet.Tables[0];
             foreach (DataRow dr in myTableDS.Rows)
