@@ -59,6 +59,8 @@ namespace LIS {
 			InitGrid();
 			InitGridColumns();
 			dtTemplate = CreateTemplateTable();
+			LoadData();
+			LoadDataLoaiDoiTuong();
 			
 			strSQL = "Select Ma_DTSD, TEN_DTSD " 
 				+ " From DTSD order by Ten_DTSD ";

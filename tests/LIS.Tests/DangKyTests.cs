@@ -69,8 +69,11 @@ namespace LIS.Tests
             Call("BtnBoQua_Click");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
+            ComboBox giayTo = Get<ComboBox>("c5d4f17433cfacc8fbcd445b6953b3c1b");
+            giayTo.SelectedIndex = giayTo.FindStringExact("GKS");
+            Assert.Equal(new[] { "CH", "CS", "CT" }, Get<ComboBox>("cc868897c68935615ee7d1046b8a15905").Items.Cast<string>());
             Ui.Answer(() => Call("cmbThemCSD_Click"));
-            Assert.Equal("Văn Mới|-1", TestDb.Scalar("Select TEN_CSD & '|' & DN From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
+            Assert.Equal("Văn Mới|-1|GKS", TestDb.Scalar("Select TEN_CSD & '|' & DN & '|' & LoaiGiayTo1 From CHUSD Where Ma_CSD = '4' and Ma_Xa = '99999'"));
             Assert.Contains("4", Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.False(Get<Button>("cmbXoaCSD").Enabled);
             Ui.Answer(() => Call("cmbThemCSD_Click1"));
