@@ -281,9 +281,7 @@ namespace LIS
         /// </summary>
         private void GetCSD()
         {
-            myUlti.ConnectDB("select HO_CSD, TEN_CSD, SH_BD, Ma_Thua from CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'");
-            if (myUlti.oDataSet.Tables.Count == 0) return;
-            foreach (DataRow dr in myUlti.oDataSet.Tables[0].Rows)
+            foreach (DataRow dr in A.XmlExcel.Bang("select HO_CSD, TEN_CSD, SH_BD, Ma_Thua from CHUSD a, THUADAT b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = ?", GlobalDefining.strMaXa).Rows)
             {
                 string ho = dr["HO_CSD"].ToString().Trim(), ten = dr["TEN_CSD"].ToString().Trim();
                 if (ho == "") continue;
