@@ -53,7 +53,12 @@ namespace LIS
         private void btnLuu_Click(object sender, EventArgs e)
         {
             dgDanhMuc.EndEdit();
-            if (dgDanhMuc.DataSource != null && dgDanhMuc.CurrentRow?.IsNewRow != true) BindingContext[dgDanhMuc.DataSource].EndCurrentEdit();
+            if (dgDanhMuc.DataSource != null)
+            {
+                // The grid's blank new-row line, nothing typed into it, is dropped; a real row's pending edit is kept.
+                CurrencyManager cm = (CurrencyManager)BindingContext[dgDanhMuc.DataSource];
+                if (cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgDanhMuc.CurrentRow?.IsNewRow != false) cm.CancelCurrentEdit(); else cm.EndCurrentEdit();
+            }
             if (oData.oDataSet.HasChanges())
             {
                 oData.UpdateDB(oData.oDataSet, "DM", strSQL);

@@ -195,7 +195,12 @@ namespace LIS
         protected void btnCapNhat_Click(object sender, EventArgs e)
         {
             dgvDanhSach.EndEdit();
-            if (tblDanhSach != null) BindingContext[tblDanhSach].EndCurrentEdit();
+            if (tblDanhSach != null)
+            {
+                // The grid's blank new-row line, nothing typed into it, is dropped; a real row's pending edit is kept.
+                CurrencyManager cm = (CurrencyManager)BindingContext[tblDanhSach];
+                if (cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgvDanhSach.CurrentRow?.IsNewRow != false) cm.CancelCurrentEdit(); else cm.EndCurrentEdit();
+            }
             if (tblDanhSach == null || tblDanhSach.GetChanges() == null) return;
             try
             {

@@ -91,31 +91,44 @@ namespace LIS.Tests
         [InlineData(typeof(frmLoaiQuyetDinh), "LoaiQuyetDinh", "MSLoaiQuyetDinh", "TenLoaiQuyetDinh")]
         public void CatalogSavesEditedAddedAndDeletedRows(Type catalog, string table, string key, string name)
         {
+            // A new user's first rows: the table is empty, so the grid's blank new-row line is pending when "Lưu" is pressed.
             GlobalDefining.strMaXa = "99999";
-            foreach (string k in new[] { "96", "97" })
-                Sql("Insert into " + table + " (" + key + ", " + name + (table == "Dia_Danh" ? ", Ma_Xa" : "") + ") Values ('" + k + "', 'Cũ'" + (table == "Dia_Danh" ? ", '99999'" : "") + ")");
-            string count = Scalar("Select count(*) From " + table);
+            Sql("Delete From " + table);
             var form = (Form)Activator.CreateInstance(catalog);
             form.Show();
             var grid = Ui.Get<DataGridView>(form, "dgDanhMuc");
             var rows = (DataTable)grid.DataSource;
-            rows.Select(key + " = '97'")[0][name] = "Mới";
+            foreach (string k in new[] { "96", "97" })
+            {
+                DataRow first = rows.NewRow();
+                first[key] = k;
+                first[name] = "Cũ";
+                rows.Rows.Add(first);
+            }
+            Ui.Said.Clear();
+            Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
+            Assert.Empty(Ui.Said);
+            Assert.Equal("2", Scalar("Select count(*) From " + table));
+            // A cell edited and saved at once is saved, with a row deleted and one added.
+            rows = (DataTable)grid.DataSource;
             rows.Select(key + " = '96'")[0].Delete();
             DataRow added = rows.NewRow();
             added[key] = "98";
             added[name] = "Thêm";
             rows.Rows.Add(added);
-            // Saved with the cursor on the grid's blank row for a new one, then a row typed without its key.
-            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
-            Ui.Said.Clear();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && r.Cells[key].Value.ToString() == "97").Cells[name];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Mới";
             Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
             Assert.Empty(Ui.Said);
-            Assert.Equal(count, Scalar("Select count(*) From " + table));
+            Assert.Equal("2", Scalar("Select count(*) From " + table));
+            // A row typed without its key is refused with the dialog's error, unless the key numbers itself.
             rows = (DataTable)grid.DataSource;
             added = rows.NewRow();
             added[name] = "Trống";
             rows.Rows.Add(added);
             Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
+            Assert.NotEqual(Ui.Said.Any(), Scalar("Select count(*) From " + table + " Where " + name + " = 'Trống'") == "1");
             form.Close();
             Assert.Equal("0", Scalar("Select count(*) From " + table + " Where " + key + " Is Null"));
             Assert.Equal("Mới", Scalar("Select " + name + " From " + table + " Where " + key + " = '97'"));

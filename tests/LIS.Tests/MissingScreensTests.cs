@@ -145,12 +145,24 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void AddsARegistrationRoundOfTheCommune()
+        public void AddsEditsAndDeletesTheRegistrationRoundsOfTheCommune()
         {
+            // A commune with no rounds: the grid's blank new-row line is pending when the button is pressed, and must not be stored.
             Form f = Ui.Open(typeof(frmDotDangKy));
+            Rows(f).Rows.Add()["TenDot"] = "Đợt 1";
             Rows(f).Rows.Add()["TenDot"] = "Đợt 2";
             Ui.Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("2", Scalar("Select count(*) from DotDangKy"));
             Assert.Equal("99999", Scalar("Select MSXa from DotDangKy Where TenDot = 'Đợt 2'"));
+            // A cell edited and saved at once is saved.
+            var grid = Ui.Get<DataGridView>(f, "dgvDanhSach");
+            Rows(f).Select("TenDot = 'Đợt 2'")[0].Delete();
+            grid.CurrentCell = grid.Rows[0].Cells["TenDot"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Đợt một";
+            Ui.Get<Button>(f, "btnCapNhat").PerformClick();
+            Assert.Equal("1", Scalar("Select count(*) from DotDangKy"));
+            Assert.Equal("Đợt một", Scalar("Select TenDot from DotDangKy"));
         }
 
         [Fact]
