@@ -55,9 +55,9 @@ namespace LIS
             dgDanhMuc.EndEdit();
             if (dgDanhMuc.DataSource != null)
             {
-                // The grid's blank new-row line, nothing typed into it, is dropped; a real row's pending edit is kept.
+                // The grid's blank new-row line, nothing typed into it, is left pending (it is not saved); a real row's pending edit is kept.
                 CurrencyManager cm = (CurrencyManager)BindingContext[dgDanhMuc.DataSource];
-                if (cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgDanhMuc.CurrentRow?.IsNewRow != false) cm.CancelCurrentEdit(); else cm.EndCurrentEdit();
+                if (!(cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgDanhMuc.CurrentRow?.IsNewRow != false)) cm.EndCurrentEdit();
             }
             if (oData.oDataSet.HasChanges())
             {

@@ -197,9 +197,9 @@ namespace LIS
             dgvDanhSach.EndEdit();
             if (tblDanhSach != null)
             {
-                // The grid's blank new-row line, nothing typed into it, is dropped; a real row's pending edit is kept.
+                // The grid's blank new-row line, nothing typed into it, is left pending (it is not saved); a real row's pending edit is kept.
                 CurrencyManager cm = (CurrencyManager)BindingContext[tblDanhSach];
-                if (cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgvDanhSach.CurrentRow?.IsNewRow != false) cm.CancelCurrentEdit(); else cm.EndCurrentEdit();
+                if (!(cm.Position >= 0 && cm.Current is DataRowView v && v.IsNew && dgvDanhSach.CurrentRow?.IsNewRow != false)) cm.EndCurrentEdit();
             }
             if (tblDanhSach == null || tblDanhSach.GetChanges() == null) return;
             try

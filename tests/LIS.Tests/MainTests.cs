@@ -109,16 +109,15 @@ namespace LIS.Tests
             Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
             Assert.Empty(Ui.Said);
             Assert.Equal("2", Scalar("Select count(*) From " + table));
-            // A cell edited and saved at once is saved, with a row deleted and one added.
+            // Rows edited, deleted and added, saved with the cursor on the grid's blank row for a new one.
             rows = (DataTable)grid.DataSource;
+            rows.Select(key + " = '97'")[0][name] = "Mới";
             rows.Select(key + " = '96'")[0].Delete();
             DataRow added = rows.NewRow();
             added[key] = "98";
             added[name] = "Thêm";
             rows.Rows.Add(added);
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && r.Cells[key].Value.ToString() == "97").Cells[name];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = "Mới";
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
             Ui.Answer(() => Ui.Get<Button>(form, "btnLuu").PerformClick());
             Assert.Empty(Ui.Said);
             Assert.Equal("2", Scalar("Select count(*) From " + table));
