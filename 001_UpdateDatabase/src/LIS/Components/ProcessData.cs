@@ -184,11 +184,17 @@ namespace LIS.Components
                 OleDbConnection cn;
                 OleDbCommand cm;
                 cn = new OleDbConnection(sConn);
-                cn.Open();
-                cm = new OleDbCommand(sql, cn);
-                cm.ExecuteNonQuery();
-                cn.Close();
-                cn.Dispose();
+                try
+                {
+                    cn.Open();
+                    cm = new OleDbCommand(sql, cn);
+                    cm.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cn.Close();
+                    cn.Dispose();
+                }
             }
             catch (OleDbException)
             {
