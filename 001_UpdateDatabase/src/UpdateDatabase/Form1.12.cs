@@ -137,9 +137,9 @@ namespace UpdateDatabase
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 52 Where NguonGocTat = 'NCQ-NCN-DG-KTT' or NguonGocTat = 'NCN-DG-KTT' ";
             prd.DoSQL(str);
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-KTT' ";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT' ";
             prd.DoSQL(str);
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-CTT'";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-KTT'";
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 43 Where NguonGocTat = 'NCQ-DTC-DG-CTT' or NguonGocTat = 'NTC-DG-CTT'";
             prd.DoSQL(str);
