@@ -461,7 +461,7 @@ namespace UpdateDatabase
             prd.DoSQL(str);
             str = "Update Tinh Set DauSoCMND = '23' Where MA_TINH = '62' ";
             prd.DoSQL(str);
-            str = "Update Tinh Set DauSoCMND = '17' Where MA_TINH = '64' ";
+            str = "Update Tinh Set DauSoCMND = '23' Where MA_TINH = '64' ";
             prd.DoSQL(str);
             str = "Update Tinh Set DauSoCMND = '24' Where MA_TINH = '66' ";
             prd.DoSQL(str);
