@@ -382,7 +382,7 @@ namespace UpdateDatabase
             str = "Update LoaiDat set Ma_LD = '1344'   Where  MDSuDung = 'TON+BHK' ";
             prd.DoSQL(str);
 
-            str = "Update LoaiDat set Ma_LD = '1161'   Where  MDSuDung = 'TON+NHK' ";
+            str = "Update LoaiDat set Ma_LD = '1144'   Where  MDSuDung = 'TON+NHK' ";
             prd.DoSQL(str);
 
             // Here the NTS code comes first, so 'LUC+NTS' gets '27' followed by LUC's '6', giving
@@ -403,7 +403,7 @@ namespace UpdateDatabase
             // Gives one term value to the listed single and combined codes. Codes that none of
             // these term updates match keep whatever TH_Han they already hold.
             str = " update LoaiDat  set TH_Han = '50 n¨m' Where MDSuDung = 'CLN' or MDSuDung = 'LUC' ";
-            str += " or MDSuDung = 'LUC' or MDSuDung = 'LUK' or MDSuDung = 'BHK' or MDSuDung = 'NHK'";
+            str += " or MDSuDung = 'LUN' or MDSuDung = 'LUK' or MDSuDung = 'BHK' or MDSuDung = 'NHK'";
             str += " or MDSuDung = 'RSX' or MDSuDung = 'RPH' or MDSuDung = 'RDD' or MDSuDung = 'NTS'";
             str += " or MDSuDung = 'LMU' ";
             str += " or MDSuDung = 'ONT+CLN' or MDSuDung = 'ONT+LUC'";
