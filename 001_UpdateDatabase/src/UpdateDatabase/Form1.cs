@@ -303,10 +303,10 @@ namespace UpdateDatabase
             prd.DoSQL(str);
             
 
-            // For codes shorter than nine, e.g. "ODT+CLN" (length 7), MDSD2 takes the last three,
+            // For codes of six to eight characters, e.g. "ODT+CLN" (length 7), MDSD2 takes the last three,
             // "CLN". A code of exactly nine characters matches neither this step nor the one
             // above.
-            str = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 ";
+            str = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 and Len(Ma_MDSD) >= 6 ";
             str += " and (MDSD2 = '' or MDSD2 is null ) ";
             prd.DoSQL(str);
             
@@ -563,9 +563,9 @@ namespace UpdateDatabase
             strSQL += "   ( SELECT   a.Ma_CSD ,MSCSDSH, a.[HO_TEN(V/C)],\" \",not GIOI_TINH,SO_CMND,NGAY_CAP,CAP_TAI,NAM_SINH,SO_HOKHAU,NgayCapHK, ";
             strSQL += "    Dia_DanhO,DIA_CHI,a.[HO_TEN(V/C)],NamSinhVC, CMNDVC, NgayCapVC,CapTaiVC, DiaChiVC, TENTC,SO_QDTL,NGAY_QD,MA_DTSD AS LoaiDoiTuong, CHUHO ,";
             strSQL += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , \"  \", left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTichChuaCapGiay , ";
-            strSQL += "    IIF(HinhThucSuDungChung >0  ,DIEN_TICH - DienTichTho, 0) AS HinhThucSuDungChung, HinhThucSuDungRieng, ";
+            strSQL += "    IIF(HinhThucSuDungChung >0  ,DIEN_TICH - DienTichTho - DienTichChuaCapGiay, 0) AS HinhThucSuDungChung, HinhThucSuDungRieng, ";
             strSQL += "    left(right(c.MDSuDung,4),3),  left(right(MDSDQuyHoach,4),3), ";
-            strSQL += "    left(right(MDSDKiemKe,4),3), b.MDSDChiTiet, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            strSQL += "    left(right(MDSDKiemKe,4),3), b.MDSDChiTiet, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             strSQL += "     HanSuDung, c.TH_HAN  AS ThoiHan, NguonGocTat AS NguonGoc, \" \", HanCheQSDD, ";
             strSQL += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,\" \", cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             strSQL += "    DuDieuKienCapGiay,QuaTrinhThayDoi,\" \",SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, ChuyenNhuong, LoaiDon,  ";
@@ -581,7 +581,7 @@ namespace UpdateDatabase
             strSQL += "   ( SELECT   a.Ma_CSD ,MSCSDSH, a.[HO_TEN(V/C)],\" \",not GIOI_TINH,SO_CMND,NGAY_CAP,CAP_TAI,NAM_SINH,SO_HOKHAU,NgayCapHK, ";
             strSQL += "    Dia_DanhO,DIA_CHI,a.[HO_TEN(V/C)],NamSinhVC, CMNDVC, NgayCapVC,CapTaiVC, DiaChiVC, TENTC,SO_QDTL,NGAY_QD,MA_DTSD AS LoaiDoiTuong, CHUHO ,";
             strSQL += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , \" \", left(b.Ma_LD,2) AS Ma_LD, DienTichChuaCapGiay , ";
-            strSQL += "    IIF(HinhThucSuDungChung >0  ,DIEN_TICH - DienTichTho - DienTichChuaCapGiay, 0) AS HinhThucSuDungChung, HinhThucSuDungRieng, ";
+            strSQL += "    IIF(HinhThucSuDungChung >0  ,DienTichChuaCapGiay, 0) AS HinhThucSuDungChung, HinhThucSuDungRieng, ";
             strSQL += "    MID(c.MDSuDung,5,3),  MID(MDSDQuyHoach,5,3), ";
             strSQL += "    MID(MDSDKiemKe,5,3), b.MDSDChiTiet, MDSDCu,";
             strSQL += "     IIF(HanSuDung2 is not null ,b.HanSuDung2, b.HanSuDung ) AS HanSuDung, c.TH_HAN  AS ThoiHan, NguonGocTat2 AS NguonGoc, \" \", HanCheQSDD, ";
