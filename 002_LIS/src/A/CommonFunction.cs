@@ -88,7 +88,7 @@ namespace A
                     strData[1] = "Tæ chøc";
                     for (iColumnsDisplay = 1; iColumnsDisplay < dt.Columns.Count; iColumnsDisplay++)
                     {
-                        strData[iColumnsDisplay + 1] = dt.Rows[iRowsDisplay][iColumnsDisplay].ToString();
+                        strData[iColumnsDisplay + 1] = dt.Rows[iRowsDisplay - 1][iColumnsDisplay].ToString();
                     }
                     ListViewItem tr2 = new ListViewItem(strData);
                     ListViewItem li2 = dtgr.Items.Add(tr2);
