@@ -64,8 +64,8 @@ namespace LIS
                             }
                         }
                     }
-                    Int64.TryParse(strSoCMND, out LrSoCMND);
-                    if (LrSoCMND.ToString() != SoCMND_OLD)
+                    bool bParsed = Int64.TryParse(strSoCMND, out LrSoCMND);
+                    if (bParsed && LrSoCMND.ToString() != SoCMND_OLD)
                     {
                         //Cap Nhap ThuaDat
                         g_strSQL = "Update ThuaDat set SoGCn = '" + LrSoCMND
@@ -428,6 +428,22 @@ namespace LIS
                     {
                         g_strSQL = g_strSQL + ", null " ;
                     }
+                    if (oDataRow["NAM_SINH"].ToString().Trim() != "")
+                    {
+                        g_strSQL = g_strSQL + ",'" + m_SqlText(oDataRow["NAM_SINH"].ToString().Trim()) + "' ";
+                    }
+                    else
+                    {
+                        g_strSQL = g_strSQL + ", null ";
+                    }
+                    if (oDataRow["gioiTinh"].ToString() == "1" || oDataRow["gioiTinh"].ToString() == "True")
+                    {
+                        g_strSQL = g_strSQL + ", False ";
+                    }
+                    else
+                    {
+                        g_strSQL = g_strSQL + ", True ";
+                    }
                     g_strSQL = g_strSQL + ", 'Xâm canh' ";
                     if (oDataRow["DiaChi"].ToString() != "")
                     {
@@ -539,6 +555,14 @@ namespace LIS
                     {
                         l_strSQL = l_strSQL + ", 0 ";
                     }
+                    if (oDataRow["XU_DONG"].ToString().Trim() != "")
+                    {
+                        l_strSQL = l_strSQL + ",'" + m_SqlText(oDataRow["XU_DONG"].ToString().Trim()) + "' ";
+                    }
+                    else
+                    {
+                        l_strSQL = l_strSQL + ", null ";
+                    }
                     if (oDataRow["DIEN_TICH"].ToString().Trim() != "")
                     {
                         l_strSQL = l_strSQL + ",'" + m_SqlText(oDataRow["DIEN_TICH"].ToString()) + "', '" + m_SqlText(oDataRow["DIEN_TICH"].ToString()) + "', '0' ";
@@ -648,12 +672,12 @@ namespace LIS
                     }
                     if (oDataRow["LyDo"].ToString() != "")
                     {
-                        if (oDataRow["LyDo"].ToString().Trim().ToLower() != "cÊp l¹i" ||
-                            oDataRow["LyDo"].ToString().Trim().ToLower() != "cÊp ®æi")
+                        if (oDataRow["LyDo"].ToString().Trim().ToLower() == "cÊp l¹i".ToLower() ||
+                            oDataRow["LyDo"].ToString().Trim().ToLower() == "cÊp ®æi".ToLower())
                         {
                             l_strSQL = l_strSQL + ", 2 " ;
                         }
-                        else if (oDataRow["LyDo"].ToString().Trim().ToLower() != "biÕn ®éng")
+                        else if (oDataRow["LyDo"].ToString().Trim().ToLower() != "biÕn ®éng".ToLower())
                         {
                             l_strSQL = l_strSQL + ", 3 " ;
                         }
@@ -668,6 +692,7 @@ namespace LIS
                     }
                     l_strSQL = l_strSQL + ", False ) ";
                     bool bResult1 = g_ProcessData.DoSQL(l_strSQL);
+                    intCMND++;
                     if (pBarImport.Value < 100)
                     {
                         pBarImport.Value = pBarImport.Value + 1;
