@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using LIS.Class;
 using LIS.Components;
@@ -223,7 +224,7 @@ namespace LIS
 
                                     double area = 0;
                                     bool trys = double.TryParse(txtArea.Text.Trim(), out area);
-                                    query += ",  " + String.Format("{0:0.0}", area) + " ";
+                                    query += ",  " + String.Format(CultureInfo.InvariantCulture, "{0:0.0}", area) + " ";
                                 }
                                 else
                                 {
@@ -233,7 +234,7 @@ namespace LIS
                                 {
                                     double area_c = 0;
                                     bool try_area_c = double.TryParse(txtAreaC.Text.Trim(), out area_c);
-                                    query += ",  " + String.Format("{0:0.0}", area_c) + " ";
+                                    query += ",  " + String.Format(CultureInfo.InvariantCulture, "{0:0.0}", area_c) + " ";
 
                                 }
                                 else
