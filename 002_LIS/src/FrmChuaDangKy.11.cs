@@ -142,8 +142,8 @@ namespace LIS
                     this.c372bf4d2ae6bb1101031e4284f567d82.oConnect.Open();
 
                     c919b6ce36f4b0f13c689952f21f2f6c4 = "Select * From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD" +
-                            " and SH_BD = " + cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() + " and Ma_Thua = " + c5f960efb419c9076bf09d5592f3716ac.Text.Trim()
-                            + " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                            " and SH_BD = " + long.Parse(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim()).ToString() + " and Ma_Thua = " + long.Parse(c5f960efb419c9076bf09d5592f3716ac.Text.Trim()).ToString()
+                            + " and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
 
                     c9add25bebe15f46c12a792002df6cfbc = new System.Data.OleDb.OleDbCommand(c919b6ce36f4b0f13c689952f21f2f6c4, this.c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                     
@@ -213,6 +213,12 @@ namespace LIS
                 catch
                 {
                     DialogResult result = MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", GlobalDefining.messCaption);
+                }
+                finally
+                {
+                    if (c5aa37257275d6e0c1a555ce9b2973ea1 != null)
+                        c5aa37257275d6e0c1a555ce9b2973ea1.Close();
+                    this.c372bf4d2ae6bb1101031e4284f567d82.oConnect.Close();
                 }
 
             }
@@ -331,14 +337,14 @@ namespace LIS
                     c3a5284bda04829d1197efa2211707da5 += ", 'BCS', '55' ";
                 //
                 if (p_sMDSD_GCN != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_GCN + "' ";
+                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_GCN.Replace("'", "''") + "' ";
                 else if (p_sMDSD != "")
                     c3a5284bda04829d1197efa2211707da5 += ", '" + MaMucDichChinhTheoGCN(p_sMDSD) + "' ";
                 else
                     c3a5284bda04829d1197efa2211707da5 += ", 'BCS' ";
                 //
                 if (p_sMDSD_QH != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_QH + "' ";
+                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_QH.Replace("'", "''") + "' ";
                 else
                     c3a5284bda04829d1197efa2211707da5 += ", null ";
                 //
@@ -355,7 +361,7 @@ namespace LIS
                     c3a5284bda04829d1197efa2211707da5 += ", 'Lâu dài' ";
                 //
                 if (p_sNguonGoc != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sNguonGoc + "' ";
+                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sNguonGoc.Replace("'", "''") + "' ";
                 else
                     c3a5284bda04829d1197efa2211707da5 += ", 'CNQ-KTT' ";
                 //
@@ -394,8 +400,8 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 bool _bResult = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 //    
-                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + cd6dd7de756234320d0e3d69744e1dc93.Text + "+" + c7c139174acdd2b2de50ea346c3f59d36.Text + "' ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + cf28f71da7300a4ac9d1cf835f42eb436.Text + " and Ma_Thua = " + c5f960efb419c9076bf09d5592f3716ac.Text;                     
+                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + cd6dd7de756234320d0e3d69744e1dc93.Text.Replace("'", "''") + "+" + c7c139174acdd2b2de50ea346c3f59d36.Text.Replace("'", "''") + "' ";
+                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(c5f960efb419c9076bf09d5592f3716ac.Text);
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 _bResult = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
             }
