@@ -45,7 +45,7 @@ namespace LIS
                         strSQL = strSQL + " Where SH_BD = " + SqlNumber(txtToBanDo.Text) + " and Ma_Thua = " + SqlNumber(txtThuasDat.Text);
                         strSQL = strSQL + " and Ma_Xa = '" + SqlLiteral(GlobalDefining.strMaXa) + "'";
                         funcSQLite.DoSQL(strSQL);
-                        strSQL = "update MucDichSuDung set DienTich = " + dientich.ToString() + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich.Text);
+                        strSQL = "update MucDichSuDung set DienTich = " + dientich.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich.Text);
                         strSQL = strSQL + " and MSXa = '" + SqlLiteral(GlobalDefining.strMaXa) + "'";
                         funcSQLite.DoSQL(strSQL);
                     }
@@ -60,7 +60,7 @@ namespace LIS
                         strSQL = strSQL + " Where SH_BD = " + SqlNumber(txtToBanDo.Text) + " and Ma_Thua = " + SqlNumber(txtThuasDat.Text);
                         strSQL = strSQL + " and Ma_Xa = '" + SqlLiteral(GlobalDefining.strMaXa) + "'";
                         funcSQLite.DoSQL(strSQL);
-                        strSQL = "update MucDichSuDung set DienTich = " + dtUntachop.ToString() + " Where MSMucDichSuDung = " + SqlNumber(txtMDSDUnTach.Text);
+                        strSQL = "update MucDichSuDung set DienTich = " + dtUntachop.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMDSDUnTach.Text);
                         strSQL = strSQL + " and MSXa = '" + SqlLiteral(GlobalDefining.strMaXa) + "'";
                         funcSQLite.DoSQL(strSQL);
                     }
