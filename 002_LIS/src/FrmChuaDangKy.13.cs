@@ -168,9 +168,9 @@ namespace LIS
             c0e89d1783f7f0317ba8e769c0ba3b2fa.Visible = true;
             cce770de54b1778c292b75804687191f2.Visible = true;
             ca773cf0f5b3b80b092c4f576e423acdc.Text = "Mục đích sử dụng 2";
-            // Hiding these fields does not clear them. ReportC still reads
-            // c35044ffa2c5a73c523e5b3a4e30477eb, so an old third-purpose area can still appear in
-            // the printed text.
+            // Hiding these fields does not clear them. ReportC and Reportcc skip
+            // c35044ffa2c5a73c523e5b3a4e30477eb while it is hidden, so an old third-purpose area
+            // is left out of the printed text.
             c720a9365227ed912ade79dd5d2bbf5a5.Visible = false;
             ca23a20c30ffeebb2947be50ab371678c.Visible = false;
             c84ce7db17008d5059e92a8ed10448c8a.Visible = false;
@@ -207,6 +207,8 @@ namespace LIS
             bool CTVS = double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out tssr);
             bool CTT = double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out TSAVP);
             bool CTVP = double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out TSAT);
+            if (!c35044ffa2c5a73c523e5b3a4e30477eb.Visible)
+                TSAT = 0;
             // ResetForm hides this group, so after a reset no area text is added until the group
             // is shown again.
             if (ca773cf0f5b3b80b092c4f576e423acdc.Visible == true)
@@ -219,9 +221,9 @@ namespace LIS
                 {
                     s = s + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c7c139174acdd2b2de50ea346c3f59d36.Text) + ": " + TSAVP + cb6eff59e9c5bd4403f35c4d868a98827;
                 }
-                // The third purpose is appended whenever its own area is positive, even if the
-                // second area is 0. With areas 0 and 40, the text reads "first: X; third: 40" with
-                // no second part.
+                // The third purpose is appended whenever its fields are shown and its own area is
+                // positive, even if the second area is 0. With areas 0 and 40, the text reads
+                // "first: X; third: 40" with no second part.
                 if (TSAT > 0)
                 {
                     s = s + "; " + ce4bd6ad0470ecceacf52a7d0837df7db(c720a9365227ed912ade79dd5d2bbf5a5.Text) + ": " + TSAT + cb6eff59e9c5bd4403f35c4d868a98827;
@@ -244,6 +246,8 @@ namespace LIS
             bool CTVS = double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out tssr);
             bool CTT = double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out TSAVP);
             bool CTVP = double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out TSAT);
+            if (!c35044ffa2c5a73c523e5b3a4e30477eb.Visible)
+                TSAT = 0;
             if (ca773cf0f5b3b80b092c4f576e423acdc.Visible == true)
             {
                 // Here s is replaced rather than appended to, so the purpose name appears in front
