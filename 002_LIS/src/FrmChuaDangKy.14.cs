@@ -570,7 +570,6 @@ namespace LIS
             // the template-based document replaces the reference to it.
             this.objWord = new Microsoft.Office.Interop.Word.Application();
 
-            this.objDocument = new Microsoft.Office.Interop.Word.Document();
             this.objWord.Visible = false;
 
             this.objDocument = objWord.Documents.Add(ref objValue, ref objValue, ref objValue, ref objValue);
@@ -607,10 +606,13 @@ namespace LIS
                 if (rangeText.StartsWith(" MERGEFIELD"))
                 {
                     int endMerge = rangeText.IndexOf("\\");
+                    if (endMerge < 0)
+                    {
+                        endMerge = rangeText.Length;
+                    }
                     // The field code text looks like " MERGEFIELD Name \* MERGEFORMAT"; the name
                     // is taken from index 11, just past " MERGEFIELD", up to the first backslash.
-                    // A merge field with no switch makes IndexOf return -1, and Substring then
-                    // throws.
+                    // A merge field with no switch takes the name up to the end of the text.
                     string fieldName = rangeText.Substring(11, endMerge - 11);
                     fieldName = fieldName.Trim();
                     if (fieldName == "KinhGui")
@@ -864,14 +866,16 @@ namespace LIS
             }
 
             objFile = strFolder + "\\" + strFile + ".doc";
-            // Save errors are swallowed. If saving fails, the Process.Start call at the end tries
-            // to open a file that may not exist.
+            // If saving fails, the error is shown and the file is not opened at the end.
+            bool bDaLuu = true;
             try
             {
                 objDocument.SaveAs(ref objFile);
             }
             catch (Exception ex)
             {
+                bDaLuu = false;
+                MessageBox.Show(ex.Message);
             }
             // The document is closed without saving again, because it was already saved above.
             // Word is then quit and both COM objects are released, so that no hidden WINWORD
@@ -883,7 +887,10 @@ namespace LIS
             Marshal.ReleaseComObject(objDocument);
             // The saved file is opened with the program that Windows has set for .doc files, not
             // with the Word instance above, which has already quit.
-            System.Diagnostics.Process PROCESS_WORD = System.Diagnostics.Process.Start(strFolder + "\\" + strFile + ".doc");
+            if (bDaLuu)
+            {
+                System.Diagnostics.Process PROCESS_WORD = System.Diagnostics.Process.Start(strFolder + "\\" + strFile + ".doc");
+            }
         }
         #endregion
     }
