@@ -369,7 +369,7 @@ namespace LIS
             int index = 0;
             for (int j = 0; j < this.lvDanhSachThua.Items.Count; j++)
             {
-                if (this.lvDanhSachThua.Items[j].Selected)
+                if (this.lvDanhSachThua.Items[j].Selected && index < 6)
                 {
                     thongTinThua[index, 0] = this.lvDanhSachThua.Items[j].SubItems[0].Text;
                     thongTinThua[index, 1] = this.lvDanhSachThua.Items[j].SubItems[1].Text;
@@ -390,7 +390,7 @@ namespace LIS
                         danhSachThua = danhSachThua + thongTinThua[index, 1];
                     }
                     this.strSQL = "Select Ma_MDSD, Dia_Danh, Dien_Tich, Th_Han, HanSuDung, NguonGoc    From ThuaDat a, LoaiDat b  ";
-                    this.strSQL = this.strSQL + " Where  a.Ma_MDSD = b.MDSuDung ";
+                    this.strSQL = this.strSQL + " Where  a.Ma_MDSD = b.MDSuDung and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                     this.strSQL = this.strSQL + " and SH_BD = " + thongTinThua[index, 0] + " and Ma_Thua = " + thongTinThua[index, 1];
                     if (index < 6)
                     {
