@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
+using System.Globalization;
 
 namespace LIS
 {
@@ -90,8 +91,9 @@ namespace LIS
                 }
                 else
                 {
-                    // When ckHo is off and ckChong is off, pTieude still holds the text stored
-                    // into HoTen1 at this point, and the ckOng1 title is appended to it.
+                    // When ckHo is off and ckChong is off, the title holds only the ckOng1
+                    // title appended below.
+                    pTieude = "";
                     if (ckChong.Checked)
                     {
                         pTieude = "Họ tên vợ hoặc chồng: ";
@@ -181,10 +183,10 @@ namespace LIS
             pRow["ToBanDo"] = cTo_BD;
             pRow["ThuaSo"] = cSoThua;
 
-            // Double.Parse uses the current culture and throws on text it cannot read; the
+            // Double.Parse uses the invariant culture and throws on text it cannot read; the
             // keypress filter keeps only digits and one '.', and an empty box stores 0.
             if (txtDienTich.Text.Trim() != string.Empty)
-                pRow["DienTich"] = Double.Parse(txtDienTich.Text.Trim());
+                pRow["DienTich"] = Double.Parse(txtDienTich.Text.Trim(), CultureInfo.InvariantCulture);
             else
                 pRow["DienTich"] = 0;
 
