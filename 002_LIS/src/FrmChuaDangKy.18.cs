@@ -221,11 +221,11 @@ namespace LIS
         }
 
         /// <summary>
-        /// This moves focus on every key, not only Enter.
+        /// This moves focus on Enter.
         /// </summary>
         void txtProperty_KeyDown(object sender, KeyEventArgs e)
         {
-            txtAddress.Focus();
+            if (e.KeyCode == Keys.Return) txtAddress.Focus();
         }
 
         void ugc_Tinh_KeyDown(object sender, KeyEventArgs e)
@@ -336,7 +336,6 @@ namespace LIS
                     txtDtTuGiay.Text = ChuyenSoThanhTienLe();
                 }
             }
-            txtPrivateArea.Focus();
         }
         void cbLoaiGiayTo2_KeyDown(object sender, KeyEventArgs e)
         {
