@@ -1003,7 +1003,7 @@ namespace LIS
                         outXLS.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + r["Ma_Thua"].ToString() + "</Data></Cell> ");
                         // The location text goes in column 5, under the location header.
                         outXLS.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + r["Dia_Danh"].ToString() + "</Data></Cell> ");
-                        outXLS.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + r["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        outXLS.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(r["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // Turns the stored land-use code into the printed form. Every '*' becomes
                         // a space, outer spaces are trimmed, then each remaining space becomes
                         // '+'. For example "A*B" gives "A+B", "A*" gives "A", and "A**B" gives
@@ -1130,7 +1130,7 @@ namespace LIS
                 // The sum of every parsed Dien_Tich value, placed in column 6 under the "Diện
                 // tích" header. For example, areas "120.5", "80" and "" give 120.5 + 80 + 0 =
                 // 200.5 in a culture that uses '.' as the decimal separator.
-                outXLS.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + totDT + "</Data></Cell> ");
+                outXLS.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + totDT.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 outXLS.WriteLine("<Cell ss:StyleID='s55'/> ");
                 outXLS.WriteLine("<Cell ss:StyleID='s55'/> ");
                 outXLS.WriteLine("<Cell ss:StyleID='s24'/> ");
