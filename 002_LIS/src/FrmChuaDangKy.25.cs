@@ -36,6 +36,9 @@ namespace LIS
               // The connection opened here is closed only at the end of the handler, after Word
               // has finished. All reader access inside the loop depends on it staying open.
               fTLIS_SoLieu.oConnect.Open();            
+              Microsoft.Office.Interop.Word.Application wordToQuit = null;
+              try
+              {
                sSQL = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD  ";
                 // OleDb binds "?" placeholders by position, not by name. The three AddWithValue
                 // calls must stay in the order Ma_Xa, SH_BD, Ma_Thua, whatever names they carry.
@@ -389,7 +392,7 @@ namespace LIS
                             if (myReader["Ma_MDSD"].ToString().Trim() != "ONT" && myReader["Ma_MDSD"].ToString().Trim() != "ONT")
                             {
                                 // For a compound code the text lists both uses, the residential
-                                // one first. Example: "ONT+CLN" → name(CLN) + ": Lâu dài; " +
+                                // one first. Example: "ONT+CLN" → name(ONT) + ": Lâu dài; " +
                                 // name(CLN) + ": " + HanSuDung. ONT/ODT as the first part always
                                 // gets "Lâu dài"; any other first code takes its term from
                                 // HanSuDung2.
@@ -399,7 +402,7 @@ namespace LIS
                                     string strToigian4;
                                     strTonggiao3 = ma_mdsd.Substring(0, 3);
                                     strToigian4 = xdutux.Substring(4, 3);
-                                    camket13 = tenMDSD(strToigian4);
+                                    camket13 = tenMDSD(strTonggiao3);
 
                                     if (strTonggiao3 == "ONT" || strTonggiao3 == "ODT")
 
@@ -610,7 +613,8 @@ namespace LIS
                         // Word runs hidden while fields are filled. Selecting and typing works on
                         // the hidden instance's selection.
                         wAPP = new Microsoft.Office.Interop.Word.Application();
-                        wDOC = new Microsoft.Office.Interop.Word.Document();
+                        wordToQuit = wAPP;
+                        wDOC = null;
 
                         wAPP.Visible = false;
 
@@ -1077,6 +1081,7 @@ namespace LIS
 
                         // release the COM object memory used by the Interop.
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(wAPP);
+                        wordToQuit = null;
                         // The return value is the remaining reference count on the document
                         // wrapper. It is stored but not used.
                         int unreleasedObjects;
@@ -1089,11 +1094,23 @@ namespace LIS
                         System.Diagnostics.Process.Start(folderCopy1 + "\\" + sTenFile+"-PhieuChuyenTTDC.doc");
 
               }
+              }
+              finally
+              {
+            if (wordToQuit != null)
+            {
+                object oNoSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+                try { ((Microsoft.Office.Interop.Word._Application)wordToQuit).Quit(ref oNoSave, ref oMissing, ref oMissing); }
+                catch (System.Runtime.InteropServices.COMException) { }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordToQuit);
+            }
             // Cleanup runs whether or not a row was found. The reader is closed before the
             // connection.
             cmd.Dispose();
-            myReader.Close();
+            if (myReader != null)
+                myReader.Close();
             fTLIS_SoLieu.oConnect.Close();
+              }
         }        
     }
 }
