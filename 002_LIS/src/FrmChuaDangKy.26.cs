@@ -64,7 +64,9 @@ namespace LIS
             }
 
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            String strNameFile, strFolder;
+            try
+            {
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             // Create a new document
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
@@ -85,11 +87,12 @@ namespace LIS
                 if (fieldText.StartsWith(" MERGEFIELD"))
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
+                    if (endMerge < 0) endMerge = fieldText.Length;
 
                     // The field code text is " MERGEFIELD Name \* MERGEFORMAT", so the name starts
                     // at index 11, right after " MERGEFIELD", and runs up to the first backslash.
-                    // A merge field with no switch has no backslash, IndexOf returns -1, and
-                    // Substring throws, which ends the whole print.
+                    // A merge field with no switch has no backslash, so the name then runs to the
+                    // end of the field code.
                     String mstrFieldName = fieldText.Substring(11, endMerge - 11);
                     mstrFieldName = mstrFieldName.Trim();
 
@@ -148,7 +151,7 @@ namespace LIS
                 }
             }
 
-            String strNameFile = strFileName;
+            strNameFile = strFileName;
 
             // Notices are stored per commune code under the startup folder. CreateDirectory also
             // creates any missing parent folders.
@@ -156,7 +159,7 @@ namespace LIS
             {
                 DirectoryInfo di = Directory.CreateDirectory(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBaoDangKy\\");
             }
-            String strFolder = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBaoDangKy\\";
+            strFolder = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBaoDangKy\\";
             // strFolder already ends in a backslash, so the path gets a double separator, which
             // Windows accepts. A name that already exists is overwritten by SaveAs.
             object oFile = strFolder + "\\" + strNameFile + "-TBCapGiay.doc";
@@ -169,11 +172,16 @@ namespace LIS
             // The document is closed before Quit so that Quit has no open changed document left to
             // ask about. The Word instance runs hidden, so any prompt would not be seen.
             c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            }
+            finally
+            {
             c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            // Quit runs even when the print failed; a document left changed then is not saved.
+            c737a8012546957c631ad44ec01d5b496.Quit(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
             // Both COM references are released here. Without this the hidden WINWORD process can
             // stay alive after Quit, one for each print.
             int rev = Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
+            }
             int rev1 = Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
             // The file is opened from disk only after Word has quit, so the shell's Word does not
             // find it locked by the hidden instance.
@@ -226,7 +234,6 @@ namespace LIS
             #endregion
 
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             // Create a new document
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
@@ -245,6 +252,7 @@ namespace LIS
                 if (fieldText.StartsWith(" MERGEFIELD"))
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
+                    if (endMerge < 0) endMerge = fieldText.Length;
 
                     String mstrFieldName = fieldText.Substring(11, endMerge - 11);
                     mstrFieldName = mstrFieldName.Trim();
@@ -459,7 +467,6 @@ namespace LIS
 
 
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             // Create a new document
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
@@ -478,6 +485,7 @@ namespace LIS
                 if (fieldText.StartsWith(" MERGEFIELD"))
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
+                    if (endMerge < 0) endMerge = fieldText.Length;
 
                     String mstrFieldName = fieldText.Substring(11, endMerge - 11);
                     mstrFieldName = mstrFieldName.Trim();
