@@ -335,10 +335,14 @@ namespace LIS
             {
                 strTemp = getInsertHoSo();
             }
-            // The same success message is shown whichever way DoSQL returns.
+            // A success message is shown only when DoSQL reports success.
             Boolean flag = oSqlLite.DoSQL(strTemp);
 
-            if (!isExists)
+            if (!flag)
+            {
+                System.Windows.Forms.DialogResult messResult = MessageBox.Show("Khong luu duoc ho so!", GlobalDefining.messCaption);
+            }
+            else if (!isExists)
             {
                 System.Windows.Forms.DialogResult messResult = MessageBox.Show("Đã thêm mới hồ sơ!", GlobalDefining.messCaption);
             }
