@@ -75,6 +75,8 @@ namespace LIS
             // Open throws if the shared connection is already open, so every path must leave it
             // closed on exit.
             objPro.oConnect.Open();
+            try
+            {
             // OLE DB binds the ? placeholders by position, not by name, so the two parameters must
             // be added in the same order as in the SQL. A null code is sent as an empty string.
             strdta = "Select * From CHUSD Where Ma_CSD = ?  and Ma_Xa = ? ";
@@ -312,11 +314,15 @@ namespace LIS
                 btn_Huy.Enabled = true; 
 
             }
+            }
+            finally
+            {
             // This runs whether or not a row was found, closing the connection opened at the
             // start.
             oCmd.Dispose();
-            oReader.Close();
+            if (oReader != null) oReader.Close();
             objPro.oConnect.Close();
+            }
 
         }
     }
