@@ -31,6 +31,8 @@ namespace LIS
 
             //Mở kết nối
             ObjConn.oConnect.Open();
+            try
+            {
 
             //Câu lệnh truy vấn//
             sql = "Select * From ThuaDat Where SH_BD = ? and Ma_Thua = ?" +
@@ -518,9 +520,14 @@ namespace LIS
                 LoadGhiChuNha(MaGCN, SoPhatHanhGCN);
                 LoadMinoGCNLines();
             }
-            cmd.Dispose();
-            dr.Close();
-            ObjConn.oConnect.Close();
+            }
+            finally
+            {
+                cmd.Dispose();
+                if (dr != null)
+                    dr.Close();
+                ObjConn.oConnect.Close();
+            }
             hasLoaded = true;
 
         }
