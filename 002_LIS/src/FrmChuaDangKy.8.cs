@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 using DevComponents.DotNetBar;
 using LIS.Components;
 
@@ -24,8 +25,8 @@ namespace LIS
             curThua_DienTichKhongThoTrenGCNTho = Math.Round(curThua_DienTichKhongThoTrenGCNTho, 1);
             curThua_DienTich2Tho = Math.Round(curThua_DienTich2Tho, 1);
             curThua_DienTichPhapLyTho = Math.Round(curThua_DienTichPhapLyTho, 1);
-            strsql = "Update ThuaDat Set Dien_Tich = '" + curThua_DienTichTho + "'";
-            strsql += ", DienTichPhapLy = " + curThua_DienTichPhapLyTho + "";
+            strsql = "Update ThuaDat Set Dien_Tich = '" + curThua_DienTichTho.ToString(CultureInfo.InvariantCulture) + "'";
+            strsql += ", DienTichPhapLy = " + curThua_DienTichPhapLyTho.ToString(CultureInfo.InvariantCulture) + "";
             long nMaThua = 0;
             if (long.TryParse(txtThua.Text.Trim(), out nMaThua))
             {
@@ -196,7 +197,7 @@ namespace LIS
                 }
                 if (txtDienTichTho.Text.Trim() != "")
                 {
-                    strsql += ", DienTichTho = " + curDienTichChinhLyTho.ToString() + " ";
+                    strsql += ", DienTichTho = " + curDienTichChinhLyTho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
@@ -204,7 +205,7 @@ namespace LIS
                 }
                 if (txtThua_DienTich2Tho.Text.Trim() != "")
                 {
-                    strsql += ", DienTich2 = " + curThua_DienTich2Tho.ToString() + " ";
+                    strsql += ", DienTich2 = " + curThua_DienTich2Tho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
