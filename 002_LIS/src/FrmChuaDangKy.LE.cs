@@ -736,8 +736,8 @@ namespace LIS
                 // year and ID text merges across 9-12, over the new-data columns. The spouse row
                 // repeats the same split so the two lines align.
                 pw.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
-                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Chủ sử dụng đất:  " + strCongHet + "</Data></Cell> ");
-                pw.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + strThongTinQD + "</Data></Cell> ");
+                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Chủ sử dụng đất:  " + EscapeXml(strCongHet) + "</Data></Cell> ");
+                pw.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + EscapeXml(strThongTinQD) + "</Data></Cell> ");
                 pw.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -745,8 +745,8 @@ namespace LIS
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 pw.WriteLine(" </Row> ");
                 pw.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
-                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Vợ (chồng):  " + strVC + "</Data></Cell> ");
-                pw.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + strThongTinVC + "</Data></Cell> ");
+                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Vợ (chồng):  " + EscapeXml(strVC) + "</Data></Cell> ");
+                pw.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + EscapeXml(strThongTinVC) + "</Data></Cell> ");
                 pw.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -756,7 +756,7 @@ namespace LIS
                 // The address merges across columns 2-12. strVungDB was built above from the Xâm
                 // canh rule.
                 pw.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
-                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='10' ss:StyleID='s76'><Data ss:Type='String'>Địa chỉ: " + strVungDB + "</Data></Cell> ");
+                pw.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='10' ss:StyleID='s76'><Data ss:Type='String'>Địa chỉ: " + EscapeXml(strVungDB) + "</Data></Cell> ");
                 pw.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 pw.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -948,18 +948,18 @@ namespace LIS
                         pw.WriteLine("<Cell ss:StyleID='s170'><Data ss:Type='Number'>" + ISTT + "</Data></Cell>");
                         // Database values are written as String cells, areas included, so Excel
                         // shows them as text. Only STT and the footer total use the Number type.
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["ToCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["ThuaCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["MDSDCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["DienTichCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["SoPhatHanhCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["NgayCapCu"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["SH_BD"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + dr["Ma_MDSD"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s172'><Data ss:Type='String'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + dr["Dia_Danh"].ToString() + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["ToCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["ThuaCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["MDSDCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["DienTichCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["SoPhatHanhCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["NgayCapCu"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["SH_BD"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["Ma_Thua"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + EscapeXml(dr["Ma_MDSD"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s172'><Data ss:Type='String'>" + EscapeXml(dr["Dien_Tich"].ToString()) + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + EscapeXml(dr["Dia_Danh"].ToString()) + "</Data></Cell>");
                         // The change and its reason appear only when the old area parsed to a
                         // non-zero value and differs from the new one. The two blank branches
                         // still write two bordered cells, so the type, origin and eligibility stay
@@ -986,7 +986,7 @@ namespace LIS
                             pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'></Data></Cell>");
                         }
                         pw.WriteLine("<Cell ss:StyleID='s174'><Data ss:Type='String'>" + strLoaiS + "</Data></Cell>");
-                        pw.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + dr["NguonGoc"].ToString() + "</Data></Cell>");
+                        pw.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + EscapeXml(dr["NguonGoc"].ToString()) + "</Data></Cell>");
                         pw.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + strTrangThai + "</Data></Cell>");
 
                         pw.WriteLine("<Cell ss:StyleID='s80'/>");
@@ -1194,6 +1194,11 @@ namespace LIS
                 // holds the previous file and the StreamWriter constructor cannot open it.
                 DialogResult IResult = MessageBox.Show("Vui lòng dong het cac file Excel lai!", GlobalDefining.messCaption);
             }
+        }
+
+        private static string EscapeXml(string s)
+        {
+            return System.Security.SecurityElement.Escape(s);
         }
     }
 }
