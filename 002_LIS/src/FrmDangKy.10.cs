@@ -277,7 +277,7 @@ namespace LIS
                 {
                     double quaTrinh = 0;
                     double.TryParse(txt_qua_trinh_sinh_bien_dong.Text.Trim(), out quaTrinh);
-                    strSQL += ",  " + String.Format("{0:0.0}", quaTrinh) + " ";
+                    strSQL += ",  " + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.0}", quaTrinh) + " ";
                 }
                 else
                 { 
@@ -289,7 +289,7 @@ namespace LIS
                 {
                     double namThanhLap = 0;
                     double.TryParse(txt_khu_dan_cu.Text.Trim(), out namThanhLap);
-                    strSQL += ",  " + String.Format("{0:0.0}", namThanhLap) + " ";
+                    strSQL += ",  " + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.0}", namThanhLap) + " ";
                 }
                 else
                 {
