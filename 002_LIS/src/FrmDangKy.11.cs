@@ -27,7 +27,7 @@ namespace LIS
                 // phan dien tich con lai chuyen sang muc dich thu hai
                 dienTich2 = tongDienTich - dienTich1;
                 c8c1f6a48cb7f9be827416d7cf91adbcf.Text = dienTich2.ToString();
-                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich2.ToString() + " Where MSMucDichSuDung = " + SqlNumber(c073d0d2d8e0230939f2ba20928141560.Text);
+                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich2.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(c073d0d2d8e0230939f2ba20928141560.Text);
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                 c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 // The parcel's purpose code becomes only the first two codes joined by "+",
@@ -71,7 +71,7 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(c5f960efb419c9076bf09d5592f3716ac.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + tongDienTich.ToString() + " Where MSMucDichSuDung = " + SqlNumber(c846a06dde36d3adefcbf9825f9945e6c.Text);
+                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + tongDienTich.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(c846a06dde36d3adefcbf9825f9945e6c.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                     }
@@ -84,7 +84,7 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(c5f960efb419c9076bf09d5592f3716ac.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich3.ToString() + " Where MSMucDichSuDung = " + SqlNumber(c568f3b87b0e860eb54ee2eb50476d392.Text);
+                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(c568f3b87b0e860eb54ee2eb50476d392.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                     }
