@@ -584,7 +584,7 @@ namespace LIS
 
             #region Load giay to
             app = new Microsoft.Office.Interop.Word.Application();
-            doc = new Microsoft.Office.Interop.Word.Document();
+            doc = null;
             app.Visible = false;
             //add a new document
 
@@ -895,15 +895,19 @@ namespace LIS
             //save the document
             object filename = dirsubdirectorysubDistrict + @"\" + panam + ".doc";
 
-            // Save errors are swallowed, so the code still closes Word and then tries to open a
-            // file that may not exist.
+            // On a save error the message is shown, Word is still closed and the file is not opened.
+            bool daLuu = true;
             try
             {
                 doc.SaveAs(ref filename, ref missing, ref missing, ref missing, ref missing
                     , ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             }
-            catch { };
+            catch (Exception ex)
+            {
+                daLuu = false;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            };
 
             // Word is closed and quit before the COM references are released, so no hidden WINWORD
             // instance is left behind by this path.
@@ -915,7 +919,8 @@ namespace LIS
             System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
             // The saved file is opened through the shell association, which starts a new, visible
             // Word process separate from the one used to fill the template.
-            System.Diagnostics.Process.Start(dirsubdirectorysubDistrict + "\\" + panam + ".doc");
+            if (daLuu)
+                System.Diagnostics.Process.Start(dirsubdirectorysubDistrict + "\\" + panam + ".doc");
 
             #endregion
 
