@@ -89,9 +89,8 @@ namespace LIS
                 }
                 else
                 {
-                    // When checkBox3 is off, tempTenNguoi is not reset before "Ông "/"Bà " is
-                    // appended from rdNam2. If chkTenVoChongChuHo is also off, the appended text
-                    // follows the leftover info string for owner 1.
+                    // When checkBox3 is off, the title follows the owner if chkTenVoChongChuHo is
+                    // on; otherwise it is "Ông "/"Bà " taken from rdNam2.
                     if (chkTenVoChongChuHo.Checked)
                     {
                         tempTenNguoi = "Họ tên vợ hoặc chồng: ";
@@ -104,14 +103,17 @@ namespace LIS
                             tempTenNguoi += "Ông ";
                         }
                     }
-
-                    if (rdNam2.Checked)
-                    {
-                        tempTenNguoi += "Ông ";
-                    }
                     else
                     {
-                        tempTenNguoi += "Bà ";
+                        tempTenNguoi = "";
+                        if (rdNam2.Checked)
+                        {
+                            tempTenNguoi += "Ông ";
+                        }
+                        else
+                        {
+                            tempTenNguoi += "Bà ";
+                        }
                     }
                 }
             }
@@ -171,10 +173,12 @@ namespace LIS
             rownn["ThuaSo"] = strThuaDat;
             if (txtDienTich1.Text.Trim() != String.Empty)
             {
-                // Double.Parse throws on text it cannot read, such as a lone "." or a value too
-                // large; the key filter on area boxes only limits keys, not pasted text. Blank
+                // Text that cannot be read, such as a lone "." or a value too large, becomes 0;
+                // the key filter on area boxes only limits keys, not pasted text. Blank
                 // becomes 0.
-                rownn["DienTich"] = Double.Parse(txtDienTich1.Text.Trim());
+                double dienTich;
+                Double.TryParse(txtDienTich1.Text.Trim(), out dienTich);
+                rownn["DienTich"] = dienTich;
             }
             else
             {
