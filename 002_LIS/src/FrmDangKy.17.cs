@@ -329,12 +329,15 @@ namespace LIS
         }
 
         /// <summary>
-        /// This runs on the release of any key, not only Enter, so any keystroke in cboSampleType
-        /// sends focus to txtSampleTime.
+        /// This runs on the release of a key; only Enter in cboSampleType sends focus to
+        /// txtSampleTime.
         /// </summary>
         private void cboSampleType_KeyUp(object sender, KeyEventArgs e)
         {
-            this.txtSampleTime.Focus();
+            if (e.KeyCode == Keys.Return)
+            {
+                this.txtSampleTime.Focus();
+            }
         }
 
         private void txtSampleTime_KeyDown(object sender, KeyEventArgs e)
@@ -517,10 +520,14 @@ namespace LIS
                 {
                     try
                     {
-                        // The code must match a value in the cboLoaiNha list. Only an exception
-                        // thrown here leads to the warning, and a code that matches no value may
-                        // not throw, so it can pass without any message.
+                        // The code must match a value in the cboLoaiNha list. An exception thrown
+                        // here, or a code that matches no value, leads to the warning.
                         cboLoaiNha.SelectedValue = txtMaLoaiNha.Text;
+                        if (cboLoaiNha.SelectedIndex == -1)
+                        {
+                            MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                            isFoc = txtMaLoaiNha.Focus();
+                        }
                     }
                     catch
                     {
@@ -551,9 +558,14 @@ namespace LIS
                 {
                     try
                     {
-                        // As with the house type, only an exception from setting SelectedValue
-                        // shows the warning and returns focus to this field.
+                        // As with the house type, an exception from setting SelectedValue or a
+                        // code that matches no value shows the warning and returns focus here.
                         cboKetCau.SelectedValue = txtMaKetCau.Text;
+                        if (cboKetCau.SelectedIndex == -1)
+                        {
+                            MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                            isFoc = txtMaKetCau.Focus();
+                        }
                     }
                     catch
                     {
