@@ -138,7 +138,7 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 c53589138509a1248b144f0a4c1d2e70c.Focus();
-                if (c97a7aa752ffa2a11837f6576a3cd1bde.Text != string.Empty)
+                if (cad964bc5052e9e513b9fa6e1327e7769.Text != string.Empty)
                 {
                     try
                     {
