@@ -70,7 +70,7 @@ namespace LIS
             }
             else
             {
-                strDanToc = strDanToc + ", " + txtQuocTich;
+                strDanToc = strDanToc + ", " + txtQuocTich.Text;
                 // The box is tested trimmed, but its untrimmed text is the prefix, followed by one
                 // space.
                 if (txtThuyetDanh.Text.Trim() != "")
@@ -605,11 +605,11 @@ namespace LIS
                 swSignedFiles.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='18' ss:StyleID='s27'>");
                 // The owner's name is strHoTen as joined from the two boxes. Its inner spaces are
                 // kept here, unlike in the file name.
-                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='7' ss:StyleID='s100'><Data ss:Type='String'>(Kèm theo Đơn đăng ký đất đai và tài sản gắn liền với đất của: " + strHoTen + ")</Data></Cell>");
+                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='7' ss:StyleID='s100'><Data ss:Type='String'>(Kèm theo Đơn đăng ký đất đai và tài sản gắn liền với đất của: " + System.Security.SecurityElement.Escape(strHoTen) + ")</Data></Cell>");
                 swSignedFiles.WriteLine("   </Row>");
                 swSignedFiles.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s27'>");
                 // The address row prints strDanToc as built in the branches above.
-                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='7' ss:StyleID='s100'><Data ss:Type='String'>Địa chỉ: " + strDanToc + "</Data></Cell>");
+                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='7' ss:StyleID='s100'><Data ss:Type='String'>Địa chỉ: " + System.Security.SecurityElement.Escape(strDanToc) + "</Data></Cell>");
                 swSignedFiles.WriteLine("    <Cell ss:StyleID='s22'/>");
                 swSignedFiles.WriteLine("    <Cell ss:StyleID='s22'/>");
                 swSignedFiles.WriteLine("    <Cell ss:StyleID='s22'/>");
@@ -765,18 +765,18 @@ namespace LIS
                         swSignedFiles.WriteLine("    <Cell ss:StyleID='s111'><Data ss:Type='Number'>" + intSTT + "</Data></Cell>");
                         // Column (2) gets Ma_Thua and column (3) gets SH_BD, following the heading
                         // order rather than the SELECT order.
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + dr["SH_BD"].ToString() + "</Data></Cell>");
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s113'><Data ss:Type='String'>" + dr["Dia_Danh"].ToString() + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["Ma_Thua"].ToString()) + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["SH_BD"].ToString()) + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["Dia_Danh"].ToString()) + "</Data></Cell>");
                         // The area is written as the stored text with Type String. Excel does not
                         // treat it as a number, and the cell can differ from the parsed value that
                         // went into the total.
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s114'><Data ss:Type='String'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>");
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + dr["Ma_MDSD"].ToString() + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s114'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["Dien_Tich"].ToString()) + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["Ma_MDSD"].ToString()) + "</Data></Cell>");
                         // Column (7) shows the term chosen above by the length of Ma_MDSD, not a
                         // database column read directly.
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + strMaDatNgheNghiep + "</Data></Cell>");
-                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s113'><Data ss:Type='String'>" + dr["NguonGoc"].ToString() + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s112'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strMaDatNgheNghiep) + "</Data></Cell>");
+                        swSignedFiles.WriteLine("    <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["NguonGoc"].ToString()) + "</Data></Cell>");
                         swSignedFiles.WriteLine("    <Cell ss:StyleID='s33'/>");
                         swSignedFiles.WriteLine("    <Cell ss:StyleID='s31'/>");
                         swSignedFiles.WriteLine("    <Cell ss:StyleID='s31'/>");
@@ -858,7 +858,7 @@ namespace LIS
                 swSignedFiles.WriteLine("    <Cell ss:StyleID='s69'/>");
                 // Day and month are left as dotted blanks to fill in by hand. Only the year is
                 // taken from the local clock at export time.
-                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='1' ss:StyleID='s86'><Data ss:Type='String'>" + cboCapXa + ", ngày . . . . tháng . . . . năm " + System.DateTime.Now.Year.ToString() + "</Data></Cell>");
+                swSignedFiles.WriteLine("    <Cell ss:MergeAcross='1' ss:StyleID='s86'><Data ss:Type='String'>" + cboCapXa.Text + ", ngày . . . . tháng . . . . năm " + System.DateTime.Now.Year.ToString() + "</Data></Cell>");
                 swSignedFiles.WriteLine("    <Cell ss:Index='10' ss:StyleID='s22'/>");
                 swSignedFiles.WriteLine("    <Cell ss:StyleID='s22'/>");
                 swSignedFiles.WriteLine("   </Row>");
