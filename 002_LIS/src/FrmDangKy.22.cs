@@ -546,7 +546,7 @@ namespace LIS
                     streamWriter.WriteLine(" <Cell ss:StyleID='s37'/>");
                     // Label and name share one cell here. The other branch puts the name in its
                     // own bold cell in column E.
-                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>Họ tên chủ sử dụng:  " + text + "</Data></Cell>   ");
+                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>Họ tên chủ sử dụng:  " + System.Security.SecurityElement.Escape(text) + "</Data></Cell>   ");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
@@ -644,7 +644,7 @@ namespace LIS
                     streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s23'> ");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s35'/>");
                     // The address is bold (s37) in this branch and plain (s40) in the other.
-                    streamWriter.WriteLine(" <Cell ss:StyleID='s37'> <Data ss:Type='String'>Địa chỉ: " + text5 + "</Data></Cell>   ");
+                    streamWriter.WriteLine(" <Cell ss:StyleID='s37'> <Data ss:Type='String'>Địa chỉ: " + System.Security.SecurityElement.Escape(text5) + "</Data></Cell>   ");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
@@ -706,7 +706,7 @@ namespace LIS
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Họ tên chủ sử dụng: </Data></Cell>   ");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
-                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + text + "</Data></Cell>   ");
+                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text) + "</Data></Cell>   ");
                     // Every optional field below follows one rule. A trimmed non-empty value is
                     // printed after its label. Otherwise the label is followed by dots, leaving
                     // room on paper to write the value in. A box holding only spaces counts as
@@ -791,7 +791,7 @@ namespace LIS
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     // The spouse name is written trimmed with no placeholder. When it is empty,
                     // the bold cell stays blank while the label remains.
-                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + text2 + "</Data></Cell>   ");
+                    streamWriter.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text2) + "</Data></Cell>   ");
                     if (txtNamSinhVoChong.Text.Trim() != string.Empty)
                     {
                         streamWriter.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Sinh năm: " + txtNamSinhVoChong.Text.Trim() + "</Data></Cell>   ");
@@ -906,7 +906,7 @@ namespace LIS
                     streamWriter.WriteLine(" <Cell ss:StyleID='s35'/>");
                     // text5 is the address resolved at 34 to 41: either the permanent address, or
                     // the entered address followed by the commune name.
-                    streamWriter.WriteLine(" <Cell ss:StyleID='s40'> <Data ss:Type='String'>Địa chỉ: " + text5 + "</Data></Cell>   ");
+                    streamWriter.WriteLine(" <Cell ss:StyleID='s40'> <Data ss:Type='String'>Địa chỉ: " + System.Security.SecurityElement.Escape(text5) + "</Data></Cell>   ");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
                     streamWriter.WriteLine(" <Cell ss:StyleID='s39'/>");
@@ -1064,10 +1064,10 @@ namespace LIS
                         streamWriter.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + num4 + "</Data></Cell> ");
                         streamWriter.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell> ");
                         streamWriter.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dataRow["Ma_Thua"].ToString() + "</Data></Cell> ");
-                        streamWriter.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + dataRow["Dia_Danh"].ToString() + "</Data></Cell> ");
+                        streamWriter.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Dia_Danh"].ToString()) + "</Data></Cell> ");
                         // Area is right-aligned and written as the raw database text, not as the
                         // parsed num2 used for the total.
-                        streamWriter.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + dataRow["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        streamWriter.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // The land-use code is reshaped for display. Each '*' becomes a space, the
                         // ends are trimmed, and every remaining space becomes '+'. Examples: "A*B"
                         // gives "A+B", "*A" gives "A", and "A* B" gives "A++B" because the space
@@ -1154,7 +1154,7 @@ namespace LIS
                 streamWriter.WriteLine("<Cell ss:StyleID='s55'/> ");
                 // num is the sum built at 921. Example: three parcels of 100, 50.25 and 20 give
                 // 170.25 here.
-                streamWriter.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + num + "</Data></Cell> ");
+                streamWriter.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + num.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s55'/> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s55'/> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s24'/> ");
@@ -1375,7 +1375,7 @@ namespace LIS
                 streamWriter.WriteLine("<Cell ss:StyleID='s49'><Data ss:Type='String'></Data></Cell> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s24'/> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s26'/> ");
-                streamWriter.WriteLine("<Cell ss:StyleID='s49'><Data ss:Type='String'>" + text + "</Data></Cell> ");
+                streamWriter.WriteLine("<Cell ss:StyleID='s49'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text) + "</Data></Cell> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s26'/> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s26'/> ");
                 streamWriter.WriteLine("<Cell ss:StyleID='s26'/> ");
