@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.Security;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 
 using LIS.Components;
 
@@ -1011,10 +1012,9 @@ namespace LIS
                         bangds++;
                         // When the text does not parse, TryParse sets iArea to 0. A null area
                         // (DBNull turns into "") or a non-numeric one therefore adds nothing to
-                        // the total. Parsing follows the current culture. For example, areas
-                        // "120.5", "80" and null give a total of 200.5 under a culture that uses a
-                        // period as decimal separator.
-                        bool parseOk = double.TryParse(oData["Dien_Tich"].ToString(), out iArea);
+                        // the total. Parsing uses the invariant culture. For example, areas
+                        // "120.5", "80" and null give a total of 200.5.
+                        bool parseOk = double.TryParse(Convert.ToString(oData["Dien_Tich"], CultureInfo.InvariantCulture), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out iArea);
 
                         // This running sum becomes the area total in the "Tổng" row.
                         iTotalArea = iTotalArea + iArea;
@@ -1028,7 +1028,7 @@ namespace LIS
                         fs.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + oData["Ma_Thua"].ToString() + "</Data></Cell> ");
                         fs.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + oData["Dia_Danh"].ToString() + "</Data></Cell> ");
                         // Style s58 right-aligns the area in column 6, under "Diện tích (m2)".
-                        fs.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + oData["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        fs.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(oData["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // Land-use text is reshaped: every '*' becomes a space, the ends are
                         // trimmed, and each remaining space becomes '+'. For example, "A*B" gives
                         // "A+B", "*A" gives "A", and "A**B" gives "A++B" because each star yields
@@ -1147,9 +1147,9 @@ namespace LIS
                 // it as a number.
                 fs.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                 fs.WriteLine("<Cell ss:StyleID='s55'/> ");
-                // iTotalArea is turned into text with the current culture, the same way the area
+                // iTotalArea is turned into text with the invariant culture, the same way the area
                 // values were parsed. For example, 120.5 plus 80 prints as 200.5.
-                fs.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + iTotalArea + "</Data></Cell> ");
+                fs.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + iTotalArea.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 fs.WriteLine("<Cell ss:StyleID='s55'/> ");
                 fs.WriteLine("<Cell ss:StyleID='s55'/> ");
                 fs.WriteLine("<Cell ss:StyleID='s24'/> ");
