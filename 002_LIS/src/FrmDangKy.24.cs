@@ -784,7 +784,7 @@ namespace LIS
                         sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + oRow["Ma_Thua"].ToString() + "</Data></Cell> ");
                         // This cell shows the stored area text. The total further down uses the
                         // parsed value.
-                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + oRow["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + oRow["Dia_Danh"].ToString() + "</Data></Cell> ");
                         // Land-use codes are cleaned up for display: trim, turn each '*' into a
                         // space, trim again, then turn the remaining spaces into '+'. Example: "
@@ -869,11 +869,11 @@ namespace LIS
                 // The parcel count sits in column D, under the parcel numbers.
                 sw.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + tongthua + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
-                // The double is turned into text with the current culture, so the decimal
-                // separator written here depends on the machine's regional settings. This value
+                // The double is turned into text with the invariant culture, so the decimal
+                // separator written here is always '.', whatever the regional settings. This value
                 // sits in the sixth cell of the row. It is not in line with the area column of the
                 // parcel rows, which is column E.
-                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tongdientich + "</Data></Cell> ");
+                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tongdientich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s24'/> ");
