@@ -67,7 +67,7 @@ namespace LIS
             }
             else
             {
-                strDCTho = strDCTho + ", " + cboTenXaTho;
+                strDCTho = strDCTho + ", " + cboTenXaTho.Text;
                 if (cbo_Tento.Text.Trim() != "")
                 {
                     strDCTho = cbo_Tento.Text + " " + strDCTho;
@@ -686,12 +686,20 @@ namespace LIS
 		        swXmlFile.WriteLine("  </Style>");
                 swXmlFile.WriteLine("  </Styles>");
                 swXmlFile.WriteLine(" <Worksheet ss:Name='Sheet1'>");
+                // No ORDER BY is given, so parcels and their STT numbers follow the order the
+                // database returns.
+                strSelectDuLieu = " Select SH_BD, Ma_Thua, Dien_Tich,DienTichTho,  Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                // Single quotes in the user code are doubled so that the value stays inside the
+                // SQL string literal.
+                strSelectDuLieu += " and Ma_CSD = '" + txtcongocdancu.Text.Replace("'", "''") + "'";
+                clsDTLis.ConnectDB(strSelectDuLieu);
+                if (clsDTLis.oDataSet.Tables.Count > 0) iRows = clsDTLis.oDataSet.Tables[0].Rows.Count;
                 // ExpandedColumnCount and ExpandedRowCount must cover every cell and row written
                 // below, or Excel will not load the table. The sheet uses 20 rows plus one row per
                 // parcel: rows 1 to 13 are header, and the 7 rows after the parcels are blanks,
-                // total and signatures. A count of 99 therefore holds at most 79 parcels. The
+                // total and signatures. The row count is therefore 20 plus the parcel count. The
                 // widest rows reach column 16.
-                swXmlFile.WriteLine(" <Table ss:ExpandedColumnCount='17' ss:ExpandedRowCount='99' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>");
+                swXmlFile.WriteLine(" <Table ss:ExpandedColumnCount='17' ss:ExpandedRowCount='" + (20 + iRows) + "' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>");
                 swXmlFile.WriteLine(" <Column ss:Width='25.75'/> ");
                 swXmlFile.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='39.75'/> ");
                 swXmlFile.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='39.75'/> ");
@@ -845,13 +853,6 @@ namespace LIS
                 // kd is the 1-based STT of each parcel row. After the loop it equals the number of
                 // parcel rows written, which the total row depends on.
                 int kd = 0;
-                // No ORDER BY is given, so parcels and their STT numbers follow the order the
-                // database returns.
-                strSelectDuLieu = " Select SH_BD, Ma_Thua, Dien_Tich,DienTichTho,  Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                // Single quotes in the user code are doubled so that the value stays inside the
-                // SQL string literal.
-                strSelectDuLieu += " and Ma_CSD = '" + txtcongocdancu.Text.Replace("'", "''") + "'";
-                clsDTLis.ConnectDB(strSelectDuLieu);
                 // When the query yields no table, no parcel rows are written and kd stays 0.
                 if (clsDTLis.oDataSet.Tables.Count > 0)
                 {
