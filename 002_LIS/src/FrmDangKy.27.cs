@@ -73,7 +73,7 @@ namespace LIS
                 strnguongoc = cboSoTo.Text;                
             }
             else {
-                strnguongoc = strnguongoc + ", " + txtDChi ;
+                strnguongoc = strnguongoc + ", " + txtDChi.Text ;
                 // The hamlet, when not blank, is put in front of the text already built, separated
                 // by one space.
                 if (txtAp.Text.Trim() != "")
@@ -726,7 +726,7 @@ namespace LIS
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" </Row> ");
                 objStrWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
-                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Chủ sử dụng đất:  " + hoten + "</Data></Cell> ");
+                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Chủ sử dụng đất:  " + System.Security.SecurityElement.Escape(hoten) + "</Data></Cell> ");
                 objStrWriter.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + chuthuba  + "</Data></Cell> ");
                 objStrWriter.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -735,7 +735,7 @@ namespace LIS
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" </Row> ");
                 objStrWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
-                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Vợ (chồng):  " + vodonghopvochong + "</Data></Cell> ");
+                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Vợ (chồng):  " + System.Security.SecurityElement.Escape(vodonghopvochong) + "</Data></Cell> ");
                 objStrWriter.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s76'><Data ss:Type='String'>" + chuthubb + "</Data></Cell> ");
                 objStrWriter.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -746,7 +746,7 @@ namespace LIS
                 objStrWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s73'> ");
                 // The address spans B to L (MergeAcross 10) and gets the same wording rules as set
                 // before the try.
-                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='10' ss:StyleID='s76'><Data ss:Type='String'>Địa chỉ: " + strnguongoc + "</Data></Cell> ");
+                objStrWriter.WriteLine(" <Cell ss:Index='2' ss:MergeAcross='10' ss:StyleID='s76'><Data ss:Type='String'>Địa chỉ: " + System.Security.SecurityElement.Escape(strnguongoc) + "</Data></Cell> ");
                 objStrWriter.WriteLine(" <Cell ss:Index='17' ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
                 objStrWriter.WriteLine(" <Cell ss:StyleID='s63'/> ");
@@ -940,7 +940,7 @@ namespace LIS
                         objStrWriter.WriteLine("<Cell ss:StyleID='s172'><Data ss:Type='String'>" + objRow["Dien_Tich"].ToString() + "</Data></Cell>");
                         // s173 aligns left and wraps, so a long parcel address breaks within the
                         // fixed 33.75-point row height instead of spilling into the next column.
-                        objStrWriter.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + objRow["Dia_Danh"].ToString() + "</Data></Cell>");
+                        objStrWriter.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(objRow["Dia_Danh"].ToString()) + "</Data></Cell>");
                         // The two difference cells are filled only when the old area parsed to
                         // something other than 0 and the difference is not 0. Otherwise both are
                         // written empty. Every branch here must write exactly two cells, or each
