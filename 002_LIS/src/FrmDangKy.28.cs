@@ -47,8 +47,10 @@ namespace LIS
             Microsoft.Office.Interop.Word.Range oRange;
             c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand();
             c372bf4d2ae6bb1101031e4284f567d82.oConnect.Open();
+            try
+            {
             // Lay du lieu thua dat
-            c919b6ce36f4b0f13c689952f21f2f6c4 = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD  ";
+            c919b6ce36f4b0f13c689952f21f2f6c4 = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
             c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and a.Ma_Xa = ?";
             c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and SH_BD = ? and Ma_Thua = ?";
             c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand(c919b6ce36f4b0f13c689952f21f2f6c4, c372bf4d2ae6bb1101031e4284f567d82.oConnect);
@@ -274,7 +276,7 @@ namespace LIS
                 if (strNoiDung5.Trim() == "") strNoiDung5 = "              ";
                 if (strGhiChu.Trim() == "") strGhiChu = "                              ";
                 c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-                c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+                c2844341c74b595f09797d7e7822c5953 = null;
                 c737a8012546957c631ad44ec01d5b496.Visible = false;
 
                 // This blank document is replaced at line 288 by the one built from the chosen
@@ -335,9 +337,9 @@ namespace LIS
                     {
                         int iEndMerge = strText.IndexOf("\\");
                         // A " MERGEFIELD" code begins with a space and the 10-letter keyword, so
-                        // the name starts at index 11 and runs to the first backslash switch. Each
-                        // template field must carry a switch, because without one IndexOf returns
-                        // -1 and the length goes negative.
+                        // the name starts at index 11 and runs to the first backslash switch, or to
+                        // the end of the code text where the field has none.
+                        if (iEndMerge < 0) iEndMerge = strText.Length;
                         string fieldName = strText.Substring(11, iEndMerge - 11);
                         fieldName = fieldName.Trim();
                         // replace the field with the appropriate data
@@ -603,11 +605,15 @@ namespace LIS
                     p = System.Diagnostics.Process.Start(strPath + "\\" + strFileName + "-QuyetDinh.doc");
                 }
             }
-            // These run whether or not a row was found, so the connection opened at line 49 is
-            // always closed on the normal path.
+            }
+            finally
+            {
+            // These run whether or not a row was found, and also when an exception is thrown
+            // above, so the connection opened at line 49 is always closed.
             c9add25bebe15f46c12a792002df6cfbc.Dispose();
-            c5aa37257275d6e0c1a555ce9b2973ea1.Close();
+            if (c5aa37257275d6e0c1a555ce9b2973ea1 != null) c5aa37257275d6e0c1a555ce9b2973ea1.Close();
             c372bf4d2ae6bb1101031e4284f567d82.oConnect.Close();
+            }
         }
         /// <summary>
         /// Builds the land-use term text for a compound land-use code, using the areas to split one
@@ -647,7 +653,7 @@ namespace LIS
             // This drops the second code, so at most the separator and the third code remain. The
             // third code is read only when more than three characters are left. Index 1 skips its
             // separator.
-            sNhomSD = sNhomSD.Substring(3);
+            if (sNhomSD.Length >= 3) sNhomSD = sNhomSD.Substring(3);
             if (sNhomSD.Length > 3) strThoiHanT = sNhomSD.Substring(1, 3);
 
             // With only one land type, the output lists that type with the residential term.
