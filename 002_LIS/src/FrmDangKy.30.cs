@@ -14,6 +14,9 @@ namespace LIS
         {
             cmd = new System.Data.OleDb.OleDbCommand();
             db.oConnect.Open();
+            bool blnWordOpen = false;
+            try
+            {
             strSQL = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD  ";
             strSQL = strSQL + " and a.Ma_Xa = ?";
             strSQL = strSQL + " and SH_BD = ? and Ma_Thua = ?";
@@ -250,10 +253,9 @@ namespace LIS
                 if (reader["ThoiDiemSuDungDat"].ToString().Trim() != "") strNgay = reader["ThoiDiemSuDungDat"].ToString().Trim();
                 if (strSanXD == "") strSanXD = "  ";
                 if (strTang == "") strTang = "  ";
-                // Ma_MDSD longer than five characters is read as two three-letter codes with one
-                // separator between them, e.g. "ONT+CLN" gives "ONT" and "CLN". A six-character
-                // value still passes this test, and Substring(4, 3) then throws.
-                if (strLoaiDat.Length > 5)
+                // Ma_MDSD longer than six characters is read as two three-letter codes with one
+                // separator between them, e.g. "ONT+CLN" gives "ONT" and "CLN".
+                if (strLoaiDat.Length > 6)
                 {
                     strSO_BD = strLoaiDat.Substring(0, 3);
                     strThua = strLoaiDat.Substring(4, 3);
@@ -297,13 +299,13 @@ namespace LIS
                     // blank.
                     if (reader["Ma_MDSD"].ToString().Trim() != "ONT" && reader["Ma_MDSD"].ToString().Trim() != "ODT")
                     {
-                        if (reader["Ma_MDSD"].ToString().Trim().Length > 5)
+                        if (reader["Ma_MDSD"].ToString().Trim().Length > 6)
                         {
                             string Tadk = strLoaiDat.Substring(0, 3);
                             string Tcnt = strLoaiDat.Substring(4, 3);
-                            // Both halves of the term text use the name of the second code, Tcnt;
-                            // Tadk is only checked for ONT/ODT.
-                            strVanBanThue = GetLocalName(Tcnt);
+                            // The first half of the term text uses the name of the first code,
+                            // Tadk, and the second half uses the name of the second code, Tcnt.
+                            strVanBanThue = GetLocalName(Tadk);
                             if ((Tadk == "ONT" || Tadk == "ODT"))
                             {
                                 strVanBanThue = strVanBanThue + ": Lâu dài";
@@ -366,9 +368,9 @@ namespace LIS
                 strLoaiDat = reader["Ma_MDSD"].ToString().Trim();
                 if (strLoaiDat != "")
                 {
-                    // The combined-code branch here needs more than six characters, while the
-                    // split earlier and in the term block needs more than five; a six-character
-                    // code takes the single-code branch below.
+                    // The combined-code branch here, like the split earlier and in the term block,
+                    // needs more than six characters; a six-character code takes the single-code
+                    // branch below.
                     if (strLoaiDat.Length > 6)
                     {
                         // Both codes come from valueLoaiSD before it is overwritten on the next
@@ -464,7 +466,8 @@ namespace LIS
                 }
                 // Soan Phieu chuyen
                 oWord = new Microsoft.Office.Interop.Word.Application();
-                oDoc = new Microsoft.Office.Interop.Word.Document();
+                blnWordOpen = true;
+                oDoc = null;
                 oWord.Visible = false;
                 // This blank document is made but then replaced by the one from the template, so
                 // it stays open in Word until Quit.
@@ -885,16 +888,30 @@ namespace LIS
                 oDoc.Close(ref saveChanges, ref missingObj, ref missingObj);
                 oWord.Visible = false;
                 oWord.Quit(ref missingObj, ref missingObj, ref missingObj);
+                blnWordOpen = false;
                 int refWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
                 int refDoc = System.Runtime.InteropServices.Marshal.ReleaseComObject(oDoc);
                 // The saved slip opens in the default program for .doc files.
                 System.Diagnostics.Process.Start(orfoldername + "\\" + TenTaiFile + "-PhieuChuyenTTDC.doc"); // Mo file ko tu dong mo thu muc
             }
-            // These clean-up steps run only when no exception is thrown above; an error leaves the
-            // connection open.
-            cmd.Dispose();
-            reader.Close();
-            db.oConnect.Close();
+            }
+            catch
+            {
+                if (blnWordOpen)
+                {
+                    object noSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+                    oWord.Quit(ref noSave, ref missingObj, ref missingObj);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
+                }
+                throw;
+            }
+            finally
+            {
+                // These clean-up steps run whether or not an exception is thrown above.
+                cmd.Dispose();
+                if (reader != null) reader.Close();
+                db.oConnect.Close();
+            }
         }
     }
 }
