@@ -310,6 +310,30 @@ namespace LIS
             {
                 strSQL = strSQL + ", LoaiHoSo = null ";
             }
+            if (txt_DotHoSo.Text != "")
+            {
+                strSQL = strSQL + ", DotHoSo = '" + txt_DotHoSo.Text.Replace("'", "''") + "'";
+            }
+            else
+            {
+                strSQL = strSQL + ", DotHoSo = null ";
+            }
+            if (txt_NgayHenTra.Text != "")
+            {
+                strSQL = strSQL + ", NgayHenTra = '" + txt_NgayHenTra.Text.Replace("'", "''") + "'";
+            }
+            else
+            {
+                strSQL = strSQL + ", NgayHenTra = null ";
+            }
+            if (txt_KhuVuc.Text != "")
+            {
+                strSQL = strSQL + ", KhuVuc = '" + txt_KhuVuc.Text.Replace("'", "''") + "'";
+            }
+            else
+            {
+                strSQL = strSQL + ", KhuVuc = null ";
+            }
             strSQL = strSQL + " Where ToBanDo = " + strToBanDo + " and ThuaSo = " + strThuaSo + " and MSXa = '" + GlobalDefining.strMaXa + "'";
             return strSQL;
         }
