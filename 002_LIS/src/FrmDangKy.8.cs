@@ -1,5 +1,6 @@
 #define TRACE
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using LIS.Components;
@@ -26,7 +27,7 @@ namespace LIS
             dientichphaply = Math.Round(dientichphaply, 1);
 
             strSql = "Update ThuaDat Set Dien_Tich = '" + dientichluat + "'";
-            strSql += ", DienTichPhapLy = " + dientichphaply;
+            strSql += ", DienTichPhapLy = " + dientichphaply.ToString(CultureInfo.InvariantCulture);
             strSql = strSql + ", Ma_Thua = '" + txtMa_Thua.Text.Trim().Replace("'", "''") + "'";
             if (txtDia_Danh.Text != "")
             {
@@ -200,7 +201,7 @@ namespace LIS
                 }
                 if (txtDTThoCu.Text.Trim() != "")
                 {
-                    strSql = strSql + ", DienTichTho = " + dientichtho.ToString() + " ";
+                    strSql = strSql + ", DienTichTho = " + dientichtho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
@@ -208,7 +209,7 @@ namespace LIS
                 }
                 if (txtDienTich_CN.Text.Trim() != "")
                 {
-                    strSql = strSql + ", DienTich2 = " + dientichcn.ToString() + " ";
+                    strSql = strSql + ", DienTich2 = " + dientichcn.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
