@@ -57,7 +57,7 @@ namespace LIS
         {
             bool ok = true;
             double dDienTich = 0, dgioilach_ma = 0, dgioilach_qly = 0, dgioilatd = 0;
-            bool flag3 = Double.TryParse(cafb9eade60ab42478196817c8e739b32.Text.Trim(), out dDienTich);
+            bool flag3 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dDienTich);
             Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dgioilach_ma);
             bool flag4 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dgioilach_qly);
             Double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out dgioilatd);
@@ -94,7 +94,7 @@ namespace LIS
             // Plain assignment, not +=, so any statement left in the shared field by an earlier
             // call is discarded.
             c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set ";
-            c3a5284bda04829d1197efa2211707da5 += " DienTich = " + dien_tich + " ";
+            c3a5284bda04829d1197efa2211707da5 += " DienTich = " + dien_tich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
             c3a5284bda04829d1197efa2211707da5 += ", SoThuTuThua = " + LaySoNguyen(c5f960efb419c9076bf09d5592f3716ac.Text.Trim());
             // Text is not trimmed here, so a value made only of spaces counts as filled in.
             if (cd6dd7de756234320d0e3d69744e1dc93.Text != "")
