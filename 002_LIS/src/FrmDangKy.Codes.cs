@@ -204,6 +204,8 @@ namespace LIS
                 }
                 catch
                 {
+                    if (reader != null && !reader.IsClosed) reader.Close();
+                    oDT.oConnect.Close();
                     MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
@@ -252,7 +254,7 @@ namespace LIS
             {
                 if (DienTich > 0)
                 {
-                    InsertByMucDich(sohto, sothua, txt_DienTichGiao.Text, mnuMucDichCTK.Text, txt_SoHieuGCNCTK.Text, txtMDSDGCNCTK.Text,
+                    InsertByMucDich(sohto, sothua, rdoGiao.Visible ? txt_DienTichGiao.Text : txt_DienTichTinhThue.Text, mnuMucDichCTK.Text, txt_SoHieuGCNCTK.Text, txtMDSDGCNCTK.Text,
                                 txtMDSDQhCTK.Text, mnuThoiHanCTK.Text, mnuCNieuCTK.Text, chkGiao.Checked, chkSDChungCTK.Checked);
                 }
             }
@@ -383,7 +385,7 @@ namespace LIS
                 + " MucDichSuDungGCN, ";
                 strSQLDetail += " MucDichSuDungQuyHoach, "
                         + " MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
-                strSQLDetail = strSQLDetail + "'" + GlobalDefining.strMaXa + "', '" + ds_CSD + "', " + DienTich;
+                strSQLDetail = strSQLDetail + "'" + GlobalDefining.strMaXa + "', '" + ds_CSD + "', " + DienTich.ToString(CultureInfo.InvariantCulture);
                 strSQLDetail = strSQLDetail + " , " + ssohto + ", " + ssothua;
                 if (smucdich != "")
                 {
@@ -454,8 +456,8 @@ namespace LIS
                     strSQLDetail += ", 'CNQ-KTT' ";
                 }
 
-                strSQLDetail = strSQLDetail + ",  " + bsdchung.ToString();
-                strSQLDetail = strSQLDetail + ",  " + bgiao.ToString() + ")";
+                strSQLDetail = strSQLDetail + ",  " + bgiao.ToString();
+                strSQLDetail = strSQLDetail + ",  " + bsdchung.ToString() + ")";
 
                 bool dolink2 = oDT.DoSQL(strSQLDetail);
             }
