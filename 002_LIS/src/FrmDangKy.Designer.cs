@@ -158,6 +158,8 @@ namespace LIS
         private void dgList_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             int cellRowIndex = e.RowIndex;
+            if (cellRowIndex < 0)
+                return;
             System.Windows.Forms.DataGridViewRow tmpRow = dgList.Rows[cellRowIndex];
 
             if (e.ColumnIndex == 6)
