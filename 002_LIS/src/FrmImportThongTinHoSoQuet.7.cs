@@ -437,7 +437,7 @@ namespace LIS
                         if (!coThua)
                         {
                             strSel = "Insert into HoSoQuet(MSXa, giayMoiNhat, coThua, SoGiayChungNhan, SoHieuToBanDo,SoThuTuThua, LoaiGiay )";
-                            strSel += " values('" + GlobalDefining.strMaXa + "', True , 1 ";
+                            strSel += " values('" + GlobalDefining.strMaXa + "', True , 0 ";
                             strSel += " , '" + soPhatHanh.Replace("'", "''") + "',  null, null , 11 ) ";
                             bool blLstXa = clsDataMdb.DoSQL(strSel);
 
