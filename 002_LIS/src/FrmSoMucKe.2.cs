@@ -389,7 +389,7 @@ namespace LIS
                 // Runs once every book's header row exists. Each call sums area for the code held
                 // in header column m plus the index and writes it to the c column with the same
                 // index.
-                for (i = 0; i < 24; i++)
+                for (i = 1; i <= 25; i++)
                 {
                     Cập_Nhật_Thuyết_Minh(i);
                 }
