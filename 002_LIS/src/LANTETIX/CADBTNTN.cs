@@ -21,7 +21,7 @@ namespace LANTETIX
             {
                 if (place != "")
                 {
-                    if (place != "Xâm canh" || place.Trim() != "Xâm canh" || place.Trim() != "Xâm canh".Trim())
+                    if (place != "Xâm canh" && place.Trim() != "Xâm canh" && place.Trim() != "Xâm canh".Trim())
                     {
                         if (prefix != "")
                         {
