@@ -348,6 +348,7 @@ namespace LIS
             _strSql += " Group by SH_BD ";
             _oProcessData.ConnectDB(_strSql);
             DataTable dtTongChuSuDung2 = _oProcessData.oDataSet.Tables[0];
+            Directory.CreateDirectory(Application.StartupPath + "\\" + GlobalDefining.strMaXa);
             StreamWriter fileXML = new StreamWriter(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "PhuLuc16.xls");
 
             fileXML.WriteLine("<?xml version='1.0'?>");
@@ -692,8 +693,8 @@ namespace LIS
             }
             // Footer layout depends on the data row count. Below 32 rows the totals and the
             // signature block follow straight after the data. From 32 rows on, blank bordered rows
-            // are added before the signatures. The two branches also differ in the fourth column
-            // of the total row: only the first branch sums it.
+            // are added before the signatures. Both branches sum the same columns of the total
+            // row.
             if (k < 32)
             {
                 fileXML.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
@@ -756,7 +757,7 @@ namespace LIS
                 fileXML.WriteLine("      ss:Type='Number'></Data></Cell>");
                 fileXML.WriteLine("    <Cell ss:StyleID='s44' ss:Formula='=SUM(R[-" + (k + 1) + "]C:R[-2]C)'><Data ss:Type='Number'></Data></Cell>");
                 fileXML.WriteLine("    <Cell ss:StyleID='s44' ss:Formula='=SUM(R[-" + (k + 1) + "]C:R[-2]C)'><Data ss:Type='Number'></Data></Cell>");
-                fileXML.WriteLine("    <Cell ss:StyleID='s44'/>");
+                fileXML.WriteLine("    <Cell ss:StyleID='s44' ss:Formula='=SUM(R[-" + (k + 1) + "]C:R[-2]C)'><Data ss:Type='Number'></Data></Cell>");
                 fileXML.WriteLine("    <Cell ss:StyleID='s45' ss:Formula='=SUM(R[-" + (k + 1) + "]C:R[-2]C)'><Data ss:Type='Number'></Data></Cell>");
                 fileXML.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'></Data></Cell>");
                 fileXML.WriteLine("   </Row>");
