@@ -526,8 +526,8 @@ namespace LIS
                 prbar.Visible = true;
                 string TenCSD, Ho_CSD, Ten_CSD, sSqlChuSD, SHBD;
                 string MaThua = "";
-                // DonViCap and LoaiDon are declared outside the loop. A row whose register number
-                // has no recognised prefix keeps the values set by the previous row.
+                // DonViCap and LoaiDon are declared outside the loop. Both are reset to 0 for each
+                // row before its register number is read.
                 int DonViCap = 0, LoaiDon = 0;
                 // Owner codes for new records start one above the configured DonGiaCaoSu value.
                 // Example: a setting of "5000" gives first code 5001.
@@ -601,6 +601,8 @@ namespace LIS
 
                         //So vao so: tien to xac dinh don vi cap va loai don
                         string SoVaoSo = drEx[0].ToString().Trim();
+                        DonViCap = 0;
+                        LoaiDon = 0;
                         // The prefix of the register number selects DonViCap and LoaiDon. "T" and
                         // "H" are single-letter prefixes, and "CH", "CS" and "CT" are two-letter
                         // prefixes. The prefix is stripped so that the digits that remain parse as
@@ -669,7 +671,7 @@ namespace LIS
                         sSql = sSql + ", " + MaCSD_MAX;
                         sSql = sSql + ", " + SHBD;
                         sSql = sSql + ", " + MaThua;
-                        sSql = sSql + ", " + GiaTriSo(drEx[8].ToString().Trim().Replace(',', '.'));
+                        sSql = sSql + ", " + (drEx[8].ToString().Trim() != "" ? GiaTriSo(drEx[8].ToString().Trim().Replace(',', '.')) : "null");
                         sSql = sSql + " ,  '55', 'BCS' ";
                         // A filled residential-area cell also sets the usage term and the
                         // main-purpose value "1+0". An empty cell stores nulls and "1".
