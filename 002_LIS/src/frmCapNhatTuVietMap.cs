@@ -109,7 +109,7 @@ namespace LIS
                         string ThienChobao = fileName.Substring( iRow );
                         iRowCount = iRowCount - ThienChobao.Length - 2;
                         int strToBD = 0;
-                        bool a = Int32.TryParse(fileName.Substring(2, iRowCount).Trim(), out strToBD);
+                        bool a = iRowCount > 0 && Int32.TryParse(fileName.Substring(2, iRowCount).Trim(), out strToBD);
                         strRow[0] = strToBD.ToString();
                         strRow[1] = fileName;
                         strRow[2] = n;
@@ -170,8 +170,12 @@ namespace LIS
                     {
                         cnAccess = new System.Data.OleDb.OleDbConnection( strCheckConnectExcel );
                         cnAccess.Open();
-                        // The sheet is added to the success list once the file opens. If Update or
-                        // Delete then throws, the same sheet also lands in the failed list.
+                        // Update runs before delete, so parcels added from this file are already
+                        // in ThuaDat, and the delete step then keeps them because they exist in
+                        // the map file.
+                        Update_ThuaDat(lvwFile.Items[i].Text, cnAccess);
+                        Delele_ThuaDat_ChuSD( lvwFile.Items[i].Text, cnAccess );
+                        // The sheet is added to the success list only after both steps finish.
                         if (str4 != "")
                         {
                             str4 = str4 + ", " + lvwFile.Items[i].Text;
@@ -180,11 +184,6 @@ namespace LIS
                         {
                             str4 = lvwFile.Items[i].Text;
                         }
-                        // Update runs before delete, so parcels added from this file are already
-                        // in ThuaDat, and the delete step then keeps them because they exist in
-                        // the map file.
-                        Update_ThuaDat(lvwFile.Items[i].Text, cnAccess);
-                        Delele_ThuaDat_ChuSD( lvwFile.Items[i].Text, cnAccess );
                     }
                     catch
                     {
@@ -208,6 +207,11 @@ namespace LIS
             {
                 DialogResult RESULT = MessageBox.Show("Đã cập nhật xong thông tin từ tờ bản đồ: "
                     + str4 + " vào eLand", GlobalDefining.messCaption);
+                if (str2 != "")
+                {
+                    MessageBox.Show("Không cập nhật được thông tin từ tờ bản đồ: "
+                        + str2, GlobalDefining.messCaption);
+                }
 
             }
             else
