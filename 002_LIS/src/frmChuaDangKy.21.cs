@@ -55,7 +55,7 @@ namespace LIS
             }
             else
             {
-                strDiaChi = strDiaChi + ", " + txtTinhTrangCu;
+                strDiaChi = strDiaChi + ", " + txtTinhTrangCu.Text;
             }
             
             // The path joins those folders with the cleaned file name and ".xls". For strMaXa
@@ -766,7 +766,7 @@ namespace LIS
                         // The area cell shows the raw database text, while the sum uses the parsed
                         // value. A row whose area fails to parse therefore still shows its text
                         // but counts as 0.
-                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + dr["Dia_Danh"].ToString() + "</Data></Cell> ");
                         // The land-use code is trimmed, each '*' becomes a space, the result is
                         // trimmed again, and then every space becomes '+'. For example "A*B" gives
@@ -849,7 +849,7 @@ namespace LIS
                 sw.WriteLine("<Cell ss:MergeAcross='1' ss:StyleID='s55'><Data ss:Type='String'>Tổng</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + iTong + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
-                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + iTongDienTich + "</Data></Cell> ");
+                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + iTongDienTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s24'/> ");
