@@ -249,14 +249,14 @@ namespace LIS
             bool bOk = oProcessData.DoSQL(strSQLThua);
             strSQLThua = "Drop VIEW QueryDSNhieuThuaNDThayDoi";
             bOk = oProcessData.DoSQL(strSQLThua);
-            // The WHERE clause is built from the ticked parcels as "( (SH_BD = a and Ma_Thua = b)
+            // The WHERE clause keeps the current commune and adds the ticked parcels as "( (SH_BD = a and Ma_Thua = b)
             // or (...) )". The first ticked parcel opens the outer bracket, and the line after the
             // loop closes it.
             strSQLThua = "CREATE VIEW QueryDSNhieuThua as";
             strSQLThua = strSQLThua + " SELECT distinct Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dia_Danh, Dien_Tich, DienTichTho, HanSuDung, NguonGoc, LoaiDon  ";
             strSQLThua = strSQLThua + ",  ToCu, ThuaCu, DienTichCu, DienTichThoCu, MDSDCu, HanSuDungCu, SoPhatHanhCu,SoVaoSoGCNCu,NgayCapCu   ";
             strSQLThua = strSQLThua + " FROM ThuaDat  ";
-            strSQLThua = strSQLThua + " WHERE         ";
+            strSQLThua = strSQLThua + " WHERE Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' and ";
 
             for (k = 0; k < Sothua; k++)
             {
@@ -312,6 +312,7 @@ namespace LIS
                     // certificate values.
                     strSQL = "Update ThuaDat set LoaiDon = " + iCapGiay + " Where SH_BD = " + strSoTo[i];
                     strSQL = strSQL + " and Ma_Thua = " + strSoThua[i];
+                    strSQL = strSQL + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                     bool Ok1 = oProcessData.DoSQL(strSQL);
 
                     if (iCungGiayCN != 0)
@@ -320,6 +321,7 @@ namespace LIS
                         strSQL = strSQL + " ChungGiayCN = '" + txtChungGCN.Text.Replace("'", "''") + "'";
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
+                        strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         bool Ok2 = oProcessData.DoSQL(strSQL);
                     }
                     else
@@ -328,14 +330,16 @@ namespace LIS
                         strSQL = strSQL + " ChungGiayCN = '" + txtChungGCN.Text.Replace("'", "''") + "'";
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
+                        strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         bool Ok2 = oProcessData.DoSQL(strSQL);
                     }
-                    // DangKy rows are matched by sheet and parcel number only. The shared
+                    // DangKy rows are matched by commune, sheet and parcel number. The shared
                     // registration number is written as a quoted value.
                     string strSQLDangKy = "Update DangKy set ";
                     strSQLDangKy = strSQLDangKy + " DonDangKy = '" + iDonDangKy + "'";
                     strSQLDangKy = strSQLDangKy + "  Where SoHieuToBanDo = " + strSoTo[i];
                     strSQLDangKy = strSQLDangKy + "  and SoThuTuThua = " + strSoThua[i];
+                    strSQLDangKy = strSQLDangKy + "  and MSXa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                     oProcessData.DoSQL(strSQLDangKy);
                     i++;
                 }
@@ -354,9 +358,12 @@ namespace LIS
                 strSQLThua = strSQLThua + " ,MSHopThua,ToBanDo,HopThua.ThuaSo,HopThua.ToCu,HopThua.ThuaCu,DienTich,DiaChi,SoPhatHanh,SoVaoSo,NgayCap,HopThua.HanSuDungCu ";
                 strSQLThua = strSQLThua + " ,HopThua.MDSDCu,HopThua.CoQuanCapCu,HopThua.DienTichThoCu,HopThua.NamThanhLapBDCu,HopThua.MaVachCu,HopThua.NguoiSDCu,HopThua.DiaChiChuCu,0 as SoTT,0 as ThuTuCot ";
                 strSQLThua = strSQLThua + " FROM ThuaDat ,HopThua ";
-                strSQLThua = strSQLThua + " WHERE ThuaDat.SH_BD = HopThua.ToBanDo AND ThuaDat.Ma_Thua= HopThua.ThuaSo AND ";
+                strSQLThua = strSQLThua + " WHERE ThuaDat.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' AND ThuaDat.SH_BD = HopThua.ToBanDo AND ThuaDat.Ma_Thua= HopThua.ThuaSo AND ";
                 i = 0;
                 iSoThua = 0;
+                strTo = "";
+                strThua = "";
+                strToTruoc = "";
                 for (k = 0; k < Sothua; k++)
                 {
                     if (lvwThuaDat.Items[k].Checked)
@@ -697,7 +704,7 @@ namespace LIS
             string strThuaDau = lvwThuaDat.Items[0].SubItems[1].Text;
             strSQLThua = "Select * ";
             strSQLThua = strSQLThua + "  from CHuSD a,  ThuaDat b ";
-            strSQLThua = strSQLThua + " Where a.Ma_CSD = b.Ma_CSD   ";
+            strSQLThua = strSQLThua + " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa  ";
 
             strSQLThua = strSQLThua + " and SH_BD = " + strBD + " and Ma_Thua = " + strThuaDau;
             strSQLThua = strSQLThua + " and b.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'  ";
@@ -1400,16 +1407,19 @@ namespace LIS
                     #endregion
 
                     object ofileName = strDir + "\\" + strFileName + ".doc";
-                    // Save errors are caught and ignored. Closing, quitting Word and opening the
-                    // files still go ahead.
+                    // Save errors are reported. Closing, quitting Word and writing the spreadsheet
+                    // still go ahead, and the .doc is opened only when it was saved.
+                    bool bSaved = true;
                     try
                     {
                         oDoc.SaveAs(ref ofileName, ref oMissing, ref oMissing, ref oMissing,
                         ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                         ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        bSaved = false;
+                        MessageBox.Show(ex.Message);
                     }
                     ((Microsoft.Office.Interop.Word._Document)oDoc).Close(ref oFalse, ref oMissing, ref oMissing);
                     oWord.Visible = false;
@@ -1418,7 +1428,7 @@ namespace LIS
                     int releaseResult = Marshal.ReleaseComObject(oWord);
                     Marshal.ReleaseComObject(oDoc);
                     // Opens the saved .doc with the program associated with that extension.
-                    Process oProcess = Process.Start(strDir + "\\" + strFileName + ".doc");
+                    Process oProcess = bSaved ? Process.Start(strDir + "\\" + strFileName + ".doc") : null;
 
                     // Type 0 writes the shorter new-certificate list. Every other type writes the
                     // list with old-parcel columns.
@@ -1616,10 +1626,10 @@ namespace LIS
             tw.WriteLine("  <Cell ss:MergeAcross='7' ss:StyleID='s80'><Data ss:Type='String'>CỦA CÙNG MỘT NGƯỜI SỬ DỤNG, NGƯỜI ĐƯỢC GIAO QUẢN LÝ</Data></Cell> ");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row> ");
-            tw.WriteLine("  <Cell ss:MergeAcross='7' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đăng ký đất đai và tài sản gắn liền với đất của:   " + strNguoi + ") </Data></Cell>");
+            tw.WriteLine("  <Cell ss:MergeAcross='7' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đăng ký đất đai và tài sản gắn liền với đất của:   " + System.Security.SecurityElement.Escape(strNguoi) + ") </Data></Cell>");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row> ");
-            tw.WriteLine("  <Cell ss:MergeAcross='7' ss:StyleID='s80'><Data ss:Type='String'>" + strHo + "</Data></Cell> ");
+            tw.WriteLine("  <Cell ss:MergeAcross='7' ss:StyleID='s80'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHo) + "</Data></Cell> ");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row ss:Index='7' ss:Height='50.25'> ");
             tw.WriteLine("  <Cell ss:StyleID='s66'><Data ss:Type='String'>STT</Data></Cell> ");
@@ -1648,38 +1658,39 @@ namespace LIS
                 {
                     // Every parcel row gets the same fixed height l, and auto-fit is off. Long
                     // text wraps inside that height.
-                    tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='" + l + "'> ");
+                    tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='" + l.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["Ma_thua"].ToString() + "</Data></Cell> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["SH_BD"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'>" + oDataRow["Dia_Danh"].ToString() + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["Dia_Danh"].ToString()) + "</Data></Cell> ");
                     // The area is written as Number type. The value's text must therefore be a
                     // plain number that Excel accepts.
-                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + oDataRow["Dien_Tich"].ToString() + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + Convert.ToString(oDataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                     // '*' becomes a space, the ends are trimmed, and inner spaces become '+'.
                     // "A*B" gives "A+B".
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["HanSuDung"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s59'><Data ss:Type='String'>" + oDataRow["NguonGoc"].ToString() + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["HanSuDung"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s59'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["NguonGoc"].ToString()) + "</Data></Cell> ");
                   
                     tw.WriteLine("  </Row>");
 
                     i++;
                 }
             }
-            // After this, i holds the number of parcel rows written. It is not read afterwards.
+            // After this, i holds the number of parcel rows written. The total formula and the
+            // row index below use it.
             i = i - 1;
             tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='30'> ");
             tw.WriteLine("  <Cell ss:MergeAcross='3' ss:StyleID='m2206003545076'><Data ss:Type='String'>Tổng cộng</Data></Cell> ");
-            // The R[-3]C:R[-1]C formula sums the three rows directly above this cell. The stored
+            // The formula sums the i parcel rows directly above this cell. The stored
             // 451.5 is only the cached value shown until Excel recalculates.
-            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-3]C:R[-1]C)'><Data ss:Type='Number'>451.5</Data></Cell> ");
+            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-" + i + "]C:R[-1]C)'><Data ss:Type='Number'>451.5</Data></Cell> ");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
             tw.WriteLine("  <Cell ss:StyleID='s64'/>");
             tw.WriteLine("  </Row>");
-            tw.WriteLine("  <Row ss:Index='13' ss:AutoFitHeight='0' ss:Height='30'>");
-            tw.WriteLine("  <Cell ss:Index='6' ss:MergeAcross='2' ss:StyleID='s76'><Data ss:Type='String'>" + strX + ", ngày     tháng    năm " + DateTime.Now.Year + "</Data></Cell> ");
+            tw.WriteLine("  <Row ss:Index='" + (i + 10) + "' ss:AutoFitHeight='0' ss:Height='30'>");
+            tw.WriteLine("  <Cell ss:Index='6' ss:MergeAcross='2' ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strX) + ", ngày     tháng    năm " + DateTime.Now.Year + "</Data></Cell> ");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row> ");
             tw.WriteLine("  <Cell ss:Index='6' ss:MergeAcross='2' ss:StyleID='s80'><Data ss:Type='String'>Người viết đơn</Data></Cell> ");
@@ -1910,16 +1921,16 @@ namespace LIS
             tw.WriteLine("  <Row> ");
             if (idmBienDong == 1)
             {
-                tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đề nghị cấp đổi, cấp lại Giấy chứng nhận của:   " + strNguoi + ") </Data></Cell>");
+                tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đề nghị cấp đổi, cấp lại Giấy chứng nhận của:   " + System.Security.SecurityElement.Escape(strNguoi) + ") </Data></Cell>");
             }
             else
             {
-                tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đề nghị đăng ký biến động của:   " + strNguoi + ") </Data></Cell> ");
+                tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s81'><Data ss:Type='String'>(Kèm theo Đơn đề nghị đăng ký biến động của:   " + System.Security.SecurityElement.Escape(strNguoi) + ") </Data></Cell> ");
             }
 
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row> ");
-            tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s80'><Data ss:Type='String'>" + strHo + "</Data></Cell> ");
+            tw.WriteLine("  <Cell ss:MergeAcross='11' ss:StyleID='s80'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHo) + "</Data></Cell> ");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row ss:Index='7' ss:Height='50.25'> ");
             tw.WriteLine("  <Cell ss:StyleID='s66'><Data ss:Type='String'>STT</Data></Cell> ");
@@ -1952,19 +1963,19 @@ namespace LIS
 
                 foreach (DataRow oDataRow in thuadat_DataTable.Rows)
                 {
-                    tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='" + l + "'> ");
+                    tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='" + l.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["Ma_thua"].ToString() + "</Data></Cell> ");
                     tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["SH_BD"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'>" + oDataRow["Dia_Danh"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + oDataRow["Dien_Tich"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["HanSuDung"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["ThuaCu"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["ToCu"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + oDataRow["DienTichCu"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + oDataRow["MDSDCu"].ToString() + "</Data></Cell> ");
-                    tw.WriteLine("  <Cell ss:StyleID='s59'><Data ss:Type='String'>" + oDataRow["NguonGoc"].ToString() + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["Dia_Danh"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + Convert.ToString(oDataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["HanSuDung"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["ThuaCu"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["ToCu"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s61'><Data ss:Type='Number'>" + Convert.ToString(oDataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s67'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["MDSDCu"].ToString()) + "</Data></Cell> ");
+                    tw.WriteLine("  <Cell ss:StyleID='s59'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oDataRow["NguonGoc"].ToString()) + "</Data></Cell> ");
                     tw.WriteLine("  </Row>");
 
                     i++;
@@ -1973,19 +1984,19 @@ namespace LIS
             i = i - 1;
             tw.WriteLine("  <Row ss:AutoFitHeight='0' ss:Height='30'> ");
             tw.WriteLine("  <Cell ss:MergeAcross='3' ss:StyleID='m2206003545076'><Data ss:Type='String'>Tổng cộng</Data></Cell> ");
-            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-3]C:R[-1]C)'><Data ss:Type='Number'>451.5</Data></Cell> ");
+            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-" + i + "]C:R[-1]C)'><Data ss:Type='Number'>451.5</Data></Cell> ");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
             tw.WriteLine("  <Cell ss:StyleID='s68'/>");
-            // The same three-row relative sum is used for the old-area column. The stored number
+            // The same relative sum over the parcel rows is used for the old-area column. The stored number
             // is only a cached value.
-            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-3]C:R[-1]C)'><Data ss:Type='Number'>752.09999999999991</Data></Cell> ");
+            tw.WriteLine("  <Cell ss:StyleID='s65' ss:Formula='=SUM(R[-" + i + "]C:R[-1]C)'><Data ss:Type='Number'>752.09999999999991</Data></Cell> ");
             tw.WriteLine("  <Cell ss:StyleID='s67'/>");
             tw.WriteLine("  <Cell ss:StyleID='s64'/>");
             tw.WriteLine("  </Row>");
-            tw.WriteLine("  <Row ss:Index='13' ss:AutoFitHeight='0' ss:Height='30'>");
-            tw.WriteLine("  <Cell ss:Index='8' ss:MergeAcross='4' ss:StyleID='s76'><Data ss:Type='String'>" + strX + ", ngày     tháng    năm " + DateTime.Now.Year + "</Data></Cell> ");
+            tw.WriteLine("  <Row ss:Index='" + (i + 10) + "' ss:AutoFitHeight='0' ss:Height='30'>");
+            tw.WriteLine("  <Cell ss:Index='8' ss:MergeAcross='4' ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strX) + ", ngày     tháng    năm " + DateTime.Now.Year + "</Data></Cell> ");
             tw.WriteLine("  </Row>");
             tw.WriteLine("  <Row>> ");
             tw.WriteLine("  <Cell ss:Index='8' ss:MergeAcross='4' ss:StyleID='s80'><Data ss:Type='String'>Người viết đơn</Data></Cell> ");
@@ -2177,7 +2188,7 @@ namespace LIS
             strSQLThua = strSQLThua + " SELECT distinct Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dia_Danh, Dien_Tich,  HanSuDung, NguonGoc, LoaiDon  ";
             strSQLThua = strSQLThua + ",  ToCu, ThuaCu, DienTichCu, DienTichThoCu, MDSDCu, HanSuDungCu, SoPhatHanhCu,SoVaoSoGCNCu,NgayCapCu   ";
             strSQLThua = strSQLThua + " FROM ThuaDat  ";
-            strSQLThua = strSQLThua + " WHERE         ";
+            strSQLThua = strSQLThua + " WHERE Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' and ";
 
             for (k = 0; k < Sothua; k++)
             {
@@ -2202,6 +2213,7 @@ namespace LIS
 
                     strSQL = "Update ThuaDat set LoaiDon = " + iCapGiay + " Where SH_BD = " + strSoTo[i];
                     strSQL = strSQL + " and Ma_Thua = " + strSoThua[i];
+                    strSQL = strSQL + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                     oProcessData.DoSQL(strSQL);
 
                     if (iCungGiayCN != 0)
@@ -2210,6 +2222,7 @@ namespace LIS
                         strSQL = strSQL + " ChungGiayCN = '" + txtChungGCN.Text.Replace("'", "''") + "'";
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
+                        strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         bOK = oProcessData.DoSQL(strSQL);
                     }
                     else
@@ -2218,12 +2231,14 @@ namespace LIS
                         strSQL = strSQL + " ChungGiayCN = '" + txtChungGCN.Text.Replace("'", "''") + "'";
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
+                        strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         bOK = oProcessData.DoSQL(strSQL);
                     }
                     string strSQLDangKy = "Update DangKy set ";
                     strSQLDangKy = strSQLDangKy + " DonDangKy = '" + iDonDangKy + "'";
                     strSQLDangKy = strSQLDangKy + "  Where SoHieuToBanDo = " + strSoTo[i];
                     strSQLDangKy = strSQLDangKy + "  and SoThuTuThua = " + strSoThua[i];
+                    strSQLDangKy = strSQLDangKy + "  and MSXa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                     bOK = oProcessData.DoSQL(strSQLDangKy);
                     i++;
                 }
