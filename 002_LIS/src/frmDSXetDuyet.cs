@@ -1058,7 +1058,7 @@ namespace LIS
             // Collects the distinct villages (Dia_DanhO) that have parcels with abs(DN) = 1 in the
             // current commune. Each village becomes one worksheet, in alphabetical order of the
             // stored name.
-            strSQL = "select Distinct Dia_DanhO from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD ";
+            strSQL = "select Distinct Dia_DanhO from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
             strSQL += " and abs(DN) = 1  ";
             // A single quote in the commune code is doubled so that the code stays one SQL string
             // literal. If the code is null, an empty string is compared instead.
@@ -1100,7 +1100,7 @@ namespace LIS
                     // names to be unique, to be no longer than 31 characters and to avoid : \ / ?
                     // * [ ], so a village name that breaks these rules makes the file fail to
                     // open.
-                    f.WriteLine(" <Worksheet ss:Name='" + oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i]) + "'>");
+                    f.WriteLine(" <Worksheet ss:Name='" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i])) + "'>");
                     // ExpandedColumnCount and ExpandedRowCount must be at least the real number of
                     // columns and rows. 15 columns cover the 14 data columns plus one, and 99999
                     // rows leaves room for any village.
@@ -1136,7 +1136,7 @@ namespace LIS
                     f.WriteLine(" </Row>");
                     f.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.0625' ss:StyleID='s68'>");
                     // The commune name is converted from VNI and upper-cased for the left heading.
-                    f.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s211'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(strTenXa).ToUpper() + "</Data></Cell>");
+                    f.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s211'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strTenXa).ToUpper()) + "</Data></Cell>");
                     f.WriteLine(" <Cell ss:StyleID='s69'/>");
                     // Index='7' places this merged cell at column 7 and skips the empty columns
                     // before it.
@@ -1162,19 +1162,19 @@ namespace LIS
                     if (ArThon[i].ToLower() != "Xâm canh")
                     {
                     f.WriteLine(" <Cell ss:MergeAcross='13' ss:StyleID='s207'><Data ss:Type='String'>Tại " +
-                       oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i]) + ", "
-                        + oChuyenMa.mChuyenMaVNI2Unicode(strTenXa) + ", "
-                        + strTenHuyen + ", "
-                        + strNames + "</Data></Cell>");
+                       XmlText(oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i])) + ", "
+                        + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strTenXa)) + ", "
+                        + XmlText(strTenHuyen) + ", "
+                        + XmlText(strNames) + "</Data></Cell>");
                     
                     }
                     else
                     {
                         f.WriteLine(" <Cell ss:MergeAcross='13' ss:StyleID='s207'><Data ss:Type='String'>" +
-                      oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i]) + " tại "
-                       + oChuyenMa.mChuyenMaVNI2Unicode(strTenXa) + ", "
-                       + strTenHuyen + ", "
-                       + strNames + "</Data></Cell>");
+                      XmlText(oChuyenMa.mChuyenMaVNI2Unicode(ArThon[i])) + " tại "
+                       + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strTenXa)) + ", "
+                       + XmlText(strTenHuyen) + ", "
+                       + XmlText(strNames) + "</Data></Cell>");
                         
                     }
                     f.WriteLine(" </Row>");
@@ -1183,7 +1183,7 @@ namespace LIS
 
                     // Leaves the minutes number, day and month blank, and fills only the year.
                     f.WriteLine(" <Cell ss:MergeAcross='13' ss:StyleID='s208'><Data ss:Type='String'>(Kèm theo biên bản xét duyệt số ... ngày ... tháng ... năm " + iYear + " của hội đồng tư vấn đất đai "
-                         + oChuyenMa.mChuyenMaVNI2Unicode(strTenXa) + ")</Data></Cell>");
+                         + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strTenXa)) + ")</Data></Cell>");
 
 
                     
@@ -1231,6 +1231,7 @@ namespace LIS
                     // Uses the raw VNI village name, as stored, and doubles any quote so the name
                     // stays one literal.
                     strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 and Dia_DanhO = '" + ArThon[i].Replace("'", "''") + "'"; 
+                    strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                     // Ma_DTSD '1' picks households and individuals. Any other value counts as an
                     // organisation.
                     if (blnCaNhan)
@@ -1281,6 +1282,8 @@ namespace LIS
                     // and as the height of the SUM range.
                     int lngMaThua = 1;
                     int tongSoThua = 0;
+                    // This empty row is the second row of the two-row merged header above.
+                    f.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='20.0625' ss:StyleID='s74'/>");
                     if (this.oProcessData.oDataSet.Tables.Count > 0)
                     {
                         dtbData = this.oProcessData.oDataSet.Tables[0];
@@ -1291,8 +1294,6 @@ namespace LIS
                             // first row to open an applicant.
                             maCSD = dr["Ma_CSD"].ToString();
 
-                        // This empty row is the second row of the two-row merged header above.
-                        f.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='20.0625' ss:StyleID='s74'/>");
                         
                         foreach (DataRow dr1 in dtbData.Rows)
                         {
@@ -1367,12 +1368,12 @@ namespace LIS
                                 {
                                     f.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s77'>");
                                     f.WriteLine(" <Cell ss:StyleID='s112'></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" +  v3 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + v4 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + oChuyenMa.mChuyenMaVNI2Unicode(v5) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" +  XmlText(v3) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(v4) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v5)) + "</Data></Cell>");
 
-                                    f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + v6 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(v7) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + XmlText(v6) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v7)) + "</Data></Cell>");
                                     f.WriteLine(" <Cell ss:StyleID='s110'></Cell>");
                                     f.WriteLine(" <Cell ss:StyleID='s110'>></Cell>");
                                     f.WriteLine(" <Cell ss:StyleID='s111'></Cell>");
@@ -1449,17 +1450,17 @@ namespace LIS
                                 // v here is the title worked out for this row.
                                 f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" + v
                                    + ": "
-                                   + oChuyenMa.mChuyenMaVNI2Unicode(dr1["HoTen"].ToString())
+                                   + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["HoTen"].ToString()))
                                    + "</Data></Cell>");
 
                                 // Year of birth and ID number are typed Number. Leading zeros in
                                 // an ID therefore do not show, and an empty value gives an empty
                                 // number cell.
-                                f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["Nam_sinh"].ToString()) + "</Data></Cell>");
-                                f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["So_CMND"].ToString()) + "</Data></Cell>");
+                                f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["Nam_sinh"].ToString())) + "</Data></Cell>");
+                                f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["So_CMND"].ToString())) + "</Data></Cell>");
 
-                                f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + dr1["Ngay_Cap"].ToString() + "</Data></Cell>");
-                                f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["Cap_Tai"].ToString()) + "</Data></Cell>");
+                                f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + XmlText(dr1["Ngay_Cap"].ToString()) + "</Data></Cell>");
+                                f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["Cap_Tai"].ToString())) + "</Data></Cell>");
 
                                 // The number goes up only when an applicant is opened, so it
                                 // counts applicants and not parcels.
@@ -1492,12 +1493,12 @@ namespace LIS
                                     // parcel row.
                                     f.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s77'>");
                                     f.WriteLine(" <Cell ss:StyleID='s112'></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" + v3 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + v4 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + oChuyenMa.mChuyenMaVNI2Unicode(v5) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" + XmlText(v3) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(v4) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v5)) + "</Data></Cell>");
 
-                                    f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + v6 + "</Data></Cell>");
-                                    f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(v7) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + XmlText(v6) + "</Data></Cell>");
+                                    f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v7)) + "</Data></Cell>");
                                 }
 
 
@@ -1508,13 +1509,13 @@ namespace LIS
                             // These parcel cells finish whichever row was opened above. Both paths
                             // leave exactly six cells written, so the parcel data always starts at
                             // column 7.
-                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='Number'>" + dr1["SH_BD"].ToString() + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='Number'>" + dr1["Ma_Thua"].ToString() + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s111'><Data ss:Type='Number'>" + dr1["Dien_Tich"].ToString() + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["Ma_MDSD"].ToString()) + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s113'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["Dia_danh"].ToString()) + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["NguonGocTat"].ToString()) + "</Data></Cell>");
-                            f.WriteLine(" <Cell ss:StyleID='s135'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(dr1["HanSuDung"].ToString()) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='Number'>" + XmlText(dr1["SH_BD"].ToString()) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='Number'>" + XmlText(dr1["Ma_Thua"].ToString()) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s111'><Data ss:Type='Number'>" + Convert.ToString(dr1["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["Ma_MDSD"].ToString())) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s113'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["Dia_danh"].ToString())) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["NguonGocTat"].ToString())) + "</Data></Cell>");
+                            f.WriteLine(" <Cell ss:StyleID='s135'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(dr1["HanSuDung"].ToString())) + "</Data></Cell>");
                             f.WriteLine(" <Cell ss:StyleID='s87'><Data ss:Type='String'>" + strDangTen + "</Data></Cell>");
 
 
@@ -1588,12 +1589,12 @@ namespace LIS
 
                         f.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s77'>");
                         f.WriteLine(" <Cell ss:StyleID='s112'></Cell>");
-                        f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" + v3 + "</Data></Cell>");
-                        f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + v4 + "</Data></Cell>");
-                        f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + oChuyenMa.mChuyenMaVNI2Unicode(v5) + "</Data></Cell>");
+                        f.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>" + XmlText(v3) + "</Data></Cell>");
+                        f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(v4) + "</Data></Cell>");
+                        f.WriteLine(" <Cell ss:StyleID='s112'><Data ss:Type='Number'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v5)) + "</Data></Cell>");
 
-                        f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + v6 + "</Data></Cell>");
-                        f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(v7) + "</Data></Cell>");
+                        f.WriteLine(" <Cell ss:StyleID='s119'><Data ss:Type='String'>" + XmlText(v6) + "</Data></Cell>");
+                        f.WriteLine(" <Cell ss:StyleID='s109'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(v7)) + "</Data></Cell>");
                         f.WriteLine(" <Cell ss:StyleID='s110'></Cell>");
                         f.WriteLine(" <Cell ss:StyleID='s110'>></Cell>");
                         f.WriteLine(" <Cell ss:StyleID='s111'></Cell>");
@@ -1677,13 +1678,13 @@ namespace LIS
                     f.WriteLine(" <Row ss:AutoFitHeight='0'>");
                     // The place-and-date line is written twice, under the left signature (land
                     // officer) and under the right signature (commune chairman).
-                    f.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s212'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(strNameXem) + ", ngày ... tháng ... năm " + iYear + "</Data></Cell>");
+                    f.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s212'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strNameXem)) + ", ngày ... tháng ... năm " + iYear + "</Data></Cell>");
                     f.WriteLine(" <Cell ss:StyleID='s72'/>");
                     f.WriteLine(" <Cell ss:StyleID='s63'/>");
                     f.WriteLine(" <Cell ss:StyleID='s63'/>");
                     f.WriteLine(" <Cell ss:StyleID='s63'/>");
                     f.WriteLine(" <Cell ss:Index='10' ss:StyleID='s63'/>");
-                    f.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s212'><Data ss:Type='String'>" + oChuyenMa.mChuyenMaVNI2Unicode(strNameXem) + ", ngày ... tháng ... năm " + iYear + "</Data></Cell>");
+                    f.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s212'><Data ss:Type='String'>" + XmlText(oChuyenMa.mChuyenMaVNI2Unicode(strNameXem)) + ", ngày ... tháng ... năm " + iYear + "</Data></Cell>");
                     f.WriteLine(" <Cell ss:StyleID='s149'/>");
                     f.WriteLine(" </Row>");
                     f.WriteLine(" <Row ss:AutoFitHeight='0'>");
@@ -1807,6 +1808,11 @@ namespace LIS
             prbar.Value = 0;
             DialogResult m = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !",
               GlobalDefining.messCaption);
+        }
+
+        private static string XmlText(string s)
+        {
+            return System.Security.SecurityElement.Escape(s ?? "");
         }
 
         /// <summary>
