@@ -158,6 +158,7 @@ namespace LIS
                         // writes the selected value back into this box. The code box and the list
                         // stay in step both ways.
                         cboBD_KetCau.SelectedValue = txtBD_ToBando.Text;
+                        if (cboBD_KetCau.SelectedIndex == -1) throw new ArgumentException();
                     }
                     catch
                     {
@@ -190,6 +191,7 @@ namespace LIS
                     try
                     {
                         cboBD_Nha.SelectedValue = txtBD_Duongtoado.Text;
+                        if (cboBD_Nha.SelectedIndex == -1) throw new ArgumentException();
                     }
                     catch
                     {
@@ -486,32 +488,38 @@ namespace LIS
 
         private void cboLoaiCapQD_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtLoaiCapQD.Text = cboLoaiCapQD.SelectedValue.ToString();
+            if (cboLoaiCapQD.SelectedIndex != -1)
+                txtLoaiCapQD.Text = cboLoaiCapQD.SelectedValue.ToString();
         }
             
         private void cboLyDoCapGCN_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtDoiTuSDlyDo.Text = cboLyDoCapGCN.SelectedValue.ToString();
+            if (cboLyDoCapGCN.SelectedIndex != -1)
+                txtDoiTuSDlyDo.Text = cboLyDoCapGCN.SelectedValue.ToString();
         }
 
         private void cboHTSD_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtHTSD.Text = cboHTSD.SelectedValue.ToString();
+            if (cboHTSD.SelectedIndex != -1)
+                txtHTSD.Text = cboHTSD.SelectedValue.ToString();
         }
 
         private void cboHanSD_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtHanSD.Text = cboHanSD.SelectedValue.ToString();
+            if (cboHanSD.SelectedIndex != -1)
+                txtHanSD.Text = cboHanSD.SelectedValue.ToString();
         }
 
         private void cboLoaiDon_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtLoaiDon.Text = cboLoaiDon.SelectedValue.ToString();
+            if (cboLoaiDon.SelectedIndex != -1)
+                txtLoaiDon.Text = cboLoaiDon.SelectedValue.ToString();
         }
 
         private void cboSoGCN_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtSoGCN.Text = cboSoGCN.SelectedValue.ToString();
+            if (cboSoGCN.SelectedIndex != -1)
+                txtSoGCN.Text = cboSoGCN.SelectedValue.ToString();
         }
 
         private void txtLoaiQD_KeyDown(object sender, KeyEventArgs e)
@@ -526,6 +534,7 @@ namespace LIS
                     // Setting SelectedValue raises cboLoaiCapQD_SelectedIndexChanged, which copies
                     // the value back into txtLoaiCapQD.
                     cboLoaiCapQD.SelectedValue = txtLoaiCapQD.Text;
+                    if (cboLoaiCapQD.SelectedIndex == -1) throw new ArgumentException();
                 }
                 catch
                 {
