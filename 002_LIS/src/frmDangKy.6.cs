@@ -33,9 +33,11 @@ namespace LIS
             command = new System.Data.OleDb.OleDbCommand();
             txtSheetNumber.Text = mapSheetNumber;
             txtParcelNumber.Text = parcelNumber;
-            // The connection is opened here and closed only at the end of the method. An exception
-            // thrown in between leaves it open, together with the command and reader.
+            // The connection is opened here and closed only at the end of the method, also when an
+            // exception is thrown in between, together with the command and reader.
             dbConnect.oConnect.Open();
+            try
+            {
             // OLE DB parameters are positional, not named. The values added below must stay in the
             // same order as the '?' markers, and the names given to AddWithValue have no effect on
             // binding.
@@ -568,12 +570,19 @@ namespace LIS
                 this.LoadOwners(ssh, stb);
                 this.RefreshButtons();
             }
+            }
+            finally
+            {
             // Runs whether or not a row was found. The reader is closed and the connection
             // released before isReady goes back to true.
             this.command.Dispose();
-            this.reader.Close();
+            if (this.reader != null)
+            {
+                this.reader.Close();
+            }
             this.dbConnect.oConnect.Close();
             this.isReady = true;
+            }
         }
     }
 }
