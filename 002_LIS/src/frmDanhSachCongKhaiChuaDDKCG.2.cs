@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Data;
+using System.Globalization;
 
 using LIS.Components;
 
@@ -24,11 +25,13 @@ namespace LIS
             strSQLStatement += " FROM Thuadat AS a, ChuSD AS b ";
             // Parcels without a positive TrangCDDKCG are left out of the export entirely.
             strSQLStatement += "WHERE a.[TrangCDDKCG] >0 AND a.Ma_CSD =b.Ma_CSD and b.Ma_DTSD = '1' ";
+            strSQLStatement += " ORDER BY a.Ma_Xa, a.[TrangCDDKCG] ";
 
             int inttishu = 0;
             int inttishu2 = 0;
             int i = 0;
             string[] sTrangBD;
+            string[] sMaXa;
             string[] soThua;
             string[] dt;
             clsFunctionSqlite.ConnectDB(strSQLStatement);
@@ -40,12 +43,14 @@ namespace LIS
                 // down.
                 i = dtbIPData.Rows.Count;
                 sTrangBD = new string[i];
+                sMaXa = new string[i];
                 soThua = new string[i];
                 dt = new string[i];
 
                 foreach (DataRow dr in dtbIPData.Rows)
                 {
                     sTrangBD[inttishu] = dr["TrangCDDKCG"].ToString();
+                    sMaXa[inttishu] = dr["Ma_Xa"].ToString();
                     // Totals start at "0", so a page that gets no row from the totals query still
                     // prints zero in its total row.
                     soThua[inttishu] = "0";
@@ -62,8 +67,9 @@ namespace LIS
                 // parcel of these holders on the page, not only the rows listed further down.
                 strSQLStatement = "SELECT DISTINCT a.Ma_Xa, a.TrangCDDKCG, Sum(a.Dien_Tich) AS TongDienTich, Count(a.Ma_Thua) AS TongThua ";
                 strSQLStatement += " FROM ThuaDat AS a, ChuSd AS b ";
-                strSQLStatement += " WHERE (((a.Ma_CSD)=[b].[Ma_CSD]) AND ((a.TrangCDDKCG)<>0) AND ((b.Ma_DTSD)='1')) ";
+                strSQLStatement += " WHERE (((a.Ma_CSD)=[b].[Ma_CSD]) AND ((a.TrangCDDKCG)>0) AND ((b.Ma_DTSD)='1')) ";
                 strSQLStatement += " GROUP BY a.Ma_Xa, a.TrangCDDKCG ";
+                strSQLStatement += " ORDER BY a.Ma_Xa, a.TrangCDDKCG ";
 
                 clsFunctionSqlite.ConnectDB(strSQLStatement);
                 // inttishu is reused here as the write index into soThua and dt, so it must start
@@ -77,7 +83,7 @@ namespace LIS
                     foreach (DataRow dr in dtbIPData.Rows)
                     {
                         soThua[inttishu] = dr["TongThua"].ToString();
-                        dt[inttishu] = dr["TongDienTich"].ToString();
+                        dt[inttishu] = Convert.ToString(dr["TongDienTich"], CultureInfo.InvariantCulture);
                         inttishu += 1;
                     }
                 }
@@ -661,7 +667,7 @@ namespace LIS
                     strSQLStatement += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1 AND Abs([DuDieuKienCapGiay])= 0 ";
                     // The page number is placed straight into the SQL text. It comes from the
                     // first query's TrangCDDKCG value, so it is a number.
-                    strSQLStatement = strSQLStatement + " and a.Ma_DTSD = '1' and b.TrangCDDKCG = " + sTrangBD[j];
+                    strSQLStatement = strSQLStatement + " and a.Ma_DTSD = '1' and b.TrangCDDKCG = " + sTrangBD[j] + " and b.Ma_Xa = '" + sMaXa[j] + "'";
                     // The sort ends with Ho_CSD and then a.Ma_CSD, so parcels of the same holder
                     // come out next to each other. Within a holder they are ordered by place name,
                     // map sheet and parcel number.
@@ -790,16 +796,16 @@ namespace LIS
 
                             wb.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='14.0625'> ");
                             wb.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='Number'>" + ik + "</Data></Cell> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + dr["HoTen"].ToString() + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString()) + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
                             // An empty or "0" residential area leaves the cell blank instead of
                             // printing a zero.
                             if (dr["DienTichTho"].ToString() != "" && dr["DienTichTho"].ToString() != "0")
                             {
-                                wb.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell> ");
+                                wb.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                             }
                             else
                             {
@@ -809,19 +815,19 @@ namespace LIS
                             // Column 8 is written as an empty bordered cell on every row of the
                             // parcel.
                             wb.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc) + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s79'/> ");
                             wb.WriteLine(" </Row> ");
                             wb.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='14.0625'> ");
                             wb.WriteLine(" <Cell ss:StyleID='s74'/> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + strDiadanh + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiadanh) + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s76'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s74'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s78'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc1 + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc1) + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s79'/> ");
                             wb.WriteLine(" </Row> ");
                             wb.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='14.0625'> ");
@@ -833,7 +839,7 @@ namespace LIS
                             wb.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s78'/> ");
                             wb.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc2 + "</Data></Cell> ");
+                            wb.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc2) + "</Data></Cell> ");
                             wb.WriteLine(" <Cell ss:StyleID='s79'/> ");
                             wb.WriteLine(" </Row> ");
 
