@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using LIS.Components;
 
 using System.IO;
+using System.Globalization;
+using System.Security;
 
 
 namespace LIS
@@ -926,9 +928,9 @@ namespace LIS
                         // The running number counts parcels, not owners, and continues across
                         // pages.
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (iStt + 1) + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dr["HoTen"].ToString() + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + SecurityElement.Escape(dr["HoTen"].ToString()) + "</Data></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dr["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + sDiaChi + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + SecurityElement.Escape(sDiaChi) + "</Data></Cell>");
                         // An empty value or "0" counts as no issue number and leaves the cell
                         // blank.
                         if (dr["SoPhatHanhGCN"].ToString() != "" && dr["SoPhatHanhGCN"].ToString() != "0")
@@ -957,12 +959,12 @@ namespace LIS
                         // area to one decimal.
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         // An empty or "0" residential area leaves the cell blank instead of
                         // showing 0.0.
                         if (dr["DienTichTho"].ToString() != "" && dr["DienTichTho"].ToString() != "0")
                         {
-                            Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell>");
+                            Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else
                         {
@@ -980,15 +982,15 @@ namespace LIS
                         // carries the overflow of the address and of the origin text.
                         Exceloutput.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='13.7575'>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (iStt + 1) + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dr["HoTen"].ToString() + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + SecurityElement.Escape(dr["HoTen"].ToString()) + "</Data></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dr["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + sDiaChi + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + SecurityElement.Escape(sDiaChi) + "</Data></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
-                        Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>");
+                        Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         if (dr["DienTichTho"].ToString() != "" && dr["DienTichTho"].ToString() != "0")
                         {
-                            Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell>");
+                            Exceloutput.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else
                         {
@@ -999,13 +1001,13 @@ namespace LIS
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dr["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>");
                         if (chkgiaithich.Checked)
                         {
-                            Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + sNguonGoc + "</Data></Cell>");
+                            Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + SecurityElement.Escape(sNguonGoc) + "</Data></Cell>");
                         }
                         else
                         {
                             // Without chkgiaithich the short origin is written, and the second
                             // row's origin cell stays empty.
-                            Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + dr["NguonGocTat"].ToString() + "</Data></Cell>");
+                            Exceloutput.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + SecurityElement.Escape(dr["NguonGocTat"].ToString()) + "</Data></Cell>");
                         }
 
                         Exceloutput.WriteLine(" </Row>");
@@ -1016,7 +1018,7 @@ namespace LIS
                         // The address overflow appears only on an owner's first parcel. Later
                         // parcels of the same owner get a blank continuation cell, while the first
                         // line of the address still repeats.
-                        if(bCSD){Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + sDiaChi1 + "</Data></Cell>");}
+                        if(bCSD){Exceloutput.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + SecurityElement.Escape(sDiaChi1) + "</Data></Cell>");}
                         else {Exceloutput.WriteLine(" <Cell ss:StyleID='s95'></Cell>");}
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
@@ -1026,7 +1028,7 @@ namespace LIS
                         Exceloutput.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         if (chkgiaithich.Checked)
                         {
-                            Exceloutput.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + sNguonGoc1 + "</Data></Cell>");
+                            Exceloutput.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + SecurityElement.Escape(sNguonGoc1) + "</Data></Cell>");
                         }
                         else
                         {
