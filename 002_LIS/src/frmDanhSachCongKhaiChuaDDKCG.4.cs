@@ -842,14 +842,14 @@ namespace LIS
                         // The serial number is iVTT + 1, which counts parcels, not owners. An
                         // owner with three parcels therefore takes three consecutive numbers.
                         oXls.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (iVTT + 1) + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRow["HoTen"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRow["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + strDiaDanh + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(!ckDatO.Checked && oRow["TENTC"].ToString().Trim() != "" ? oRow["TENTC"].ToString() : oRow["HoTen"].ToString()) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Nam_Sinh"].ToString()) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiaDanh) + "</Data></Cell>");
 
                         // An empty or "0" issue number is written as an empty bordered cell rather
                         // than as 0.
                         if (oRow["SoPhatHanhGCN"].ToString() != "" && oRow["SoPhatHanhGCN"].ToString() != "0")
-                            oXls.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + oRow["SoPhatHanhGCN"].ToString() + "</Data></Cell>");
+                            oXls.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["SoPhatHanhGCN"].ToString()) + "</Data></Cell>");
                         else
                             oXls.WriteLine(" <Cell ss:StyleID='s153'></Cell>");
 
@@ -869,23 +869,23 @@ namespace LIS
                         // These cells are typed Number, so the text produced by ToString must be a
                         // number Excel can read. An empty database value produces an empty Number
                         // cell.
-                        oXls.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + oRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + System.Convert.ToString(oRow["SH_BD"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + System.Convert.ToString(oRow["Ma_Thua"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         // Residential area is left as an empty bordered cell when it is empty or
                         // zero, so the dotted row lines still continue.
                         if (oRow["DienTichTho"].ToString() != "" && oRow["DienTichTho"].ToString() != "0")
                         {
-                            oXls.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRow["DienTichTho"].ToString() + "</Data></Cell>");
+                            oXls.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(oRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else
                             oXls.WriteLine("<Cell ss:StyleID='s167'/>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRow["MDSuDung"].ToString() + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSuDung"].ToString()) + "</Data></Cell>");
 
-                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRow["ToCu"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRow["ThuaCu"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRow["DienTichCu"].ToString() + "</Data></Cell>");
-                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRow["MDSDCu"].ToString() + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ToCu"].ToString()) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ThuaCu"].ToString()) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["DienTichCu"].ToString()) + "</Data></Cell>");
+                        oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                         oXls.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'></Data></Cell>");
 
                         oXls.WriteLine(" </Row>");
