@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using LIS.Components;
@@ -729,19 +730,20 @@ namespace LIS
                     // The sequence number counts records, not holders, so a holder with several
                     // parcels gets several numbers.
                     t.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + (i + 1) + "</Data></Cell>  ");
-                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + rw["HoTen"].ToString() + "</Data></Cell>  ");
+                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rw["HoTen"].ToString()) + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rw["Nam_Sinh"].ToString() + "</Data></Cell>  ");
-                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + dc + "</Data></Cell>  ");
+                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dc) + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rw["SH_BD"].ToString() + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rw["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    // The area is written as a Number cell straight from ToString, so that text
-                    // must parse as a number.
-                    t.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rw["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    // The area is written as a Number cell in invariant format; an empty area is
+                    // written as an empty String cell.
+                    string dientich = Convert.ToString(rw["Dien_Tich"], CultureInfo.InvariantCulture).Trim();
+                    t.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='" + (dientich == "" ? "String" : "Number") + "'>" + dientich + "</Data></Cell>  ");
                     // Residential area is left blank when it is empty or exactly "0". A value such
                     // as "0.0" is still printed.
                     if (rw["DienTichTho"].ToString() != "" && rw["DienTichTho"].ToString() != "0")
                     {
-                        t.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rw["DienTichTho"].ToString() + "</Data></Cell>");
+                        t.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rw["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
@@ -750,9 +752,9 @@ namespace LIS
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rw["MDSuDung"].ToString() + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rw["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>  ");
                     if (rdNguonGocShowRTF.Checked)
-                        t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + nguondat + "</Data></Cell>  ");
+                        t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(nguondat) + "</Data></Cell>  ");
                     else
-                        t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + nguondat + "</Data></Cell>  ");
+                        t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(nguondat) + "</Data></Cell>  ");
                     // The asset and dispute columns are written empty. The last cell uses s87 for
                     // the thick right edge.
                     t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'></Data></Cell>  ");
@@ -764,7 +766,7 @@ namespace LIS
                     t.WriteLine(" <Cell ss:StyleID='s83'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s84'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s84'/>  ");
-                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + consong + "</Data></Cell>  ");
+                    t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(consong) + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s86'/>  ");
@@ -772,9 +774,9 @@ namespace LIS
                     t.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     if (rdNguonGocShowRTF.Checked)
-                        t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + thuadatso + "</Data></Cell>  ");
+                        t.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(thuadatso) + "</Data></Cell>  ");
                     else
-                        t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + thuadatso + "</Data></Cell>  ");
+                        t.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(thuadatso) + "</Data></Cell>  ");
                     t.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     t.WriteLine(" <Cell ss:StyleID='s88'/>  ");
                     t.WriteLine(" </Row> ");
