@@ -319,12 +319,14 @@ namespace LIS
                 foreach (DataRow oRow in tbl.Rows)
                 {
                     sSQL = "Update TrangCuoiDSCDDKCG2 set SoThua = " + oRow["SoThua"].ToString();
-                    sSQL += ", DienTich = " + oRow["DienTich"].ToString();
+                    sSQL += ", DienTich = " + (oRow["DienTich"] == DBNull.Value ? "Null"
+                            : Convert.ToDouble(oRow["DienTich"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     // SoThuTu follows this query's ORDER BY Dia_Danh, starting at 1.
                     sSQL += ", SoThuTu = " + iStt2;
                     // Single quotes are doubled so a locality name containing one stays inside the
-                    // SQL literal. The update matches on Dia_Danh alone.
+                    // SQL literal. The update matches on Dia_Danh and Ma_Xa.
                     sSQL += "  Where Dia_Danh = '" + oRow["Dia_Danh"].ToString().Replace("'", "''") + "'";
+                    sSQL += " and Ma_Xa = '" + oRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
                     bool good = oSQLite.DoSQL(sSQL);
                     iCountCancel++;
                     iStt2++;
