@@ -25,7 +25,7 @@ namespace LIS
             strSQL += " FROM Thuadat AS a, ChuSD AS b ";
             strSQL += "WHERE a.[TrangDDKCG] >0 AND a.Ma_CSD =b.Ma_CSD and b.Ma_DTSD = '1' ";
             int l = 0, n = 0;
-            string[] iStart, iSoThua, iTongDT;
+            string[] iStart, iSoThua, iTongDT, iMaXa;
             int recordCount = 0, recordCount1 = 0;
             m_Connection.ConnectDB(strSQL);
             // When the first query returns no table, no file is written and no message is shown.
@@ -40,6 +40,7 @@ namespace LIS
                 iStart = new string[recordCount];
                 iSoThua = new string[recordCount];
                 iTongDT = new string[recordCount];
+                iMaXa = new string[recordCount];
 
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -50,6 +51,7 @@ namespace LIS
                     // 0 parcels and 0 area.
                     iSoThua[l] = "0";
                     iTongDT[l] = "0";
+                    iMaXa[l] = dr["Ma_Xa"].ToString();
                     l++;
                 }
                 dt.Dispose();
@@ -71,11 +73,16 @@ namespace LIS
                     dt = m_Connection.oDataSet.Tables[0];
                     foreach (DataRow dr in dt.Rows)
                     {
-                        // Totals are stored by row position. Entry l here is later printed beside
-                        // iStart[l], so a page gets the right totals only while this query returns
-                        // the same pages in the same order as the first one.
-                        iSoThua[l] = dr["TongThua"].ToString();
-                        iTongDT[l] = dr["TongDienTich"].ToString();
+                        // Totals are stored at the entry of the first query with the same page
+                        // and Ma_Xa; rows with no such entry are skipped.
+                        for (int k = 0; k < recordCount; k++)
+                        {
+                            if (iStart[k] == dr["TrangDDKCG"].ToString() && iMaXa[k] == dr["Ma_Xa"].ToString())
+                            {
+                                iSoThua[k] = dr["TongThua"].ToString();
+                                iTongDT[k] = Convert.ToString(dr["TongDienTich"], System.Globalization.CultureInfo.InvariantCulture);
+                            }
+                        }
                         l++;
                     }
                 }
@@ -632,9 +639,10 @@ namespace LIS
                     // Abs(...)=1 accepts both 1 and -1 as a true flag, so either storage of a yes
                     // value qualifies a parcel.
                     strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1 AND Abs([DuDieuKienCapGiay])=1 ";
-                    // The listing filters on the page number alone, not on Ma_Xa. The page value
+                    // The listing filters on the page number and the parcel's Ma_Xa. The page value
                     // is spliced into the SQL as the text read by the first query.
                     strSQL = strSQL + " and a.Ma_DTSD = '1' and b.TrangDDKCG = " + iStart[n];
+                    strSQL += " and b.Ma_Xa = '" + iMaXa[n].Replace("'", "''") + "'";
                     // Rows are sorted by the code columns first, then by name, user, place, sheet
                     // and parcel, so one user's parcels stay together.
                     strSQL += " ORDER BY  codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, a.Ma_CSD ,Dia_danh, SH_BD, Ma_Thua ";
@@ -737,40 +745,40 @@ namespace LIS
                             }
                             // dòng chứa mã số và tên NSD
                             myStreamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='14.0625'> ");
-                            // The running number l is written as a Number, and the sheet, parcel
-                            // and area text are written as read from the row.
+                            // The running number l is written as a Number, the sheet and parcel
+                            // text as read from the row, and the area in invariant format.
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='Number'>" + l + "</Data></Cell> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + dr["HoTen"].ToString() + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString()) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                             // Only the exact texts "" and "0" leave the residential-area cell
                             // empty. Any other value, including other spellings of zero, is
                             // written as a Number.
                             if (dr["DienTichTho"].ToString() != "" && dr["DienTichTho"].ToString() != "0")
                             {
-                                myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell> ");
+                                myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                             }
                             else
                             {
                                 myStreamWriter.WriteLine("<Cell ss:StyleID='s77'/>");
                             }
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'><Data ss:Type='String'>" + dr["MDSuDung"].ToString() + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSuDung"].ToString()) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" </Row> ");
 
                             // dòng chứa địa chỉ NSD và nguồn gốc đất phần 2
                             myStreamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='14.0625'> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s74'/> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + strDiaDanh + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiaDanh) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s76'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s74'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc2 + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc2) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" </Row> ");
 
                             // dòng chứa nguồn gốc đất phần 3 (neu co)
@@ -783,7 +791,7 @@ namespace LIS
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s77'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'/> ");
                             myStreamWriter.WriteLine(" <Cell ss:StyleID='s78'/> ");
-                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + strNguonGoc3 + "</Data></Cell> ");
+                            myStreamWriter.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strNguonGoc3) + "</Data></Cell> ");
                             myStreamWriter.WriteLine(" </Row> ");
                             l++;
                             // j1 counts steps across all pages. When it passes 100, the bar
