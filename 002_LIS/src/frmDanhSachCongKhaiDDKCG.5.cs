@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
+using System.Globalization;
+using System.Security;
 using LIS.Components;
 
 namespace LIS
@@ -896,15 +898,15 @@ namespace LIS
                     // The sequence number is i + 1. It runs across all pages and never restarts
                     // per page.
                     sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (i + 1) + "</Data></Cell>");
-                    sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + row["HoTen"].ToString() + "</Data></Cell>");
-                    sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + row["Nam_Sinh"].ToString() + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + SecurityElement.Escape(row["HoTen"].ToString()) + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + SecurityElement.Escape(row["Nam_Sinh"].ToString()) + "</Data></Cell>");
 
 
-                    sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + strDiaDanhO + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + SecurityElement.Escape(strDiaDanhO) + "</Data></Cell>");
 
                     if (row["Dia_danh"].ToString() != "")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + row["Dia_danh"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + SecurityElement.Escape(row["Dia_danh"].ToString()) + "</Data></Cell>");
                     }
                     else
                     {
@@ -946,15 +948,15 @@ namespace LIS
                     // Map sheet, parcel and area are written as Number cells from the raw text.
                     // The text must be a plain number with a '.' decimal point, or Excel rejects
                     // the file.
-                    sw.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell>");
-                    sw.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + row["Ma_Thua"].ToString() + "</Data></Cell>");
-                    sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["Dien_Tich"].ToString() + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + Convert.ToString(row["SH_BD"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + Convert.ToString(row["Ma_Thua"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
 
                     // A residential area of 0 or an empty one is written as an empty cell rather
                     // than 0.
                     if (row["DienTichTho"].ToString() != "" && row["DienTichTho"].ToString() != "0")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["DienTichTho"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
