@@ -441,9 +441,9 @@ namespace LIS
                             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
                             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
                             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
-                            // tongQSDT is written using the current culture's number format. Excel
+                            // tongQSDT is written using the invariant number format, because Excel
                             // XML expects a dot as the decimal separator.
-                            sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + tongQSDT + "</Data></Cell>  ");
+                            sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + tongQSDT.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                             sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'></Data></Cell>  ");
                             sw.WriteLine(" </Row> ");
                         }
@@ -484,9 +484,9 @@ namespace LIS
                     if (bFirstRow == true)
                     {
                         sw.WriteLine(" <Cell ss:StyleID='s19'><Data ss:Type='String'>" + Dem + "</Data></Cell>  ");
-                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + dr["HoTen"].ToString() + "</Data></Cell>  ");
-                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + dr["HoTenVoChong"].ToString() + "</Data></Cell>  ");
-                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + DiaChi + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString()) + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTenVoChong"].ToString()) + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChi) + "</Data></Cell>  ");
                     }
                     else
                     {
@@ -502,10 +502,10 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'>" + dr["MDSuDung"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'>" + dr["Dia_Danh"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["Dia_Danh"].ToString()) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'>" +
-                        Nguon + "</Data></Cell>  ");
+                        System.Security.SecurityElement.Escape(Nguon) + "</Data></Cell>  ");
                     sw.WriteLine(" </Row> ");
 
                     // Page counting: the first part holds nRowThua rows, and every later part
@@ -549,7 +549,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + tongQSDT + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + tongQSDT.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'></Data></Cell>  ");
                     sw.WriteLine(" </Row> ");
                 }
@@ -562,7 +562,7 @@ namespace LIS
             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
             sw.WriteLine(" <Cell ss:StyleID='s20'><Data ss:Type='String'></Data></Cell>  ");
-            sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + TongDT + "</Data></Cell>  ");
+            sw.WriteLine(" <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + TongDT.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
             sw.WriteLine(" <Cell ss:StyleID='s21'><Data ss:Type='String'></Data></Cell>  ");
             sw.WriteLine(" </Row> ");
 
