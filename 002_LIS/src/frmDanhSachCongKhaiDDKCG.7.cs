@@ -4,7 +4,9 @@ namespace LIS
     using System;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
+    using System.Security;
     using System.Windows.Forms;
 
     public partial class frmDanhSachCongKhaiDDKCG : Form
@@ -757,7 +759,7 @@ namespace LIS
                     // The serial number is num9 + 1. It runs on across pages and is never
                     // restarted, one number per parcel row.
                     writer.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + ((num9 + 1)) + "</Data></Cell>  ");
-                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + row["HoTen"].ToString() + "</Data></Cell>  ");
+                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + SecurityElement.Escape(row["HoTen"].ToString()) + "</Data></Cell>  ");
                     if (this.ckNguoiSuDung.Checked)
                     {
                         // Looking up a DataRow column by name ignores case, so "Nam_Sinh" matches
@@ -769,16 +771,16 @@ namespace LIS
                     {
                         writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'></Data></Cell>  ");
                     }
-                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + text + "</Data></Cell>  ");
+                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + SecurityElement.Escape(text) + "</Data></Cell>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + row["SH_BD"].ToString() + "</Data></Cell>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + row["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    writer.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + row["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    writer.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     // The residential-area cell is left blank when the text is empty (a database
                     // null reads as an empty string) or exactly "0". Any other spelling of zero,
                     // such as "0.0", is printed.
                     if ((row["DienTichTho"].ToString() != "") && (row["DienTichTho"].ToString() != "0"))
                     {
-                        writer.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + row["DienTichTho"].ToString() + "</Data></Cell>");
+                        writer.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
@@ -790,11 +792,11 @@ namespace LIS
                     // The second row below uses the same choice for str2.
                     if (this.ckThongTinDayDu.Checked)
                     {
-                        writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + text3 + "</Data></Cell>  ");
+                        writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + SecurityElement.Escape(text3) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + text3 + "</Data></Cell>  ");
+                        writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + SecurityElement.Escape(text3) + "</Data></Cell>  ");
                     }
                     // The asset and dispute columns are always written empty. s87 carries the
                     // thick right edge of the table frame.
@@ -809,7 +811,7 @@ namespace LIS
                     writer.WriteLine(" <Cell ss:StyleID='s83'/>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s84'/>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s84'/>  ");
-                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + text2 + "</Data></Cell>  ");
+                    writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + SecurityElement.Escape(text2) + "</Data></Cell>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s86'/>  ");
@@ -818,11 +820,11 @@ namespace LIS
                     writer.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     if (this.ckThongTinDayDu.Checked)
                     {
-                        writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + str2 + "</Data></Cell>  ");
+                        writer.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + SecurityElement.Escape(str2) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + str2 + "</Data></Cell>  ");
+                        writer.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + SecurityElement.Escape(str2) + "</Data></Cell>  ");
                     }
                     writer.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     writer.WriteLine(" <Cell ss:StyleID='s88'/>  ");
