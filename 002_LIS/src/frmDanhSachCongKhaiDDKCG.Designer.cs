@@ -916,9 +916,9 @@ namespace LIS
 
                         sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.1575'>");
                         sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (SoDong + 1).ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dtRow["HoTen"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dtRow["HoTen"].ToString()) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dtRow["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + DiaChi + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChi) + "</Data></Cell>");
 
                         if (dtRow["SoPhatHanhGCN"].ToString() != "" && dtRow["SoPhatHanhGCN"].ToString() != "0")
                         {
@@ -943,10 +943,10 @@ namespace LIS
 
                         sw.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + dtRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + dtRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dtRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dtRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         if (dtRow["DienTichTho"].ToString() != "" && dtRow["DienTichTho"].ToString() != "0")
                         {
-                            sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dtRow["DienTichTho"].ToString() + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dtRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else { sw.WriteLine("<Cell ss:StyleID='s167'/>"); }
 
@@ -961,15 +961,15 @@ namespace LIS
 
                         sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='13.7575'>");
                         sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (SoDong + 1).ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dtRow["HoTen"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dtRow["HoTen"].ToString()) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dtRow["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + DiaChi + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChi) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dtRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dtRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dtRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dtRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         if (dtRow["DienTichTho"].ToString() != "" && dtRow["DienTichTho"].ToString() != "0")
                         {
-                            sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dtRow["DienTichTho"].ToString() + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dtRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else { sw.WriteLine("<Cell ss:StyleID='s167'/>"); }
                         sw.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dtRow["MDSuDung"].ToString() + "</Data></Cell>");
@@ -977,10 +977,10 @@ namespace LIS
                         sw.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dtRow["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>");
                         if (cbNguonGocDayDu.Checked)
                         {
-                            sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + v_NguonGoc + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(v_NguonGoc) + "</Data></Cell>");
                         }
                         else
-                            sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + dtRow["NguonGocTat"].ToString() + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dtRow["NguonGocTat"].ToString()) + "</Data></Cell>");
 
 
                         sw.WriteLine(" </Row>");
@@ -989,7 +989,7 @@ namespace LIS
                         sw.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         if (first)
-                            sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + DiaChi2 + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChi2) + "</Data></Cell>");
                         else
                             sw.WriteLine(" <Cell ss:StyleID='s95'></Cell>");
 
@@ -1001,7 +1001,7 @@ namespace LIS
                         sw.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         if (cbNguonGocDayDu.Checked)
                         {
-                            sw.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + v_NguonGocBoSung + "</Data></Cell>");
+                            sw.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(v_NguonGocBoSung) + "</Data></Cell>");
                         }
                         else
                         {
