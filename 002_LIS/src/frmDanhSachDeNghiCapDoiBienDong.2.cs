@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
+using System.Security;
 using System.Windows.Forms;
 
 namespace LIS
@@ -450,6 +452,7 @@ namespace LIS
             // Abs(DN)=1 accepts DN stored as either 1 or -1. Rows with LoaiDon equal to 0 are left
             // out.
             strSql += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 and LoaiDon <> 0 ";
+            strSql += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
 
             // This is the only filter that differs between the two outputs. The same bSelect also
             // chose the file name above.
@@ -471,8 +474,10 @@ namespace LIS
             {
                 strSql += " ORDER BY  SH_BD, Ma_Thua ";
             }
-            // The result is read afterwards from ketNoi.oDataSet, not returned here.
-            ketNoi.ConnectDB(strSql);
+            // The commune code goes in as the ? parameter. The result is read afterwards from
+            // ketNoi.oDataSet.
+            ketNoi.oDataSet = new DataSet();
+            ketNoi.oDataSet.Tables.Add(A.XmlExcel.Bang(strSql, LIS.Components.GlobalDefining.strMaXa));
             i = 1;
 
             // If no table comes back, no data rows are written, but the headers, the blank rows
@@ -491,23 +496,23 @@ namespace LIS
 
                     // A space is written before the place name and the owner name, so these two
                     // cells show one leading blank.
-                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'> " + row["Dia_danh"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'> " + row["HoTen"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + row["SH_BD"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + row["Ma_Thua"].ToString() + @"</Data></Cell> ");
-                    // Areas are written through ToString() as Number cells. The formula in column
-                    // 8 reads these two cells.
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='Number'>" + row["Dien_Tich"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='Number'>" + row["DienTichCu"].ToString() + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'> " + SecurityElement.Escape(row["Dia_danh"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'> " + SecurityElement.Escape(row["HoTen"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + SecurityElement.Escape(row["SH_BD"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + SecurityElement.Escape(row["Ma_Thua"].ToString()) + @"</Data></Cell> ");
+                    // Areas are written in invariant culture as Number cells; an empty area gives
+                    // an empty cell. The formula in column 8 reads these two cells.
+                    sw.WriteLine(row["Dien_Tich"] == DBNull.Value ? @"  <Cell ss:StyleID='s87'/> " : @"  <Cell ss:StyleID='s87'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], CultureInfo.InvariantCulture) + @"</Data></Cell> ");
+                    sw.WriteLine(row["DienTichCu"] == DBNull.Value ? @"  <Cell ss:StyleID='s87'/> " : @"  <Cell ss:StyleID='s87'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichCu"], CultureInfo.InvariantCulture) + @"</Data></Cell> ");
                     // R1C1 formula relative to this cell, which is column 8. RC[-2] is the new
                     // area in column 6 and RC[-1] is the old area in column 7, so new 120.5 and
                     // old 100 give 20.5. Adding or removing a cell before this one shifts the
                     // references onto the wrong columns.
                     sw.WriteLine(@"  <Cell ss:StyleID='s89' ss:Formula='=RC[-2]-RC[-1]'><Data ss:Type='Number'></Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + row["Ma_MDSD"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + row["MDSDCu"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + row["NguonGocTat"].ToString() + @"</Data></Cell> ");
-                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'>" + row["LyDo"].ToString() + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + SecurityElement.Escape(row["Ma_MDSD"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + SecurityElement.Escape(row["MDSDCu"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s87'><Data ss:Type='String'>" + SecurityElement.Escape(row["NguonGocTat"].ToString()) + @"</Data></Cell> ");
+                    sw.WriteLine(@"  <Cell ss:StyleID='s109'><Data ss:Type='String'>" + SecurityElement.Escape(row["LyDo"].ToString()) + @"</Data></Cell> ");
                     sw.WriteLine(@"  </Row> ");
                     // The bar counts up to 100 and then restarts at 0, so its value never passes
                     // 100 however many rows there are. It only shows activity, not the share of
