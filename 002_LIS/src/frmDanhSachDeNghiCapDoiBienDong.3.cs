@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using LIS.Components;
@@ -432,6 +433,7 @@ namespace LIS
             // Abs(DN)=1 accepts DN stored as either 1 or -1. Only LoaiDon values 1 and 2 are
             // listed.
             strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 and (LoaiDon = 1 or LoaiDon = 2)  ";
+            strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             // This flag also chooses the output file name above, so the two files never hold the
             // same set of owners.
             if (DTSDKhac1)
@@ -454,7 +456,8 @@ namespace LIS
             {
                 strSQL += " ORDER BY  SH_BD, Ma_Thua ";
             }
-            oDatabase.ConnectDB(strSQL);
+            oDatabase.oDataSet = new DataSet();
+            oDatabase.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa));
             iSTT = 1;
             string strMaCSD = "";
             // dbDienTichTheoGT and dbDienTichTheoMoi are per-owner sums of DienTichCu and
@@ -492,14 +495,14 @@ namespace LIS
                         // A zero subtotal is written as an empty cell rather than 0. The
                         // difference formulas read an empty cell as 0.
                         if (dbDienTichTheoGT != 0)
-                            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoGT.ToString() + "</Data></Cell>");
+                            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoGT.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
                         else
                             write.WriteLine(" <Cell ss:StyleID='s65'></Cell>");
                         write.WriteLine(" <Cell ss:StyleID='s65'/>");
                         write.WriteLine(" <Cell ss:StyleID='s65'/>");
                         write.WriteLine(" <Cell ss:StyleID='s65'/>");
                         if (dbDienTichTheoMoi != 0)
-                            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoMoi.ToString() + "</Data></Cell>");
+                            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoMoi.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
                         else
                             write.WriteLine(" <Cell ss:StyleID='s65'></Cell>");
                         // Both difference cells subtract the owner's old subtotal (column 6) from
@@ -532,28 +535,28 @@ namespace LIS
                     // owner. The iSTT == 1 test is needed because strMaCSD was preset to the first
                     // row's Ma_CSD. Without it, the very first row would show no name.
                     if (strMaCSD != r["Ma_CSD"].ToString() || iSTT == 1)
-                        write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + r["HoTen"].ToString() + "</Data></Cell>");
+                        write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["HoTen"].ToString()) + "</Data></Cell>");
                     else
                         write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'></Data></Cell>");
                     // The old sheet and parcel numbers are written as text, so they appear exactly
                     // as stored.
-                    write.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + r["ToCu"].ToString() + "</Data></Cell>");
-                    write.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + r["ThuaCu"].ToString() + "</Data></Cell>");
-                    write.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + r["MDSDCu"].ToString() + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["ToCu"].ToString()) + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["ThuaCu"].ToString()) + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["MDSDCu"].ToString()) + "</Data></Cell>");
                     // Shows the field as stored, while the sums above use the parsed value. An
                     // unparsable value therefore appears here but counts as 0 in the totals.
-                    write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + r["DienTichCu"].ToString() + "</Data></Cell>");
+                    write.WriteLine(NumberCell("s73", r["DienTichCu"]));
                     write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + r["SH_BD"].ToString() + "</Data></Cell>");
                     write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + r["Ma_Thua"].ToString() + "</Data></Cell>");
-                    write.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + r["Ma_MDSD"].ToString() + "</Data></Cell>");
-                    write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + r["Dien_Tich"].ToString() + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["Ma_MDSD"].ToString()) + "</Data></Cell>");
+                    write.WriteLine(NumberCell("s73", r["Dien_Tich"]));
                     // The formula is in relative R1C1 form: column 10 (new area) minus column 6
                     // (old area). For example, 250.5 new and 240 old gives 10.5. The stored 0 is
                     // only the cached result; Excel shows the computed value. Adding or removing a
                     // cell before this one changes which columns are subtracted.
                     write.WriteLine(" <Cell ss:StyleID='s73' ss:Formula='=RC[-1]-RC[-5]'><Data ss:Type='Number'>0</Data></Cell>");
                     write.WriteLine(" <Cell ss:StyleID='s73'></Cell>");
-                    write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + r["Dia_Danh"].ToString() + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(r["Dia_Danh"].ToString()) + "</Data></Cell>");
                     write.WriteLine(" <Cell ss:StyleID='s73'></Cell>");
                     write.WriteLine(" <Cell ss:StyleID='s75'/>");
                     write.WriteLine(" </Row>");
@@ -579,14 +582,14 @@ namespace LIS
                 write.WriteLine(" <Cell ss:StyleID='s73'/>");
                 write.WriteLine(" <Cell ss:StyleID='s73'/>");
                 if (dbDienTichTheoGT != 0)
-                    write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoGT.ToString() + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoGT.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
                 else
                     write.WriteLine(" <Cell ss:StyleID='s65'></Cell>");
                 write.WriteLine(" <Cell ss:StyleID='s65'/>");
                 write.WriteLine(" <Cell ss:StyleID='s65'/>");
                 write.WriteLine(" <Cell ss:StyleID='s65'/>");
                 if (dbDienTichTheoMoi != 0)
-                    write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoMoi.ToString() + "</Data></Cell>");
+                    write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoMoi.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
                 else
                     write.WriteLine(" <Cell ss:StyleID='s65'></Cell>");
                 write.WriteLine(" <Cell ss:StyleID='s65' ss:Formula='=RC[-1]-RC[-5]'><Data ss:Type='Number'>0</Data></Cell>");
@@ -621,12 +624,12 @@ namespace LIS
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoCatThua.ToString() + "</Data></Cell>");
+            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoCatThua.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoCu.ToString() + "</Data></Cell>");
+            write.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'>" + dbDienTichTheoCu.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
             write.WriteLine(" <Cell ss:StyleID='s73'/> ");
@@ -723,6 +726,14 @@ namespace LIS
             ProgessBar.Value = 0;
             DialogResult traloi = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !",
                     GlobalDefining.messCaption);
+        }
+
+        private static string NumberCell(string styleId, object value)
+        {
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+            if (text == null || text.Trim().Length == 0)
+                return " <Cell ss:StyleID='" + styleId + "'></Cell>";
+            return " <Cell ss:StyleID='" + styleId + "'><Data ss:Type='Number'>" + text + "</Data></Cell>";
         }
     }
 }
