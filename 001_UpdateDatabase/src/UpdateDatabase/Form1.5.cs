@@ -106,11 +106,11 @@ namespace UpdateDatabase
             // CLN '21' + ODT '52' + NTS '27' = '215227'.
             str = "Update ThuaDat set Ma_LD = '215227'   Where  Ma_MDSD = 'ODT*CLN*NTS*' ";prd.DoSQL(str);
 
-            // In this block the suffix is not TON's single code '90'. CLN and BHK take '44'
-            // ('2144', '1344'), and NHK takes '61' ('1161').
+            // In this block the suffix is not TON's single code '90'. CLN, BHK and NHK take '44'
+            // ('2144', '1344', '1144').
             str = "Update ThuaDat set Ma_LD = '2144'   Where  Ma_MDSD = 'TON*CLN*' ";prd.DoSQL(str);
             str = "Update ThuaDat set Ma_LD = '1344'   Where  Ma_MDSD = 'TON*BHK*' ";prd.DoSQL(str);
-            str = "Update ThuaDat set Ma_LD = '1161'   Where  Ma_MDSD = 'TON*NHK*' ";prd.DoSQL(str);
+            str = "Update ThuaDat set Ma_LD = '1144'   Where  Ma_MDSD = 'TON*NHK*' ";prd.DoSQL(str);
 
             // In this block the aquaculture code NTS '27' comes first and the rice code follows:
             // '27' + LUC '6' = '276', and '27' + LUN '10' = '2710'. These Ma_MDSD strings are the
