@@ -68,7 +68,7 @@ namespace LIS
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 42 Where NguonGocTat = 'NCQ-DTC-CNQ-KTT' or NguonGocTat = 'NTC-CNQ-KTT'";
     objData.DoSQL(strSQL);
-    // 'NTK-CNQ-CTT' is matched here (49), again at 46 and again at 71. Because the last match
+    // 'NTK-CNQ-CTT' is matched here (49), again at 45 and again at 71. Because the last match
     // wins, it ends with 71. Moving any of these three statements changes the result.
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT'";
     objData.DoSQL(strSQL);
@@ -78,11 +78,11 @@ namespace LIS
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 52 Where NguonGocTat = 'NCQ-NCN-DG-KTT' or NguonGocTat = 'NCN-DG-KTT' ";
     objData.DoSQL(strSQL);
-    // 'NTK-CNQ-KTT' appears only in this statement, so it ends with 45. Its pair 'NTK-CNQ-CTT' is
-    // overwritten by later statements.
-    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-KTT' ";
+    // 'NTK-CNQ-KTT' appears only in the second of these statements, so it ends with 46. Its pair
+    // 'NTK-CNQ-CTT' is overwritten by later statements.
+    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT' ";
     objData.DoSQL(strSQL);
-    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-CTT'";
+    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-KTT'";
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 43 Where NguonGocTat = 'NCQ-DTC-DG-CTT' or NguonGocTat = 'NTC-DG-CTT'";
     objData.DoSQL(strSQL);
