@@ -410,7 +410,7 @@ namespace LIS
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    MID(Ma_MDSD,5,3),  MID(MDSDQuyHoach,5,3), ";
             StrSql += "    MID(MDSDKiemKe,5,3), b.MDSDChiTiet, ";
-            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, LoaiGiayTo1, LoaiDon,  ";
@@ -494,7 +494,7 @@ namespace LIS
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    MID(Ma_MDSD,5,3),  MID(MDSDQuyHoach,5,3), ";
             StrSql += "    MID(MDSDKiemKe,5,3), b.MDSDChiTiet, ";
-            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, ChuyenNhuong, LoaiDon,  ";
@@ -569,7 +569,7 @@ namespace LIS
             StrSql += "    Dia_DanhO,DIA_CHI,a.[HO_TEN(V/C)],HoTenVoChong, NamSinhVC, CMNDVC, NgayCapVC,CapTaiVC, DiaChiVC, TENTC,SO_QDTL,NGAY_QD,d.VietTat AS LoaiDoiTuong,   a.Ma_DTSD, CHUHO ,";
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    left(right(Ma_MDSD,3),3),  left(right(MDSDQuyHoach,3),3), ";
-            StrSql += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, ChuyenNhuong, LoaiDon,  ";
