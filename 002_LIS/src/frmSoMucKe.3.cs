@@ -318,7 +318,7 @@ namespace LIS
             // 100 gives 200, and that part takes the last three characters of the code.
             s += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , Ma_MDSD, ";
             s += "    left(right(Ma_MDSD,3),3),  left(right(MDSDQuyHoach,3),3), ";
-            s += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) , IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            s += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) , IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             s += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             s += "    DuDieuKienCapGiay,' ',SoGCN,val(SoGCN) as SoVaoSo, DN , 1 As TachThua,  LoaiDon, TrangMucKe, QuyenSoMucKe, ";
             s += "     IIF(trim(a.SoNha) = ' ' or a.SoNha is null  ,a.Dia_danho,a.SoNha & ' ' & a.Dia_danho) AS SoNha,a.VoChong,DongChuSuDung, a.GioiTinhDongSuDung, ' ' ";
