@@ -372,10 +372,10 @@ namespace LIS
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Long = this.processData.DoSQL(this.strQuery);
 
-            // For codes shorter than 9, MDSD2 also takes the last three characters. For "ODT,CLN"
+            // For codes of 6 to 8, MDSD2 also takes the last three characters. For "ODT,CLN"
             // (length 7) it is "CLN". A code of exactly length 9 matches neither this rule nor the
             // one above.
-            this.strQuery = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 ";
+            this.strQuery = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 and Len(Ma_MDSD) >= 6 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Short = this.processData.DoSQL(this.strQuery);
 
