@@ -75,6 +75,15 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void SplitParcelPartsTakeTheirPartOfTheOldUse()
+        {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2, MDSDCu) Values ('99999', '1', 3, 1, 'ONT+CLN', 300, 100, 0, 'ONT+LUK')");
+            frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
+            Ui.Click(f, "btnThongTinChung_Click");
+            Assert.Equal("LUK|ONT", TestDb.Scalar("Select Min(MDSDCu) & '|' & Max(MDSDCu) From DSThuaDaTach Where SH_BD = 3 and Ma_Thua = 1 and TachThua = 1"));
+        }
+
+        [Fact]
         public void MapSheetBrowserListsTheSheetsAndSavesEdits()
         {
             frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
