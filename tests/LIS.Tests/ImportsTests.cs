@@ -51,6 +51,8 @@ namespace LIS.Tests
             Assert.Equal("1", Scalar("Select count(*) From ChuSD c, ThuaDat t Where c.Ma_Xa = '99999' and t.Ma_Xa = '99999' and c.Ma_CSD = t.Ma_CSD and t.Ma_Thua = 21"));
             Assert.Equal("100", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '88888'"));
             Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6"));
+            // The standard origin ids: inherited land recognised without payment (KTT) is 46, with payment 45.
+            Assert.Equal("46", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-KTT'"));
             // The whole-file option takes every sheet of the file.
             Ui.Get<RadioButton>(f, "rbTong").Checked = true;
             Ui.Click(f, "btnThucHien_Click");
