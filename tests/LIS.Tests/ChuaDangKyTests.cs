@@ -95,6 +95,17 @@ namespace LIS.Tests
             Assert.DoesNotContain("MERGEFIELD HoTen", text);
         }
 
+        [Fact]
+        public void AddsAParcelWhoseNumbersAParcelOfAnotherCommuneHas()
+        {
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('88888', '" + Get<string>("cec7eedf101f9574d8bcb72188bc4e957") + "', 7, 3, 50, False)");
+            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
+            Get<TextBox>("c5f960efb419c9076bf09d5592f3716ac").Text = "3";
+            Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "120";
+            Ui.Answer(() => Call("OnChkGCN_Click", false));
+            Assert.Equal("120", TestDb.Scalar("Select Dien_Tich From THUADAT Where SH_BD = 7 and Ma_Thua = 3 and Ma_Xa = '99999'"));
+        }
+
         T Get<T>(string name) => Ui.Get<T>(form, name);
 
         void Call(string name, params object[] args) => Ui.Call(form, name, args);
