@@ -106,6 +106,18 @@ namespace LIS.Tests
             Assert.Equal("120", TestDb.Scalar("Select Dien_Tich From THUADAT Where SH_BD = 7 and Ma_Thua = 3 and Ma_Xa = '99999'"));
         }
 
+        [Fact]
+        public void PrintsTheNoticeFromATemplateWhoseFieldHasNoSwitch()
+        {
+            Ui.Template("PhuLuc15.dot");
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Template", "PhuLuc15.dot"), "Họ tên: { MERGEFIELD HoTen }");
+            string folder = Path.Combine(Application.StartupPath, Xa, "ThongBaoDangKy");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            try { Call("button1_Click"); }
+            catch (TargetInvocationException) { } // as above
+            Assert.Equal("Họ tên: Nguyễn Văn An", File.ReadAllText(Directory.GetFiles(folder, "*-TBCapGiay.doc").Single()));
+        }
+
         T Get<T>(string name) => Ui.Get<T>(form, name);
 
         void Call(string name, params object[] args) => Ui.Call(form, name, args);
