@@ -107,6 +107,18 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void AddsAParcelAfterATryThatFailed()
+        {
+            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "x";
+            Get<TextBox>("c5f960efb419c9076bf09d5592f3716ac").Text = "3";
+            Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "120";
+            Ui.Answer(() => Call("OnChkGCN_Click", false));
+            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
+            Ui.Answer(() => Call("OnChkGCN_Click", false));
+            Assert.Equal("120", TestDb.Scalar("Select Dien_Tich From THUADAT Where SH_BD = 7 and Ma_Thua = 3 and Ma_Xa = '99999'"));
+        }
+
+        [Fact]
         public void PrintsTheNoticeFromATemplateWhoseFieldHasNoSwitch()
         {
             Ui.Template("PhuLuc15.dot");
