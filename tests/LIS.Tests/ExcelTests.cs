@@ -156,6 +156,26 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void OtherSoftwareRecordsEachBecomeTheirOwnOwnerAndParcel()
+        {
+            string gds = Path.Combine(Path.GetTempPath(), "gds" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(gds, new byte[0]);
+            string hoso = "TO_ANH, THUA_ANH, TO_BD_CT, SO_THUA_CT, XU_DONG, NSD, HO, TEN, HO_VC, TEN_VC, NAM_SINH, NAM_SINH_VC, GIOITINH, NG_NGHIEP, DIACHI, DIACHI_VC, CMND, CMND_NGAYCAP, CMND_NOICAP, "
+                + "CMND_VC, CMND_NGAYCAP_VC, CMND_NOICAP_VC, SOHOKHAU, SOHOKHAU_NGAY, HOGIADINH, CANHAN, DIACHICU, DIEN_TICH, DIEN_TICH_NHA, LRD, GIAY_CN, VAOSO, NGAYKY_CN, LYDO";
+            TestDb.Sql(gds, "Create Table HOSO (" + string.Join(", ", hoso.Split(',').Select(c => c.Trim() + " Text(100)")) + ")");
+            TestDb.Sql(gds, "Insert into HOSO (TO_BD_CT, SO_THUA_CT, XU_DONG, HO, TEN, NAM_SINH, GIOITINH, CANHAN, DIEN_TICH, GIAY_CN, LYDO) Values ('4', '5', 'Đồng A', 'Võ', 'Tâm', '1960', '1', '0', '200', 'AB 1', 'cÊp ®æi')");
+            TestDb.Sql(gds, "Insert into HOSO (TO_BD_CT, SO_THUA_CT, XU_DONG, HO, TEN, NAM_SINH, GIOITINH, CANHAN, DIEN_TICH, GIAY_CN, LYDO) Values ('4', '6', 'Đồng B', 'Lê', 'Na', '1970', '0', '0', '90', 'AB 2', 'biÕn ®éng')");
+            GlobalDefining.strMaXa = "77777";
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Ui.Set(f, "stTemp", TestDb.Conn(gds));
+            Click(f, "btnCapNhatHOSO");
+            Assert.Equal("Võ|1960|0", Scalar("Select Ho_CSD & '|' & Nam_Sinh & '|' & Gioi_Tinh From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '0'"));
+            Assert.Equal("Lê|1970|-1", Scalar("Select Ho_CSD & '|' & Nam_Sinh & '|' & Gioi_Tinh From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '1'"));
+            Assert.Equal("0|Đồng A|200|2", Parcel("Ma_CSD & '|' & Dia_Danh & '|' & Dien_Tich & '|' & LoaiDon", "77777", 4, 5));
+            Assert.Equal("1|Đồng B|90|1", Parcel("Ma_CSD & '|' & Dia_Danh & '|' & Dien_Tich & '|' & LoaiDon", "77777", 4, 6));
+        }
+
+        [Fact]
         public void OtherSoftwareSheetSetsCertificatesOfTheCommune()
         {
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
