@@ -827,7 +827,7 @@ namespace LIS
                     strSoGCN = dr["SoGCN"].ToString().Trim();
                     strSoGCNCu = strSoGCN;
                     // A single character is never treated as a prefix. A lone "T" fails to parse
-                    // and is written as '0'.
+                    // and is left as it is.
                     if (strSoGCN.Length > 1)
                     {
                         strTienTo = strSoGCN.Substring(0, 1);
@@ -844,12 +844,11 @@ namespace LIS
                             }
                         }
                     }
-                    // When parsing fails, lngSoGCN is 0, so unreadable numbers become '0' and are
-                    // then treated as "no certificate".
-                    long.TryParse(strSoGCN, out lngSoGCN);
+                    // A number that does not parse is left as it is.
+                    bool blParsed = long.TryParse(strSoGCN, out lngSoGCN);
                     // The row is written only when the normalised text differs from the stored
                     // text, so numbers that are already clean are left untouched.
-                    if (lngSoGCN.ToString() != strSoGCNCu)
+                    if (blParsed && lngSoGCN.ToString() != strSoGCNCu)
                     {
                         strSQL_a = "Update ThuaDat set SoGCN = '" + lngSoGCN + "' Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         strSQL_a += " and SH_BD = " + dr["SH_BD"].ToString() + " and Ma_Thua = " + dr["Ma_Thua"].ToString();
