@@ -75,12 +75,14 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void SplitParcelPartsTakeTheirPartOfTheOldUse()
+        public void GeneralInformationTakesThePartsOfTheOldUseAndKeepsACertificateNumberItCannotRead()
         {
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2, MDSDCu) Values ('99999', '1', 3, 1, 'ONT+CLN', 300, 100, 0, 'ONT+LUK')");
+            TestDb.Sql("Update ThuaDat Set SoGCN = '12a' Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
             frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
             Ui.Click(f, "btnThongTinChung_Click");
             Assert.Equal("LUK|ONT", TestDb.Scalar("Select Min(MDSDCu) & '|' & Max(MDSDCu) From DSThuaDaTach Where SH_BD = 3 and Ma_Thua = 1 and TachThua = 1"));
+            Assert.Equal("12a", TestDb.Scalar("Select SoGCN From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
         [Fact]
