@@ -147,6 +147,19 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void Appendix16IsWrittenBeforeTheGeneralInformation()
+        {
+            GlobalDefining.strMaXa = "99990";
+            string dir = Path.Combine(Application.StartupPath, "99990");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            frmCacBieuVaPhuLucKhac f = Ui.Open<frmCacBieuVaPhuLucKhac>();
+            Lists.Check(f, "_rbPhuLuc16", true);
+            Ui.Click(f, "btnOpen_Click");
+            Assert.True(System.IO.File.Exists(Path.Combine(dir, "99990PhuLuc16.xls")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void CertificateResultsListTheIssuedParcels()
         {
             TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
