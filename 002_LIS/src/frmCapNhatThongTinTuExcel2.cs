@@ -559,12 +559,13 @@ namespace LIS
 						sSoBD = iSobd.ToString();
 
 						string sMaCSD = dr[0].ToString().Trim();
+						iDonViCap = 0;
+						iLoaiDon = 0;
 						// Prefix handling: "T" gives DonViCap 1 and "H" gives 0, and both are
 						// stripped with LoaiDon 0. "CH", "CT" and "CS" are stripped as two
 						// letters. "CS" gives DonViCap 3 with LoaiDon 1, and "CT" gives DonViCap
-						// 1. For example, "T123" gives 123 with DonViCap 1. A code of one
-						// character leaves iDonViCap and iLoaiDon as the previous row set them,
-						// because both are declared outside the loop.
+						// 1. For example, "T123" gives 123 with DonViCap 1. A code without a
+						// recognised prefix keeps the 0 and 0 set above for each row.
 						if (sMaCSD.Length > 1)
 						{
 							string sTienTo = sMaCSD.Substring(0, 1);
