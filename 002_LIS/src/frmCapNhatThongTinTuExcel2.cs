@@ -633,7 +633,7 @@ namespace LIS
 						sInsertThuaDat = sInsertThuaDat + ", " + lTemp;
 						sInsertThuaDat = sInsertThuaDat + ", " + sSoBD;
 						sInsertThuaDat = sInsertThuaDat + ", " + sSoThua;
-						sInsertThuaDat = sInsertThuaDat + ", " + sDienTich;
+						sInsertThuaDat = sInsertThuaDat + ", " + (sDienTich != "" ? sDienTich : "null");
 						sInsertThuaDat += " ,  '55', 'BCS' ";
 						// When a residential area is given, the term is "Lâu dài" and the main
 						// purpose is "1+0". Without one, both are null and the purpose is "1".
