@@ -383,12 +383,13 @@ namespace LIS
                 foreach (DataRow row in _bang.Rows)
                 {
                     _sql = "Update TrangCuoiDSDDKCG2 set SoThua = " + row["SoThua"].ToString();
-                    _sql += ", DienTich = " + row["DienTich"].ToString();
+                    _sql += ", DienTich = " + (row["DienTich"] == DBNull.Value ? "Null"
+                            : Convert.ToDouble(row["DienTich"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     // Summary rows are numbered 1, 2, 3... in Dia_Danh order of the result above.
                     _sql += ", SoThuTu = " + _i ;
-                    // The row is matched by Dia_Danh alone, so each locality name should appear
-                    // only once in the table.
+                    // The row is matched by Dia_Danh and Ma_Xa.
                     _sql += "  Where Dia_Danh = '" + EscapeSql(row["Dia_Danh"].ToString()) + "'";
+                    _sql += " and Ma_Xa = '" + EscapeSql(row["Ma_Xa"].ToString()) + "'";
                     Boolean zz = _processData.DoSQL(_sql);
                     _demTienTrinh++;
                     _i++;
