@@ -280,7 +280,7 @@ namespace LIS
 			bool result =  processdata.DoSQL(strSQL);
 
 			// The parcel count and area total use the same split, so each row matches one summary
-			// row by Dia_DanhO.
+			// row by Dia_DanhO and Ma_Xa.
 			strSQL ="SELECT count(Ma_Thua) AS SoThua, sum(Dien_Tich) AS DienTich, 'C¸c tæ chøc' As Dia_DanhO, a.Ma_Xa";
 			strSQL += " FROM ChuSD AS a, ThuaDat AS b ";
 			strSQL += " WHERE a.Ma_CSD=b.Ma_CSD And ABS(DN)=1 And ABS(DuDieuKienCapGiay)=0 and Ma_DTSD <> '1'";
@@ -297,8 +297,10 @@ namespace LIS
 				foreach(DataRow R in tblThuaDat.Rows)
 				{
 					strSQL ="Update TrangCuoiDSCDDKCG set SoThua = " + R["SoThua"].ToString() ;
-					strSQL = strSQL +  ", DienTich = " + R["DienTich"].ToString() ;
+					strSQL = strSQL +  ", DienTich = " + (R["DienTich"] == DBNull.Value ? "Null"
+						: Convert.ToDouble(R["DienTich"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
 					strSQL = strSQL +  " Where Dia_DanhO = '" + R["Dia_DanhO"].ToString().Replace("'", "''") + "'"; 
+					strSQL = strSQL +  " and Ma_Xa = '" + R["Ma_Xa"].ToString().Replace("'", "''") + "'";
 					result = processdata.DoSQL(strSQL);
 					m_Count++;
 					if (m_Count > 1000)
