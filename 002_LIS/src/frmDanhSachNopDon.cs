@@ -1363,9 +1363,9 @@ namespace LIS
 					// The serial number shown is the running row count i1, one per parcel row, and
 					// it continues across pages.
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (i1+1) + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRows["HoTen"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["HoTen"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRows["Nam_Sinh"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + strDD + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDD) + "</Data></Cell>");
 					// An empty or "0" issue number leaves the cell blank.
 					if (oRows["SoPhatHanhGCN"].ToString()!="" && oRows["SoPhatHanhGCN"].ToString()!="0") 
 					{
@@ -1390,11 +1390,11 @@ namespace LIS
 					}
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + oRows["SH_BD"].ToString() + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + oRows["Ma_Thua"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRows["Dien_Tich"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(oRows["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 					// Empty or zero residential area leaves the cell blank.
 					if (oRows["DienTichTho"].ToString()!="" && oRows["DienTichTho"].ToString()!="0") 
 					{
-						objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRows["DienTichTho"].ToString() + "</Data></Cell>");
+						objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(oRows["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 					}
 					else
 					{
