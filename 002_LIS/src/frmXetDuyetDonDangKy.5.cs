@@ -759,17 +759,17 @@ namespace LIS
                     // The sequence number counts records, not owners. An owner with several
                     // parcels gets one number per parcel, and the numbering runs on across pages.
                     sw.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + (soTT + 1) + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + rowTable["HoTen"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["HoTen"].ToString()) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Nam_Sinh"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sDiaChiTuongDoi + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChiTuongDoi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["SH_BD"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     // Only the exact texts "" and "0" leave the residential-area cell empty. Any
                     // other text, such as a zero with decimals, is written as a number.
                     if (rowTable["DienTichTho"].ToString() != "" && rowTable["DienTichTho"].ToString() != "0")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["DienTichTho"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
@@ -779,11 +779,11 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>  ");
                     if (optNguonGocCu.Checked)
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sNguonGoc + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGoc) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sNguonGoc + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGoc) + "</Data></Cell>  ");
                     }
                     
                     // The asset and dispute columns are written empty. s87 carries the heavy right
@@ -798,7 +798,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s83'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'/>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sDiaChi + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s86'/>  ");
@@ -808,11 +808,11 @@ namespace LIS
 
                     if (optNguonGocCu.Checked)
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sNguonGocb + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGocb) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sNguonGocb + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGocb) + "</Data></Cell>  ");
                     }
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s88'/>  ");
