@@ -187,6 +187,41 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An");
         }
 
+        // A name with an ampersand and a fractional area, listed on a machine whose decimal separator is a comma.
+        static void CommaCulture(Action action)
+        {
+            System.Globalization.CultureInfo keep = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = keep; }
+        }
+
+        [Fact]
+        public void EligiblePublicListEscapesNamesAndWritesAreasWithAPoint()
+        {
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ThuaDat Set Dien_Tich = 300.5 Where Ma_Xa = '99999' and Ma_Thua = 1 and SH_BD = 1");
+            TestDb.Sql("Update ThuaDat Set Dia_Danh = 'Thôn 1' Where Ma_Xa = '88888'");
+            CommaCulture(() => Ui.Click(Ui.Open<frmDanhSachCongKhaiDDKCG>(), "btnDSExcel_Click"));
+            Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", "An &amp; Em");
+            Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", ">300.5<");
+            // The closing summary keeps each commune's own row for a locality name both communes have.
+            Assert.Equal("300.5", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSDDKCG2 Where Dia_Danh = 'Thôn 1' and Ma_Xa = '99999'"));
+            Assert.Equal("50", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSDDKCG2 Where Dia_Danh = 'Thôn 1' and Ma_Xa = '88888'"));
+        }
+
+        [Fact]
+        public void NotEligiblePublicListEscapesNamesAndWritesAreasWithAPoint()
+        {
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ThuaDat Set Dien_Tich = 500.5, DienTichTho = 100.5, Dia_Danh = 'Thôn 1' Where Ma_Xa = '99999' and Ma_Thua = 2 and SH_BD = 1");
+            CommaCulture(() => Ui.Click(Ui.Open<frmDanhSachCongKhaiChuaDDKCG>(), "btnDSExcel_Click"));
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An &amp; Em");
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", ">500.5<");
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", ">100.5<");
+            Assert.Equal("500.5", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSCDDKCG2 Where Dia_Danh = 'Thôn 1'"));
+        }
+
         [Fact]
         public void ChangeRequestListIsWritten()
         {
