@@ -135,6 +135,24 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void MultiParcelApplicationOfProvince19KeepsItsAreaAndSheets()
+        {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '1', 3, 5, 'CLN', 100)");
+            GlobalDefining.strMaTinh = "19";
+            frmDSNhieuThua f = new frmDSNhieuThua();
+            f.Show();
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "19", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 0;
+            Ui.Click(f, "btnDonDangKy_Click");
+            string doc = System.IO.File.ReadAllText(Directory.GetFiles(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua"), "*.doc")
+                .OrderBy(System.IO.File.GetLastWriteTime).Last());
+            Assert.Contains("Diện tích: 900 m²", doc);
+            Assert.Contains("tờ bản đồ số: 1, 3", doc);
+            Assert.DoesNotContain("1, 31", doc);
+        }
+
+        [Fact]
         public void AppendicesNumberTheSheetsAndWriteAppendix07()
         {
             frmCacBieuVaPhuLucKhac f = Ui.Open<frmCacBieuVaPhuLucKhac>();
