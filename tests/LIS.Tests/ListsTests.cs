@@ -135,6 +135,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void MultiParcelApplicationLeavesTheParcelsOfOtherCommunes()
+        {
+            frmDSNhieuThua f = new frmDSNhieuThua();
+            f.Show();
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 1;
+            foreach (string button in new[] { "btnDSThuaTuongUng_Click", "btnDonDangKy_Click" })
+            {
+                Ui.Click(f, button);
+                Assert.Equal("2", TestDb.Scalar("Select Count(*) From QueryDSNhieuThua"));
+                Assert.Equal("0", TestDb.Scalar("Select Count(*) From ThuaDat Where Ma_Xa = '88888' and LoaiDon = 1"));
+            }
+        }
+
+        [Fact]
         public void MultiParcelApplicationOfProvince19KeepsItsAreaAndSheets()
         {
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '1', 3, 5, 'CLN', 100)");
