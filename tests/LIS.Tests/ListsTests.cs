@@ -282,6 +282,34 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
         }
 
+        // The lists of model 1 (new certificates) and 2 (one owner), on a machine writing 300,5: the areas stay numbers
+        // Excel reads, and owners and parcels of commune 88888 stay out.
+        [Fact]
+        public void ChangeRequestListsWriteTheCommunesAreasAsNumbers()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, Dien_Tich = 300.5, DienTichCu = 250 Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_Xa = '88888'");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                string[] boxes = { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" };
+                foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls") })
+                {
+                    frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+                    foreach (string b in boxes) Lists.Check(f, b, b == box);
+                    Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+                    Ui.Click(f, "btnProcess_Click");
+                    string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + file));
+                    Assert.Contains(">300.5<", list);
+                    Assert.DoesNotContain("300,5", list);
+                    Assert.DoesNotContain("Phạm", list);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         [Fact]
         public void ReviewRoundTakesTheOwnersAndWritesItsNotice()
         {
