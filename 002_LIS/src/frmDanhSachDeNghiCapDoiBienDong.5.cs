@@ -942,6 +942,7 @@ namespace LIS
             sSQL1 += " , ToCu, ThuaCu, DienTichCu,NgayCapCu,  SoVaoSoGCNCu,SoPhatHanhCu, HanSuDung, HanSuDungCu FROM CHUSD AS a, ThuaDat AS b ";
             // Abs(DN)=1 accepts DN of 1 or -1. LoaiDon 0 is left out, as it is in the count query.
             sSQL1 += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 and LoaiDon <> 0 ";
+            sSQL1 += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             if (flag)
             {
                 sSQL1 += " and a.Ma_DTSD = '1' ";
@@ -954,7 +955,8 @@ namespace LIS
             // parcels of that owner.
             sSQL1 += " ORDER BY  a.Dia_danhO, codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, a.Ma_CSD , Ho_CSD,  SH_BD, Ma_Thua ";
 
-            octhongtinchung.ConnectDB(sSQL1);
+            octhongtinchung.oDataSet = new DataSet();
+            octhongtinchung.oDataSet.Tables.Add(A.XmlExcel.Bang(sSQL1, GlobalDefining.strMaXa));
             n = 1;
             j = 0;
             s4 = "";
