@@ -683,6 +683,7 @@ namespace LIS
             // Abs(DN)=1 matches a flag stored either as 1 or as the Jet/Access true value -1.
             // Dropping Abs would miss rows saved with -1.
             strSQL = strSQL + " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 ";
+            strSQL = strSQL + " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             // Ma_DTSD '1' selects households. Every other value goes to the organisation list.
             // This matches the file name chosen above, so both conditions must change together.
             if (boolLoai1 == true)
@@ -704,7 +705,8 @@ namespace LIS
             {
                 strSQL = strSQL + " ORDER BY  SH_BD, Ma_Thua ";
             }
-            oSql.ConnectDB(strSQL); i = 1;
+            oSql.oDataSet = new DataSet();
+            oSql.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa)); i = 1;
             double dbS = 0, dbS1 = 0, dbSTong = 0, dbSCLe = 0;
             string strHT = "", strghichu = "";
             string strMacsd = "";
