@@ -845,6 +845,7 @@ namespace LIS
             // Abs(DN)=1 accepts both -1 and 1, so a flag stored as an Access Yes (-1) and one
             // stored as 1 both match.
             strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 ";
+            strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             // The same flag picks the file name, so each file only ever holds rows of its own
             // Ma_DTSD group. Ma_DTSD is compared as text, not as a number.
             if (blDeNghi == true)
@@ -869,9 +870,10 @@ namespace LIS
                 strSQL += " ORDER BY  SH_BD, Ma_Thua ";
             }
 
-            // ConnectDB runs the query and fills oDataSet. The check below handles the case where
+            // The commune code goes in as the ? parameter. The check below handles the case where
             // no table came back, and then only the totals and signature rows are written.
-            myDataService.ConnectDB(strSQL);
+            myDataService.oDataSet = new DataSet();
+            myDataService.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa));
 
 
 
