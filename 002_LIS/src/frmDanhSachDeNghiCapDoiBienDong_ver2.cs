@@ -951,10 +951,9 @@ namespace LIS
                     sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + nguoisdtmoi + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ToCu"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ThuaCu"].ToString() + "</Data></Cell>");
-                    // This cell is typed as a Number, so whatever DienTichCu turns into as a
-                    // string is placed in the XML as the numeric value. The formula in column 15
-                    // reads this cell.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + oRow["DienTichCu"].ToString() + "</Data></Cell>");
+                    // This cell is typed as a Number, so DienTichCu is written in invariant
+                    // culture. The formula in column 15 reads this cell.
+                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + oRow["MDSDCu"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='String'>" + oRow["DienTichThoCu"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + tenchu + "</Data></Cell>");
@@ -962,7 +961,7 @@ namespace LIS
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["Ma_thua"].ToString() + "</Data></Cell>");
                     // Column 13 is the cell that the difference formula reads as the new area.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + oRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     // Asterisks in the land-type code become spaces. The ends are trimmed, and
                     // every space left inside becomes '+'. For example, "ONT*CLN" gives "ONT+CLN"
                     // and "LUC*" gives "LUC". Two spaces in a row give two '+' signs.
