@@ -1081,12 +1081,12 @@ namespace LIS
                                 f.WriteLine(" <Row ss:AutoFitHeight='0'>");
                                 f.WriteLine(" <Cell ss:StyleID='s82'></Cell> ");
                                 f.WriteLine(" <Cell ss:StyleID='s100'><Data ss:Type='String'>" + s1 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + s6 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + s5 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + s3 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + s7 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + s2 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + strDiaChiVC + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s6) + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s5) + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s3) + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s7) + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s2) + "</Data></Cell> ");
+                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiaChiVC) + "</Data></Cell> ");
                                 f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
                                 f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
                                 f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
@@ -1111,27 +1111,27 @@ namespace LIS
                         f.WriteLine(" <Row ss:AutoFitHeight='0'>");
                         f.WriteLine(" <Cell ss:StyleID='s82'><Data ss:Type='Number'>" + n + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s100'><Data ss:Type='String'>" + s9 + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + s11 + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["Nam_Sinh"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["So_CMND"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["Ngay_Cap"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["Cap_Tai"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + DiaChiSD + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s11) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Nam_Sinh"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["So_CMND"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ngay_Cap"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Cap_Tai"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChiSD) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["Ma_thua"].ToString() + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // An asterisk becomes a space, the ends are trimmed, and any inner space
                         // becomes '+'. For example, "ONT*CLN" is written as "ONT+CLN".
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["Ma_MDSD"].ToString().Replace('*',' ').Trim().Replace(' ','+') + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString().Replace('*',' ').Trim().Replace(' ','+')) + "</Data></Cell> ");
                         // x:Ticked makes the cell keep the text exactly as written, like a leading
                         // apostrophe typed in a spreadsheet cell.
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["HanSuDung"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["NguonGocTat"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + SoVaoSoDuaLen(row["SoGCN"].ToString(), row["Ma_DTSD"].ToString()) + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["SoPhatHanhGCN"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["ToCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["ThuaCu"].ToString() + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["HanSuDung"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["NguonGocTat"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(SoVaoSoDuaLen(row["SoGCN"].ToString(), row["Ma_DTSD"].ToString())) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["SoPhatHanhGCN"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["ToCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["ThuaCu"].ToString()) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='String'>" + row["DienTichCu"].ToString() + "</Data></Cell> ");
                         // A value of "0" or an empty value leaves the old residential area cell
                         // blank.
@@ -1143,11 +1143,11 @@ namespace LIS
                         {
                             f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
                         }
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["MDSDCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["HanSuDungCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["SoVaoSoGCNCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["SoPhatHanhCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s93'><Data ss:Type='String'>" + row["Dia_Danh"].ToString() + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["MDSDCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["HanSuDungCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoVaoSoGCNCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoPhatHanhCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s93'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString()) + "</Data></Cell> ");
                         f.WriteLine(" </Row> ");
                         // This is the first row of a new owner. j is set to 0 here and becomes 1
                         // at the end of this pass, which is how the next row knows it is the
@@ -1163,12 +1163,12 @@ namespace LIS
                         {
                             f.WriteLine(" <Cell ss:StyleID='s82'></Cell> ");
                             f.WriteLine(" <Cell ss:StyleID='s100'><Data ss:Type='String'>" + s10 + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + s8 + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["NamSinhVC"].ToString() + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["CMNDVC"].ToString() + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["NgayCapVC"].ToString() + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + row["CapTaiVC"].ToString() + "</Data></Cell> ");
-                            f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + s12 + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s8) + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["NamSinhVC"].ToString()) + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["CMNDVC"].ToString()) + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["NgayCapVC"].ToString()) + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["CapTaiVC"].ToString()) + "</Data></Cell> ");
+                            f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s12) + "</Data></Cell> ");
 
                         }
                         else
@@ -1186,13 +1186,13 @@ namespace LIS
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["Ma_thua"].ToString() + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["HanSuDung"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["NguonGocTat"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + SoVaoSoDuaLen(row["SoGCN"].ToString(), row["Ma_DTSD"].ToString()) + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["SoPhatHanhGCN"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["ToCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + row["ThuaCu"].ToString() + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["HanSuDung"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["NguonGocTat"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(SoVaoSoDuaLen(row["SoGCN"].ToString(), row["Ma_DTSD"].ToString())) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["SoPhatHanhGCN"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["ToCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["ThuaCu"].ToString()) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='String'>" + row["DienTichCu"].ToString() + "</Data></Cell> ");
                         if (row["DienTichThoCu"].ToString() != "0" && row["DienTichThoCu"].ToString() != "")
                         {
@@ -1202,11 +1202,11 @@ namespace LIS
                         {
                             f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
                         }
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["MDSDCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + row["HanSuDungCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["SoVaoSoGCNCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + row["SoPhatHanhCu"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s93'><Data ss:Type='String'>" + row["Dia_Danh"].ToString() + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["MDSDCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["HanSuDungCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoVaoSoGCNCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s104'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoPhatHanhCu"].ToString()) + "</Data></Cell> ");
+                        f.WriteLine(" <Cell ss:StyleID='s93'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString()) + "</Data></Cell> ");
                         f.WriteLine(" </Row> ");
 
                     }
