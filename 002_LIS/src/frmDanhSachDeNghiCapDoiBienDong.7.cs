@@ -754,17 +754,17 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'>" + i + "</Data></Cell>");
                         // The file-code column is left as an empty Number cell.
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'></Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + strHT + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHT) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'><Data ss:Type='Number'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
                         // The old map sheet and parcel are written as text, so values that are not
                         // plain numbers are kept as entered.
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ToCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ThuaCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
                         // Old and new areas are written as Number cells in invariant culture, and
                         // styles s292 show them with one decimal place.
                         sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + dataRow["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + dataRow["NgayCapCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         // Map sheet and parcel number of the new survey are written as numbers
                         // with centred styles, unlike the old ones, which are text.
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
@@ -774,7 +774,7 @@ namespace LIS
                         // remaining spaces become '+'. Example: "ONT*CLN*" becomes "ONT CLN " and
                         // then "ONT+CLN". Two separators in a row, as in "ONT**CLN", give
                         // "ONT++CLN".
-                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // The formula is in R1C1 notation and sits in column 14, so RC[-2] is
                         // column 12 (new area, Dien_Tich) and RC[-7] is column 7 (old area,
                         // DienTichCu). A new area of 520.5 against an old one of 500 shows 20.5.
@@ -797,15 +797,15 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s288'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'></Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'/>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ToCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ThuaCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + dataRow["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + dataRow["NgayCapCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // Continuation rows use the same R1C1 difference as the first row of an
                         // owner, new area in column 12 minus old area in column 7. Keep both
                         // formulas in step with the cell layout written above.
