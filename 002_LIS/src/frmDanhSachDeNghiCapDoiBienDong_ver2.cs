@@ -947,17 +947,17 @@ namespace LIS
                     sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625' ss:StyleID='s63'>");
                     // The running number is written as text, and style s73 formats it as '@'.
                     sw.WriteLine("   <Cell ss:StyleID='s73'><Data ss:Type='String'>" + iDem + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + tenchu + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + nguoisdtmoi + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ToCu"].ToString() + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ThuaCu"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(nguoisdtmoi) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ToCu"].ToString()) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ThuaCu"].ToString()) + "</Data></Cell>");
                     // This cell is typed as a Number, so DienTichCu is written in invariant
                     // culture. The formula in column 15 reads this cell.
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + oRow["MDSDCu"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='String'>" + oRow["DienTichThoCu"].ToString() + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + tenchu + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + oRow["Dia_Danh"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Dia_Danh"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["Ma_thua"].ToString() + "</Data></Cell>");
                     // Column 13 is the cell that the difference formula reads as the new area.
@@ -965,7 +965,7 @@ namespace LIS
                     // Asterisks in the land-type code become spaces. The ends are trimmed, and
                     // every space left inside becomes '+'. For example, "ONT*CLN" gives "ONT+CLN"
                     // and "LUC*" gives "LUC". Two spaces in a row give two '+' signs.
-                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + oRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                     // Excel computes this cell from the row's own cells. RC[-2] is column 13, the
                     // new area (Dien_Tich), and RC[-9] is column 6, the old area (DienTichCu),
                     // because this is the 15th cell of the row. With a new area of 500.5 and an
@@ -984,7 +984,7 @@ namespace LIS
                         // reads as a continuation of the owner's row above it.
                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625' ss:StyleID='s63'>");
                         sw.WriteLine("   <Cell ss:StyleID='s73'><NamedCell ss:Name = '_FilterDatabase' /> </Cell>");
-                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + hovachong + "</Data><NamedCell");
+                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(hovachong) + "</Data><NamedCell");
                         sw.WriteLine("ss:Name='_FilterDatabase'/> </Cell> ");
                         sw.WriteLine("   <Cell ss:StyleID='s75'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
@@ -992,7 +992,7 @@ namespace LIS
                         sw.WriteLine("   <Cell ss:StyleID='s77'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s77'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s78'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
-                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + hovachong + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
+                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(hovachong) + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s75'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
