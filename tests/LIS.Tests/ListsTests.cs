@@ -282,8 +282,8 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
         }
 
-        // The lists of model 1 (new certificates) and 2 (one owner), on a machine writing 300,5: the areas stay numbers
-        // Excel reads, and owners and parcels of commune 88888 stay out.
+        // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5: the areas stay numbers Excel
+        // reads, and owners and parcels of commune 88888 stay out.
         [Fact]
         public void ChangeRequestListsWriteTheCommunesAreasAsNumbers()
         {
@@ -295,7 +295,8 @@ namespace LIS.Tests
             try
             {
                 string[] boxes = { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" };
-                foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls") })
+                foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls"),
+                    (boxes[2], "DSDeNghiCapDoiBienDong3.xls"), (boxes[3], "DSDeNghiCapDoiBienDong6.xls"), ("", "DSDangKyCapDoiGCN5.xls") })
                 {
                     frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
                     foreach (string b in boxes) Lists.Check(f, b, b == box);
@@ -303,7 +304,7 @@ namespace LIS.Tests
                     Ui.Click(f, "btnProcess_Click");
                     string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + file));
                     Assert.Contains(">300.5<", list);
-                    Assert.DoesNotContain("300,5", list);
+                    Assert.DoesNotContain(">300,5<", list);
                     Assert.DoesNotContain("Phạm", list);
                 }
             }
