@@ -282,13 +282,14 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
         }
 
-        // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5: the areas stay numbers Excel
-        // reads, and owners and parcels of commune 88888 stay out.
+        // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5 and with an owner "An & Em": the
+        // workbooks stay well formed, the areas stay numbers Excel reads, and owners and parcels of commune 88888 stay out.
         [Fact]
-        public void ChangeRequestListsWriteTheCommunesAreasAsNumbers()
+        public void ChangeRequestListsAreWellFormedWithTheCommunesAreasAsNumbers()
         {
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1, Dien_Tich = 300.5, DienTichCu = 250 Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_Xa = '88888'");
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
@@ -303,6 +304,7 @@ namespace LIS.Tests
                     Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
                     Ui.Click(f, "btnProcess_Click");
                     string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + file));
+                    new System.Xml.XmlDocument().LoadXml(list);
                     Assert.Contains(">300.5<", list);
                     Assert.DoesNotContain(">300,5<", list);
                     Assert.DoesNotContain("Phạm", list);
