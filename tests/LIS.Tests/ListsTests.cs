@@ -120,15 +120,17 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void ApprovalListLeavesTheOwnersOfOtherCommunes()
+        public void ApprovalListIsWellFormedAndLeavesTheOwnersOfOtherCommunes()
         {
             foreach (string o in new[] { "'1', 'Phạm', 'Trùng'", "'7', 'Lê', 'Ngoại'" })
                 TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, Gioi_Tinh, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
                     + " Values ('88888', " + o + ", '1', True, 'Thôn 1', True, True, False, False, False)");
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DuDieuKienCapGiay) Values ('88888', '7', 5, 5, 'ONT', 70, True)");
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmDSXetDuyet f = Ui.Open<frmDSXetDuyet>();
             Ui.Click(f, "btnDanhSach_Click");
             string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSXetDuyet.xls"));
+            new System.Xml.XmlDocument().LoadXml(list);
             Assert.Contains("Nguyễn Văn  An", list);
             Assert.DoesNotContain("Ngoại", list);
             // Owner 1 of the other commune would add its namesake's two parcels to owner 1's.
