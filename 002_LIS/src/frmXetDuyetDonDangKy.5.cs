@@ -498,6 +498,7 @@ namespace LIS
             // out of both lists. Abs() lets the DN flag match whether a set value is stored as 1
             // or -1.
             sSelect += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1  ";
+            sSelect += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             if (lDuDieuKien)
             {
                 // Abs() treats both 1 and -1 as eligible.
@@ -531,7 +532,8 @@ namespace LIS
             // "10". This order also sets the order of the rows in the sheet, and therefore where
             // each page breaks.
             sSelect += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD, b.Dia_danh, a.Ma_CSD, val(SoGCN) ";
-            OleDB.ConnectDB(sSelect);
+            OleDB.oDataSet = new DataSet();
+            OleDB.oDataSet.Tables.Add(A.XmlExcel.Bang(sSelect, GlobalDefining.strMaXa));
             
             DataTable tbl;            
 
