@@ -762,23 +762,23 @@ namespace LIS
                     // parcels gets one number per parcel, and the numbering runs on across pages.
                     sw.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + (soTT + 1) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["HoTen"].ToString()) + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Nam_Sinh"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["Nam_Sinh"].ToString()) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChiTuongDoi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["SH_BD"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["Dien_Tich"].ToString() + "</Data></Cell>  ");
                     // Only the exact texts "" and "0" leave the residential-area cell empty. Any
                     // other text, such as a zero with decimals, is written as a number.
                     if (rowTable["DienTichTho"].ToString() != "" && rowTable["DienTichTho"].ToString() != "0")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["DienTichTho"].ToString() + "</Data></Cell>");
                     }
                     else
                     {
                         sw.WriteLine("<Cell ss:StyleID='s86'/>");
                     }
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sMDSD + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sMDSD) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["ThoiDiemSuDungDat"].ToString()) + "</Data></Cell>  ");
                     if (optNguonGocCu.Checked)
                     {
                         sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGoc) + "</Data></Cell>  ");
