@@ -766,12 +766,12 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChiTuongDoi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["SH_BD"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     // Only the exact texts "" and "0" leave the residential-area cell empty. Any
                     // other text, such as a zero with decimals, is written as a number.
                     if (rowTable["DienTichTho"].ToString() != "" && rowTable["DienTichTho"].ToString() != "0")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["DienTichTho"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
