@@ -250,7 +250,7 @@ namespace LIS
         {
             //--------Lọc kết quả theo điều kiện đã Checked lên (ThuaDat + CHUSD) - > DataTable.
             strSQL = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and ";
             strSQL += " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 " ;
             // loc theo Khu pho
             if (slbDD != "")
@@ -272,7 +272,7 @@ namespace LIS
         {
             //--------Lọc kết quả theo điều kiện đã Checked lên (ThuaDat + CHUSD) - > DataTable.
             strSQL = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and ";
             strSQL += " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1   ";
             if (sqlString_Find_DB1 != "")
             {
@@ -296,7 +296,7 @@ namespace LIS
         {
             //--------Lọc kết quả theo điều kiện đã Checked lên (ThuaDat + CHUSD) - > DataTable.
             strSQL = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            strSQL += " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and ";
             strSQL += " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 " ;
             //Them dieu kien loai don la Dot Xet Duyet
             if (sDotXetDuyet != "")
