@@ -1012,7 +1012,7 @@ namespace LIS
                     // owner columns used below (ChuHo, Gioi_Tinh, SoNha, Dia_Chi, spouse fields
                     // and so on), and the named columns come from ThuaDat.
                     strSQLStatement = "Select a.*, SH_BD, Ma_Thua, Dien_Tich, Dia_Danh, DienTichTho, DuDieuKienCapGiay, Ma_MDSD, ToCu, ThuaCu, DienTichCu, DienTichThoCu, MDSDCu, NguonGoc, LoaiDon ";
-                    strSQLStatement = strSQLStatement + " from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                    strSQLStatement = strSQLStatement + " from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                     // The place column that is matched depends on the mode. rdLapBan filters on
                     // the owner's place (Dia_danhO) and the other mode filters on the parcel's
                     // place (Dia_danh). The sheet list was built from Dia_DanhO in both modes, so
