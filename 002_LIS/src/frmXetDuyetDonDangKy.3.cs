@@ -132,7 +132,7 @@ namespace LIS
             // so any filter a caller kept in it is lost.
             c3a5284bda04829d1197efa2211707da5 = "Select count(*) as a From (Select distinct a.Ma_CSD " +
                     "  From ChuSD a, ThuaDat b " +
-                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             // strPhe goes into the literal as is, so callers double any single quotes first.
@@ -172,7 +172,7 @@ namespace LIS
             }
             c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
                     "  From ChuSD a, ThuaDat b " +
-                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             c3a5284bda04829d1197efa2211707da5 += " and "+field+" = '" + strPhe + "'";
@@ -206,7 +206,7 @@ namespace LIS
             }
             c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
                     "  From ChuSD a, ThuaDat b " +
-                    " Where  a.Ma_CSD = b.Ma_CSD" +
+                    " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             c3a5284bda04829d1197efa2211707da5 += " and " + field + " = '" + strPhe + "'";
