@@ -41,7 +41,7 @@ namespace LIS
 
             strTruyVanCapXa = " Select count(*) as soChu From (Select distinct a.Ma_CSD ";
             strTruyVanCapXa += " From ChuSD a, ThuaDat b ";
-            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and  ";
+            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and  ";
             // abs() lets a stored 1 or -1 both count as eligible.
             strTruyVanCapXa += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
             if (cmbDotXetDuyet.Text.Trim() != "")
@@ -65,7 +65,7 @@ namespace LIS
 
             strTruyVanCapXa = " Select count(Ma_Thua) as soDon   ";
             strTruyVanCapXa += " From ChuSD a, ThuaDat b ";
-            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and  ";
+            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and  ";
             strTruyVanCapXa += "  a.Ma_Xa = ? and abs(DuDieuKienCapGiay) = 1 ";
             if (cmbDotXetDuyet.Text.Trim() != "")
                 strTruyVanCapXa += "  and DotXetDuyet = ?";
@@ -90,7 +90,7 @@ namespace LIS
 
             strTruyVanCapXa = " Select sum(Dien_Tich) as DienTich, sum(DienTichTho) as DatO  ";
             strTruyVanCapXa += " From ChuSD a, ThuaDat b ";
-            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and  ";
+            strTruyVanCapXa += " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and  ";
             strTruyVanCapXa += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
             if (cmbDotXetDuyet.Text.Trim() != "")
                 strTruyVanCapXa += "  and DotXetDuyet = ?";
