@@ -241,7 +241,7 @@ namespace LIS
             
             /// set lại toàn bộ cái lần của thửa này đã rồi set lại theo mới
             c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = 0 "
-                + "Where DotXetDuyet = " + lan.ToString();
+                + "Where DotXetDuyet = " + lan.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
 
             // Each row sets the round on every parcel of that Ma_CSD in the commune, not on one
@@ -288,7 +288,8 @@ namespace LIS
                         // A cleared round is set to null here but to 0 when a round is resaved, so
                         // both values can mean "no round".
                         c919b6ce36f4b0f13c689952f21f2f6c4 = "Update ThuaDat set DotXetDuyet = null "
-                         + "Where DotXetDuyet = " + (int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL");
+                         + "Where DotXetDuyet = " + (int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL")
+                         + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                         bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c919b6ce36f4b0f13c689952f21f2f6c4);
                         // After the update the approval list, its count label, the pending list
