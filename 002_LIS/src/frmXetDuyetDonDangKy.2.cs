@@ -677,7 +677,7 @@ namespace LIS
                     // duplicate sheet names and sheet names longer than 31 characters or
                     // containing : \ / ? * [ ]. DISTINCT prevents exact duplicates, but a name
                     // containing an apostrophe also ends the quoted XML attribute early.
-                    sw.WriteLine(" <Worksheet ss:Name='" + arrayCondat[isoCondat] + "'>");
+                    sw.WriteLine(" <Worksheet ss:Name='" + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + "'>");
                     // ExpandedColumnCount must be at least the widest row written. Rows here use
                     // up to 15 columns through ss:Index='15', which stays under 17.
                     // ExpandedRowCount is set large so that a row count that depends on the data
@@ -765,7 +765,7 @@ namespace LIS
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='26.25' ss:StyleID='s106'>");
                     // This is the place and commune line of the title. strTenXa is a form field
                     // and must already be filled before this method runs.
-                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s105'><Data ss:Type='String'>( " + arrayCondat[isoCondat] + ", " + strTenXa + " )</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s105'><Data ss:Type='String'>( " + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + ", " + strTenXa + " )</Data></Cell>");
                     sw.WriteLine(" </Row>");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='45.75' ss:StyleID='s106'>");
                     // The time and date are left as dotted blanks to be filled in by hand at the
@@ -845,7 +845,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='String'>Ông:</Data></Cell>");
                     sw.WriteLine(" <Cell ss:MergeAcross='5' ss:StyleID='s108'/>");
                     // The ninth member is always the head of the place that this sheet covers.
-                    sw.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s108'><Data ss:Type='String'>Trưởng " + arrayCondat[isoCondat] + "</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s108'><Data ss:Type='String'>Trưởng " + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + "</Data></Cell>");
                     sw.WriteLine(" <Cell ss:StyleID='s108'><Data ss:Type='String'>Thành viên</Data></Cell>");
                     sw.WriteLine(" <Cell ss:StyleID='s107'/>");
                     sw.WriteLine(" </Row>");
@@ -1020,8 +1020,8 @@ namespace LIS
                     if (rdLapBan.Checked)
                     {
                         // Apostrophes are doubled here so that a name like "Xóm O'Neil" stays
-                        // inside the SQL string literal. This is not done for the sheet name or
-                        // the cell text.
+                        // inside the SQL string literal. The sheet name and the cell text are
+                        // XML-escaped where they are written instead.
                         strSQLStatement = strSQLStatement + " and Trim(Dia_danhO) = '" + arrayCondat[isoCondat].Replace("'", "''") + "' and abs(DN) = 1 ";
                     }
                     else
@@ -1175,9 +1175,9 @@ namespace LIS
                                 // MergeDown='1' makes this cell take up the next row too. The next
                                 // row must therefore start its cells at column N (ss:Index='14'),
                                 // or Excel reports overlapping merged cells.
-                                sw.WriteLine(" <Cell ss:MergeAcross='12' ss:MergeDown='1' ss:StyleID='s132'><Data      ss:Type='String'>" + Dongthu + ". " + strChuHo + ""
+                                sw.WriteLine(" <Cell ss:MergeAcross='12' ss:MergeDown='1' ss:StyleID='s132'><Data      ss:Type='String'>" + System.Security.SecurityElement.Escape(Dongthu + ". " + strChuHo + ""
                                     + strTenCSD + "" + strNgaySinh + "" + strSoCMND + "" + ", Địa chỉ tại " + stridDiaChi + ""
-                                    + strQuanHe + "</Data></Cell>");
+                                    + strQuanHe) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s88'/>");
                                 sw.WriteLine(" </Row>");
                                 sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.75'>");
@@ -1238,13 +1238,13 @@ namespace LIS
                             if (drCon["Ma_MDSD"].ToString().Length < 5)
                             {
                                 sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.25'>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["ToCu"].ToString() + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["ThuaCu"].ToString() + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["MDSDCu"].ToString() + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["ToCu"].ToString()) + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["ThuaCu"].ToString()) + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["MDSDCu"].ToString()) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["DienTichCu"].ToString() + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["SH_BD"].ToString() + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["Ma_Thua"].ToString() + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["Ma_MDSD"].ToString() + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["Ma_MDSD"].ToString()) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["Dien_Tich"].ToString() + "</Data></Cell>");
                                 // An empty difference cell and an empty reason cell are written
                                 // when there is no difference, so the following cells stay in
@@ -1261,7 +1261,7 @@ namespace LIS
                                     sw.WriteLine(" <Cell ss:StyleID='s91'><Data ss:Type='String'>Do sai số đo đạc</Data></Cell>");
                                 }
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strGiayTo + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["NguonGoc"].ToString() + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["NguonGoc"].ToString()) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + strNoiDungLoai2 + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s88'/>");
                                 sw.WriteLine(" </Row>");
@@ -1331,9 +1331,9 @@ namespace LIS
                                     strMDSD2 = "";
                                 }
                                 sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.25'>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["ToCu"].ToString() + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["ThuaCu"].ToString() + "</Data></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strMDSD + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["ToCu"].ToString()) + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["ThuaCu"].ToString()) + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strMDSD) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["DienTichCu"].ToString() + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["SH_BD"].ToString() + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["Ma_Thua"].ToString() + "</Data></Cell>");
@@ -1355,7 +1355,7 @@ namespace LIS
                                 // Origin and conclusion MergeDown='2' so they cover all three rows
                                 // of this parcel. The two rows below therefore end early and jump
                                 // to column O with ss:Index='15', skipping the merged M and N.
-                                sw.WriteLine(" <Cell ss:MergeDown='2' ss:StyleID='s84'><Data ss:Type='String'>" + drCon["NguonGoc"].ToString() + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:MergeDown='2' ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(drCon["NguonGoc"].ToString()) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:MergeDown='2' ss:StyleID='s92'><Data ss:Type='String'>" + strNoiDungLoai2 + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s88'/>");
                                 sw.WriteLine(" </Row>");
@@ -1367,7 +1367,7 @@ namespace LIS
                                 sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.25'>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strMDSD1 + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strMDSD1) + "</Data></Cell>");
                                 if (dblTemp == 0)
                                 {
                                     sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
@@ -1378,7 +1378,7 @@ namespace LIS
                                 }
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strToBD + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strToBD) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + drCon["DienTichTho"].ToString() + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
@@ -1391,7 +1391,7 @@ namespace LIS
                                 sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.25'>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strMDSD2 + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strMDSD2) + "</Data></Cell>");
                                 if (dblTempCu2 == 0)
                                 {
                                     sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
@@ -1402,7 +1402,7 @@ namespace LIS
                                 }
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
-                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + strThuaBD + "</Data></Cell>");
+                                sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strThuaBD) + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + dblTempMoi + "</Data></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
                                 sw.WriteLine(" <Cell ss:StyleID='s84'></Cell>");
