@@ -1185,11 +1185,13 @@ namespace LIS
 			strSQL += " b.SH_BD, b.Dien_Tich, b.DienTichTho, b.Ma_Thua, c.MDSuDung, b.NguonGoc, b.NguonGocTat, b.ThoiDiemSuDungDat, a.Ma_Xa " ;
 			strSQL += " ,SoNha,SoPhatHanhGCN, SoGCN, LoaiDon, ToCu, ThuaCu,MDSDCu, DienTichCu " ;
 			strSQL += "  FROM CHUSD AS a, ThuaDat AS b, LoaiDat AS c " ;
-			// Only exchange applications (LoaiDon = 1) are listed, ordered by map sheet and
-			// parcel.
+			// Only the current commune's exchange applications (LoaiDon = 1) are listed, ordered
+			// by map sheet and parcel.
 			strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1 AND LoaiDon = 1 " ;
+			strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? " ;
 			strSQL += " order by SH_BD,Ma_Thua " ;
-			dbCommon.ConnectDB(strSQL);
+			dbCommon.oDataSet = new DataSet();
+			dbCommon.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa));
 			if (dbCommon.oDataSet.Tables.Count > 0) 
 			{
 				myTable1 =dbCommon.oDataSet.Tables[0];
