@@ -1366,12 +1366,12 @@ namespace LIS
 					// it continues across pages.
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (i1+1) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["HoTen"].ToString()) + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRows["Nam_Sinh"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["Nam_Sinh"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDD) + "</Data></Cell>");
 					// An empty or "0" issue number leaves the cell blank.
 					if (oRows["SoPhatHanhGCN"].ToString()!="" && oRows["SoPhatHanhGCN"].ToString()!="0") 
 					{
-						objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + oRows["SoPhatHanhGCN"].ToString() + "</Data></Cell>");
+						objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["SoPhatHanhGCN"].ToString()) + "</Data></Cell>");
 					}	
 					else
 					{
@@ -1402,11 +1402,11 @@ namespace LIS
 					{
 						objStreamWriter.WriteLine("<Cell ss:StyleID='s167'/>");
 					}
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["MDSuDung"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["ToCu"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["ThuaCu"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["MDSuDung"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["ToCu"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["ThuaCu"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["DienTichCu"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["MDSDCu"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["MDSDCu"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'></Data></Cell>");
 					objStreamWriter.WriteLine(" </Row>");
 					// Two closing rows are written when the page is full (16 on page 1, 24 after)
