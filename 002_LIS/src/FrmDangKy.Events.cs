@@ -79,7 +79,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             // Word runs hidden while the fields are filled. Selection-based typing works without a
             // visible window.
             c737a8012546957c631ad44ec01d5b496.Visible = false;
@@ -234,7 +234,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBCapDoi5c.dot";
@@ -385,7 +385,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBChuyenMD5b.dot";
