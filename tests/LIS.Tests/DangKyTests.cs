@@ -134,6 +134,8 @@ namespace LIS.Tests
             form.loadDataPara("1");
             DataGridView grid = Get<DataGridView>("dgList");
             Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
+            // A click on a column header's text (row -1) does nothing.
+            Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, -1));
             Ui.Answer(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From Paper Where MSXa = '99999'"));
             Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));
