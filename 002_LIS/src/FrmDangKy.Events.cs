@@ -105,9 +105,8 @@ namespace LIS
                     // MERGEFIELD" is 11 characters long, so the name starts at index 11 and runs
                     // to the first backslash. In that example the backslash is at 18, so
                     // Substring(11, 7) gives " HoTen " and Trim gives "HoTen". A MERGEFIELD with
-                    // no backslash switch makes IndexOf return -1, which gives a negative length
-                    // and throws ArgumentOutOfRangeException. So every merge field in PhuLuc15.dot
-                    // must carry a switch.
+                    // no backslash switch has its name run to the end of the code text.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")
@@ -251,8 +250,8 @@ namespace LIS
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
                     // Same parsing as the other notices: the name runs from index 11 to the first
-                    // backslash. TBCapDoi5c.dot therefore needs a switch on every MERGEFIELD, or
-                    // Substring throws.
+                    // backslash, or to the end where the field has no switch.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")
@@ -401,8 +400,8 @@ namespace LIS
                 if (fieldText.StartsWith(" MERGEFIELD"))
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
-                    // Same parsing again: TBChuyenMD5b.dot needs a backslash switch on every
-                    // MERGEFIELD, or the negative length throws.
+                    // Same parsing again.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")
