@@ -716,10 +716,10 @@ namespace LIS
                 {
                     // A MERGEFIELD code reads " MERGEFIELD name \* MERGEFORMAT", and " MERGEFIELD"
                     // is 11 characters long, so the name lies between index 11 and the first
-                    // backslash. Example: " MERGEFIELD hoten \* MERGEFORMAT" gives "hoten". Every
-                    // merge field in the template needs a backslash switch, because without one
-                    // IndexOf returns -1 and Substring throws.
+                    // backslash. Example: " MERGEFIELD hoten \* MERGEFORMAT" gives "hoten". A
+                    // field with no switch has its name run to the end of the code text.
                     Int32 endMerge = fieldText.IndexOf("\\");
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, endMerge - 11);
 
                     fieldName = fieldName.Trim();
