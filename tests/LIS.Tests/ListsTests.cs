@@ -293,9 +293,7 @@ namespace LIS.Tests
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_Xa = '88888'");
             TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            CommaCulture(() =>
             {
                 string[] boxes = { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" };
                 foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls"),
@@ -311,8 +309,7 @@ namespace LIS.Tests
                     Assert.DoesNotContain(">300,5<", list);
                     Assert.DoesNotContain("Phạm", list);
                 }
-            }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            });
         }
 
         [Fact]
