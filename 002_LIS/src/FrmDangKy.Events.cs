@@ -79,7 +79,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             // Word runs hidden while the fields are filled. Selection-based typing works without a
             // visible window.
             c737a8012546957c631ad44ec01d5b496.Visible = false;
@@ -105,9 +105,8 @@ namespace LIS
                     // MERGEFIELD" is 11 characters long, so the name starts at index 11 and runs
                     // to the first backslash. In that example the backslash is at 18, so
                     // Substring(11, 7) gives " HoTen " and Trim gives "HoTen". A MERGEFIELD with
-                    // no backslash switch makes IndexOf return -1, which gives a negative length
-                    // and throws ArgumentOutOfRangeException. So every merge field in PhuLuc15.dot
-                    // must carry a switch.
+                    // no backslash switch has its name run to the end of the code text.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")
@@ -234,7 +233,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBCapDoi5c.dot";
@@ -251,8 +250,8 @@ namespace LIS
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
                     // Same parsing as the other notices: the name runs from index 11 to the first
-                    // backslash. TBCapDoi5c.dot therefore needs a switch on every MERGEFIELD, or
-                    // Substring throws.
+                    // backslash, or to the end where the field has no switch.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")
@@ -385,7 +384,7 @@ namespace LIS
 
             // Start an instance of Word by using Interop.
             c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = new Microsoft.Office.Interop.Word.Document();
+            c2844341c74b595f09797d7e7822c5953 = null;
             c737a8012546957c631ad44ec01d5b496.Visible = false;
             c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBChuyenMD5b.dot";
@@ -401,8 +400,8 @@ namespace LIS
                 if (fieldText.StartsWith(" MERGEFIELD"))
                 {
                     Int32 endMerge = fieldText.IndexOf("\\");
-                    // Same parsing again: TBChuyenMD5b.dot needs a backslash switch on every
-                    // MERGEFIELD, or the negative length throws.
+                    // Same parsing again.
+                    if (endMerge < 0) endMerge = fieldText.Length;
                     String fieldName = fieldText.Substring(11, (endMerge - 11));
                     fieldName = fieldName.Trim();
                     if (fieldName == "HoTen")

@@ -559,12 +559,13 @@ namespace LIS
 						sSoBD = iSobd.ToString();
 
 						string sMaCSD = dr[0].ToString().Trim();
+						iDonViCap = 0;
+						iLoaiDon = 0;
 						// Prefix handling: "T" gives DonViCap 1 and "H" gives 0, and both are
 						// stripped with LoaiDon 0. "CH", "CT" and "CS" are stripped as two
 						// letters. "CS" gives DonViCap 3 with LoaiDon 1, and "CT" gives DonViCap
-						// 1. For example, "T123" gives 123 with DonViCap 1. A code of one
-						// character leaves iDonViCap and iLoaiDon as the previous row set them,
-						// because both are declared outside the loop.
+						// 1. For example, "T123" gives 123 with DonViCap 1. A code without a
+						// recognised prefix keeps the 0 and 0 set above for each row.
 						if (sMaCSD.Length > 1)
 						{
 							string sTienTo = sMaCSD.Substring(0, 1);
@@ -632,7 +633,7 @@ namespace LIS
 						sInsertThuaDat = sInsertThuaDat + ", " + lTemp;
 						sInsertThuaDat = sInsertThuaDat + ", " + sSoBD;
 						sInsertThuaDat = sInsertThuaDat + ", " + sSoThua;
-						sInsertThuaDat = sInsertThuaDat + ", " + sDienTich;
+						sInsertThuaDat = sInsertThuaDat + ", " + (sDienTich != "" ? sDienTich : "null");
 						sInsertThuaDat += " ,  '55', 'BCS' ";
 						// When a residential area is given, the term is "Lâu dài" and the main
 						// purpose is "1+0". Without one, both are null and the purpose is "1".

@@ -683,6 +683,7 @@ namespace LIS
             // Abs(DN)=1 matches a flag stored either as 1 or as the Jet/Access true value -1.
             // Dropping Abs would miss rows saved with -1.
             strSQL = strSQL + " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 ";
+            strSQL = strSQL + " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             // Ma_DTSD '1' selects households. Every other value goes to the organisation list.
             // This matches the file name chosen above, so both conditions must change together.
             if (boolLoai1 == true)
@@ -704,7 +705,8 @@ namespace LIS
             {
                 strSQL = strSQL + " ORDER BY  SH_BD, Ma_Thua ";
             }
-            oSql.ConnectDB(strSQL); i = 1;
+            oSql.oDataSet = new DataSet();
+            oSql.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa)); i = 1;
             double dbS = 0, dbS1 = 0, dbSTong = 0, dbSCLe = 0;
             string strHT = "", strghichu = "";
             string strMacsd = "";
@@ -752,27 +754,27 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'>" + i + "</Data></Cell>");
                         // The file-code column is left as an empty Number cell.
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'></Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + strHT + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHT) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'><Data ss:Type='Number'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
                         // The old map sheet and parcel are written as text, so values that are not
                         // plain numbers are kept as entered.
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ToCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ThuaCu"].ToString() + "</Data></Cell>");
-                        // Old and new areas are written as Number cells using the database's text
-                        // form, and styles s292 show them with one decimal place.
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + dataRow["DienTichCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + dataRow["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + dataRow["NgayCapCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
+                        // Old and new areas are written as Number cells in invariant culture, and
+                        // styles s292 show them with one decimal place.
+                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         // Map sheet and parcel number of the new survey are written as numbers
                         // with centred styles, unlike the old ones, which are text.
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + dataRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         // The land-use code has '*' turned into a space, is trimmed, and the
                         // remaining spaces become '+'. Example: "ONT*CLN*" becomes "ONT CLN " and
                         // then "ONT+CLN". Two separators in a row, as in "ONT**CLN", give
                         // "ONT++CLN".
-                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // The formula is in R1C1 notation and sits in column 14, so RC[-2] is
                         // column 12 (new area, Dien_Tich) and RC[-7] is column 7 (old area,
                         // DienTichCu). A new area of 520.5 against an old one of 500 shows 20.5.
@@ -795,15 +797,15 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s288'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'></Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'/>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ToCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + dataRow["ThuaCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + dataRow["DienTichCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + dataRow["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + dataRow["NgayCapCu"].ToString() + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + dataRow["Dien_Tich"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // Continuation rows use the same R1C1 difference as the first row of an
                         // owner, new area in column 12 minus old area in column 7. Keep both
                         // formulas in step with the cell layout written above.

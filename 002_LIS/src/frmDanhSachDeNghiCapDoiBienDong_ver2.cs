@@ -845,6 +845,7 @@ namespace LIS
             // Abs(DN)=1 accepts both -1 and 1, so a flag stored as an Access Yes (-1) and one
             // stored as 1 both match.
             strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND  Abs(DN)=1 ";
+            strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             // The same flag picks the file name, so each file only ever holds rows of its own
             // Ma_DTSD group. Ma_DTSD is compared as text, not as a number.
             if (blDeNghi == true)
@@ -869,9 +870,10 @@ namespace LIS
                 strSQL += " ORDER BY  SH_BD, Ma_Thua ";
             }
 
-            // ConnectDB runs the query and fills oDataSet. The check below handles the case where
+            // The commune code goes in as the ? parameter. The check below handles the case where
             // no table came back, and then only the totals and signature rows are written.
-            myDataService.ConnectDB(strSQL);
+            myDataService.oDataSet = new DataSet();
+            myDataService.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa));
 
 
 
@@ -945,26 +947,25 @@ namespace LIS
                     sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625' ss:StyleID='s63'>");
                     // The running number is written as text, and style s73 formats it as '@'.
                     sw.WriteLine("   <Cell ss:StyleID='s73'><Data ss:Type='String'>" + iDem + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + tenchu + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + nguoisdtmoi + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ToCu"].ToString() + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["ThuaCu"].ToString() + "</Data></Cell>");
-                    // This cell is typed as a Number, so whatever DienTichCu turns into as a
-                    // string is placed in the XML as the numeric value. The formula in column 15
-                    // reads this cell.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + oRow["DienTichCu"].ToString() + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + oRow["MDSDCu"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(nguoisdtmoi) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ToCu"].ToString()) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ThuaCu"].ToString()) + "</Data></Cell>");
+                    // This cell is typed as a Number, so DienTichCu is written in invariant
+                    // culture. The formula in column 15 reads this cell.
+                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='String'>" + oRow["DienTichThoCu"].ToString() + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + tenchu + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + oRow["Dia_Danh"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Dia_Danh"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["Ma_thua"].ToString() + "</Data></Cell>");
                     // Column 13 is the cell that the difference formula reads as the new area.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + oRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     // Asterisks in the land-type code become spaces. The ends are trimmed, and
                     // every space left inside becomes '+'. For example, "ONT*CLN" gives "ONT+CLN"
                     // and "LUC*" gives "LUC". Two spaces in a row give two '+' signs.
-                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + oRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                     // Excel computes this cell from the row's own cells. RC[-2] is column 13, the
                     // new area (Dien_Tich), and RC[-9] is column 6, the old area (DienTichCu),
                     // because this is the 15th cell of the row. With a new area of 500.5 and an
@@ -983,7 +984,7 @@ namespace LIS
                         // reads as a continuation of the owner's row above it.
                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625' ss:StyleID='s63'>");
                         sw.WriteLine("   <Cell ss:StyleID='s73'><NamedCell ss:Name = '_FilterDatabase' /> </Cell>");
-                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + hovachong + "</Data><NamedCell");
+                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(hovachong) + "</Data><NamedCell");
                         sw.WriteLine("ss:Name='_FilterDatabase'/> </Cell> ");
                         sw.WriteLine("   <Cell ss:StyleID='s75'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
@@ -991,7 +992,7 @@ namespace LIS
                         sw.WriteLine("   <Cell ss:StyleID='s77'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s77'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s78'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
-                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + hovachong + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
+                        sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(hovachong) + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s75'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                         sw.WriteLine("   <Cell ss:StyleID='s76'><NamedCell ss:Name='_FilterDatabase'/></Cell>");

@@ -1185,11 +1185,13 @@ namespace LIS
 			strSQL += " b.SH_BD, b.Dien_Tich, b.DienTichTho, b.Ma_Thua, c.MDSuDung, b.NguonGoc, b.NguonGocTat, b.ThoiDiemSuDungDat, a.Ma_Xa " ;
 			strSQL += " ,SoNha,SoPhatHanhGCN, SoGCN, LoaiDon, ToCu, ThuaCu,MDSDCu, DienTichCu " ;
 			strSQL += "  FROM CHUSD AS a, ThuaDat AS b, LoaiDat AS c " ;
-			// Only exchange applications (LoaiDon = 1) are listed, ordered by map sheet and
-			// parcel.
+			// Only the current commune's exchange applications (LoaiDon = 1) are listed, ordered
+			// by map sheet and parcel.
 			strSQL += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1 AND LoaiDon = 1 " ;
+			strSQL += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? " ;
 			strSQL += " order by SH_BD,Ma_Thua " ;
-			dbCommon.ConnectDB(strSQL);
+			dbCommon.oDataSet = new DataSet();
+			dbCommon.oDataSet.Tables.Add(A.XmlExcel.Bang(strSQL, GlobalDefining.strMaXa));
 			if (dbCommon.oDataSet.Tables.Count > 0) 
 			{
 				myTable1 =dbCommon.oDataSet.Tables[0];
@@ -1363,13 +1365,13 @@ namespace LIS
 					// The serial number shown is the running row count i1, one per parcel row, and
 					// it continues across pages.
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (i1+1) + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRows["HoTen"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + oRows["Nam_Sinh"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + strDD + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["HoTen"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["Nam_Sinh"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDD) + "</Data></Cell>");
 					// An empty or "0" issue number leaves the cell blank.
 					if (oRows["SoPhatHanhGCN"].ToString()!="" && oRows["SoPhatHanhGCN"].ToString()!="0") 
 					{
-						objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + oRows["SoPhatHanhGCN"].ToString() + "</Data></Cell>");
+						objStreamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["SoPhatHanhGCN"].ToString()) + "</Data></Cell>");
 					}	
 					else
 					{
@@ -1390,21 +1392,21 @@ namespace LIS
 					}
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + oRows["SH_BD"].ToString() + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + oRows["Ma_Thua"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRows["Dien_Tich"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(oRows["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 					// Empty or zero residential area leaves the cell blank.
 					if (oRows["DienTichTho"].ToString()!="" && oRows["DienTichTho"].ToString()!="0") 
 					{
-						objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + oRows["DienTichTho"].ToString() + "</Data></Cell>");
+						objStreamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(oRows["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 					}
 					else
 					{
 						objStreamWriter.WriteLine("<Cell ss:StyleID='s167'/>");
 					}
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["MDSuDung"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["ToCu"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["ThuaCu"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["MDSuDung"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["ToCu"].ToString()) + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["ThuaCu"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["DienTichCu"].ToString() + "</Data></Cell>");
-					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + oRows["MDSDCu"].ToString() + "</Data></Cell>");
+					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRows["MDSDCu"].ToString()) + "</Data></Cell>");
 					objStreamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'></Data></Cell>");
 					objStreamWriter.WriteLine(" </Row>");
 					// Two closing rows are written when the page is full (16 on page 1, 24 after)

@@ -410,7 +410,7 @@ namespace LIS
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    MID(Ma_MDSD,5,3),  MID(MDSDQuyHoach,5,3), ";
             StrSql += "    MID(MDSDKiemKe,5,3), b.MDSDChiTiet, ";
-            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, LoaiGiayTo1, LoaiDon,  ";
@@ -494,7 +494,7 @@ namespace LIS
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    MID(Ma_MDSD,5,3),  MID(MDSDQuyHoach,5,3), ";
             StrSql += "    MID(MDSDKiemKe,5,3), b.MDSDChiTiet, ";
-            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, ChuyenNhuong, LoaiDon,  ";
@@ -569,7 +569,7 @@ namespace LIS
             StrSql += "    Dia_DanhO,DIA_CHI,a.[HO_TEN(V/C)],HoTenVoChong, NamSinhVC, CMNDVC, NgayCapVC,CapTaiVC, DiaChiVC, TENTC,SO_QDTL,NGAY_QD,d.VietTat AS LoaiDoiTuong,   a.Ma_DTSD, CHUHO ,";
             StrSql += "    SH_BD, Ma_thua, ThuaSo,ToSo, a.Ma_Xa  , ' ', left(b.Ma_LD,2) AS Ma_LD, DIEN_TICH - DienTichTho - DienTich2 , ";
             StrSql += "    left(right(Ma_MDSD,3),3),  left(right(MDSDQuyHoach,3),3), ";
-            StrSql += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Instr (MDSDCu, '+') ), MDSDCu),";
+            StrSql += "    left(right(MDSDKiemKe,3),3), b.MDSDChiTiet,  left(right(MucDichChinh,1),1) as MucDichChinh, IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, Len (MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             StrSql += "     HanSuDung, ''  AS ThoiHan , NguonGocTat AS NguonGoc, ' ', HanCheQSDD, ";
             StrSql += "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', cDate(ThoiDiemHinhThanhTaiSan) as NgayCap,  ";
             StrSql += "    DuDieuKienCapGiay,QuaTrinhThayDoi,' ',SoGCN,val(SoGCN) as SoVaoSo, NoiCapGCN,  TrangSoGCN,SoTrang, QuyenSoDiaChinh,NgayVaoSoDiaChinh, DN , 1 As TachThua, ChuyenNhuong, LoaiDon,  ";
@@ -827,7 +827,7 @@ namespace LIS
                     strSoGCN = dr["SoGCN"].ToString().Trim();
                     strSoGCNCu = strSoGCN;
                     // A single character is never treated as a prefix. A lone "T" fails to parse
-                    // and is written as '0'.
+                    // and is left as it is.
                     if (strSoGCN.Length > 1)
                     {
                         strTienTo = strSoGCN.Substring(0, 1);
@@ -844,12 +844,11 @@ namespace LIS
                             }
                         }
                     }
-                    // When parsing fails, lngSoGCN is 0, so unreadable numbers become '0' and are
-                    // then treated as "no certificate".
-                    long.TryParse(strSoGCN, out lngSoGCN);
+                    // A number that does not parse is left as it is.
+                    bool blParsed = long.TryParse(strSoGCN, out lngSoGCN);
                     // The row is written only when the normalised text differs from the stored
                     // text, so numbers that are already clean are left untouched.
-                    if (lngSoGCN.ToString() != strSoGCNCu)
+                    if (blParsed && lngSoGCN.ToString() != strSoGCNCu)
                     {
                         strSQL_a = "Update ThuaDat set SoGCN = '" + lngSoGCN + "' Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         strSQL_a += " and SH_BD = " + dr["SH_BD"].ToString() + " and Ma_Thua = " + dr["Ma_Thua"].ToString();

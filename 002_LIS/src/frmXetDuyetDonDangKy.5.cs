@@ -498,6 +498,7 @@ namespace LIS
             // out of both lists. Abs() lets the DN flag match whether a set value is stored as 1
             // or -1.
             sSelect += " WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1  ";
+            sSelect += " and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? ";
             if (lDuDieuKien)
             {
                 // Abs() treats both 1 and -1 as eligible.
@@ -531,7 +532,8 @@ namespace LIS
             // "10". This order also sets the order of the rows in the sheet, and therefore where
             // each page breaks.
             sSelect += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD, b.Dia_danh, a.Ma_CSD, val(SoGCN) ";
-            OleDB.ConnectDB(sSelect);
+            OleDB.oDataSet = new DataSet();
+            OleDB.oDataSet.Tables.Add(A.XmlExcel.Bang(sSelect, GlobalDefining.strMaXa));
             
             DataTable tbl;            
 
@@ -759,31 +761,31 @@ namespace LIS
                     // The sequence number counts records, not owners. An owner with several
                     // parcels gets one number per parcel, and the numbering runs on across pages.
                     sw.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + (soTT + 1) + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + rowTable["HoTen"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Nam_Sinh"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sDiaChiTuongDoi + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["HoTen"].ToString()) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["Nam_Sinh"].ToString()) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChiTuongDoi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["SH_BD"].ToString() + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["Ma_Thua"].ToString() + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     // Only the exact texts "" and "0" leave the residential-area cell empty. Any
                     // other text, such as a zero with decimals, is written as a number.
                     if (rowTable["DienTichTho"].ToString() != "" && rowTable["DienTichTho"].ToString() != "0")
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + rowTable["DienTichTho"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(rowTable["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
                         sw.WriteLine("<Cell ss:StyleID='s86'/>");
                     }
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sMDSD + "</Data></Cell>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + rowTable["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sMDSD) + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowTable["ThoiDiemSuDungDat"].ToString()) + "</Data></Cell>  ");
                     if (optNguonGocCu.Checked)
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sNguonGoc + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGoc) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sNguonGoc + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGoc) + "</Data></Cell>  ");
                     }
                     
                     // The asset and dispute columns are written empty. s87 carries the heavy right
@@ -798,7 +800,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s83'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s84'/>  ");
-                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sDiaChi + "</Data></Cell>  ");
+                    sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sDiaChi) + "</Data></Cell>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s86'/>  ");
@@ -808,11 +810,11 @@ namespace LIS
 
                     if (optNguonGocCu.Checked)
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + sNguonGocb + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGocb) + "</Data></Cell>  ");
                     }
                     else
                     {
-                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + sNguonGocb + "</Data></Cell>  ");
+                        sw.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sNguonGocb) + "</Data></Cell>  ");
                     }
                     sw.WriteLine(" <Cell ss:StyleID='s85'/>  ");
                     sw.WriteLine(" <Cell ss:StyleID='s88'/>  ");

@@ -101,6 +101,21 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void DeletingALandUseKeepsAFractionalAreaUnderACommaCulture()
+        {
+            // Vietnamese regional settings write 300.5 as "300,5".
+            System.Globalization.CultureInfo keep = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "300,5";
+                Ui.Answer(() => Call("btnXoaMucDich2_Click"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = keep; }
+            Assert.Equal("1|300.5", TestDb.Scalar("Select count(*) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
+        }
+
+        [Fact]
         public void ScannedPaperGridDeletesAndAddsAPaperAndItsFile()
         {
             string papers = Path.Combine(Path.GetTempPath(), "papers" + Guid.NewGuid().ToString("N"));
@@ -119,6 +134,8 @@ namespace LIS.Tests
             form.loadDataPara("1");
             DataGridView grid = Get<DataGridView>("dgList");
             Assert.Equal("99999-GCN.jpg", grid.Rows[0].Cells[2].Value);
+            // A click on a column header's text (row -1) does nothing.
+            Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, -1));
             Ui.Answer(() => Call("dgList_CellContentClick", grid, new DataGridViewCellEventArgs(8, 0)));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From Paper Where MSXa = '99999'"));
             Assert.False(File.Exists(Path.Combine(papers, Xa, "99999-GCN.jpg")));

@@ -120,6 +120,24 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ApprovalListIsWellFormedAndLeavesTheOwnersOfOtherCommunes()
+        {
+            foreach (string o in new[] { "'1', 'Phạm', 'Trùng'", "'7', 'Lê', 'Ngoại'" })
+                TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, Gioi_Tinh, Dia_DanhO, DN, ChuHo, VoChong, DongChuSuDung, GioiTinhDongSuDung)"
+                    + " Values ('88888', " + o + ", '1', True, 'Thôn 1', True, True, False, False, False)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DuDieuKienCapGiay) Values ('88888', '7', 5, 5, 'ONT', 70, True)");
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            frmDSXetDuyet f = Ui.Open<frmDSXetDuyet>();
+            Ui.Click(f, "btnDanhSach_Click");
+            string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSXetDuyet.xls"));
+            new System.Xml.XmlDocument().LoadXml(list);
+            Assert.Contains("Nguyễn Văn  An", list);
+            Assert.DoesNotContain("Ngoại", list);
+            // Owner 1 of the other commune would add its namesake's two parcels to owner 1's.
+            Assert.DoesNotContain("Tổng số thửa: 4", list);
+        }
+
+        [Fact]
         public void MultiParcelApplicationWritesItsDocumentAndSheet()
         {
             frmDSNhieuThua f = new frmDSNhieuThua();
@@ -135,6 +153,40 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void MultiParcelApplicationLeavesTheParcelsOfOtherCommunes()
+        {
+            frmDSNhieuThua f = new frmDSNhieuThua();
+            f.Show();
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 1;
+            foreach (string button in new[] { "btnDSThuaTuongUng_Click", "btnDonDangKy_Click" })
+            {
+                Ui.Click(f, button);
+                Assert.Equal("2", TestDb.Scalar("Select Count(*) From QueryDSNhieuThua"));
+                Assert.Equal("0", TestDb.Scalar("Select Count(*) From ThuaDat Where Ma_Xa = '88888' and LoaiDon = 1"));
+            }
+        }
+
+        [Fact]
+        public void MultiParcelApplicationOfProvince19KeepsItsAreaAndSheets()
+        {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '1', 3, 5, 'CLN', 100)");
+            GlobalDefining.strMaTinh = "19";
+            frmDSNhieuThua f = new frmDSNhieuThua();
+            f.Show();
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "19", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 0;
+            Ui.Click(f, "btnDonDangKy_Click");
+            string doc = System.IO.File.ReadAllText(Directory.GetFiles(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua"), "*.doc")
+                .OrderBy(System.IO.File.GetLastWriteTime).Last());
+            Assert.Contains("Diện tích: 900 m²", doc);
+            Assert.Contains("tờ bản đồ số: 1, 3", doc);
+            Assert.DoesNotContain("1, 31", doc);
+        }
+
+        [Fact]
         public void AppendicesNumberTheSheetsAndWriteAppendix07()
         {
             frmCacBieuVaPhuLucKhac f = Ui.Open<frmCacBieuVaPhuLucKhac>();
@@ -144,6 +196,19 @@ namespace LIS.Tests
             Ui.Click(f, "btnOpen_Click");
             Lists.Written(Lists.Xa + "PhuLuc07.xls", "1200");
             Lists.Written(Lists.Xa + "PhuLuc07.xls", "Xã Thử, Huyện Thử, Tỉnh Thử");
+        }
+
+        [Fact]
+        public void Appendix16IsWrittenBeforeTheGeneralInformation()
+        {
+            GlobalDefining.strMaXa = "99990";
+            string dir = Path.Combine(Application.StartupPath, "99990");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            frmCacBieuVaPhuLucKhac f = Ui.Open<frmCacBieuVaPhuLucKhac>();
+            Lists.Check(f, "_rbPhuLuc16", true);
+            Ui.Click(f, "btnOpen_Click");
+            Assert.True(System.IO.File.Exists(Path.Combine(dir, "99990PhuLuc16.xls")));
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -174,6 +239,41 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An");
         }
 
+        // A name with an ampersand and a fractional area, listed on a machine whose decimal separator is a comma.
+        static void CommaCulture(Action action)
+        {
+            System.Globalization.CultureInfo keep = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = keep; }
+        }
+
+        [Fact]
+        public void EligiblePublicListEscapesNamesAndWritesAreasWithAPoint()
+        {
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ThuaDat Set Dien_Tich = 300.5 Where Ma_Xa = '99999' and Ma_Thua = 1 and SH_BD = 1");
+            TestDb.Sql("Update ThuaDat Set Dia_Danh = 'Thôn 1' Where Ma_Xa = '88888'");
+            CommaCulture(() => Ui.Click(Ui.Open<frmDanhSachCongKhaiDDKCG>(), "btnDSExcel_Click"));
+            Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", "An &amp; Em");
+            Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", ">300.5<");
+            // The closing summary keeps each commune's own row for a locality name both communes have.
+            Assert.Equal("300.5", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSDDKCG2 Where Dia_Danh = 'Thôn 1' and Ma_Xa = '99999'"));
+            Assert.Equal("50", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSDDKCG2 Where Dia_Danh = 'Thôn 1' and Ma_Xa = '88888'"));
+        }
+
+        [Fact]
+        public void NotEligiblePublicListEscapesNamesAndWritesAreasWithAPoint()
+        {
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ThuaDat Set Dien_Tich = 500.5, DienTichTho = 100.5, Dia_Danh = 'Thôn 1' Where Ma_Xa = '99999' and Ma_Thua = 2 and SH_BD = 1");
+            CommaCulture(() => Ui.Click(Ui.Open<frmDanhSachCongKhaiChuaDDKCG>(), "btnDSExcel_Click"));
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An &amp; Em");
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", ">500.5<");
+            Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", ">100.5<");
+            Assert.Equal("500.5", TestDb.Scalar("Select DienTich * 1 From TrangCuoiDSCDDKCG2 Where Dia_Danh = 'Thôn 1'"));
+        }
+
         [Fact]
         public void ChangeRequestListIsWritten()
         {
@@ -182,6 +282,34 @@ namespace LIS.Tests
             Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", false);
             Ui.Click(f, "btnProcess_Click");
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
+        }
+
+        // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5 and with an owner "An & Em": the
+        // workbooks stay well formed, the areas stay numbers Excel reads, and owners and parcels of commune 88888 stay out.
+        [Fact]
+        public void ChangeRequestListsAreWellFormedWithTheCommunesAreasAsNumbers()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, Dien_Tich = 300.5, DienTichCu = 250 Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1 Where Ma_Xa = '88888'");
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'An & Em' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
+            CommaCulture(() =>
+            {
+                string[] boxes = { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" };
+                foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls"),
+                    (boxes[2], "DSDeNghiCapDoiBienDong3.xls"), (boxes[3], "DSDeNghiCapDoiBienDong6.xls"), ("", "DSDangKyCapDoiGCN5.xls") })
+                {
+                    frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+                    foreach (string b in boxes) Lists.Check(f, b, b == box);
+                    Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+                    Ui.Click(f, "btnProcess_Click");
+                    string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + file));
+                    new System.Xml.XmlDocument().LoadXml(list);
+                    Assert.Contains(">300.5<", list);
+                    Assert.DoesNotContain(">300,5<", list);
+                    Assert.DoesNotContain("Phạm", list);
+                }
+            });
         }
 
         [Fact]
