@@ -104,14 +104,11 @@ namespace LIS.Tests
         public void DeletingALandUseKeepsAFractionalAreaUnderACommaCulture()
         {
             // Vietnamese regional settings write 300.5 as "300,5".
-            System.Globalization.CultureInfo keep = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            ListsTests.CommaCulture(() =>
             {
                 Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "300,5";
                 Ui.Answer(() => Call("btnXoaMucDich2_Click"));
-            }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = keep; }
+            });
             Assert.Equal("1|300.5", TestDb.Scalar("Select count(*) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));
         }
 

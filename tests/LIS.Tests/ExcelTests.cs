@@ -129,15 +129,22 @@ namespace LIS.Tests
             Assert.Equal("TK-CNQ-KTT", Parcel("NguonGocTat", "88888"));
         }
 
+        // An empty GDS database holding a HOSO table of the given text columns.
+        static string Gds(string hoso)
+        {
+            string gds = Path.Combine(Path.GetTempPath(), "gds" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllBytes(gds, new byte[0]);
+            TestDb.Sql(gds, "Create Table HOSO (" + string.Join(", ", hoso.Split(',').Select(c => c.Trim() + " Text(100)")) + ")");
+            return gds;
+        }
+
         // frmLayThongTinTuPhanMemKhac: the GDS program's database (HOSO and the tables joined to it) into the commune.
         [Fact]
         public void OtherSoftwareImportAddsOwnersParcelsAndCoOwners()
         {
-            string gds = Path.Combine(Path.GetTempPath(), "gds" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.WriteAllBytes(gds, new byte[0]);
             string hoso = "TO_ANH, THUA_ANH, TO_BD_CT, SO_THUA_CT, HO, TEN, NAM_SINH, GIOITINH, DIACHI, HO_VC, TEN_VC, NAM_SINH_VC, DIACHI_VC, CMND, CMND_NGAYCAP, CMND_NOICAP, CMND_VC, CMND_NGAYCAP_VC, CMND_NOICAP_VC, "
                 + "SOHOKHAU, SOHOKHAU_NGAY, HOGIADINH, LOAIQL, LOAIHOSO, DONG_SOHUU, XU_DONG, DIEN_TICH, DIEN_TICH_NHA, DIEN_TICH_LG, LRD, NGUONGOC_SD, GIAY_CN, VAOSO, NGAYKY_CN, GCN_GHI_CHU, GHI_CHU, LYDO";
-            TestDb.Sql(gds, "Create Table HOSO (" + string.Join(", ", hoso.Split(',').Select(c => c.Trim() + " Text(100)")) + ")");
+            string gds = Gds(hoso);
             TestDb.Sql(gds, "Insert into HOSO (" + hoso + ") Values ('A1', 'B1', '4', '5', 'Võ', 'Tâm', '1960', '0', 'Ấp 2', '', '', '', '', '', '', '', '', '', '', '', '', '1', '1', '', '', 'Ấp 2', '200', '', '', '05', '05', 'AB 1', 'CH9', '', '', '', '')");
             foreach (string t in new[] { "Old_HoSo", "W_Don", "W_InCN" })
                 TestDb.Sql(gds, "Create Table " + t + " (TO_ANH Text(10), THUA_ANH Text(10), OLD_HO Text(50), OLD_TEN Text(50), OLD_DIACHI Text(50), OLD_LRD Text(10), OLD_TO_BD_CT Text(10), OLD_SO_THUA_CT Text(10), OLD_DIEN_TICH Text(10), "
@@ -158,11 +165,9 @@ namespace LIS.Tests
         [Fact]
         public void OtherSoftwareRecordsEachBecomeTheirOwnOwnerAndParcel()
         {
-            string gds = Path.Combine(Path.GetTempPath(), "gds" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.WriteAllBytes(gds, new byte[0]);
             string hoso = "TO_ANH, THUA_ANH, TO_BD_CT, SO_THUA_CT, XU_DONG, NSD, HO, TEN, HO_VC, TEN_VC, NAM_SINH, NAM_SINH_VC, GIOITINH, NG_NGHIEP, DIACHI, DIACHI_VC, CMND, CMND_NGAYCAP, CMND_NOICAP, "
                 + "CMND_VC, CMND_NGAYCAP_VC, CMND_NOICAP_VC, SOHOKHAU, SOHOKHAU_NGAY, HOGIADINH, CANHAN, DIACHICU, DIEN_TICH, DIEN_TICH_NHA, LRD, GIAY_CN, VAOSO, NGAYKY_CN, LYDO";
-            TestDb.Sql(gds, "Create Table HOSO (" + string.Join(", ", hoso.Split(',').Select(c => c.Trim() + " Text(100)")) + ")");
+            string gds = Gds(hoso);
             TestDb.Sql(gds, "Insert into HOSO (TO_BD_CT, SO_THUA_CT, XU_DONG, HO, TEN, NAM_SINH, GIOITINH, CANHAN, DIEN_TICH, GIAY_CN, LYDO) Values ('4', '5', 'Đồng A', 'Võ', 'Tâm', '1960', '1', '0', '200', 'AB 1', 'cÊp ®æi')");
             TestDb.Sql(gds, "Insert into HOSO (TO_BD_CT, SO_THUA_CT, XU_DONG, HO, TEN, NAM_SINH, GIOITINH, CANHAN, DIEN_TICH, GIAY_CN, LYDO) Values ('4', '6', 'Đồng B', 'Lê', 'Na', '1970', '0', '0', '90', 'AB 2', 'biÕn ®éng')");
             GlobalDefining.strMaXa = "77777";

@@ -137,14 +137,21 @@ namespace LIS.Tests
             Assert.DoesNotContain("Tổng số thửa: 4", list);
         }
 
-        [Fact]
-        public void MultiParcelApplicationWritesItsDocumentAndSheet()
+        // The multi-parcel screen of owner 1, in the given province, with every parcel ticked and the given application type.
+        static frmDSNhieuThua MultiParcel(string tinh, int loaiDon)
         {
             frmDSNhieuThua f = new frmDSNhieuThua();
             f.Show();
-            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
+            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, tinh, "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
             foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
-            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 0;
+            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = loaiDon;
+            return f;
+        }
+
+        [Fact]
+        public void MultiParcelApplicationWritesItsDocumentAndSheet()
+        {
+            frmDSNhieuThua f = MultiParcel("12", 0);
             Ui.Click(f, "btnDonDangKy_Click");
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua");
             Assert.Contains(Directory.GetFiles(dir, "*.doc"), d => System.IO.File.ReadAllText(d).Contains("NGUYỄN VĂN AN"));
@@ -155,11 +162,7 @@ namespace LIS.Tests
         [Fact]
         public void MultiParcelApplicationLeavesTheParcelsOfOtherCommunes()
         {
-            frmDSNhieuThua f = new frmDSNhieuThua();
-            f.Show();
-            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "12", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
-            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
-            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 1;
+            frmDSNhieuThua f = MultiParcel("12", 1);
             foreach (string button in new[] { "btnDSThuaTuongUng_Click", "btnDonDangKy_Click" })
             {
                 Ui.Click(f, button);
@@ -173,11 +176,7 @@ namespace LIS.Tests
         {
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '1', 3, 5, 'CLN', 100)");
             GlobalDefining.strMaTinh = "19";
-            frmDSNhieuThua f = new frmDSNhieuThua();
-            f.Show();
-            f.lvwThuaDatBin("1", "Nguyễn Văn An", "Thôn 1", Lists.Xa, true, "19", "1", "Thôn 1", "Huyện Thử", "Tỉnh Thử");
-            foreach (ListViewItem i in Ui.Get<ListView>(f, "lvwThuaDat").Items) i.Checked = true;
-            Ui.Get<ComboBox>(f, "cboLoaiDon").SelectedIndex = 0;
+            frmDSNhieuThua f = MultiParcel("19", 0);
             Ui.Click(f, "btnDonDangKy_Click");
             string doc = System.IO.File.ReadAllText(Directory.GetFiles(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "DonDangKy", Lists.Xa + "-DonNhieuThua"), "*.doc")
                 .OrderBy(System.IO.File.GetLastWriteTime).Last());
@@ -239,8 +238,8 @@ namespace LIS.Tests
             Lists.Written(Lists.Xa + "CongKhaiKDDK6.xls", "An");
         }
 
-        // A name with an ampersand and a fractional area, listed on a machine whose decimal separator is a comma.
-        static void CommaCulture(Action action)
+        // Runs an action on a machine whose decimal separator is a comma (Vietnamese regional settings).
+        internal static void CommaCulture(Action action)
         {
             System.Globalization.CultureInfo keep = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
