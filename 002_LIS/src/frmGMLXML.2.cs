@@ -48,7 +48,7 @@ namespace LIS
             bool blah = false;
             bool gapGender = true;
             bool comma1 = true;
-            bool chu1 = true;
+            bool chu1 = false;
             string diaChiId = "";
             string diaChiId2 = "";
             string loaiDoiTuong = "";
@@ -180,7 +180,7 @@ namespace LIS
                                 else
                                 {
                                     value[0] += "                     <gioiTinh>0</gioiTinh>\n";
-                                    gapGender = true;
+                                    gapGender = false;
                                 }
 
                                 value[0] += "                     <maSoThue></maSoThue>\n";
@@ -315,11 +315,10 @@ namespace LIS
 
                                         if(oCol.Contains("dantocID2"))
                                         {
-                                            // The column check is made on the parsed table, but
+                                            // The column check is made on the parsed table, and
                                             // the values dantocID2, namSinh2, gioiTinh2 and
-                                            // diaChi2 are read from the stored row. The stored row
-                                            // must therefore carry these columns too.
-                                            danToc = iRow["dantocID2"].ToString().Trim();
+                                            // diaChi2 are read from the parsed row as well.
+                                            danToc = aRow["dantocID2"].ToString().Trim();
                                         }
                                         else
                                         {
@@ -331,8 +330,8 @@ namespace LIS
                                         value[0] += "                     <caNhanId>" + iNguoi2 + "</caNhanId>\n";
                                         value[0] += "                     <hoTen>" + aRow["HoTen2"] + "</hoTen>\n";
                                         value[0] += "                     <ngaySinh />\n";
-                                        value[0] += "                     <namSinh>" + iRow["namSinh2"] + "</namSinh>\n";
-                                        if(iRow["gioiTinh2"].ToString() == "True" || iRow["gioiTinh2"].ToString() == "1")
+                                        value[0] += "                     <namSinh>" + aRow["namSinh2"] + "</namSinh>\n";
+                                        if(aRow["gioiTinh2"].ToString() == "True" || aRow["gioiTinh2"].ToString() == "1")
                                         {
                                             value[0] += "                     <gioiTinh>1</gioiTinh>\n";
                                         }
@@ -346,7 +345,7 @@ namespace LIS
 
                                         value[0] += "                     <danTocId>" + danToc + "</danTocId>\n";
                                         value[0] +=
-                                            "                     <diaChi>" + iRow["diaChi2"] + "</diaChi>\n";
+                                            "                     <diaChi>" + aRow["diaChi2"] + "</diaChi>\n";
 
                                         value[0] += "                     <ThongTinGiayToTuyThan>\n";
                                         blah = false;
@@ -480,8 +479,8 @@ namespace LIS
                         value[0] += "                     <DC_VoChong>\n";
                         value[0] += "                     <voChongId>" + iNguoi + "</voChongId>\n";
 
-                        // gapGender is set to true in both gender branches, so this test always
-                        // takes the first path.
+                        // gapGender is true when the first person is male, so that person is the
+                        // husband.
                         if(gapGender)
                         {
 
@@ -505,11 +504,11 @@ namespace LIS
                         value[0] += "                  <DC_HoGiaDinh>\n";
                         value[0] += "                     <hoGiaDinhId>" + iNguoi + "</hoGiaDinhId>\n";
                         value[0] += "                     <chuHoId>" + iNguoi + "</chuHoId>\n";
-                        // chu1 is never set to false in this method, so voChongChuHoId is always
-                        // filled with the head's id.
+                        // chu1 is true only when a second person was found, and then
+                        // voChongChuHoId is filled with that person's id.
                         if(chu1)
                         {
-                            value[0] += "                     <voChongChuHoId>" + iNguoi + "</voChongChuHoId>\n";
+                            value[0] += "                     <voChongChuHoId>" + iNguoi2 + "</voChongChuHoId>\n";
                         }
                         else
                         {
