@@ -185,10 +185,10 @@ namespace LIS
                         this.c01ae082b3568a4efd730726a776ad768.Value = 0;
                 }
                 // After the loop the last group is still held, so it is finished and written here.
-                // With an empty table this still calls writeTextGML once with the blank initial
-                // values.
+                // With an empty table nothing is held, so nothing is written.
                 if (sohieuToBanDoList != "")
                     sohieuToBanDoList = sohieuToBanDoList + "+" + sohieuToBanDo + "-" + soThuTuThua;
+                if (i > 0)
                 if (sohieuToBanDoList == "")
                 {
                     writeTextGML(thuaDatID, sohieuToBanDo, soThuTuThua, sohieuToBanDoOld, soThuTuThuaOld, dienTich, dienTichPhapLy, diaChi, inSoLieuCu);
