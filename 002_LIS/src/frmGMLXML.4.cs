@@ -824,7 +824,7 @@ namespace LIS
                                         else
                                         {
                                             sB += "                     <gioiTinh>0</gioiTinh>\n";
-                                            isVoChong = true;
+                                            isVoChong = false;
                                         }
                                         sB += "                     <maSoThue></maSoThue>\n";
                                         sB += "                     <quocTichId>VNM</quocTichId>\n";
@@ -1035,7 +1035,7 @@ namespace LIS
                                     sB += "                     <chuHoId>" + iNguoiid + "</chuHoId>\n";
                                     if (hgd)
                                     {
-                                        sB += "                     <voChongChuHoId>" + iNguoiid + "</voChongChuHoId>\n";
+                                        sB += "                     <voChongChuHoId>" + iNguoiid0 + "</voChongChuHoId>\n";
                                     }
                                     else
                                     {
@@ -1615,6 +1615,7 @@ namespace LIS
                                 sSQL += "  from HoSoQuet a, ThongTinHoSoQuet b ";
                                 sSQL += ", Paper" + GlobalDefining.strMaXa + " as c ";
                                 sSQL += " Where  a.HoSoQuetID = c.HoSoQuetID  ";
+                                sSQL += " and a.hoSoQuetId = " + dR["hoSoQuetID"].ToString();
                                 sSQL += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + GlobalDefining.strMaXa;
                                 sSQL += " and b.SoHieuToBanDo = " + stobando;
                                 sSQL += " and b.SoThuTuThua = " + sthuato_banda;
@@ -1665,6 +1666,7 @@ namespace LIS
 
                     sB += "               <ThongTinSoDiaChinh />\n";
                     sB += "         </HoSoXml>\n";
+                    isC = true;
                 }
                 dt.Dispose();
                 sB += "      </HoSoTruocBienDong>";
