@@ -554,12 +554,12 @@ namespace LIS
                 schuid2 = 0;
                 lbChuThe2 = false;
                 lbDaCap = true;
-                qry = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
+                qry = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, a.LoaiDoiTuongID,  ";
                 qry += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
                 qry += " from Nguoi a, NguoiTruocBienDong b   Where ";
                 qry = qry + " b.BienDongID = " + sBienDongID;
                 qry += " and a.NguoiID = b.NguoiID ";
-                qry += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
+                qry += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, a.LoaiDoiTuongID,  ";
                 qry += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2 ,  a.TrangThai  ";
                 qry += " order by  a.NguoiID desc ,  a.TrangThai desc ";
                 switch (liLoaiDoiTuong) // 0: Ca nhan, 1: Vo chong, 2: Ho gia dinh, 3: To chuc, 4: Cong dong
@@ -595,7 +595,7 @@ namespace LIS
                                         else
                                         {
                                             sFileData += "                     <gioiTinh>0</gioiTinh>" + newLine;
-                                            lbDaCap = true;
+                                            lbDaCap = false;
                                         }
                                         sFileData += "                     <maSoThue></maSoThue>" + newLine;
                                         sFileData += "                     <quocTichId>VNM</quocTichId>" + newLine;
@@ -1024,6 +1024,7 @@ namespace LIS
                             qry = qry + " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + GlobalDefining.strMaXa;
                             qry = qry + " and b.SoHieuToBanDo = " + sSoHieuToBanDo;
                             qry = qry + " and b.SoThuTuThua = " + sSoThuTuThua;
+                            qry = qry + " and a.hoSoQuetId = " + hKl["hoSoQuetID"].ToString();
                             qry += " order by  a.hoSoQuetId ";                                
                             DBUtils.ConnectDB(qry);
                             boGCN = false;
@@ -1037,7 +1038,7 @@ namespace LIS
                                         sFileData += "                       <DC_ChiTietHoSoQuet>" + newLine;
                                         sFileData += "                          <chiTietHoSoQuetId>" + tPlK["PaperID"].ToString() + "</chiTietHoSoQuetId>" + newLine;
                                         sFileData += "                          <tenFile>" + tPlK["FileName"].ToString() + "</tenFile>" + newLine;
-                                        sFileData += "                          <moTa>" + tPlK["GhiChu"].ToString() + "</moTa>" + newLine;
+                                        sFileData += "                          <moTa>" + System.Security.SecurityElement.Escape(tPlK["GhiChu"].ToString()) + "</moTa>" + newLine;
                                         if (tPlK["FileName"].ToString().Contains("GCN"))
                                         {
                                             sFileData += "                          <laGiayToVeNguonGoc>0</laGiayToVeNguonGoc>" + newLine;
