@@ -975,7 +975,7 @@ namespace LIS
                                         else
                                         {
                                             strHoSo += "                     <gioiTinh>0</gioiTinh>\n";
-                                            bIsNam = true;
+                                            bIsNam = false;
                                         }
                                         strHoSo += "                     <maSoThue></maSoThue>\n";
                                         strHoSo += "                     <quocTichId>VNM</quocTichId>\n";
@@ -1206,7 +1206,7 @@ namespace LIS
                                     strHoSo += "                     <chuHoId>" + DANguoiID + "</chuHoId>\n";
                                     if (bmarried)
                                     {
-                                        strHoSo += "                     <voChongChuHoId>" + DANguoiID + "</voChongChuHoId>\n";
+                                        strHoSo += "                     <voChongChuHoId>" + DAMaNguoiKhaiTQ + "</voChongChuHoId>\n";
                                     }
                                     else
                                     {
@@ -1382,7 +1382,7 @@ namespace LIS
                                             else
                                             {
                                                 strHoSo += "                     <gioiTinh>0</gioiTinh>\n";
-                                                bIsNam = true;
+                                                bIsNam = false;
                                             }
                                             strHoSo += "                     <maSoThue></maSoThue>\n";
                                             strHoSo += "                     <quocTichId>VNM</quocTichId>\n";
@@ -1475,9 +1475,8 @@ namespace LIS
                                                     if (columns.Contains("dantocID2"))
                                                     {
                                                         // namSinh2, gioiTinh2, diaChi2 and dantocID2 are
-                                                        // read from the NguoiTruocBienDong row itself, not
-                                                        // from the parsed XML.
-                                                        strDanTocID = odrConCon["dantocID2"].ToString().Trim();
+                                                        // read from the parsed XML.
+                                                        strDanTocID = odrCon["dantocID2"].ToString().Trim();
                                                     }
                                                     else
                                                     {
@@ -1488,8 +1487,8 @@ namespace LIS
                                                     strHoSo += "                     <caNhanId>" + DAMaNguoiKhaiTQ + "</caNhanId>\n";
                                                     strHoSo += "                     <hoTen>" + odrCon["HoTen2"].ToString() + "</hoTen>\n";
                                                     strHoSo += "                     <ngaySinh />\n";
-                                                    strHoSo += "                     <namSinh>" + odrConCon["namSinh2"].ToString() + "</namSinh>\n";
-                                                    if ((odrConCon["gioiTinh2"].ToString() == "True") || (odrConCon["gioiTinh2"].ToString() == "1"))
+                                                    strHoSo += "                     <namSinh>" + odrCon["namSinh2"].ToString() + "</namSinh>\n";
+                                                    if ((odrCon["gioiTinh2"].ToString() == "True") || (odrCon["gioiTinh2"].ToString() == "1"))
                                                     {
                                                         strHoSo += "                     <gioiTinh>1</gioiTinh>\n";
                                                     }
@@ -1500,7 +1499,7 @@ namespace LIS
                                                     strHoSo += "                     <maSoThue></maSoThue>\n";
                                                     strHoSo += "                     <quocTichId>VNM</quocTichId>\n";
                                                     strHoSo += "                     <danTocId>" + strDanTocID + "</danTocId>\n";
-                                                    strHoSo += "                     <diaChi>" + odrConCon["diaChi2"].ToString() + "</diaChi>\n";
+                                                    strHoSo += "                     <diaChi>" + odrCon["diaChi2"].ToString() + "</diaChi>\n";
                                                     strHoSo += "                     <ThongTinGiayToTuyThan>\n";
                                                     bKetQua = false;
                                                     strSqlCon = " select * from ThongTinBoSung Where  ";
@@ -1622,7 +1621,7 @@ namespace LIS
                                     strHoSo += "                     <chuHoId>" + DANguoiID + "</chuHoId>\n";
                                     if (bmarried)
                                     {
-                                        strHoSo += "                     <voChongChuHoId>" + DANguoiID + "</voChongChuHoId>\n";
+                                        strHoSo += "                     <voChongChuHoId>" + DAMaNguoiKhaiTQ + "</voChongChuHoId>\n";
                                     }
                                     else
                                     {
