@@ -836,8 +836,8 @@ namespace LIS
                             file.WriteLine("         <caNhanId>" + row["NguoiId"].ToString() + "</caNhanId>");
                             file.WriteLine("         <loaiDoiTuongSuDungDat>" + strDoiTuongID + "</loaiDoiTuongSuDungDat>");
                             file.WriteLine("         <ngaySinh />");
-                            file.WriteLine("         <hoTen>" + row["HoTen"].ToString().Trim() + "</hoTen>");
-                            file.WriteLine("         <namSinh>" + row["namSinh"].ToString().Trim() + "</namSinh>");
+                            file.WriteLine("         <hoTen>" + System.Security.SecurityElement.Escape(row["HoTen"].ToString().Trim()) + "</hoTen>");
+                            file.WriteLine("         <namSinh>" + System.Security.SecurityElement.Escape(row["namSinh"].ToString().Trim()) + "</namSinh>");
                             if (row["gioiTinh"].ToString() == "True" || row["gioiTinh"].ToString() == "1")
                             {
                                 file.WriteLine("         <gioiTinh>1</gioiTinh>");
@@ -846,12 +846,12 @@ namespace LIS
                             else
                             {
                                 file.WriteLine("         <gioiTinh>0</gioiTinh>");
-                                gioiTinhNam = true;
+                                gioiTinhNam = false;
                             }
                             file.WriteLine("         <maSoThue></maSoThue>");
                             file.WriteLine("         <quocTichId>VNM</quocTichId>");
-                            file.WriteLine("         <danTocId>" + diaChiHTT + "</danTocId>");
-                            file.WriteLine("         <diaChi>" + diaChiDK + "</diaChi>");
+                            file.WriteLine("         <danTocId>" + System.Security.SecurityElement.Escape(diaChiHTT) + "</danTocId>");
+                            file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(diaChiDK) + "</diaChi>");
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
                             checkExitsData = false;
@@ -966,7 +966,7 @@ namespace LIS
                                             file.WriteLine("            <DC_GiayToTuyThan>");
                                             file.WriteLine("               <giayToTuyThanId>" + row1["ThongTinBoSungId"].ToString() + "</giayToTuyThanId>");
                                             file.WriteLine("               <loaiGiayToTuyThan>" + row1["loaiGiayTo"].ToString() + "</loaiGiayToTuyThan>");
-                                            file.WriteLine("               <soGiayTo>" + row1["loaiGiayTo"].ToString() + "</soGiayTo>");
+                                            file.WriteLine("               <soGiayTo>" + row1["SoGiayTo"].ToString() + "</soGiayTo>");
                                             if (row1["ngayCap"].ToString() != "")
                                             {
                                                 DateTime.TryParse(row1["ngayCap"].ToString(), out dtchon);
