@@ -312,7 +312,7 @@ namespace LIS
                         sw.WriteLine("      <ngayHopDong />");
                     }
                     sw.WriteLine("      <giaTriHopDong>" + dongBienDong["giaTriHopDong"].ToString().Trim() + "</giaTriHopDong>");
-                    sw.WriteLine("      <noiDungHopDong>" + dongBienDong["noiDungHopDong"].ToString().Trim() + "</noiDungHopDong>");
+                    sw.WriteLine("      <noiDungHopDong>" + System.Security.SecurityElement.Escape(dongBienDong["noiDungHopDong"].ToString().Trim()) + "</noiDungHopDong>");
                     sw.WriteLine("      <quyenCongChung>" + dongBienDong["quyenCongChung"].ToString().Trim() + "</quyenCongChung>");
                     sw.WriteLine("      <soCongChung>" + dongBienDong["soCongChung"].ToString().Trim() + "</soCongChung>");
                     if (dongBienDong["ngayCongChung"].ToString().Trim() != "")
@@ -1103,7 +1103,10 @@ namespace LIS
                             daCoDuLieu = true;
                         }
 
-                        sw.WriteLine("   </ThongTinToChuc>");
+                        if (nguoiNhanGiaoDichId == "")
+                        {
+                            sw.WriteLine("   </ThongTinToChuc>");
+                        }
                         if (c01ae082b3568a4efd730726a776ad768.Value < 100)
                         { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
                         else
@@ -1134,9 +1137,12 @@ namespace LIS
                     ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                     {
+                        if (coToChuc == false)
+                        {
+                            sw.WriteLine("   <ThongTinToChuc>");
+                        }
                         coToChuc = true;
                         coDuLieuPhu = true;
-                        sw.WriteLine("   <ThongTinToChuc>");
                         foreach (DataRow dongNhanTheChap in ca007686a70c577c326a794043f0fdd3e.Rows)
                         {
                             danTocId = dongNhanTheChap["dantocID"].ToString().Trim();
@@ -1193,6 +1199,10 @@ namespace LIS
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
 
+            }
+            if (coToChuc == true && coDuLieuPhu == false && nguoiNhanGiaoDichId != "")
+            {
+                sw.WriteLine("   </ThongTinToChuc>");
             }
             if (coToChuc == false && coDuLieuPhu == false)
             {
@@ -1355,6 +1365,7 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + LIS.Components.GlobalDefining.strMaXa;
                         c3a5284bda04829d1197efa2211707da5 += " and b.SoHieuToBanDo = td.SoHieuToBanDo  ";
                         c3a5284bda04829d1197efa2211707da5 += " and b.SoThuTuThua = td.SoThuTuThua ";
+                        c3a5284bda04829d1197efa2211707da5 += " and a.hoSoQuetId = " + dongHoSoQuet["hoSoQuetID"].ToString() + " ";
                         c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.TrangThai = 1  and td.TrangThai = 1 ";
                         c3a5284bda04829d1197efa2211707da5 += " Group by  ";
                         c3a5284bda04829d1197efa2211707da5 += "  c.FileName, c.GhiChu,  PaperID  ";
