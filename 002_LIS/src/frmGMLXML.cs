@@ -352,9 +352,16 @@ namespace LIS
                     foreach (DataRow dRow in dTab.Rows)
                     {
                         string strNDung = dRow["noidung"].ToString().Trim();
+                        if (strNDung == "")
+                            continue;
                         // The noidung column holds an XML fragment, and only its first table and
                         // first row are used; more tables or rows in that fragment are ignored.
                         DataSet dataSet = ConvertXmlToDataSet(strNDung);
+                        if (dataSet.Tables.Count == 0)
+                        {
+                            dataSet.Dispose();
+                            continue;
+                        }
                         DataTable dSub = dataSet.Tables[0];
                         if (dSub.Rows.Count > 0)
                         {
