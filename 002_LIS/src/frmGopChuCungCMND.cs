@@ -127,6 +127,7 @@ namespace LIS
 			{
 				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, NGAY_CAP, ChuHo, DN  From CHUSD  Where So_CMND <> \" \" and So_CMND is not null ";
 			}
+			sSQL = sSQL + " and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "' ";
 			// The ORDER BY here has to match the one in the inner lookup so both lists agree on
 			// which record comes first.
 			sSQL = sSQL + " ORDER BY codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, MA_CSD ;";
@@ -233,9 +234,9 @@ namespace LIS
 								sSQL = sSQL + "   Where MA_CSD = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
 								this.cSoapv.DoSQL (sSQL);
 
-								// Registrations move along with the parcels only in the ID-number
-								// merge. The other two merges leave DangKy pointing at the old
-								// owner code.
+								// Registrations move along with the parcels in the ID-number and
+								// birth-year merges. The address merge leaves DangKy pointing at
+								// the old owner code.
 								sSQL = " Update DangKy Set ";
 								sSQL = sSQL + " MSChu = '" + QuoteSql(strCSD [j]) + "'";
 								sSQL = sSQL + "   Where MSChu = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and MSXa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
@@ -279,11 +280,11 @@ namespace LIS
 			int iCount=0;
 			if(chkDangKy.Checked) 
 			{
-				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN  From CHUSD  Where ABS(DN) = 1 ";
+				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN  From CHUSD  Where ABS(DN) = 1 and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "' ";
 			}
 			else 
 			{
-				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN  From CHUSD  ";
+				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN  From CHUSD  Where Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "' ";
 			}
 			sSQL = sSQL + " ORDER BY codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, MA_CSD ;";
 			this.cSoapv.ConnectDB(sSQL) ;
@@ -361,6 +362,11 @@ namespace LIS
 							sSQL = " Update THUADAT Set ";
 							sSQL = sSQL + " MA_CSD = '" + QuoteSql(strCSD [j]) + "'";
 							sSQL = sSQL + "   Where MA_CSD = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
+							this.cSoapv.DoSQL (sSQL);
+
+							sSQL = " Update DangKy Set ";
+							sSQL = sSQL + " MSChu = '" + QuoteSql(strCSD [j]) + "'";
+							sSQL = sSQL + "   Where MSChu = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and MSXa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
 							this.cSoapv.DoSQL (sSQL);
 						
 							iCount = iCount +1;
