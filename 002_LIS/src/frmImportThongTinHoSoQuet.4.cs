@@ -41,7 +41,7 @@ namespace LIS
             string OutputFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSToThuaKhongVao.xls";
             StreamWriter writer = new StreamWriter(OutputFile);
             writer.WriteLine(
-                " <?xml version='1.0'?> " +
+                "<?xml version='1.0'?> " +
                 " <?mso-application progid='Excel.Sheet'?> " +
                 " <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' " +
                 " xmlns:o='urn:schemas-microsoft-com:office:office' " +
@@ -171,7 +171,7 @@ namespace LIS
                                     //Kiem tra de nhap so phat hanh: moi hay cu
                                     if (drTemp["SoPhatHanhGCN"].ToString().Trim() != "0" && drTemp["SoPhatHanhGCN"].ToString().Trim() != "")
                                     {
-                                        if (drTemp["SoPhatHanhGCN"].ToString().Length > 20)
+                                        if (drTemp["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                         {
                                             phatHanh = drTemp["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                                         }
