@@ -184,7 +184,7 @@ namespace LIS
                                         ////////////////////////////////////////////////////////////////////
                                         if (oRow["SoPhatHanhGCN"].ToString().Trim() != "0" && oRow["SoPhatHanhGCN"].ToString().Trim() != "")
                                         {
-                                            if (oRow["SoPhatHanhGCN"].ToString().Length > 20)
+                                            if (oRow["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                             {
                                                 soHieuGCN = oRow["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                                             }
@@ -195,7 +195,7 @@ namespace LIS
                                         }
                                         if (oRow["SoPhatHanhCu"].ToString() != "0" && oRow["SoPhatHanhCu"].ToString() != "")
                                         {
-                                            if (oRow["SoPhatHanhCu"].ToString().Length > 20)
+                                            if (oRow["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                             {
                                                 soHieuGCNCu = oRow["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                                             }
