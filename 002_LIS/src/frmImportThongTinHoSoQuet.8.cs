@@ -64,11 +64,21 @@ namespace LIS
         public static System.Data.DataTable GetDataTableExcel(string strFileName, string Table)
         {
             string strConn;
-            // This reader always uses the Jet 4.0 / Excel 8.0 provider, whatever the file
-            // extension. HDR=Yes makes the first sheet row the column names. IMEX=1 reads
+            // This reader picks the provider from the text after the last '.', as GetTableExcel
+            // does. HDR=Yes makes the first sheet row the column names. IMEX=1 reads
             // mixed-type columns as text.
-            strConn = "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
+            string[] ExtPath = strFileName.Split('.');
+            if (ExtPath.Length > 1 && ExtPath[ExtPath.Length - 1] == "xls")
+            {
+                strConn = "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
+            }
+            else
+            {
+                strConn = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 12.0;HDR=Yes;IMEX=1\";";
+            }
             OleDbConnection cnn = new OleDbConnection(strConn);
+            try
+            {
             cnn.Open();
             string strCommand;
             // Table is a sheet or range name as listed by GetTableExcel. The brackets let names
@@ -78,6 +88,11 @@ namespace LIS
             DataSet ds = new DataSet();
             int NumRecord = oda.Fill(ds);
             return ds.Tables[0];
+            }
+            finally
+            {
+                cnn.Dispose();
+            }
         }
         public static string[] GetTableExcel(string strFileName)
         {
@@ -105,6 +120,8 @@ namespace LIS
             }
 
             cnn.Open(conStr, "", "", 0);
+            try
+            {
             catalog.ActiveConnection = cnn;
 
             if (catalog.Tables.Count > 0)
@@ -122,6 +139,11 @@ namespace LIS
                     }
 
                 }
+            }
+            }
+            finally
+            {
+                cnn.Close();
             }
 
 

@@ -35,6 +35,7 @@ namespace ADODB
             Inner = new OleDbConnection(ConnectionString);
             Inner.Open();
         }
+        public void Close() { Inner.Close(); }
     }
 }
 
