@@ -92,11 +92,12 @@ namespace LIS
                             string str4 = this.txtPath.Text + @"\" + str2 + @"\" + str3 + @"\";
                             // Clear the result cells first so messages from an earlier run on this
                             // row don't remain.
-                            this.dgvExcel[10, i].Value = "";
-                            this.dgvExcel[11, i].Value = "";
-                            this.dgvExcel[12, i].Value = "";
-                            this.dgvExcel[13, i].Value = "";
-                            this.dgvExcel[14, i].Value = "";
+                            this.dgvExcel[9, i].ErrorText = "";
+                            this.dgvExcel[10, i].ErrorText = "";
+                            this.dgvExcel[11, i].ErrorText = "";
+                            this.dgvExcel[12, i].ErrorText = "";
+                            this.dgvExcel[13, i].ErrorText = "";
+                            this.dgvExcel[14, i].ErrorText = "";
                             this.dgvExcel[15, i].Value = "";
                             this.dgvExcel[0x10, i].Value = "";
                             this.dgvExcel[0x11, i].Value = "";
@@ -104,27 +105,27 @@ namespace LIS
                             this.dgvExcel[0x13, i].Value = "";
                             if (this.dgvExcel[9, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[11, i].Value = "Tên file quét Hồ sơ KC bi (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[9, i].ErrorText = "Tên file quét Hồ sơ KC bi (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             if (this.dgvExcel[10, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[12, i].Value = "Tên file quét Hồ sơ KC bt (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[10, i].ErrorText = "Tên file quét Hồ sơ KC bt (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             if (this.dgvExcel[11, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[0x10, i].Value = "Tên file quét Hồ sơ KC bt1 (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[11, i].ErrorText = "Tên file quét Hồ sơ KC bt1 (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             if (this.dgvExcel[12, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[13, i].Value = "Tên file quét Hồ sơ KC bt2 (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[12, i].ErrorText = "Tên file quét Hồ sơ KC bt2 (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             if (this.dgvExcel[13, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[14, i].Value = "Tên file quét Hồ sơ KC bt3 (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[13, i].ErrorText = "Tên file quét Hồ sơ KC bt3 (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             if (this.dgvExcel[14, i].Value.ToString().Trim().Length > 50)
                             {
-                                this.dgvExcel[15, i].Value = "Tên file quét Hồ sơ KC bt4 (lỗi do tên file vượt quá 50 ký tự)";
+                                this.dgvExcel[14, i].ErrorText = "Tên file quét Hồ sơ KC bt4 (lỗi do tên file vượt quá 50 ký tự)";
                             }
                             // Empty names are not looked up at all.
                             if (this.dgvExcel[9, i].Value.ToString().Trim().Length > 0)
@@ -137,8 +138,8 @@ namespace LIS
                                 {
                                     // This is written after the length checks, so when a name is
                                     // both too long and missing, this message replaces the length
-                                    // message in the same cell.
-                                    this.dgvExcel[11, i].Value = "Tên file quét Hồ sơ KC bi (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    // message in the error text of the name cell.
+                                    this.dgvExcel[9, i].ErrorText = "Tên file quét Hồ sơ KC bi (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                             if (this.dgvExcel[10, i].Value.ToString().Trim().Length > 0)
@@ -146,7 +147,7 @@ namespace LIS
                                 string str6 = str4 + this.dgvExcel[10, i].Value.ToString() + ".pdf";
                                 if (!File.Exists(str6))
                                 {
-                                    this.dgvExcel[12, i].Value = "Tên file quét Hồ sơ KC bt (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    this.dgvExcel[10, i].ErrorText = "Tên file quét Hồ sơ KC bt (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                             if (this.dgvExcel[11, i].Value.ToString().Trim().Length > 0)
@@ -154,7 +155,7 @@ namespace LIS
                                 string str7 = str4 + this.dgvExcel[11, i].Value.ToString() + ".pdf";
                                 if (!File.Exists(str7))
                                 {
-                                    this.dgvExcel[0x10, i].Value = "Tên file quét Hồ sơ KC bt1 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    this.dgvExcel[11, i].ErrorText = "Tên file quét Hồ sơ KC bt1 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                             if (this.dgvExcel[12, i].Value.ToString().Trim().Length > 0)
@@ -162,7 +163,7 @@ namespace LIS
                                 string str8 = str4 + this.dgvExcel[12, i].Value.ToString() + ".pdf";
                                 if (!File.Exists(str8))
                                 {
-                                    this.dgvExcel[13, i].Value = "Tên file quét Hồ sơ KC bt2 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    this.dgvExcel[12, i].ErrorText = "Tên file quét Hồ sơ KC bt2 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                             if (this.dgvExcel[13, i].Value.ToString().Trim().Length > 0)
@@ -170,7 +171,7 @@ namespace LIS
                                 string str9 = str4 + this.dgvExcel[13, i].Value.ToString() + ".pdf";
                                 if (!File.Exists(str9))
                                 {
-                                    this.dgvExcel[14, i].Value = "Tên file quét Hồ sơ KC bt3 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    this.dgvExcel[13, i].ErrorText = "Tên file quét Hồ sơ KC bt3 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                             if (this.dgvExcel[14, i].Value.ToString().Trim().Length > 0)
@@ -178,7 +179,7 @@ namespace LIS
                                 string str10 = str4 + this.dgvExcel[14, i].Value.ToString() + ".pdf";
                                 if (!File.Exists(str10))
                                 {
-                                    this.dgvExcel[15, i].Value = "Tên file quét Hồ sơ KC bt4 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
+                                    this.dgvExcel[14, i].ErrorText = "Tên file quét Hồ sơ KC bt4 (Định dạng file không đúng PDF hoặc không tồn tại trong máy tính do sai đường dẫn)";
                                 }
                             }
                         }
@@ -326,27 +327,27 @@ namespace LIS
                                 // fails here (47 + 4 = 51).
                                 if (this.dgvExcel[9, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[11, i].Value = "Tên file quét Hồ sơ KC bi (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[9, i].ErrorText = "Tên file quét Hồ sơ KC bi (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                                 if (this.dgvExcel[10, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[12, i].Value = "Tên file quét Hồ sơ KC bt (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[10, i].ErrorText = "Tên file quét Hồ sơ KC bt (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                                 if (this.dgvExcel[11, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[0x10, i].Value = "Tên file quét Hồ sơ KC bt1 (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[11, i].ErrorText = "Tên file quét Hồ sơ KC bt1 (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                                 if (this.dgvExcel[12, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[13, i].Value = "Tên file quét Hồ sơ KC bt2 (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[12, i].ErrorText = "Tên file quét Hồ sơ KC bt2 (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                                 if (this.dgvExcel[13, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[14, i].Value = "Tên file quét Hồ sơ KC bt3 (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[13, i].ErrorText = "Tên file quét Hồ sơ KC bt3 (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                                 if (this.dgvExcel[14, i].Value.ToString().Trim().Length > 50)
                                 {
-                                    this.dgvExcel[15, i].Value = "Tên file quét Hồ sơ KC bt4 (lỗi do tên file vượt quá 50 ký tự)";
+                                    this.dgvExcel[14, i].ErrorText = "Tên file quét Hồ sơ KC bt4 (lỗi do tên file vượt quá 50 ký tự)";
                                 }
                             }
                         }
@@ -401,7 +402,7 @@ namespace LIS
                         this.txtFileName.Text = str;
                         // Only the first sheet returned by GetSheetTable is read, and its columns
                         // are aliased to short grid headers.
-                        DataTable data = CommonVariable.khoDuLieu_XA_HUYEN.ExcuteQueryAsDataTable("SELECT F1 As 'LT', F7 As 'TT', F8 As 'MaXa', F9 As 'MaHuyen', F10 As 'GCN 1', F3 As 'GCN 2', GCN 3, GCN 4, F2 AS 'GCN 7' From [" + sheetTable.Rows[0]["TABLE_NAME"].ToString() + "]");
+                        DataTable data = CommonVariable.khoDuLieu_XA_HUYEN.ExcuteQueryAsDataTable("SELECT F1 As 'LT', F7 As 'TT', F8 As 'MaXa', F9 As 'MaHuyen', F10 As 'GCN 1', F3 As 'GCN 2', [GCN 3], [GCN 4], F2 AS 'GCN 7' From [" + sheetTable.Rows[0]["TABLE_NAME"].ToString() + "]");
                         this.dgvExcel.DataSource = data;
                         this.dgvExcel.Columns[0].Width = 50;
                         this.dgvExcel.Columns[1].Width = 100;
