@@ -665,16 +665,16 @@ namespace LIS
                                     // different person.
                                     if (vHoVaTen == theRow["HoVaTen"].ToString())
                                     {
-                                        objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(vHoVaTen) + "</Data></Cell> ");
+                                        objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vHoVaTen)) + "</Data></Cell> ");
                                     }
                                     else
                                     {
-                                        objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + oConvert.StandardNumber(vHoVaTen) + "</Data></Cell> ");
+                                        objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vHoVaTen)) + "</Data></Cell> ");
                                     }
 
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vNamSinh + "</Data></Cell> ");
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='Number'>" + vSoCMND + "</Data></Cell> ");
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(vDiaDanhO) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(vSoCMND) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vDiaDanhO)) + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vSoTo + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vSoThua + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='String'>" + vChuThe + "</Data></Cell> ");
@@ -701,16 +701,16 @@ namespace LIS
 
                                 if (vHoVaTen == theRow["HoVaTen"].ToString())
                                 {
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["HoVaTen"].ToString()) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["HoVaTen"].ToString())) + "</Data></Cell> ");
                                 }
                                 else
                                 {
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["HoVaTen"].ToString()) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["HoVaTen"].ToString())) + "</Data></Cell> ");
                                 }
 
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Nam_Sinh"].ToString() + "</Data></Cell> ");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='Number'>" + theRow["So_CMND"].ToString() + "</Data></Cell> ");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["Dia_DanhO"].ToString()) + "</Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(theRow["So_CMND"].ToString()) + "</Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["Dia_DanhO"].ToString())) + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["SH_BD"].ToString() + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Ma_Thua"].ToString() + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='String'>" + theRow["ChuThe"].ToString() + "</Data></Cell> ");
