@@ -212,6 +212,9 @@ namespace LIS
                                     {
                                         #region Famis 2007-2010
                                         strTenNguoi = "BCS";
+                                        result = ArrstrData.Length > 8;
+                                        if (result)
+                                        {
                                         if (ArrstrData[7].Trim() != string.Empty)
                                             strTenNguoi = ArrstrData[7].Trim();
                                         strData = ArrstrData[8].Trim();
@@ -239,6 +242,7 @@ namespace LIS
                                             if (ArrstrData[11].Trim() != string.Empty)
                                                 ypsonthua = ArrstrData[11].Trim();
                                         }
+                                        }
                                         #endregion
                                     }
                                     else
@@ -247,6 +251,9 @@ namespace LIS
                                         {
                                             #region Famis 2003-2006
                                             strTenNguoi = "BCS";
+                                            result = ArrstrData.Length > 6;
+                                            if (result)
+                                            {
                                             if (ArrstrData[5].Trim() != string.Empty)
                                                 strTenNguoi = ArrstrData[5].Trim();
                                             strData = ArrstrData[6].Trim();
@@ -269,6 +276,7 @@ namespace LIS
                                                 if (ArrstrData[7].Trim() != string.Empty)
                                                     loaiDat = ArrstrData[7].Trim();
                                             }
+                                            }
                                             #endregion
                                         }
                                         else
@@ -277,6 +285,9 @@ namespace LIS
                                             {
                                                 #region Famis 2000
                                                 strTenNguoi = "BCS";
+                                                result = ArrstrData.Length > 7;
+                                                if (result)
+                                                {
                                                 if (ArrstrData[6].Trim() != string.Empty)
                                                     strTenNguoi = ArrstrData[6].Trim();
                                                 strData = ArrstrData[7].Trim();
@@ -298,6 +309,7 @@ namespace LIS
                                                 {
                                                     if (ArrstrData[8].Trim() != string.Empty)
                                                         loaiDat = ArrstrData[8].Trim();
+                                                }
                                                 }
                                             #endregion    
                                             }
@@ -1870,7 +1882,7 @@ namespace LIS
                         double.TryParse(dtrowt["DT"].ToString(), out dttxd);
                         bool result = double.TryParse(txtDienTichTho.Text, out dtthua);
 
-                        string strSQL = "Update ThuaDat Set Dien_Tich = " + dttxd;
+                        string strSQL = "Update ThuaDat Set Dien_Tich = " + dttxd.ToString(CultureInfo.InvariantCulture);
                         if (dtrowt["LRD"].ToString() != "")
                         {
                             strSQL = strSQL + " , Ma_LD = '" + dtrowt["LRD"].ToString().Replace("'", "''") + "'";
