@@ -560,10 +560,10 @@ namespace LIS
                                 sqlThuaDat += ", null ";
                             }
                             // Dien_Tich is always written, even when it is 0.
-                            sqlThuaDat = sqlThuaDat + ", " + dtt;
+                            sqlThuaDat = sqlThuaDat + ", " + dtt.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             if (dtt2 != 0)
                             {
-                                sqlThuaDat = sqlThuaDat + ", " + dtt2;
+                                sqlThuaDat = sqlThuaDat + ", " + dtt2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -650,7 +650,7 @@ namespace LIS
 
                             if (dtchitiet != 0)
                             {
-                                sqlThuaDat = sqlThuaDat + ", " + dtchitiet;
+                                sqlThuaDat = sqlThuaDat + ", " + dtchitiet.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -658,7 +658,7 @@ namespace LIS
                             }
                             if (dtChitiet2 != 0)
                             {
-                                sqlThuaDat = sqlThuaDat + ", " + dtChitiet2;
+                                sqlThuaDat = sqlThuaDat + ", " + dtChitiet2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {

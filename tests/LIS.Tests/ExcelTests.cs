@@ -104,6 +104,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void WorkbookImportStoresAFractionalAreaOnAMachineWritingACommaDecimal()
+        {
+            Form f = Open(typeof(frmLayThongTinTuExcel));
+            var row = new[] { (0, "7"), (2, "GDC"), (3, "Phạm Văn Cường"), (33, "3"), (34, "9"), (35, "150,5"), (48, "ONT"), (54, "120,5"), (70, "x") };
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(94, new[] { (0, "STT") }, row);
+            ListsTests.CommaCulture(() => { Run(f, "ShowPreData"); Click(f, "btnLayThongTin"); });
+            Assert.Equal("150.5|120.5", Parcel("Dien_Tich & '|' & DienTichCu", Xa, 3, 9));
+        }
+
+        [Fact]
         public void ProgramCopyUpdatesRegisteredParcelsAndNormalisesTheCommune()
         {
             string other = TestDb.Other();
