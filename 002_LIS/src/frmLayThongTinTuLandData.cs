@@ -322,6 +322,11 @@ namespace LIS
 
         private void btnTongHopThongTin_Click(object sender, System.EventArgs e)
         {
+            if (oleDbConn1 == null || oleDbConn1.State != ConnectionState.Open)
+            {
+                MessageBox.Show("Không kết nối được với LandData, vui lòng chọn lại file !", GlobalDefining.messCaption);
+                return;
+            }
             prbar.Visible = true;
             DoLandData();
             prbar.Visible = false;

@@ -167,6 +167,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandDataImportAsksForTheFileWhenNoneIsChosen()
+        {
+            var f = Ui.Open(frmLayThongTinTuLandData.JustOnly);
+            Ui.Said.Clear();
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
+            f.Close();
+        }
+
+        [Fact]
         public void UpdatesTheCommunesParcelsFromAVietMapFile()
         {
             LocalParcel();
