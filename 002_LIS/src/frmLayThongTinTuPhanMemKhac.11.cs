@@ -189,10 +189,10 @@ namespace LIS
             str_writer.WriteLine(" </Style>");
             str_writer.WriteLine(" </Styles>");
             str_writer.WriteLine(" <Worksheet ss:Name='Sheet1'>");
-            // Excel checks these counts against the rows actually written and reports a load error
-            // if there are more. With the heading at row 4 and data starting at row 5, at most
-            // 9995 data rows fit on this sheet.
-            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' ss:ExpandedRowCount='9999' x:FullColumns='1'");
+            // Excel checks these counts against the cells actually written and reports a load
+            // error if there are more. No row count is declared here, so Excel takes it from the
+            // rows written, with the heading at row 4 and data starting at row 5.
+            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' x:FullColumns='1'");
             str_writer.WriteLine("    x:FullRows='1' ss:DefaultRowHeight='15'>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='30'/>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='50'/>");
@@ -320,9 +320,9 @@ namespace LIS
                     str_writer.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18'>");
                     // Ghi dữ liệu
                     str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + STT + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["ToBanDo"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["ThuaSo"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + oRow["DienTich"].ToString() + "</Data></Cell>");
+                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ToBanDo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ThuaSo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'/>");
 
                     str_writer.WriteLine(" </Row>");
