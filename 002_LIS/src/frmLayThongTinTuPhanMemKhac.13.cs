@@ -55,9 +55,10 @@ namespace LIS
                     // goes to the error prompt instead.
                     if (row[6].ToString().Trim() != "" && row[7].ToString().Trim() != "")
                     {
-                        // ho and ten are declared outside the loop, so a row with an empty name
-                        // keeps the values set by the last row that had one. The SoSanhDuLieuBanDo
-                        // insert below uses them.
+                        // ho and ten are cleared for each row, so a row with an empty name gets
+                        // the fallback values. The SoSanhDuLieuBanDo insert below uses them.
+                        ho = "";
+                        ten = "";
                         if (row[1].ToString().Trim() != "")
                         {
                             tencu = row[1].ToString().Trim();
