@@ -3,6 +3,7 @@ using System.Data;
 using A;
 using System.Windows.Forms;
 using System.Security.Cryptography;
+using System.Globalization;
 
 using LIS;
 using LIS.Components;
@@ -57,6 +58,11 @@ namespace LIS
                                     strHoCSD = strHoVaTen;
                                 }
                             }
+                        }
+                        else
+                        {
+                            strHoCSD = "";
+                            strTenCSD = "";
                         }
                         strMaCSD = c7f6b9ce38181e8927a92078212694b6b.MaCSD(c372bf4d2ae6bb1101031e4284f567d82.oConnect, dr[9].ToString().Trim(), dr[8].ToString().Trim());
                         if (strMaCSD != string.Empty)
@@ -165,7 +171,7 @@ namespace LIS
                         }
                         if (dr[7].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiDon = " + dr[7].ToString().Trim();
+                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiDon = " + LaySo(dr[7].ToString().Trim(), "0");
                         }
                         else
                         {
@@ -175,7 +181,11 @@ namespace LIS
                         {
                             if (dr[10].ToString().Trim() != "0")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DienTichPhapLy = " + dr[10].ToString().Trim();
+                                string strDienTich = LaySo(dr[10].ToString().Trim(), "");
+                                if (strDienTich != "")
+                                {
+                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DienTichPhapLy = " + strDienTich;
+                                }
                             }
 
                         }
@@ -185,6 +195,7 @@ namespace LIS
                         {
                             so_hs_cu = dr[11].ToString().Trim();
                             strGCN = so_hs_cu;
+                            strNoiCap = "";
                             if (strGCN.Length > 1)
                             {
 
@@ -195,12 +206,17 @@ namespace LIS
                                 }
                                 else
                                 {
+                                    strNoiCap = "";
                                     if (strGCN.Length > 2)
                                     {
                                         strNoiCap = strGCN.Substring(0, 2);
                                         if ((strNoiCap == "CH") || (strNoiCap == "CS") || (strNoiCap == "CT"))
                                         {
                                             strGCN = strGCN.Substring(2);
+                                        }
+                                        else
+                                        {
+                                            strNoiCap = "";
                                         }
                                     }
                                 }
@@ -286,7 +302,7 @@ namespace LIS
                         {
 
                         }
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + dr[9].ToString().Trim() + " and Ma_Thua = " + dr[8].ToString().Trim();
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + LaySo(dr[9].ToString().Trim(), "NULL") + " and Ma_Thua = " + LaySo(dr[8].ToString().Trim(), "NULL");
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                         Boolean bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
@@ -432,6 +448,16 @@ namespace LIS
             {
                 DialogResult ds = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
+        }
+
+        private static string LaySo(string strGiaTri, string strMacDinh)
+        {
+            double dbl;
+            if (double.TryParse(strGiaTri, NumberStyles.Float, CultureInfo.InvariantCulture, out dbl) && !double.IsNaN(dbl) && !double.IsInfinity(dbl))
+            {
+                return dbl.ToString("R", CultureInfo.InvariantCulture);
+            }
+            return strMacDinh;
         }
 
         protected override void Dispose(bool disposing)
