@@ -83,15 +83,19 @@ namespace LIS
         /// <returns></returns>
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
-            OleDbConnection _cnn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            _cnn.Open();
-            // Brackets let a sheet name with spaces or '$' stand as one identifier.
-            string strSQL = "SELECT * FROM [" + Table + "]";
-            OleDbDataAdapter _dataAdapter = new OleDbDataAdapter(strSQL, _cnn);
-            // get records from Excel
-            DataSet ds = new DataSet();
-            int iRowRead = _dataAdapter.Fill(ds);
-            return ds.Tables[0];
+            using (OleDbConnection _cnn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                _cnn.Open();
+                // Brackets let a sheet name with spaces or '$' stand as one identifier.
+                string strSQL = "SELECT * FROM [" + Table + "]";
+                using (OleDbDataAdapter _dataAdapter = new OleDbDataAdapter(strSQL, _cnn))
+                {
+                    // get records from Excel
+                    DataSet ds = new DataSet();
+                    int iRowRead = _dataAdapter.Fill(ds);
+                    return ds.Tables[0];
+                }
+            }
         }
 
         /// <summary>
@@ -109,20 +113,27 @@ namespace LIS
             // HDR=Yes takes the first sheet row as column names. IMEX=1 reads columns of mixed
             // types as text.
             cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            oCatalog.ActiveConnection = cnn;
-            if (oCatalog.Tables.Count > 0)
+            try
             {
-                int i = 0;
-                foreach (ADOX.Table tbl in oCatalog.Tables)
+                oCatalog.ActiveConnection = cnn;
+                if (oCatalog.Tables.Count > 0)
                 {
-                    // Only entries of type TABLE are kept. They fill the array from index 0
-                    // without gaps, and unused slots of the 100 stay null.
-                    if (tbl.Type == "TABLE")
+                    int i = 0;
+                    foreach (ADOX.Table tbl in oCatalog.Tables)
                     {
-                        arrTable[i] = tbl.Name;
-                        i += 1;
+                        // Only entries of type TABLE are kept. They fill the array from index 0
+                        // without gaps, and unused slots of the 100 stay null.
+                        if (tbl.Type == "TABLE")
+                        {
+                            arrTable[i] = tbl.Name;
+                            i += 1;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cnn.Close();
             }
             return arrTable;
         }
