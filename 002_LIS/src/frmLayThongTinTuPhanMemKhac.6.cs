@@ -89,10 +89,10 @@ namespace LIS
                         sw.WriteLine(Cell("s73", "String", ""));
                     }
 
-                    sw.WriteLine(Cell("s98", "String", oRow["DienTichXayDungCu"].ToString()));
-                    sw.WriteLine(Cell("s98", "String", oRow["DienTichSanCu"].ToString()));
-                    sw.WriteLine(Cell("s74", "String", oRow["ThoiHanSoHuuCu"].ToString()));
-                    sw.WriteLine(Cell("s73", "Number", oRow["HinhThucSoHuuChungCu"].ToString()));
+                    sw.WriteLine(Cell("s98", "String", oRow["ToCu"].ToString()));
+                    sw.WriteLine(Cell("s98", "String", oRow["ThuaCu"].ToString()));
+                    sw.WriteLine(Cell("s74", "String", oRow["MDSDCu"].ToString()));
+                    sw.WriteLine(Cell("s73", "Number", oRow["DienTichCu"].ToString()));
                     sw.WriteLine(Cell("s73", "Number", oRow["SH_BD"].ToString()));
                     sw.WriteLine(Cell("s73", "Number", oRow["Ma_Thua"].ToString()));
                     sw.WriteLine(Cell("s74", "String", oRow["Ma_MDSD"].ToString()));
