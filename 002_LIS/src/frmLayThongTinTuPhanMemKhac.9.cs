@@ -633,7 +633,7 @@ namespace LIS
                     {
                         if (dr["HoTen"].ToString().Trim() != string.Empty)
                         {
-                            testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + TCVN3ToUnicode(dr["HoTen"].ToString()) + "</Data></Cell>");  //HoTen
+                            testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(TCVN3ToUnicode(dr["HoTen"].ToString())) + "</Data></Cell>");  //HoTen
                         }
                         else
                         {
@@ -657,10 +657,10 @@ namespace LIS
 
                     // Columns 7–10 sit under the spreadsheet-list header group and are filled from
                     // the *Cu fields of the query.
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTichXayDungCu"].ToString() + "</Data></Cell>");
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTichSanCu"].ToString() + "</Data></Cell>");
-                    testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["ThoiHanSoHuuCu"].ToString() + "</Data></Cell>");
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["HinhThucSoHuuChungCu"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ToCu"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ThuaCu"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MDSDCu"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTichCu"].ToString() + "</Data></Cell>");
 
                     // R1C1-relative formula. Offsets -1 and -5 from column 11 point at column 10
                     // and column 6, so the cell shows the spreadsheet-list area minus the MELLAZA
