@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using ADODB;
@@ -321,6 +322,7 @@ namespace LIS
                 double dou1 = 0;
                 double dDTBoi = 0;
                 int iTempThua = 0;
+                int iTempSHBD = 0;
                 string strTem1 = "";
                 string strTem2 = "";
                 string strTem3 = "";
@@ -353,8 +355,8 @@ namespace LIS
                                 // The total area stays the parent row's own area. The first
                                 // sub-parcel's area goes into DienTichTho, and the second
                                 // sub-parcel's area is never stored.
-                                strSQL += " Dien_Tich = " + dDTBoi;
-                                strSQL += ", DienTichTho = " + dou1;
+                                strSQL += " Dien_Tich = " + dDTBoi.ToString(CultureInfo.InvariantCulture);
+                                strSQL += ", DienTichTho = " + dou1.ToString(CultureInfo.InvariantCulture);
                                 strSQL += ", NguonGocDatO =  'CNQ-CTT'  ";
                                 // strMDSD here still holds the land-use code of the last
                                 // sub-parcel row read, so the code update depends on that row, not
@@ -373,9 +375,9 @@ namespace LIS
                                 strSQL += " Where ";
                                 // SH_BD has already been parsed from the current row, while the
                                 // update is meant for the previous parcel. The WHERE clause
-                                // therefore pairs the current sheet number with the previous
-                                // parcel number. It only matches when both rows share a sheet.
-                                strSQL += " SH_BD = " + SH_BD + " and Ma_Thua = " + iTempThua;
+                                // therefore uses the sheet and parcel numbers kept from that
+                                // previous parcel.
+                                strSQL += " SH_BD = " + iTempSHBD + " and Ma_Thua = " + iTempThua;
                                 strSQL = strSQL + " and Ma_Xa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "'";
                                 bool IsOK1 = oProcess.DoSQL(strSQL);
                             }
@@ -389,7 +391,7 @@ namespace LIS
                         // A comma is turned into a dot before parsing, so "12,5" reads as 12.5
                         // whether the sheet uses a comma or a dot. When parsing fails, the area is
                         // 0.
-                        double.TryParse(dr[4].ToString().Trim().Replace(",", "."), out dDienTich);
+                        double.TryParse(dr[4].ToString().Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dDienTich);
                         // chu ho la ai
                         iPos = strHoTen.IndexOf(":");
                         if (iPos > 0)
@@ -425,6 +427,7 @@ namespace LIS
                         // combined update.
                         iPos = 0;
                         iTempThua = Ma_Thua;
+                        iTempSHBD = SH_BD;
                         dDTBoi = dDienTich;
                         dou1 = 0;
                         strTem1 = "";
@@ -468,9 +471,9 @@ namespace LIS
                         strSQL += " Values(  '" + ct + "' ";
                         strSQL = strSQL + " , '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "' ";
                         strSQL = strSQL + " , " + SH_BD + ", " + Ma_Thua;//SH_BD, ma_thua
-                        // Doubles are concatenated with the current culture. A culture that uses a
-                        // comma decimal separator would put a comma into the SQL text.
-                        strSQL += " ,  " + dDienTich;
+                        // Doubles are written with the invariant culture, so the SQL text always
+                        // uses a dot as the decimal separator.
+                        strSQL += " ,  " + dDienTich.ToString(CultureInfo.InvariantCulture);
                         strSQL += " ,0,  5  ";
                         // Only the residential codes ONT and ODT get the fee-paying origin. Every
                         // other code, including an empty one, gets the no-fee origin.
@@ -512,7 +515,7 @@ namespace LIS
                         // lap 1 lan lay dien tich la cua thua truoc do va lap 2 lay len roi' cong vao va xac nhan dieu kien cap giay
                         strMDSD = dr[5].ToString().Trim();
                         // Dien_TichHL
-                        double.TryParse(dr[4].ToString().Trim().Replace(",", "."), out dDienTich);
+                        double.TryParse(dr[4].ToString().Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dDienTich);
                         // Only the first two sub-parcel rows are kept. The first gives the code
                         // and the area, the second only the code.
                         if (iPos == 0)
@@ -543,8 +546,8 @@ namespace LIS
                         strTem3 = strTem1.Replace('*', ' ').Trim() + "+" + strTem2.Replace('*', ' ').Trim();
                         // Update moi cua 2 thua dat do
                         strSQL = "Update ThuaDat Set ";
-                        strSQL += " Dien_Tich = " + dDTBoi;
-                        strSQL += ", DienTichTho = " + dou1;
+                        strSQL += " Dien_Tich = " + dDTBoi.ToString(CultureInfo.InvariantCulture);
+                        strSQL += ", DienTichTho = " + dou1.ToString(CultureInfo.InvariantCulture);
                         if (strMDSD != "")
                         {
                             strSQL = strSQL + " , Ma_MDSD = '" + SqlText(strTem3) + "'";
@@ -555,7 +558,7 @@ namespace LIS
                                 strSQL += ", DuDieuKienCapGiay = false ";
                         }
                         strSQL += " Where ";
-                        strSQL += " SH_BD = " + SH_BD + " and Ma_Thua = " + iTempThua;
+                        strSQL += " SH_BD = " + iTempSHBD + " and Ma_Thua = " + iTempThua;
                         strSQL = strSQL + " and Ma_Xa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "'";
                         bool IsOK1 = oProcess.DoSQL(strSQL);
                     }

@@ -90,6 +90,21 @@ namespace LIS.Tests
             Assert.Equal("Phạm Văn|Cường", Scalar("Select Ho_CSD & '|' & Ten_CSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
         }
 
+        // Two parcels on different sheets, each followed by its two sub-parcel rows (sheet and parcel 0): each parcel
+        // takes the joined use code and the first sub-parcel's area, the last one of the sheet too.
+        [Fact]
+        public void LandIndexJoinsTheSubParcelRowsIntoTheParcelAboveThem()
+        {
+            Form f = Open(typeof(frmLayThongTinTuSoMucKe));
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(8,
+                new[] { (0, "2"), (1, "7"), (2, "Ông: Phạm Văn Cường"), (3, "GDC"), (4, "300"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (4, "100"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (5, "CLN") },
+                new[] { (0, "3"), (1, "8"), (2, "Bà: Lê Thị Cúc"), (3, "GDC"), (4, "200"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (4, "50"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (5, "LUC") });
+            Run(f, "ShowPreData");
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("ONT+CLN|100", Parcel("Ma_MDSD & '|' & DienTichTho", Xa, 2, 7));
+            Assert.Equal("ONT+LUC|50", Parcel("Ma_MDSD & '|' & DienTichTho", Xa, 3, 8));
+        }
+
         [Fact]
         public void WorkbookImportAddsOwnerParcelAndPlace()
         {
