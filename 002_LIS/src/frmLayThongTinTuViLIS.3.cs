@@ -689,7 +689,7 @@ namespace LIS
                             }
                         }
                         mdbDiaChinhEx.DoSQL(strThuaTmp);
-                        string strDK = "Insert into DangKy(MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy ) ";
+                        string strDK = "Insert into DangKy(MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy, GhiChu ) ";
                         strDK += " Values( '" + dr["MaXa"].ToString() + "', '" + dr["NguoiID"].ToString() + "'";
                         if (dr["soHieuToBanDo"].ToString() != "")
                         {
@@ -715,7 +715,8 @@ namespace LIS
                         {
                             strDK += ", True ";
                         }
-                        strDK += " ) ";
+                        strDK += ", '" + dr["ThuaDatID"].ToString() + "' ) ";
+                        mdbDiaChinhEx.DoSQL(strDK);
                         #region progress bar
 
                         if (pbData.Value < 100)
