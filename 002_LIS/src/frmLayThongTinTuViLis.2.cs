@@ -286,7 +286,7 @@ namespace LIS
             strSQL += "from DiaChi d, LienKetDiaChi l, ToDanPho t, ThuaDat n ";
             strSQL += "Where d.DiaChiID = l.DiaChiID and t.toDanPhoId = d.toDanPhoId ";
             strSQL += "and n.ThuaDatID = l.nguoiId and n.XaId = " + toDanPhoId;
-            strSQL += "Group by n.ThuaDatID, SoHieuToBanDo, SoThuTuThua, d.duongId,SoNha,  ngoPho,  tenToDanPho ) as a ";
+            strSQL += " Group by n.ThuaDatID, SoHieuToBanDo, SoThuTuThua, d.duongId,SoNha,  ngoPho,  tenToDanPho ) as a ";
             strSQL += "left join Duong on Duong.duongId = a.duongId ";
             GetDataSet(strSQL);
             if (ds.Tables.Count > 0)
