@@ -17,8 +17,7 @@ namespace LIS
             strSQL += " set DuDieuKienCapGiay = 0 ";
             // This rule only clears the flag for parcels whose land user row has dn = False. The
             // parcel is matched to its user through Ma_CSD.
-            strSQL += " Where thuadat.Ma_CSD = chusd.Ma_CSD And DuDieuKienCapGiay = True And dn = False ";
-            strSQL += " order by thuadat.Ma_CSD,SH_BD,Ma_thua";
+            strSQL += " Where DuDieuKienCapGiay = True And Ma_CSD in (Select Ma_CSD From chusd Where dn = False) ";
 
             bool bRunQuery = oData.DoSQL(strSQL);
 
@@ -365,7 +364,11 @@ namespace LIS
                     }
 
                     // The loop builds the statement for a group only when the next group begins.
-                    // This call runs the statement left in sqlNhap after the last row.
+                    // The statement for the last group is built and run here after the last row.
+                    sqlNhap = "Update ThuaDat set ";
+                    sqlNhap += " NguonGocTat = '" + strTLCU_TLDO.Replace("'", "''") + "'";
+                    sqlNhap += ", nguonGoc = '" + strNguonGocTLCU_TLDO.Replace("'", "''") + "' ";
+                    sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua;
                     bool bRunQuery2 = oData.DoSQL(sqlNhap);
                 }
             }
@@ -530,6 +533,9 @@ namespace LIS
             }
             catch
             {
+                if (cnn != null)
+                    cnn.Close();
+                oData.oConnect.Close();
                 MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
