@@ -147,7 +147,7 @@ namespace LIS
         {
             // Server and instance are joined with a backslash, e.g. "PC01" and "SQLEXPRESS" give
             // "Data Source= PC01\SQLEXPRESS".
-            strsql = "Data Source= " + txtDBName.Text.Trim() + "\\" + txtSQLServer.Text.Trim();
+            strsql = "Data Source= " + txtDBName.Text.Trim() + (txtSQLServer.Text.Trim() != "" ? "\\" + txtSQLServer.Text.Trim() : "");
             strsql = strsql + ";Initial Catalog=" + txtCSDL.Text;
             strsql = strsql + "; UID=" + txtSQLUser.Text.Trim() + ";PWD=" + txtPassword.Text.Trim();
             strsql = strsql + ";Persist Security Info=False";
@@ -198,6 +198,7 @@ namespace LIS
 
         private void RunSelectCommand(String strSQL, params SqlParameter[] arrParams)
         {
+            oDataSet = new DataSet();
             try
             {
                 oConnect = new SqlConnection(GetConnectionString());
