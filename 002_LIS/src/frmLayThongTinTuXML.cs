@@ -337,9 +337,10 @@ namespace LIS {
                         diaChiHT = itcanhan.SelectSingleNode("diaChi").InnerText.ToString();
 
                         XmlNodeList giaytoList = itcanhan.SelectNodes("ThongTinGiayToTuyThan/DC_GiayToTuyThan");
-                        // Identity-paper fields are not reset per person, so an owner without
-                        // papers shows the previous owner's paper details. With several papers,
+                        // Identity-paper fields are reset per person, so an owner without
+                        // papers shows blank paper details. With several papers,
                         // the last one's fields win.
+                        loaiGiayTo = soGiayTo = ngayCap = noiCap = "";
                         foreach (XmlNode itgiayto in giaytoList)
                         {
                             if (itgiayto.SelectSingleNode("loaiGiayToTuyThan") != null) loaiGiayTo = itgiayto.SelectSingleNode("loaiGiayToTuyThan").InnerText.ToString();
