@@ -535,11 +535,9 @@ namespace LIS
                         cauTruyVan += ", True ) ";
 
                         trave = sqlAccess.DoSQL(cauTruyVan);
-                        // i moves on after every parcel and again before every new owner, so no
-                        // two owners inserted in one run share a code. Codes are skipped: with a
-                        // largest code of 100, the first owner is 102 and the next owner is at
-                        // least 104.
-                        i = i + 1;
+                        // i moves on only before every new owner, so all parcels of one owner
+                        // share its code and no two owners inserted in one run share a code. With
+                        // a largest code of 100, the first owner is 102 and the next owner is 103.
 
                         //Cap Nhat Thong Tin Dang Ky Thua
                         if (cadasRow["dondangkyID"].ToString().Trim() != "")
@@ -970,6 +968,9 @@ namespace LIS
                     string mdsdTrenGCN = "";
                     string mdsdKiemKe = "";
                     string mdsdTen = "";
+                    // An empty row at the end gives a final change of parcel key, so the uses
+                    // collected for the last real parcel are written out inside the loop.
+                    dtCadas.Rows.Add(dtCadas.NewRow());
                     foreach (DataRow rowDMDSD in dtCadas.Rows)
                     {
                         if (soLuongDong == 0)
