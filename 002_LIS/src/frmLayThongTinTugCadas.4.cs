@@ -161,7 +161,7 @@ namespace LIS
 
                         if (r["diaChi2"].ToString() != "")
                         {
-                            if (r["diaChi2"].ToString().Trim() != r["diaChi2"].ToString().Trim())
+                            if (r["diaChi2"].ToString().Trim() != r["diaChi"].ToString().Trim())
                             {
                                 sql += ",'" + r["diaChi2"].ToString().Replace("'", "''") + "' ";
                             }
@@ -530,6 +530,8 @@ namespace LIS
                     int nN = 0;
                     int nC = 0;
                     string NO = "";
+                    // dong trong cuoi de ghi thong tin cho thua cuoi cung
+                    dt.Rows.Add(dt.NewRow());
                     foreach (DataRow r in dt.Rows)
                     {
                         if (nC == 0)
@@ -566,7 +568,7 @@ namespace LIS
                                     NO += ", MDSDChiTiet = null ";
                                 }
 
-                                if (thoihan[0] != "")
+                                if (!string.IsNullOrEmpty(thoihan[0]))
                                 {
 
                                     NO += ",  HanSuDung = '" + thoihan[0].Replace("'", "''") + "' ";
