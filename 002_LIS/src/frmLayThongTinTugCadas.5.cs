@@ -150,6 +150,10 @@ namespace LIS
                             pr_ThanhTrang.Value = 0;
                         }
                     }
+                    strText = "Update ThuaDat set ";
+                    strText += " NguonGocTat = '" + sNguonGocTat.Replace("'", "''") + "'";
+                    strText += ", nguonGoc = '" + sNguonGoc.Replace("'", "''") + "' ";
+                    strText += " Where SH_BD = " + GiaTriSo(sSoHieuToBanDoTruoc) + " and Ma_Thua = " + GiaTriSo(sSoThuaTruoc);
                     oXuLy.DoSQL(strText);
                 }
             }
