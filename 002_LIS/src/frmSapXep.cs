@@ -85,6 +85,8 @@ namespace LIS
                 while (oReader.Read())
                 {
                     strHo = oReader["HO_CSD"].ToString().Trim();
+                    strTen = string.Empty;
+                    strTen2 = string.Empty;
                     if (strHo != string.Empty)
                     {
                         if (strHo.IndexOf(' ') != -1)
@@ -1651,13 +1653,19 @@ namespace LIS
                     }
                     prbar.PerformStep();
                 }
+                if (i > 0)
+                {
+                    strWhereClause = "Update ThuaDat set Dien_Tich = " + strDienTich + ", Ma_MDSD = '" + ChuoiSQL(strMDSD) + "'";
+                    strWhereClause += " Where SH_BD = " + strSoTo + " and Ma_Thua = " + strSothua;
+                    pro.DoSQL(strWhereClause);
+                }
             }
             prbar.Value = 0;
             MessageBox.Show("OK");
         }
         private void button3_Click(object sender, EventArgs e)
         {
-            string strSQL = "Select a.Ma_CSD, b.MSChu, SoHieuToBanDo, SoThuTuThua ";
+            string strSQL = "Select a.Ma_CSD, b.MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung ";
             strSQL += " from ThuaDat a, MucDichSuDung b Where a.Ma_Thua = b.SoThuTuThua and a.SH_BD = SoHieuToBanDo ";
             strSQL += " order by SoHieuToBanDo, SoThuTuThua";
             pro.ConnectDB(strSQL);
