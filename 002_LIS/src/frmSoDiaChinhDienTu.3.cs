@@ -56,6 +56,7 @@ namespace LIS
                             // in the str_chon fields and d_chonDT. The last row is written after
                             // the loop.
                             DataRow odr1 = otb.Rows[row];
+                            double.TryParse(odr1["DienTich"].ToString().Trim(), out d_DT);
                             // Dien tich
                             str_DT = String.Format("{0:0.0}", d_chonDT);
                             // So sanh Muc dich su dung
@@ -100,7 +101,7 @@ namespace LIS
                                 if (row > 0) s_HanSuDung = s_HanSuDung + str_chonTenMDSD + ": " + str_chonHSD;
                             }
                             // A DienTich value that does not parse leaves the area at 0.
-                            bool bse = double.TryParse(odr1["DienTich"].ToString().Trim(), out d_chonDT);
+                            bool bse = last || double.TryParse(odr1["DienTich"].ToString().Trim(), out d_chonDT);
                             str_chonMDSD = odr1["MucDichSuDung"].ToString().Trim();
                             str_chonHSD = odr1["HanSuDung"].ToString().Trim();
                             str_chonTenMDSD = odr1["Ten_LD"].ToString().Trim();
