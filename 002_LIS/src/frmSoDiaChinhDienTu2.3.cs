@@ -300,7 +300,7 @@ namespace LIS
                         // Single quotes in the date text are doubled so the value stays inside its
                         // SQL string literal.
                         strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = '" + c41fd5e478964d10e988a5c3fb1c46836.Text.Trim().Replace("'", "''") + "' where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                        strSQL = strSQL + " and SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + "";
+                        strSQL = strSQL + " and SH_BD = " + t22_value + " and Ma_Thua = " + i1 + "";
                         c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSQL);
                     }
                     MessageBox.Show("Đã lưu ngày vào sổ địa chính cho các thửa đất đã chọn !", GlobalDefining.messCaption);
@@ -311,7 +311,7 @@ namespace LIS
                     for (int i1 = t21_value; i1 <= t23_value; i1++)
                     {
                         strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = null where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                        strSQL = strSQL + " and SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + "";
+                        strSQL = strSQL + " and SH_BD = " + t22_value + " and Ma_Thua = " + i1 + "";
                         bool r = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSQL);
                     }
                     DialogResult result8 = MessageBox.Show("Đã xóa ngày vào sổ địa chính cho các thửa đất đã chọn !", GlobalDefining.messCaption);

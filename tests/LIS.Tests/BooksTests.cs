@@ -66,6 +66,21 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CadastralBookBySheetSavesAndClearsTheEntryDateOfTheParcels()
+        {
+            frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
+            Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
+            Ui.Get<TextBox>(f, "txtTuThuaSo").Text = "1";
+            Ui.Get<TextBox>(f, "txtDenThuaSo").Text = "2";
+            Ui.Get<TextBox>(f, "txtNgayVaoSo").Text = "15/03/2020";
+            Ui.Click(f, "btnLuuNgay_Click");
+            Assert.Equal("2", TestDb.Scalar("Select Count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and NgayVaoSoDiaChinh = '15/03/2020'"));
+            Ui.Get<TextBox>(f, "txtNgayVaoSo").Text = "";
+            Ui.Click(f, "btnLuuNgay_Click");
+            Assert.Equal("0", TestDb.Scalar("Select Count(*) From ThuaDat Where NgayVaoSoDiaChinh Is Not Null"));
+        }
+
+        [Fact]
         public void GeneralInformationListsTheSplitParcels()
         {
             frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
