@@ -253,12 +253,14 @@ namespace LIS
                                     {
                                         if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
                                     }
+                                    mDT = mDienTichThua;
                                 }
                                 slm = slm + 1;
                             }
                             else
                             {
                                 mGop = false;
+                                mDT = mDienTichThua;
                                 if (i > 0)
                                 {
                                     mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
@@ -278,8 +280,9 @@ namespace LIS
 
 
                         }
-                        // Only when the last row merged into the one before it does the gathered
-                        // area get added, after the final separator.
+                        // The loop never writes the last row, so it is added here. Only when the
+                        // last row merged into the one before it does the gathered area follow it.
+                        mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
                         if (mGop)
                         {                           
                             str = string.Format("{0:0.0}", mDT);
@@ -301,8 +304,8 @@ namespace LIS
             return mHanSuDung;
         }
         /// <summary>
-        /// This is a variant of the term builder. Here the area in brackets is the area of the row
-        /// just before, because the parse at the end of each pass overwrites it. Identical purpose
+        /// This is a variant of the term builder. Here the area in brackets is the area of the
+        /// group of rows just before. Identical purpose
         /// and term pairs add to that area.
         /// </summary>
         private string fHanSuDungSoDiaChinhUTC(string pSQL, string pSQLNganHang)
@@ -351,10 +354,9 @@ namespace LIS
 
                                 if (mHSD == dtRow["HanSuDung"].ToString().Trim())
                                 {
-                                    // mDTCong stays 0, so this line leaves mDT unchanged. The
-                                    // following parse at the end of the pass then replaces it with
-                                    // this row's area.
-                                    mDT = mDTCong + mDT;
+                                    // mDTCong keeps the area gathered so far. The parse at the end
+                                    // of the pass then adds this row's area to it.
+                                    mDTCong = mDT;
                                     mGop = true;mBoDau = false;
                                 }
                                 else
@@ -394,8 +396,10 @@ namespace LIS
 
                             }
                             // The parse happens after the comparisons on purpose. During the next
-                            // pass mDT and the saved name and term all describe this row.
+                            // pass the saved name and term describe this row, and mDT the area
+                            // gathered up to it.
                             double.TryParse(dtRow["DienTich"].ToString().Trim(), out mDT);
+                            if (mGop) mDT = mDTCong + mDT;
                             mMDSD = dtRow["MucDichSuDung"].ToString().Trim();
                             mHSD = dtRow["HanSuDung"].ToString().Trim();
                             mLD = dtRow["Ten_LD"].ToString().Trim();
@@ -785,7 +789,7 @@ namespace LIS
                 else
                 {
                     if (cf21fa7e1b162b6fc3ee4c3fd70bd799e.Checked)
-                        strGT = "chồng là bà";
+                        strGT = "chồng là ông";
                     else
 
                         strGT = "ông";
