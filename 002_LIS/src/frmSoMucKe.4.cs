@@ -191,8 +191,8 @@ namespace LIS
             // When there is no second use and Ma_MDSD is longer than nine characters, the last
             // three characters are taken. Otherwise the three from position 5 are used.
             strSql = strSql + "    IIF ( DienTich2 = 0 and len(Ma_MDSD) > 9,  right(Ma_MDSD,3), MID(Ma_MDSD,5,3) ),  IIF ( DienTich2 = 0 and len(Ma_MDSD) > 9,  right(MDSDQuyHoach,7), MID(MDSDQuyHoach,5,3) ), ";
-            // This test checks DienTich2 > 0, while the two columns before it test DienTich2 = 0.
-            strSql = strSql + "    IIF ( DienTich2 > 0 and len(Ma_MDSD) > 9,        right(MDSDKiemKe,7)  ,  MID(MDSDKiemKe,5,3)) , b.MDSDChiTiet, ";
+            // This test checks DienTich2 = 0, as the two columns before it do.
+            strSql = strSql + "    IIF ( DienTich2 = 0 and len(Ma_MDSD) > 9,        right(MDSDKiemKe,3)  ,  MID(MDSDKiemKe,5,3)) , b.MDSDChiTiet, ";
             strSql = strSql + "  left(right(MucDichChinh,1),1) , IIF (Instr (MDSDCu, '+') > 1, right (MDSDCu, len(MDSDCu) - Instr (MDSDCu, '+') ), MDSDCu),";
             strSql = strSql + "    IIF(HanSuDung2 is not null ,b.HanSuDung2, b.HanSuDung ) AS HanSuDung, ''  AS ThoiHan , IIF(NguonGocTat2 is not null ,NguonGocTat2, NguonGocTat )  AS NguonGoc, ' ', HanCheQSDD, ";
             strSql = strSql + "    ToCu, ThuaCu, DienTichCu - DienTichThoCu,' ', NgayCapCu,  ThoiDiemHinhThanhTaiSan as MucDichSuDungGhep,  ";
