@@ -83,7 +83,7 @@ namespace LIS
                                 {
                                     // The run of equal purposes has ended, so the surviving last
                                     // row (iMSSoMucKe) receives the summed area.
-                                    strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString();
+                                    strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                     strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                                     strDo = strDo + " and MSSoMucKe = " + iMSSoMucKe;
                                     bool a = oData.DoSQL(strDo);
@@ -116,15 +116,15 @@ namespace LIS
 
                             // The parcel has changed, so the previous parcel's merge is closed
                             // here. When this row has TachThua "0", iMSSoMucKeNext already holds
-                            // this new parcel's row. That is why the previous parcel is matched
-                            // through iMSSoMucKeBefore.
+                            // this new parcel's row. That is why the previous parcel is then matched
+                            // through iMSSoMucKeBefore, and otherwise through iMSSoMucKeNext.
                             if (bCongdon)
                             {
                                 //Neu cong don, Update lai mssomucke dau
                                 if (bTachthua)
                                 {
-                                    strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString();
-                                    strDo = strDo + " Where SoHieuToBanDo = " + iSHBD + " and SoThuTuThua = " + iTHua;
+                                    strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                    strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                                     strDo = strDo + " and MSSoMucKe = " + iMSSoMucKe;
                                     bool a = oData.DoSQL(strDo);
                                 }
@@ -132,18 +132,20 @@ namespace LIS
                                 {
                                     // For a parcel that is not split, every row except one is
                                     // deleted, and the survivor gets the last purpose read.
+                                    string sKeep = r["TachThua"].ToString() == "0" ? iMSSoMucKeBefore : iMSSoMucKeNext;
                                     strDo = "Delete from SoMucke ";
                                     strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
-                                    strDo = strDo + " and MSSoMucKe  <>  " + iMSSoMucKeBefore;
+                                    strDo = strDo + " and MSSoMucKe  <>  " + sKeep;
                                     bool a1 = oData.DoSQL(strDo);
                                     //update lai mssomucke dau
                                     strDo = "Update SoMucKe set MDSuDung = '" + SqlEscape(iMDSD) + "'";
                                     strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
-                                    strDo = strDo + " and MSSoMucKe = " + iMSSoMucKeBefore;
+                                    strDo = strDo + " and MSSoMucKe = " + sKeep;
                                     bool a = oData.DoSQL(strDo);
                                 }
                             }
                             // The merge state is reset for each parcel.
+                            dectdientich = decDienTich;
                             bCongdon = false;
                             bTachthua = false;
                             iCheck = 0;
@@ -173,8 +175,8 @@ namespace LIS
                         //Neu cong don, Update lai mssomucke dau
                         if (bTachthua)
                         {
-                            strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString();
-                            strDo = strDo + " Where SoHieuToBanDo = " + iSHBD + " and SoThuTuThua = " + iTHua;
+                            strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                             strDo = strDo + " and MSSoMucKe = " + iMSSoMucKe;
                             bool a = oData.DoSQL(strDo);
                         }
