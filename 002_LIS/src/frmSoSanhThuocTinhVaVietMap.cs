@@ -345,10 +345,11 @@ namespace LIS
                     dtbDatabase = cnGIS.oDataSet.Tables[0];
                     if ((dtbDatabase.Rows.Count > 0))
                     {
-                        // Shown unrounded as the raw sum, while the spatial box is rounded to 2
-                        // decimals. SoSanhThongTin compares the two texts, so any extra digits
-                        // show up as a mismatch.
-                        txtTongDienTichTo.Text = dtbDatabase.Rows[0]["a"].ToString();
+                        // Rounded to 2 decimals like the spatial box, because SoSanhThongTin
+                        // compares the two texts.
+                        Double dbDT = 0;
+                        Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
+                        txtTongDienTichTo.Text = Math.Round(dbDT, 2).ToString();
                     }
                 }
 
