@@ -228,7 +228,7 @@ namespace LIS
         {
             if (todc != string.Empty && thuadc != string.Empty)
             {
-                if (txtDienTichCu.Text.Trim() != "" || txtDienTichCu.Text.Trim() != "0")
+                if (txtDienTichCu.Text.Trim() != "" && txtDienTichCu.Text.Trim() != "0")
                 {
                     if (txtMucDichSDCu.Text.Trim() != "")
                         UpdateParcel(isInsert);
@@ -1479,6 +1479,7 @@ namespace LIS
                 thuac = lvwThuaDat.Items[lvwThuaDat.SelectedIndices[0]].SubItems[1].Text;
                 LoadDataFromDBIndisplay(toc, thuac);
                 mode = "update";
+                isInsert = true;
             }
         }
         

@@ -190,6 +190,7 @@ namespace LIS.Tests
             Ui.Click(f, "btnThemThuaDat_Click");
             Ui.Get<TextBox>(f, "txtToCu").Text = "2";
             Ui.Get<TextBox>(f, "txtThuaCu").Text = "7";
+            Ui.Get<TextBox>(f, "txtDienTichCu").Text = "120";
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "LUC";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1", Scalar("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
