@@ -142,14 +142,14 @@ namespace LIS
 							this.progressBar.Value = 0;
 						}
 					}
-					// The second query picks up mixed-use parcels whose use code is longer than 7
+					// The second query picks up mixed-use parcels whose use code is at least 7
 					// characters. It reads the code as two 3-letter parts: characters 0-2 and
 					// characters 4-6, with one separator between them.
 					this.sql = "Select Ma_MDSD, Dien_Tich, DienTichTho from ThuaDat ";
 					this.sql = this.sql + " Where Ma_Xa = '" + maXa + "'  and SH_BD = " + soTo;
 					// The length filter also guarantees that Substring(4, 3) below has the 7
 					// characters it needs.
-					this.sql += " and len(Ma_MDSD) > 7 ";
+					this.sql += " and len(Ma_MDSD) >= 7 ";
 					this.sql += " order by Ma_MDSD ";
 					// num and num2 are reassigned from each row below; a failed parse sets them to
 					// 0.
@@ -998,9 +998,9 @@ namespace LIS
 					// produce.
 					if (array3[l, m] != 0.0)
 					{
-						// The double is turned into text with the current culture's number
+						// The double is turned into text with invariant-culture number
 						// formatting.
-						streamWriter.WriteLine(" <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + array3[l, m] + "</Data></Cell> ");
+						streamWriter.WriteLine(" <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + array3[l, m].ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
 					}
 					else
 					{
