@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.IO;
 using LIS.Components;
 using System.Data.SQLite;
+using System.Globalization;
 
 namespace LIS
 {
@@ -354,11 +355,13 @@ namespace LIS
             for (int cols = 0; cols < sodong; cols++)
             {
                 string sNumber = "Number";
-                // Only column 1 (Ma_MDSD) is typed as text. Every other grid column is written as
-                // a Number cell.
+                // Column 1 (Ma_MDSD) and empty values are typed as text. Every other grid value is
+                // written as a Number cell.
                 if (cols == 1)
                     sNumber = "String";
-                string sTenChu = grView.Rows[rows].Cells[cols].Value.ToString();
+                string sTenChu = Convert.ToString(grView.Rows[rows].Cells[cols].Value, CultureInfo.InvariantCulture);
+                if (sTenChu == "")
+                    sNumber = "String";
                 
                 // Asterisks in a cell value become plus signs, and the ends are trimmed: " A*B "
                 // becomes "A+B". Any existing spaces inside the value also turn into plus signs.
@@ -369,7 +372,7 @@ namespace LIS
                 
                 fsw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='" + sNumber + "'>" + sTenChu + "</Data></Cell> ");
             }
-            fsw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='Number'>" + dCapDo.ToString() + "</Data></Cell> ");
+            fsw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='Number'>" + dCapDo.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
             fsw.WriteLine(" </Row> ");
             i = i + 1;
             sSo = grView.Rows[rows].Cells[0].Value.ToString();
