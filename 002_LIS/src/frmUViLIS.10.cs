@@ -66,14 +66,12 @@ namespace LIS
 			}
 			catch 
 			{
-				// BienDongThuaDat runs again here after a failure, outside any try, so an
-				// exception it throws leaves this handler before the message and before
-				// progressBar1 is hidden.
-				BienDongThuaDat();
+				// BienDongThuaDat runs again here after a failure; an exception it throws is
+				// swallowed so the message still shows and progressBar1 is hidden.
+				try { BienDongThuaDat(); } catch {}
 				MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
-			// Reached only when neither path above has thrown; otherwise the progress bar stays
-			// visible.
+			// Reached after either path above, so progressBar1 is hidden in both.
 			progressBar1.Visible=false;
 		}
 
@@ -82,16 +80,16 @@ namespace LIS
 		private void truongOracle()
 		{
 
-			// These three ALTERs share one block: if NguoiID already exists, diaDanhO and DN are
-			// never attempted by this block.
+			// These three ALTERs are each attempted on their own: if NguoiID already exists,
+			// diaDanhO and DN are still attempted.
 			try
 			{
 				sql = "ALTER TABLE ThuaDat  add  NguoiID int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  diaDanhO nvarchar(100) Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  DN bit Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 			}
 			catch{}
 			try
@@ -519,35 +517,34 @@ namespace LIS
 			{
 			}
 
-			// All twelve Nguoi code columns share one block, so the first one that already exists
-			// stops the remaining ALTERs; on a database where codetendc exists, none of the later
-			// ones are added.
+			// All twelve Nguoi code columns share one block, but each ALTER is attempted on its
+			// own, so one that already exists does not stop the remaining ones.
 			try
 			{
 				sql = "ALTER TABLE Nguoi  add  codetendc int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten2 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten3 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten4 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten5 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten6 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten7 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten8 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten9 nvarchar(50) null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten89 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 				sql = "ALTER TABLE Nguoi  add  codeten99 int Null";
-				doSQLKH(sql);
+				try { doSQLKH(sql); } catch {}
 			}
 			catch
 			{
