@@ -209,6 +209,17 @@ namespace LIS
                         this.ProgressBar1.PerformStep();
                     }
                 }
+                if (maCSD != "")
+                {
+                    sql = "Update Nguoi set  ";
+                    sql += " Ma_CSD = Ma_CSD + '," + maCSD.Replace("'", "''") + "'";
+                    sql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
+                    sql += " and SoHieuToBanDo = " + soHieuToBanDo;
+                    sql += " and SoThuTuThua = " + soThuTuThua;
+                    sql += " and c.TrangThai = 1 and c.xaID =  " + this.strXaID + ")";
+                    sql = sql + " and MaCSD = " + maCSD;
+                    this.Execute(sql);
+                }
             }
         }
         private bool checkNguoi(string NguoiID)
@@ -242,10 +253,11 @@ namespace LIS
             string sql = "";
             this.strSQL = " select a.Ma_CSD, a.MaCSD  ,b.MaCSD as masochu, c.MaCSD as masochu2, a.nguoiID ";
             this.strSQL += "  from Nguoi a, DangKyThua b, ThuaDat c  ";
-            this.strSQL += " a.NguoiID = b.NguoiID and b.ThuaDatID = c.ThuaDatID  and c.TrangThai = 1 and b.TrangThai = 1  ";
+            this.strSQL += " Where a.NguoiID = b.NguoiID and b.ThuaDatID = c.ThuaDatID  and c.TrangThai = 1 and b.TrangThai = 1  ";
             this.strSQL = this.strSQL + "  and c.xaID = " + this.strXaID;
             this.strSQL += "  group by  a.Ma_CSD, a.MaCSD,b.MaCSD, c.MaCSD , a.nguoiID  ";
             this.strSQL += "   order by c.MaCSD, a.nguoiID, a.Ma_CSD ";
+            this.ExecuteSQL(this.strSQL);
             bool flag = this.ds.Tables.Count > 0;
             if (flag)
             {
@@ -276,6 +288,7 @@ namespace LIS
                             bool blnFlag2 = this.Execute(sql);
                         }
                         count = 0;
+                        nguoiIDGoc = dataRow["nguoiID"].ToString();
                     }
                     maCSD = dataRow["MaCSD"].ToString();
                     maSoChu = dataRow["masochu"].ToString();
