@@ -133,9 +133,9 @@ namespace LIS
             // in each DaChinhSua check below.
             if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
             {
-                // Both bounds are inclusive. The dates are written with ToShortDateString, so the
-                // text compared depends on the current culture's short date pattern.
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.ToShortDateString() + "' and a.ngayChinhSua <= '" + c02c779e716db4d3c41dcbfed1c914f1c.ToShortDateString() + "' ";
+                // Both bounds are inclusive of whole days. The dates are written as yyyyMMdd, so the
+                // text compared does not depend on the current culture.
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + "  ";
             strQry1 = strQry1 + " and soThuTuThua = " + giaTriSoSQL(SoHieuThua);
@@ -162,7 +162,7 @@ namespace LIS
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
             if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.ToShortDateString() + "' and a.ngayChinhSua <= '" + c02c779e716db4d3c41dcbfed1c914f1c.ToShortDateString() + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and NguoiID = " + giaTriSoSQL(NguoiID);
             prc_LoadTableSQLmoi(strQry1);
@@ -190,7 +190,7 @@ namespace LIS
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
             if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.ToShortDateString() + "' and a.ngayChinhSua <= '" + c02c779e716db4d3c41dcbfed1c914f1c.ToShortDateString() + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and ( SoHieuGiayChungNhan is not null and SoHieuGiayChungNhan <> '0' ) and GiayChungNhanID = " + giaTriSoSQL(GiayChungNhanID);
             prc_LoadTableSQLmoi(strQry1);
@@ -214,7 +214,7 @@ namespace LIS
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
             if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.ToShortDateString() + "' and a.ngayChinhSua <= '" + c02c779e716db4d3c41dcbfed1c914f1c.ToShortDateString() + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and DonDangKyID = " + giaTriSoSQL(DonDangKyID);
             prc_LoadTableSQLmoi(strQry1);
@@ -243,7 +243,7 @@ namespace LIS
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
             if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.ToShortDateString() + "' and a.ngayChinhSua <= '" + c02c779e716db4d3c41dcbfed1c914f1c.ToShortDateString() + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and ThuaDatID = " + giaTriSoSQL(daMucDichSuDungID);
             prc_LoadTableSQLmoi(strQry1);
