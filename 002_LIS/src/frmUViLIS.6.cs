@@ -116,7 +116,7 @@ namespace LIS
 
             try
             {
-                ok = DoSQL("update ThuaDat set  qtsd = null, donViChinhSua = null, hinhTheThuaDat = null,  ");
+                ok = DoSQL("update ThuaDat set  qtsd = null, donViChinhSua = null, hinhTheThuaDat = null  ");
             }
             catch
             { }
