@@ -90,7 +90,7 @@ namespace LIS
                     strSQL += ",  fileName,  filePath, TrangThai )  ";
                     strSQL += " Values(" + quanLySoDienTuId() + ", " + thuaDatId(dr["soToBanDo"].ToString(), dr["soThua"].ToString());
                     strSQL += ", " + SqlText(dr["soToBanDo"].ToString()) + ", " + SqlText(dr["soThua"].ToString());
-                    strSQL += " ," + dblDienTichThongKe;
+                    strSQL += " ," + dblDienTichThongKe.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                     if (dr["diaChiThuaDat"].ToString() != "")
                     {
@@ -134,10 +134,10 @@ namespace LIS
                     }
                     if (dr["nguonGocSuDung"].ToString() != "")
                     {
-                        // Keeps at most 250 characters of the quote-escaped text.
+                        // Keeps at most 250 characters of the text, cut before escaping.
                         if (dr["nguonGocSuDung"].ToString().Length > 250)
                         {
-                            strSQL += " ,N'" + dr["nguonGocSuDung"].ToString().Replace("'", "''").Substring(0, 250) + "'";
+                            strSQL += " ,N'" + dr["nguonGocSuDung"].ToString().Substring(0, 250).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -152,14 +152,14 @@ namespace LIS
                     if (dr["maNguonGocSuDung"].ToString() != "")
                     {
                         // The length is tested on the trimmed text before escaping. Longer values
-                        // are cut to the first 48 characters of the escaped text.
+                        // are cut to the first 48 characters before escaping.
                         if (dr["maNguonGocSuDung"].ToString().Trim().Length < 48)
                         {
                             strSQL += " ,N'" + dr["maNguonGocSuDung"].ToString().Trim().Replace("'", "''") + "'";
                         }
                         else
                         {
-                            strSQL += " ,N'" + dr["maNguonGocSuDung"].ToString().Trim().Replace("'", "''").Substring(0, 48) + "'";
+                            strSQL += " ,N'" + dr["maNguonGocSuDung"].ToString().Trim().Substring(0, 48).Replace("'", "''") + "'";
                         }
 
                     }
