@@ -520,8 +520,8 @@ namespace LIS
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + row["SoHieuToBanDo"].ToString() + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + row["SoThuTuThua"].ToString() + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'></Data></Cell>");
-                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + Row2["FileName"].ToString() + "</Data></Cell>");
-                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + Row2["FilePath"].ToString() + "</Data></Cell>");
+                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Row2["FileName"].ToString()) + "</Data></Cell>");
+                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Row2["FilePath"].ToString()) + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");
