@@ -97,7 +97,7 @@ namespace LIS
 
                         if (rows["SoHoSoGoc"].ToString().Trim() != "" && rows["SoHoSoGoc"].ToString().Trim() != "0")
                         {
-                            strSQL += ", SoHoSoGoc =  '" + rows["SoGCN"].ToString().Trim().Replace("'", "''") + "' ";
+                            strSQL += ", SoHoSoGoc =  '" + rows["SoHoSoGoc"].ToString().Trim().Replace("'", "''") + "' ";
                         }
                         else
                         {
@@ -214,8 +214,9 @@ namespace LIS
             strSQL = " delete from DaMucDichSuDungPhapLy Where GiayChungNhanID in ";
             strSQL += " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + ixa + " ) ";
             DoSQL(strSQL);
-            strSQL = " delete from GiayChungNhan Where XaID = " + ixa + " ) ";
-            strSQL = " delete from  SoVaoSoGiayChungNhan Where XaID = " + ixa + " ) ";
+            strSQL = " delete from GiayChungNhan Where XaID = " + ixa + " ";
+            ok = DoSQL(strSQL);
+            strSQL = " delete from  SoVaoSoGiayChungNhan Where XaID = " + ixa + " ";
             ok = DoSQL(strSQL);
             strSQL = " delete from SoHieuGiayChungNhan Where SoHieuGiayChungNhanID  in ";
             strSQL += " (select Distinct SoHieuGiayChungNhanID from GiayChungNhan Where XaID = " + ixa + " ) ";
@@ -440,7 +441,7 @@ namespace LIS
 
                         if (LIS.Components.GlobalDefining.strMaTinh != "68")
                         {
-                            if (Convert.ToBoolean(rows["DuDieuKienCapGiay"].ToString()))
+                            if (rows["DuDieuKienCapGiay"] != DBNull.Value && Convert.ToBoolean(rows["DuDieuKienCapGiay"].ToString()))
                             {
                                 strSQL += " , 1 ";
                             }
