@@ -909,9 +909,9 @@ namespace LIS
 
                         sqlStr = "Update daMucDichSuDung set ";
 
-                        // s is concatenated with the current culture's number format, so a
-                        // fractional value may be written with a comma as the decimal separator.
-                        sqlStr = sqlStr + "  DienTich = '" + s + "'";
+                        // s is written with the invariant number format, so a fractional value
+                        // always uses a dot as the decimal separator.
+                        sqlStr = sqlStr + "  DienTich = '" + s.ToString(CultureInfo.InvariantCulture) + "'";
 
                         sqlStr = sqlStr + " Where soHieuToBanDo = " + SqlNumber(dr["SH_BD"]);
 
@@ -935,7 +935,7 @@ namespace LIS
 
                         sqlStr = "Update daMucDichSuDung set ";
 
-                        sqlStr = sqlStr + "  DienTich = '" + st + "'";
+                        sqlStr = sqlStr + "  DienTich = '" + st.ToString(CultureInfo.InvariantCulture) + "'";
 
                         sqlStr = sqlStr + " Where soHieuToBanDo = " + SqlNumber(dr["SH_BD"]);
 
