@@ -213,6 +213,16 @@ namespace LIS
                         prb.PerformStep(); //Tang gia tri thanh tien trinh
                     }
                 }
+                if (Ma_CSD != "")
+                {
+                    strSql = "Update Nguoi set  ";
+                    strSql = strSql + " Ma_CSD = Ma_CSD + '," + Ma_CSD.Replace("'", "''") + "'";
+                    strSql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
+                    strSql = strSql + " and SoHieuToBanDo = " + giaTriSql(SH_BD);
+                    strSql = strSql + " and SoThuTuThua = " + giaTriSql(sMa_Thua);
+                    strSql = strSql + " and c.TrangThai = 1 and c.xaID =  " + strXaId + ")";
+                    bool o6 = execSQL(strSql);
+                }
             }
 
 
@@ -236,8 +246,9 @@ namespace LIS
             strSQL += "  soHieuToBanDo, SoThuTuThua from Nguoi a, DangKyThua b, ThuaDat c  ";
             strSQL += "  Where a.NguoiID = b.NguoiID and b.ThuaDatID = c.ThuaDatID ";
             strSQL += "  and a.maCSD<> b.MaCSD and b.MaCSD = c.MaCSD ";
-            strSQL += "  order by c.MaCSD, a.Ma_CSD  ";
             strSQL = strSQL + "  and c.xaID = " + strXaId;
+            strSQL += "  order by c.MaCSD, a.Ma_CSD  ";
+            execQuery(strSQL);
             if (ds.Tables.Count > 0)
             {
                 dt = ds.Tables[0];
@@ -246,8 +257,8 @@ namespace LIS
                     String sql2 = "Select a.MaCSD, a.NguoiID, b.DangKyThuaID, c.thuaDatId ";
                     sql2 += "from Nguoi a, DangKyThua b, ThuaDat c  ";
                     sql2 += " Where a.nguoiId = b.nguoiId and b.ThuaDatID = c.ThuaDatID ";
-                    sql2 = sql2 + " and c.TrangThai = 1 and c.xaID =  " + strXaId + " order by c.ThuaID ";
-                    sql2 = sql2 + " and a.MaCSD = " + row["MaCSD"].ToString();
+                    sql2 = sql2 + " and c.TrangThai = 1 and c.xaID =  " + strXaId;
+                    sql2 = sql2 + " and a.MaCSD = " + row["MaCSD"].ToString() + " order by c.ThuaID ";
                     execQuery(sql2);
                     if (ds.Tables.Count > 0)
                     {
