@@ -630,7 +630,12 @@ namespace LIS
                     }
                     frmViLis.GiaTriStrSQL += " 231, null,  ";
                     frmViLis.GiaTriStrSQL += " 1 )";
-                    ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    bool bolNguoiOk = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    if (!bolNguoiOk)
+                    {
+                        this.prb_Main.PerformStep();
+                        continue;
+                    }
                     String strTemp3 = lay_nguoi_id_moi_nhat();
 
                     frmViLis.GiaTriStrSQL = " INSERT INTO ThongTinBoSung(NguoiID, LoaiGiayTo,SoGiayTo,NgayCap, NoiCap,  ";
@@ -682,11 +687,11 @@ namespace LIS
                     {
                         if (odr["LoaiGiayTo1"].ToString() == "CMND")
                         {
-                            frmViLis.GiaTriStrSQL += " N'Công an " + odr["CAP_TAI"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'Công an " + odr["CAP_TAI"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["CAP_TAI"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["CAP_TAI"].ToString().Replace("'", "''") + "',";
                         }
                     }
                     else
@@ -862,11 +867,11 @@ namespace LIS
                                 strSQL += " 1 )";
                                 bolSuccess = ket_noi_voi_co_so_du_lieu(strSQL);
 
-                                strTemp3 = lay_nguoi_id_moi_nhat();
+                                String strTemp5 = lay_nguoi_id_moi_nhat();
 
                                 frmViLis.GiaTriStrSQL = " INSERT INTO ThongTinBoSung(NguoiID, LoaiGiayTo,SoGiayTo,NgayCap, NoiCap,  ";
                                 frmViLis.GiaTriStrSQL += " laThongTinCuaChuThe,LaThongTinChinh, TrangThai) Values ( ";
-                                frmViLis.GiaTriStrSQL += strTemp3 + ", 'CMND', ";
+                                frmViLis.GiaTriStrSQL += strTemp5 + ", 'CMND', ";
 
                                 if (odr["CMNDVC"].ToString() != "")
                                 {
@@ -2405,7 +2410,14 @@ namespace LIS
 
                     if (odr["HanSuDung"].ToString() != "")
                     {
-                        strSQL += ", '" + C2M(odr["HanSuDung"].ToString().Replace("'", "''")) + "'";
+                        if (odr["HanSuDung"].ToString().Contains("/"))
+                        {
+                            strSQL += ", '" + C2M(odr["HanSuDung"].ToString().Replace("'", "''")) + "'";
+                        }
+                        else
+                        {
+                            strSQL += ", null ";
+                        }
                     }
                     else
                     {
