@@ -243,7 +243,7 @@ namespace LIS
 
             try
             {
-                result = DoSQL("update ThuaDat set  qtsd = null, donViChinhSua = null, hinhTheThuaDat = null,  ");
+                result = DoSQL("update ThuaDat set  qtsd = null, donViChinhSua = null, hinhTheThuaDat = null  ");
             }
             catch { }
 
