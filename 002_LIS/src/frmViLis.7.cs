@@ -258,7 +258,7 @@ namespace LIS
                     // so the header insert above must come before this loop.
                     sql = sql + " Values(" + getPaperID() + ", " + getThuaDatID( dr["soToBanDo"].ToString(), dr["soThua"].ToString());
                     sql = sql + ", " + sqlNumber(dr["soToBanDo"]) + ", " + sqlNumber(dr["soThua"]);
-                    sql = sql + " ," + madat;
+                    sql = sql + " ," + madat.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     // Empty text is stored as SQL null. The N prefix keeps Unicode text intact,
                     // and doubled quotes keep a value inside its literal.
                     if( dr["diaChiThuaDat"].ToString() != "")
