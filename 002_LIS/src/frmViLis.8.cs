@@ -378,7 +378,7 @@ namespace LIS
 
                 // thực hiện du lieu file scan.
                 _Query = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, CapLichSu from Paper a, HoSoQuet b Where    ";
-                _Query += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                _Query += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                 _Query += " and a.MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
                 _Query += "  Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, CapLichSu ";
                 _Query += " order by  SoGiayChungNhan ";
@@ -437,7 +437,7 @@ namespace LIS
                     }
                 }
                 //cap nhat va KhoHoSo2 = null va dayHoSo2= null
-                _Query = "Update HoSoQuet set GhiChu = null";
+                _Query = "Update DanhSachHoSoQuet set GhiChu = null";
                 ExecSQLUpdate(_Query);
                 _Query = "Update HoSoQuet set khoHoSo2 = null, dayHoSo2= null ";
                 ExecSQLUpdate(_Query);
