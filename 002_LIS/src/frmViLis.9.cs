@@ -60,7 +60,7 @@ namespace LIS
                         gcn = rw["SoGiayChungNhan"].ToString();
                         string[] words;
                         words = rw["SoGiayChungNhan"].ToString().Split('+');
-                        if (words.Length < 1)
+                        if (words.Length < 2)
                             words = rw["SoGiayChungNhan"].ToString().Split(';');
 
                         if (words.Length > 0)
@@ -69,7 +69,7 @@ namespace LIS
 
                         vaoso= rw["SoVaoSo"].ToString();
                         words = rw["SoVaoSo"].ToString().Split('+');
-                        if (words.Length < 1)
+                        if (words.Length < 2)
                             words = rw["SoVaoSo"].ToString().Split(';');
                         if (words.Length > 0)
                             vaoso = words[0];
@@ -487,7 +487,7 @@ namespace LIS
 
                         if (rw["SoHoSoGoc"].ToString().Trim() != "" && rw["SoHoSoGoc"].ToString().Trim() != "0")
                         {
-                            sql = sql + ", SoHoSoGoc =  '" + quoteSql(rw["SoGCN"].ToString().Trim()) + "' ";
+                            sql = sql + ", SoHoSoGoc =  '" + quoteSql(rw["SoHoSoGoc"].ToString().Trim()) + "' ";
                         }
                         else
                         {
