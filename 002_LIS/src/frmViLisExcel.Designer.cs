@@ -840,7 +840,7 @@ namespace LIS
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + dr["HanSuDung"].ToString() + "</Data></Cell> ");
                                     }
                                 }
-                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + dr["QuaTrinhThayDoi"].ToString() + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["QuaTrinhThayDoi"].ToString()) + "</Data></Cell> ");
 
                                 sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
@@ -1285,7 +1285,7 @@ namespace LIS
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                 }
 
-                                if (strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh")
+                                if (bimcanh)
                                 {
                                     sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
                                 }
@@ -1469,7 +1469,7 @@ namespace LIS
                                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                         }
 
-                                        if (strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh" && strdia_danho != "Xâm canh")
+                                        if (bimcanh)
                                         {
                                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
                                         }
