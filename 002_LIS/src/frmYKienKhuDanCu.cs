@@ -392,6 +392,9 @@ namespace LIS
             string s = " . . . . . ";
             if (n > 0)
                 s = n.ToString();
+            // The neighbour lookups below fill the rows only when the staff left them all empty.
+            if (n == 0)
+            {
             iThua2 = iThua - 1;
             lb1.Text = sTitle + "-" + iThua2;
             sQuery = "Select Ho_CSD & \" \" & Ten_CSD as HoTen, Dia_DanhO, Dia_Chi From ChuSd a, ThuaDat b ";
@@ -404,8 +407,6 @@ namespace LIS
                 DataTable oReader = oDsThua.Tables[0];
                 if (oReader.Rows.Count > 0)
                 {
-                    // Row 1 is always overwritten when the parcel -1 lookup finds an owner,
-                    // replacing any name typed into that row.
                     txtNguoi1.Text = oReader.Rows[0]["HoTen"].ToString();
                     sDaNhan = oReader.Rows[0]["Dia_DanhO"].ToString().Trim();
                     if (sDaNhan != "Xâm canh" && sDaNhan != "Xâm canh" && sDaNhan != "Xâm canh")
@@ -583,6 +584,7 @@ namespace LIS
                     }
                 }
             }
+            }
             //In các thông tin chủ sử dụng và đất ở ra word
             oCmd = new OleDbCommand();
             //Mở kết nối
@@ -695,7 +697,7 @@ namespace LIS
 
             oPData.oConnect.Close();
             wApp = new Word.Application();
-            wDoc = new Word.Document();
+            wDoc = null;
             // Word runs hidden, so staff see only the saved file when it opens at the end.
             wApp.Visible = false;
             //Lấy biểu mẫu để lập mẫu mà load vào wdoc
@@ -862,7 +864,7 @@ namespace LIS
                     if (fieldName == "Nguoi2")
                     {
                         field.Select();
-                        if (txtNguoi1.Text.Trim() != "")
+                        if (txtNguoi2.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtNguoi2.Text.Trim());
                         }
@@ -874,7 +876,7 @@ namespace LIS
                     if (fieldName == "DiaChi2")
                     {
                         field.Select();
-                        if (txtDiaChi1.Text.Trim() != "")
+                        if (txtDiaChi2.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtDiaChi2.Text.Trim());
                         }
@@ -886,7 +888,7 @@ namespace LIS
                     if (fieldName == "Nguoi3")
                     {
                         field.Select();
-                        if (txtNguoi1.Text.Trim() != "")
+                        if (txtNguoi3.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtNguoi3.Text.Trim());
                         }
@@ -898,7 +900,7 @@ namespace LIS
                     if (fieldName == "DiaChi3")
                     {
                         field.Select();
-                        if (txtDiaChi1.Text.Trim() != "")
+                        if (txtDiaChi3.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtDiaChi3.Text.Trim());
                         }
@@ -911,7 +913,7 @@ namespace LIS
                     if (fieldName == "Nguoi4")
                     {
                         field.Select();
-                        if (txtNguoi1.Text.Trim() != "")
+                        if (txtNguoi4.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtNguoi4.Text.Trim());
                         }
@@ -923,7 +925,7 @@ namespace LIS
                     if (fieldName == "DiaChi4")
                     {
                         field.Select();
-                        if (txtDiaChi1.Text.Trim() != "")
+                        if (txtDiaChi4.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtDiaChi4.Text.Trim());
                         }
@@ -936,7 +938,7 @@ namespace LIS
                     if (fieldName == "Nguoi5")
                     {
                         field.Select();
-                        if (txtNguoi1.Text.Trim() != "")
+                        if (txtNguoi5.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtNguoi5.Text.Trim());
                         }
@@ -948,7 +950,7 @@ namespace LIS
                     if (fieldName == "DiaChi5")
                     {
                         field.Select();
-                        if (txtDiaChi1.Text.Trim() != "")
+                        if (txtDiaChi5.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtDiaChi5.Text.Trim());
                         }
