@@ -1178,7 +1178,7 @@ namespace LIS
                                             else
                                             {
                                                 sB += "                     <gioiTinh>0</gioiTinh>\n";
-                                                isVoChong = true;
+                                                isVoChong = false;
                                             }
                                             sB += "                     <maSoThue></maSoThue>\n";
                                             sB += "                     <quocTichId>VNM</quocTichId>\n";
@@ -1262,14 +1262,14 @@ namespace LIS
                                                 {
                                                     iNguoiid0 = add_no + iNguoiid;
                                                     hgd = true;
-                                                    sdantoc = dr0["dantocID2"].ToString().Trim();
+                                                    sdantoc = dr1["dantocID2"].ToString().Trim();
                                                     sB += "               <ThongTinCaNhan>\n";
                                                     sB += "                  <DC_CaNhan>\n";
                                                     sB += "                     <caNhanId>" + iNguoiid0 + "</caNhanId>\n";
                                                     sB += "                     <hoTen>" + dr1["HoTen2"].ToString() + "</hoTen>\n";
                                                     sB += "                     <ngaySinh />\n";
-                                                    sB += "                     <namSinh>" + dr0["namSinh2"].ToString() + "</namSinh>\n";
-                                                    if (dr0["gioiTinh2"].ToString() == "True" || dr0["gioiTinh2"].ToString() == "1")
+                                                    sB += "                     <namSinh>" + dr1["namSinh2"].ToString() + "</namSinh>\n";
+                                                    if (dr1["gioiTinh2"].ToString() == "True" || dr1["gioiTinh2"].ToString() == "1")
                                                     {
                                                         sB += "                     <gioiTinh>1</gioiTinh>\n";
                                                     }
@@ -1280,7 +1280,7 @@ namespace LIS
                                                     sB += "                     <maSoThue></maSoThue>\n";
                                                     sB += "                     <quocTichId>VNM</quocTichId>\n";
                                                     sB += "                     <danTocId>" + sdantoc + "</danTocId>\n";
-                                                    sB += "                     <diaChi>" + dr0["diaChi2"].ToString() + "</diaChi>\n";
+                                                    sB += "                     <diaChi>" + dr1["diaChi2"].ToString() + "</diaChi>\n";
                                                     sB += "                     <ThongTinGiayToTuyThan>\n";
                                                     isC = false;
                                                     sF = " select * from ThongTinBoSung Where  ";
@@ -1400,7 +1400,7 @@ namespace LIS
                                     sB += "                     <chuHoId>" + iNguoiid + "</chuHoId>\n";
                                     if (hgd)
                                     {
-                                        sB += "                     <voChongChuHoId>" + iNguoiid + "</voChongChuHoId>\n";
+                                        sB += "                     <voChongChuHoId>" + iNguoiid0 + "</voChongChuHoId>\n";
                                     }
                                     else
                                     {
