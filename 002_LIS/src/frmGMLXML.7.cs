@@ -601,7 +601,7 @@ namespace LIS
             file.WriteLine("      <dienTich>" + dienTich + "</dienTich>");
             file.WriteLine("      <dienTichPhapLy>" + dienTichPhapLy + "</dienTichPhapLy>");
             file.WriteLine("      <laDoiTuongChiemDat>0</laDoiTuongChiemDat>");
-            file.WriteLine("      <diaChi>" + diaChiThua + "</diaChi>");
+            file.WriteLine("      <diaChi>" + System.Security.SecurityElement.Escape(diaChiThua) + "</diaChi>");
             if (rongoc == "True" || rongoc == "1")
             {
                 file.WriteLine("      <inSoLieuCu>1</inSoLieuCu>");
@@ -934,7 +934,7 @@ namespace LIS
                                 file.WriteLine("      <DC_CaNhan>");
                                 file.WriteLine("         <caNhanId>" + voChongId + "</caNhanId>");
                                 file.WriteLine("         <loaiDoiTuongSuDungDat>" + strDoiTuongID + "</loaiDoiTuongSuDungDat>");
-                                file.WriteLine("         <hoTen>" + row["HoTen2"].ToString() + "</hoTen>");
+                                file.WriteLine("         <hoTen>" + System.Security.SecurityElement.Escape(row["HoTen2"].ToString()) + "</hoTen>");
                                 file.WriteLine("         <ngaySinh />");
                                 file.WriteLine("         <namSinh>" + row["namSinh2"].ToString() + "</namSinh>");
                                 if (row["gioiTinh2"].ToString() == "True" || row["gioiTinh2"].ToString() == "1")
@@ -948,7 +948,7 @@ namespace LIS
                                 file.WriteLine("         <maSoThue></maSoThue>");
                                 file.WriteLine("         <quocTichId>VNM</quocTichId>");
                                 file.WriteLine("         <danTocId>" + diaChiHTT + "</danTocId>");
-                                file.WriteLine("         <diaChi>" + row["diaChi2"].ToString() + "</diaChi>");
+                                file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi2"].ToString()) + "</diaChi>");
                                 file.WriteLine("         <ThongTinGiayToTuyThan>");
                                 checkExitsData = false;
                                 subSQL = " select * from ThongTinBoSung Where  ";
@@ -1079,7 +1079,7 @@ namespace LIS
                             file.WriteLine("         <voChongChuHoId />");
                         }
 
-                        file.WriteLine("         <diaChi>" + diaChiDK + "</diaChi>");
+                        file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(diaChiDK) + "</diaChi>");
                         file.WriteLine("         <ThanhVienHoGiaDinh />");
 
                         file.WriteLine("      </DC_HoGiaDinh>");
@@ -1135,7 +1135,7 @@ namespace LIS
                             file.WriteLine("            <maDoanhNghiep />");
                             file.WriteLine("            <maSoThue />");
                             file.WriteLine("            <loaiToChuc>" + strDoiTuongID + "</loaiToChuc>");
-                            file.WriteLine("            <diaChi>" + row["diaChi"].ToString().Trim() + "</diaChi>");
+                            file.WriteLine("            <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi"].ToString().Trim()) + "</diaChi>");
 
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
@@ -1227,7 +1227,7 @@ namespace LIS
                             file.WriteLine("            <maDoanhNghiep />");
                             file.WriteLine("            <maSoThue />");
                             file.WriteLine("            <loaiToChuc>" + strDoiTuongID + "</loaiToChuc>");
-                            file.WriteLine("            <diaChi>" + row["diaChi"].ToString().Trim() + "</diaChi>");
+                            file.WriteLine("            <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi"].ToString().Trim()) + "</diaChi>");
 
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
@@ -1454,8 +1454,8 @@ namespace LIS
                                 {
                                     file.WriteLine("           <DC_ChiTietHoSoQuet>");
                                     file.WriteLine("              <chiTietHoSoQuetId>" + row2["PaperID"] + "</chiTietHoSoQuetId>");
-                                    file.WriteLine("              <tenFile>" + row2["FileName"] + "</tenFile>");
-                                    file.WriteLine("              <moTa>" + row2["GhiChu"] + "</moTa>");
+                                    file.WriteLine("              <tenFile>" + System.Security.SecurityElement.Escape(row2["FileName"].ToString()) + "</tenFile>");
+                                    file.WriteLine("              <moTa>" + System.Security.SecurityElement.Escape(row2["GhiChu"].ToString()) + "</moTa>");
 
                                     if (row2["FileName"].ToString().Contains("GCN"))
                                     {
