@@ -508,9 +508,9 @@ namespace LIS
                     tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa> ");
                     tw.WriteLine("<quocTichID11/> ");
                     tw.WriteLine("<quocTichID12/> ");
-                    tw.WriteLine("<hoTen>" + dr["HoTen"].ToString() + "</hoTen> ");
-                    tw.WriteLine("<ten>" + dr["Ten"].ToString() + "</ten> ");
-                    tw.WriteLine("<hoDem>" + dr["HoDem"].ToString() + "</hoDem> ");
+                    tw.WriteLine("<hoTen>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString()) + "</hoTen> ");
+                    tw.WriteLine("<ten>" + System.Security.SecurityElement.Escape(dr["Ten"].ToString()) + "</ten> ");
+                    tw.WriteLine("<hoDem>" + System.Security.SecurityElement.Escape(dr["HoDem"].ToString()) + "</hoDem> ");
                     // NamSinh is copied as it stands into an xs:int column. Any non-integer text
                     // stored there fails when the file is loaded against the schema.
                     tw.WriteLine("<namSinh>" + dr["NamSinh"].ToString() + "</namSinh> ");
@@ -546,9 +546,9 @@ namespace LIS
                     tw.WriteLine("<quocTichID22/> ");
                     // The second person's fields are copied as they are. Rows with no second
                     // person produce empty elements.
-                    tw.WriteLine("<hoTen2>" + dr["HoTen2"].ToString() + "</hoTen2> ");
-                    tw.WriteLine("<ten2>" + dr["Ten2"].ToString() + "</ten2> ");
-                    tw.WriteLine("<hoDem2>" + dr["HoDem2"].ToString() + "</hoDem2> ");
+                    tw.WriteLine("<hoTen2>" + System.Security.SecurityElement.Escape(dr["HoTen2"].ToString()) + "</hoTen2> ");
+                    tw.WriteLine("<ten2>" + System.Security.SecurityElement.Escape(dr["Ten2"].ToString()) + "</ten2> ");
+                    tw.WriteLine("<hoDem2>" + System.Security.SecurityElement.Escape(dr["HoDem2"].ToString()) + "</hoDem2> ");
                     tw.WriteLine("<namSinh2>" + dr["NamSinh2"].ToString() + "</namSinh2> ");
                     tw.WriteLine("<danTocId2/> ");
                     tw.WriteLine("<diaChi2/> ");
@@ -660,7 +660,7 @@ namespace LIS
                     tw.WriteLine("<dienTich>" + dr["Dien_Tich"].ToString() + "</dienTich> ");
                     tw.WriteLine("<dienTichPhapLy>" + dr["dienTichPhapLy"].ToString() + "</dienTichPhapLy> ");
                     tw.WriteLine("<khuDanCu>0</khuDanCu> ");
-                    tw.WriteLine("<diaChi>" + dr["diaChi"].ToString() + "</diaChi> ");
+                    tw.WriteLine("<diaChi>" + System.Security.SecurityElement.Escape(dr["diaChi"].ToString()) + "</diaChi> ");
                     tw.WriteLine("<nguonGocHinhThanh/> ");
                     tw.WriteLine("<trangThai>1</trangThai> ");
                     // dienTichBanDo reuses the row's dienTich value rather than a separate source
