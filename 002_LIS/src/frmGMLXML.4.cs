@@ -1631,8 +1631,8 @@ namespace LIS
                                         {
                                             sB += "                       <DC_ChiTietHoSoQuet>\n";
                                             sB += "                          <chiTietHoSoQuetId>" + dR1["PaperID"].ToString() + "</chiTietHoSoQuetId>\n";
-                                            sB += "                          <tenFile>" + dR1["FileName"].ToString() + "</tenFile>\n";
-                                            sB += "                          <moTa>" + dR1["GhiChu"].ToString() + "</moTa>\n";
+                                            sB += "                          <tenFile>" + System.Security.SecurityElement.Escape(dR1["FileName"].ToString()) + "</tenFile>\n";
+                                            sB += "                          <moTa>" + System.Security.SecurityElement.Escape(dR1["GhiChu"].ToString()) + "</moTa>\n";
                                             if (dR1["FileName"].ToString().Contains("GCN"))
                                             {
                                                 sB += "                          <laGiayToVeNguonGoc>0</laGiayToVeNguonGoc>\n";
