@@ -1037,7 +1037,7 @@ namespace LIS
                                     {
                                         sFileData += "                       <DC_ChiTietHoSoQuet>" + newLine;
                                         sFileData += "                          <chiTietHoSoQuetId>" + tPlK["PaperID"].ToString() + "</chiTietHoSoQuetId>" + newLine;
-                                        sFileData += "                          <tenFile>" + tPlK["FileName"].ToString() + "</tenFile>" + newLine;
+                                        sFileData += "                          <tenFile>" + System.Security.SecurityElement.Escape(tPlK["FileName"].ToString()) + "</tenFile>" + newLine;
                                         sFileData += "                          <moTa>" + System.Security.SecurityElement.Escape(tPlK["GhiChu"].ToString()) + "</moTa>" + newLine;
                                         if (tPlK["FileName"].ToString().Contains("GCN"))
                                         {
