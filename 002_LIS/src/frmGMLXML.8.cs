@@ -1381,8 +1381,8 @@ namespace LIS
                                 {
                                     sw.WriteLine("           <DC_ChiTietHoSoQuet>");
                                     sw.WriteLine("              <chiTietHoSoQuetId>" + dongChiTiet["PaperID"].ToString() + "</chiTietHoSoQuetId>");
-                                    sw.WriteLine("              <tenFile>" + dongChiTiet["FileName"].ToString() + "</tenFile>");
-                                    sw.WriteLine("              <moTa>" + dongChiTiet["GhiChu"].ToString() + "</moTa>");
+                                    sw.WriteLine("              <tenFile>" + System.Security.SecurityElement.Escape(dongChiTiet["FileName"].ToString()) + "</tenFile>");
+                                    sw.WriteLine("              <moTa>" + System.Security.SecurityElement.Escape(dongChiTiet["GhiChu"].ToString()) + "</moTa>");
                                     if (dongChiTiet["FileName"].ToString().Contains("GCN"))
                                     {
                                         sw.WriteLine("              <laGiayToVeNguonGoc>0</laGiayToVeNguonGoc>");
