@@ -234,9 +234,7 @@ namespace LIS
 								sSQL = sSQL + "   Where MA_CSD = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
 								this.cSoapv.DoSQL (sSQL);
 
-								// Registrations move along with the parcels in the ID-number and
-								// birth-year merges. The address merge leaves DangKy pointing at
-								// the old owner code.
+								// Registrations move along with the parcels in all three merges.
 								sSQL = " Update DangKy Set ";
 								sSQL = sSQL + " MSChu = '" + QuoteSql(strCSD [j]) + "'";
 								sSQL = sSQL + "   Where MSChu = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and MSXa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
@@ -405,11 +403,11 @@ namespace LIS
 
 			if(chkDangKy.Checked) 
 			{
-				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO  From CHUSD  Where ABS(DN) = 1 ";
+				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO  From CHUSD  Where ABS(DN) = 1 and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "' ";
 			}
 			else 
 			{
-				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO   From CHUSD  ";
+				sSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO   From CHUSD  Where Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "' ";
 			}
 			sSQL = sSQL + " ORDER BY codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, MA_CSD ;";
 			this.cSoapv.ConnectDB(sSQL) ;
@@ -488,6 +486,11 @@ namespace LIS
 							sSQL = " Update THUADAT Set ";
 							sSQL = sSQL + " MA_CSD = '" + QuoteSql(strCSD [j]) + "'";
 							sSQL = sSQL + "   Where MA_CSD = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and Ma_Xa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
+							this.cSoapv.DoSQL (sSQL);
+
+							sSQL = " Update DangKy Set ";
+							sSQL = sSQL + " MSChu = '" + QuoteSql(strCSD [j]) + "'";
+							sSQL = sSQL + "   Where MSChu = '" + QuoteSql(dr["MA_CSD"].ToString ()) + "' and MSXa = '" + QuoteSql(GlobalDefining.strMaXa) + "'";
 							this.cSoapv.DoSQL (sSQL);
 						
 							iCount = iCount +1;
