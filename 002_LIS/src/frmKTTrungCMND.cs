@@ -480,9 +480,8 @@ namespace LIS
             objWriter.WriteLine("   </Row>");
             objWriter.WriteLine("   <Row ss:AutoFitHeight='0'> ");
             objWriter.WriteLine("  <Cell ss:StyleID='s72'/>");
-            // vXa is the commune title read in the constructor. It is inserted into the XML
-            // without escaping.
-            objWriter.WriteLine("  <Cell ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Tại " + vXa + "</Data></Cell> ");
+            // vXa is the commune title read in the constructor.
+            objWriter.WriteLine("  <Cell ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(vXa) + "</Data></Cell> ");
             objWriter.WriteLine("   </Row>");
             objWriter.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s77'> ");
             objWriter.WriteLine("  <Cell ss:StyleID='s72'/>");
