@@ -248,6 +248,23 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ExportsACoupleWhoseFirstPersonIsTheWife()
+        {
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Dia_Danh, ThuaDatID) Values ('99999', '1', 5, 10, 250, 'Ấp Một', 7)");
+            Sql("Insert into Nguoi (NguoiID, trangThai, loaiDoiTuongId, HoTen, gioiTinh, diaChi, HoTen2, gioiTinh2) Values (1, 1, '1', 'Trần Thị Mai', False, 'Ấp 1 & 2', 'Lê Văn Ba', '1')");
+            Sql("Insert into DangKyThua (NguoiID, ThuaDatID, trangThai, dangKyThuaId) Values ('1', 7, 1, '3')");
+            string file = Ui.Out("99999", "99999XML", "99999-5-10.xml");
+            var f = Ui.Open(frmGMLXML.JustOnly);
+            Ui.Get<TextBox>(f, "textBox1").Text = "5";
+            Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(file);
+            Assert.Equal("Ấp 1 & 2", xml.SelectSingleNode("//DC_CaNhan/diaChi").InnerText);
+            Assert.Equal("1", xml.SelectSingleNode("//DC_VoChong/voId").InnerText);
+            f.Close();
+        }
+
+        [Fact]
         public void ReadsAFamisMapReport()
         {
             File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|", "|11| | |120| | |Tran Thi Binh|Ap Mot 2|LUC|" });
