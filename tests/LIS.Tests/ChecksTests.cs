@@ -66,11 +66,14 @@ namespace LIS.Tests
         [Fact]
         public void ListsOwnersSharingAnIdCard()
         {
+            Sql("Update ChuSD Set So_CMND = '0123', Dia_DanhO = 'Ấp 1 & 2' Where Ma_Xa = '99999' and So_CMND = '123'");
             string file = Ui.Out("99999", "99999TrungCMND.xls");
             var f = Ui.Open(frmKTTrungCMND.JustOnly);
             Ui.Click(f, "btnInKetQua_Click");
             string text = File.ReadAllText(file);
             Assert.Contains("123", text);
+            new System.Xml.XmlDocument().LoadXml(text.TrimStart());
+            Assert.Contains("<Data ss:Type='String'>0123</Data>", text);
             Assert.Contains("Nguyễn Thị An", text);
             Assert.DoesNotContain("Không Đất", text);
             f.Close();
