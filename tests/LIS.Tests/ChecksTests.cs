@@ -125,6 +125,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void MergesOwnersOfTheSameNameAndBirthYearWithTheirRegistrations()
+        {
+            // Another commune's namesake sorts first; the registrations follow their parcels.
+            Sql("Update ChuSD Set Nam_Sinh = '1980'");
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, So_CMND, DN, ChuHo) Values ('88888', '0', 'Nguyễn Thị', 'An', '1980', '123', False, True)");
+            Sql("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua) Values ('99999', '1', 5, 10)");
+            Sql("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua) Values ('99999', '2', 5, 11)");
+            var f = Ui.Open(frmGopChuCungCMND.JustOnly);
+            Ui.Get<CheckBox>(f, "chkDangKy").Checked = false;
+            Ui.Click(f, "cmdQuaylai_Click");
+            Assert.Equal("2", Scalar("Select count(*) From ThuaDat t, ChuSD c Where t.Ma_Xa = '99999' and c.Ma_Xa = '99999' and t.Ma_CSD = c.Ma_CSD"));
+            Assert.Equal("2", Scalar("Select count(*) From DangKy d, ChuSD c Where c.Ma_Xa = '99999' and d.MSChu = c.Ma_CSD"));
+            f.Close();
+        }
+
+        [Fact]
         public void FixesTheUserTypeOfPublicLand()
         {
             Sql("Delete From LoaiDat Where MDSuDung = 'TSC'");
