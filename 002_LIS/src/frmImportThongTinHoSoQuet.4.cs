@@ -182,7 +182,7 @@ namespace LIS
                                     }
                                     if (drTemp["SoPhatHanhCu"].ToString() != "0" && drTemp["SoPhatHanhCu"].ToString() != "")
                                     {
-                                        if (drTemp["SoPhatHanhCu"].ToString().Length > 20)
+                                        if (drTemp["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                         {
                                             phatHanh_Moi = drTemp["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                                         }
