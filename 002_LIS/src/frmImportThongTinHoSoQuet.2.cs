@@ -18,7 +18,7 @@ namespace LIS
             int countclose = 0, whileint = 0;
             strStartPath = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSToThuaKhongVao.xls";
             System.IO.StreamWriter sw = new System.IO.StreamWriter(strStartPath);
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -161,7 +161,7 @@ namespace LIS
                                     int strMavachCuInt = 0;
                                     if (dr2["SoPhatHanhGCN"].ToString().Trim() != "0" && dr2["SoPhatHanhGCN"].ToString().Trim() != "")
                                     {
-                                        if (dr2["SoPhatHanhGCN"].ToString().Length > 20)
+                                        if (dr2["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                         {
                                             strMoi = dr2["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                                         }
@@ -172,7 +172,7 @@ namespace LIS
                                     }
                                     if (dr2["SoPhatHanhCu"].ToString() != "0" && dr2["SoPhatHanhCu"].ToString() != "")
                                     {
-                                        if (dr2["SoPhatHanhCu"].ToString().Length > 20)
+                                        if (dr2["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                         {
                                             strCu = dr2["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                                         }
