@@ -17,7 +17,7 @@ namespace LIS
             int k = 0;
             String path = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSToThuaKhongVao.xls";
             StreamWriter theWriter = new StreamWriter(path);
-            theWriter.WriteLine(" <?xml version='1.0'?> ");
+            theWriter.WriteLine("<?xml version='1.0'?> ");
             theWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             theWriter.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             theWriter.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -198,7 +198,7 @@ namespace LIS
                                             Int64 n3 = 0;
                                             if (dr["SoPhatHanhGCN"].ToString().Trim() != "0" && dr["SoPhatHanhGCN"].ToString().Trim() != "")
                                             {
-                                                if (dr["SoPhatHanhGCN"].ToString().Length > 20)
+                                                if (dr["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                                 {
                                                     soGCN = dr["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                                                 }
@@ -209,7 +209,7 @@ namespace LIS
                                             }
                                             if (dr["SoPhatHanhCu"].ToString() != "0" && dr["SoPhatHanhCu"].ToString() != "")
                                             {
-                                                if (dr["SoPhatHanhCu"].ToString().Length > 20)
+                                                if (dr["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                                 {
                                                     soGCNCu = dr["SoPhatHanhCu"].ToString().Trim().Substring(0, 19); ;
                                                 }
