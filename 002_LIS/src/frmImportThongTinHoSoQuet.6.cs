@@ -29,7 +29,7 @@ namespace LIS
             strSoThuaDat = "";
             string pathfile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSToThuaKhongVao.xls";
             StreamWriter sw = new StreamWriter(pathfile);
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -206,7 +206,7 @@ namespace LIS
                                             if (rThua["SoPhatHanhGCN"].ToString().Trim() != "0" &&
                                                 rThua["SoPhatHanhGCN"].ToString().Trim() != "")
                                             {
-                                                if (rThua["SoPhatHanhGCN"].ToString().Length > 20)
+                                                if (rThua["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                                 {
                                                     sSoVaoSo = rThua["SoPhatHanhGCN"].ToString().Trim().Substring(0,19);
                                                 }
@@ -217,7 +217,7 @@ namespace LIS
                                             }
                                             if (rThua["SoPhatHanhCu"].ToString() != "0" && rThua["SoPhatHanhCu"].ToString() != "")
                                             {
-                                                if (rThua["SoPhatHanhCu"].ToString().Length > 20)
+                                                if (rThua["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                                 {
                                                     sSoVaoSoCu = rThua["SoPhatHanhCu"].ToString().Trim().Substring(0,19);
                                                 }
