@@ -29,7 +29,7 @@ namespace LIS
             string dsNotVaoDc = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + "DSToThuaKhongVao.xls";
 
             StreamWriter sw = new StreamWriter(dsNotVaoDc);
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -170,7 +170,7 @@ namespace LIS
                                     int soVaoSoCu = 0;
                                     if (tempRow["SoPhatHanhGCN"].ToString().Trim() != "0" && tempRow["SoPhatHanhGCN"].ToString().Trim() != "")
                                     {
-                                        if (tempRow["SoPhatHanhGCN"].ToString().Length > 20)
+                                        if (tempRow["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                                         {
                                             SoPhatHanhGCN = tempRow["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                                         }
@@ -181,7 +181,7 @@ namespace LIS
                                     }
                                     if (tempRow["SoPhatHanhCu"].ToString() != "0" && tempRow["SoPhatHanhCu"].ToString() != "")
                                     {
-                                        if (tempRow["SoPhatHanhCu"].ToString().Length > 20)
+                                        if (tempRow["SoPhatHanhCu"].ToString().Trim().Length > 20)
                                         {
                                             SoPhatHanhCu = tempRow["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                                         }
