@@ -27,7 +27,7 @@ namespace LIS
             
             string excelName=Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + "DSToThuaKhongVao.xls";
             StreamWriter SM = new StreamWriter(excelName, false);
-            SM.WriteLine(" <?xml version='1.0'?> ");
+            SM.WriteLine("<?xml version='1.0'?> ");
             SM.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             SM.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             SM.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
