@@ -305,7 +305,7 @@ namespace LIS
                 
                 // The report is SpreadsheetML XML saved under an .xls name. Excel opens it as a
                 // workbook, but every line written must stay well-formed XML.
-                writer.WriteLine(" <?xml version='1.0'?> ");
+                writer.WriteLine("<?xml version='1.0'?> ");
                 writer.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 writer.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 writer.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
