@@ -77,7 +77,7 @@ namespace LIS
                     {
                         if (oRow["HoTen"].ToString().Trim() != "")
                         {
-                            sw.WriteLine(Cell("s73", "String", clsFunc.change_TCVN3_to_Unicode(oRow["HoTen"].ToString())));
+                            sw.WriteLine(Cell("s73", "String", System.Security.SecurityElement.Escape(clsFunc.change_TCVN3_to_Unicode(oRow["HoTen"].ToString()))));
                         }
                         else
                         {
@@ -164,7 +164,7 @@ namespace LIS
 
                     if (oRow["HoVaTenCSD"].ToString().Trim() != "")
                     {
-                        sw.WriteLine(Cell("s73", "String", clsFunc.change_TCVN3_to_Unicode(oRow["HoVaTenCSD"].ToString())));
+                        sw.WriteLine(Cell("s73", "String", System.Security.SecurityElement.Escape(clsFunc.change_TCVN3_to_Unicode(oRow["HoVaTenCSD"].ToString()))));
                     }
                     else
                     {
