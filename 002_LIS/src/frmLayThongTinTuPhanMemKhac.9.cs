@@ -675,7 +675,7 @@ namespace LIS
                     // cells. An empty field gives an empty String cell rather than a missing one.
                     if (dr["Dia_Danh"].ToString().Trim() != string.Empty)
                     {
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + TCVN3ToUnicode(dr["Dia_Danh"].ToString()) + "</Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(TCVN3ToUnicode(dr["Dia_Danh"].ToString())) + "</Data></Cell>");
                     }
                     else
                     {
@@ -993,7 +993,7 @@ namespace LIS
                     testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + i + "</Data></Cell>");
                     if (dr["HoVaTenCSD"].ToString().Trim() != string.Empty)
                     {
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + TCVN3ToUnicode(dr["HoVaTenCSD"].ToString()) + "</Data></Cell>");  //HoTen
+                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(TCVN3ToUnicode(dr["HoVaTenCSD"].ToString())) + "</Data></Cell>");  //HoTen
                     }
                     else
                     {
@@ -1050,7 +1050,7 @@ namespace LIS
 
                     if (dr["DiaChiDat"].ToString().Trim() != string.Empty)
                     {
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + TCVN3ToUnicode(dr["DiaChiDat"].ToString()) + "</Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(TCVN3ToUnicode(dr["DiaChiDat"].ToString())) + "</Data></Cell>");
                     }
                     else
                     {
