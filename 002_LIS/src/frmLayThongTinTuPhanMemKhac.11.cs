@@ -283,7 +283,7 @@ namespace LIS
             str_writer.WriteLine(" </WorksheetOptions>");
             str_writer.WriteLine(" </Worksheet>");
             str_writer.WriteLine(" <Worksheet ss:Name='DSKhongCoTrongMELLAZA'>");
-            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' ss:ExpandedRowCount='9999' x:FullColumns='1'");
+            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' x:FullColumns='1'");
             str_writer.WriteLine("    x:FullRows='1' ss:DefaultRowHeight='15'>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='30'/>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='50'/>");
