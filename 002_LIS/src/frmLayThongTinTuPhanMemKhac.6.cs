@@ -92,11 +92,11 @@ namespace LIS
                     sw.WriteLine(Cell("s98", "String", oRow["ToCu"].ToString()));
                     sw.WriteLine(Cell("s98", "String", oRow["ThuaCu"].ToString()));
                     sw.WriteLine(Cell("s74", "String", oRow["MDSDCu"].ToString()));
-                    sw.WriteLine(Cell("s73", "Number", oRow["DienTichCu"].ToString()));
+                    sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture)));
                     sw.WriteLine(Cell("s73", "Number", oRow["SH_BD"].ToString()));
                     sw.WriteLine(Cell("s73", "Number", oRow["Ma_Thua"].ToString()));
                     sw.WriteLine(Cell("s74", "String", oRow["Ma_MDSD"].ToString()));
-                    sw.WriteLine(Cell("s73", "Number", oRow["Dien_Tich"].ToString()));
+                    sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)));
                     // This R1C1 formula subtracts the cell five columns to the left (column 6)
                     // from the cell one column to the left (column 10). Those are the columns
                     // under the two "Diện tích (m2)" headers. The ten cells written before it set
@@ -179,7 +179,7 @@ namespace LIS
                         sw.WriteLine(Cell("s98", "String", oRow["ToBanDo"].ToString()));
                         sw.WriteLine(Cell("s98", "String", oRow["ThuaSo"].ToString()));
                         sw.WriteLine(Cell("s74", "String", oRow["MaMDSD"].ToString()));
-                        sw.WriteLine(Cell("s73", "Number", oRow["DienTich"].ToString()));
+                        sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
                         sw.WriteLine(Cell("s73", "Number", ""));
                         sw.WriteLine(Cell("s73", "Number", ""));
                         sw.WriteLine(Cell("s74", "String", ""));
@@ -194,7 +194,7 @@ namespace LIS
                         sw.WriteLine(Cell("s73", "Number", oRow["ToBanDo"].ToString()));
                         sw.WriteLine(Cell("s73", "Number", oRow["ThuaSo"].ToString()));
                         sw.WriteLine(Cell("s74", "String", oRow["MaMDSD"].ToString()));
-                        sw.WriteLine(Cell("s73", "Number", oRow["DienTich"].ToString()));
+                        sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
                     }
                     // This is the same formula as on the first sheet, and both branches above
                     // write exactly eight cells so columns 6 and 10 line up. A row with area 120
