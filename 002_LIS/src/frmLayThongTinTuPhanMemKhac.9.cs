@@ -653,14 +653,14 @@ namespace LIS
                     testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["Ma_MDSD"].ToString() + "</Data></Cell>");
                     // Number cells need text Excel can read as a number. An empty field leaves an
                     // empty Number cell, the same as in the footer rows.
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 
                     // Columns 7–10 sit under the spreadsheet-list header group and are filled from
                     // the *Cu fields of the query.
                     testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ToCu"].ToString() + "</Data></Cell>");
                     testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ThuaCu"].ToString() + "</Data></Cell>");
                     testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MDSDCu"].ToString() + "</Data></Cell>");
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTichCu"].ToString() + "</Data></Cell>");
+                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 
                     // R1C1-relative formula. Offsets -1 and -5 from column 11 point at column 10
                     // and column 6, so the cell shows the spreadsheet-list area minus the MELLAZA
@@ -1010,7 +1010,7 @@ namespace LIS
                         testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ThuaSo"].ToString() + "</Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MaMDSD"].ToString() + "</Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTich"].ToString() + "</Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
                         testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
@@ -1031,7 +1031,7 @@ namespace LIS
                         testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["ThuaSo"].ToString() + "</Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MaMDSD"].ToString() + "</Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["DienTich"].ToString() + "</Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     // Same formula as on sheet 1, column 10 minus column 6. One side is always
                     // blank here, so the result is the area that is present, signed by its side.
