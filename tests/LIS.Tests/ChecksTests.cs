@@ -252,7 +252,9 @@ namespace LIS.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "hsq" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
-            Ui.Out("99999", "DSToThuaKhongVao.xls");
+            string report = Ui.Out("99999", "DSToThuaKhongVao.xls");
+            // An issue number kept with trailing spaces (as a fixed-width column gives it) is taken trimmed.
+            Sql("Update ThuaDat Set SoPhatHanhGCN = 'AB 123456                ' Where Ma_Xa = '99999' and Ma_Thua = 10");
             string xlsx = Ui.Xlsx(new[] { "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10" }, new[] { "STT", "Họ tên", "Tờ", "Thửa", "GCN", "Giấy tờ", "", "", "", "" },
                 new string[0], new[] { "1", "Nguyễn Thị An", "5", "10", "GCN5x10.pdf", "GT5x10.pdf", "", "", "", "" });
             var f = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
@@ -262,11 +264,14 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtLink").Text = root;
             Ui.Click(f, "frmImportThongTinHoSoQuet_Load");
             Assert.Equal("Nguyễn Thị An", Scalar("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            Assert.Equal("AB 123456", Scalar("Select SoGiayChungNhan From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            new System.Xml.XmlDocument().Load(report);
             Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Scalar("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
             Assert.Equal(root, Scalar("Select PaperPath From PaperPath Where MSXa = '99999'"));
             string missing = Ui.Out("99999", "DSFileLoi.xls");
             Ui.Click(f, "btnCheckDataExcel_Click");
             Assert.Contains("GCN5x10.pdf", File.ReadAllText(missing));
+            new System.Xml.XmlDocument().Load(missing);
             f.Close();
         }
 
