@@ -227,8 +227,15 @@ namespace LIS.Tests
             Click(f, "btnChuyenThongTinBanDo");
             Assert.Equal("Đỗ Lan|80", Scalar("Select HoVaTenCSD & '|' & DienTich From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 6 and ThuaSo = 6"));
             string sheet = Ui.Out("BieuMau", "DSSoSanhBanDoVaPhanMemGDS.xls");
-            Ui.Click(f, "cmdSoSanhExcel_Click");
+            TestDb.Sql("Update ThuaDat Set ToCu = 'T7', ThuaCu = 'C8', Dien_Tich = 100.5 Where Ma_Xa = '99999'");
+            TestDb.Sql("Update ChuSD Set Ten_CSD = 'An & Em' Where Ma_Xa = '99999'");
+            ListsTests.CommaCulture(() => Ui.Click(f, "cmdSoSanhExcel_Click"));
             Assert.Contains("Đỗ Lan", File.ReadAllText(sheet));
+            // The map block of a parcel shows its old sheet and parcel numbers; areas keep their point.
+            Assert.Contains(">T7<", File.ReadAllText(sheet));
+            Assert.Contains(">C8<", File.ReadAllText(sheet));
+            Assert.Contains(">100.5<", File.ReadAllText(sheet));
+            new System.Xml.XmlDocument().Load(sheet);
         }
 
         [Fact]
