@@ -250,12 +250,18 @@ namespace LIS.Tests
         [Fact]
         public void OtherSoftwareSummarySheetMarksRegisteredAndEligible()
         {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '2', 1, 2, 50)");
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") });
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") },
+                new[] { (8, "2"), (9, "1"), (11, "123") });
             Run(f, "Open_Excel");
             Click(f, "btnCapNhatTongHopHauGiang");
             Assert.Equal("12|CS|AE 5|ONT|-1", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Ma_MDSD & '|' & DuDieuKienCapGiay"));
             Assert.Equal("Nguyễn Văn|Hải|-1", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & DN From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            // A row with no name is compared under the placeholder name, not the previous row's; a number with no
+            // known prefix keeps the default issuing place.
+            Assert.Equal("Kh«ng râ|Tªn", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
+            Assert.Equal("123|CH", Parcel("SoGCN & '|' & NoiCapGCN", Xa, 1, 2));
         }
 
         [Fact]
