@@ -265,6 +265,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void OtherSoftwareSignedListComparesARowWithoutNameUnderThePlaceholder()
+        {
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(11, new[] { (1, "Nguyễn Văn Hải"), (6, "1"), (7, "1") }, new[] { (6, "1"), (7, "2") });
+            Run(f, "Open_Excel");
+            Click(f, "btnCapNhatNguonInGiayTHIEU");
+            Assert.Equal("Kh«ng râ|Tªn", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
+        }
+
+        [Fact]
         public void OtherSoftwareClearsRegisteredAndEligibleOfTheCommune()
         {
             TestDb.Sql("Update ThuaDat set DuDieuKienCapGiay = True Where Ma_Xa = '99999'");
