@@ -177,6 +177,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LeMinhBinhPhuocImportAsksForTheFileWhenNoneIsChosen()
+        {
+            var f = Ui.Open(frmLayThongTinTuPMObteRix.JustOnly);
+            Ui.Said.Clear();
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
+            f.Close();
+        }
+
+        [Fact]
         public void UpdatesTheCommunesParcelsFromAVietMapFile()
         {
             LocalParcel();
