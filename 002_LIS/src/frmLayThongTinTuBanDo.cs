@@ -160,7 +160,7 @@ namespace LIS
                                     {
                                         double dbldtth = double.Parse(ArrstrData[4]);
                                         dbldtth = System.Math.Round(dbldtth, 1);
-                                        dtth = dbldtth.ToString();
+                                        dtth = dbldtth.ToString(CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     { }
@@ -1489,7 +1489,7 @@ namespace LIS
                         }
                         if (dtrowt["DT"].ToString() != "")
                         {
-                            strThua += " ,'" + d + "'";//Dientich
+                            strThua += " ,'" + d.ToString(CultureInfo.InvariantCulture) + "'";//Dientich
                         }
                         else
                         {
@@ -1497,7 +1497,7 @@ namespace LIS
                         }
                         if (dtrowt["DTCu"].ToString() != "" && dtrowt["DTCu"].ToString() != "0")
                         {
-                            strThua = strThua + " ,'" + dtrowt["DTCu"].ToString() + "'";//Dientich cu
+                            strThua = strThua + " ,'" + Convert.ToString(dtrowt["DTCu"], CultureInfo.InvariantCulture) + "'";//Dientich cu
                         }
                         else
                         {
