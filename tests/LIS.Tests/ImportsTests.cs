@@ -290,5 +290,20 @@ namespace LIS.Tests
             Assert.Equal("2", Scalar("Select count(*) From ThuaDat t, ChuSD c Where t.Ma_Xa = '99999' and c.Ma_Xa = '99999' and t.Ma_CSD = c.Ma_CSD"));
             f.Close();
         }
+
+        // A FAMIS 2003-2006 report whose first line stops after the area: that line is passed over, the next one read.
+        [Fact]
+        public void ReadsAnOlderFamisMapReportWithAShortLine()
+        {
+            File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250|", "|11| | |120| |Tran Thi Binh|Ap Mot 2|LUC|" });
+            var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
+            Ui.Get<RadioButton>(f, "rbFamis2003").Checked = true;
+            Ui.Files = new[] { Path.Combine(dir, "DC5.txt") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnLayThongTin_Click");
+            Assert.Equal("11", Scalar("Select group_concat(TCT) From LUUDLBD Where Ma_Xa = '99999' and TO_BD = 5"));
+            f.Close();
+        }
     }
 }
