@@ -68,8 +68,8 @@ namespace LIS
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 42 Where NguonGocTat = 'NCQ-DTC-CNQ-KTT' or NguonGocTat = 'NTC-CNQ-KTT'";
     objData.DoSQL(strSQL);
-    // 'NTK-CNQ-CTT' is matched here (49), again at 45 and again at 71. Because the last match
-    // wins, it ends with 71. Moving any of these three statements changes the result.
+    // 'NTK-CNQ-CTT' is matched here (49) and again at 45. Because the last match wins, it ends
+    // with 45. Moving these two statements changes the result.
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT'";
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 50  Where NguonGocTat = 'NCQ-NCN-CNQ-KTT'   or NguonGocTat = 'NCN-CNQ-KTT'";
@@ -79,7 +79,7 @@ namespace LIS
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 52 Where NguonGocTat = 'NCQ-NCN-DG-KTT' or NguonGocTat = 'NCN-DG-KTT' ";
     objData.DoSQL(strSQL);
     // 'NTK-CNQ-KTT' appears only in the second of these statements, so it ends with 46. Its pair
-    // 'NTK-CNQ-CTT' is overwritten by later statements.
+    // 'NTK-CNQ-CTT' ends with 45 from the first.
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT' ";
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-KTT'";
@@ -92,7 +92,7 @@ namespace LIS
     objData.DoSQL(strSQL);
     strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 54 Where NguonGocTat = 'NCQ-NGV-CNQ-KTT' or NguonGocTat = 'NGV-CNQ-KTT'";
     objData.DoSQL(strSQL);
-    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 71 Where NguonGocTat = 'DG-QL' or NguonGocTat = 'NTK-CNQ-CTT'";
+    strSQL = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 71 Where NguonGocTat = 'DG-QL'";
     objData.DoSQL(strSQL);
     // Land-use codes are matched against MDSuDung in the same exact way. A code that is not listed
     // keeps LoaiMucDichSuDungID as NULL.

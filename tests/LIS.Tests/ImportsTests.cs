@@ -53,6 +53,7 @@ namespace LIS.Tests
             Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6"));
             // The standard origin ids: inherited land recognised without payment (KTT) is 46, with payment 45.
             Assert.Equal("46", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-KTT'"));
+            Assert.Equal("45", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-CTT'"));
             // The whole-file option takes every sheet of the file.
             Ui.Get<RadioButton>(f, "rbTong").Checked = true;
             Ui.Click(f, "btnThucHien_Click");
