@@ -61,6 +61,25 @@ namespace LIS.Tests
             f.Close();
         }
 
+        // The file's last (here only) parcel has one use, of the standard origin 46: the parcel takes that origin.
+        [Fact]
+        public void GCadasImportGivesTheLastParcelTheOriginOfItsUse()
+        {
+            Lite("DC7.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 250, 'LUC')",
+                "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
+                "Insert into DaMucDichSuDung Values (1, 7, 250, null, null, 0, 86)",
+                "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)", "Insert into NguonGocGiaoDat Values (1, 46, null)");
+            var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
+            Ui.Get<RadioButton>(f, "rbDC").Checked = true;
+            Ui.Files = new[] { Path.Combine(dir, "DC7.gtp") };
+            Ui.Click(f, "frmTinhMapIndex_Load");
+            Ui.Files = null;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("NTK-CNQ-KTT", Scalar("Select NguonGocTat From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
+            f.Close();
+        }
+
         // A gCadas file with parcel 5-10 (ThuaDatID 7) of 250 m² registered to person 1.
         static string Gtp(string file)
         {
