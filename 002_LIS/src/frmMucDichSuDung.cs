@@ -207,9 +207,9 @@ namespace LIS
 
                     //dien luong
                     this.txtDienTich1.Text = DataRowTemp["DienTichTho"].ToString();
-                    // Slot 2's area comes from DienTich1, and slots 3–5 from DienTich3–DienTich5.
+                    // Slots 2–5 take their areas from DienTich2–DienTich5.
                     // A database null becomes an empty string through ToString.
-                    this.txtDienTich2.Text = DataRowTemp["DienTich1"].ToString();
+                    this.txtDienTich2.Text = DataRowTemp["DienTich2"].ToString();
                     this.txtDienTich3.Text = DataRowTemp["DienTich3"].ToString();
                     this.txtDienTich4.Text = DataRowTemp["DienTich4"].ToString();
                     this.txtDienTich5.Text = DataRowTemp["DienTich5"].ToString();
@@ -253,7 +253,7 @@ namespace LIS
         /// </summary>
         private void btnLuuThuaDat_Click(object sender, EventArgs e)
         {
-            string[] cols = { "DienTichTho", "DienTich1", "DienTich3", "DienTich4", "DienTich5", "MDSD1", "MDSD2", "MDSD3", "MDSD4", "MDSD5",
+            string[] cols = { "DienTichTho", "DienTich2", "DienTich3", "DienTich4", "DienTich5", "MDSD1", "MDSD2", "MDSD3", "MDSD4", "MDSD5",
                 "NguonGocDatO", "NguonGocTat2", "NguonGocTat3", "NguonGocTat4", "NguonGocTat5", "HanSuDungDatO", "HanSuDung2", "HanSuDung3", "HanSuDung4", "HanSuDung5",
                 "MDSDDatO", "MDSDChiTiet2", "MDSDChiTiet3", "MDSDChiTiet4", "MDSDChiTiet5" };
             Control[] ctls = { txtDienTich1, txtDienTich2, txtDienTich3, txtDienTich4, txtDienTich5, cboMucDichSuDung1, cboMucDichSuDung2, cboMucDichSuDung3, cboMucDichSuDung4, cboMucDichSuDung5,

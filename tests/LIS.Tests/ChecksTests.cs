@@ -184,6 +184,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ShowsAndSavesTheSecondPurposesOwnArea()
+        {
+            Sql("Update ThuaDat Set DienTichTho = 150, DienTich2 = 50, MDSD2 = 'CLN' Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10");
+            var f = new frmMucDichSuDung();
+            f.loadDataMDSD("5", "10", "200", "", "");
+            f.Show();
+            Assert.Equal("50", Ui.Get<TextBox>(f, "txtDienTich2").Text);
+            Ui.Get<TextBox>(f, "txtDienTich2").Text = "60";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("60", Scalar("Select DienTich2 From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            f.Close();
+        }
+
+        [Fact]
         public void PrintsTheResidentsOpinionSheet()
         {
             Ui.Template("ykkdc.dot");
