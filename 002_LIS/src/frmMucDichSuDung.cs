@@ -366,22 +366,22 @@ namespace LIS
             this.strQuery = " Update ThuaDat set MDSD3 = null Where Len(Ma_MDSD) < 9 ";
             bool okUpdateMDSD3Null = this.processData.DoSQL(this.strQuery);
 
-            // For codes longer than 9, MDSD2 takes the last three characters. For "ODT,CLN,LUK"
-            // (length 11) it is "LUK".
-            this.strQuery = "Update ThuaDat set MDSD2 = left(right(Ma_MDSD,3),3) Where Len(Ma_MDSD) > 9 ";
+            // For codes longer than 9, MDSD2 takes characters 5–7, the middle code. For
+            // "ODT,CLN,LUK" (length 11) it is "CLN".
+            this.strQuery = "Update ThuaDat set MDSD2 = MID(Ma_MDSD,5,3) Where Len(Ma_MDSD) > 9 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Long = this.processData.DoSQL(this.strQuery);
 
-            // For codes of 6 to 8, MDSD2 also takes the last three characters. For "ODT,CLN"
+            // For codes of 6 to 8, MDSD2 takes the last three characters. For "ODT,CLN"
             // (length 7) it is "CLN". A code of exactly length 9 matches neither this rule nor the
             // one above.
             this.strQuery = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 and Len(Ma_MDSD) >= 6 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Short = this.processData.DoSQL(this.strQuery);
 
-            // For codes longer than 9, MDSD3 takes characters 5–7, the middle code. For
-            // "ODT,CLN,LUK" it is "CLN".
-            this.strQuery = "Update ThuaDat set MDSD3 = MID(Ma_MDSD,5,3) Where Len(Ma_MDSD) > 9 ";
+            // For codes longer than 9, MDSD3 takes the last three characters. For
+            // "ODT,CLN,LUK" it is "LUK".
+            this.strQuery = "Update ThuaDat set MDSD3 = right(Ma_MDSD,3) Where Len(Ma_MDSD) > 9 ";
             this.strQuery += " and (MDSD3 = '' or MDSD3 is null ) ";
             this.processData.DoSQL(this.strQuery);
 
