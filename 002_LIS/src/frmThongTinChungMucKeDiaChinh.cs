@@ -1267,6 +1267,7 @@ namespace LIS
                 arrCMNDVC = new string[intTotalCSD];
                 arrNgayCapVC = new string[intTotalCSD];
                 arrCapTaiVC = new string[intTotalCSD];
+                System.Collections.Generic.HashSet<string> daGop = new System.Collections.Generic.HashSet<string>();
                 intIndex = 0;
                 foreach (DataRow dr in table.Rows)
                 {
@@ -1305,6 +1306,8 @@ namespace LIS
                 table.Dispose();
                 for (intIndex = 0; intIndex < intTotalCSD; intIndex++)
                 {
+                    // An owner already merged into an earlier one is not visited: it would take the merged rows back.
+                    if (daGop.Contains(arrMaCSD[intIndex])) continue;
                     strSQL_a = "SELECT MA_CSD, Ho_CSD, Ten_CSD, Gioi_Tinh,So_CMND, NGAY_CAP, CAP_TAI,NAM_SINH, NamSinhVC From DSThuaDaTach ";
                     strSQL_a += " Where  tachthua = 0 and LoaiDoiTuong = 'GDC'  ";
                     strSQL_a += " and ABS(DN) = 1   and Ma_Xa = '" + GlobalDefining.strMaXa + "'   ";
@@ -1322,7 +1325,9 @@ namespace LIS
                     {
                         // Without a book number, the match goes by spouse fields. The other
                         // owner's spouse ID must equal this owner's ID, and the spouse birth year
-                        // must equal this owner's birth year, where these are known.
+                        // must equal this owner's birth year, where these are known. An owner knowing
+                        // neither would match every owner without a book number, so it merges none.
+                        if (arrSoCMND[intIndex] == "0" && arrNamSinh[intIndex] == "0") continue;
                         if (arrSoCMND[intIndex] != "0")
                         {
                             strSQL_a += " and CMNDVC = '" + EscapeSql(arrSoCMND[intIndex]) + "'";
@@ -1381,6 +1386,7 @@ namespace LIS
                                 strSQL_a = "Update CHUSD set TrungLap2 = 1 ";
                                 strSQL_a += "  Where MA_CSD = '" + EscapeSql(arrMaCSD[intIndex]) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                                 processData.DoSQL(strSQL_a);
+                                daGop.Add(drTrung["MA_CSD"].ToString().Trim());
                                 intRow++;
                                 if (prbar.Value < 100) { prbar.Value++; }
                                 else { prbar.Value = 0; }

@@ -100,6 +100,23 @@ namespace LIS.Tests
             Assert.Equal("12a", TestDb.Scalar("Select SoGCN From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
+        // Owners 5 and 6 share a household book: both of their parcels go to 5, ordered first. Owner 4, who has no
+        // book, ID or birth year, takes nobody's parcels (owner 1 has no book either).
+        [Fact]
+        public void HouseholdMergeKeepsTheFirstOwnerAndLeavesOwnersWithoutPapersAlone()
+        {
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, DN, ChuHo) Values ('99999', '4', '1', 'Lê Văn', 'Cường', 'True', True, True)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, SO_HOKHAU, DN, ChuHo) Values ('99999', '5', '1', 'Đỗ Văn', 'Dũng', 'True', 'HK1', True, True)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, SO_HOKHAU, DN, ChuHo) Values ('99999', '6', '1', 'Hà Thị', 'Em', 'False', 'HK1', True, True)");
+            foreach (var (csd, thua) in new[] { ("4", 1), ("5", 2), ("6", 3), ("6", 4) })
+                TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '" + csd + "', 3, " + thua + ", 'LUC', 100)");
+            frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
+            Ui.Click(f, "btnThongTinChung_Click");
+            Ui.Click(f, "btnRepair_Click");
+            Assert.Equal("1", TestDb.Scalar("Select Max(MA_CSD) From DSThuaDaTach Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Assert.Equal("4|5|5|5", TestDb.Scalar("Select group_concat(MA_CSD, '|') From (Select MA_CSD From DSThuaDaTach Where Ma_Xa = '99999' and SH_BD = 3 and TachThua = 0 Order By Ma_Thua)"));
+        }
+
         [Fact]
         public void MapSheetBrowserListsTheSheetsAndSavesEdits()
         {
