@@ -1339,7 +1339,7 @@ namespace LIS
                     {
                         if (odr["DienTichTho"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " ,'" + odr["DienTichTho"].ToString() + "' ";
+                            frmViLis.GiaTriStrSQL += " ,'" + Convert.ToString(odr["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "' ";
                         }
                         else
                         {
@@ -1486,7 +1486,7 @@ namespace LIS
                         }
                         if (odr["DienTichCu"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += ", '" + odr["DienTichCu"].ToString() + "'";
+                            frmViLis.GiaTriStrSQL += ", '" + Convert.ToString(odr["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
@@ -1495,7 +1495,7 @@ namespace LIS
 
                         if (odr["DienTichCu"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += ", '" + odr["DienTichThoCu"].ToString() + "'";
+                            frmViLis.GiaTriStrSQL += ", '" + Convert.ToString(odr["DienTichThoCu"], System.Globalization.CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
@@ -1595,7 +1595,7 @@ namespace LIS
 
                     if (odr["DIEN_TICH"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " ,'" + DienTich + "' ";
+                        frmViLis.GiaTriStrSQL += " ,'" + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
@@ -1604,19 +1604,19 @@ namespace LIS
 
                     if (DienTichPhapLy != 0)
                     {
-                        frmViLis.GiaTriStrSQL += " ,'" + DienTichPhapLy + "' ";
+                        frmViLis.GiaTriStrSQL += " ,'" + DienTichPhapLy.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
                         if (Convert.ToBoolean(odr["DN"].ToString()) && Convert.ToBoolean(odr["DuDieuKienCapGiay"].ToString()))
                         {
-                            frmViLis.GiaTriStrSQL += " ,'" + DienTich + "' ";
+                            frmViLis.GiaTriStrSQL += " ,'" + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                         }
                         else
                         {
                             if (DienTich2 != 0)
                             {
-                                frmViLis.GiaTriStrSQL += " ,'" + DienTich2 + "' ";
+                                frmViLis.GiaTriStrSQL += " ,'" + DienTich2.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                             }
                             else
                             {
@@ -2339,7 +2339,7 @@ namespace LIS
                     strSQL += " LoaiMucDichSuDungID,LoaiMucDichSuDungQuyHoachID, LoaiMucDichSuDungKiemKeID, mucDichSuDungChiTiet, SuDungChung,ThoiHanSuDung, thoiHanSuDungLauDai, ngayHetHanSuDung, SoHieu, oid,TrangThai)";
                     strSQL += " Values( " + KhoaDonViHanhChinhXa;
                     strSQL += ", " + odr["SoHieuToBanDo"].ToString() + ", " + odr["SoThuTuThua"].ToString();
-                    strSQL += " ," + DienTich;
+                    strSQL += " ," + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     strSQL += ", 1   ";
                     if (this.chkChuyenThongTinMoRong.Checked)
                     {
