@@ -260,7 +260,7 @@ namespace LIS
 
                     sqlStr = sqlStr + " , MaLoaiDat = N'" + dr["Ma_LD"].ToString().Replace("'", "''") + "' ";
 
-                    sqlStr = sqlStr + " , DienTich = N'" + dr["Dien_Tich"].ToString().Replace("'", "''") + "'";
+                    sqlStr = sqlStr + " , DienTich = N'" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
                     sqlStr = sqlStr + " ,  ThoiDiemSuDungDat = N'" + dr["ThoiDiemSuDungDat"].ToString().Replace("'", "''") + "'  ";
 
@@ -356,7 +356,7 @@ namespace LIS
 
                         // The old areas are written as plain quoted strings without the N prefix.
                         // The target column type decides the conversion.
-                        sqlStr = sqlStr + " , DienTichCu = '" + dr["DienTichCu"].ToString().Replace("'", "''") + "'";
+                        sqlStr = sqlStr + " , DienTichCu = '" + Convert.ToString(dr["DienTichCu"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
                     }
 
@@ -364,7 +364,7 @@ namespace LIS
 
                     {
 
-                        sqlStr = sqlStr + " , DienTichThoCu = '" + dr["DienTichThoCu"].ToString().Replace("'", "''") + "'";
+                        sqlStr = sqlStr + " , DienTichThoCu = '" + Convert.ToString(dr["DienTichThoCu"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
                     }
 
@@ -535,7 +535,7 @@ namespace LIS
 
                         {
 
-                            sqlStr = sqlStr + " '" + dr["DienTich"].ToString().Replace("'", "''") + "',";
+                            sqlStr = sqlStr + " '" + Convert.ToString(dr["DienTich"], CultureInfo.InvariantCulture).Replace("'", "''") + "',";
 
                         }
 
@@ -724,9 +724,9 @@ namespace LIS
 
                     sqlStr = sqlStr + "  HanSuDung = N'" + dr["HanSuDung"].ToString().Replace("'", "''") + "' ";
 
-                    sqlStr = sqlStr + " , DienTich = '" + dr["Dien_Tich"].ToString().Replace("'", "''") + "'";
+                    sqlStr = sqlStr + " , DienTich = '" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
-                    sqlStr = sqlStr + " , DienTichTho = '" + dr["DienTichTho"].ToString().Replace("'", "''") + "'";
+                    sqlStr = sqlStr + " , DienTichTho = '" + Convert.ToString(dr["DienTichTho"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
                     if (dr["HanSuDungCu"].ToString() != "")
 
@@ -881,7 +881,7 @@ namespace LIS
 
                     {
 
-                        sqlStr = sqlStr + "  DienTich = '" + dr["Dien_Tich"].ToString().Replace("'", "''") + "'";
+                        sqlStr = sqlStr + "  DienTich = '" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
 
                         sqlStr = sqlStr + " Where soHieuToBanDo = " + SqlNumber(dr["SH_BD"]);
 
