@@ -89,6 +89,27 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Bình", Server("ViLis", "Select HoTen From Nguoi Where XaID = 7"));
         }
 
+        // Under Vietnamese regional settings (decimal comma) a fractional area reaches the server's parcel, land-use row
+        // and electronic register with a decimal point, by the transfer and by the update.
+        [Fact]
+        public void TransferWritesFractionalAreasUnderACommaCulture()
+        {
+            Catalog("ViLis", Communes, "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
+            TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich) Values ('99999', 3, 7, 250.5)");
+            Open(typeof(frmViLis));
+            Get<TextBox>("txtDB").Text = "ViLis";
+            ListsTests.CommaCulture(() => Click("btnReg"));
+            Assert.Equal("250.5", Server("ViLis", "Select DienTich From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
+            Assert.Equal("250.5", Server("ViLis", "Select DienTich From DaMucDichSuDung Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
+            Assert.Equal("250.5", Server("ViLis", "Select dienTich From SoDienTu Where SoToBanDo = 3 and SoThua = 7"));
+            // "Cập nhật thông tin thửa" writes them again the same way.
+            ListsTests.CommaCulture(() => Click("Button1"));
+            Assert.Equal("250.5|250.5", Server("ViLis", "Select DienTich || '|' || (Select group_concat(DienTich) From DaMucDichSuDung) From ThuaDat Where XaID = 7"));
+        }
+
         // On a newly opened screen: "Cập nhật lần 1" gives the commune's server parcel its land-use row and its details;
         // on another, "Cập nhật hồ sơ quét" links the commune's survey document to the parcels of its sheet.
         [Fact]
