@@ -266,7 +266,7 @@ namespace LIS
                     {
                         if (odr["Dia_danho"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["Dia_danho"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["Dia_danho"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -275,7 +275,7 @@ namespace LIS
 
                         if (odr["SoNha"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["SoNha"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["SoNha"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -898,7 +898,7 @@ namespace LIS
                                     frmViLis.GiaTriStrSQL += " null,";
                                 }
                                 frmViLis.GiaTriStrSQL += " 1, 1, 1)";
-                                bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                                if (bolSuccess) bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
                             }
 
                         }
@@ -999,7 +999,7 @@ namespace LIS
 
                     if (odr["DiaChiXamCanh"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " N'" + odr["DiaChiXamCanh"].ToString() + "',";
+                        frmViLis.GiaTriStrSQL += " N'" + odr["DiaChiXamCanh"].ToString().Replace("'", "''") + "',";
                     }
                     else
                     {
@@ -1129,14 +1129,14 @@ namespace LIS
                     }
                     if (odr["NoiCap"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " N'Công an " + odr["NoiCap"].ToString() + "',";
+                        frmViLis.GiaTriStrSQL += " N'Công an " + odr["NoiCap"].ToString().Replace("'", "''") + "',";
                     }
                     else
                     {
                         frmViLis.GiaTriStrSQL += " null,";
                     }
                     frmViLis.GiaTriStrSQL += " 1, 1, 1)";
-                    bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    if (bolSuccess) bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
 
                     intCt += 1;
                     if (intCt > 1000)
