@@ -92,17 +92,17 @@ namespace LIS
                             string strSoGiayChungNhan = "";
                             string strSoVaoSo = "";
                             strSoGiayChungNhan = dr["SoGiayChungNhan"].ToString();
-                            // Only the first certificate number before a '+' is kept; for example,
+                            // Only the first certificate number before a '+' (or else a ';') is kept; for example,
                             // "AB123+AB124" becomes "AB123". The same rule is applied to SoVaoSo
                             // below.
                             arrSoGiayChungNhan = dr["SoGiayChungNhan"].ToString().Split('+');
-                            if (arrSoGiayChungNhan.Length<1)
+                            if (arrSoGiayChungNhan.Length<2)
                                 arrSoGiayChungNhan = dr["SoGiayChungNhan"].ToString().Split(';');
                             if(arrSoGiayChungNhan.Length!=0)
                                 strSoGiayChungNhan =arrSoGiayChungNhan[0];
                             strSoVaoSo = dr["SoVaoSo"].ToString();
                             arrSoGiayChungNhan = dr["SoVaoSo"].ToString().Split('+');
-                            if (arrSoGiayChungNhan.Length<1)
+                            if (arrSoGiayChungNhan.Length<2)
                                 arrSoGiayChungNhan = dr["SoVaoSo"].ToString().Split(';');
                             if (arrSoGiayChungNhan.Length!=0)
                                 strSoVaoSo =arrSoGiayChungNhan[0];
