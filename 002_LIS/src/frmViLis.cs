@@ -174,7 +174,7 @@ namespace LIS
             // The host part comes from txtPass, which the constructor prefills with this machine's
             // name. txtSer supplies the instance name after the backslash, and txtBD supplies the
             // password.
-            SqlStr = @"Data Source= " + txtPass.Text.Trim() + @"\" + txtSer.Text.Trim();
+            SqlStr = @"Data Source= " + txtPass.Text.Trim() + (txtSer.Text.Trim() != "" ? @"\" + txtSer.Text.Trim() : "");
             SqlStr = SqlStr + @";Initial Catalog=" + txtDB.Text;
             SqlStr = SqlStr + @"; UID=" + txtUser.Text.Trim() + @";PWD=" + txtBD.Text.Trim();
             SqlStr = SqlStr + @";Persist Security Info=False";
@@ -222,6 +222,7 @@ namespace LIS
         }
         private void TaoConnect(string strQ, params SqlParameter[] thamSo)
         {
+            ds = new DataSet();
 
             try
             {
