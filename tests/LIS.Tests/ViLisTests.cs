@@ -62,6 +62,7 @@ namespace LIS.Tests
             Click("btnLayThongTin");
             Assert.Equal("Nguyễn Văn|An", TestDb.Scalar("Select HO_CSD & '|' & TEN_CSD From CHUSD Where Ma_CSD = '10' and Ma_Xa = '99999'"));
             Assert.Equal("1", TestDb.Scalar("Select count(*) From ThuaDat Where Ma_CSD = '10' and SH_BD = 3 and Ma_Thua = 7 and Ma_Xa = '99999'"));
+            Assert.Equal("1", TestDb.Scalar("Select count(*) From DangKy Where MSChu = '10' and SoHieuToBanDo = 3 and SoThuTuThua = 7 and MSXa = '99999' and GhiChu is null"));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '11'"));
         }
 
