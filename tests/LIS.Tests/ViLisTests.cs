@@ -133,6 +133,22 @@ namespace LIS.Tests
             Assert.Equal("5|", Server("ViLis", "Select group_concat(ifnull(TaiLieuDoDacID, ''), '|') From ThuaDat Order by ThuaDatID"));
         }
 
+        // "Chuyển hồ sơ quét" sends the commune's scanned dossier, clears the list keys it used and keeps the server's notes.
+        [Fact]
+        public void SendingScannedRecordsKeepsTheServersNotes()
+        {
+            Catalog("ViLis", Communes, "Insert into HoSoQuet (HoSoQuetID, XaID, GhiChu) Values (1, 8, 'Ghi chú')");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
+            TestDb.Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua, SoThuTu, SoGiayChungNhan) Values (1, '99999', 3, 7, 1, 'AB 1')");
+            TestDb.Sql("Insert into Paper (MSHoSoQuet, MSXa, Num, FileName, FilePath, CapLichSu) Values (1, '99999', 1, 'a.pdf', 'D:\\a.pdf', 1)");
+            Open(typeof(frmViLis));
+            Get<TextBox>("txtDB").Text = "ViLis";
+            Click("cmdExp");
+            Assert.Equal("1", Server("ViLis", "Select count(*) From HoSoQuet Where XaID = 7 and SoGiayChungNhan = 'AB 1'"));
+            Assert.Equal("Ghi chú", Server("ViLis", "Select GhiChu From HoSoQuet Where XaID = 8"));
+            Assert.Equal("0", Server("ViLis", "Select count(*) From DanhSachHoSoQuet Where GhiChu is not null"));
+        }
+
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
         [Theory]
         [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
