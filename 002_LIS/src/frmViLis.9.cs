@@ -324,7 +324,7 @@ namespace LIS
             }
 
             sql = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                    sql += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                    sql += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                sql = sql  + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                sql += "  Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
                sql += " order by  SoGiayChungNhan, FileName  ";
@@ -396,7 +396,7 @@ namespace LIS
                 }
             }
 
-            sql = "Update HoSoQuet set GhiChu = null";
+            sql = "Update HoSoQuet set khoHoSo2 = null";
             execSQL(sql);
             sql = "Update thongTinHoSoQuet set GhiChu = null";
             execSQL(sql);
