@@ -575,33 +575,33 @@ namespace LIS
             {
 
                 sql = "ALTER TABLE Nguoi  add  codetendc int Null";
-                bool t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
 
                 sql = "ALTER TABLE Nguoi  add  codeten int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
 
                 sql = "ALTER TABLE Nguoi  add  codeten2 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
 
                 sql = "ALTER TABLE Nguoi  add  codeten3 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
 
                 sql = "ALTER TABLE Nguoi  add  codeten4 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten5 int Null";
-                excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten6 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten7 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten8 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten9 nvarchar(50) null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten89 int Null";
-                excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 sql = "ALTER TABLE Nguoi  add  codeten99 int Null";
-                t = excuteQuery(sql);
+                try { excuteQuery(sql); } catch { }
                 
             }
             catch { }
