@@ -149,6 +149,19 @@ namespace LIS.Tests
             Assert.Equal("0", Server("ViLis", "Select count(*) From DanhSachHoSoQuet Where GhiChu is not null"));
         }
 
+        // "Cập nhật hồ sơ quét" on a machine writing 120,3: the register page of a parcel keeps its fractional area.
+        [Fact]
+        public void UpdatingScannedRecordsWritesTheRegisterPageUnderACommaCulture()
+        {
+            Catalog("ViLis", Communes, "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (20, 7, 3, 7, 1)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 120.34)");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, HoTen) Values ('99999', 3, 7, 'Nguyễn An')");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            ListsTests.CommaCulture(() => Click("btnCapNhat"));
+            Assert.Equal("120.3", Server("ViLis", "Select dienTich From SoDienTu Where thuaDatId = 20"));
+        }
+
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
         [Theory]
         [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
