@@ -162,6 +162,21 @@ namespace LIS.Tests
             Assert.Equal("120.3", Server("ViLis", "Select dienTich From SoDienTu Where thuaDatId = 20"));
         }
 
+        // "Sắp xếp" gives each server owner the program's owner code, the commune's last owner too.
+        [Fact]
+        public void SortingGivesTheLastOwnerItsOwnerCode()
+        {
+            Catalog("ViLis", Communes, "Insert into Nguoi (NguoiID, XaID, HoTen, TrangThai) Values (10, 7, 'Nguyễn An', 1)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (20, 7, 3, 7, 1)",
+                "Insert into DangKyThua (XaID, NguoiID, ThuaDatID, TrangThai) Values (7, 10, 20, 1)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            Click("cmdContinue");
+            Assert.Equal(",1", Server("ViLis", "Select Ma_CSD From Nguoi Where NguoiID = 10"));
+        }
+
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
         [Theory]
         [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
