@@ -59,10 +59,12 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookBySheetIsBuilt()
         {
+            TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043' Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
             frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
             Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
             Ui.Click(f, "cmdCreateSo_Click");
             Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
+            Assert.Equal("Đất ở tại nông thôn: Lâu dài (280.0 m²); Đất ở tại nông thôn: 2043 (20.0 m²)", TestDb.Scalar("Select thoiHanSuDung From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1 and SoThua = 1"));
         }
 
         [Fact]
