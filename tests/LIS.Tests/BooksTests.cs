@@ -36,6 +36,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ParcelIndexBookMergesTheRowsOfOnePurpose()
+        {
+            // Sheet 3: a split parcel whose two ONT parts merge, a whole parcel whose two ONT parts merge, and a parcel
+            // with no residential area, whose second use sorts before its whole row.
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 1, 'ONT+CLN+ONT', 400, 100, 50)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 2, 'ONT+ONT', 300, 100, 0)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 3, 'ONT+CLN', 400, 0, 100)");
+            frmSoMucKe f = Ui.Open<frmSoMucKe>();
+            Ui.Click(f, "btnTachthongtin_Click");
+            Assert.Equal("350", TestDb.Scalar("Select DienTich From SoMucKe Where SH_BD = 3 and Ma_Thua = 1 and MDSuDung = 'ONT'"));
+            Assert.Equal("1|ONT", TestDb.Scalar("Select Count(*) & '|' & Max(MDSuDung) From SoMucKe Where SH_BD = 3 and Ma_Thua = 2"));
+        }
+
+        [Fact]
         public void ParcelIndexBookPagesAreNumbered()
         {
             frmSoMucKe f = Ui.Open<frmSoMucKe>();
