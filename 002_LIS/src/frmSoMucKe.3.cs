@@ -63,7 +63,7 @@ namespace LIS
                             // The second update uses the part of the code from the fourth
                             // character on, while the first update uses the first two characters.
                             sSql2 = "Update  TongHopMucKe set c" + ToSoMucKe(TenCotMucSD(sMdsD[i]), oRow1["QuyenSoMucKe"].ToString()) + "";
-                            sSql2 += " = c" + ToSoMucKe(TenCotMucSD(sMdsD[i]), oRow1["QuyenSoMucKe"].ToString()) + " + " + dDtichTT;
+                            sSql2 += " = c" + ToSoMucKe(TenCotMucSD(sMdsD[i]), oRow1["QuyenSoMucKe"].ToString()) + " + " + dDtichTT.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             sSql2 += " Where QuyenSo = " + oRow1["QuyenSoMucKe"].ToString();
                             sSql2 += " and TrangSo = " + oRow1["TrangMucKe"].ToString();
                             sSql2 += " and DoiTuongSuDung = '" + ChuanHoaChuoiSql(oRow1["Ma_DTSD"].ToString()) + "'";
