@@ -231,6 +231,14 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "ONT";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1|ONT", Scalar("Select count(*) & '|' & Max(MDSDCu) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            // Add pressed, then the parcel picked again from the list: saving updates it.
+            Ui.Click(f, "btnThemThuaDat_Click");
+            ListView list = Ui.Get<ListView>(f, "lvwThuaDat");
+            list.SelectedItems.Clear();
+            list.Items[0].Selected = true;
+            Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "CLN";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("1|CLN", Scalar("Select count(*) & '|' & Max(MDSDCu) From HopThua Where ToBanDo = 5 and ThuaSo = 10"));
             Ui.Template("tachthua.dot");
             string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
             Ui.Click(f, "btnTachThua_Click");
