@@ -971,7 +971,7 @@ namespace LIS
                     // sums and totals treat the empty cell as 0.
                     if (arrDoiTuongSuDung_DienTich[i, j] != 0)
                     {
-                        mywrite.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + arrDoiTuongSuDung_DienTich[i, j] + "</Data></Cell> ");
+                        mywrite.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + arrDoiTuongSuDung_DienTich[i, j].ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                     }
                     else
                     {
