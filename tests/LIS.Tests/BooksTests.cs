@@ -150,8 +150,10 @@ namespace LIS.Tests
         {
             frmThongTinTongHopToThua f = Ui.Open<frmThongTinTongHopToThua>();
             Assert.Contains(Ui.Get<DataGridView>(f, "dgvDTSD").Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
-            Ui.Click(f, "btnExport_Click");
+            // On a machine that writes a decimal comma, the number cells still hold plain numbers.
+            ListsTests.CommaCulture(() => Ui.Click(f, "btnExport_Click"));
             Lists.Written(Lists.Xa + "ToBanDo.xls", "TỔNG TẤT CẢ");
+            Assert.DoesNotMatch("Type='Number'>([^<]*,|<)", File.ReadAllText(Lists.File(Lists.Xa + "ToBanDo.xls")));
         }
 
         [Fact]
