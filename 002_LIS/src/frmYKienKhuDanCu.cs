@@ -770,7 +770,7 @@ namespace LIS
                     if (fieldName == "tranhchap")
                     {
                         field.Select();
-                        if (txtNguoi1.Text.Trim() != "")
+                        if (txtTranhChap.Text.Trim() != "")
                         {
                             wApp.Selection.TypeText(txtTranhChap.Text.Trim());
                         }
