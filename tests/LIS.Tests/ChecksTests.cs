@@ -215,6 +215,28 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void PrintsTheNeighbourRowsAsTheStaffLeftThem()
+        {
+            Ui.Template("ykkdc.dot");
+            string file = Ui.Out("99999", "YKienKDC", "5-10-YKienKDC.doc");
+            var f = new frmYKienKhuDanCu();
+            f.yKienKhuDanCu("Nguyễn Thị An", "5", "10");
+            f.Show();
+            // The lookup put the owner of parcel 11 in row 1; the staff empty it and fill row 2 and the dispute.
+            Ui.Get<TextBox>(f, "txtNguoi1").Text = "";
+            Ui.Get<TextBox>(f, "txtNguoi2").Text = "Trần Văn Bình";
+            Ui.Get<TextBox>(f, "txtDiaChi2").Text = "Thôn Đông";
+            Ui.Get<TextBox>(f, "txtTranhChap").Text = "Không tranh chấp";
+            Ui.Click(f, "mnuIn02_Click");
+            string text = File.ReadAllText(file);
+            Assert.DoesNotContain("Người 1: Nguyễn", text);
+            Assert.Contains("Người 2: Trần Văn Bình", text);
+            Assert.Contains("Địa chỉ 2: Thôn Đông", text);
+            Assert.Contains("Tranh chấp: Không tranh chấp", text);
+            f.Close();
+        }
+
+        [Fact]
         public void RecordsAnOldParcelAndPrintsTheSplitReason()
         {
             var f = new frmTachHopThua();
