@@ -1119,8 +1119,8 @@ namespace LIS
                         f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(DiaChiSD) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["Ma_thua"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
+                        f.WriteLine(NumberCell("s94", row["Dien_Tich"]));
+                        f.WriteLine(NumberCell("s94", row["DienTichTho"]));
                         // An asterisk becomes a space, the ends are trimmed, and any inner space
                         // becomes '+'. For example, "ONT*CLN" is written as "ONT+CLN".
                         f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString().Replace('*',' ').Trim().Replace(' ','+')) + "</Data></Cell> ");
@@ -1184,8 +1184,8 @@ namespace LIS
                         }
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + row["Ma_thua"].ToString() + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
-                        f.WriteLine(" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
+                        f.WriteLine(NumberCell("s94", row["Dien_Tich"]));
+                        f.WriteLine(NumberCell("s94", row["DienTichTho"]));
                         f.WriteLine(" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["HanSuDung"].ToString()) + "</Data></Cell> ");
                         f.WriteLine(" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + System.Security.SecurityElement.Escape(row["NguonGocTat"].ToString()) + "</Data></Cell> ");
