@@ -1078,34 +1078,7 @@ namespace LIS
                             // No spouse name means no spouse row at all.
                             if (s6.Trim() != "")
                             {
-                                f.WriteLine(" <Row ss:AutoFitHeight='0'>");
-                                f.WriteLine(" <Cell ss:StyleID='s82'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s100'><Data ss:Type='String'>" + s1 + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s6) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s5) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s3) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s7) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s2) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiaChiVC) + "</Data></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
-                                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s104'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'></Cell> ");
-                                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
-                                f.WriteLine(" <Cell ss:StyleID='s104'/> ");
-                                f.WriteLine(" <Cell ss:StyleID='s93'></Cell> ");
-                                f.WriteLine(" </Row> ");
+                                WriteSpouseRow();
                             }
                         }
                         f.WriteLine(" <Row ss:AutoFitHeight='0'>");
@@ -1211,9 +1184,9 @@ namespace LIS
 
                     }
 
-                    // These are saved for the spouse-only row at 1036, which is written only once
-                    // the next owner begins. The spouse title comes from the owner's sex: a
-                    // woman's spouse is "Và ông".
+                    // These are saved for the spouse-only row at 1036, which is written once the
+                    // next owner begins (after the loop for the last one). The spouse title comes
+                    // from the owner's sex: a woman's spouse is "Và ông".
                     s4 = row["Ma_CSD"].ToString();
                     s3 = row["CMNDVC"].ToString();
                     s7 = row["NgayCapVC"].ToString();
@@ -1246,6 +1219,11 @@ namespace LIS
                     
 
                 }
+            }
+            // The last owner with a single parcel row still needs the spouse row.
+            if (j == 1 && s6.Trim() != "")
+            {
+                WriteSpouseRow();
             }
             // After this step n equals the number of data rows read.
             n = n - 1;
@@ -1353,6 +1331,38 @@ namespace LIS
             DialogResult rResult = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
 
 
+            // The spouse row under the owner's row: "Và ông" or "Và bà", the spouse's name and details.
+            void WriteSpouseRow()
+            {
+                f.WriteLine(" <Row ss:AutoFitHeight='0'>");
+                f.WriteLine(" <Cell ss:StyleID='s82'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s100'><Data ss:Type='String'>" + s1 + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s6) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s5) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s3) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s7) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s2) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strDiaChiVC) + "</Data></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
+                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s92'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s94'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s104'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'></Cell> ");
+                f.WriteLine(" <Cell ss:StyleID='s103'/> ");
+                f.WriteLine(" <Cell ss:StyleID='s104'/> ");
+                f.WriteLine(" <Cell ss:StyleID='s93'></Cell> ");
+                f.WriteLine(" </Row> ");
+            }
         }
     }
 }
