@@ -311,6 +311,22 @@ namespace LIS.Tests
             });
         }
 
+        // Model 3 with owner 1's one requested parcel last in the list: the spouse still gets a row, and an empty residential
+        // area leaves its cell blank rather than an empty Number cell, which Excel rejects.
+        [Fact]
+        public void ChangeRequestList3WritesTheLastOwnersSpouseAndNoEmptyNumber()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichTho = Null Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            TestDb.Sql("Update ChuSD Set [HO_TEN(V/C)] = 'Lê Thị Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
+                Lists.Check(f, b, b == "cd810443c645a6bb73449119a98c54a0f");
+            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            Ui.Click(f, "btnProcess_Click");
+            Lists.Written(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls", "Lê Thị Bình");
+            Assert.DoesNotContain("<Data ss:Type='Number'></Data>", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls")));
+        }
+
         [Fact]
         public void ReviewRoundTakesTheOwnersAndWritesItsNotice()
         {
