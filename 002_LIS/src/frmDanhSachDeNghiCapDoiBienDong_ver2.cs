@@ -954,8 +954,8 @@ namespace LIS
                     // This cell is typed as a Number, so DienTichCu is written in invariant
                     // culture. The formula in column 15 reads this cell.
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
-                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='String'>" + oRow["DienTichThoCu"].ToString() + "</Data></Cell>");
+                    sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s75'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["Dia_Danh"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
