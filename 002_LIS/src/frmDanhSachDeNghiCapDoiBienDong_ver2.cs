@@ -953,7 +953,7 @@ namespace LIS
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["ThuaCu"].ToString()) + "</Data></Cell>");
                     // This cell is typed as a Number, so DienTichCu is written in invariant
                     // culture. The formula in column 15 reads this cell.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    sw.WriteLine(NumberCell("s77", oRow["DienTichCu"]));
                     sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='String'>" + oRow["DienTichThoCu"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oRow["MDSDCu"].ToString()) + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s74'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(tenchu) + "</Data></Cell>");
@@ -961,7 +961,7 @@ namespace LIS
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["SH_BD"].ToString() + "</Data></Cell>");
                     sw.WriteLine("   <Cell ss:StyleID='s76'><Data ss:Type='String'>" + oRow["Ma_thua"].ToString() + "</Data></Cell>");
                     // Column 13 is the cell that the difference formula reads as the new area.
-                    sw.WriteLine("   <Cell ss:StyleID='s77'><Data ss:Type='Number'>" + Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    sw.WriteLine(NumberCell("s77", oRow["Dien_Tich"]));
                     // Asterisks in the land-type code become spaces. The ends are trimmed, and
                     // every space left inside becomes '+'. For example, "ONT*CLN" gives "ONT+CLN"
                     // and "LUC*" gives "LUC". Two spaces in a row give two '+' signs.
