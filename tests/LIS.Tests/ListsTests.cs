@@ -327,6 +327,22 @@ namespace LIS.Tests
             Assert.DoesNotContain("<Data ss:Type='Number'></Data>", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls")));
         }
 
+        // Model 6 with a parcel whose old area is unknown: no empty Number cell, and the old residential area stands under its
+        // heading (column 7) before the old land type (column 8).
+        [Fact]
+        public void ChangeRequestList6WritesTheOldAreasUnderTheirHeadings()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichCu = Null, DienTichThoCu = 120, MDSDCu = 'LUC' Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
+                Lists.Check(f, b, b == "cd83db72dd6158bd6821188f14039d236");
+            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            Ui.Click(f, "btnProcess_Click");
+            string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong6.xls"));
+            Assert.DoesNotContain("<Data ss:Type='Number'></Data>", list);
+            Assert.True(list.IndexOf(">120<") >= 0 && list.IndexOf(">120<") < list.IndexOf(">LUC<"), "old residential area before the old land type");
+        }
+
         [Fact]
         public void ReviewRoundTakesTheOwnersAndWritesItsNotice()
         {
