@@ -673,10 +673,9 @@ namespace LIS
                 isoCondat = 0;
                 for (; isoCondat < isogetSo; isoCondat++)
                 {
-                    // The place name becomes the sheet name without escaping. Excel refuses
+                    // The place name becomes the sheet name, XML-escaped. Excel refuses
                     // duplicate sheet names and sheet names longer than 31 characters or
-                    // containing : \ / ? * [ ]. DISTINCT prevents exact duplicates, but a name
-                    // containing an apostrophe also ends the quoted XML attribute early.
+                    // containing : \ / ? * [ ]. DISTINCT prevents exact duplicates.
                     sw.WriteLine(" <Worksheet ss:Name='" + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + "'>");
                     // ExpandedColumnCount must be at least the widest row written. Rows here use
                     // up to 15 columns through ss:Index='15', which stays under 17.
@@ -770,7 +769,7 @@ namespace LIS
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='45.75' ss:StyleID='s106'>");
                     // The time and date are left as dotted blanks to be filled in by hand at the
                     // meeting.
-                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s133'><Data ss:Type='String'>     Hôm nay, vào lúc . . .  giờ . . . ngày . . . tháng . . . năm 201 . . , tại hội trường UBND " + strTenXa + ", Hội đồng tư vấn xét giao đất " + strTenXa + " tiến hành xét duyệt đơn xin cấp GCNQSDĐ của nhân dân: " + arrayCondat[isoCondat] + ", " + strTenXa + ".</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s133'><Data ss:Type='String'>     Hôm nay, vào lúc . . .  giờ . . . ngày . . . tháng . . . năm 201 . . , tại hội trường UBND " + strTenXa + ", Hội đồng tư vấn xét giao đất " + strTenXa + " tiến hành xét duyệt đơn xin cấp GCNQSDĐ của nhân dân: " + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + ", " + strTenXa + ".</Data></Cell>");
                     sw.WriteLine(" </Row>");
                     sw.WriteLine(" <Row ss:Height='16.5' ss:StyleID='s106'>");
                     sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s109'><Data ss:Type='String'> Thành phần tham dự gồm có:</Data></Cell>");
@@ -991,7 +990,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s111'/>");
                     sw.WriteLine(" </Row>");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='30.75' ss:StyleID='s106'>");
-                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s133'><Data ss:Type='String'>    Hội đồng đã thông qua từng đơn đăng ký, tiến hành thẩm tra, xác minh số liệu, diện tích và nguồn gốc của từng chủ sử dụng đất: " + arrayCondat[isoCondat] + " như sau:</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s133'><Data ss:Type='String'>    Hội đồng đã thông qua từng đơn đăng ký, tiến hành thẩm tra, xác minh số liệu, diện tích và nguồn gốc của từng chủ sử dụng đất: " + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + " như sau:</Data></Cell>");
                     sw.WriteLine(" </Row>");
                     sw.WriteLine(" <Row ss:Height='16.5' ss:StyleID='s106'>");
                     sw.WriteLine(" <Cell ss:StyleID='s112'/>");
@@ -1570,7 +1569,7 @@ namespace LIS
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='30.75' ss:StyleID='s98'>");
                     // The place of posting names both the commune office and the office of the
                     // place this sheet covers.
-                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s152'><Data ss:Type='String'>    * Danh sách các trường hợp đủ điều kiện và không đủ điều kiện cấp GCNQSDĐ sẽ được niêm yết công khai tại Trụ sở UBND " + strTenXa + " và Trụ sở " + arrayCondat[isoCondat] + " trong vòng 15 ngày.</Data></Cell>");
+                    sw.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s152'><Data ss:Type='String'>    * Danh sách các trường hợp đủ điều kiện và không đủ điều kiện cấp GCNQSDĐ sẽ được niêm yết công khai tại Trụ sở UBND " + strTenXa + " và Trụ sở " + System.Security.SecurityElement.Escape(arrayCondat[isoCondat]) + " trong vòng 15 ngày.</Data></Cell>");
                     sw.WriteLine(" <Cell ss:StyleID='s154'/>");
                     sw.WriteLine(" </Row>");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.75' ss:StyleID='s98'>");
