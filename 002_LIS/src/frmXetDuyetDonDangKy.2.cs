@@ -141,7 +141,7 @@ namespace LIS
             // These are workbook window settings. They affect only how Excel first shows the file,
             // not its content.
             sw.WriteLine(" <ExcelWorkbook xmlns='urn:schemas-microsoft-com:office:excel'> ");
-            sw.WriteLine(" <<WindowHeight>8640</WindowHeight> ");
+            sw.WriteLine(" <WindowHeight>8640</WindowHeight> ");
             sw.WriteLine(" <WindowWidth>14400</WindowWidth> ");
             sw.WriteLine(" <WindowTopX>0</WindowTopX> ");
             sw.WriteLine(" <WindowTopY>0</WindowTopY> ");
