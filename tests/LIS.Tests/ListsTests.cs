@@ -378,9 +378,11 @@ namespace LIS.Tests
         [Fact]
         public void ReviewRoundWritesItsMinutes()
         {
+            TestDb.Sql("Update ChuSD Set Dia_DanhO = 'Thôn 1 & 2' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmXetDuyetDonDangKy f = Round1();
             Ui.Click(f, "btnSave_Click");
             Assert.Contains("Thôn 1", Review("1BBXetDuyet.xls"));
+            new System.Xml.XmlDocument().LoadXml(Review("1BBXetDuyet.xls").TrimStart());
         }
 
         [Fact]
