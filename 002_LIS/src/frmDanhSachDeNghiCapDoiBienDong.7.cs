@@ -762,14 +762,14 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
                         // Old and new areas are written as Number cells in invariant culture, and
                         // styles s292 show them with one decimal place.
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["DienTichCu"]));
                         sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         // Map sheet and parcel number of the new survey are written as numbers
                         // with centred styles, unlike the old ones, which are text.
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["Dien_Tich"]));
                         // The land-use code has '*' turned into a space, is trimmed, and the
                         // remaining spaces become '+'. Example: "ONT*CLN*" becomes "ONT CLN " and
                         // then "ONT+CLN". Two separators in a row, as in "ONT**CLN", give
@@ -799,12 +799,12 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s290'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["DienTichCu"]));
                         sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["Dien_Tich"]));
                         sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // Continuation rows use the same R1C1 difference as the first row of an
                         // owner, new area in column 12 minus old area in column 7. Keep both
