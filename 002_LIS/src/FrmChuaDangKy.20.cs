@@ -85,7 +85,7 @@ namespace LIS
                 // text file as an Excel XML spreadsheet despite the .xls extension. The
                 // declaration names no encoding, so XML readers assume UTF-8. StreamWriter's
                 // default UTF-8 encoding keeps the Vietnamese text readable that way.
-                outXLS.WriteLine(" <?xml version='1.0'?> ");
+                outXLS.WriteLine("<?xml version='1.0'?> ");
                 outXLS.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 // The default namespace and the ss prefix are the same spreadsheet namespace.
                 // Unprefixed XML attributes belong to no namespace, so every spreadsheet attribute

@@ -97,7 +97,7 @@ namespace LIS
                 // holder with the same name in the same area maps to the same path, so the earlier
                 // sheet is replaced.
                 System.IO.StreamWriter pw = new System.IO.StreamWriter(strFileXML);
-                pw.WriteLine(" <?xml version='1.0'?> ");
+                pw.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction marks the file as an Excel spreadsheet. The shell
                 // and Office use it to pick Excel when the file is opened.
                 pw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

@@ -87,7 +87,7 @@ namespace LIS
                 // writer's encoding requires adding a matching encoding attribute to the
                 // declaration.
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(text7);
-                streamWriter.WriteLine(" <?xml version='1.0'?> ");
+                streamWriter.WriteLine("<?xml version='1.0'?> ");
                 // This instruction marks the XML as an Excel spreadsheet, so Excel reads the
                 // content rather than the extension. The file is SpreadsheetML text, not a binary
                 // workbook.

@@ -76,7 +76,7 @@ namespace LIS
                 // and it keeps the Vietnamese text intact. If Excel still holds the file open, the
                 // constructor throws and control goes to the catch below.
                 StreamWriter fs = new StreamWriter(strFile);
-                fs.WriteLine(" <?xml version='1.0'?> ");
+                fs.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction marks the XML as an Excel workbook, so the file is
                 // read as XML Spreadsheet content.
                 fs.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

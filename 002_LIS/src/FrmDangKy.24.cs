@@ -81,7 +81,7 @@ namespace LIS
                 // Excel, the file is locked: this constructor throws, and control goes to the
                 // catch below.
                 System.IO.StreamWriter sw = new StreamWriter(Filename);
-                sw.WriteLine(" <?xml version='1.0'?> ");
+                sw.WriteLine("<?xml version='1.0'?> ");
                 sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -85,7 +85,7 @@ namespace LIS
             {
                 //////File
                 StreamWriter swXmlFile = new StreamWriter(strSaveAs);
-                swXmlFile.WriteLine(" <?xml version='1.0'?> ");
+                swXmlFile.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction makes Windows and Office open the XML file as an
                 // Excel workbook instead of as plain XML.
                 swXmlFile.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

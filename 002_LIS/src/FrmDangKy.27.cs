@@ -97,7 +97,7 @@ namespace LIS
                 // mark, which matches the XML default, since the declaration names no encoding.
                 System.IO.StreamWriter objStrWriter = new System.IO.StreamWriter(filename);
 
-                objStrWriter.WriteLine(" <?xml version='1.0'?> ");
+                objStrWriter.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction marks the file as an Excel XML spreadsheet, so it is
                 // handed to Excel even though the content is XML.
                 objStrWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

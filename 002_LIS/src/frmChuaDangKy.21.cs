@@ -74,7 +74,7 @@ namespace LIS
                 // The XML declaration and the mso-application instruction mark the file as a
                 // SpreadsheetML workbook. That is how Windows and Excel recognise it despite the
                 // plain-text content.
-                sw.WriteLine(" <?xml version='1.0'?> ");
+                sw.WriteLine("<?xml version='1.0'?> ");
                 sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 // The default namespace and the ss prefix are the same URN. Unprefixed elements
                 // and ss: attributes therefore both belong to the spreadsheet schema, and mixing

@@ -99,7 +99,7 @@ namespace LIS
                 // The declaration gives no encoding, so the file is read as UTF-8. That matches
                 // StreamWriter's default encoding when built from a path. Changing the writer's
                 // encoding without adding it here would garble the Vietnamese text.
-                wb.WriteLine(" <?xml version='1.0'?> ");
+                wb.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction makes the file open as an Excel sheet even though it
                 // is XML saved with an .xls name.
                 wb.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

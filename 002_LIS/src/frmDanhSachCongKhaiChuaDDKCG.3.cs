@@ -47,7 +47,7 @@ namespace LIS
 
             // No encoding is declared, so XML readers assume UTF-8, which matches the writer. The
             // Vietnamese text below depends on that pairing.
-            Exceloutput.WriteLine(" <?xml version='1.0'?> ");
+            Exceloutput.WriteLine("<?xml version='1.0'?> ");
             Exceloutput.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             Exceloutput.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             Exceloutput.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -28,7 +28,7 @@ namespace LIS
             // already exist, or the constructor throws.
             System.IO.StreamWriter oXls = new System.IO.StreamWriter(Path);
 
-            oXls.WriteLine(" <?xml version='1.0'?> ");
+            oXls.WriteLine("<?xml version='1.0'?> ");
             oXls.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             oXls.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             oXls.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

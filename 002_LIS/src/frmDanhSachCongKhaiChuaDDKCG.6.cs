@@ -40,7 +40,7 @@ namespace LIS
 
             #region Tieu de
 
-            t.WriteLine(" <?xml version='1.0'?> ");
+            t.WriteLine("<?xml version='1.0'?> ");
             // Marks the XML as an Excel spreadsheet for programs that go by content rather than by
             // the .xls extension.
             t.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");

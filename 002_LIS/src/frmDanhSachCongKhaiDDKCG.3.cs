@@ -98,7 +98,7 @@ namespace LIS
                 // Tao file Excel Xml
                 // 4. Task <Styles>
                 #region
-                myStreamWriter.WriteLine(@" <?xml version='1.0'?> ");
+                myStreamWriter.WriteLine(@"<?xml version='1.0'?> ");
                 myStreamWriter.WriteLine(@" <?mso-application progid='Excel.Sheet'?> ");
                 myStreamWriter.WriteLine(@" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                 myStreamWriter.WriteLine(@"  xmlns:o='urn:schemas-microsoft-com:office:office'");

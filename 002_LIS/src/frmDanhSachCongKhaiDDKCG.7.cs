@@ -39,7 +39,7 @@ namespace LIS
             // the Vietnamese text intact. The ward folder must already exist, or a
             // DirectoryNotFoundException is thrown.
             StreamWriter writer = new StreamWriter(str);
-            writer.WriteLine(" <?xml version='1.0'?> ");
+            writer.WriteLine("<?xml version='1.0'?> ");
             writer.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             writer.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             writer.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -650,7 +650,7 @@ namespace LIS
 			// reader also takes it as UTF-8, and the Vietnamese text stays readable.
 			StreamWriter objStreamWriter = new StreamWriter(strFile);
 			//Phần mở đầu
-			objStreamWriter.WriteLine(" <?xml version='1.0'?> ");
+			objStreamWriter.WriteLine("<?xml version='1.0'?> ");
 			objStreamWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
 			objStreamWriter.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
 			objStreamWriter.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

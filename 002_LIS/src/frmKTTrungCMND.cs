@@ -146,7 +146,7 @@ namespace LIS
             // The workbook is written line by line as plain text, so every opening tag must have
             // its closing tag further down. The file stays valid XML only if the whole method runs
             // to objWriter.Close.
-            objWriter.WriteLine(" <?xml version='1.0'?>");
+            objWriter.WriteLine("<?xml version='1.0'?>");
             objWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
             objWriter.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             objWriter.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

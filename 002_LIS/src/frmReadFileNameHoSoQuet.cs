@@ -210,7 +210,7 @@ namespace LIS
                     string outFile = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DSFileHoSoQuet.xls";
                     // Create new file
                     System.IO.StreamWriter os = new StreamWriter(outFile);
-                    os.WriteLine(" <?xml version='1.0'?> ");
+                    os.WriteLine("<?xml version='1.0'?> ");
                     os.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                     os.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                     os.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -646,7 +646,7 @@ namespace LIS
                         string outFile = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DSFileHoSoQuet.xls";
                         // Create new file
                         System.IO.StreamWriter os = new StreamWriter(outFile);
-                        os.WriteLine(" <?xml version='1.0'?> ");
+                        os.WriteLine("<?xml version='1.0'?> ");
                         os.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                         os.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                         os.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -1010,7 +1010,7 @@ namespace LIS
                 string outFile = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DSFileHoSoQuet.xls";
                 // Create new file
                 System.IO.StreamWriter os = new StreamWriter(outFile);
-                os.WriteLine(" <?xml version='1.0'?> ");
+                os.WriteLine("<?xml version='1.0'?> ");
                 os.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 os.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 os.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -1345,7 +1345,7 @@ namespace LIS
                 string outFile = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DSFileHoSoQuet.xls";
                 // Create new file
                 System.IO.StreamWriter os = new StreamWriter(outFile);
-                os.WriteLine(" <?xml version='1.0'?> ");
+                os.WriteLine("<?xml version='1.0'?> ");
                 os.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 os.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 os.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -1656,7 +1656,7 @@ namespace LIS
                 string outFile = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DSFileHoSoQuet.xls";
                 // Create new file
                 System.IO.StreamWriter os = new StreamWriter(outFile);
-                os.WriteLine(" <?xml version='1.0'?> ");
+                os.WriteLine("<?xml version='1.0'?> ");
                 os.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 os.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 os.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

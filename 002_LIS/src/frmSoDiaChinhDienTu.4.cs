@@ -39,7 +39,7 @@ namespace LIS
             fileEx = fileEx + "\\" + GlobalDefining.strMaXa + "-SoDiaChinhDienTu.xls";
             StreamWriter sw = new StreamWriter(@fileEx);
             // Save this to a file
-            sw.WriteLine(" <?xml version='1.0'?>");
+            sw.WriteLine("<?xml version='1.0'?>");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -116,7 +116,7 @@ namespace LIS
             wTextFileInfo = new System.IO.StreamWriter(fileName);
             // This is SpreadsheetML 2003 XML saved with an .xls extension. The processing
             // instruction makes Excel open it as a workbook rather than as plain text.
-            wTextFileInfo.WriteLine(" <?xml version='1.0'?>");
+            wTextFileInfo.WriteLine("<?xml version='1.0'?>");
             wTextFileInfo.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
             wTextFileInfo.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             wTextFileInfo.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");

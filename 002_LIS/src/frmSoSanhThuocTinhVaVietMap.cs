@@ -412,7 +412,7 @@ namespace LIS
             // what keeps the Vietnamese text readable.
             StreamWriter sw = new StreamWriter(strPath);
             // header  
-            sw.WriteLine(" <?xml version=\'1.0\'?> ");
+            sw.WriteLine("<?xml version=\'1.0\'?> ");
             sw.WriteLine(" <?mso-application progid=\'Excel.Sheet\'?> ");
             sw.WriteLine(" <Workbook xmlns=\'urn:schemas-microsoft-com:office:spreadsheet\' ");
             sw.WriteLine(" xmlns:o=\'urn:schemas-microsoft-com:office:office\' ");

@@ -373,7 +373,7 @@ namespace LIS
             // method, so an exception partway through leaves the file open and cut short.
             obj_ExcelFile = new System.IO.StreamWriter(File_Path_BaoCao);
 
-            obj_ExcelFile.WriteLine(" <?xml version='1.0'?> ");
+            obj_ExcelFile.WriteLine("<?xml version='1.0'?> ");
             obj_ExcelFile.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             obj_ExcelFile.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             obj_ExcelFile.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -199,7 +199,7 @@ namespace LIS
         int sodong2 = sodong + 2;
         int i = 1;
 
-        fsw.WriteLine(" <?xml version='1.0'?>");
+        fsw.WriteLine("<?xml version='1.0'?>");
         fsw.WriteLine("<?mso-application progid='Excel.Sheet'?>");
         fsw.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
         fsw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -38,7 +38,7 @@ namespace LIS
             string s = System.Windows.Forms.Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSHSKhongVaoViLIS.xls";
 
             StreamWriter writer = new StreamWriter(s);
-            writer.WriteLine(" <?xml version='1.0'?> ");
+            writer.WriteLine("<?xml version='1.0'?> ");
             writer.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             writer.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             writer.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -24,7 +24,7 @@ namespace LIS
 
             System.IO.StreamWriter sw = new System.IO.StreamWriter(strfileExpPath);
 
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
 
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");

@@ -45,7 +45,7 @@ namespace LIS
             sw = new StreamWriter(ExcelFilePath);
             // These lines mark the file as an Excel XML Spreadsheet. The .xls extension only makes
             // the shell hand the file to Excel when it is opened below.
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -60,7 +60,7 @@ namespace LIS
             // default UTF-8 matches the XML declaration, which names no encoding, so the
             // Vietnamese text reads back correctly.
             StreamWriter sw = new StreamWriter(path);
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -72,7 +72,7 @@ namespace LIS.Tests
             Ui.Click(f, "btnInKetQua_Click");
             string text = File.ReadAllText(file);
             Assert.Contains("123", text);
-            new System.Xml.XmlDocument().LoadXml(text.TrimStart());
+            new System.Xml.XmlDocument().LoadXml(text);
             Assert.Contains("<Data ss:Type='String'>0123</Data>", text);
             Assert.Contains("Nguyễn Thị An", text);
             Assert.DoesNotContain("Không Đất", text);

@@ -382,7 +382,7 @@ namespace LIS.Tests
             frmXetDuyetDonDangKy f = Round1();
             Ui.Click(f, "btnSave_Click");
             Assert.Contains("Thôn 1", Review("1BBXetDuyet.xls"));
-            new System.Xml.XmlDocument().LoadXml(Review("1BBXetDuyet.xls").TrimStart());
+            new System.Xml.XmlDocument().LoadXml(Review("1BBXetDuyet.xls"));
         }
 
         [Fact]
