@@ -303,11 +303,10 @@ namespace LIS
                     }
                     if (dr["nguonGocSuDung"].ToString() != "")
                     {
-                        // The length test uses the raw text, while the cut to 250 characters is
-                        // applied after quotes are doubled.
+                        // The text is cut to 250 characters before its quotes are doubled.
                         if (dr["nguonGocSuDung"].ToString().Length > 250)
                         {
-                            sql = sql + " ,N'" + dr["nguonGocSuDung"].ToString().Replace("'", "''").Substring(0, 250) + "'";
+                            sql = sql + " ,N'" + dr["nguonGocSuDung"].ToString().Substring(0, 250).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -328,7 +327,7 @@ namespace LIS
                         }
                         else
                         {
-                            sql = sql + " ,N'" + dr["maNguonGocSuDung"].ToString().Trim().Replace("'", "''").Substring(0, 48) + "'";
+                            sql = sql + " ,N'" + dr["maNguonGocSuDung"].ToString().Trim().Substring(0, 48).Replace("'", "''") + "'";
                         }
                     }
                     else
