@@ -91,7 +91,8 @@ namespace LIS.Tests
         }
 
         // Under Vietnamese regional settings (decimal comma) a fractional area reaches the server's parcel, land-use row
-        // and electronic register with a decimal point, by the transfer and by the update.
+        // and electronic register with a decimal point, by the transfer and by the update. A register origin over 250
+        // characters is cut to 250, an apostrophe at the cut kept whole.
         [Fact]
         public void TransferWritesFractionalAreasUnderACommaCulture()
         {
@@ -99,10 +100,11 @@ namespace LIS.Tests
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
             TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
-            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich) Values ('99999', 3, 7, 250.5)");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich, nguonGocSuDung) Values ('99999', 3, 7, 250.5, '" + new string('x', 249) + "''y')");
             Open(typeof(frmViLis));
             Get<TextBox>("txtDB").Text = "ViLis";
             ListsTests.CommaCulture(() => Click("btnReg"));
+            Assert.Equal(new string('x', 249) + "'", Server("ViLis", "Select nguonGocSuDung From SoDienTu Where SoToBanDo = 3 and SoThua = 7"));
             Assert.Equal("250.5", Server("ViLis", "Select DienTich From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
             Assert.Equal("250.5", Server("ViLis", "Select DienTich From DaMucDichSuDung Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
             Assert.Equal("250.5", Server("ViLis", "Select dienTich From SoDienTu Where SoToBanDo = 3 and SoThua = 7"));
