@@ -110,7 +110,7 @@ namespace LIS
                     if (mRow["ThoiHanSuDung"].ToString() != "")
                     {
                         // Values of 50 characters or more are cut to their first 48 characters
-                        // after the quotes are doubled; for example, a 60-character term is stored
+                        // before the quotes are doubled; for example, a 60-character term is stored
                         // as 48 characters.
                         if (mRow["ThoiHanSuDung"].ToString().Length < 50)
                         {
@@ -118,7 +118,7 @@ namespace LIS
                         }
                         else
                         {
-                            mSQL = mSQL + " , N'" + mRow["ThoiHanSuDung"].ToString().Replace("'", "''").Substring(0, 48) + "' ";
+                            mSQL = mSQL + " , N'" + mRow["ThoiHanSuDung"].ToString().Substring(0, 48).Replace("'", "''") + "' ";
                         }
                     }
                     else
