@@ -237,9 +237,9 @@ namespace LIS
 
                                 if (strTrim != "")
                                 {
-                                    if (strTrim.Length > 250)
+                                    if (strTrim.Replace("''", "'").Length > 250)
                                     {
-                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Substring(0, 250) + "',";
+                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Replace("''", "'").Substring(0, 250).Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -1020,9 +1020,9 @@ namespace LIS
 
                                 if (strTrim != "")
                                 {
-                                    if (strTrim.Length > 250)
+                                    if (strTrim.Replace("''", "'").Length > 250)
                                     {
-                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Substring(0, 250) + "',";
+                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Replace("''", "'").Substring(0, 250).Replace("'", "''") + "',";
                                     }
                                     else
                                     {
