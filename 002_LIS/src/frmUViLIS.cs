@@ -190,7 +190,7 @@ namespace LIS
             // changes the target database for the next query. This also overwrites strSQLconnect,
             // which some callers use to hold query text. That query has already been passed as an
             // argument, so the overwrite does not change it.
-            strSQLconnect = "Data Source= " + txtTenServer.Text.Trim() + "\\" + txtInstanceName.Text.Trim();
+            strSQLconnect = "Data Source= " + txtTenServer.Text.Trim() + (txtInstanceName.Text.Trim() != "" ? "\\" + txtInstanceName.Text.Trim() : "");
             strSQLconnect = strSQLconnect + ";Initial Catalog=" + txtDiaChiGoc.Text;
             strSQLconnect = strSQLconnect + "; UID=" + txtPass.Text.Trim() + ";PWD=" + txtUserPass.Text.Trim();
             strSQLconnect += ";Persist Security Info=False";
@@ -244,9 +244,9 @@ namespace LIS
         private void RunLocalSQLSelect(string strLocalSQLQuery, params SqlParameter[] parameters)
         {
             // Errors are swallowed and nothing is returned, so callers read the outcome from
-            // _mDataSetLocalSql. If Fill fails, the new DataSet stays empty and callers fall back
-            // to "0". If the failure happens before the DataSet is created, the previous result is
-            // left in place.
+            // _mDataSetLocalSql. If the query fails, the new DataSet stays empty and callers fall
+            // back to "0".
+            _mDataSetLocalSql = new DataSet();
             try
             {
                 // Fill opens and closes the connection itself, so it is not opened here.
