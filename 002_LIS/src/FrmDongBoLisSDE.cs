@@ -120,7 +120,7 @@ namespace LIS
             // falls back to the same global when the box is emptied.
             txtMaXa.Text = GlobalDefining.strMaXa;
             // Only the machine part of the server address is prefilled. getConnect appends "\" and
-            // the instance name from txtSQLServer to it.
+            // the instance name from txtSQLServer to it, when one is given.
             txtServerName.Text = SystemInformation.ComputerName;
         }
 
@@ -146,7 +146,7 @@ namespace LIS
         private  string  getConnect()
         {
             //Data Source=server_name;Initial Catalog=database_name; User ID=user_name;Pwd=password
-            strConnect = "Data Source= " + txtServerName.Text.Trim() + "\\" + txtSQLServer.Text.Trim();
+            strConnect = "Data Source= " + txtServerName.Text.Trim() + (txtSQLServer.Text.Trim() != "" ? "\\" + txtSQLServer.Text.Trim() : "");
             // txtCSDL is not trimmed, unlike the other boxes, so a stray space becomes part of the
             // catalog name.
             strConnect = strConnect + ";Initial Catalog=" + txtCSDL.Text;
@@ -162,7 +162,7 @@ namespace LIS
         private string getConnect_LIS()
         {
             //Data Source=server_name;Initial Catalog=database_name; User ID=user_name;Pwd=password
-            strConnect = "Data Source= " + txtServerName.Text.Trim() + "\\" + txtSQLServer.Text.Trim();
+            strConnect = "Data Source= " + txtServerName.Text.Trim() + (txtSQLServer.Text.Trim() != "" ? "\\" + txtSQLServer.Text.Trim() : "");
             strConnect = strConnect + ";Initial Catalog=" + txtCSDL2.Text;
             strConnect = strConnect + "; UID=" + txtUsername.Text.Trim() + ";PWD=" + txtPassword.Text.Trim();
             strConnect += ";Persist Security Info=False";
@@ -175,6 +175,7 @@ namespace LIS
         /// </summary>
         private void ExcuteCommand(string  strSqlCommand, params SqlParameter[] arrParams)
         {
+            objDataset = new DataSet();
             try
             {
                 objSqlConnect = new SqlConnection(getConnect());
