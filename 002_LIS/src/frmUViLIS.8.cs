@@ -156,13 +156,13 @@ namespace LIS
                             string SoBN = "";
                             SoGiayChungNhan = row["SoGiayChungNhan"].ToString();
                             string[] Vars = row["SoGiayChungNhan"].ToString().Split(new char[] { '+' });
-                            if (Vars.Length < 1)
+                            if (Vars.Length < 2)
                                 Vars = row["SoGiayChungNhan"].ToString().Split(new char[] { ';' });
                             if (Vars.Length > 0)
                                 SoGiayChungNhan = Vars[0];
                             SoBN = row["SoVaoSo"].ToString();
                             Vars = row["SoVaoSo"].ToString().Split(new char[] { '+' });
-                            if (Vars.Length < 1)
+                            if (Vars.Length < 2)
                                 Vars = row["SoVaoSo"].ToString().Split(new char[] { ';' });
                             if (Vars.Length > 0)
                                 SoBN = Vars[0];
@@ -373,7 +373,7 @@ namespace LIS
                                 query = query + ", " + strBienNhan + " , 1) ";
                                 executeSQL(query);
                                 string queryPaper = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                                queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                                queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                                 queryPaper = queryPaper + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                                 queryPaper = queryPaper + " and b.SoHieuToBanDo = " + row["SoHieuToBanDo"].ToString() + " and b.SoThuTuThua = " + row["SoThuTuThua"].ToString();
                                 queryPaper += "   Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
@@ -451,7 +451,7 @@ namespace LIS
                         else
                         {
                             string queryPaper = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                            queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                            queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                             queryPaper = queryPaper + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                             queryPaper = queryPaper + " and b.SoHieuToBanDo = " + row["SoHieuToBanDo"].ToString() + " and b.SoThuTuThua = " + row["SoThuTuThua"].ToString();
                             queryPaper += "   Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
