@@ -99,15 +99,18 @@ namespace LIS
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
             // IMEX=1 makes the Jet provider read mixed-type columns as text, so numeric
-            // certificate numbers come back as strings. The connection opened here is returned
-            // without being closed.
-            OleDbConnection cnn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            cnn.Open();
-            string sQuery = "SELECT * FROM [" + Table + "]";
-            OleDbDataAdapter da = new OleDbDataAdapter(sQuery, cnn);
-            DataSet ds = new DataSet();
-            da.Fill(ds);
-            return ds.Tables[0];
+            // certificate numbers come back as strings.
+            using (OleDbConnection cnn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                cnn.Open();
+                string sQuery = "SELECT * FROM [" + Table + "]";
+                using (OleDbDataAdapter da = new OleDbDataAdapter(sQuery, cnn))
+                {
+                    DataSet ds = new DataSet();
+                    da.Fill(ds);
+                    return ds.Tables[0];
+                }
+            }
         }
         public static string[] GetTableExcel(string strFileName)
         {
