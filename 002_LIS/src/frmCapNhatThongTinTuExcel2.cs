@@ -121,17 +121,21 @@ namespace LIS
 		public static DataTable GetDataTableExcel(string strFileName, string Table)
 		{
 
-			OleDbConnection oConn = new OleDbConnection(
-				"Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-			oConn.Open();
-			// Doubling "]" keeps a sheet name containing that character inside the bracketed
-			// identifier.
-			string sSQL = "SELECT * FROM [" + (Table ?? "").Replace("]", "]]") + "]";
-			OleDbDataAdapter myCommand = new OleDbDataAdapter(sSQL, oConn);
-			DataSet ds = new DataSet();
-			int RowCount = myCommand.Fill(ds);
+			using (OleDbConnection oConn = new OleDbConnection(
+				"Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+			{
+				oConn.Open();
+				// Doubling "]" keeps a sheet name containing that character inside the bracketed
+				// identifier.
+				string sSQL = "SELECT * FROM [" + (Table ?? "").Replace("]", "]]") + "]";
+				using (OleDbDataAdapter myCommand = new OleDbDataAdapter(sSQL, oConn))
+				{
+					DataSet ds = new DataSet();
+					int RowCount = myCommand.Fill(ds);
 
-			return ds.Tables[0];
+					return ds.Tables[0];
+				}
+			}
 		}
 		public static string[] GetTableExcel(string strFileName)
 		{
