@@ -150,15 +150,19 @@ namespace LIS
         /// </summary>
         public static DataTable GetDataTableExcel(String strFileName, string Table)
         {
-            OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            conn.Open();
-            // The square brackets let sheet names ending in '$' or containing spaces be used as
-            // table names.
-            string strCommand = "SELECT * FROM [" + Table + "]";
-            OleDbDataAdapter objAdap = new OleDbDataAdapter(strCommand, conn);
-            DataSet ds = new DataSet();
-            int rowsAffected = objAdap.Fill(ds);
-            return ds.Tables[0];
+            using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                conn.Open();
+                // The square brackets let sheet names ending in '$' or containing spaces be used as
+                // table names.
+                string strCommand = "SELECT * FROM [" + Table + "]";
+                using (OleDbDataAdapter objAdap = new OleDbDataAdapter(strCommand, conn))
+                {
+                    DataSet ds = new DataSet();
+                    int rowsAffected = objAdap.Fill(ds);
+                    return ds.Tables[0];
+                }
+            }
         }
         /// <summary>
         /// Lists only worksheet and named-range entries whose ADOX type is "TABLE". The fixed array
