@@ -100,14 +100,18 @@ namespace LIS
             // HDR=Yes takes the first sheet row as column names, so the label asks users to add a
             // row at the top. IMEX=1 reads mixed columns as text. Columns are then read by
             // position, not by name.
-            OleDbConnection MyConnection = new OleDbConnection(
-                "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            MyConnection.Open();
-            string sqlQuery = "SELECT * FROM [" + Table + "]";
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter(sqlQuery, MyConnection);
-            DataSet ds = new DataSet();
-            int count = MyCommand.Fill(ds);
-            return ds.Tables[0];
+            using (OleDbConnection MyConnection = new OleDbConnection(
+                "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                MyConnection.Open();
+                string sqlQuery = "SELECT * FROM [" + Table + "]";
+                using (OleDbDataAdapter MyCommand = new OleDbDataAdapter(sqlQuery, MyConnection))
+                {
+                    DataSet ds = new DataSet();
+                    int count = MyCommand.Fill(ds);
+                    return ds.Tables[0];
+                }
+            }
         }
 
         public static string[] GetTableExcel(string strFileName)
