@@ -1152,6 +1152,8 @@ namespace LIS
                 while (myReader.Read())
                 {
                     strHo = myReader["HO_CSD"].ToString().Trim();
+                    strTen = string.Empty;
+                    strTenCha = string.Empty;
                     if (strHo != string.Empty)
                     {
                         if (strHo.IndexOf(' ') != -1)
