@@ -398,6 +398,8 @@ namespace LIS
                 while (reader.Read())
                 {
                     HOCSD = reader["HO_CSD"].ToString().Trim();
+                    TENCSD = string.Empty;
+                    HOTENCSD = string.Empty;
                     if (HOCSD != string.Empty)
                     {
                         // HO_CSD is split on single spaces. With "A B C D", HOCSD is "A", TENCSD
