@@ -893,6 +893,8 @@ namespace LIS
                 while (myReader.Read())
                 {
                     strHo = myReader["HO_CSD"].ToString().Trim();
+                    strDem = string.Empty;
+                    strTen = string.Empty;
                     //Phần cắt Họ đệm và TÊN
                     if (strHo != string.Empty)
                     {
