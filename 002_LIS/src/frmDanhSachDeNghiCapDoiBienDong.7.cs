@@ -752,8 +752,8 @@ namespace LIS
                         // The sequence number is written as a Number cell so the spreadsheet can
                         // sort and sum it.
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'>" + i + "</Data></Cell>");
-                        // The file-code column is left as an empty Number cell.
-                        sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'></Data></Cell>");
+                        // The file-code column is left blank.
+                        sw.WriteLine("    <Cell ss:StyleID='s288'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHT) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'><Data ss:Type='Number'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
                         // The old map sheet and parcel are written as text, so values that are not
@@ -836,18 +836,18 @@ namespace LIS
             // Closing row of empty bordered cells, closing the table's grid with a top-bordered
             // line.
             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='30' ss:StyleID='s65'>");
-            sw.WriteLine("    <Cell ss:StyleID='s297'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s297'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s297'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s297'/>");
             sw.WriteLine("    <Cell ss:StyleID='s298'><Data ss:Type='String'></Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s299'><Data ss:Type='String'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s300'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s300'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s301'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s300'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s300'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s301'/>");
             sw.WriteLine("    <Cell ss:StyleID='s302'><Data ss:Type='String'></Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s303'><Data ss:Type='String'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s307'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s307'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s301'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s307'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s307'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s301'/>");
             sw.WriteLine("    <Cell ss:StyleID='s304'><Data ss:Type='String'></Data></Cell>");
             // This closing row repeats the column-12 minus column-7 formula over its own cells,
             // which hold no values, so it is not a column total.
