@@ -284,7 +284,8 @@ namespace LIS.Tests
         }
 
         // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5 and with an owner "An & Em": the
-        // workbooks stay well formed, the areas stay numbers Excel reads, and owners and parcels of commune 88888 stay out.
+        // workbooks stay well formed, the areas stay numbers Excel reads, no plain cell is an empty Number (Excel rejects it),
+        // and owners and parcels of commune 88888 stay out.
         [Fact]
         public void ChangeRequestListsAreWellFormedWithTheCommunesAreasAsNumbers()
         {
@@ -306,6 +307,7 @@ namespace LIS.Tests
                     new System.Xml.XmlDocument().LoadXml(list);
                     Assert.Contains(">300.5<", list);
                     Assert.DoesNotContain(">300,5<", list);
+                    Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", list);
                     Assert.DoesNotContain("Phạm", list);
                 }
             });
