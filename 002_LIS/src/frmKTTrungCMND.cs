@@ -671,7 +671,7 @@ namespace LIS
                                         objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vHoVaTen)) + "</Data></Cell> ");
                                     }
 
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vNamSinh + "</Data></Cell> ");
+                                    objWriter.WriteLine(vNamSinh.Trim() == "" ? "  <Cell ss:StyleID='s91'/>" : "  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vNamSinh + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(vSoCMND) + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vDiaDanhO)) + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vSoTo + "</Data></Cell> ");
@@ -696,7 +696,7 @@ namespace LIS
                                 // it reads as belonging to the numbered group above it.
                                 objWriter.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s63'>");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s90'/>");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'></Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s91'/>");
 
                                 if (vHoVaTen == theRow["HoVaTen"].ToString())
                                 {
@@ -707,7 +707,7 @@ namespace LIS
                                     objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["HoVaTen"].ToString())) + "</Data></Cell> ");
                                 }
 
-                                objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Nam_Sinh"].ToString() + "</Data></Cell> ");
+                                objWriter.WriteLine(theRow["Nam_Sinh"].ToString().Trim() == "" ? "  <Cell ss:StyleID='s91'/>" : "  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Nam_Sinh"].ToString() + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(theRow["So_CMND"].ToString()) + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["Dia_DanhO"].ToString())) + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["SH_BD"].ToString() + "</Data></Cell> ");
