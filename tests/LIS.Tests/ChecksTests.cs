@@ -73,6 +73,7 @@ namespace LIS.Tests
             string text = File.ReadAllText(file);
             Assert.Contains("123", text);
             new System.Xml.XmlDocument().LoadXml(text);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", text);
             Assert.Contains("<Data ss:Type='String'>0123</Data>", text);
             Assert.Contains("Nguyễn Thị An", text);
             Assert.DoesNotContain("Không Đất", text);
