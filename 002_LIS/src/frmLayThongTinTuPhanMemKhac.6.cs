@@ -264,7 +264,9 @@ namespace LIS
         private static string Cell(string styleId, string type, string value)
         {
             // The value goes into the XML as is, so it must not contain characters XML reserves,
-            // such as & or <.
+            // such as & or <. An empty Number, which Excel refuses, is written as a blank cell.
+            if (type == "Number" && value.Trim() == "")
+                return " <Cell ss:StyleID='" + styleId + "'/>";
             return " <Cell ss:StyleID='" + styleId + "'><Data ss:Type='" + type + "'>" + value + "</Data></Cell>";
         }
 
@@ -511,7 +513,7 @@ namespace LIS
 
         /// <summary>
         /// This closes a sheet. It writes a blank bordered row of 15 cells, then a row whose bold
-        /// empty Number cells sit under columns 6 and 11. After that come a spacer row and three
+        /// blank cells sit under columns 6 and 11. After that come a spacer row and three
         /// 14-column signature rows (date, titles, signing notes), and then page setup.
         /// </summary>
         private static void WriteSheetEnd(StreamWriter sw, string yearText)
@@ -524,9 +526,9 @@ namespace LIS
             sw.WriteLine(" <Row ss:Height='15.75' ss:StyleID='s76'>");
             sw.WriteLine(" <Cell ss:MergeAcross='1' ss:StyleID='m73855912'><Data ss:Type='String'></Data></Cell> ");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 3);
-            sw.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine(" <Cell ss:StyleID='s65'/>");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 4);
-            sw.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine(" <Cell ss:StyleID='s65'/>");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 3);
             sw.WriteLine(" <Cell ss:StyleID='s75'/> ");
             sw.WriteLine(" </Row> ");
