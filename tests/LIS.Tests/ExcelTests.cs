@@ -236,6 +236,7 @@ namespace LIS.Tests
             Assert.Contains(">C8<", File.ReadAllText(sheet));
             Assert.Contains(">100.5<", File.ReadAllText(sheet));
             new System.Xml.XmlDocument().Load(sheet);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(sheet));
         }
 
         [Fact]
