@@ -651,16 +651,16 @@ namespace LIS
                     testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
 
                     testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["Ma_MDSD"].ToString() + "</Data></Cell>");
-                    // Number cells need text Excel can read as a number. An empty field leaves an
-                    // empty Number cell, the same as in the footer rows.
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    // Number cells need text Excel can read as a number. An empty field leaves a
+                    // blank cell, the same as in the footer rows.
+                    testData.WriteLine(Cell("s73", "Number", Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)));
 
                     // Columns 7–10 sit under the spreadsheet-list header group and are filled from
                     // the *Cu fields of the query.
                     testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ToCu"].ToString() + "</Data></Cell>");
                     testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ThuaCu"].ToString() + "</Data></Cell>");
                     testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MDSDCu"].ToString() + "</Data></Cell>");
-                    testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    testData.WriteLine(Cell("s73", "Number", Convert.ToString(dr["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture)));
 
                     // R1C1-relative formula. Offsets -1 and -5 from column 11 point at column 10
                     // and column 6, so the cell shows the spreadsheet-list area minus the MELLAZA
@@ -737,17 +737,17 @@ namespace LIS
             testData.WriteLine(" </Row> ");
             testData.WriteLine(" <Row ss:Height='15.75' ss:StyleID='s76'>");
             // Columns 1–2 merged, then columns 3–15. The cells in columns 6 and 11 use s65 and
-            // hold empty Number data.
+            // are blank.
             testData.WriteLine(" <Cell ss:MergeAcross='1' ss:StyleID='m73855912'><Data ss:Type='String'></Data></Cell> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            testData.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            testData.WriteLine(" <Cell ss:StyleID='s65'/>");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            testData.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            testData.WriteLine(" <Cell ss:StyleID='s65'/>");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
@@ -1010,12 +1010,12 @@ namespace LIS
                         testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["ThuaSo"].ToString() + "</Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MaMDSD"].ToString() + "</Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        testData.WriteLine(Cell("s73", "Number", Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
 
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'/>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'/>");
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'></Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'/>");
                     }
                     else
                     {
@@ -1023,7 +1023,7 @@ namespace LIS
                         testData.WriteLine(" <Cell ss:StyleID='s98'><Data ss:Type='String'></Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'></Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'></Data></Cell>");
+                        testData.WriteLine(" <Cell ss:StyleID='s73'/>");
 
                         // In this branch map sheet and parcel are Number cells, so their values
                         // must be numeric. The other branch writes them as String.
@@ -1031,7 +1031,7 @@ namespace LIS
                         testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + dr["ThuaSo"].ToString() + "</Data></Cell>");
 
                         testData.WriteLine(" <Cell ss:StyleID='s74'><Data ss:Type='String'>" + dr["MaMDSD"].ToString() + "</Data></Cell>");
-                        testData.WriteLine(" <Cell ss:StyleID='s73'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        testData.WriteLine(Cell("s73", "Number", Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
                     }
                     // Same formula as on sheet 1, column 10 minus column 6. One side is always
                     // blank here, so the result is the area that is present, signed by its side.
@@ -1096,12 +1096,12 @@ namespace LIS
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            testData.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            testData.WriteLine(" <Cell ss:StyleID='s65'/>");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
-            testData.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            testData.WriteLine(" <Cell ss:StyleID='s65'/>");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
             testData.WriteLine(" <Cell ss:StyleID='s73'/> ");
