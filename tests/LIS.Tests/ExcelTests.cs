@@ -237,6 +237,9 @@ namespace LIS.Tests
             Assert.Contains(">100.5<", File.ReadAllText(sheet));
             new System.Xml.XmlDocument().Load(sheet);
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(sheet));
+            string listed = Ui.Out("BieuMau", "DSSoSanhDaDanhKy.xls");
+            Ui.Click(f, "btnIn_Click", null, EventArgs.Empty);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(listed));
         }
 
         [Fact]
