@@ -967,15 +967,15 @@ namespace LIS
                 mywrite.WriteLine(" <Cell ss:StyleID='s82' ss:Formula='=SUM(RC[1]:RC[60])'><Data ss:Type='Number'></Data></Cell> ");
                 for (int j = 0; j < 60; j++)
                 {
-                    // A zero area is written as an empty Number cell, so nothing shows there. Row
-                    // sums and totals treat the empty cell as 0.
+                    // A zero area is written as a blank cell, so nothing shows there. Row
+                    // sums and totals treat the blank cell as 0.
                     if (arrDoiTuongSuDung_DienTich[i, j] != 0)
                     {
                         mywrite.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'>" + arrDoiTuongSuDung_DienTich[i, j].ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                     }
                     else
                     {
-                        mywrite.WriteLine(" <Cell ss:StyleID='s83'><Data ss:Type='Number'></Data></Cell> ");
+                        mywrite.WriteLine(" <Cell ss:StyleID='s83'/> ");
                     }
                 }
                 mywrite.WriteLine(" </Row> ");
@@ -1342,7 +1342,7 @@ namespace LIS
                     }
                     else
                     {
-                        mywrite.WriteLine(" <Cell ss:StyleID='s67'><Data ss:Type='Number'></Data></Cell> ");
+                        mywrite.WriteLine(" <Cell ss:StyleID='s67'/> ");
                     }
                 }
                 mywrite.WriteLine(" </Row> ");
