@@ -162,6 +162,7 @@ namespace LIS.Tests
             frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
             Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
         }
     }
 }
