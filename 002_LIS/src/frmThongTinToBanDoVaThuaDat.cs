@@ -993,7 +993,7 @@ namespace LIS
 				streamWriter.WriteLine("  <Cell ss:StyleID='s124' ss:Formula='=SUM(RC[1]:RC[56])'><Data ss:Type='Number'>99</Data></Cell> ");
 				for (int m = 0; m < 56; m++)
 				{
-					// A zero area is written as an empty Number cell rather than 0, so blank
+					// A zero area is written as a blank cell rather than 0, so blank
 					// columns stay empty. DoNotDisplayZeros below hides zeros that formulas
 					// produce.
 					if (array3[l, m] != 0.0)
@@ -1004,7 +1004,7 @@ namespace LIS
 					}
 					else
 					{
-						streamWriter.WriteLine(" <Cell ss:StyleID='s124'><Data ss:Type='Number'></Data></Cell> ");
+						streamWriter.WriteLine(" <Cell ss:StyleID='s124'/> ");
 					}
 				}
 				streamWriter.WriteLine(" </Row> ");
@@ -1460,7 +1460,7 @@ namespace LIS
 					}
 					else
 					{
-						streamWriter.WriteLine(" <Cell ss:StyleID='s170'><Data ss:Type='Number'></Data></Cell> ");
+						streamWriter.WriteLine(" <Cell ss:StyleID='s170'/> ");
 					}
 				}
 				streamWriter.WriteLine(" </Row> ");
