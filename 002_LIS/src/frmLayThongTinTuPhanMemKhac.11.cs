@@ -230,10 +230,11 @@ namespace LIS
                     // Ghi dữ liệu
                     str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + index +"</Data></Cell>" );
                     // Values go into the cell text without XML escaping and are typed Number. Each
-                    // value must therefore be plain numeric text for Excel to load the row.
+                    // value must therefore be plain numeric text for Excel to load the row; an
+                    // empty LoaiDon is written as a blank cell.
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["SH_BD"].ToString()+"</Data></Cell>");
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + oRow["LoaiDon"].ToString() + "</Data></Cell>");
+                    str_writer.WriteLine(Cell("s142", "Number", oRow["LoaiDon"].ToString()));
                     // This empty cell sits under the "Lý do" heading so each data row has the same
                     // five bordered cells as the heading row.
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'/>" );
@@ -322,7 +323,7 @@ namespace LIS
                     str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + STT + "</Data></Cell>");
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ToBanDo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ThuaSo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    str_writer.WriteLine(Cell("s142", "Number", Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture)));
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'/>");
 
                     str_writer.WriteLine(" </Row>");
