@@ -240,6 +240,9 @@ namespace LIS.Tests
             string listed = Ui.Out("BieuMau", "DSSoSanhDaDanhKy.xls");
             Ui.Click(f, "btnIn_Click", null, EventArgs.Empty);
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(listed));
+            string differences = Ui.Out("BieuMau", "DSSoSanhChenhLech2Excel.xls");
+            Ui.Click(f, "btnDSKhongCoTrongMELLAZA_Click", null, EventArgs.Empty);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(differences));
         }
 
         [Fact]
