@@ -121,18 +121,25 @@ namespace LIS
             ADOX.Catalog cat = new ADOX.Catalog();
             ADODB.Connection cnn = new ADODB.Connection();
             cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            cat.ActiveConnection = cnn;
-            if (cat.Tables.Count > 0)
+            try
             {
-                int i = 0;
-                foreach (ADOX.Table tbl in cat.Tables)
+                cat.ActiveConnection = cnn;
+                if (cat.Tables.Count > 0)
                 {
-                    if (tbl.Type == "TABLE")
+                    int i = 0;
+                    foreach (ADOX.Table tbl in cat.Tables)
                     {
-                        sTables[i] = tbl.Name;
-                        i++;
+                        if (tbl.Type == "TABLE")
+                        {
+                            sTables[i] = tbl.Name;
+                            i++;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cnn.Close();
             }
             return sTables;
         }
