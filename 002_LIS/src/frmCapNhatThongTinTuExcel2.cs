@@ -148,21 +148,28 @@ namespace LIS
 			ADODB.Connection oCon = new ADODB.Connection();
 
 			oCon.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-			oCat.ActiveConnection = oCon;
-
-			if (oCat.Tables.Count > 0)
+			try
 			{
-				int i = 0;
-				foreach (ADOX.Table oTableItem in oCat.Tables)
+				oCat.ActiveConnection = oCon;
+
+				if (oCat.Tables.Count > 0)
 				{
-					// Only entries whose type is "TABLE" are kept, so other catalog objects are
-					// not listed.
-					if (oTableItem.Type == "TABLE")
+					int i = 0;
+					foreach (ADOX.Table oTableItem in oCat.Tables)
 					{
-						arrTable[i] = oTableItem.Name.ToString();
-						i++;
+						// Only entries whose type is "TABLE" are kept, so other catalog objects are
+						// not listed.
+						if (oTableItem.Type == "TABLE")
+						{
+							arrTable[i] = oTableItem.Name.ToString();
+							i++;
+						}
 					}
 				}
+			}
+			finally
+			{
+				oCon.Close();
 			}
 
 			return arrTable;
