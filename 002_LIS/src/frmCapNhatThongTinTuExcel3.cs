@@ -176,18 +176,25 @@ namespace LIS
             ADOX.Table tbl = new ADOX.Table();
             ADODB.Connection cnn = new ADODB.Connection();
             cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            cat.ActiveConnection = cnn;
-            if (cat.Tables.Count > 0)
+            try
             {
-                int i = 0;
-                foreach (ADOX.Table tbl1 in cat.Tables)
+                cat.ActiveConnection = cnn;
+                if (cat.Tables.Count > 0)
                 {
-                    if (tbl1.Type == "TABLE")
+                    int i = 0;
+                    foreach (ADOX.Table tbl1 in cat.Tables)
                     {
-                        str[i] = tbl1.Name;
-                        i++;
+                        if (tbl1.Type == "TABLE")
+                        {
+                            str[i] = tbl1.Name;
+                            i++;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cnn.Close();
             }
             return str;
         }
