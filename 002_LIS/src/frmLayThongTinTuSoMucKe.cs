@@ -123,20 +123,27 @@ namespace LIS
             ADODB.Connection cn1 = new ADODB.Connection();
             cn1.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName +
                      "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            catalog1.ActiveConnection = cn1;
-            if (catalog1.Tables.Count > 0)
+            try
             {
-                int ii = 0;
-                foreach (ADOX.Table table2 in catalog1.Tables)
+                catalog1.ActiveConnection = cn1;
+                if (catalog1.Tables.Count > 0)
                 {
-                    table1 = table2 as ADOX.Table;
-                    // Only catalog entries of type "TABLE" are listed as sheets.
-                    if (table1.Type == "TABLE")
+                    int ii = 0;
+                    foreach (ADOX.Table table2 in catalog1.Tables)
                     {
-                        tableUse[ii] = table1.Name;
-                        ii++;
+                        table1 = table2 as ADOX.Table;
+                        // Only catalog entries of type "TABLE" are listed as sheets.
+                        if (table1.Type == "TABLE")
+                        {
+                            tableUse[ii] = table1.Name;
+                            ii++;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cn1.Close();
             }
             return tableUse;
         }
