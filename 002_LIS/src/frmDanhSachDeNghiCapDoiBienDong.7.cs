@@ -752,8 +752,8 @@ namespace LIS
                         // The sequence number is written as a Number cell so the spreadsheet can
                         // sort and sum it.
                         sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'>" + i + "</Data></Cell>");
-                        // The file-code column is left as an empty Number cell.
-                        sw.WriteLine("    <Cell ss:StyleID='s288'><Data ss:Type='Number'></Data></Cell>");
+                        // The file-code column is left blank.
+                        sw.WriteLine("    <Cell ss:StyleID='s288'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s289'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(strHT) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s290'><Data ss:Type='Number'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
                         // The old map sheet and parcel are written as text, so values that are not
@@ -762,14 +762,14 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
                         // Old and new areas are written as Number cells in invariant culture, and
                         // styles s292 show them with one decimal place.
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["DienTichCu"]));
                         sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         // Map sheet and parcel number of the new survey are written as numbers
                         // with centred styles, unlike the old ones, which are text.
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["Dien_Tich"]));
                         // The land-use code has '*' turned into a space, is trimmed, and the
                         // remaining spaces become '+'. Example: "ONT*CLN*" becomes "ONT CLN " and
                         // then "ONT+CLN". Two separators in a row, as in "ONT**CLN", give
@@ -799,12 +799,12 @@ namespace LIS
                         sw.WriteLine("    <Cell ss:StyleID='s290'/>");
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ToCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s291'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["ThuaCu"].ToString()) + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["DienTichCu"]));
                         sw.WriteLine("    <Cell ss:StyleID='s293'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s294'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["NgayCapCu"].ToString()) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s306'><Data ss:Type='Number'>" + dataRow["Ma_thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s292'><Data ss:Type='Number'>" + Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                        sw.WriteLine(NumberCell("s292", dataRow["Dien_Tich"]));
                         sw.WriteLine("    <Cell ss:StyleID='s295'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+')) + "</Data></Cell>");
                         // Continuation rows use the same R1C1 difference as the first row of an
                         // owner, new area in column 12 minus old area in column 7. Keep both
@@ -836,18 +836,18 @@ namespace LIS
             // Closing row of empty bordered cells, closing the table's grid with a top-bordered
             // line.
             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='30' ss:StyleID='s65'>");
-            sw.WriteLine("    <Cell ss:StyleID='s297'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s297'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s297'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s297'/>");
             sw.WriteLine("    <Cell ss:StyleID='s298'><Data ss:Type='String'></Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s299'><Data ss:Type='String'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s300'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s300'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s301'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s300'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s300'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s301'/>");
             sw.WriteLine("    <Cell ss:StyleID='s302'><Data ss:Type='String'></Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s303'><Data ss:Type='String'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s307'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s307'><Data ss:Type='Number'></Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s301'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s307'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s307'/>");
+            sw.WriteLine("    <Cell ss:StyleID='s301'/>");
             sw.WriteLine("    <Cell ss:StyleID='s304'><Data ss:Type='String'></Data></Cell>");
             // This closing row repeats the column-12 minus column-7 formula over its own cells,
             // which hold no values, so it is not a column total.

@@ -601,7 +601,7 @@ namespace LIS
             file.WriteLine("      <dienTich>" + dienTich + "</dienTich>");
             file.WriteLine("      <dienTichPhapLy>" + dienTichPhapLy + "</dienTichPhapLy>");
             file.WriteLine("      <laDoiTuongChiemDat>0</laDoiTuongChiemDat>");
-            file.WriteLine("      <diaChi>" + diaChiThua + "</diaChi>");
+            file.WriteLine("      <diaChi>" + System.Security.SecurityElement.Escape(diaChiThua) + "</diaChi>");
             if (rongoc == "True" || rongoc == "1")
             {
                 file.WriteLine("      <inSoLieuCu>1</inSoLieuCu>");
@@ -836,8 +836,8 @@ namespace LIS
                             file.WriteLine("         <caNhanId>" + row["NguoiId"].ToString() + "</caNhanId>");
                             file.WriteLine("         <loaiDoiTuongSuDungDat>" + strDoiTuongID + "</loaiDoiTuongSuDungDat>");
                             file.WriteLine("         <ngaySinh />");
-                            file.WriteLine("         <hoTen>" + row["HoTen"].ToString().Trim() + "</hoTen>");
-                            file.WriteLine("         <namSinh>" + row["namSinh"].ToString().Trim() + "</namSinh>");
+                            file.WriteLine("         <hoTen>" + System.Security.SecurityElement.Escape(row["HoTen"].ToString().Trim()) + "</hoTen>");
+                            file.WriteLine("         <namSinh>" + System.Security.SecurityElement.Escape(row["namSinh"].ToString().Trim()) + "</namSinh>");
                             if (row["gioiTinh"].ToString() == "True" || row["gioiTinh"].ToString() == "1")
                             {
                                 file.WriteLine("         <gioiTinh>1</gioiTinh>");
@@ -846,12 +846,12 @@ namespace LIS
                             else
                             {
                                 file.WriteLine("         <gioiTinh>0</gioiTinh>");
-                                gioiTinhNam = true;
+                                gioiTinhNam = false;
                             }
                             file.WriteLine("         <maSoThue></maSoThue>");
                             file.WriteLine("         <quocTichId>VNM</quocTichId>");
-                            file.WriteLine("         <danTocId>" + diaChiHTT + "</danTocId>");
-                            file.WriteLine("         <diaChi>" + diaChiDK + "</diaChi>");
+                            file.WriteLine("         <danTocId>" + System.Security.SecurityElement.Escape(diaChiHTT) + "</danTocId>");
+                            file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(diaChiDK) + "</diaChi>");
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
                             checkExitsData = false;
@@ -934,7 +934,7 @@ namespace LIS
                                 file.WriteLine("      <DC_CaNhan>");
                                 file.WriteLine("         <caNhanId>" + voChongId + "</caNhanId>");
                                 file.WriteLine("         <loaiDoiTuongSuDungDat>" + strDoiTuongID + "</loaiDoiTuongSuDungDat>");
-                                file.WriteLine("         <hoTen>" + row["HoTen2"].ToString() + "</hoTen>");
+                                file.WriteLine("         <hoTen>" + System.Security.SecurityElement.Escape(row["HoTen2"].ToString()) + "</hoTen>");
                                 file.WriteLine("         <ngaySinh />");
                                 file.WriteLine("         <namSinh>" + row["namSinh2"].ToString() + "</namSinh>");
                                 if (row["gioiTinh2"].ToString() == "True" || row["gioiTinh2"].ToString() == "1")
@@ -948,7 +948,7 @@ namespace LIS
                                 file.WriteLine("         <maSoThue></maSoThue>");
                                 file.WriteLine("         <quocTichId>VNM</quocTichId>");
                                 file.WriteLine("         <danTocId>" + diaChiHTT + "</danTocId>");
-                                file.WriteLine("         <diaChi>" + row["diaChi2"].ToString() + "</diaChi>");
+                                file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi2"].ToString()) + "</diaChi>");
                                 file.WriteLine("         <ThongTinGiayToTuyThan>");
                                 checkExitsData = false;
                                 subSQL = " select * from ThongTinBoSung Where  ";
@@ -966,7 +966,7 @@ namespace LIS
                                             file.WriteLine("            <DC_GiayToTuyThan>");
                                             file.WriteLine("               <giayToTuyThanId>" + row1["ThongTinBoSungId"].ToString() + "</giayToTuyThanId>");
                                             file.WriteLine("               <loaiGiayToTuyThan>" + row1["loaiGiayTo"].ToString() + "</loaiGiayToTuyThan>");
-                                            file.WriteLine("               <soGiayTo>" + row1["loaiGiayTo"].ToString() + "</soGiayTo>");
+                                            file.WriteLine("               <soGiayTo>" + row1["SoGiayTo"].ToString() + "</soGiayTo>");
                                             if (row1["ngayCap"].ToString() != "")
                                             {
                                                 DateTime.TryParse(row1["ngayCap"].ToString(), out dtchon);
@@ -1079,7 +1079,7 @@ namespace LIS
                             file.WriteLine("         <voChongChuHoId />");
                         }
 
-                        file.WriteLine("         <diaChi>" + diaChiDK + "</diaChi>");
+                        file.WriteLine("         <diaChi>" + System.Security.SecurityElement.Escape(diaChiDK) + "</diaChi>");
                         file.WriteLine("         <ThanhVienHoGiaDinh />");
 
                         file.WriteLine("      </DC_HoGiaDinh>");
@@ -1135,7 +1135,7 @@ namespace LIS
                             file.WriteLine("            <maDoanhNghiep />");
                             file.WriteLine("            <maSoThue />");
                             file.WriteLine("            <loaiToChuc>" + strDoiTuongID + "</loaiToChuc>");
-                            file.WriteLine("            <diaChi>" + row["diaChi"].ToString().Trim() + "</diaChi>");
+                            file.WriteLine("            <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi"].ToString().Trim()) + "</diaChi>");
 
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
@@ -1227,7 +1227,7 @@ namespace LIS
                             file.WriteLine("            <maDoanhNghiep />");
                             file.WriteLine("            <maSoThue />");
                             file.WriteLine("            <loaiToChuc>" + strDoiTuongID + "</loaiToChuc>");
-                            file.WriteLine("            <diaChi>" + row["diaChi"].ToString().Trim() + "</diaChi>");
+                            file.WriteLine("            <diaChi>" + System.Security.SecurityElement.Escape(row["diaChi"].ToString().Trim()) + "</diaChi>");
 
                             file.WriteLine("         <ThongTinDiaChiChuan>");
 
@@ -1454,8 +1454,8 @@ namespace LIS
                                 {
                                     file.WriteLine("           <DC_ChiTietHoSoQuet>");
                                     file.WriteLine("              <chiTietHoSoQuetId>" + row2["PaperID"] + "</chiTietHoSoQuetId>");
-                                    file.WriteLine("              <tenFile>" + row2["FileName"] + "</tenFile>");
-                                    file.WriteLine("              <moTa>" + row2["GhiChu"] + "</moTa>");
+                                    file.WriteLine("              <tenFile>" + System.Security.SecurityElement.Escape(row2["FileName"].ToString()) + "</tenFile>");
+                                    file.WriteLine("              <moTa>" + System.Security.SecurityElement.Escape(row2["GhiChu"].ToString()) + "</moTa>");
 
                                     if (row2["FileName"].ToString().Contains("GCN"))
                                     {

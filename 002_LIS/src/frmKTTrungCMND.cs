@@ -146,7 +146,7 @@ namespace LIS
             // The workbook is written line by line as plain text, so every opening tag must have
             // its closing tag further down. The file stays valid XML only if the whole method runs
             // to objWriter.Close.
-            objWriter.WriteLine(" <?xml version='1.0'?>");
+            objWriter.WriteLine("<?xml version='1.0'?>");
             objWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
             objWriter.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             objWriter.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");
@@ -480,9 +480,8 @@ namespace LIS
             objWriter.WriteLine("   </Row>");
             objWriter.WriteLine("   <Row ss:AutoFitHeight='0'> ");
             objWriter.WriteLine("  <Cell ss:StyleID='s72'/>");
-            // vXa is the commune title read in the constructor. It is inserted into the XML
-            // without escaping.
-            objWriter.WriteLine("  <Cell ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Tại " + vXa + "</Data></Cell> ");
+            // vXa is the commune title read in the constructor.
+            objWriter.WriteLine("  <Cell ss:MergeAcross='6' ss:StyleID='s76'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(vXa) + "</Data></Cell> ");
             objWriter.WriteLine("   </Row>");
             objWriter.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s77'> ");
             objWriter.WriteLine("  <Cell ss:StyleID='s72'/>");
@@ -665,16 +664,16 @@ namespace LIS
                                     // different person.
                                     if (vHoVaTen == theRow["HoVaTen"].ToString())
                                     {
-                                        objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(vHoVaTen) + "</Data></Cell> ");
+                                        objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vHoVaTen)) + "</Data></Cell> ");
                                     }
                                     else
                                     {
-                                        objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + oConvert.StandardNumber(vHoVaTen) + "</Data></Cell> ");
+                                        objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vHoVaTen)) + "</Data></Cell> ");
                                     }
 
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vNamSinh + "</Data></Cell> ");
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='Number'>" + vSoCMND + "</Data></Cell> ");
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(vDiaDanhO) + "</Data></Cell> ");
+                                    objWriter.WriteLine(vNamSinh.Trim() == "" ? "  <Cell ss:StyleID='s91'/>" : "  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vNamSinh + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(vSoCMND) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(vDiaDanhO)) + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vSoTo + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + vSoThua + "</Data></Cell> ");
                                     objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='String'>" + vChuThe + "</Data></Cell> ");
@@ -697,20 +696,20 @@ namespace LIS
                                 // it reads as belonging to the numbered group above it.
                                 objWriter.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s63'>");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s90'/>");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'></Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s91'/>");
 
                                 if (vHoVaTen == theRow["HoVaTen"].ToString())
                                 {
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["HoVaTen"].ToString()) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["HoVaTen"].ToString())) + "</Data></Cell> ");
                                 }
                                 else
                                 {
-                                    objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["HoVaTen"].ToString()) + "</Data></Cell> ");
+                                    objWriter.WriteLine("  <Cell ss:StyleID='s121'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["HoVaTen"].ToString())) + "</Data></Cell> ");
                                 }
 
-                                objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Nam_Sinh"].ToString() + "</Data></Cell> ");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='Number'>" + theRow["So_CMND"].ToString() + "</Data></Cell> ");
-                                objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + oConvert.StandardNumber(theRow["Dia_DanhO"].ToString()) + "</Data></Cell> ");
+                                objWriter.WriteLine(theRow["Nam_Sinh"].ToString().Trim() == "" ? "  <Cell ss:StyleID='s91'/>" : "  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Nam_Sinh"].ToString() + "</Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s113'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(theRow["So_CMND"].ToString()) + "</Data></Cell> ");
+                                objWriter.WriteLine("  <Cell ss:StyleID='s119'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(oConvert.StandardNumber(theRow["Dia_DanhO"].ToString())) + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["SH_BD"].ToString() + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='Number'>" + theRow["Ma_Thua"].ToString() + "</Data></Cell> ");
                                 objWriter.WriteLine("  <Cell ss:StyleID='s91'><Data ss:Type='String'>" + theRow["ChuThe"].ToString() + "</Data></Cell> ");

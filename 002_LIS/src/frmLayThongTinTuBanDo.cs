@@ -160,7 +160,7 @@ namespace LIS
                                     {
                                         double dbldtth = double.Parse(ArrstrData[4]);
                                         dbldtth = System.Math.Round(dbldtth, 1);
-                                        dtth = dbldtth.ToString();
+                                        dtth = dbldtth.ToString(CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     { }
@@ -212,6 +212,9 @@ namespace LIS
                                     {
                                         #region Famis 2007-2010
                                         strTenNguoi = "BCS";
+                                        result = ArrstrData.Length > 8;
+                                        if (result)
+                                        {
                                         if (ArrstrData[7].Trim() != string.Empty)
                                             strTenNguoi = ArrstrData[7].Trim();
                                         strData = ArrstrData[8].Trim();
@@ -239,6 +242,7 @@ namespace LIS
                                             if (ArrstrData[11].Trim() != string.Empty)
                                                 ypsonthua = ArrstrData[11].Trim();
                                         }
+                                        }
                                         #endregion
                                     }
                                     else
@@ -247,6 +251,9 @@ namespace LIS
                                         {
                                             #region Famis 2003-2006
                                             strTenNguoi = "BCS";
+                                            result = ArrstrData.Length > 6;
+                                            if (result)
+                                            {
                                             if (ArrstrData[5].Trim() != string.Empty)
                                                 strTenNguoi = ArrstrData[5].Trim();
                                             strData = ArrstrData[6].Trim();
@@ -269,6 +276,7 @@ namespace LIS
                                                 if (ArrstrData[7].Trim() != string.Empty)
                                                     loaiDat = ArrstrData[7].Trim();
                                             }
+                                            }
                                             #endregion
                                         }
                                         else
@@ -277,6 +285,9 @@ namespace LIS
                                             {
                                                 #region Famis 2000
                                                 strTenNguoi = "BCS";
+                                                result = ArrstrData.Length > 7;
+                                                if (result)
+                                                {
                                                 if (ArrstrData[6].Trim() != string.Empty)
                                                     strTenNguoi = ArrstrData[6].Trim();
                                                 strData = ArrstrData[7].Trim();
@@ -298,6 +309,7 @@ namespace LIS
                                                 {
                                                     if (ArrstrData[8].Trim() != string.Empty)
                                                         loaiDat = ArrstrData[8].Trim();
+                                                }
                                                 }
                                             #endregion    
                                             }
@@ -1140,6 +1152,8 @@ namespace LIS
                 while (myReader.Read())
                 {
                     strHo = myReader["HO_CSD"].ToString().Trim();
+                    strTen = string.Empty;
+                    strTenCha = string.Empty;
                     if (strHo != string.Empty)
                     {
                         if (strHo.IndexOf(' ') != -1)
@@ -1477,7 +1491,7 @@ namespace LIS
                         }
                         if (dtrowt["DT"].ToString() != "")
                         {
-                            strThua += " ,'" + d + "'";//Dientich
+                            strThua += " ,'" + d.ToString(CultureInfo.InvariantCulture) + "'";//Dientich
                         }
                         else
                         {
@@ -1485,7 +1499,7 @@ namespace LIS
                         }
                         if (dtrowt["DTCu"].ToString() != "" && dtrowt["DTCu"].ToString() != "0")
                         {
-                            strThua = strThua + " ,'" + dtrowt["DTCu"].ToString() + "'";//Dientich cu
+                            strThua = strThua + " ,'" + Convert.ToString(dtrowt["DTCu"], CultureInfo.InvariantCulture) + "'";//Dientich cu
                         }
                         else
                         {
@@ -1870,7 +1884,7 @@ namespace LIS
                         double.TryParse(dtrowt["DT"].ToString(), out dttxd);
                         bool result = double.TryParse(txtDienTichTho.Text, out dtthua);
 
-                        string strSQL = "Update ThuaDat Set Dien_Tich = " + dttxd;
+                        string strSQL = "Update ThuaDat Set Dien_Tich = " + dttxd.ToString(CultureInfo.InvariantCulture);
                         if (dtrowt["LRD"].ToString() != "")
                         {
                             strSQL = strSQL + " , Ma_LD = '" + dtrowt["LRD"].ToString().Replace("'", "''") + "'";

@@ -189,10 +189,10 @@ namespace LIS
             str_writer.WriteLine(" </Style>");
             str_writer.WriteLine(" </Styles>");
             str_writer.WriteLine(" <Worksheet ss:Name='Sheet1'>");
-            // Excel checks these counts against the rows actually written and reports a load error
-            // if there are more. With the heading at row 4 and data starting at row 5, at most
-            // 9995 data rows fit on this sheet.
-            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' ss:ExpandedRowCount='9999' x:FullColumns='1'");
+            // Excel checks these counts against the cells actually written and reports a load
+            // error if there are more. No row count is declared here, so Excel takes it from the
+            // rows written, with the heading at row 4 and data starting at row 5.
+            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' x:FullColumns='1'");
             str_writer.WriteLine("    x:FullRows='1' ss:DefaultRowHeight='15'>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='30'/>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='50'/>");
@@ -230,10 +230,11 @@ namespace LIS
                     // Ghi dữ liệu
                     str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + index +"</Data></Cell>" );
                     // Values go into the cell text without XML escaping and are typed Number. Each
-                    // value must therefore be plain numeric text for Excel to load the row.
+                    // value must therefore be plain numeric text for Excel to load the row; an
+                    // empty LoaiDon is written as a blank cell.
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["SH_BD"].ToString()+"</Data></Cell>");
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + oRow["LoaiDon"].ToString() + "</Data></Cell>");
+                    str_writer.WriteLine(Cell("s142", "Number", oRow["LoaiDon"].ToString()));
                     // This empty cell sits under the "Lý do" heading so each data row has the same
                     // five bordered cells as the heading row.
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'/>" );
@@ -283,7 +284,7 @@ namespace LIS
             str_writer.WriteLine(" </WorksheetOptions>");
             str_writer.WriteLine(" </Worksheet>");
             str_writer.WriteLine(" <Worksheet ss:Name='DSKhongCoTrongMELLAZA'>");
-            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' ss:ExpandedRowCount='9999' x:FullColumns='1'");
+            str_writer.WriteLine("   <Table ss:ExpandedColumnCount='11' x:FullColumns='1'");
             str_writer.WriteLine("    x:FullRows='1' ss:DefaultRowHeight='15'>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='30'/>");
             str_writer.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='50'/>");
@@ -320,9 +321,9 @@ namespace LIS
                     str_writer.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18'>");
                     // Ghi dữ liệu
                     str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + STT + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["ToBanDo"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + oRow["ThuaSo"].ToString() + "</Data></Cell>");
-                    str_writer.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + oRow["DienTich"].ToString() + "</Data></Cell>");
+                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ToBanDo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    str_writer.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + Convert.ToString(oRow["ThuaSo"], CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    str_writer.WriteLine(Cell("s142", "Number", Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture)));
                     str_writer.WriteLine(" <Cell ss:StyleID='s143'/>");
 
                     str_writer.WriteLine(" </Row>");

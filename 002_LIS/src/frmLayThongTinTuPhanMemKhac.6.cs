@@ -77,7 +77,7 @@ namespace LIS
                     {
                         if (oRow["HoTen"].ToString().Trim() != "")
                         {
-                            sw.WriteLine(Cell("s73", "String", clsFunc.change_TCVN3_to_Unicode(oRow["HoTen"].ToString())));
+                            sw.WriteLine(Cell("s73", "String", System.Security.SecurityElement.Escape(clsFunc.change_TCVN3_to_Unicode(oRow["HoTen"].ToString()))));
                         }
                         else
                         {
@@ -89,14 +89,14 @@ namespace LIS
                         sw.WriteLine(Cell("s73", "String", ""));
                     }
 
-                    sw.WriteLine(Cell("s98", "String", oRow["DienTichXayDungCu"].ToString()));
-                    sw.WriteLine(Cell("s98", "String", oRow["DienTichSanCu"].ToString()));
-                    sw.WriteLine(Cell("s74", "String", oRow["ThoiHanSoHuuCu"].ToString()));
-                    sw.WriteLine(Cell("s73", "Number", oRow["HinhThucSoHuuChungCu"].ToString()));
+                    sw.WriteLine(Cell("s98", "String", oRow["ToCu"].ToString()));
+                    sw.WriteLine(Cell("s98", "String", oRow["ThuaCu"].ToString()));
+                    sw.WriteLine(Cell("s74", "String", oRow["MDSDCu"].ToString()));
+                    sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture)));
                     sw.WriteLine(Cell("s73", "Number", oRow["SH_BD"].ToString()));
                     sw.WriteLine(Cell("s73", "Number", oRow["Ma_Thua"].ToString()));
                     sw.WriteLine(Cell("s74", "String", oRow["Ma_MDSD"].ToString()));
-                    sw.WriteLine(Cell("s73", "Number", oRow["Dien_Tich"].ToString()));
+                    sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)));
                     // This R1C1 formula subtracts the cell five columns to the left (column 6)
                     // from the cell one column to the left (column 10). Those are the columns
                     // under the two "Diện tích (m2)" headers. The ten cells written before it set
@@ -164,7 +164,7 @@ namespace LIS
 
                     if (oRow["HoVaTenCSD"].ToString().Trim() != "")
                     {
-                        sw.WriteLine(Cell("s73", "String", clsFunc.change_TCVN3_to_Unicode(oRow["HoVaTenCSD"].ToString())));
+                        sw.WriteLine(Cell("s73", "String", System.Security.SecurityElement.Escape(clsFunc.change_TCVN3_to_Unicode(oRow["HoVaTenCSD"].ToString()))));
                     }
                     else
                     {
@@ -179,7 +179,7 @@ namespace LIS
                         sw.WriteLine(Cell("s98", "String", oRow["ToBanDo"].ToString()));
                         sw.WriteLine(Cell("s98", "String", oRow["ThuaSo"].ToString()));
                         sw.WriteLine(Cell("s74", "String", oRow["MaMDSD"].ToString()));
-                        sw.WriteLine(Cell("s73", "Number", oRow["DienTich"].ToString()));
+                        sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
                         sw.WriteLine(Cell("s73", "Number", ""));
                         sw.WriteLine(Cell("s73", "Number", ""));
                         sw.WriteLine(Cell("s74", "String", ""));
@@ -194,7 +194,7 @@ namespace LIS
                         sw.WriteLine(Cell("s73", "Number", oRow["ToBanDo"].ToString()));
                         sw.WriteLine(Cell("s73", "Number", oRow["ThuaSo"].ToString()));
                         sw.WriteLine(Cell("s74", "String", oRow["MaMDSD"].ToString()));
-                        sw.WriteLine(Cell("s73", "Number", oRow["DienTich"].ToString()));
+                        sw.WriteLine(Cell("s73", "Number", Convert.ToString(oRow["DienTich"], System.Globalization.CultureInfo.InvariantCulture)));
                     }
                     // This is the same formula as on the first sheet, and both branches above
                     // write exactly eight cells so columns 6 and 10 line up. A row with area 120
@@ -264,7 +264,9 @@ namespace LIS
         private static string Cell(string styleId, string type, string value)
         {
             // The value goes into the XML as is, so it must not contain characters XML reserves,
-            // such as & or <.
+            // such as & or <. An empty Number, which Excel refuses, is written as a blank cell.
+            if (type == "Number" && value.Trim() == "")
+                return " <Cell ss:StyleID='" + styleId + "'/>";
             return " <Cell ss:StyleID='" + styleId + "'><Data ss:Type='" + type + "'>" + value + "</Data></Cell>";
         }
 
@@ -511,7 +513,7 @@ namespace LIS
 
         /// <summary>
         /// This closes a sheet. It writes a blank bordered row of 15 cells, then a row whose bold
-        /// empty Number cells sit under columns 6 and 11. After that come a spacer row and three
+        /// blank cells sit under columns 6 and 11. After that come a spacer row and three
         /// 14-column signature rows (date, titles, signing notes), and then page setup.
         /// </summary>
         private static void WriteSheetEnd(StreamWriter sw, string yearText)
@@ -524,9 +526,9 @@ namespace LIS
             sw.WriteLine(" <Row ss:Height='15.75' ss:StyleID='s76'>");
             sw.WriteLine(" <Cell ss:MergeAcross='1' ss:StyleID='m73855912'><Data ss:Type='String'></Data></Cell> ");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 3);
-            sw.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine(" <Cell ss:StyleID='s65'/>");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 4);
-            sw.WriteLine(" <Cell ss:StyleID='s65'><Data ss:Type='Number'></Data></Cell>");
+            sw.WriteLine(" <Cell ss:StyleID='s65'/>");
             WriteRepeated(sw, " <Cell ss:StyleID='s73'/> ", 3);
             sw.WriteLine(" <Cell ss:StyleID='s75'/> ");
             sw.WriteLine(" </Row> ");

@@ -207,9 +207,9 @@ namespace LIS
 
                     //dien luong
                     this.txtDienTich1.Text = DataRowTemp["DienTichTho"].ToString();
-                    // Slot 2's area comes from DienTich1, and slots 3–5 from DienTich3–DienTich5.
+                    // Slots 2–5 take their areas from DienTich2–DienTich5.
                     // A database null becomes an empty string through ToString.
-                    this.txtDienTich2.Text = DataRowTemp["DienTich1"].ToString();
+                    this.txtDienTich2.Text = DataRowTemp["DienTich2"].ToString();
                     this.txtDienTich3.Text = DataRowTemp["DienTich3"].ToString();
                     this.txtDienTich4.Text = DataRowTemp["DienTich4"].ToString();
                     this.txtDienTich5.Text = DataRowTemp["DienTich5"].ToString();
@@ -253,7 +253,7 @@ namespace LIS
         /// </summary>
         private void btnLuuThuaDat_Click(object sender, EventArgs e)
         {
-            string[] cols = { "DienTichTho", "DienTich1", "DienTich3", "DienTich4", "DienTich5", "MDSD1", "MDSD2", "MDSD3", "MDSD4", "MDSD5",
+            string[] cols = { "DienTichTho", "DienTich2", "DienTich3", "DienTich4", "DienTich5", "MDSD1", "MDSD2", "MDSD3", "MDSD4", "MDSD5",
                 "NguonGocDatO", "NguonGocTat2", "NguonGocTat3", "NguonGocTat4", "NguonGocTat5", "HanSuDungDatO", "HanSuDung2", "HanSuDung3", "HanSuDung4", "HanSuDung5",
                 "MDSDDatO", "MDSDChiTiet2", "MDSDChiTiet3", "MDSDChiTiet4", "MDSDChiTiet5" };
             Control[] ctls = { txtDienTich1, txtDienTich2, txtDienTich3, txtDienTich4, txtDienTich5, cboMucDichSuDung1, cboMucDichSuDung2, cboMucDichSuDung3, cboMucDichSuDung4, cboMucDichSuDung5,
@@ -366,22 +366,22 @@ namespace LIS
             this.strQuery = " Update ThuaDat set MDSD3 = null Where Len(Ma_MDSD) < 9 ";
             bool okUpdateMDSD3Null = this.processData.DoSQL(this.strQuery);
 
-            // For codes longer than 9, MDSD2 takes the last three characters. For "ODT,CLN,LUK"
-            // (length 11) it is "LUK".
-            this.strQuery = "Update ThuaDat set MDSD2 = left(right(Ma_MDSD,3),3) Where Len(Ma_MDSD) > 9 ";
+            // For codes longer than 9, MDSD2 takes characters 5–7, the middle code. For
+            // "ODT,CLN,LUK" (length 11) it is "CLN".
+            this.strQuery = "Update ThuaDat set MDSD2 = MID(Ma_MDSD,5,3) Where Len(Ma_MDSD) > 9 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Long = this.processData.DoSQL(this.strQuery);
 
-            // For codes of 6 to 8, MDSD2 also takes the last three characters. For "ODT,CLN"
+            // For codes of 6 to 8, MDSD2 takes the last three characters. For "ODT,CLN"
             // (length 7) it is "CLN". A code of exactly length 9 matches neither this rule nor the
             // one above.
             this.strQuery = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 and Len(Ma_MDSD) >= 6 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
             bool okUpdateMDSD2Short = this.processData.DoSQL(this.strQuery);
 
-            // For codes longer than 9, MDSD3 takes characters 5–7, the middle code. For
-            // "ODT,CLN,LUK" it is "CLN".
-            this.strQuery = "Update ThuaDat set MDSD3 = MID(Ma_MDSD,5,3) Where Len(Ma_MDSD) > 9 ";
+            // For codes longer than 9, MDSD3 takes the last three characters. For
+            // "ODT,CLN,LUK" it is "LUK".
+            this.strQuery = "Update ThuaDat set MDSD3 = right(Ma_MDSD,3) Where Len(Ma_MDSD) > 9 ";
             this.strQuery += " and (MDSD3 = '' or MDSD3 is null ) ";
             this.processData.DoSQL(this.strQuery);
 

@@ -38,7 +38,7 @@ namespace LIS
             string s = System.Windows.Forms.Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\DSHSKhongVaoViLIS.xls";
 
             StreamWriter writer = new StreamWriter(s);
-            writer.WriteLine(" <?xml version='1.0'?> ");
+            writer.WriteLine("<?xml version='1.0'?> ");
             writer.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             writer.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             writer.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -156,13 +156,13 @@ namespace LIS
                             string SoBN = "";
                             SoGiayChungNhan = row["SoGiayChungNhan"].ToString();
                             string[] Vars = row["SoGiayChungNhan"].ToString().Split(new char[] { '+' });
-                            if (Vars.Length < 1)
+                            if (Vars.Length < 2)
                                 Vars = row["SoGiayChungNhan"].ToString().Split(new char[] { ';' });
                             if (Vars.Length > 0)
                                 SoGiayChungNhan = Vars[0];
                             SoBN = row["SoVaoSo"].ToString();
                             Vars = row["SoVaoSo"].ToString().Split(new char[] { '+' });
-                            if (Vars.Length < 1)
+                            if (Vars.Length < 2)
                                 Vars = row["SoVaoSo"].ToString().Split(new char[] { ';' });
                             if (Vars.Length > 0)
                                 SoBN = Vars[0];
@@ -373,7 +373,7 @@ namespace LIS
                                 query = query + ", " + strBienNhan + " , 1) ";
                                 executeSQL(query);
                                 string queryPaper = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                                queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                                queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                                 queryPaper = queryPaper + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                                 queryPaper = queryPaper + " and b.SoHieuToBanDo = " + row["SoHieuToBanDo"].ToString() + " and b.SoThuTuThua = " + row["SoThuTuThua"].ToString();
                                 queryPaper += "   Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
@@ -451,7 +451,7 @@ namespace LIS
                         else
                         {
                             string queryPaper = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                            queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                            queryPaper += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                             queryPaper = queryPaper + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                             queryPaper = queryPaper + " and b.SoHieuToBanDo = " + row["SoHieuToBanDo"].ToString() + " and b.SoThuTuThua = " + row["SoThuTuThua"].ToString();
                             queryPaper += "   Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
@@ -520,8 +520,8 @@ namespace LIS
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + row["SoHieuToBanDo"].ToString() + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + row["SoThuTuThua"].ToString() + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'></Data></Cell>");
-                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + Row2["FileName"].ToString() + "</Data></Cell>");
-                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + Row2["FilePath"].ToString() + "</Data></Cell>");
+                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Row2["FileName"].ToString()) + "</Data></Cell>");
+                                        writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Row2["FilePath"].ToString()) + "</Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");
                                         writer.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'></Data></Cell>");

@@ -237,9 +237,9 @@ namespace LIS
 
                                 if (strTrim != "")
                                 {
-                                    if (strTrim.Length > 250)
+                                    if (strTrim.Replace("''", "'").Length > 250)
                                     {
-                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Substring(0, 250) + "',";
+                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Replace("''", "'").Substring(0, 250).Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -266,7 +266,7 @@ namespace LIS
                     {
                         if (odr["Dia_danho"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["Dia_danho"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["Dia_danho"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -275,7 +275,7 @@ namespace LIS
 
                         if (odr["SoNha"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["SoNha"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["SoNha"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -630,7 +630,12 @@ namespace LIS
                     }
                     frmViLis.GiaTriStrSQL += " 231, null,  ";
                     frmViLis.GiaTriStrSQL += " 1 )";
-                    ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    bool bolNguoiOk = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    if (!bolNguoiOk)
+                    {
+                        this.prb_Main.PerformStep();
+                        continue;
+                    }
                     String strTemp3 = lay_nguoi_id_moi_nhat();
 
                     frmViLis.GiaTriStrSQL = " INSERT INTO ThongTinBoSung(NguoiID, LoaiGiayTo,SoGiayTo,NgayCap, NoiCap,  ";
@@ -682,11 +687,11 @@ namespace LIS
                     {
                         if (odr["LoaiGiayTo1"].ToString() == "CMND")
                         {
-                            frmViLis.GiaTriStrSQL += " N'Công an " + odr["CAP_TAI"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'Công an " + odr["CAP_TAI"].ToString().Replace("'", "''") + "',";
                         }
                         else
                         {
-                            frmViLis.GiaTriStrSQL += " N'" + odr["CAP_TAI"].ToString() + "',";
+                            frmViLis.GiaTriStrSQL += " N'" + odr["CAP_TAI"].ToString().Replace("'", "''") + "',";
                         }
                     }
                     else
@@ -862,11 +867,11 @@ namespace LIS
                                 strSQL += " 1 )";
                                 bolSuccess = ket_noi_voi_co_so_du_lieu(strSQL);
 
-                                strTemp3 = lay_nguoi_id_moi_nhat();
+                                String strTemp5 = lay_nguoi_id_moi_nhat();
 
                                 frmViLis.GiaTriStrSQL = " INSERT INTO ThongTinBoSung(NguoiID, LoaiGiayTo,SoGiayTo,NgayCap, NoiCap,  ";
                                 frmViLis.GiaTriStrSQL += " laThongTinCuaChuThe,LaThongTinChinh, TrangThai) Values ( ";
-                                frmViLis.GiaTriStrSQL += strTemp3 + ", 'CMND', ";
+                                frmViLis.GiaTriStrSQL += strTemp5 + ", 'CMND', ";
 
                                 if (odr["CMNDVC"].ToString() != "")
                                 {
@@ -893,7 +898,7 @@ namespace LIS
                                     frmViLis.GiaTriStrSQL += " null,";
                                 }
                                 frmViLis.GiaTriStrSQL += " 1, 1, 1)";
-                                bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                                if (bolSuccess) bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
                             }
 
                         }
@@ -994,7 +999,7 @@ namespace LIS
 
                     if (odr["DiaChiXamCanh"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " N'" + odr["DiaChiXamCanh"].ToString() + "',";
+                        frmViLis.GiaTriStrSQL += " N'" + odr["DiaChiXamCanh"].ToString().Replace("'", "''") + "',";
                     }
                     else
                     {
@@ -1015,9 +1020,9 @@ namespace LIS
 
                                 if (strTrim != "")
                                 {
-                                    if (strTrim.Length > 250)
+                                    if (strTrim.Replace("''", "'").Length > 250)
                                     {
-                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Substring(0, 250) + "',";
+                                        frmViLis.GiaTriStrSQL += " N'" + strTrim.Replace("''", "'").Substring(0, 250).Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -1124,14 +1129,14 @@ namespace LIS
                     }
                     if (odr["NoiCap"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " N'Công an " + odr["NoiCap"].ToString() + "',";
+                        frmViLis.GiaTriStrSQL += " N'Công an " + odr["NoiCap"].ToString().Replace("'", "''") + "',";
                     }
                     else
                     {
                         frmViLis.GiaTriStrSQL += " null,";
                     }
                     frmViLis.GiaTriStrSQL += " 1, 1, 1)";
-                    bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
+                    if (bolSuccess) bolSuccess = ket_noi_voi_co_so_du_lieu(frmViLis.GiaTriStrSQL);
 
                     intCt += 1;
                     if (intCt > 1000)
@@ -1334,7 +1339,7 @@ namespace LIS
                     {
                         if (odr["DienTichTho"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += " ,'" + odr["DienTichTho"].ToString() + "' ";
+                            frmViLis.GiaTriStrSQL += " ,'" + Convert.ToString(odr["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "' ";
                         }
                         else
                         {
@@ -1481,7 +1486,7 @@ namespace LIS
                         }
                         if (odr["DienTichCu"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += ", '" + odr["DienTichCu"].ToString() + "'";
+                            frmViLis.GiaTriStrSQL += ", '" + Convert.ToString(odr["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
@@ -1490,7 +1495,7 @@ namespace LIS
 
                         if (odr["DienTichCu"].ToString() != "")
                         {
-                            frmViLis.GiaTriStrSQL += ", '" + odr["DienTichThoCu"].ToString() + "'";
+                            frmViLis.GiaTriStrSQL += ", '" + Convert.ToString(odr["DienTichThoCu"], System.Globalization.CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
@@ -1590,7 +1595,7 @@ namespace LIS
 
                     if (odr["DIEN_TICH"].ToString() != "")
                     {
-                        frmViLis.GiaTriStrSQL += " ,'" + DienTich + "' ";
+                        frmViLis.GiaTriStrSQL += " ,'" + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
@@ -1599,19 +1604,19 @@ namespace LIS
 
                     if (DienTichPhapLy != 0)
                     {
-                        frmViLis.GiaTriStrSQL += " ,'" + DienTichPhapLy + "' ";
+                        frmViLis.GiaTriStrSQL += " ,'" + DienTichPhapLy.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
                         if (Convert.ToBoolean(odr["DN"].ToString()) && Convert.ToBoolean(odr["DuDieuKienCapGiay"].ToString()))
                         {
-                            frmViLis.GiaTriStrSQL += " ,'" + DienTich + "' ";
+                            frmViLis.GiaTriStrSQL += " ,'" + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                         }
                         else
                         {
                             if (DienTich2 != 0)
                             {
-                                frmViLis.GiaTriStrSQL += " ,'" + DienTich2 + "' ";
+                                frmViLis.GiaTriStrSQL += " ,'" + DienTich2.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                             }
                             else
                             {
@@ -2334,7 +2339,7 @@ namespace LIS
                     strSQL += " LoaiMucDichSuDungID,LoaiMucDichSuDungQuyHoachID, LoaiMucDichSuDungKiemKeID, mucDichSuDungChiTiet, SuDungChung,ThoiHanSuDung, thoiHanSuDungLauDai, ngayHetHanSuDung, SoHieu, oid,TrangThai)";
                     strSQL += " Values( " + KhoaDonViHanhChinhXa;
                     strSQL += ", " + odr["SoHieuToBanDo"].ToString() + ", " + odr["SoThuTuThua"].ToString();
-                    strSQL += " ," + DienTich;
+                    strSQL += " ," + DienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     strSQL += ", 1   ";
                     if (this.chkChuyenThongTinMoRong.Checked)
                     {
@@ -2405,7 +2410,14 @@ namespace LIS
 
                     if (odr["HanSuDung"].ToString() != "")
                     {
-                        strSQL += ", '" + C2M(odr["HanSuDung"].ToString().Replace("'", "''")) + "'";
+                        if (odr["HanSuDung"].ToString().Contains("/"))
+                        {
+                            strSQL += ", '" + C2M(odr["HanSuDung"].ToString().Replace("'", "''")) + "'";
+                        }
+                        else
+                        {
+                            strSQL += ", null ";
+                        }
                     }
                     else
                     {

@@ -92,17 +92,17 @@ namespace LIS
                             string strSoGiayChungNhan = "";
                             string strSoVaoSo = "";
                             strSoGiayChungNhan = dr["SoGiayChungNhan"].ToString();
-                            // Only the first certificate number before a '+' is kept; for example,
+                            // Only the first certificate number before a '+' (or else a ';') is kept; for example,
                             // "AB123+AB124" becomes "AB123". The same rule is applied to SoVaoSo
                             // below.
                             arrSoGiayChungNhan = dr["SoGiayChungNhan"].ToString().Split('+');
-                            if (arrSoGiayChungNhan.Length<1)
+                            if (arrSoGiayChungNhan.Length<2)
                                 arrSoGiayChungNhan = dr["SoGiayChungNhan"].ToString().Split(';');
                             if(arrSoGiayChungNhan.Length!=0)
                                 strSoGiayChungNhan =arrSoGiayChungNhan[0];
                             strSoVaoSo = dr["SoVaoSo"].ToString();
                             arrSoGiayChungNhan = dr["SoVaoSo"].ToString().Split('+');
-                            if (arrSoGiayChungNhan.Length<1)
+                            if (arrSoGiayChungNhan.Length<2)
                                 arrSoGiayChungNhan = dr["SoVaoSo"].ToString().Split(';');
                             if (arrSoGiayChungNhan.Length!=0)
                                 strSoVaoSo =arrSoGiayChungNhan[0];
@@ -378,7 +378,7 @@ namespace LIS
 
                 // thực hiện du lieu file scan.
                 _Query = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, CapLichSu from Paper a, HoSoQuet b Where    ";
-                _Query += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                _Query += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                 _Query += " and a.MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
                 _Query += "  Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, CapLichSu ";
                 _Query += " order by  SoGiayChungNhan ";
@@ -437,7 +437,7 @@ namespace LIS
                     }
                 }
                 //cap nhat va KhoHoSo2 = null va dayHoSo2= null
-                _Query = "Update HoSoQuet set GhiChu = null";
+                _Query = "Update DanhSachHoSoQuet set GhiChu = null";
                 ExecSQLUpdate(_Query);
                 _Query = "Update HoSoQuet set khoHoSo2 = null, dayHoSo2= null ";
                 ExecSQLUpdate(_Query);

@@ -60,7 +60,7 @@ namespace LIS
                         gcn = rw["SoGiayChungNhan"].ToString();
                         string[] words;
                         words = rw["SoGiayChungNhan"].ToString().Split('+');
-                        if (words.Length < 1)
+                        if (words.Length < 2)
                             words = rw["SoGiayChungNhan"].ToString().Split(';');
 
                         if (words.Length > 0)
@@ -69,7 +69,7 @@ namespace LIS
 
                         vaoso= rw["SoVaoSo"].ToString();
                         words = rw["SoVaoSo"].ToString().Split('+');
-                        if (words.Length < 1)
+                        if (words.Length < 2)
                             words = rw["SoVaoSo"].ToString().Split(';');
                         if (words.Length > 0)
                             vaoso = words[0];
@@ -324,7 +324,7 @@ namespace LIS
             }
 
             sql = " select Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet from Paper a, HoSoQuet b Where    ";
-                    sql += " a.MSHoSoQuet = b.MSHoSoQuet ";
+                    sql += " a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
                sql = sql  + " and a.MSXa ='" + GlobalDefining.strMaXa + "' ";
                sql += "  Group by Num, FileName, FilePath, SoGiayChungNhan, SoThuTu, a.MSHoSoQuet ";
                sql += " order by  SoGiayChungNhan, FileName  ";
@@ -396,7 +396,7 @@ namespace LIS
                 }
             }
 
-            sql = "Update HoSoQuet set GhiChu = null";
+            sql = "Update HoSoQuet set khoHoSo2 = null";
             execSQL(sql);
             sql = "Update thongTinHoSoQuet set GhiChu = null";
             execSQL(sql);
@@ -487,7 +487,7 @@ namespace LIS
 
                         if (rw["SoHoSoGoc"].ToString().Trim() != "" && rw["SoHoSoGoc"].ToString().Trim() != "0")
                         {
-                            sql = sql + ", SoHoSoGoc =  '" + quoteSql(rw["SoGCN"].ToString().Trim()) + "' ";
+                            sql = sql + ", SoHoSoGoc =  '" + quoteSql(rw["SoHoSoGoc"].ToString().Trim()) + "' ";
                         }
                         else
                         {

@@ -36,6 +36,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ParcelIndexBookMergesTheRowsOfOnePurpose()
+        {
+            // Sheet 3: a split parcel whose two ONT parts merge, a whole parcel whose two ONT parts merge, and a parcel
+            // with no residential area, whose second use sorts before its whole row.
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 1, 'ONT+CLN+ONT', 400, 100, 50)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 2, 'ONT+ONT', 300, 100, 0)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich, DienTichTho, DienTich2) Values ('99999', '1', 3, 3, 'ONT+CLN', 400, 0, 100)");
+            frmSoMucKe f = Ui.Open<frmSoMucKe>();
+            Ui.Click(f, "btnTachthongtin_Click");
+            Assert.Equal("350", TestDb.Scalar("Select DienTich From SoMucKe Where SH_BD = 3 and Ma_Thua = 1 and MDSuDung = 'ONT'"));
+            Assert.Equal("1|ONT", TestDb.Scalar("Select Count(*) & '|' & Max(MDSuDung) From SoMucKe Where SH_BD = 3 and Ma_Thua = 2"));
+        }
+
+        [Fact]
         public void ParcelIndexBookPagesAreNumbered()
         {
             frmSoMucKe f = Ui.Open<frmSoMucKe>();
@@ -59,10 +73,27 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookBySheetIsBuilt()
         {
+            TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043' Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
             frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
             Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
             Ui.Click(f, "cmdCreateSo_Click");
             Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
+            Assert.Equal("Đất ở tại nông thôn: Lâu dài (280.0 m²); Đất ở tại nông thôn: 2043 (20.0 m²)", TestDb.Scalar("Select thoiHanSuDung From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1 and SoThua = 1"));
+        }
+
+        [Fact]
+        public void CadastralBookBySheetSavesAndClearsTheEntryDateOfTheParcels()
+        {
+            frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
+            Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
+            Ui.Get<TextBox>(f, "txtTuThuaSo").Text = "1";
+            Ui.Get<TextBox>(f, "txtDenThuaSo").Text = "2";
+            Ui.Get<TextBox>(f, "txtNgayVaoSo").Text = "15/03/2020";
+            Ui.Click(f, "btnLuuNgay_Click");
+            Assert.Equal("2", TestDb.Scalar("Select Count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and NgayVaoSoDiaChinh = '15/03/2020'"));
+            Ui.Get<TextBox>(f, "txtNgayVaoSo").Text = "";
+            Ui.Click(f, "btnLuuNgay_Click");
+            Assert.Equal("0", TestDb.Scalar("Select Count(*) From ThuaDat Where NgayVaoSoDiaChinh Is Not Null"));
         }
 
         [Fact]
@@ -85,6 +116,23 @@ namespace LIS.Tests
             Assert.Equal("12a", TestDb.Scalar("Select SoGCN From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
         }
 
+        // Owners 5 and 6 share a household book: both of their parcels go to 5, ordered first. Owner 4, who has no
+        // book, ID or birth year, takes nobody's parcels (owner 1 has no book either).
+        [Fact]
+        public void HouseholdMergeKeepsTheFirstOwnerAndLeavesOwnersWithoutPapersAlone()
+        {
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, DN, ChuHo) Values ('99999', '4', '1', 'Lê Văn', 'Cường', 'True', True, True)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, SO_HOKHAU, DN, ChuHo) Values ('99999', '5', '1', 'Đỗ Văn', 'Dũng', 'True', 'HK1', True, True)");
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Gioi_Tinh, SO_HOKHAU, DN, ChuHo) Values ('99999', '6', '1', 'Hà Thị', 'Em', 'False', 'HK1', True, True)");
+            foreach (var (csd, thua) in new[] { ("4", 1), ("5", 2), ("6", 3), ("6", 4) })
+                TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '" + csd + "', 3, " + thua + ", 'LUC', 100)");
+            frmThongTinChungMucKeDiaChinh f = Ui.Open<frmThongTinChungMucKeDiaChinh>();
+            Ui.Click(f, "btnThongTinChung_Click");
+            Ui.Click(f, "btnRepair_Click");
+            Assert.Equal("1", TestDb.Scalar("Select Max(MA_CSD) From DSThuaDaTach Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Assert.Equal("4|5|5|5", TestDb.Scalar("Select group_concat(MA_CSD, '|') From (Select MA_CSD From DSThuaDaTach Where Ma_Xa = '99999' and SH_BD = 3 and TachThua = 0 Order By Ma_Thua)"));
+        }
+
         [Fact]
         public void MapSheetBrowserListsTheSheetsAndSavesEdits()
         {
@@ -102,8 +150,10 @@ namespace LIS.Tests
         {
             frmThongTinTongHopToThua f = Ui.Open<frmThongTinTongHopToThua>();
             Assert.Contains(Ui.Get<DataGridView>(f, "dgvDTSD").Rows.Cast<DataGridViewRow>(), r => "" + r.Cells[1].Value == " Tổng tờ số 1");
-            Ui.Click(f, "btnExport_Click");
+            // On a machine that writes a decimal comma, the number cells still hold plain numbers.
+            ListsTests.CommaCulture(() => Ui.Click(f, "btnExport_Click"));
             Lists.Written(Lists.Xa + "ToBanDo.xls", "TỔNG TẤT CẢ");
+            Assert.DoesNotMatch("Type='Number'>([^<]*,|<)", File.ReadAllText(Lists.File(Lists.Xa + "ToBanDo.xls")));
         }
 
         [Fact]
@@ -112,6 +162,7 @@ namespace LIS.Tests
             frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
             Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
         }
     }
 }

@@ -66,11 +66,15 @@ namespace LIS.Tests
         [Fact]
         public void ListsOwnersSharingAnIdCard()
         {
+            Sql("Update ChuSD Set So_CMND = '0123', Dia_DanhO = 'Ấp 1 & 2' Where Ma_Xa = '99999' and So_CMND = '123'");
             string file = Ui.Out("99999", "99999TrungCMND.xls");
             var f = Ui.Open(frmKTTrungCMND.JustOnly);
             Ui.Click(f, "btnInKetQua_Click");
             string text = File.ReadAllText(file);
             Assert.Contains("123", text);
+            new System.Xml.XmlDocument().LoadXml(text);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", text);
+            Assert.Contains("<Data ss:Type='String'>0123</Data>", text);
             Assert.Contains("Nguyễn Thị An", text);
             Assert.DoesNotContain("Không Đất", text);
             f.Close();
@@ -122,6 +126,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void MergesOwnersOfTheSameNameAndBirthYearWithTheirRegistrations()
+        {
+            // Another commune's namesake sorts first; the registrations follow their parcels.
+            Sql("Update ChuSD Set Nam_Sinh = '1980'");
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, So_CMND, DN, ChuHo) Values ('88888', '0', 'Nguyễn Thị', 'An', '1980', '123', False, True)");
+            Sql("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua) Values ('99999', '1', 5, 10)");
+            Sql("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua) Values ('99999', '2', 5, 11)");
+            var f = Ui.Open(frmGopChuCungCMND.JustOnly);
+            Ui.Get<CheckBox>(f, "chkDangKy").Checked = false;
+            Ui.Click(f, "cmdQuaylai_Click");
+            Assert.Equal("2", Scalar("Select count(*) From ThuaDat t, ChuSD c Where t.Ma_Xa = '99999' and c.Ma_Xa = '99999' and t.Ma_CSD = c.Ma_CSD"));
+            Assert.Equal("2", Scalar("Select count(*) From DangKy d, ChuSD c Where c.Ma_Xa = '99999' and d.MSChu = c.Ma_CSD"));
+            f.Close();
+        }
+
+        [Fact]
         public void FixesTheUserTypeOfPublicLand()
         {
             Sql("Delete From LoaiDat Where MDSuDung = 'TSC'");
@@ -165,6 +185,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ShowsAndSavesTheSecondPurposesOwnArea()
+        {
+            Sql("Update ThuaDat Set DienTichTho = 150, DienTich2 = 50, MDSD2 = 'CLN' Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10");
+            var f = new frmMucDichSuDung();
+            f.loadDataMDSD("5", "10", "200", "", "");
+            f.Show();
+            Assert.Equal("50", Ui.Get<TextBox>(f, "txtDienTich2").Text);
+            Ui.Get<TextBox>(f, "txtDienTich2").Text = "60";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("60", Scalar("Select DienTich2 From ThuaDat Where Ma_Xa = '99999' and SH_BD = 5 and Ma_Thua = 10"));
+            f.Close();
+        }
+
+        [Fact]
         public void PrintsTheResidentsOpinionSheet()
         {
             Ui.Template("ykkdc.dot");
@@ -182,6 +216,28 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void PrintsTheNeighbourRowsAsTheStaffLeftThem()
+        {
+            Ui.Template("ykkdc.dot");
+            string file = Ui.Out("99999", "YKienKDC", "5-10-YKienKDC.doc");
+            var f = new frmYKienKhuDanCu();
+            f.yKienKhuDanCu("Nguyễn Thị An", "5", "10");
+            f.Show();
+            // The lookup put the owner of parcel 11 in row 1; the staff empty it and fill row 2 and the dispute.
+            Ui.Get<TextBox>(f, "txtNguoi1").Text = "";
+            Ui.Get<TextBox>(f, "txtNguoi2").Text = "Trần Văn Bình";
+            Ui.Get<TextBox>(f, "txtDiaChi2").Text = "Thôn Đông";
+            Ui.Get<TextBox>(f, "txtTranhChap").Text = "Không tranh chấp";
+            Ui.Click(f, "mnuIn02_Click");
+            string text = File.ReadAllText(file);
+            Assert.DoesNotContain("Người 1: Nguyễn", text);
+            Assert.Contains("Người 2: Trần Văn Bình", text);
+            Assert.Contains("Địa chỉ 2: Thôn Đông", text);
+            Assert.Contains("Tranh chấp: Không tranh chấp", text);
+            f.Close();
+        }
+
+        [Fact]
         public void RecordsAnOldParcelAndPrintsTheSplitReason()
         {
             var f = new frmTachHopThua();
@@ -190,6 +246,7 @@ namespace LIS.Tests
             Ui.Click(f, "btnThemThuaDat_Click");
             Ui.Get<TextBox>(f, "txtToCu").Text = "2";
             Ui.Get<TextBox>(f, "txtThuaCu").Text = "7";
+            Ui.Get<TextBox>(f, "txtDienTichCu").Text = "120";
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "LUC";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1", Scalar("Select count(*) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
@@ -197,6 +254,14 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "ONT";
             Ui.Click(f, "btnLuuThuaDat_Click");
             Assert.Equal("1|ONT", Scalar("Select count(*) & '|' & Max(MDSDCu) From HopThua Where ToBanDo = 5 and ThuaSo = 10 and ToCu = '2' and ThuaCu = '7'"));
+            // Add pressed, then the parcel picked again from the list: saving updates it.
+            Ui.Click(f, "btnThemThuaDat_Click");
+            ListView list = Ui.Get<ListView>(f, "lvwThuaDat");
+            list.SelectedItems.Clear();
+            list.Items[0].Selected = true;
+            Ui.Get<TextBox>(f, "txtMucDichSDCu").Text = "CLN";
+            Ui.Click(f, "btnLuuThuaDat_Click");
+            Assert.Equal("1|CLN", Scalar("Select count(*) & '|' & Max(MDSDCu) From HopThua Where ToBanDo = 5 and ThuaSo = 10"));
             Ui.Template("tachthua.dot");
             string file = Ui.Out("99999", "99999DonDangKy", "99999-5", "99999-TachThua-5-10.doc");
             Ui.Click(f, "btnTachThua_Click");
@@ -232,7 +297,9 @@ namespace LIS.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "hsq" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
-            Ui.Out("99999", "DSToThuaKhongVao.xls");
+            string report = Ui.Out("99999", "DSToThuaKhongVao.xls");
+            // An issue number kept with trailing spaces (as a fixed-width column gives it) is taken trimmed.
+            Sql("Update ThuaDat Set SoPhatHanhGCN = 'AB 123456                ' Where Ma_Xa = '99999' and Ma_Thua = 10");
             string xlsx = Ui.Xlsx(new[] { "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10" }, new[] { "STT", "Họ tên", "Tờ", "Thửa", "GCN", "Giấy tờ", "", "", "", "" },
                 new string[0], new[] { "1", "Nguyễn Thị An", "5", "10", "GCN5x10.pdf", "GT5x10.pdf", "", "", "", "" });
             var f = Ui.Open(frmImportThongTinHoSoQuet.JustOnly);
@@ -242,11 +309,14 @@ namespace LIS.Tests
             Ui.Get<TextBox>(f, "txtLink").Text = root;
             Ui.Click(f, "frmImportThongTinHoSoQuet_Load");
             Assert.Equal("Nguyễn Thị An", Scalar("Select HoTen From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            Assert.Equal("AB 123456", Scalar("Select SoGiayChungNhan From HoSoQuet Where MSXa = '99999' and SoHieuToBanDo = 5 and SoThuTuThua = 10"));
+            new System.Xml.XmlDocument().Load(report);
             Assert.Equal("GCN5x10.pdf|GT5x10.pdf", Scalar("Select Min(FileName) & '|' & Max(FileName) From Paper Where MSXa = '99999'"));
             Assert.Equal(root, Scalar("Select PaperPath From PaperPath Where MSXa = '99999'"));
             string missing = Ui.Out("99999", "DSFileLoi.xls");
             Ui.Click(f, "btnCheckDataExcel_Click");
             Assert.Contains("GCN5x10.pdf", File.ReadAllText(missing));
+            new System.Xml.XmlDocument().Load(missing);
             f.Close();
         }
 

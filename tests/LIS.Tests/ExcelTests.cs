@@ -90,6 +90,21 @@ namespace LIS.Tests
             Assert.Equal("Phạm Văn|Cường", Scalar("Select Ho_CSD & '|' & Ten_CSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
         }
 
+        // Two parcels on different sheets, each followed by its two sub-parcel rows (sheet and parcel 0): each parcel
+        // takes the joined use code and the first sub-parcel's area, the last one of the sheet too.
+        [Fact]
+        public void LandIndexJoinsTheSubParcelRowsIntoTheParcelAboveThem()
+        {
+            Form f = Open(typeof(frmLayThongTinTuSoMucKe));
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(8,
+                new[] { (0, "2"), (1, "7"), (2, "Ông: Phạm Văn Cường"), (3, "GDC"), (4, "300"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (4, "100"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (5, "CLN") },
+                new[] { (0, "3"), (1, "8"), (2, "Bà: Lê Thị Cúc"), (3, "GDC"), (4, "200"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (4, "50"), (5, "ONT") }, new[] { (0, "0"), (1, "0"), (5, "LUC") });
+            Run(f, "ShowPreData");
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("ONT+CLN|100", Parcel("Ma_MDSD & '|' & DienTichTho", Xa, 2, 7));
+            Assert.Equal("ONT+LUC|50", Parcel("Ma_MDSD & '|' & DienTichTho", Xa, 3, 8));
+        }
+
         [Fact]
         public void WorkbookImportAddsOwnerParcelAndPlace()
         {
@@ -101,6 +116,16 @@ namespace LIS.Tests
             Assert.Equal("Phạm Văn|Cường|Thôn 3", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '7'"));
             Assert.Equal("7|150|ONT|Công nhận QSDĐ như giao đất không thu tiền sử dụng đất|", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGoc & '|' & MaVach", Xa, 3, 9));
             Assert.Equal("1", Scalar("Select count(*) From Dia_Danh Where Ma_Xa = '99999' and Ten_DD = 'Thôn 3'"));
+        }
+
+        [Fact]
+        public void WorkbookImportStoresAFractionalAreaOnAMachineWritingACommaDecimal()
+        {
+            Form f = Open(typeof(frmLayThongTinTuExcel));
+            var row = new[] { (0, "7"), (2, "GDC"), (3, "Phạm Văn Cường"), (33, "3"), (34, "9"), (35, "150,5"), (48, "ONT"), (54, "120,5"), (70, "x") };
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(94, new[] { (0, "STT") }, row);
+            ListsTests.CommaCulture(() => { Run(f, "ShowPreData"); Click(f, "btnLayThongTin"); });
+            Assert.Equal("150.5|120.5", Parcel("Dien_Tich & '|' & DienTichCu", Xa, 3, 9));
         }
 
         [Fact]
@@ -202,8 +227,22 @@ namespace LIS.Tests
             Click(f, "btnChuyenThongTinBanDo");
             Assert.Equal("Đỗ Lan|80", Scalar("Select HoVaTenCSD & '|' & DienTich From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 6 and ThuaSo = 6"));
             string sheet = Ui.Out("BieuMau", "DSSoSanhBanDoVaPhanMemGDS.xls");
-            Ui.Click(f, "cmdSoSanhExcel_Click");
+            TestDb.Sql("Update ThuaDat Set ToCu = 'T7', ThuaCu = 'C8', Dien_Tich = 100.5 Where Ma_Xa = '99999'");
+            TestDb.Sql("Update ChuSD Set Ten_CSD = 'An & Em' Where Ma_Xa = '99999'");
+            ListsTests.CommaCulture(() => Ui.Click(f, "cmdSoSanhExcel_Click"));
             Assert.Contains("Đỗ Lan", File.ReadAllText(sheet));
+            // The map block of a parcel shows its old sheet and parcel numbers; areas keep their point.
+            Assert.Contains(">T7<", File.ReadAllText(sheet));
+            Assert.Contains(">C8<", File.ReadAllText(sheet));
+            Assert.Contains(">100.5<", File.ReadAllText(sheet));
+            new System.Xml.XmlDocument().Load(sheet);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(sheet));
+            string listed = Ui.Out("BieuMau", "DSSoSanhDaDanhKy.xls");
+            Ui.Click(f, "btnIn_Click", null, EventArgs.Empty);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(listed));
+            string differences = Ui.Out("BieuMau", "DSSoSanhChenhLech2Excel.xls");
+            Ui.Click(f, "btnDSKhongCoTrongMELLAZA_Click", null, EventArgs.Empty);
+            Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(differences));
         }
 
         [Fact]
@@ -218,12 +257,28 @@ namespace LIS.Tests
         [Fact]
         public void OtherSoftwareSummarySheetMarksRegisteredAndEligible()
         {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '2', 1, 2, 50)");
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
-            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") });
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(21, new[] { (1, "Nguyễn Văn Hải"), (8, "1"), (9, "1"), (11, "CS12"), (12, "AE 5"), (14, "ONT") },
+                new[] { (8, "2"), (9, "1"), (11, "123") });
             Run(f, "Open_Excel");
             Click(f, "btnCapNhatTongHopHauGiang");
             Assert.Equal("12|CS|AE 5|ONT|-1", Parcel("SoGCN & '|' & NoiCapGCN & '|' & SoPhatHanhGCN & '|' & Ma_MDSD & '|' & DuDieuKienCapGiay"));
             Assert.Equal("Nguyễn Văn|Hải|-1", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & DN From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
+            // A row with no name is compared under the placeholder name, not the previous row's; a number with no
+            // known prefix keeps the default issuing place.
+            Assert.Equal("Kh«ng râ|Tªn", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
+            Assert.Equal("123|CH", Parcel("SoGCN & '|' & NoiCapGCN", Xa, 1, 2));
+        }
+
+        [Fact]
+        public void OtherSoftwareSignedListComparesARowWithoutNameUnderThePlaceholder()
+        {
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(11, new[] { (1, "Nguyễn Văn Hải"), (6, "1"), (7, "1") }, new[] { (6, "1"), (7, "2") });
+            Run(f, "Open_Excel");
+            Click(f, "btnCapNhatNguonInGiayTHIEU");
+            Assert.Equal("Kh«ng râ|Tªn", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
         }
 
         [Fact]

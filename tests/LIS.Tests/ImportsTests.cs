@@ -53,10 +53,30 @@ namespace LIS.Tests
             Assert.Equal("0", Scalar("Select count(*) From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6"));
             // The standard origin ids: inherited land recognised without payment (KTT) is 46, with payment 45.
             Assert.Equal("46", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-KTT'"));
+            Assert.Equal("45", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-CTT'"));
             // The whole-file option takes every sheet of the file.
             Ui.Get<RadioButton>(f, "rbTong").Checked = true;
             Ui.Click(f, "btnThucHien_Click");
             Assert.Equal("80", Scalar("Select Dien_Tich From ThuaDat Where Ma_Xa = '99999' and SH_BD = 6 and Ma_Thua = 3"));
+            f.Close();
+        }
+
+        // The file's last (here only) parcel has one use, of the standard origin 46: the parcel takes that origin.
+        [Fact]
+        public void GCadasImportGivesTheLastParcelTheOriginOfItsUse()
+        {
+            Lite("DC7.gtp", "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 250, 'LUC')",
+                "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
+                "Insert into DaMucDichSuDung Values (1, 7, 250, null, null, 0, 86)",
+                "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)", "Insert into NguonGocGiaoDat Values (1, 46, null)");
+            var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
+            Ui.Get<RadioButton>(f, "rbDC").Checked = true;
+            Ui.Files = new[] { Path.Combine(dir, "DC7.gtp") };
+            Ui.Click(f, "frmTinhMapIndex_Load");
+            Ui.Files = null;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("NTK-CNQ-KTT", Scalar("Select NguonGocTat From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
             f.Close();
         }
 
@@ -167,6 +187,26 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandDataImportAsksForTheFileWhenNoneIsChosen()
+        {
+            var f = Ui.Open(frmLayThongTinTuLandData.JustOnly);
+            Ui.Said.Clear();
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
+            f.Close();
+        }
+
+        [Fact]
+        public void LeMinhBinhPhuocImportAsksForTheFileWhenNoneIsChosen()
+        {
+            var f = Ui.Open(frmLayThongTinTuPMObteRix.JustOnly);
+            Ui.Said.Clear();
+            Ui.Click(f, "btnTongHopThongTin_Click");
+            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
+            f.Close();
+        }
+
+        [Fact]
         public void UpdatesTheCommunesParcelsFromAVietMapFile()
         {
             LocalParcel();
@@ -238,6 +278,23 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ExportsACoupleWhoseFirstPersonIsTheWife()
+        {
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Dia_Danh, ThuaDatID) Values ('99999', '1', 5, 10, 250, 'Ấp Một', 7)");
+            Sql("Insert into Nguoi (NguoiID, trangThai, loaiDoiTuongId, HoTen, gioiTinh, diaChi, HoTen2, gioiTinh2) Values (1, 1, '1', 'Trần Thị Mai', False, 'Ấp 1 & 2', 'Lê Văn Ba', '1')");
+            Sql("Insert into DangKyThua (NguoiID, ThuaDatID, trangThai, dangKyThuaId) Values ('1', 7, 1, '3')");
+            string file = Ui.Out("99999", "99999XML", "99999-5-10.xml");
+            var f = Ui.Open(frmGMLXML.JustOnly);
+            Ui.Get<TextBox>(f, "textBox1").Text = "5";
+            Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(file);
+            Assert.Equal("Ấp 1 & 2", xml.SelectSingleNode("//DC_CaNhan/diaChi").InnerText);
+            Assert.Equal("1", xml.SelectSingleNode("//DC_VoChong/voId").InnerText);
+            f.Close();
+        }
+
+        [Fact]
         public void ReadsAFamisMapReport()
         {
             File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250.04| | |Nguyen Van An|Ap Mot 1|LUC|", "|11| | |120| | |Tran Thi Binh|Ap Mot 2|LUC|" });
@@ -251,6 +308,21 @@ namespace LIS.Tests
             Assert.Equal("1", Scalar("Select count(*) From LUUDLBD Where Ma_Xa = '99999' and TO_BD = 5 and TCT = '10' and DT = 250"));
             Ui.Click(f, "btnChuyenThongTin_Click");
             Assert.Equal("2", Scalar("Select count(*) From ThuaDat t, ChuSD c Where t.Ma_Xa = '99999' and c.Ma_Xa = '99999' and t.Ma_CSD = c.Ma_CSD"));
+            f.Close();
+        }
+
+        // A FAMIS 2003-2006 report whose first line stops after the area: that line is passed over, the next one read.
+        [Fact]
+        public void ReadsAnOlderFamisMapReportWithAShortLine()
+        {
+            File.WriteAllLines("DC5.txt", new[] { "BAO CAO", "", "|STT|", "|10| | |250|", "|11| | |120| |Tran Thi Binh|Ap Mot 2|LUC|" });
+            var f = Ui.Open(frmLayThongTinTuBanDo.JustOnly);
+            Ui.Get<RadioButton>(f, "rbFamis2003").Checked = true;
+            Ui.Files = new[] { Path.Combine(dir, "DC5.txt") };
+            Ui.Click(f, "btnOpenFileDlg_Click");
+            Ui.Files = null;
+            Ui.Click(f, "btnLayThongTin_Click");
+            Assert.Equal("11", Scalar("Select group_concat(TCT) From LUUDLBD Where Ma_Xa = '99999' and TO_BD = 5"));
             f.Close();
         }
     }

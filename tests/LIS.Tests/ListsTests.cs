@@ -284,7 +284,8 @@ namespace LIS.Tests
         }
 
         // The lists of models 1, 2, 3, 6 and 5 (no box ticked), on a machine writing 300,5 and with an owner "An & Em": the
-        // workbooks stay well formed, the areas stay numbers Excel reads, and owners and parcels of commune 88888 stay out.
+        // workbooks stay well formed, the areas stay numbers Excel reads, no plain cell is an empty Number (Excel rejects it),
+        // and owners and parcels of commune 88888 stay out.
         [Fact]
         public void ChangeRequestListsAreWellFormedWithTheCommunesAreasAsNumbers()
         {
@@ -306,9 +307,42 @@ namespace LIS.Tests
                     new System.Xml.XmlDocument().LoadXml(list);
                     Assert.Contains(">300.5<", list);
                     Assert.DoesNotContain(">300,5<", list);
+                    Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", list);
                     Assert.DoesNotContain("Phạm", list);
                 }
             });
+        }
+
+        // Model 3 with owner 1's one requested parcel last in the list: the spouse still gets a row, and an empty residential
+        // area leaves its cell blank rather than an empty Number cell, which Excel rejects.
+        [Fact]
+        public void ChangeRequestList3WritesTheLastOwnersSpouseAndNoEmptyNumber()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichTho = Null Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            TestDb.Sql("Update ChuSD Set [HO_TEN(V/C)] = 'Lê Thị Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
+                Lists.Check(f, b, b == "cd810443c645a6bb73449119a98c54a0f");
+            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            Ui.Click(f, "btnProcess_Click");
+            Lists.Written(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls", "Lê Thị Bình");
+            Assert.DoesNotContain("<Data ss:Type='Number'></Data>", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls")));
+        }
+
+        // Model 6 with a parcel whose old area is unknown: no empty Number cell, and the old residential area stands under its
+        // heading (column 7) before the old land type (column 8).
+        [Fact]
+        public void ChangeRequestList6WritesTheOldAreasUnderTheirHeadings()
+        {
+            TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichCu = Null, DienTichThoCu = 120, MDSDCu = 'LUC' Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
+            frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
+            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
+                Lists.Check(f, b, b == "cd83db72dd6158bd6821188f14039d236");
+            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            Ui.Click(f, "btnProcess_Click");
+            string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong6.xls"));
+            Assert.DoesNotContain("<Data ss:Type='Number'></Data>", list);
+            Assert.True(list.IndexOf(">120<") >= 0 && list.IndexOf(">120<") < list.IndexOf(">LUC<"), "old residential area before the old land type");
         }
 
         [Fact]
@@ -346,9 +380,11 @@ namespace LIS.Tests
         [Fact]
         public void ReviewRoundWritesItsMinutes()
         {
+            TestDb.Sql("Update ChuSD Set Dia_DanhO = 'Thôn 1 & 2' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmXetDuyetDonDangKy f = Round1();
             Ui.Click(f, "btnSave_Click");
             Assert.Contains("Thôn 1", Review("1BBXetDuyet.xls"));
+            new System.Xml.XmlDocument().LoadXml(Review("1BBXetDuyet.xls"));
         }
 
         [Fact]

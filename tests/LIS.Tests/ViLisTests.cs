@@ -62,6 +62,7 @@ namespace LIS.Tests
             Click("btnLayThongTin");
             Assert.Equal("Nguyễn Văn|An", TestDb.Scalar("Select HO_CSD & '|' & TEN_CSD From CHUSD Where Ma_CSD = '10' and Ma_Xa = '99999'"));
             Assert.Equal("1", TestDb.Scalar("Select count(*) From ThuaDat Where Ma_CSD = '10' and SH_BD = 3 and Ma_Thua = 7 and Ma_Xa = '99999'"));
+            Assert.Equal("1", TestDb.Scalar("Select count(*) From DangKy Where MSChu = '10' and SoHieuToBanDo = 3 and SoThuTuThua = 7 and MSXa = '99999' and GhiChu is null"));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '11'"));
         }
 
@@ -89,6 +90,29 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Bình", Server("ViLis", "Select HoTen From Nguoi Where XaID = 7"));
         }
 
+        // Under Vietnamese regional settings (decimal comma) a fractional area reaches the server's parcel, land-use row
+        // and electronic register with a decimal point, by the transfer and by the update. A register origin over 250
+        // characters is cut to 250, an apostrophe at the cut kept whole.
+        [Fact]
+        public void TransferWritesFractionalAreasUnderACommaCulture()
+        {
+            Catalog("ViLis", Communes, "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
+            TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDung) Values ('99999', '1', 3, 7, 250.5, 'ONT')");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, dienTich, nguonGocSuDung) Values ('99999', 3, 7, 250.5, '" + new string('x', 249) + "''y')");
+            Open(typeof(frmViLis));
+            Get<TextBox>("txtDB").Text = "ViLis";
+            ListsTests.CommaCulture(() => Click("btnReg"));
+            Assert.Equal(new string('x', 249) + "'", Server("ViLis", "Select nguonGocSuDung From SoDienTu Where SoToBanDo = 3 and SoThua = 7"));
+            Assert.Equal("250.5", Server("ViLis", "Select DienTich From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
+            Assert.Equal("250.5", Server("ViLis", "Select DienTich From DaMucDichSuDung Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
+            Assert.Equal("250.5", Server("ViLis", "Select dienTich From SoDienTu Where SoToBanDo = 3 and SoThua = 7"));
+            // "Cập nhật thông tin thửa" writes them again the same way.
+            ListsTests.CommaCulture(() => Click("Button1"));
+            Assert.Equal("250.5|250.5", Server("ViLis", "Select DienTich || '|' || (Select group_concat(DienTich) From DaMucDichSuDung) From ThuaDat Where XaID = 7"));
+        }
+
         // On a newly opened screen: "Cập nhật lần 1" gives the commune's server parcel its land-use row and its details;
         // on another, "Cập nhật hồ sơ quét" links the commune's survey document to the parcels of its sheet.
         [Fact]
@@ -109,6 +133,50 @@ namespace LIS.Tests
             Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
             Click("btnCapNhat");
             Assert.Equal("5|", Server("ViLis", "Select group_concat(ifnull(TaiLieuDoDacID, ''), '|') From ThuaDat Order by ThuaDatID"));
+        }
+
+        // "Chuyển hồ sơ quét" sends the commune's scanned dossier, clears the list keys it used and keeps the server's notes.
+        [Fact]
+        public void SendingScannedRecordsKeepsTheServersNotes()
+        {
+            Catalog("ViLis", Communes, "Insert into HoSoQuet (HoSoQuetID, XaID, GhiChu) Values (1, 8, 'Ghi chú')");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
+            TestDb.Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua, SoThuTu, SoGiayChungNhan) Values (1, '99999', 3, 7, 1, 'AB 1')");
+            TestDb.Sql("Insert into Paper (MSHoSoQuet, MSXa, Num, FileName, FilePath, CapLichSu) Values (1, '99999', 1, 'a.pdf', 'D:\\a.pdf', 1)");
+            Open(typeof(frmViLis));
+            Get<TextBox>("txtDB").Text = "ViLis";
+            Click("cmdExp");
+            Assert.Equal("1", Server("ViLis", "Select count(*) From HoSoQuet Where XaID = 7 and SoGiayChungNhan = 'AB 1'"));
+            Assert.Equal("Ghi chú", Server("ViLis", "Select GhiChu From HoSoQuet Where XaID = 8"));
+            Assert.Equal("0", Server("ViLis", "Select count(*) From DanhSachHoSoQuet Where GhiChu is not null"));
+        }
+
+        // "Cập nhật hồ sơ quét" on a machine writing 120,3: the register page of a parcel keeps its fractional area.
+        [Fact]
+        public void UpdatingScannedRecordsWritesTheRegisterPageUnderACommaCulture()
+        {
+            Catalog("ViLis", Communes, "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (20, 7, 3, 7, 1)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 120.34)");
+            TestDb.Sql("Insert into SoDiaChinh (MSXa, soToBanDo, soThua, HoTen) Values ('99999', 3, 7, 'Nguyễn An')");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            ListsTests.CommaCulture(() => Click("btnCapNhat"));
+            Assert.Equal("120.3", Server("ViLis", "Select dienTich From SoDienTu Where thuaDatId = 20"));
+        }
+
+        // "Sắp xếp" gives each server owner the program's owner code, the commune's last owner too.
+        [Fact]
+        public void SortingGivesTheLastOwnerItsOwnerCode()
+        {
+            Catalog("ViLis", Communes, "Insert into Nguoi (NguoiID, XaID, HoTen, TrangThai) Values (10, 7, 'Nguyễn An', 1)",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (20, 7, 3, 7, 1)",
+                "Insert into DangKyThua (XaID, NguoiID, ThuaDatID, TrangThai) Values (7, 10, 20, 1)");
+            TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN) Values ('99999', '1', '1', 'Nguyễn', 'An', True)");
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('99999', '1', 3, 7, 250)");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            Click("cmdContinue");
+            Assert.Equal(",1", Server("ViLis", "Select Ma_CSD From Nguoi Where NguoiID = 10"));
         }
 
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
