@@ -167,14 +167,7 @@ namespace LIS
                         bool flag3 = maCSD != "";
                         if (flag3)
                         {
-                            sql = "Update Nguoi set  ";
-                            sql += " Ma_CSD = Ma_CSD + '," + maCSD.Replace("'", "''") + "'";
-                            sql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
-                            sql += " and SoHieuToBanDo = " + soHieuToBanDo;
-                            sql += " and SoThuTuThua = " + soThuTuThua;
-                            sql += " and c.TrangThai = 1 and c.xaID =  " + this.strXaID + ")";
-                            sql = sql + " and MaCSD = " + maCSD;
-                            this.Execute(sql);
+                            AppendCode();
                         }
                         count = 1;
                     }
@@ -210,16 +203,19 @@ namespace LIS
                     }
                 }
                 if (maCSD != "")
-                {
-                    sql = "Update Nguoi set  ";
-                    sql += " Ma_CSD = Ma_CSD + '," + maCSD.Replace("'", "''") + "'";
-                    sql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
-                    sql += " and SoHieuToBanDo = " + soHieuToBanDo;
-                    sql += " and SoThuTuThua = " + soThuTuThua;
-                    sql += " and c.TrangThai = 1 and c.xaID =  " + this.strXaID + ")";
-                    sql = sql + " and MaCSD = " + maCSD;
-                    this.Execute(sql);
-                }
+                    AppendCode();
+            }
+            // Appends the owner code maCSD to the persons of the parcel soHieuToBanDo-soThuTuThua.
+            void AppendCode()
+            {
+                sql = "Update Nguoi set  ";
+                sql += " Ma_CSD = Ma_CSD + '," + maCSD.Replace("'", "''") + "'";
+                sql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
+                sql += " and SoHieuToBanDo = " + soHieuToBanDo;
+                sql += " and SoThuTuThua = " + soThuTuThua;
+                sql += " and c.TrangThai = 1 and c.xaID =  " + this.strXaID + ")";
+                sql = sql + " and MaCSD = " + maCSD;
+                this.Execute(sql);
             }
         }
         private bool checkNguoi(string NguoiID)

@@ -165,13 +165,7 @@ namespace LIS
                         // first row. The last group is never appended inside the loop.
                         if (Ma_CSD != "")
                         {
-                            strSql = "Update Nguoi set  ";
-                            strSql = strSql + " Ma_CSD = Ma_CSD + '," + Ma_CSD.Replace("'", "''") + "'";
-                            strSql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
-                            strSql = strSql + " and SoHieuToBanDo = " + giaTriSql(SH_BD);
-                            strSql = strSql + " and SoThuTuThua = " + giaTriSql(sMa_Thua);
-                            strSql = strSql + " and c.TrangThai = 1 and c.xaID =  " + strXaId + ")";
-                            bool o1 = execSQL(strSql);
+                            AppendCode();
                         }
                         Nav = 1;
                     }
@@ -214,15 +208,18 @@ namespace LIS
                     }
                 }
                 if (Ma_CSD != "")
-                {
-                    strSql = "Update Nguoi set  ";
-                    strSql = strSql + " Ma_CSD = Ma_CSD + '," + Ma_CSD.Replace("'", "''") + "'";
-                    strSql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
-                    strSql = strSql + " and SoHieuToBanDo = " + giaTriSql(SH_BD);
-                    strSql = strSql + " and SoThuTuThua = " + giaTriSql(sMa_Thua);
-                    strSql = strSql + " and c.TrangThai = 1 and c.xaID =  " + strXaId + ")";
-                    bool o6 = execSQL(strSql);
-                }
+                    AppendCode();
+            }
+            // Appends the owner code Ma_CSD to the persons of the parcel SH_BD-sMa_Thua.
+            void AppendCode()
+            {
+                strSql = "Update Nguoi set  ";
+                strSql = strSql + " Ma_CSD = Ma_CSD + '," + Ma_CSD.Replace("'", "''") + "'";
+                strSql += " Where NguoiID in (Select Distinct b.NguoiID from DangKyThua b, ThuaDat c Where b.ThuaDatID = c.ThuaDatID  ";
+                strSql = strSql + " and SoHieuToBanDo = " + giaTriSql(SH_BD);
+                strSql = strSql + " and SoThuTuThua = " + giaTriSql(sMa_Thua);
+                strSql = strSql + " and c.TrangThai = 1 and c.xaID =  " + strXaId + ")";
+                execSQL(strSql);
             }
 
 

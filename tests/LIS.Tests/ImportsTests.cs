@@ -186,24 +186,18 @@ namespace LIS.Tests
             f.Close();
         }
 
+        // Both LandData imports (LandData and Lê Minh Bình Phước) ask for the file when none is chosen.
         [Fact]
-        public void LandDataImportAsksForTheFileWhenNoneIsChosen()
+        public void LandDataImportsAskForTheFileWhenNoneIsChosen()
         {
-            var f = Ui.Open(frmLayThongTinTuLandData.JustOnly);
-            Ui.Said.Clear();
-            Ui.Click(f, "btnTongHopThongTin_Click");
-            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
-            f.Close();
-        }
-
-        [Fact]
-        public void LeMinhBinhPhuocImportAsksForTheFileWhenNoneIsChosen()
-        {
-            var f = Ui.Open(frmLayThongTinTuPMObteRix.JustOnly);
-            Ui.Said.Clear();
-            Ui.Click(f, "btnTongHopThongTin_Click");
-            Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
-            f.Close();
+            foreach (Func<Form> open in new Func<Form>[] { () => Ui.Open(frmLayThongTinTuLandData.JustOnly), () => Ui.Open(frmLayThongTinTuPMObteRix.JustOnly) })
+            {
+                Form f = open();
+                Ui.Said.Clear();
+                Ui.Click(f, "btnTongHopThongTin_Click");
+                Assert.Contains("Không kết nối được với LandData, vui lòng chọn lại file !", Ui.Said);
+                f.Close();
+            }
         }
 
         [Fact]
