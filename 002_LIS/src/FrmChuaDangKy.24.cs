@@ -22,7 +22,6 @@ namespace LIS
             string s3 = "";
             string s2 = "";
             string s4 = "";
-            string s5 = "";
             double c2 = 0;
 
             //Diện tích đất

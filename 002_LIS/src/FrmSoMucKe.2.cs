@@ -11,7 +11,6 @@ namespace LIS
         void SMK_Cuoi_Trang(int LuongTo,string TableName)
         {
             int So_Sanh_Old = 0;
-            int So_Sanh_New = 0;
             int Trang_Cuoi_Old = 0;
             int Quyen = 0;
             int dem = 0;

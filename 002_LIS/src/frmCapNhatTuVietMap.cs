@@ -130,7 +130,6 @@ namespace LIS
 
             prbar.Visible = true;
 
-            bool f = true;
 
             // lstFileName stays null until a file dialog is accepted.
             if (lstFileName == null)
@@ -229,7 +228,6 @@ namespace LIS
 
         private void Update_ThuaDat(string strToBD, OleDbConnection cnAccess)
         {
-            int iCount = 0;
 
             string sqlSelect = " SELECT * from  Thuadat  ";
             sqlSelect = sqlSelect + " order by TCT ";
@@ -720,7 +718,6 @@ namespace LIS
 
         private void Delele_ThuaDat_ChuSD(string strToBD, OleDbConnection cnAccess)
         {
-            int iCount = 0;
             
                 string sqlSelect = " SELECT * from  Thuadat  ";
                 // Lists every land-records parcel of this commune and sheet. Each one is checked

@@ -21,7 +21,6 @@ namespace LIS
         private void sbXuatDuLieu_Click()
         {
             int Dem = 0;
-            int colIndex = 0;
             double TongDT = 0;
 
             string sPath = "";

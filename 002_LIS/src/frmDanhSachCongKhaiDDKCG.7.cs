@@ -512,7 +512,6 @@ namespace LIS
                 string text = "";
                 string text2 = "";
                 string text3 = "";
-                string text4 = "";
                 // Records per page: num6 applies to the first page and num5 to every later page.
                 // With chkSoToRiengBiet ticked the sizes are 16 then 24; otherwise they are 12
                 // then 16. For 50 records unticked that gives 12 + 16 + 16 + 6, four pages; ticked

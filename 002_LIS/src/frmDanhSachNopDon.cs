@@ -1196,7 +1196,6 @@ namespace LIS
 			{
 				myTable1 =dbCommon.oDataSet.Tables[0];
 				iMax=myTable1.Rows.Count;
-				string strDdTemp="";
 				string strDdGphep="";
 				string strGP="";
 				string strChuGoc="";

@@ -598,7 +598,6 @@ namespace LIS
                 // that previous row, not with the whole group.
                 string vMaCSD = "";
                 string vSoCMND = "";
-                string vMaXa = "";
                 string vHoVaTen = "";
                 string vNamSinh = "";
                 string vSoTo = "";

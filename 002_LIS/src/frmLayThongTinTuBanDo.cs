@@ -134,8 +134,6 @@ namespace LIS
                     dem = 0;
                     strData = ".";
                     string ypsonthua = "";
-                    string sothutu = "1";
-                    int intsothutu = 1;
                     while (!oFile.EndOfStream)
                     {
                         #region

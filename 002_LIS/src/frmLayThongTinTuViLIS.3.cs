@@ -11,7 +11,7 @@ namespace LIS
         
         private void ExGDT()
         {
-            long dem = 0, d = 0;
+            long dem = 0;
             dem = ex_XaId;
             strSQL = "Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + GlobalDefining.strMaXa + "','SD', '..Thùng rác','..','-1','1') ";
             bool isChk = mdbDiaChinhEx.DoSQL(strSQL);

@@ -166,13 +166,10 @@ namespace LIS
 
             prbar.Visible = true;
 
-            bool flag = true;
             if (Files != null && Files.Length > 0)
             {
 
-                int dem = 0;
                 int len = 0;
-                int strSHTOcu = 0;
                 int strMaXa1 = 1;
                 if (oProcessData.oConnect.State == ConnectionState.Closed)
                     oProcessData.oConnect.Open();

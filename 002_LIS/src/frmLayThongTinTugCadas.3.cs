@@ -14,11 +14,8 @@ namespace LIS
         private void ThucHienChuyenDoi(string SoHieuBan)
         {
             long CSDID = 0;
-            long thuadatID = 0;
             CSDID = GetMax() + 1;
             string OwnerID = "";
-            string OwnerIDOk = "";
-            string OwnerIDError = "";
             string sql = " select * from ThuaDat Where SoHieuToBanDo = " + SoHieuBan;
             this.RunSQL(sql);
             if (dssheet.Tables.Count > 0)

@@ -439,7 +439,6 @@ namespace LIS
             string strText = "";
             DateTime dt;
             bool chuyen_ngay = DateTime.TryParse(stringValue, out dt);
-            bool kqKiemTraNgay = true;
             strText = dt.Day + "/" + dt.Month +"/" + dt.Year;
             return strText;
         }

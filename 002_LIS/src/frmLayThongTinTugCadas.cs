@@ -560,10 +560,8 @@ namespace LIS
             int iPos = 0;
 
             string StrDuLieu = "";
-            string StrHuongDan = "";
             string tenfile = "";
             int lengan = 0;
-            Int64 idconfig = 1;
 
             for (i = 0; i < iRow; i++)
             {
@@ -634,10 +632,7 @@ namespace LIS
             int iRow = ContactList.Items.Count;
 
             string StrDuLieu = "";
-            string StrHuongDan = "";
             string tenfile = "";
-            int lengan = 0;
-            Int64 idconfig = 1;
 
             // Combined mode reads only the first list item and passes an empty tenfile.
             if (ContactList.Items[0].Checked == true)

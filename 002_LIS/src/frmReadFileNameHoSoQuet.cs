@@ -353,7 +353,6 @@ namespace LIS
                     string strThuaCu = "";
                     string strSoPH = "";
 
-                    int iSoLuongFileHoSo = 0;
                     foreach (string dir in dirs)
                     {
                         strSQL = "";
@@ -1457,7 +1456,6 @@ namespace LIS
                 for (int iDir = 0; iDir < arrFile.Length; iDir++)
                 {
                     string M_Folder = "0";
-                    int iA = 0;
                     string P_Folder = "0";
                     int iA1 = arrFile[iDir].LastIndexOfAny(new[] { '\\', '/' });
                     iA1++;

@@ -695,7 +695,6 @@ namespace LIS
             if (dtt.Tables.Count > 0)
             {
                 DataTable dt = dtt.Tables[0];
-                int stt_bao_cao = 0;
                 bool lDentich_giong = true;
                 bool lMDSD_giong = true;
                 bool lCHU_giong = true;

@@ -313,7 +313,6 @@ namespace LIS
         private int RunLocalSQLCommandRowAffect(string strLocalSQLQuery)
         {
             SqlConnection _oLocalSqlConnect;
-            bool boolReturn = true;
             int iRowAffect = 0;
             try
             {

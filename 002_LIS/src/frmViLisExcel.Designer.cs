@@ -591,7 +591,6 @@ namespace LIS
                         String strNoi1 = strdia_danho;
 
                         String strso = "";
-                        String strkhudanco = "";
                         String strxa = "";
                         String strhuyen = "";
                         String strtinh = "";

@@ -324,7 +324,6 @@ namespace LIS
                     string a2 = "";
                     string Ma_XaDB = "";
                     int N = 0;
-                    int p = 1;
                     for (i = 0; i < oCount; i++)
                     {
                         if (lvwFile.Items[i].Checked)
@@ -784,8 +783,6 @@ namespace LIS
         private void ChuyenDoi_BangSaoLuuCest(string macssx)
         {
             long ub;
-            double dientichtho = 0;
-            double dientichconlai = 0;
             
             str = "select a.NguoiID, b.thuaDatId, GiayChungNhanID,   ";
             str = str + " donDangKyId, DangKyThuaID, b.soHieuToBanDo, b.soThuTuThua ";
@@ -821,7 +818,6 @@ namespace LIS
                     donid = dr["donDangKyID"].ToString();
 
                     string hoten = "";
-                    string hoten2 = "";
 
                     str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
                     str = str + " and SH_BD = " + macssx + " and Ma_Thua = " + sothua;
@@ -1717,8 +1713,6 @@ namespace LIS
         private void ChuyenDoi_BangSaoLuu(string macssx)
         {
             long ub;
-            double dientichtho = 0;
-            double dientichconlai = 0;
 
             str = "select a.NguoiID, b.thuaDatId, GiayChungNhanID,   ";
             str = str + " donDangKyId, DangKyThuaID, b.soHieuToBanDo, b.soThuTuThua ";
@@ -1754,7 +1748,6 @@ namespace LIS
                     donid = dr["donDangKyID"].ToString();
 
                     string hoten = "";
-                    string hoten2 = "";
 
                     str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
                     str = str + " and SH_BD = " + macssx + " and Ma_Thua = " + sothua;

@@ -357,7 +357,6 @@ namespace UpdateDatabase
                 str = "select MSDotDangKy from ThuaDat  Where Ma_Xa = '" + strMaXa.Replace("'", "''") + "' and MSDotDangKy is not null";
                 prd.ConnectDB(str);
 
-                int count = 1;
                 if (prd.oDataSet.Tables.Count > 0)
                 {
                     DataTable Table = prd.oDataSet.Tables[0];
