@@ -192,7 +192,7 @@ namespace LIS
                                                                 
                             ThemMDSD(false, cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim(),
                                                            c5f960efb419c9076bf09d5592f3716ac.Text.Trim(),
-                                                           c14fc5837e146f1ebc52038166dcfeefb.Text.Trim(), ce198756326c87d600927ebe59c38ea2d.Text.Trim());
+                                                           txtMucDichChiTietThuaMoi.Text.Trim(), txtHanSuDungThuaMoi.Text.Trim());
 
                                 DialogResult result = MessageBox.Show("Đã lưu thông tin thửa đất mới này!", GlobalDefining.messCaption);
                             }
@@ -262,8 +262,8 @@ namespace LIS
                              c506d096a8bb65db2ad6ed922278a9ba9.Text, cd6dd7de756234320d0e3d69744e1dc93.Text,
                              ccfa378ea4fdb733f4c4308a08d81babd.Text, cd619d45efeeb3afe12bc6dbe62dd84c1.Text,
                              c1002a0857f2452406fe5dfe845246680.Text, ca10e9fbe5fdf0a1ccce368afe4d3452e.Text,
-                             c12c86e5dc81ba5f0ee5f3587293fa9b0.Text, c16de122657315aafcb6828ccd2bd4380.Checked,
-                             this.c8441587ff009cdd1ff4c089a2cec66d5.Checked
+                             c12c86e5dc81ba5f0ee5f3587293fa9b0.Text, chkSuDungChung1.Checked,
+                             this.chkMucDichChinh1.Checked
                              );
                     }
                 }
@@ -287,8 +287,8 @@ namespace LIS
                                  c8c1f6a48cb7f9be827416d7cf91adbcf.Text, c7c139174acdd2b2de50ea346c3f59d36.Text,
                                  caa6641fff6af0cfc53da3ac92c0e86cd.Text, ca1dbc5a9649fdec50dcd2a8838cdb18d.Text,
                                  cc30ae90176282c6924fa5187f3fc02c5.Text, c00c01b3e5bdf672d9253d84d0cd1d97a.Text,
-                                 c5113bd5d06ed5283d0d18d1a89597e84.Text, this.c81ab2008d0d3ec8eedcf72d466b31deb.Checked,
-                                 this.c3337a76c9cb95aee809db7203b458b4c.Checked);
+                                 c5113bd5d06ed5283d0d18d1a89597e84.Text, this.chkSuDungChung2.Checked,
+                                 this.chkMucDichChinh2.Checked);
                     }
                 }
             //
@@ -311,7 +311,7 @@ namespace LIS
                                  c35044ffa2c5a73c523e5b3a4e30477eb.Text, c720a9365227ed912ade79dd5d2bbf5a5.Text,
                                  c84ce7db17008d5059e92a8ed10448c8a.Text, ca23a20c30ffeebb2947be50ab371678c.Text,
                                  c5df4883b3630ff1c0afb88062236aed0.Text, c1ad8663679961edfab93e71a7bf3fcb1.Text,
-                                 c2a9e8872766a6b8ac3dbb8632f62f480.Text, this.caf490658a40d90315f71b7f5b2a40088.Checked,
+                                 c2a9e8872766a6b8ac3dbb8632f62f480.Text, this.chkSuDungChung3.Checked,
                                  this.c6ca11e0be273707afd694ca1cfee6116.Checked);
                     }
                 }

@@ -15,7 +15,7 @@ namespace LIS
             c5f960efb419c9076bf09d5592f3716ac.Text = null;
             cafb9eade60ab42478196817c8e739b32.Text = null;
             cb967a1d4f6dca242974570cf45626516.Text = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
-            c6664631ab9a0ddca6a86b5d6bd66665e.Text = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
+            cboNguonGocMD1.Text = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
             // ResetLandCertificate sets this same value again, so changing the default means
             // editing both places.
             c12c86e5dc81ba5f0ee5f3587293fa9b0.Text = "CNQ-KTT";
@@ -44,13 +44,13 @@ namespace LIS
             c3b0fc012a65de3800ce21e52728c6d27.Text = null;
             c9228a4e56e276517c7ffbfbc754ee11e.Text = null;
             cfb034f78f06c22f5866ddeb1c295baca.Text = null;
-            ce198756326c87d600927ebe59c38ea2d.Text = null;
+            txtHanSuDungThuaMoi.Text = null;
             c4808dcae6f9564c916351006c45f9904.Text = null;
             ce0765fed7129c0240caf3e492819a78b.Text = null;
             c6cfe6c2f5558b1efb2f1d2bcbf77c9ae.Text = null;
             c2db76b5a09b195c29d68d83bf8280222.Text = null;
             c9ea70b67b6e9a744988d136868aeeca2.Text = null;
-            c14fc5837e146f1ebc52038166dcfeefb.Text = null;
+            txtMucDichChiTietThuaMoi.Text = null;
             c9d0340221e3289fd4e0aba41ea0eb4fd.Text = null;
             c9ea70b67b6e9a744988d136868aeeca2.Text = null;
             cbb411bf610331610d06423764227e1cb.Text = null;
@@ -64,11 +64,11 @@ namespace LIS
             cb1ae5ebca999212e824a81bf077e3fbc.SelectedValue = 0;
             cc868897c68935615ee7d1046b8a15905.Text = "CH";
             c46cff620d144093f01ed9be1be6065df.Checked = true;
-            c4b172bc3dfca7a0cab50f4cfcf48115a.Checked = true;
+            chkDuDieuKienCapGiay.Checked = true;
             c42a4170b2be32b7595e63888d7bf9e3c.Checked = false;
             cd1ee2b8fe657b975185e46b2cb102735.Checked = true;
             c6a9c9f7b8f98c8f78be924bdb9b21b96.Text = null;
-            c62ef9103bed71bb2fc9ff514f1a7125e.SelectedValue = "5";
+            cboHinhThucSoHuu.SelectedValue = "5";
             // Hiding this group switches off the area summary in ReportC and Reportcc.
             ca773cf0f5b3b80b092c4f576e423acdc.Visible = false;
             c78a46d0e768ce64d525efd373cc50c8b.Text = null;
@@ -77,14 +77,14 @@ namespace LIS
         }
         private void ResetSearch()
         {
-            cbfec393a3dde6c8fe4e00fdc386ff182.Text = null;
-            cb647f061a07a06ba90cfeb4b6b1ad496.Text = null;
+            txtSoBienNhan.Text = null;
+            txtNgayBienNhan.Text = null;
             c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = null;
-            c751902ead20ba17983c4d1c578763711.Text = null;
-            c384a0609f9f9071c80a165fadfed26e2.Text = null;
-            c4735c79674fbfc7f7b8d295d5cc83107.Text = null;
-            c302adf49ebc74c5d61f3515c918e83a4.Text = null;
-            c006ef91cb9c32ba2f25f20131a8de127.Text = null;
+            txtKhuVuc.Text = null;
+            txtViTri.Text = null;
+            txtPhamVi.Text = null;
+            txtLoaiDuong.Text = null;
+            txtSoVanBanThue.Text = null;
             c3f7b6788494c2e527450a4e13709534d.Text = null;
             cbe71b58327074dda27cb77e86ab1bfcd.Text = null;
         }
@@ -120,9 +120,9 @@ namespace LIS
             c1ad8663679961edfab93e71a7bf3fcb1.Text = null;
             c35044ffa2c5a73c523e5b3a4e30477eb.Text = null;
             c2a9e8872766a6b8ac3dbb8632f62f480.Text = null;
-            c16de122657315aafcb6828ccd2bd4380.Checked = false;
-            c81ab2008d0d3ec8eedcf72d466b31deb.Checked = false;
-            caf490658a40d90315f71b7f5b2a40088.Checked = false;
+            chkSuDungChung1.Checked = false;
+            chkSuDungChung2.Checked = false;
+            chkSuDungChung3.Checked = false;
             c846a06dde36d3adefcbf9825f9945e6c.Text = null;
             c073d0d2d8e0230939f2ba20928141560.Text = null;
             c568f3b87b0e860eb54ee2eb50476d392.Text = null;

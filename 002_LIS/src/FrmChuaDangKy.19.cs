@@ -106,7 +106,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c006ef91cb9c32ba2f25f20131a8de127.Focus();
+                bool focused = this.txtSoVanBanThue.Focus();
             }
         }
 
@@ -141,7 +141,7 @@ namespace LIS
                         // Setting SelectedValue is what picks the matching list entry. If the
                         // assignment throws, the warning is shown and focus is pulled back from
                         // the field it just moved to.
-                        this.c3035f03dc3df47acd429ba36e9954199.SelectedValue = this.cad964bc5052e9e513b9fa6e1327e7769.Text;
+                        this.cmbTaiLieuDoDac.SelectedValue = this.cad964bc5052e9e513b9fa6e1327e7769.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
@@ -183,7 +183,7 @@ namespace LIS
                 {
                     try
                     {
-                        this.ce7d02ab32ae826d8e6d110a617d7c41d.SelectedValue = this.c0edfe88bf8be7f0fe9a00ed96618877d.Text;
+                        this.cmbDonViDoVe.SelectedValue = this.c0edfe88bf8be7f0fe9a00ed96618877d.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số đơn vị đo vẽ này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
@@ -201,7 +201,7 @@ namespace LIS
                 {
                     try
                     {
-                        this.cf68e388e15ef556d94ac04cbc8616d9c.SelectedValue = this.c18270560066c880f7a23c958c6c8eb59.Text;
+                        this.cmbCoQuanKiemDinh.SelectedValue = this.c18270560066c880f7a23c958c6c8eb59.Text;
                     }
                     catch { MessageBox.Show("Không có mã số cơ quan kiểm định này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
@@ -223,11 +223,11 @@ namespace LIS
                 this.cf56d6d5378d3796b8b9835fd83cfe17d.Focus();
                 // The officer code is matched against the list only when non-empty. Otherwise
                 // Enter just moves on.
-                if (this.c030e08bcd1f520cacacb2be475717cb6.Text != string.Empty)
+                if (this.txtMaCanBoThuLy.Text != string.Empty)
                 {
                     try
                     {
-                        this.c8d1c3e0d7422c553734d0d336e942d54.SelectedValue = this.c030e08bcd1f520cacacb2be475717cb6.Text;
+                        this.cboCanBoThuLy.SelectedValue = this.txtMaCanBoThuLy.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số cán bộ thụ lý này, vui lòng chọn lại!", GlobalDefining.messCaption); this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
@@ -261,7 +261,7 @@ namespace LIS
                 {
                     try
                     {
-                        this.ce46aaa84820bd6a4696ad431f9b6350b.SelectedValue = this.cb63f036448c9705a769955990250c7f2.Text;
+                        this.cboCanBoThamTra.SelectedValue = this.cb63f036448c9705a769955990250c7f2.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số cán bộ thẩm tra này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
@@ -372,7 +372,7 @@ namespace LIS
                 {
                     try
                     {
-                        this.ce96e4c2803b9c92f9de0f33101b996de.SelectedValue = this.c8f267358e7767dcedf223f22bfd70d8e.Text;
+                        this.cmbTrangThaiRung.SelectedValue = this.c8f267358e7767dcedf223f22bfd70d8e.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c8f267358e7767dcedf223f22bfd70d8e.Focus(); }
                 }
@@ -418,9 +418,9 @@ namespace LIS
         private void c2e9ce77333db96471986c42defdf19cc(object sender, EventArgs e)
         {
             // Index -1 means nothing is selected, so there is no SelectedValue to copy.
-            if (this.ce96e4c2803b9c92f9de0f33101b996de.SelectedIndex != -1)
+            if (this.cmbTrangThaiRung.SelectedIndex != -1)
             {
-                this.c8f267358e7767dcedf223f22bfd70d8e.Text = this.ce96e4c2803b9c92f9de0f33101b996de.SelectedValue.ToString();
+                this.c8f267358e7767dcedf223f22bfd70d8e.Text = this.cmbTrangThaiRung.SelectedValue.ToString();
             }
             else
             {

@@ -210,7 +210,7 @@ namespace LIS
     /// hamlet in the combo, unless the combo shows the entry compared on the next line, in which
     /// case no filter is added.
     /// </summary>
-    private void cccb36aad3ef57843270d49876a583432(object sender, EventArgs e)
+    private void btnChuNhanSuDung_Click(object sender, EventArgs e)
     {
       c2353fd382cece6b4258c9289697b6f9b();
       Button button = (Button)sender;

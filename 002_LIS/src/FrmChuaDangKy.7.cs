@@ -31,13 +31,13 @@ namespace LIS
                 if (count > 0)
                 {
                     DataRow dataSourceReader = dtbProvince.Rows[0];
-                    c751902ead20ba17983c4d1c578763711.Text = dataSourceReader["KhuVuc"].ToString();
-                    c384a0609f9f9071c80a165fadfed26e2.Text = dataSourceReader["ViTri"].ToString();
-                    c4735c79674fbfc7f7b8d295d5cc83107.Text = dataSourceReader["PhamVi"].ToString();
-                    cbfec393a3dde6c8fe4e00fdc386ff182.Text = dataSourceReader["SoBienNhan"].ToString();
-                    cb647f061a07a06ba90cfeb4b6b1ad496.Text = dataSourceReader["NgayBienNhan"].ToString();
-                    c006ef91cb9c32ba2f25f20131a8de127.Text = dataSourceReader["SoVanBanThue"].ToString();
-                    c302adf49ebc74c5d61f3515c918e83a4.Text = dataSourceReader["LoaiDuong"].ToString();
+                    txtKhuVuc.Text = dataSourceReader["KhuVuc"].ToString();
+                    txtViTri.Text = dataSourceReader["ViTri"].ToString();
+                    txtPhamVi.Text = dataSourceReader["PhamVi"].ToString();
+                    txtSoBienNhan.Text = dataSourceReader["SoBienNhan"].ToString();
+                    txtNgayBienNhan.Text = dataSourceReader["NgayBienNhan"].ToString();
+                    txtSoVanBanThue.Text = dataSourceReader["SoVanBanThue"].ToString();
+                    txtLoaiDuong.Text = dataSourceReader["LoaiDuong"].ToString();
                     if (dataSourceReader["LoaiHoSo"].ToString() != string.Empty)
                     {
                         c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = dataSourceReader["LoaiHoSo"].ToString();
@@ -93,15 +93,15 @@ namespace LIS
                     // "False", in any case, parse, so a stored "1" leaves the box unchecked.
                     flag = false;
                     bool.TryParse(dataSourceReader["SuDungChung"].ToString(), out flag);
-                    c16de122657315aafcb6828ccd2bd4380.Checked = flag;
+                    chkSuDungChung1.Checked = flag;
                     flag2 = false;
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
-                    c8441587ff009cdd1ff4c089a2cec66d5.Checked = flag2;
+                    chkMucDichChinh1.Checked = flag2;
                     c506d096a8bb65db2ad6ed922278a9ba9.Text = dataSourceReader["DienTich"].ToString();
-                    cea9d10694ff588a6590b0ce0d1c48c9d.Text = M_Resource.GetNameLoaiDat(oData.oConnect, cd6dd7de756234320d0e3d69744e1dc93.Text);
+                    cboLoaiDat1.Text = M_Resource.GetNameLoaiDat(oData.oConnect, cd6dd7de756234320d0e3d69744e1dc93.Text);
                     // Selects the origin entry whose value equals the trimmed NguonGoc text shown
                     // above.
-                    c6664631ab9a0ddca6a86b5d6bd66665e.SelectedValue = c12c86e5dc81ba5f0ee5f3587293fa9b0.Text.Trim();
+                    cboNguonGocMD1.SelectedValue = c12c86e5dc81ba5f0ee5f3587293fa9b0.Text.Trim();
                     c79c8cd48612835148a7fa88f094e0fcd.Visible = false;
                     c506d096a8bb65db2ad6ed922278a9ba9.Visible = false;
                     // With a single row, the controls for the extra groups are hidden and one
@@ -134,10 +134,10 @@ namespace LIS
                     c00c01b3e5bdf672d9253d84d0cd1d97a.Text = dataSourceReader["HanSuDung"].ToString();
                     flag = false;
                     bool.TryParse(dataSourceReader["SuDungChung"].ToString(), out flag);
-                    c81ab2008d0d3ec8eedcf72d466b31deb.Checked = flag;
+                    chkSuDungChung2.Checked = flag;
                     flag2 = false;
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
-                    c3337a76c9cb95aee809db7203b458b4c.Checked = flag2;
+                    chkMucDichChinh2.Checked = flag2;
                     c8c1f6a48cb7f9be827416d7cf91adbcf.Text = dataSourceReader["DienTich"].ToString();
                     c5113bd5d06ed5283d0d18d1a89597e84.Text = dataSourceReader["NguonGoc"].ToString();
                     // With exactly two rows, the third group is reset instead of filled.
@@ -153,7 +153,7 @@ namespace LIS
                         c1ad8663679961edfab93e71a7bf3fcb1.Text = dataSourceReader["HanSuDung"].ToString();
                         flag = false;
                         bool.TryParse(dataSourceReader["SuDungChung"].ToString(), out flag);
-                        caf490658a40d90315f71b7f5b2a40088.Checked = flag;
+                        chkSuDungChung3.Checked = flag;
                         flag2 = false;
                         bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
                         c6ca11e0be273707afd694ca1cfee6116.Checked = flag2;

@@ -130,8 +130,8 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + c16de122657315aafcb6828ccd2bd4380.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + c8441587ff009cdd1ff4c089a2cec66d5.Checked.ToString();
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung1.Checked.ToString();
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + chkMucDichChinh1.Checked.ToString();
 
 
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(c846a06dde36d3adefcbf9825f9945e6c.Text);
@@ -211,8 +211,8 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + c81ab2008d0d3ec8eedcf72d466b31deb.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + c3337a76c9cb95aee809db7203b458b4c.Checked.ToString();
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung2.Checked.ToString();
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + chkMucDichChinh2.Checked.ToString();
 
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(c073d0d2d8e0230939f2ba20928141560.Text);
 
@@ -291,7 +291,7 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + caf490658a40d90315f71b7f5b2a40088.Checked.ToString();
+            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung3.Checked.ToString();
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + c6ca11e0be273707afd694ca1cfee6116.Checked.ToString();
 
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(c568f3b87b0e860eb54ee2eb50476d392.Text);

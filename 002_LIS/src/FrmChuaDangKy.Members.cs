@@ -250,7 +250,7 @@ namespace LIS
         {
             foreach (Control o in new Control[] { c568f3b87b0e860eb54ee2eb50476d392, c720a9365227ed912ade79dd5d2bbf5a5, c84ce7db17008d5059e92a8ed10448c8a, ca23a20c30ffeebb2947be50ab371678c, c5df4883b3630ff1c0afb88062236aed0, c1ad8663679961edfab93e71a7bf3fcb1, c35044ffa2c5a73c523e5b3a4e30477eb, c2a9e8872766a6b8ac3dbb8632f62f480 })
                 o.Text = "";
-            caf490658a40d90315f71b7f5b2a40088.Checked = false;
+            chkSuDungChung3.Checked = false;
             c6ca11e0be273707afd694ca1cfee6116.Checked = false;
             HideMucDichSuDung3();
         }

@@ -59,18 +59,18 @@ namespace LIS
             InitializeComponent();
             this.CenterToScreen();
             c39422d619d7ef404afd82274966a0c5d = System.Reflection.Missing.Value;
-            c8532da3f25832c460384658bf07a49c5 = true;c7aac8ff994d6bcd2f54e10869a229ab0=false;
+            oTrue = true;c7aac8ff994d6bcd2f54e10869a229ab0=false;
             c372bf4d2ae6bb1101031e4284f567d82 = new ProcessData();
             
             ca8a2173eaf268643c82122500644f303.Text = GlobalDefining.strPaperPath;
             // Both "" and "0" count as no subfolder. Only the other values check the first option.
             if (GlobalDefining.strSubFolder != "" && GlobalDefining.strSubFolder != "0")
             {
-                cad4f92a85ecfd9523b426060e4eb72aa.Checked = true; c25f22e9355b33d14fc9853bcef1cda33.Checked = false;
+                cad4f92a85ecfd9523b426060e4eb72aa.Checked = true; chkKhongThuMucCon.Checked = false;
             }
             else
             {
-                cad4f92a85ecfd9523b426060e4eb72aa.Checked = false; c25f22e9355b33d14fc9853bcef1cda33.Checked = true;
+                cad4f92a85ecfd9523b426060e4eb72aa.Checked = false; chkKhongThuMucCon.Checked = true;
             }
         }
 
@@ -86,9 +86,9 @@ namespace LIS
             // ConnectDB refills oDataSet on each call, and each combo is bound to Tables[0] right
             // after. Every query must therefore be followed immediately by its binding, before the
             // next query runs.
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c977988ef4f6ff9d1cc092dd9f733901a.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboDoiTuongSD1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c10d63f3211d0bafcb92678aa1c96c172.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboDoiTuongSD2.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             // "Ten_DD" after Dia_Danh acts as a table alias, not a column, so the query still
             // selects from Dia_Danh.
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select DD_ID, Ten_DD  From Dia_Danh Ten_DD Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'  order by Ten_DD ";
@@ -105,7 +105,7 @@ namespace LIS
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ";
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); ce0ffb11bc4afdee66b71ad18959c3141.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cea9d10694ff588a6590b0ce0d1c48c9d.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboLoaiDat1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select  MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ";
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c7c139174acdd2b2de50ea346c3f59d36.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ";
@@ -115,42 +115,42 @@ namespace LIS
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ";
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c2a9e8872766a6b8ac3dbb8632f62f480.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select NguonGoctat, NguonGoc  From NguonGoc order by MSNguonGoc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c6664631ab9a0ddca6a86b5d6bd66665e.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboNguonGocMD1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
 
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ";
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cb1ae5ebca999212e824a81bf077e3fbc.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ";
             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cfea9a2fcd1c27a8b542a7b76ee2d1683.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c0413483ab9241af68edd45fe4a16f4a1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboLoaiBienDong.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c62ef9103bed71bb2fc9ff514f1a7125e.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboHinhThucSoHuu.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSDotDangKy, TenDot  From DotDangKy   ";
             c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " Where MSXa = '" + EscapeSql(GlobalDefining.strMaXa) + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c26f81185810cb51f7750af88fc236ee9.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboDotDangKy.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c0bfbc53b0733c88c3250c844a83c84ef.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboLoaiNha1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c3e3dc9272b361b76dc1b1d11f2e9fa7a.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboLoaiNha2.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c9439d63d157b94b222e2f9d303a21cd8.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboKetCau1.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cf47a1169735258fd66816f8b2832e43d.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboKetCau2.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSLoaiQuyetDinh, TenLoaiQuyetDinh  From LoaiQuyetDinh order by MSLoaiQuyetDinh ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cb7a2655fb3c6d85a54c3cf505a84a82c.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboLoaiQuyetDinh.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c8d1c3e0d7422c553734d0d336e942d54.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboCanBoThuLy.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); ce46aaa84820bd6a4696ad431f9b6350b.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cboCanBoThamTra.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); c3035f03dc3df47acd429ba36e9954199.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cmbTaiLieuDoDac.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSDonViDoVe, TenDonViDoVe  From DonViDoVe order by MSDonViDoVe ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); ce7d02ab32ae826d8e6d110a617d7c41d.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cmbDonViDoVe.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSCoQuanKiemDinh, TenCoQuanKiemDinh  From CoQuanKiemDinh order by MSCoQuanKiemDinh ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cf68e388e15ef556d94ac04cbc8616d9c.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cmbCoQuanKiemDinh.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
             c919b6ce36f4b0f13c689952f21f2f6c4 = "Select MSTrangThaiRung, TenTrangThaiRung  From TrangThaiRung order by MSTrangThaiRung ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); ce96e4c2803b9c92f9de0f33101b996de.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4); cmbTrangThaiRung.DataSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
 
             string sCount = "0";
             c372bf4d2ae6bb1101031e4284f567d82.OpenConnect();
@@ -191,10 +191,10 @@ namespace LIS
                 cc6450e00b6c0608ce1f70eb6e01caf9a = helpClass.strGetMaXa(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 sPHanHieu = helpClass.strGetPhanHieu(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 c6ff1a290581e4fd20d59b5f87e9b316b = sPHanHieu + " ";
-                cde7ee1547b35cd2df4702ecbef446aff = helpClass.strTaiCauHinh_RangBuoc4(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
+                sTenDiaPhuong = helpClass.strTaiCauHinh_RangBuoc4(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 c48aa044e9544dace4cf75af5c010a4f1 = helpClass.strTaiCauHinh_RangBuoc6(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
-                c796bc36fd9e793ed04beb6cf2cc8c2ba = helpClass.strTaiCauHinh_RangBuoc7(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
-                c5ca5c1a0b67c80ee23019ff165a6ef5c = helpClass.strTaiCauHinh_RangBuoc1(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
+                sTenHuyen = helpClass.strTaiCauHinh_RangBuoc7(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
+                sMaTinh = helpClass.strTaiCauHinh_RangBuoc1(c372bf4d2ae6bb1101031e4284f567d82.oConnect);
                 c372bf4d2ae6bb1101031e4284f567d82.oConnect.Close();
             }
             catch { }

@@ -108,7 +108,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c006ef91cb9c32ba2f25f20131a8de127.Focus();
+                txtSoVanBanThue.Focus();
             }
         }
 
@@ -145,7 +145,7 @@ namespace LIS
                         // Any exception from this assignment is caught and shown as an
                         // unknown-code warning. If no exception is raised, nothing is reported,
                         // even when the list finds no match.
-                        c3035f03dc3df47acd429ba36e9954199.SelectedValue = cad964bc5052e9e513b9fa6e1327e7769.Text;
+                        cmbTaiLieuDoDac.SelectedValue = cad964bc5052e9e513b9fa6e1327e7769.Text;
                     }
                     catch
                     {
@@ -193,7 +193,7 @@ namespace LIS
                 {
                     try
                     {
-                        ce7d02ab32ae826d8e6d110a617d7c41d.SelectedValue = c0edfe88bf8be7f0fe9a00ed96618877d.Text;
+                        cmbDonViDoVe.SelectedValue = c0edfe88bf8be7f0fe9a00ed96618877d.Text;
                     }
                     catch
                     {
@@ -216,7 +216,7 @@ namespace LIS
                 {
                     try
                     {
-                        cf68e388e15ef556d94ac04cbc8616d9c.SelectedValue = c18270560066c880f7a23c958c6c8eb59.Text;
+                        cmbCoQuanKiemDinh.SelectedValue = c18270560066c880f7a23c958c6c8eb59.Text;
                     }
                     catch
                     {
@@ -244,11 +244,11 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 cf56d6d5378d3796b8b9835fd83cfe17d.Focus();
-                if (c030e08bcd1f520cacacb2be475717cb6.Text != string.Empty)
+                if (txtMaCanBoThuLy.Text != string.Empty)
                 {
                     try
                     {
-                        c8d1c3e0d7422c553734d0d336e942d54.SelectedValue = c030e08bcd1f520cacacb2be475717cb6.Text;
+                        cboCanBoThuLy.SelectedValue = txtMaCanBoThuLy.Text;
                     }
                     catch
                     {
@@ -291,7 +291,7 @@ namespace LIS
                 {
                     try
                     {
-                        ce46aaa84820bd6a4696ad431f9b6350b.SelectedValue = cb63f036448c9705a769955990250c7f2.Text;
+                        cboCanBoThamTra.SelectedValue = cb63f036448c9705a769955990250c7f2.Text;
                     }
                     catch
                     {
@@ -417,7 +417,7 @@ namespace LIS
                         // index changes. That handler rewrites the code box from the list. If the
                         // code matches no item, the index can fall to -1, and the code box is then
                         // cleared.
-                        ce96e4c2803b9c92f9de0f33101b996de.SelectedValue = c8f267358e7767dcedf223f22bfd70d8e.Text;
+                        cmbTrangThaiRung.SelectedValue = c8f267358e7767dcedf223f22bfd70d8e.Text;
                     }
                     catch
                     {
@@ -468,9 +468,9 @@ namespace LIS
         {
             // An index of -1 means nothing is selected, so there is no SelectedValue to show. The
             // box is cleared instead.
-            if (ce96e4c2803b9c92f9de0f33101b996de.SelectedIndex != -1)
+            if (cmbTrangThaiRung.SelectedIndex != -1)
             {
-                c8f267358e7767dcedf223f22bfd70d8e.Text = ce96e4c2803b9c92f9de0f33101b996de.SelectedValue.ToString();
+                c8f267358e7767dcedf223f22bfd70d8e.Text = cmbTrangThaiRung.SelectedValue.ToString();
             }
             else
             {

@@ -549,7 +549,7 @@ namespace LIS
                         if (fieldName == "TenHuyen")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c796bc36fd9e793ed04beb6cf2cc8c2ba);
+                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(sTenHuyen);
                         }
                         if (fieldName == "TenHuyenDayDu")
                         {

@@ -150,7 +150,7 @@ namespace LIS
         }
         private void c408f0c86ad62c8f93ebd112e19e38874(object sender, EventArgs e)
         {
-            bool focus = c14fc5837e146f1ebc52038166dcfeefb.Focus();
+            bool focus = txtMucDichChiTietThuaMoi.Focus();
         }
         private void c3492050ab9df10b06a34f252fa90cbdc(object sender, EventArgs e)
         {

@@ -44,10 +44,10 @@ namespace LIS
         private TextBox cf28f71da7300a4ac9d1cf835f42eb436, c5f960efb419c9076bf09d5592f3716ac, cafb9eade60ab42478196817c8e739b32, c846a06dde36d3adefcbf9825f9945e6c, cd6dd7de756234320d0e3d69744e1dc93, c506d096a8bb65db2ad6ed922278a9ba9, ccfa378ea4fdb733f4c4308a08d81babd, cd619d45efeeb3afe12bc6dbe62dd84c1;
         private TextBox c1002a0857f2452406fe5dfe845246680, ca10e9fbe5fdf0a1ccce368afe4d3452e, c12c86e5dc81ba5f0ee5f3587293fa9b0, c073d0d2d8e0230939f2ba20928141560, c8c1f6a48cb7f9be827416d7cf91adbcf, caa6641fff6af0cfc53da3ac92c0e86cd, ca1dbc5a9649fdec50dcd2a8838cdb18d, cc30ae90176282c6924fa5187f3fc02c5;
         private TextBox c00c01b3e5bdf672d9253d84d0cd1d97a, c568f3b87b0e860eb54ee2eb50476d392, c35044ffa2c5a73c523e5b3a4e30477eb, c84ce7db17008d5059e92a8ed10448c8a, ca23a20c30ffeebb2947be50ab371678c, c5df4883b3630ff1c0afb88062236aed0, c1ad8663679961edfab93e71a7bf3fcb1, c1b6d13e2a530e51fcf0d6cccdf2e1edc;
-        private TextBox c14fc5837e146f1ebc52038166dcfeefb, c3f7b6788494c2e527450a4e13709534d, c46cff620d144093f01ed9be1be6065df;
-        private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, c18270560066c880f7a23c958c6c8eb59, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, c006ef91cb9c32ba2f25f20131a8de127, c7c0d15f8fe1c52b71563444fce57d1f5, cad964bc5052e9e513b9fa6e1327e7769, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, c0edfe88bf8be7f0fe9a00ed96618877d, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, c030e08bcd1f520cacacb2be475717cb6, cb63f036448c9705a769955990250c7f2, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, c8f267358e7767dcedf223f22bfd70d8e, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
+        private TextBox txtMucDichChiTietThuaMoi, c3f7b6788494c2e527450a4e13709534d, c46cff620d144093f01ed9be1be6065df;
+        private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, c18270560066c880f7a23c958c6c8eb59, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, txtSoVanBanThue, c7c0d15f8fe1c52b71563444fce57d1f5, cad964bc5052e9e513b9fa6e1327e7769, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, c0edfe88bf8be7f0fe9a00ed96618877d, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, txtMaCanBoThuLy, cb63f036448c9705a769955990250c7f2, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, c8f267358e7767dcedf223f22bfd70d8e, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
         private CheckBox c0d8e4d3136ca24370f8971558c94b239, c6ba071c3daf83763f233c03d1f60b606, c7b440b728ed4909bec351c63e00dc037, c177617d8ff073658599be1841db9bcd5, c59fda5b7e52d252331836606f4500d0d, c79e117a7e851d546cbe2e1b5a8f16df6, cba8e877c8437b975307cb67eff0b0d48;
-        private CheckBox c16de122657315aafcb6828ccd2bd4380, c8441587ff009cdd1ff4c089a2cec66d5, c81ab2008d0d3ec8eedcf72d466b31deb, c3337a76c9cb95aee809db7203b458b4c, caf490658a40d90315f71b7f5b2a40088, c6ca11e0be273707afd694ca1cfee6116, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
+        private CheckBox chkSuDungChung1, chkMucDichChinh1, chkSuDungChung2, chkMucDichChinh2, chkSuDungChung3, c6ca11e0be273707afd694ca1cfee6116, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
         private RadioButton rdoSubFolder, rdoNoSubFolder;
         private Label lblTongSo, lblDuDieuKien;
         private GroupBox grpThongTin, ca773cf0f5b3b80b092c4f576e423acdc;
@@ -73,7 +73,7 @@ namespace LIS
         private string c8e212cc6790ff97361f8cd0d14881ff2 { get { return strTenXa ?? ""; } }
         private string c58a6500ad404637b6052ba6a1ae02edc { get { return strTenCoQuan ?? ""; } }
         private string cea8e4f0d58cc37279da8c216708c1f91 { get { return strDiaChi ?? ""; } }
-        private string c796bc36fd9e793ed04beb6cf2cc8c2ba { get { return strTenHuyen ?? ""; } }
+        private string sTenHuyen { get { return strTenHuyen ?? ""; } }
         private string c48aa044e9544dace4cf75af5c010a4f1 { get { return strTenHuyen ?? ""; } }
         private string _MaCSD { get { return cec7eedf101f9574d8bcb72188bc4e957; } set { cec7eedf101f9574d8bcb72188bc4e957 = value; } }
         private int _MaCai { get { return caaeb9205a78f6732a57581184d031b53; } set { caaeb9205a78f6732a57581184d031b53 = value; } }
@@ -88,12 +88,12 @@ namespace LIS
         private ComboBox c5113bd5d06ed5283d0d18d1a89597e84 { get { return cboNguonGoc1; } }
         private ComboBox c2a9e8872766a6b8ac3dbb8632f62f480 { get { return cboNguonGoc2; } }
         private ComboBox cb1ae5ebca999212e824a81bf077e3fbc { get { return cboLoaiDon; } }
-        private ComboBox c8d1c3e0d7422c553734d0d336e942d54 { get { return cboNguoiDung1; } }
-        private ComboBox ce46aaa84820bd6a4696ad431f9b6350b { get { return cboNguoiDung2; } }
-        private ComboBox c3035f03dc3df47acd429ba36e9954199 { get { return cboTaiLieuDoDac; } }
-        private ComboBox ce7d02ab32ae826d8e6d110a617d7c41d { get { return cboDonViDoVe; } }
-        private ComboBox cf68e388e15ef556d94ac04cbc8616d9c { get { return cboCoQuanKiemDinh; } }
-        private ComboBox ce96e4c2803b9c92f9de0f33101b996de { get { return cboTrangThaiRung; } }
+        private ComboBox cboCanBoThuLy { get { return cboNguoiDung1; } }
+        private ComboBox cboCanBoThamTra { get { return cboNguoiDung2; } }
+        private ComboBox cmbTaiLieuDoDac { get { return cboTaiLieuDoDac; } }
+        private ComboBox cmbDonViDoVe { get { return cboDonViDoVe; } }
+        private ComboBox cmbCoQuanKiemDinh { get { return cboCoQuanKiemDinh; } }
+        private ComboBox cmbTrangThaiRung { get { return cboTrangThaiRung; } }
         private ComboBox cboLoaiGiay { get { return cboLoaiGCN; } }
         private ComboBox cmbDoiTuongSD { get { return cboDoiTuongSuDung1; } }
         private ComboBox cmbDTSD_CQ { get { return cboDoiTuongSuDung2; } }
@@ -274,8 +274,8 @@ namespace LIS
             Them(pnlMucDich, "MucDichSuDungChiTiet", c1002a0857f2452406fe5dfe845246680 = new TextBox());
             Them(pnlMucDich, "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e = new TextBox());
             Them(pnlMucDich, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0 = new TextBox());
-            Them(pnlMucDich, null, c16de122657315aafcb6828ccd2bd4380 = Hop("SuDungChung"));
-            Them(pnlMucDich, null, c8441587ff009cdd1ff4c089a2cec66d5 = Hop("MucDichChinh"));
+            Them(pnlMucDich, null, chkSuDungChung1 = Hop("SuDungChung"));
+            Them(pnlMucDich, null, chkMucDichChinh1 = Hop("MucDichChinh"));
             pnlMucDich.Controls.Add(ca773cf0f5b3b80b092c4f576e423acdc = new GroupBox { Name = "ca773cf0f5b3b80b092c4f576e423acdc", Text = "Mục đích sử dụng 2", Width = 850, Height = 90 });
             FlowLayoutPanel pnlMucDich2 = new FlowLayoutPanel { Dock = DockStyle.Fill };
             ca773cf0f5b3b80b092c4f576e423acdc.Controls.Add(pnlMucDich2);
@@ -287,8 +287,8 @@ namespace LIS
             Them(pnlMucDich2, "MucDichSuDungChiTiet", cc30ae90176282c6924fa5187f3fc02c5 = new TextBox());
             Them(pnlMucDich2, "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a = new TextBox());
             Them(pnlMucDich2, "NguonGoc", cboNguonGoc1 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
-            Them(pnlMucDich2, null, c81ab2008d0d3ec8eedcf72d466b31deb = Hop("SuDungChung"));
-            Them(pnlMucDich2, null, c3337a76c9cb95aee809db7203b458b4c = Hop("MucDichChinh"));
+            Them(pnlMucDich2, null, chkSuDungChung2 = Hop("SuDungChung"));
+            Them(pnlMucDich2, null, chkMucDichChinh2 = Hop("MucDichChinh"));
             pnlMucDich.Controls.Add(pnlMucDich3 = new FlowLayoutPanel { Width = 850, Height = 70 });
             Them(pnlMucDich3, "MSMucDichSuDung", c568f3b87b0e860eb54ee2eb50476d392 = new TextBox { ReadOnly = true });
             Them(pnlMucDich3, "MucDichSuDung", cboLoaiDat3 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
@@ -298,7 +298,7 @@ namespace LIS
             Them(pnlMucDich3, "MucDichSuDungChiTiet", c5df4883b3630ff1c0afb88062236aed0 = new TextBox());
             Them(pnlMucDich3, "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1 = new TextBox());
             Them(pnlMucDich3, "NguonGoc", cboNguonGoc2 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
-            Them(pnlMucDich3, null, caf490658a40d90315f71b7f5b2a40088 = Hop("SuDungChung"));
+            Them(pnlMucDich3, null, chkSuDungChung3 = Hop("SuDungChung"));
             Them(pnlMucDich3, null, c6ca11e0be273707afd694ca1cfee6116 = Hop("MucDichChinh"));
             pnlMucDich.Controls.Add(btnCapNhat = NutLoc("btnCapNhat", "Cập nhật", 90, btnCapNhat_Click));
             pnlMucDich.Controls.Add(btnThemMoi = NutLoc("btnThemMoi", "Thửa mới", 90, btnThemMoi_Click));
@@ -313,10 +313,10 @@ namespace LIS
             pnlMucDich.Controls.Add(cmdInQuyetDinhThau = NutLoc("cmdInQuyetDinhThau", "In quyết định giao đất", 140, cmdInQuyetDinhThau_Click));
             Them(pnlChiTiet, "LoaiHoSo", c1b6d13e2a530e51fcf0d6cccdf2e1edc = new TextBox());
             Them(pnlChiTiet, null, c13561cc9938dca6ac290bd3fa6a4a896 = new ComboBox());
-            Them(pnlChiTiet, null, c14fc5837e146f1ebc52038166dcfeefb = new TextBox());
+            Them(pnlChiTiet, null, txtMucDichChiTietThuaMoi = new TextBox());
             Them(pnlChiTiet, null, c3f7b6788494c2e527450a4e13709534d = new TextBox());
             Them(pnlChiTiet, null, c46cff620d144093f01ed9be1be6065df = new TextBox());
-            foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), c18270560066c880f7a23c958c6c8eb59 = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), c006ef91cb9c32ba2f25f20131a8de127 = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), cad964bc5052e9e513b9fa6e1327e7769 = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), c0edfe88bf8be7f0fe9a00ed96618877d = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), c030e08bcd1f520cacacb2be475717cb6 = new TextBox(), cb63f036448c9705a769955990250c7f2 = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), c8f267358e7767dcedf223f22bfd70d8e = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
+            foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), c18270560066c880f7a23c958c6c8eb59 = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), txtSoVanBanThue = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), cad964bc5052e9e513b9fa6e1327e7769 = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), c0edfe88bf8be7f0fe9a00ed96618877d = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), txtMaCanBoThuLy = new TextBox(), cb63f036448c9705a769955990250c7f2 = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), c8f267358e7767dcedf223f22bfd70d8e = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
                 Them(pnlChiTiet, null, t);
             Them(pnlChiTiet, "LoaiDat", cboLoaiDat1 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "Ten" });
             Them(pnlChiTiet, "NguonGoc", cboNguonGoc3 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGoc" });
@@ -363,7 +363,7 @@ namespace LIS
             cad964bc5052e9e513b9fa6e1327e7769.KeyDown += DecisionTypeCode_KeyDown;
             c0edfe88bf8be7f0fe9a00ed96618877d.KeyDown += SurveyUnitCode_KeyDown;
             c18270560066c880f7a23c958c6c8eb59.KeyDown += InspectionAgencyCode_KeyDown;
-            c030e08bcd1f520cacacb2be475717cb6.KeyDown += HandlingOfficerCode_KeyDown;
+            txtMaCanBoThuLy.KeyDown += HandlingOfficerCode_KeyDown;
             cb63f036448c9705a769955990250c7f2.KeyDown += VerifyingOfficerCode_KeyDown;
             c8f267358e7767dcedf223f22bfd70d8e.KeyDown += ForestStatusCode_KeyDown;
             c9da75333cb0a75c1e3b5c4bc1e5a9472.KeyDown += CopyText_KeyDown;

@@ -36,13 +36,13 @@ namespace LIS
         {
             if (i == 0) return new object[] { "MSMucDichSuDung", c846a06dde36d3adefcbf9825f9945e6c, "MucDichSuDung", cd6dd7de756234320d0e3d69744e1dc93, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9,
                 "MucDichSuDungGCN", ccfa378ea4fdb733f4c4308a08d81babd, "MucDichSuDungQuyHoach", cd619d45efeeb3afe12bc6dbe62dd84c1, "MucDichSuDungChiTiet", c1002a0857f2452406fe5dfe845246680,
-                "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0, "SuDungChung", c16de122657315aafcb6828ccd2bd4380, "MucDichChinh", c8441587ff009cdd1ff4c089a2cec66d5 };
+                "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0, "SuDungChung", chkSuDungChung1, "MucDichChinh", chkMucDichChinh1 };
             if (i == 1) return new object[] { "MSMucDichSuDung", c073d0d2d8e0230939f2ba20928141560, "MucDichSuDung", c7c139174acdd2b2de50ea346c3f59d36, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf,
                 "MucDichSuDungGCN", caa6641fff6af0cfc53da3ac92c0e86cd, "MucDichSuDungQuyHoach", ca1dbc5a9649fdec50dcd2a8838cdb18d, "MucDichSuDungChiTiet", cc30ae90176282c6924fa5187f3fc02c5,
-                "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a, "NguonGoc", c5113bd5d06ed5283d0d18d1a89597e84, "SuDungChung", c81ab2008d0d3ec8eedcf72d466b31deb, "MucDichChinh", c3337a76c9cb95aee809db7203b458b4c };
+                "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a, "NguonGoc", c5113bd5d06ed5283d0d18d1a89597e84, "SuDungChung", chkSuDungChung2, "MucDichChinh", chkMucDichChinh2 };
             return new object[] { "MSMucDichSuDung", c568f3b87b0e860eb54ee2eb50476d392, "MucDichSuDung", c720a9365227ed912ade79dd5d2bbf5a5, "DienTich", c35044ffa2c5a73c523e5b3a4e30477eb,
                 "MucDichSuDungGCN", c84ce7db17008d5059e92a8ed10448c8a, "MucDichSuDungQuyHoach", ca23a20c30ffeebb2947be50ab371678c, "MucDichSuDungChiTiet", c5df4883b3630ff1c0afb88062236aed0,
-                "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1, "NguonGoc", c2a9e8872766a6b8ac3dbb8632f62f480, "SuDungChung", caf490658a40d90315f71b7f5b2a40088, "MucDichChinh", c6ca11e0be273707afd694ca1cfee6116 };
+                "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1, "NguonGoc", c2a9e8872766a6b8ac3dbb8632f62f480, "SuDungChung", chkSuDungChung3, "MucDichChinh", c6ca11e0be273707afd694ca1cfee6116 };
         }
 
         /// <summary>The owner list: code, surname and name, as FillListView's queries return them.</summary>

@@ -391,7 +391,7 @@ namespace LIS
                 writer.WriteLine(" <Row ss:AutoFitHeight='0'>");
                 // MergeAcross 9 spans the ten header columns and MergeDown 1 spans two rows. The
                 // empty Row after it is the second row of this merge.
-                writer.WriteLine(" <Cell ss:Index='1' ss:MergeAcross='9' ss:MergeDown='1' ss:StyleID='s27'><Data " + " ss:Type='String'>Danh sách tên file Hồ sơ quét không tìm thấy tại " + cde7ee1547b35cd2df4702ecbef446aff + "</Data></Cell>");
+                writer.WriteLine(" <Cell ss:Index='1' ss:MergeAcross='9' ss:MergeDown='1' ss:StyleID='s27'><Data " + " ss:Type='String'>Danh sách tên file Hồ sơ quét không tìm thấy tại " + sTenDiaPhuong + "</Data></Cell>");
                 writer.WriteLine(" </Row>");
                 writer.WriteLine(" <Row ss:AutoFitHeight='0'/>");
                 writer.WriteLine(" <Row ss:Height='16.75'>");
@@ -669,7 +669,7 @@ namespace LIS
 
         private void rdSoHieuMotHoSo_CheckedChanged(object sender, EventArgs e)
         {
-            if (c25f22e9355b33d14fc9853bcef1cda33.Checked)
+            if (chkKhongThuMucCon.Checked)
             {
                 c7bd75937939cb44d7be301006fa8fda7.Visible = false;
             }

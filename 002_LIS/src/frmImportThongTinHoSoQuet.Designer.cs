@@ -21,7 +21,7 @@ namespace LIS
         private ProgressBar prgbHoso { get { return progressBar1; } }
         private RadioButton cad4f92a85ecfd9523b426060e4eb72aa { get { return chkDK; } }
         private RadioButton rdobxHosoPath { get { return chkDK; } }
-        private RadioButton c25f22e9355b33d14fc9853bcef1cda33 { get { return rbChuaXacDinh; } }
+        private RadioButton chkKhongThuMucCon { get { return rbChuaXacDinh; } }
         private RadioButton c5e0df44a0363e20a54a00f1d99b209d8 { get { return rbSoHieu; } }
         private RadioButton rdobxmachinevien { get { return rbSoHieu; } }
         private GroupBox c7bd75937939cb44d7be301006fa8fda7 { get { return groupBox2; } }
@@ -29,7 +29,7 @@ namespace LIS
         private LIS.Components.ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return ProcessData; } }
         private LIS.Components.ProcessData p { get { return ProcessData; } }
         private string c3a5284bda04829d1197efa2211707da5 { get { return strSQL; } set { strSQL = value; } }
-        private string cde7ee1547b35cd2df4702ecbef446aff { get { return lblHuyen.Text; } }
+        private string sTenDiaPhuong { get { return lblHuyen.Text; } }
 
         // The three import variants of the Load are one routine in this version (.2 ExpFile): it
         // reads sheet and parcel from columns C/D and files from E-J, and follows the sub-folder

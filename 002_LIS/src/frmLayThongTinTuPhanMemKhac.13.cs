@@ -111,7 +111,7 @@ namespace LIS
                             c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
-                        if (c4b172bc3dfca7a0cab50f4cfcf48115a.Checked == true)
+                        if (chkDuDieuKienCapGiay.Checked == true)
                         {
                             c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  true ";
 

@@ -136,7 +136,7 @@ namespace LIS
                         }
                         //Ghi thông tin vào bảng Thửa Đất.
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
-                        if (c4b172bc3dfca7a0cab50f4cfcf48115a.Checked)
+                        if (chkDuDieuKienCapGiay.Checked)
                         {
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DuDieuKienCapGiay =  true ";
                         }

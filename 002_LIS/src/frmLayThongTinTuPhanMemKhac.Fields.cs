@@ -110,7 +110,7 @@ namespace LIS
         private CheckBox ck_Dong_Duag { get { return chkCapNhatDaDk; } }
         private CheckBox chkXoaTruocKhiXuLy { get { return chkCapNhatLoaiDon; } }
         private CheckBox c46cff620d144093f01ed9be1be6065df { get { return chkDaDangKy; } }
-        private CheckBox c4b172bc3dfca7a0cab50f4cfcf48115a { get { return chkDuDKCG; } }
+        private CheckBox chkDuDieuKienCapGiay { get { return chkDuDKCG; } }
         private CheckBox c7f4e03161f18cd5272b95908326f22cd { get { return chkCapNhatSoPH; } }
         private CheckBox cc507f9d8012b569d7c390a4ccb3c1ae2 { get { return chkCapNhatNguonGocTat; } }
         private CheckBox c458735c117130ab3ce85cb9020f9fd1a { get { return chkCapNhatNNChiTiet; } }
