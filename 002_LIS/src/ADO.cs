@@ -7,7 +7,7 @@ namespace LIS
     /// </summary>
     public class ADO
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
         /// <summary>"Xã A - Huyện B - Tỉnh C".</summary>
         public string fnc_getXaName_Selected(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         /// <summary>The commune's People's Committee, e.g. "UBND Xã A".</summary>

@@ -9,7 +9,7 @@ namespace LIS.Common
     /// </summary>
     public class CommonFuc
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
         /// <summary>The commune's People's Committee, e.g. "UBND Xã A".</summary>
         public string GetTenDonVi(OleDbConnection oConnect) { return "UBND " + new A.Data().Get_TenXaDayDu(oConnect); }
         /// <summary>The place written before the date of the sheet: the commune's name.</summary>

@@ -8,7 +8,7 @@ namespace LIS
     /// </summary>
     public partial class DataAccess
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
         public string GetTenHuyen(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
         public string GetMaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
         public string GetMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }

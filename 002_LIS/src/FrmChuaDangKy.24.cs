@@ -69,14 +69,14 @@ namespace LIS
                 if (s2 != "" && s3 == "")
                 {
                     // Trong truong hop chi co loai dat bang 2                    
-                    s4 = string.Format(" {0}", get_Nguon_Goc(dat_ngang)) + " " + str2 + cb6eff59e9c5bd4403f35c4d868a98827 + " " + get_loai_dat(s1);
+                    s4 = string.Format(" {0}", get_Nguon_Goc(dat_ngang)) + " " + str2 + strDonViDienTich + " " + get_loai_dat(s1);
                     s4 += "; ";
-                    s4 = s4 + " " + get_Nguon_Goc(dat_khac) + " " + giai_thich_chuoi + cb6eff59e9c5bd4403f35c4d868a98827 + " " + str7;
+                    s4 = s4 + " " + get_Nguon_Goc(dat_khac) + " " + giai_thich_chuoi + strDonViDienTich + " " + str7;
 
                 }
                 else
                 {
-                    s4 = string.Format(" {0}", get_Nguon_Goc(dat_ngang)) + " " + str2 + cb6eff59e9c5bd4403f35c4d868a98827 + " " + get_loai_dat(s1);
+                    s4 = string.Format(" {0}", get_Nguon_Goc(dat_ngang)) + " " + str2 + strDonViDienTich + " " + get_loai_dat(s1);
                     if (dat_khac_m2 != "")
                     {
                         string temp = get_Nguon_Goc(dat_khac_m2);
@@ -86,10 +86,10 @@ namespace LIS
                             temp = get_Nguon_Goc(dat_khac);
                         
                         s4 += "; ";
-                        s4 = s4 + " " + temp + " " + str3 + cb6eff59e9c5bd4403f35c4d868a98827 + " " + str8;
+                        s4 = s4 + " " + temp + " " + str3 + strDonViDienTich + " " + str8;
                     }                  
                     // Appended directly after the previous part with no "; " between them.
-                    s4 = s4 + " " + get_Nguon_Goc(dat_khac) + " " + giai_thich_chuoi + cb6eff59e9c5bd4403f35c4d868a98827 + " " + str7;
+                    s4 = s4 + " " + get_Nguon_Goc(dat_khac) + " " + giai_thich_chuoi + strDonViDienTich + " " + str7;
                 }
             }
             tra_ve = s4;
@@ -145,20 +145,20 @@ namespace LIS
 
                 if (s3 == "" && s2 == "")
                 {
-                    s4 = get_loai_dat(s1) + " " + str2 + cb6eff59e9c5bd4403f35c4d868a98827;
+                    s4 = get_loai_dat(s1) + " " + str2 + strDonViDienTich;
                 }
                 else
                 {
                     if (s2 != "" && s3 == "")
                     {
                         // Trong truong hop chi co loai dat bang 2                    
-                        s4 = get_loai_dat(s1) + " " + str2 + cb6eff59e9c5bd4403f35c4d868a98827 + "; " + get_loai_dat(s2) + " " + giai_thich_chuoi + cb6eff59e9c5bd4403f35c4d868a98827;
+                        s4 = get_loai_dat(s1) + " " + str2 + strDonViDienTich + "; " + get_loai_dat(s2) + " " + giai_thich_chuoi + strDonViDienTich;
 
                     }
                     else
                     {
-                        s4 = get_loai_dat(s1) + " " + str2 + cb6eff59e9c5bd4403f35c4d868a98827 + "; " + get_loai_dat(s2) + " " + str3 + cb6eff59e9c5bd4403f35c4d868a98827 + "; ";
-                        s4 = s4 + get_loai_dat(s3) + " " + giai_thich_chuoi + cb6eff59e9c5bd4403f35c4d868a98827;
+                        s4 = get_loai_dat(s1) + " " + str2 + strDonViDienTich + "; " + get_loai_dat(s2) + " " + str3 + strDonViDienTich + "; ";
+                        s4 = s4 + get_loai_dat(s3) + " " + giai_thich_chuoi + strDonViDienTich;
                     }
                 }
             }
@@ -174,10 +174,10 @@ namespace LIS
         {
             string tra_ve = "";
             c3a5284bda04829d1197efa2211707da5 = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + (MDSuDungGCN ?? "").Replace("'", "''") + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tblSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tblSource = oProcessDB.oDataSet.Tables[0];
                 if (tblSource.Rows.Count > 0)
                 {
                     DataRow rSource = tblSource.Rows[0];
@@ -192,10 +192,10 @@ namespace LIS
             string tra_ve = "";
             // Trim throws on a null code. get_loai_dat treats null as an empty string instead.
             c3a5284bda04829d1197efa2211707da5 = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + MDSuDungGCN.Trim().Replace("'", "''") + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tblSource = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tblSource = oProcessDB.oDataSet.Tables[0];
                 if (tblSource.Rows.Count > 0)
                 {
                     DataRow rSource = tblSource.Rows[0];

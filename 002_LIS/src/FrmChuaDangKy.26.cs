@@ -24,7 +24,7 @@ namespace LIS
         /// </summary>
         private void inThongBaoDangKy()
         {
-            string strHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
             String strDiaChi = c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim();
@@ -197,14 +197,14 @@ namespace LIS
         private void inThongBaoCapDoiVoBai()
         {
             #region Select data
-            string strHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
             // The land address here is the text box followed by a value from a field with no space
             // after the comma. For example "Xóm 1" and "X" give "Xóm 1,X".
             String strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
             string strDiaChiDat = c2d4652a04c0137ffeb81320650f9e4aa.Text;
-            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            string strDienTich = txtDienTichThua.Text;
             if (strDiaChiDat == "") strDiaChiDat = "CN";
             strDiaChiDat = locDau(strDiaChiDat).Replace(" ", "");
             strFileName = locDau(strFileName).Replace(" ", "");
@@ -328,7 +328,7 @@ namespace LIS
             }
             // An empty sheet or parcel box still yields a name such as "-.doc", and a repeat print
             // of the same parcel overwrites the earlier file.
-            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
 
             if (!Directory.Exists(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBao\\"))
             {
@@ -356,7 +356,7 @@ namespace LIS
         /// </summary>
         private void inGiayDeNghiCapBoSungBanSao()
         {
-            string strHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "Hộ ông(bà)";
             string ChitietVa = "và bà ";
@@ -368,13 +368,13 @@ namespace LIS
             // falls through to the else branch.
             if (strDiaChiDuc.Trim() == "Xâm Canh" || strDiaChiDuc.Trim() == "Xâm canh" || strDiaChiDuc.Trim() == "xâm canh")
             {
-                strDiaChiDuc = c7eb84539c1c3521363930bec17f3f282.Text;
+                strDiaChiDuc = txtDiaChiCSD.Text;
             }
             else
             {
                 // The optional prefix box goes in front, then the commune value. For example "5",
                 // "Xóm 1" and "X" give "5 Xóm 1, X".
-                if (cfa8fec8836f908407507455ad06d2c57.Text.Trim() != "") strDiaChiDuc = cfa8fec8836f908407507455ad06d2c57.Text.Trim() + " " + strDiaChiDuc;
+                if (txtSoNhaCSD.Text.Trim() != "") strDiaChiDuc = txtSoNhaCSD.Text.Trim() + " " + strDiaChiDuc;
                 strDiaChiDuc = strDiaChiDuc + ", " + cea8e4f0d58cc37279da8c216708c1f91;
             }
 
@@ -382,7 +382,7 @@ namespace LIS
             // names keep their original case.
             strHoTen = strHoTen.ToUpper();
 
-            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            string strDienTich = txtDienTichThua.Text;
             strFileName = locDau(strFileName).Replace(" ", "");
 
             if (c177617d8ff073658599be1841db9bcd5.Checked == true)
@@ -402,7 +402,7 @@ namespace LIS
             {
                 // The spouse label "Họ và tên vợ/chồng:" is added only when this box is checked.
                 // Without it only the bare title is printed before the second name.
-                if (c59fda5b7e52d252331836606f4500d0d.Checked == true)
+                if (chkVoChongCSD.Checked == true)
                 {
                     if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
                     {
@@ -431,7 +431,7 @@ namespace LIS
             }
             string strMucDich = cc6938d0692a733bfe70a88f478a6a820();
             string strThoiHanSuDung = cc30a991d8c13c86c0eba5500131371f0();
-            string strHoTen2 = cff51d4d1ae2e656d95c665408a1b339f.Text.ToUpper();
+            string strHoTen2 = txtHoTenVC.Text.ToUpper();
             // Blank purpose and term values are padded with spaces, so the printed form keeps a
             // gap to fill in by hand and does not collapse.
             if (strMucDich == "") strMucDich = "                                      ";
@@ -445,16 +445,16 @@ namespace LIS
             // copied as typed, even when empty.
             if (c348b9327a2d522bb491fda63df28304c.Text.Trim() != "")
             {
-                strCMND = c5d4f17433cfacc8fbcd445b6953b3c1b.Text + " số: " + c348b9327a2d522bb491fda63df28304c.Text + ", cấp ngày " + cb15a99d0ba2ffcb6e5a6758edb762ede.Text + ", nơi cấp Công an " + c8570dcd6156e7c268e1f076d902a5b87.Text;
+                strCMND = cboLoaiGiayTo1.Text + " số: " + c348b9327a2d522bb491fda63df28304c.Text + ", cấp ngày " + txtNgayCapCMND.Text + ", nơi cấp Công an " + txtCapTai.Text;
             }
 
 
 
 
 
-            if (c2b442e9c1138801ee15742d2dbce3500.Text.Trim() != "")
+            if (txtCMNDVC.Text.Trim() != "")
             {
-                strCMND2 = cd380656f6b5a4f2bee17e098f7dc2acd.Text + " số: " + c2b442e9c1138801ee15742d2dbce3500.Text + ", cấp ngày " + cebb5c95688f8b1a4963666cd46d05af2.Text + ", nơi cấp Công an " + c751a997ed5a21cce361587bacf113808.Text;
+                strCMND2 = cboLoaiGiayTo2.Text + " số: " + txtCMNDVC.Text + ", cấp ngày " + txtNgayCapVC.Text + ", nơi cấp Công an " + txtCapTaiVC.Text;
             }
 
             // With no second person, both the spouse label and the name are blanked, so no
@@ -539,7 +539,7 @@ namespace LIS
                     if (mstrFieldName == "ThuaDatSo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c5f960efb419c9076bf09d5592f3716ac.Text);
+                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(txtSoThua.Text);
                     }
 
                     if (mstrFieldName == "DiaChiDat")
@@ -622,7 +622,7 @@ namespace LIS
 
             }
 
-            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
 
             if (!Directory.Exists(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\GDTDCMD\\"))
             {

@@ -82,13 +82,13 @@ namespace LIS
                 if (count > 0)
                 {
                     DataRow dataSourceReader = dtbProvince.Rows[0];
-                    c846a06dde36d3adefcbf9825f9945e6c.Text = dataSourceReader["MSMucDichSuDung"].ToString();
-                    cd6dd7de756234320d0e3d69744e1dc93.Text = dataSourceReader["MucDichSuDung"].ToString();
-                    ccfa378ea4fdb733f4c4308a08d81babd.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
-                    cd619d45efeeb3afe12bc6dbe62dd84c1.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
-                    c1002a0857f2452406fe5dfe845246680.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
-                    ca10e9fbe5fdf0a1ccce368afe4d3452e.Text = dataSourceReader["HanSuDung"].ToString();
-                    c12c86e5dc81ba5f0ee5f3587293fa9b0.Text = dataSourceReader["NguonGoc"].ToString();
+                    txtMSMucDich1.Text = dataSourceReader["MSMucDichSuDung"].ToString();
+                    txtMucDich1.Text = dataSourceReader["MucDichSuDung"].ToString();
+                    txtMucDichGCN1.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
+                    txtMucDichQuyHoach1.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
+                    txtMucDichChiTiet1.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
+                    txtHanSuDung1.Text = dataSourceReader["HanSuDung"].ToString();
+                    txtNguonGoc1.Text = dataSourceReader["NguonGoc"].ToString();
                     // bool.TryParse sets its out value to false on failure anyway. Only "True" or
                     // "False", in any case, parse, so a stored "1" leaves the box unchecked.
                     flag = false;
@@ -98,11 +98,11 @@ namespace LIS
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
                     chkMucDichChinh1.Checked = flag2;
                     c506d096a8bb65db2ad6ed922278a9ba9.Text = dataSourceReader["DienTich"].ToString();
-                    cboLoaiDat1.Text = M_Resource.GetNameLoaiDat(oData.oConnect, cd6dd7de756234320d0e3d69744e1dc93.Text);
+                    cboLoaiDat1.Text = M_Resource.GetNameLoaiDat(oData.oConnect, txtMucDich1.Text);
                     // Selects the origin entry whose value equals the trimmed NguonGoc text shown
                     // above.
-                    cboNguonGocMD1.SelectedValue = c12c86e5dc81ba5f0ee5f3587293fa9b0.Text.Trim();
-                    c79c8cd48612835148a7fa88f094e0fcd.Visible = false;
+                    cboNguonGocMD1.SelectedValue = txtNguonGoc1.Text.Trim();
+                    lblDienTich1.Visible = false;
                     c506d096a8bb65db2ad6ed922278a9ba9.Visible = false;
                     // With a single row, the controls for the extra groups are hidden and one
                     // checkbox is shown unchecked.
@@ -111,27 +111,27 @@ namespace LIS
                         c0a481b7b38526531db70070daa45a490.Checked = false;
                         c0a481b7b38526531db70070daa45a490.Visible = true;
                         c0235cb73e349cfc5ffd1a0e82ccc1527.Visible = true;
-                        ca773cf0f5b3b80b092c4f576e423acdc.Visible = false;
-                        c0e89d1783f7f0317ba8e769c0ba3b2fa.Visible = false;
-                        cce770de54b1778c292b75804687191f2.Visible = false;
-                        c6ca11e0be273707afd694ca1cfee6116.Visible = false;
-                        c515e31b7ba0005a4fcc1b4e703635a8c.Visible = false;
+                        grpMucDich2.Visible = false;
+                        chkDienTichConLai.Visible = false;
+                        lblDienTichConLai.Visible = false;
+                        chkMucDichChinh3.Visible = false;
+                        lblMucDichChinh3.Visible = false;
                     }
                 }
                 // This can only be true when count > 0, so it always runs after the first group is
                 // filled.
                 if (count > 1)
                 {
-                    ca773cf0f5b3b80b092c4f576e423acdc.Visible = true;
-                    c79c8cd48612835148a7fa88f094e0fcd.Visible = true;
+                    grpMucDich2.Visible = true;
+                    lblDienTich1.Visible = true;
                     c506d096a8bb65db2ad6ed922278a9ba9.Visible = true;
                     DataRow dataSourceReader = dtbProvince.Rows[1];
-                    c073d0d2d8e0230939f2ba20928141560.Text = dataSourceReader["MSMucDichSuDung"].ToString();
-                    c7c139174acdd2b2de50ea346c3f59d36.Text = dataSourceReader["MucDichSuDung"].ToString();
-                    caa6641fff6af0cfc53da3ac92c0e86cd.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
-                    ca1dbc5a9649fdec50dcd2a8838cdb18d.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
-                    cc30ae90176282c6924fa5187f3fc02c5.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
-                    c00c01b3e5bdf672d9253d84d0cd1d97a.Text = dataSourceReader["HanSuDung"].ToString();
+                    txtMSMucDich2.Text = dataSourceReader["MSMucDichSuDung"].ToString();
+                    cboMucDich2.Text = dataSourceReader["MucDichSuDung"].ToString();
+                    txtMucDichGCN2.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
+                    txtMucDichQuyHoach2.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
+                    txtMucDichChiTiet2.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
+                    txtHanSuDung2.Text = dataSourceReader["HanSuDung"].ToString();
                     flag = false;
                     bool.TryParse(dataSourceReader["SuDungChung"].ToString(), out flag);
                     chkSuDungChung2.Checked = flag;
@@ -139,26 +139,26 @@ namespace LIS
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
                     chkMucDichChinh2.Checked = flag2;
                     c8c1f6a48cb7f9be827416d7cf91adbcf.Text = dataSourceReader["DienTich"].ToString();
-                    c5113bd5d06ed5283d0d18d1a89597e84.Text = dataSourceReader["NguonGoc"].ToString();
+                    cboNguonGocMD2.Text = dataSourceReader["NguonGoc"].ToString();
                     // With exactly two rows, the third group is reset instead of filled.
                     if (count > 2)
                     {
                         ShowMucDichSuDung3();
                         dataSourceReader = dtbProvince.Rows[2];
-                        c568f3b87b0e860eb54ee2eb50476d392.Text = dataSourceReader["MSMucDichSuDung"].ToString();
-                        c720a9365227ed912ade79dd5d2bbf5a5.Text = dataSourceReader["MucDichSuDung"].ToString();
-                        c84ce7db17008d5059e92a8ed10448c8a.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
-                        ca23a20c30ffeebb2947be50ab371678c.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
-                        c5df4883b3630ff1c0afb88062236aed0.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
-                        c1ad8663679961edfab93e71a7bf3fcb1.Text = dataSourceReader["HanSuDung"].ToString();
+                        txtMSMucDich3.Text = dataSourceReader["MSMucDichSuDung"].ToString();
+                        cboMucDich3.Text = dataSourceReader["MucDichSuDung"].ToString();
+                        txtMucDichGCN3.Text = dataSourceReader["MucDichSuDungGCN"].ToString();
+                        txtMucDichQuyHoach3.Text = dataSourceReader["MucDichSuDungQuyHoach"].ToString();
+                        txtMucDichChiTiet3.Text = dataSourceReader["MucDichSuDungChiTiet"].ToString();
+                        txtHanSuDung3.Text = dataSourceReader["HanSuDung"].ToString();
                         flag = false;
                         bool.TryParse(dataSourceReader["SuDungChung"].ToString(), out flag);
                         chkSuDungChung3.Checked = flag;
                         flag2 = false;
                         bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
-                        c6ca11e0be273707afd694ca1cfee6116.Checked = flag2;
-                        c35044ffa2c5a73c523e5b3a4e30477eb.Text = dataSourceReader["DienTich"].ToString();
-                        c2a9e8872766a6b8ac3dbb8632f62f480.Text = dataSourceReader["NguonGoc"].ToString();
+                        chkMucDichChinh3.Checked = flag2;
+                        txtDienTich3.Text = dataSourceReader["DienTich"].ToString();
+                        cboNguonGocMD3.Text = dataSourceReader["NguonGoc"].ToString();
                     }
                     else
                     {

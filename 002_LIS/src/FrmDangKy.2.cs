@@ -11,18 +11,18 @@ namespace LIS
             // Joining ThuaDat gives one row per parcel, so the group by folds them back to one row
             // per owner. The TaoMoi argument is not read; the list is always filtered on LoaiDon =
             // 0.
-            c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " and  LoaiDon  = 0 ";
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+            sSQL = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+            sSQL += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+            sSQL += " and  LoaiDon  = 0 ";
+            sSQL += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
             // The sort columns are repeated in the group by so the grouped query can order by
             // them. Keep this list in step with the order by below.
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            sSQL += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+            sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+            oProcessDB.ConnectDB(sSQL);
             ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
             // On an empty result the list stays cleared, and the current owner and detail panel
             // keep their previous values.
             if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
@@ -30,7 +30,7 @@ namespace LIS
                 ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
                 // The first row was just selected, so SelectedIndices[0] is always 0 here.
                 cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
-                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
                 DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
             }
             else
@@ -48,26 +48,26 @@ namespace LIS
         {
             if (strSo == "")
             {
-                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                sSQL = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                 // strTo must start with " and " because it is appended straight after the Ma_Xa
                 // condition.
-                if (strTo != "") c919b6ce36f4b0f13c689952f21f2f6c4 += strTo;
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+                if (strTo != "") sSQL += strTo;
+                sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
             }
             else
             {
-                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += strSo;
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+                sSQL = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                sSQL += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+                sSQL += strSo;
+                sSQL += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+                sSQL += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+                sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
             }
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            oProcessDB.ConnectDB(sSQL);
             ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
             if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
             {
                 // With an empty IDCSD the first row becomes the current owner.
@@ -84,7 +84,7 @@ namespace LIS
                     cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
                 }
 
-                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
                 DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
             }
             else
@@ -108,10 +108,10 @@ namespace LIS
         {
             if (strSo == "")
             {
-                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN = -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                sSQL = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN = -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                 if (strTo != "")
                 {
-                    c919b6ce36f4b0f13c689952f21f2f6c4 += strTo;
+                    sSQL += strTo;
                 }
                 else
                 {
@@ -119,32 +119,32 @@ namespace LIS
                     {
                         // para3 is concatenated without escaping. It comes only from the fixed
                         // codes in btnChuNhanSuDungTC_Click.
-                        if (para3 != "All") c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and Ma_DTSD = '" + para3 + "'";
+                        if (para3 != "All") sSQL = sSQL + " and Ma_DTSD = '" + para3 + "'";
                     }
                     else
                     {
-                        c919b6ce36f4b0f13c689952f21f2f6c4 += " and Ma_DTSD <> '1' ";
+                        sSQL += " and Ma_DTSD <> '1' ";
                     }
                 }
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+                sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
             }
             else
             {
-                c919b6ce36f4b0f13c689952f21f2f6c4 = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += strSo;
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
-                c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
+                sSQL = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN= -1  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                sSQL += " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+                sSQL += strSo;
+                sSQL += " group by a.Ma_CSD, Ho_CSD , Ten_CSD ";
+                sSQL += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
+                sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
             }
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            oProcessDB.ConnectDB(sSQL);
             ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
             Functions fc = new Functions();
             // Only this overload checks that a table came back before reading Tables[0].
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+                fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
 
                 if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
                 {
@@ -161,7 +161,7 @@ namespace LIS
                         cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
                     }
 
-                    cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                    txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
 
                     DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
 
@@ -182,12 +182,12 @@ namespace LIS
         /// </summary>
         public void loadDataPara(string strChuSuDung)
         {
-            c919b6ce36f4b0f13c689952f21f2f6c4 = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-            c919b6ce36f4b0f13c689952f21f2f6c4 += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c919b6ce36f4b0f13c689952f21f2f6c4);
+            sSQL = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+            sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD ";
+            oProcessDB.ConnectDB(sSQL);
             ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0]);
+            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
 
             if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
             {
@@ -202,7 +202,7 @@ namespace LIS
                     cec7eedf101f9574d8bcb72188bc4e957 = strChuSuDung;
                 }
 
-                cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
 
                 DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
             }
@@ -215,28 +215,28 @@ namespace LIS
         /// </summary>
         private void LoadData()
         {
-            int intIndex = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CCCD");
-            int intIndex1 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMND");
-            int intIndex2 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMCAND");
-            int intIndex3 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("CMSQQĐND");
-            int intIndex4 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("GKS");
-            int intIndex5 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("HC");
-            int intIndex6 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("HK");
-            int intIndex7 = c5d4f17433cfacc8fbcd445b6953b3c1b.Items.Add("GTK");
+            int intIndex = cboLoaiGiayTo1.Items.Add("CCCD");
+            int intIndex1 = cboLoaiGiayTo1.Items.Add("CMND");
+            int intIndex2 = cboLoaiGiayTo1.Items.Add("CMCAND");
+            int intIndex3 = cboLoaiGiayTo1.Items.Add("CMSQQĐND");
+            int intIndex4 = cboLoaiGiayTo1.Items.Add("GKS");
+            int intIndex5 = cboLoaiGiayTo1.Items.Add("HC");
+            int intIndex6 = cboLoaiGiayTo1.Items.Add("HK");
+            int intIndex7 = cboLoaiGiayTo1.Items.Add("GTK");
 
-            int intIndexGT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CCCD");
-            int intIndex1GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMND");
-            int intIndex2GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMCAND");
-            int intIndex3GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("CMSQQĐND");
-            int intIndex4GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("GKS");
-            int intIndex5GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("HC");
-            int intIndex6GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("HK");
-            int intIndex7GT = cd380656f6b5a4f2bee17e098f7dc2acd.Items.Add("GTK");
+            int intIndexGT = cboLoaiGiayTo2.Items.Add("CCCD");
+            int intIndex1GT = cboLoaiGiayTo2.Items.Add("CMND");
+            int intIndex2GT = cboLoaiGiayTo2.Items.Add("CMCAND");
+            int intIndex3GT = cboLoaiGiayTo2.Items.Add("CMSQQĐND");
+            int intIndex4GT = cboLoaiGiayTo2.Items.Add("GKS");
+            int intIndex5GT = cboLoaiGiayTo2.Items.Add("HC");
+            int intIndex6GT = cboLoaiGiayTo2.Items.Add("HK");
+            int intIndex7GT = cboLoaiGiayTo2.Items.Add("GTK");
 
-            int intIndexGT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("");
-            int intIndex1GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("QĐTL");
-            int intIndex2GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("GPKD");
-            int intIndex3GT1 = cae701dbd7f2d3615a574eb972b179496.Items.Add("GPĐT");
+            int intIndexGT1 = cboLoaiGiayToTC.Items.Add("");
+            int intIndex1GT1 = cboLoaiGiayToTC.Items.Add("QĐTL");
+            int intIndex2GT1 = cboLoaiGiayToTC.Items.Add("GPKD");
+            int intIndex3GT1 = cboLoaiGiayToTC.Items.Add("GPĐT");
         }
 
         private void LoadDataLoaiDoiTuong()
@@ -255,15 +255,15 @@ namespace LIS
             ListItem item3 = new ListItem("3", "CÊp míi BiÕn ®éng");
 
             // IDs "0" to "3" follow the insertion order, so each item's index equals its ID.
-            int intred = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item);
-            int intblue = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item1);
-            int intorange = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item2);
-            int intgray = cb1ae5ebca999212e824a81bf077e3fbc.Items.Add(item3);
+            int intred = cboLoaiDonDK.Items.Add(item);
+            int intblue = cboLoaiDonDK.Items.Add(item1);
+            int intorange = cboLoaiDonDK.Items.Add(item2);
+            int intgray = cboLoaiDonDK.Items.Add(item3);
 
             // These member names must match properties of ListItem. They are set after the items
             // are added, and they take effect for display once set.
-            cb1ae5ebca999212e824a81bf077e3fbc.ValueMember = "ID";
-            cb1ae5ebca999212e824a81bf077e3fbc.DisplayMember = "Name";
+            cboLoaiDonDK.ValueMember = "ID";
+            cboLoaiDonDK.DisplayMember = "Name";
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace LIS
             bool Check;
             // Check is true only when all seven search boxes are blank. At least one must be
             // filled before any query runs.
-            Check = c40fd02b930d213dea53181f084ca79b7.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && cdd85dfee252c192c023b3030df367949.Text.Trim() == string.Empty && cdf608333916ec55c7264b671f19400ec.Text.Trim() == string.Empty && c9807bb17802c65751aa932ff80975f34.Text.Trim() == string.Empty;
+            Check = txtTimHo.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && txtTimThuaCu.Text.Trim() == string.Empty && txtTimToCu.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty;
             if (Check)
             {
                 MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
@@ -362,7 +362,7 @@ namespace LIS
 
                 // Name filters go into strTo. They apply to CHUSD alone and are prefix matches on
                 // trimmed text. For example, "Ng" matches "Nguyen".
-                if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + EscapeSql(c40fd02b930d213dea53181f084ca79b7.Text.Trim()) + "%' ";
+                if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + EscapeSql(txtTimHo.Text.Trim()) + "%' ";
                 if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + EscapeSql(c29475bfda9c1985a4e47621636b06f5d.Text.Trim()) + "%' ";
 
 
@@ -373,10 +373,10 @@ namespace LIS
                 if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty) StrText = StrText + " and  Ma_Thua = " + SqlNumber(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim()) + " ";
                 // Old sheet, old parcel and certificate number are compared as exact quoted text,
                 // not prefixes.
-                if (cdf608333916ec55c7264b671f19400ec.Text.Trim() != string.Empty) StrText = StrText + " and  ToCu = '" + EscapeSql(cdf608333916ec55c7264b671f19400ec.Text.Trim()) + "' ";
-                if (cdd85dfee252c192c023b3030df367949.Text.Trim() != string.Empty) StrText = StrText + " and  ThuaCu = '" + EscapeSql(cdd85dfee252c192c023b3030df367949.Text.Trim()) + "' ";
+                if (txtTimToCu.Text.Trim() != string.Empty) StrText = StrText + " and  ToCu = '" + EscapeSql(txtTimToCu.Text.Trim()) + "' ";
+                if (txtTimThuaCu.Text.Trim() != string.Empty) StrText = StrText + " and  ThuaCu = '" + EscapeSql(txtTimThuaCu.Text.Trim()) + "' ";
 
-                if (c9807bb17802c65751aa932ff80975f34.Text.Trim() != string.Empty) StrText = StrText + " and  SoPhatHanhGCN = '" + EscapeSql(c9807bb17802c65751aa932ff80975f34.Text.Trim()) + "'  ";
+                if (txtTimSoPhatHanh.Text.Trim() != string.Empty) StrText = StrText + " and  SoPhatHanhGCN = '" + EscapeSql(txtTimSoPhatHanh.Text.Trim()) + "'  ";
                 FillListView(c3a5284bda04829d1197efa2211707da5, StrText, "");
             }
         }
@@ -389,9 +389,9 @@ namespace LIS
         private void saveButton_Click(object sender, EventArgs e)
         {
             bool bln = true;
-            if (caaeb9205a78f6732a57581184d031b53 == 1)
+            if (nLoaiChu == 1)
             {
-                if (ca91494b75f8b1059bdd4dff005b28719.Text.Trim() == "" && c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
+                if (txtHoCSD.Text.Trim() == "" && c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
                 {
                     bln = false;
                     MessageBox.Show("Vui long nhap ho va ten chu su dung.");
@@ -399,7 +399,7 @@ namespace LIS
             }
             else
             {
-                if (c353a903ec562ac5833c8d1b80e10181b.Text.Trim() == "")
+                if (txtTenToChuc.Text.Trim() == "")
                 {
                     bln = false;
                     MessageBox.Show("Vui long nhap ten to chuc.");
@@ -411,26 +411,26 @@ namespace LIS
             }
             if (cec7eedf101f9574d8bcb72188bc4e957 != string.Empty)
             {
-                if (caaeb9205a78f6732a57581184d031b53 == 1)
+                if (nLoaiChu == 1)
                 {
-                    bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(DString());
+                    bln = oProcessDB.DoSQL(DString());
                     if (bln)
                     {
                         // When the box is checked the owner stays registered and only the caption
                         // is refreshed. When it is cleared, both DangKy and ThuaDat are set to
                         // unregistered and the list is reloaded.
-                        if (c0d8e4d3136ca24370f8971558c94b239.Checked)
+                        if (chkDaDangKy.Checked)
                         {
                             MessageBox.Show("Da cap nhat thong tin Chu su dung nay!", GlobalDefining.messCaption);
                             // The caption is "surname name". If the type code is not "1" and an
                             // organisation name exists, that name replaces it.
-                            c5720e3ce5bae2cebcd939b60a5280697.Text = ca91494b75f8b1059bdd4dff005b28719.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+                            c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
 
                             if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
                             {
-                                if (c353a903ec562ac5833c8d1b80e10181b.Text != string.Empty)
+                                if (txtTenToChuc.Text != string.Empty)
                                 {
-                                    c5720e3ce5bae2cebcd939b60a5280697.Text = c353a903ec562ac5833c8d1b80e10181b.Text;
+                                    c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
                                 }
                             }
                             c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
@@ -453,18 +453,18 @@ namespace LIS
                 }
                 else
                 {
-                    bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdateTenTC());
+                    bln = oProcessDB.DoSQL(strUpdateTenTC());
                     if (bln)
                     {
-                        if (c6ba071c3daf83763f233c03d1f60b606.Checked)
+                        if (chkDaDangKyTC.Checked)
                         {
                             MessageBox.Show("Da cap nhat thong tin To chuc nay!", GlobalDefining.messCaption);
-                            c5720e3ce5bae2cebcd939b60a5280697.Text = ca91494b75f8b1059bdd4dff005b28719.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+                            c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
                             if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
                             {
-                                if (c353a903ec562ac5833c8d1b80e10181b.Text != string.Empty)
+                                if (txtTenToChuc.Text != string.Empty)
                                 {
-                                    c5720e3ce5bae2cebcd939b60a5280697.Text = c353a903ec562ac5833c8d1b80e10181b.Text;
+                                    c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
                                 }
                             }
                             c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
@@ -494,13 +494,13 @@ namespace LIS
         {
             // value.ToString() writes the bool as "True" or "False" unquoted into the statement.
             c3a5284bda04829d1197efa2211707da5 = "Update DangKy set DangKy = " + value.ToString() + " Where MSChu = '" + EscapeSql(id_CSD) + "' and MSXa = '" + GlobalDefining.strMaXa + "'";
-            bool processbool = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            bool processbool = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
         }
 
         private void UpdateDataThuaDat(bool value, string id_CSD)
         {
             c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DaDangKy = " + value.ToString() + " Where Ma_CSD = '" + EscapeSql(id_CSD) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool processbool = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            bool processbool = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
         }
 
         /// <summary>

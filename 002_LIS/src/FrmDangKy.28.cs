@@ -46,17 +46,17 @@ namespace LIS
             Microsoft.Office.Interop.Word.Field oField;
             Microsoft.Office.Interop.Word.Range oRange;
             c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand();
-            c372bf4d2ae6bb1101031e4284f567d82.oConnect.Open();
+            oProcessDB.oConnect.Open();
             try
             {
             // Lay du lieu thua dat
-            c919b6ce36f4b0f13c689952f21f2f6c4 = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
-            c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and a.Ma_Xa = ?";
-            c919b6ce36f4b0f13c689952f21f2f6c4 = c919b6ce36f4b0f13c689952f21f2f6c4 + " and SH_BD = ? and Ma_Thua = ?";
-            c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand(c919b6ce36f4b0f13c689952f21f2f6c4, c372bf4d2ae6bb1101031e4284f567d82.oConnect);
+            sSQL = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+            sSQL = sSQL + " and a.Ma_Xa = ?";
+            sSQL = sSQL + " and SH_BD = ? and Ma_Thua = ?";
+            c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand(sSQL, oProcessDB.oConnect);
             c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@Ma_Xa", GlobalDefining.strMaXa ?? "");
-            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@SH_BD", cdff1f114554be320f0222af1cb0f78db);
-            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@Ma_Thua", c07dd034a42bcba2432f09ccab33788dd);
+            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@SH_BD", strSoTo);
+            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@Ma_Thua", strSoThua);
 
             c5aa37257275d6e0c1a555ce9b2973ea1 = c9add25bebe15f46c12a792002df6cfbc.ExecuteReader();
             string strHo_Ten, strHo_Ten2, strHoOngBa, strHoOngBa2;
@@ -105,7 +105,7 @@ namespace LIS
                 {
                     strNoiDung5 = c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung"].ToString().Trim();
                     // The whole area is written with a decimal comma after the origin name.
-                    strNoiDung = GetOriginName(c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827;
+                    strNoiDung = GetOriginName(c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + strDonViDienTich;
                 }
 
                 strGTDD = "Số " + c5aa37257275d6e0c1a555ce9b2973ea1["LoaiGiayTo1"].ToString().Trim();
@@ -612,7 +612,7 @@ namespace LIS
             // above, so the connection opened at line 49 is always closed.
             c9add25bebe15f46c12a792002df6cfbc.Dispose();
             if (c5aa37257275d6e0c1a555ce9b2973ea1 != null) c5aa37257275d6e0c1a555ce9b2973ea1.Close();
-            c372bf4d2ae6bb1101031e4284f567d82.oConnect.Close();
+            oProcessDB.oConnect.Close();
             }
         }
         /// <summary>
@@ -677,7 +677,7 @@ namespace LIS
             }
             else
             {
-                strThoiHanTMP = strDTTho + cb6eff59e9c5bd4403f35c4d868a98827 + ": " + sThoiHan3 + "; " + strDTConLai + cb6eff59e9c5bd4403f35c4d868a98827 + ": " + sThoiHan;
+                strThoiHanTMP = strDTTho + strDonViDienTich + ": " + sThoiHan3 + "; " + strDTConLai + strDonViDienTich + ": " + sThoiHan;
             }
             return strThoiHanTMP;
         }

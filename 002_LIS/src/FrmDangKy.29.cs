@@ -69,14 +69,14 @@ namespace LIS
                 // totalArea.
                 if (secondCode != "" && thirdCode == "")
                 {
-                    result = " " + this.GetOriginName(firstOriginCode) + " " + firstAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + this.GetLandTypeName(firstCode);
+                    result = " " + this.GetOriginName(firstOriginCode) + " " + firstAreaText + this.strDonViDienTich + " " + this.GetLandTypeName(firstCode);
                     result = result + "; ";
                     result = result + " " + this.GetOriginName(remainingOriginCode) + " " +
-                     remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + secondLandName;
+                     remainingAreaText + this.strDonViDienTich + " " + secondLandName;
                 }
                 else
                 {
-                    result = " " + this.GetOriginName(firstOriginCode) + " " + firstAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + this.GetLandTypeName(firstCode);
+                    result = " " + this.GetOriginName(firstOriginCode) + " " + firstAreaText + this.strDonViDienTich + " " + this.GetLandTypeName(firstCode);
                     // An empty secondOriginCode leaves out the second part entirely.
                     if (secondOriginCode != "")
                     {
@@ -86,9 +86,9 @@ namespace LIS
                         if (secondOriginName.Trim() == "")
                             secondOriginName = this.GetOriginName(remainingOriginCode);
                         result = result + "; ";
-                        result = result + " " + secondOriginName + " " + secondAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + secondLandName;
+                        result = result + " " + secondOriginName + " " + secondAreaText + this.strDonViDienTich + " " + secondLandName;
                     }
-                    result = result + ";  " + this.GetOriginName(remainingOriginCode) + " " + remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + " " + thirdLandName;
+                    result = result + ";  " + this.GetOriginName(remainingOriginCode) + " " + remainingAreaText + this.strDonViDienTich + " " + thirdLandName;
                 }
             }
             return result;
@@ -143,7 +143,7 @@ namespace LIS
 
                 if (thirdCode == "" & secondCode == "")
                 {
-                    result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827;
+                    result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.strDonViDienTich;
                 }
                 else
                 {
@@ -151,18 +151,18 @@ namespace LIS
                     // secondArea is normally zero in this case.
                     if (secondCode != "" && thirdCode == "")
                     {
-                        result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827;
+                        result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.strDonViDienTich;
                         result = result + "; ";
-                        result = result + this.GetLandTypeName(secondCode) + " " + remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827;
+                        result = result + this.GetLandTypeName(secondCode) + " " + remainingAreaText + this.strDonViDienTich;
                     }
                     else
                     {
                         // Three types: the first gets firstArea, the second gets secondArea, and
                         // the third gets what is left.
-                        result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827;
+                        result = this.GetLandTypeName(firstCode) + " " + firstAreaText + this.strDonViDienTich;
                         result = result + "; ";
-                        result = result + this.GetLandTypeName(secondCode) + " " + secondAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827 + "; ";
-                        result = result + this.GetLandTypeName(thirdCode) + " " + remainingAreaText + this.cb6eff59e9c5bd4403f35c4d868a98827;
+                        result = result + this.GetLandTypeName(secondCode) + " " + secondAreaText + this.strDonViDienTich + "; ";
+                        result = result + this.GetLandTypeName(thirdCode) + " " + remainingAreaText + this.strDonViDienTich;
                     }
                 }
             }
@@ -177,10 +177,10 @@ namespace LIS
             string name = "";
             // Quotes in the code are doubled so the value stays inside the SQL string literal.
             this.c3a5284bda04829d1197efa2211707da5 = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + EscapeSqlText(code) + "'";
-            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
-            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable table = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable table = this.oProcessDB.oDataSet.Tables[0];
                 if (table.Rows.Count > 0)
                 {
                     DataRow row = table.Rows[0];
@@ -198,10 +198,10 @@ namespace LIS
         {
             string name = "";
             this.c3a5284bda04829d1197efa2211707da5 = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + EscapeSqlText(code.Trim()) + "'";
-            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
-            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable table = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable table = this.oProcessDB.oDataSet.Tables[0];
                 if (table.Rows.Count > 0)
                 {
                     DataRow row = table.Rows[0];

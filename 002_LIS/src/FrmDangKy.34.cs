@@ -27,25 +27,25 @@ namespace LIS
         }
         private void c3fc070ea8dbe705af2b17d8777df76c5(object sender, EventArgs e)
         {
-            bool focus = ca7fe3d3bb7769bccadea92ea323d2bea.Focus();
+            bool focus = txtSoGiayToTC.Focus();
         }
         private void c512a10b6bf932a88a866a0df069ca076(object sender, EventArgs e)
         {
             // Choosing the citizen ID card type fills the issuing authority automatically; other
             // types leave whatever is already there.
-            if (c5d4f17433cfacc8fbcd445b6953b3c1b.Text == "CCCD")
+            if (cboLoaiGiayTo1.Text == "CCCD")
             {
-                c8570dcd6156e7c268e1f076d902a5b87.Text = "Cục Cảnh sát";
+                txtCapTai.Text = "Cục Cảnh sát";
             }
             bool focus = c348b9327a2d522bb491fda63df28304c.Focus();
         }
         private void cae979bd6a01b70b2d5908da6bad58c45(object sender, EventArgs e)
         {
-            if (cd380656f6b5a4f2bee17e098f7dc2acd.Text == "CCCD")
+            if (cboLoaiGiayTo2.Text == "CCCD")
             {
-                c751a997ed5a21cce361587bacf113808.Text = "Cục Cảnh sát";
+                txtCapTaiVC.Text = "Cục Cảnh sát";
             }
-            bool focus = c2b442e9c1138801ee15742d2dbce3500.Focus();
+            bool focus = txtCMNDVC.Focus();
         }
         private void c469f541fd204fa65e3dc5ed13b13c35c()
         {
@@ -55,18 +55,18 @@ namespace LIS
             double third = 0.0;
             // A field that fails to parse leaves its amount at 0, so an empty or non-numeric box
             // counts as zero rather than stopping the split.
-            bool totalParsed = Double.TryParse(cafb9eade60ab42478196817c8e739b32.Text.Trim(), out total);
+            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
             bool firstParsed = Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
             bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out third);
+            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             // Nothing is redistributed until a positive total has been entered.
             if (total > 0.0)
             {
                 // The split only runs while this control is visible; otherwise the payer fields
                 // are left as typed.
-                if (ca773cf0f5b3b80b092c4f576e423acdc.Visible)
+                if (grpMucDich2.Visible)
                 {
-                    if (!c35044ffa2c5a73c523e5b3a4e30477eb.Visible)
+                    if (!txtDienTich3.Visible)
                     {
                         // Only two payers are shown, so the second takes whatever the total leaves
                         // after the first; e.g. total 100 and first 37.25 give 62.8 after rounding
@@ -83,7 +83,7 @@ namespace LIS
                         // total.
                         third = total - first - second;
                         third = Math.Round(third, 1);
-                        c35044ffa2c5a73c523e5b3a4e30477eb.Text = third.ToString();
+                        txtDienTich3.Text = third.ToString();
                     }
                 }
             }
@@ -94,13 +94,13 @@ namespace LIS
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
-            bool totalParsed = Double.TryParse(cafb9eade60ab42478196817c8e739b32.Text.Trim(), out total);
+            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
             double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
             bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out third);
+            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
-                if (!c35044ffa2c5a73c523e5b3a4e30477eb.Visible)
+                if (!txtDienTich3.Visible)
                 {
                     // With two payers, editing the second recomputes the first, so the pair always
                     // sums to the total after rounding.
@@ -112,7 +112,7 @@ namespace LIS
                 {
                     third = total - first - second;
                     third = Math.Round(third, 1);
-                    c35044ffa2c5a73c523e5b3a4e30477eb.Text = third.ToString();
+                    txtDienTich3.Text = third.ToString();
                 }
             }
         }
@@ -122,10 +122,10 @@ namespace LIS
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
-            bool totalParsed = Double.TryParse(cafb9eade60ab42478196817c8e739b32.Text.Trim(), out total);
+            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
             bool firstParsed = Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
             bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(c35044ffa2c5a73c523e5b3a4e30477eb.Text.Trim(), out third);
+            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
                 // Unlike the other splits, this result is not rounded, so floating-point leftovers
@@ -136,17 +136,17 @@ namespace LIS
         }
         private void c633c3ed574e4e5c81729c3786a66a040(object sender, EventArgs e)
         {
-            bool focus = c46cff620d144093f01ed9be1be6065df.Focus();
+            bool focus = chkCapNhatMDSD.Focus();
         }
         private void c778e74c3bb00e5f363ca44a3e06be879(object sender, EventArgs e)
         {
             bool focus = c8c1f6a48cb7f9be827416d7cf91adbcf.Focus();
-            caa6641fff6af0cfc53da3ac92c0e86cd.Text = GetMucdichsudungGCN(c7c139174acdd2b2de50ea346c3f59d36.Text);
+            txtMucDichGCN2.Text = GetMucdichsudungGCN(cboMucDich2.Text);
         }
         private void ce688c25002120cfc5a1edae7da14a18b(object sender, EventArgs e)
         {
-            bool focus = c35044ffa2c5a73c523e5b3a4e30477eb.Focus();
-            c84ce7db17008d5059e92a8ed10448c8a.Text = GetMucdichsudungGCN(c720a9365227ed912ade79dd5d2bbf5a5.Text);
+            bool focus = txtDienTich3.Focus();
+            txtMucDichGCN3.Text = GetMucdichsudungGCN(cboMucDich3.Text);
         }
         private void c408f0c86ad62c8f93ebd112e19e38874(object sender, EventArgs e)
         {

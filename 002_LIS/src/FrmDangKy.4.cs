@@ -21,10 +21,10 @@ namespace LIS
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '1',";
             }
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.cab6d0fe8cf697f9faef86a94612f477d.Text.Trim().Replace("'", "''") + "' ";
-            if (this.ca91494b75f8b1059bdd4dff005b28719.Text.Trim() != string.Empty)
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.txtMaChuSD.Text.Trim().Replace("'", "''") + "' ";
+            if (this.txtHoCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.ca91494b75f8b1059bdd4dff005b28719.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.txtHoCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -38,9 +38,9 @@ namespace LIS
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '.' ";
             }
-            if (this.c5d4f17433cfacc8fbcd445b6953b3c1b.Text.Trim() != string.Empty)
+            if (this.cboLoaiGiayTo1.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.c5d4f17433cfacc8fbcd445b6953b3c1b.Text.Trim().Replace("'", "''") + "' ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.cboLoaiGiayTo1.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
@@ -54,41 +54,41 @@ namespace LIS
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cb15a99d0ba2ffcb6e5a6758edb762ede.Text.Trim() != string.Empty)
+            if (this.txtNgayCapCMND.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cb15a99d0ba2ffcb6e5a6758edb762ede.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNgayCapCMND.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c8570dcd6156e7c268e1f076d902a5b87.Text.Trim() != string.Empty)
+            if (this.txtCapTai.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c8570dcd6156e7c268e1f076d902a5b87.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtCapTai.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c34890bd6c99d201f8d0b26520410eb24.Text.Trim() != string.Empty)
+            if (this.txtNamSinhCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c34890bd6c99d201f8d0b26520410eb24.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNamSinhCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c6a10e51f5c3763cc516f2775df2a05ea.Text.Trim() != string.Empty)
+            if (this.txtSoHoKhau.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c6a10e51f5c3763cc516f2775df2a05ea.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtSoHoKhau.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cc5c46d220f31932a986ff2a4612d9e5c.Text.Trim() != string.Empty)
+            if (this.txtNgayCapHoKhau.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cc5c46d220f31932a986ff2a4612d9e5c.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNgayCapHoKhau.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -102,96 +102,96 @@ namespace LIS
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c7eb84539c1c3521363930bec17f3f282.Text.Trim() != string.Empty)
+            if (this.txtDiaChiCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c7eb84539c1c3521363930bec17f3f282.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtDiaChiCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cff51d4d1ae2e656d95c665408a1b339f.Text.Trim() != string.Empty)
+            if (this.txtHoTenVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cff51d4d1ae2e656d95c665408a1b339f.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtHoTenVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cff51d4d1ae2e656d95c665408a1b339f.Text.Trim() != string.Empty)
+            if (this.txtHoTenVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cff51d4d1ae2e656d95c665408a1b339f.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtHoTenVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c4c1d73d25641b76cac7f2e6f9f273a6f.Text.Trim() != string.Empty)
+            if (this.txtDiaChiVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c4c1d73d25641b76cac7f2e6f9f273a6f.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtDiaChiVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cd5907f324363f32af11a2f60eba32120.Text.Trim() != string.Empty)
+            if (this.txtNamSinhVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cd5907f324363f32af11a2f60eba32120.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNamSinhVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cd380656f6b5a4f2bee17e098f7dc2acd.Text.Trim() != string.Empty)
+            if (this.cboLoaiGiayTo2.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.cd380656f6b5a4f2bee17e098f7dc2acd.Text.Trim().Replace("'", "''") + "' ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.cboLoaiGiayTo2.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", 'CMND' ";
             }
-            if (this.c2b442e9c1138801ee15742d2dbce3500.Text.Trim() != string.Empty)
+            if (this.txtCMNDVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c2b442e9c1138801ee15742d2dbce3500.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtCMNDVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cebb5c95688f8b1a4963666cd46d05af2.Text.Trim() != string.Empty)
+            if (this.txtNgayCapVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cebb5c95688f8b1a4963666cd46d05af2.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNgayCapVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c751a997ed5a21cce361587bacf113808.Text.Trim() != string.Empty)
+            if (this.txtCapTaiVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c751a997ed5a21cce361587bacf113808.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtCapTaiVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cfa8fec8836f908407507455ad06d2c57.Text.Trim() != string.Empty)
+            if (this.txtSoNhaCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cfa8fec8836f908407507455ad06d2c57.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtSoNhaCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c353a903ec562ac5833c8d1b80e10181b.Text.Trim() != string.Empty)
+            if (this.txtTenToChuc.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c353a903ec562ac5833c8d1b80e10181b.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtTenToChuc.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
 
-            if (this.c7b440b728ed4909bec351c63e00dc037.Checked)
+            if (this.chkDongChuSD.Checked)
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " , 1 ";
             }
@@ -200,49 +200,49 @@ namespace LIS
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", 0 ";
             }
             
-            if (this.cfd8ae42109e4f9c3fd7877bc07975a7f.Text.Trim() != string.Empty)
+            if (this.txtQuocTichCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cfd8ae42109e4f9c3fd7877bc07975a7f.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtQuocTichCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",'Việt Nam' ";
             }
-            if (this.c2f9584282d69770639ce5ebcf4c1a3ec.Text.Trim() != string.Empty)
+            if (this.txtNgheNghiep.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c2f9584282d69770639ce5ebcf4c1a3ec.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNgheNghiep.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c71df4f38024d9fefbad6c9d974dfdf69.Text.Trim() != string.Empty)
+            if (this.txtQuocTichVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c71df4f38024d9fefbad6c9d974dfdf69.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtQuocTichVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.cad4e42ca3924b8246c1c9c6b247abd58.Text.Trim() != string.Empty)
+            if (this.txtNamMatCSD.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cad4e42ca3924b8246c1c9c6b247abd58.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNamMatCSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c2c66d31a80d31538207c7d3c68e6d2ad.Text.Trim() != string.Empty)
+            if (this.txtNamMatVC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c2c66d31a80d31538207c7d3c68e6d2ad.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNamMatVC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.ccf152c1f2e48085742e47a3924c7e710.Text.Trim() != string.Empty)
+            if (this.txtDienThoai.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.ccf152c1f2e48085742e47a3924c7e710.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtDienThoai.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -256,21 +256,21 @@ namespace LIS
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + (!this.c177617d8ff073658599be1841db9bcd5.Checked).ToString();
             }
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.c59fda5b7e52d252331836606f4500d0d.Checked.ToString();
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.c79e117a7e851d546cbe2e1b5a8f16df6.Checked.ToString();
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.c0d8e4d3136ca24370f8971558c94b239.Checked.ToString();
-            if (this.c509fea55960192f4e16a31ab5351a262.Text != "")
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.chkVoChongCSD.Checked.ToString();
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.chkGioiTinhDongSD.Checked.ToString();
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.chkDaDangKy.Checked.ToString();
+            if (this.cboDanTocCSD.Text != "")
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", " + this.c509fea55960192f4e16a31ab5351a262.SelectedValue + " ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", " + this.cboDanTocCSD.SelectedValue + " ";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", 1 ";
             }
 
-            if (this.ce0ffb11bc4afdee66b71ad18959c3141.Text != "")
+            if (this.cboDanTocVC.Text != "")
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", " + this.ce0ffb11bc4afdee66b71ad18959c3141.SelectedValue + " ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", " + this.cboDanTocVC.SelectedValue + " ";
             }
             else
             {
@@ -283,9 +283,9 @@ namespace LIS
         private string BuildOrganizationInsertSql(bool isPrimaryOwner)
         {
             string documentType = "";
-            if (this.cae701dbd7f2d3615a574eb972b179496.Text.Trim() != string.Empty)
+            if (this.cboLoaiGiayToTC.Text.Trim() != string.Empty)
             {
-                documentType = this.cae701dbd7f2d3615a574eb972b179496.Text.Trim();
+                documentType = this.cboLoaiGiayToTC.Text.Trim();
             }
             this.c3a5284bda04829d1197efa2211707da5 = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
             if (documentType == "QĐTL")
@@ -303,20 +303,20 @@ namespace LIS
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " Ngay_cap,Cap_Tai, ";
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " Dia_danho, DIA_CHI, SoNha,  DienThoai, CHUHO, VoChong, GioiTinhDongSuDung, DN, Gioi_Tinh)";
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " Values('" + LIS.Components.GlobalDefining.strMaXa + "',";
-            if (this.c68229005153e70c7db4b9dfb7b7e6662.Text.Trim() != string.Empty)
+            if (this.txtMaDTSDTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.c68229005153e70c7db4b9dfb7b7e6662.Text.Trim().Replace("'", "''") + "', ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.txtMaDTSDTC.Text.Trim().Replace("'", "''") + "', ";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '3',";
             }
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.cab6d0fe8cf697f9faef86a94612f477d.Text.Trim().Replace("'", "''") + "' ";
-            if (this.c353a903ec562ac5833c8d1b80e10181b.Text.Trim() != string.Empty)
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " '" + this.txtMaChuSD.Text.Trim().Replace("'", "''") + "' ";
+            if (this.txtTenToChuc.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.c353a903ec562ac5833c8d1b80e10181b.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.txtTenToChuc.Text.Trim().Replace("'", "''") + "'";
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", null ";
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.c353a903ec562ac5833c8d1b80e10181b.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.txtTenToChuc.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -324,65 +324,65 @@ namespace LIS
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", null ";
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '.' ";
             }
-            if (this.cae701dbd7f2d3615a574eb972b179496.Text.Trim() != string.Empty)
+            if (this.cboLoaiGiayToTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.cae701dbd7f2d3615a574eb972b179496.Text.Trim().Replace("'", "''") + "' ";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", '" + this.cboLoaiGiayToTC.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ", null ";
             }
-            if (this.ca7fe3d3bb7769bccadea92ea323d2bea.Text.Trim() != string.Empty)
+            if (this.txtSoGiayToTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.ca7fe3d3bb7769bccadea92ea323d2bea.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtSoGiayToTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.ca80b1ef18d5bf0789070e97cb93d37e3.Text.Trim() != string.Empty)
+            if (this.txtNgayCapTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.ca80b1ef18d5bf0789070e97cb93d37e3.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtNgayCapTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c0dd6438435e4d7e18878c4b28c133c0d.Text.Trim() != string.Empty)
+            if (this.txtCapTaiTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c0dd6438435e4d7e18878c4b28c133c0d.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtCapTaiTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c725f49526e9ce6247f3345d0173e3515.Text.Trim() != string.Empty)
+            if (this.cboDiaDanhTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c725f49526e9ce6247f3345d0173e3515.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.cboDiaDanhTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c88ee9e8afbb622df673c9781fb636505.Text.Trim() != string.Empty)
+            if (this.txtDiaChiTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c88ee9e8afbb622df673c9781fb636505.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtDiaChiTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c82296e3e34ca3eb1b186883726c093c9.Text.Trim() != string.Empty)
+            if (this.txtSoNhaTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c82296e3e34ca3eb1b186883726c093c9.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtSoNhaTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + ",null";
             }
-            if (this.c8fb91b48f3f69b8f04d971afa3e4d3fc.Text.Trim() != string.Empty)
+            if (this.txtDienThoaiTC.Text.Trim() != string.Empty)
             {
-                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.c8fb91b48f3f69b8f04d971afa3e4d3fc.Text.Trim().Replace("'", "''") + "'";
+                this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,'" + this.txtDienThoaiTC.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -391,7 +391,7 @@ namespace LIS
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  False ";
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  True ";
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  False ";
-            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.c6ba071c3daf83763f233c03d1f60b606.Checked.ToString();
+            this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  " + this.chkDaDangKyTC.Checked.ToString();
             this.c3a5284bda04829d1197efa2211707da5 = this.c3a5284bda04829d1197efa2211707da5 + " ,  True  )";
             return this.c3a5284bda04829d1197efa2211707da5;
         }

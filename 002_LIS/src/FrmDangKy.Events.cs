@@ -40,7 +40,7 @@ namespace LIS
         private void thongBaoPhuLuc15DangKy()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
             string strDiaChi = c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim();
@@ -194,7 +194,7 @@ namespace LIS
         private void createTbCapDoi()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
             // The address is the trimmed text box followed by a comma and the stored area name,
@@ -202,7 +202,7 @@ namespace LIS
             string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
             string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
             // The area is passed to the template untrimmed, exactly as typed.
-            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            string strDienTich = txtDienTichThua.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
             ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
@@ -316,7 +316,7 @@ namespace LIS
 
 
             // Save the document with a new name.
-            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
             // This notice shares the ThongBao folder with the TBCMD notice. The two differ only by
             // file suffix.
             if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
@@ -348,12 +348,12 @@ namespace LIS
         private void createTbChuyenMD()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = ca91494b75f8b1059bdd4dff005b28719.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
             string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
             string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
-            string strDienTich = cafb9eade60ab42478196817c8e739b32.Text;
+            string strDienTich = txtDienTichThua.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
             ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
@@ -466,7 +466,7 @@ namespace LIS
 
 
             // Save the document with a new name.
-            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + c5f960efb419c9076bf09d5592f3716ac.Text;
+            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
             if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
             {
                 DirectoryInfo info = Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\");

@@ -24,33 +24,33 @@ namespace LIS
         private Microsoft.Office.Interop.Word.Application c737a8012546957c631ad44ec01d5b496;
         private Microsoft.Office.Interop.Word.Document c2844341c74b595f09797d7e7822c5953;
         private object c39422d619d7ef404afd82274966a0c5d = System.Reflection.Missing.Value, c7aac8ff994d6bcd2f54e10869a229ab0 = false;
-        private int caaeb9205a78f6732a57581184d031b53;
-        private string c919b6ce36f4b0f13c689952f21f2f6c4, c3a5284bda04829d1197efa2211707da5, c2fe689f5646f13e55d2b51c1be119bef, c6ff1a290581e4fd20d59b5f87e9b316b = "";
+        private int nLoaiChu;
+        private string sSQL, c3a5284bda04829d1197efa2211707da5, c2fe689f5646f13e55d2b51c1be119bef, c6ff1a290581e4fd20d59b5f87e9b316b = "";
         // Owner, sheet and parcel in use; empty while none is chosen.
-        private string cec7eedf101f9574d8bcb72188bc4e957 = string.Empty, cdff1f114554be320f0222af1cb0f78db = string.Empty, c07dd034a42bcba2432f09ccab33788dd = string.Empty;
+        private string cec7eedf101f9574d8bcb72188bc4e957 = string.Empty, strSoTo = string.Empty, strSoThua = string.Empty;
 
         private ComboBox cboDoiTuongSuDung1, cboDoiTuongSuDung2, cboDanToc1, cboDanToc2, cboDiaDanh1, cboDiaDanh2, cboDiaDanh3;
         private ComboBox cboLoaiDat1, cboLoaiDat2, cboLoaiDat3, cboNguonGoc1, cboNguonGoc2, cboNguonGoc3, cboLoaiDon, cboLoaiGCN;
         private ComboBox cboLoaiBienDong1, cboLoaiBienDong2, cboHinhThucSoHuu, cboDotDangKy, cboLoaiNha1, cboLoaiNha2, cboKetCau1, cboKetCau2;
         private ComboBox cboLoaiQuyetDinh, cboNguoiDung1, cboNguoiDung2, cboTaiLieuDoDac, cboDonViDoVe, cboCoQuanKiemDinh, cboTrangThaiRung;
-        private ComboBox cboLocThon, cboDiaChi, cboDiaChi_CQ, c5d4f17433cfacc8fbcd445b6953b3c1b, cd380656f6b5a4f2bee17e098f7dc2acd, cae701dbd7f2d3615a574eb972b179496, cc868897c68935615ee7d1046b8a15905, c13561cc9938dca6ac290bd3fa6a4a896;
+        private ComboBox cboLocThon, cboDiaChi, cboDiaChi_CQ, cboLoaiGiayTo1, cboLoaiGiayTo2, cboLoaiGiayToTC, cc868897c68935615ee7d1046b8a15905, c13561cc9938dca6ac290bd3fa6a4a896;
         private TextBox txtPaperPath, txtLyDoThem, txtImageFilename, txtNgayCap, txtToBanDoCu, txtSoThuaCu, txtSoGiayChungNhan;
         private TextBox txtSoVaoSo, txtSoVaoSoCu, txtNgayVaoSoCu, txtSoPhatHanh;
-        private TextBox c60f47bec409590853dcc3a2e59a59c56, cab6d0fe8cf697f9faef86a94612f477d, ca91494b75f8b1059bdd4dff005b28719, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, cb15a99d0ba2ffcb6e5a6758edb762ede, c8570dcd6156e7c268e1f076d902a5b87, c34890bd6c99d201f8d0b26520410eb24;
-        private TextBox c6a10e51f5c3763cc516f2775df2a05ea, cc5c46d220f31932a986ff2a4612d9e5c, c7eb84539c1c3521363930bec17f3f282, cff51d4d1ae2e656d95c665408a1b339f, c4c1d73d25641b76cac7f2e6f9f273a6f, cd5907f324363f32af11a2f60eba32120, c2b442e9c1138801ee15742d2dbce3500, cebb5c95688f8b1a4963666cd46d05af2;
-        private TextBox c751a997ed5a21cce361587bacf113808, cfa8fec8836f908407507455ad06d2c57, c353a903ec562ac5833c8d1b80e10181b, cfd8ae42109e4f9c3fd7877bc07975a7f, c2f9584282d69770639ce5ebcf4c1a3ec, c71df4f38024d9fefbad6c9d974dfdf69, cad4e42ca3924b8246c1c9c6b247abd58, c2c66d31a80d31538207c7d3c68e6d2ad;
-        private TextBox ccf152c1f2e48085742e47a3924c7e710, c68229005153e70c7db4b9dfb7b7e6662, ca7fe3d3bb7769bccadea92ea323d2bea, ca80b1ef18d5bf0789070e97cb93d37e3, c0dd6438435e4d7e18878c4b28c133c0d, c88ee9e8afbb622df673c9781fb636505, c82296e3e34ca3eb1b186883726c093c9, c8fb91b48f3f69b8f04d971afa3e4d3fc;
-        private TextBox c40fd02b930d213dea53181f084ca79b7, c29475bfda9c1985a4e47621636b06f5d, c80102b3716ed26f5990a1865f81ac1d5, cbed7fe808d6513d92a5f71b93d3a1c49, cdf608333916ec55c7264b671f19400ec, cdd85dfee252c192c023b3030df367949, c9807bb17802c65751aa932ff80975f34, c5720e3ce5bae2cebcd939b60a5280697;
-        private TextBox cf28f71da7300a4ac9d1cf835f42eb436, c5f960efb419c9076bf09d5592f3716ac, cafb9eade60ab42478196817c8e739b32, c846a06dde36d3adefcbf9825f9945e6c, cd6dd7de756234320d0e3d69744e1dc93, c506d096a8bb65db2ad6ed922278a9ba9, ccfa378ea4fdb733f4c4308a08d81babd, cd619d45efeeb3afe12bc6dbe62dd84c1;
-        private TextBox c1002a0857f2452406fe5dfe845246680, ca10e9fbe5fdf0a1ccce368afe4d3452e, c12c86e5dc81ba5f0ee5f3587293fa9b0, c073d0d2d8e0230939f2ba20928141560, c8c1f6a48cb7f9be827416d7cf91adbcf, caa6641fff6af0cfc53da3ac92c0e86cd, ca1dbc5a9649fdec50dcd2a8838cdb18d, cc30ae90176282c6924fa5187f3fc02c5;
-        private TextBox c00c01b3e5bdf672d9253d84d0cd1d97a, c568f3b87b0e860eb54ee2eb50476d392, c35044ffa2c5a73c523e5b3a4e30477eb, c84ce7db17008d5059e92a8ed10448c8a, ca23a20c30ffeebb2947be50ab371678c, c5df4883b3630ff1c0afb88062236aed0, c1ad8663679961edfab93e71a7bf3fcb1, c1b6d13e2a530e51fcf0d6cccdf2e1edc;
-        private TextBox txtMucDichChiTietThuaMoi, c3f7b6788494c2e527450a4e13709534d, c46cff620d144093f01ed9be1be6065df;
+        private TextBox c60f47bec409590853dcc3a2e59a59c56, txtMaChuSD, txtHoCSD, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, txtNgayCapCMND, txtCapTai, txtNamSinhCSD;
+        private TextBox txtSoHoKhau, txtNgayCapHoKhau, txtDiaChiCSD, txtHoTenVC, txtDiaChiVC, txtNamSinhVC, txtCMNDVC, txtNgayCapVC;
+        private TextBox txtCapTaiVC, txtSoNhaCSD, txtTenToChuc, txtQuocTichCSD, txtNgheNghiep, txtQuocTichVC, txtNamMatCSD, txtNamMatVC;
+        private TextBox txtDienThoai, txtMaDTSDTC, txtSoGiayToTC, txtNgayCapTC, txtCapTaiTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC;
+        private TextBox txtTimHo, c29475bfda9c1985a4e47621636b06f5d, c80102b3716ed26f5990a1865f81ac1d5, cbed7fe808d6513d92a5f71b93d3a1c49, txtTimToCu, txtTimThuaCu, txtTimSoPhatHanh, c5720e3ce5bae2cebcd939b60a5280697;
+        private TextBox cf28f71da7300a4ac9d1cf835f42eb436, txtSoThua, txtDienTichThua, txtMSMucDich1, txtMucDich1, c506d096a8bb65db2ad6ed922278a9ba9, txtMucDichGCN1, txtMucDichQuyHoach1;
+        private TextBox txtMucDichChiTiet1, txtHanSuDung1, txtNguonGoc1, txtMSMucDich2, c8c1f6a48cb7f9be827416d7cf91adbcf, txtMucDichGCN2, txtMucDichQuyHoach2, txtMucDichChiTiet2;
+        private TextBox txtHanSuDung2, txtMSMucDich3, txtDienTich3, txtMucDichGCN3, txtMucDichQuyHoach3, txtMucDichChiTiet3, txtHanSuDung3, c1b6d13e2a530e51fcf0d6cccdf2e1edc;
+        private TextBox txtMucDichChiTietThuaMoi, c3f7b6788494c2e527450a4e13709534d, chkCapNhatMDSD;
         private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, c18270560066c880f7a23c958c6c8eb59, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, txtSoVanBanThue, c7c0d15f8fe1c52b71563444fce57d1f5, cad964bc5052e9e513b9fa6e1327e7769, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, c0edfe88bf8be7f0fe9a00ed96618877d, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, txtMaCanBoThuLy, cb63f036448c9705a769955990250c7f2, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, c8f267358e7767dcedf223f22bfd70d8e, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
-        private CheckBox c0d8e4d3136ca24370f8971558c94b239, c6ba071c3daf83763f233c03d1f60b606, c7b440b728ed4909bec351c63e00dc037, c177617d8ff073658599be1841db9bcd5, c59fda5b7e52d252331836606f4500d0d, c79e117a7e851d546cbe2e1b5a8f16df6, cba8e877c8437b975307cb67eff0b0d48;
-        private CheckBox chkSuDungChung1, chkMucDichChinh1, chkSuDungChung2, chkMucDichChinh2, chkSuDungChung3, c6ca11e0be273707afd694ca1cfee6116, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
+        private CheckBox chkDaDangKy, chkDaDangKyTC, chkDongChuSD, c177617d8ff073658599be1841db9bcd5, chkVoChongCSD, chkGioiTinhDongSD, cba8e877c8437b975307cb67eff0b0d48;
+        private CheckBox chkSuDungChung1, chkMucDichChinh1, chkSuDungChung2, chkMucDichChinh2, chkSuDungChung3, chkMucDichChinh3, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
         private RadioButton rdoSubFolder, rdoNoSubFolder;
         private Label lblTongSo, lblDuDieuKien;
-        private GroupBox grpThongTin, ca773cf0f5b3b80b092c4f576e423acdc;
+        private GroupBox grpThongTin, grpMucDich2;
         private Panel pnlOptions, pnlProgress;
         private FlowLayoutPanel pnlTrai, pnlPhai, pnlNut, pnlMucDich3;
         private TabControl tabChiTietLydo, ced1293713e3a109cde5d6201bbb7eee3;
@@ -64,11 +64,11 @@ namespace LIS
 
         // The same controls and fields under the names the other pieces give them.
         private IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
-        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return oProcessData; } }
+        private ProcessData oProcessDB { get { return oProcessData; } }
         private ProcessData ConnectDataBase { get { return oProcessData; } }
         private ProcessData cData { get { return oProcessData; } }
         private static string[] c298a7a1bf5cccc845601c3cd43a6bf1d { get { return VietnameseSigns; } }
-        private string cb6eff59e9c5bd4403f35c4d868a98827 { get { return strAreaUnit; } }
+        private string strDonViDienTich { get { return strAreaUnit; } }
         private string cc6450e00b6c0608ce1f70eb6e01caf9a { get { return strTenXa ?? ""; } }
         private string c8e212cc6790ff97361f8cd0d14881ff2 { get { return strTenXa ?? ""; } }
         private string c58a6500ad404637b6052ba6a1ae02edc { get { return strTenCoQuan ?? ""; } }
@@ -76,18 +76,18 @@ namespace LIS
         private string sTenHuyen { get { return strTenHuyen ?? ""; } }
         private string c48aa044e9544dace4cf75af5c010a4f1 { get { return strTenHuyen ?? ""; } }
         private string _MaCSD { get { return cec7eedf101f9574d8bcb72188bc4e957; } set { cec7eedf101f9574d8bcb72188bc4e957 = value; } }
-        private int _MaCai { get { return caaeb9205a78f6732a57581184d031b53; } set { caaeb9205a78f6732a57581184d031b53 = value; } }
+        private int _MaCai { get { return nLoaiChu; } set { nLoaiChu = value; } }
         private ComboBox c718c035a0db195078b76dad730c521da { get { return cboLocThon; } }
-        private ComboBox c509fea55960192f4e16a31ab5351a262 { get { return cboDanToc1; } }
-        private ComboBox ce0ffb11bc4afdee66b71ad18959c3141 { get { return cboDanToc2; } }
+        private ComboBox cboDanTocCSD { get { return cboDanToc1; } }
+        private ComboBox cboDanTocVC { get { return cboDanToc2; } }
         private ComboBox c2d4652a04c0137ffeb81320650f9e4aa { get { return cboDiaDanh1; } }
-        private ComboBox c725f49526e9ce6247f3345d0173e3515 { get { return cboDiaDanh2; } }
+        private ComboBox cboDiaDanhTC { get { return cboDiaDanh2; } }
         private ComboBox cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7 { get { return cboDiaDanh3; } }
-        private ComboBox c7c139174acdd2b2de50ea346c3f59d36 { get { return cboLoaiDat2; } }
-        private ComboBox c720a9365227ed912ade79dd5d2bbf5a5 { get { return cboLoaiDat3; } }
-        private ComboBox c5113bd5d06ed5283d0d18d1a89597e84 { get { return cboNguonGoc1; } }
-        private ComboBox c2a9e8872766a6b8ac3dbb8632f62f480 { get { return cboNguonGoc2; } }
-        private ComboBox cb1ae5ebca999212e824a81bf077e3fbc { get { return cboLoaiDon; } }
+        private ComboBox cboMucDich2 { get { return cboLoaiDat2; } }
+        private ComboBox cboMucDich3 { get { return cboLoaiDat3; } }
+        private ComboBox cboNguonGocMD2 { get { return cboNguonGoc1; } }
+        private ComboBox cboNguonGocMD3 { get { return cboNguonGoc2; } }
+        private ComboBox cboLoaiDonDK { get { return cboLoaiDon; } }
         private ComboBox cboCanBoThuLy { get { return cboNguoiDung1; } }
         private ComboBox cboCanBoThamTra { get { return cboNguoiDung2; } }
         private ComboBox cmbTaiLieuDoDac { get { return cboTaiLieuDoDac; } }
@@ -101,52 +101,52 @@ namespace LIS
         private ComboBox cmbDiaDanh_CQ { get { return cboDiaDanh2; } }
         private ComboBox cmbDanToc1 { get { return cboDanToc1; } }
         private ComboBox cmbDanToc2 { get { return cboDanToc2; } }
-        private ComboBox txtLoaiGiayTo { get { return c5d4f17433cfacc8fbcd445b6953b3c1b; } }
-        private ComboBox edLoaiGiayTo { get { return cd380656f6b5a4f2bee17e098f7dc2acd; } }
-        private ComboBox txtLoaiGiayTo_CQ { get { return cae701dbd7f2d3615a574eb972b179496; } }
-        private TextBox txtMaCSD { get { return cab6d0fe8cf697f9faef86a94612f477d; } }
-        private TextBox txtMSChuSD { get { return cab6d0fe8cf697f9faef86a94612f477d; } }
-        private TextBox txtHoTen { get { return ca91494b75f8b1059bdd4dff005b28719; } }
-        private TextBox txtHo { get { return ca91494b75f8b1059bdd4dff005b28719; } }
+        private ComboBox txtLoaiGiayTo { get { return cboLoaiGiayTo1; } }
+        private ComboBox edLoaiGiayTo { get { return cboLoaiGiayTo2; } }
+        private ComboBox txtLoaiGiayTo_CQ { get { return cboLoaiGiayToTC; } }
+        private TextBox txtMaCSD { get { return txtMaChuSD; } }
+        private TextBox txtMSChuSD { get { return txtMaChuSD; } }
+        private TextBox txtHoTen { get { return txtHoCSD; } }
+        private TextBox txtHo { get { return txtHoCSD; } }
         private TextBox txtTenCSD { get { return c89232aecb82233179f34fd64c0360bb1; } }
         private TextBox txtTen { get { return c89232aecb82233179f34fd64c0360bb1; } }
-        private TextBox txtTenTC { get { return c353a903ec562ac5833c8d1b80e10181b; } }
+        private TextBox txtTenTC { get { return txtTenToChuc; } }
         private TextBox txtSoCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
         private TextBox txtMSCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
-        private TextBox txtNamSinh { get { return c34890bd6c99d201f8d0b26520410eb24; } }
-        private TextBox txtNamMat { get { return cad4e42ca3924b8246c1c9c6b247abd58; } }
-        private TextBox txtNoiCap { get { return c8570dcd6156e7c268e1f076d902a5b87; } }
-        private TextBox txtQuocTich { get { return cfd8ae42109e4f9c3fd7877bc07975a7f; } }
-        private TextBox txtSoHouKhau { get { return c6a10e51f5c3763cc516f2775df2a05ea; } }
-        private TextBox txtNgayCapHK { get { return cc5c46d220f31932a986ff2a4612d9e5c; } }
-        private TextBox txtDiaChi { get { return c7eb84539c1c3521363930bec17f3f282; } }
-        private TextBox txtSoNha { get { return cfa8fec8836f908407507455ad06d2c57; } }
-        private TextBox edtHoTen { get { return cff51d4d1ae2e656d95c665408a1b339f; } }
-        private TextBox edtNamSinhVC { get { return cd5907f324363f32af11a2f60eba32120; } }
-        private TextBox edtNamMatVC { get { return c2c66d31a80d31538207c7d3c68e6d2ad; } }
-        private TextBox edtCMNDVC { get { return c2b442e9c1138801ee15742d2dbce3500; } }
-        private TextBox edtNgayCapVC { get { return cebb5c95688f8b1a4963666cd46d05af2; } }
-        private TextBox edtCapTaiVC { get { return c751a997ed5a21cce361587bacf113808; } }
-        private TextBox edtQuocTichVC { get { return c71df4f38024d9fefbad6c9d974dfdf69; } }
-        private TextBox edtNgheNghiep { get { return c2f9584282d69770639ce5ebcf4c1a3ec; } }
-        private TextBox edtDiaChiVC { get { return c4c1d73d25641b76cac7f2e6f9f273a6f; } }
-        private TextBox txtSoDienThoai { get { return ccf152c1f2e48085742e47a3924c7e710; } }
-        private TextBox txtSoGiayTo_CQ { get { return ca7fe3d3bb7769bccadea92ea323d2bea; } }
-        private TextBox txtNgayCap_CQ { get { return ca80b1ef18d5bf0789070e97cb93d37e3; } }
-        private TextBox txtNoiCap_CQ { get { return c0dd6438435e4d7e18878c4b28c133c0d; } }
-        private TextBox txtSoDienThoai_CQ { get { return c8fb91b48f3f69b8f04d971afa3e4d3fc; } }
-        private TextBox txtDoiTuongSD_CQ { get { return c68229005153e70c7db4b9dfb7b7e6662; } }
-        private TextBox txtDiaChi_CQ { get { return c88ee9e8afbb622df673c9781fb636505; } }
-        private TextBox txtSoNha_CQ { get { return c82296e3e34ca3eb1b186883726c093c9; } }
+        private TextBox txtNamSinh { get { return txtNamSinhCSD; } }
+        private TextBox txtNamMat { get { return txtNamMatCSD; } }
+        private TextBox txtNoiCap { get { return txtCapTai; } }
+        private TextBox txtQuocTich { get { return txtQuocTichCSD; } }
+        private TextBox txtSoHouKhau { get { return txtSoHoKhau; } }
+        private TextBox txtNgayCapHK { get { return txtNgayCapHoKhau; } }
+        private TextBox txtDiaChi { get { return txtDiaChiCSD; } }
+        private TextBox txtSoNha { get { return txtSoNhaCSD; } }
+        private TextBox edtHoTen { get { return txtHoTenVC; } }
+        private TextBox edtNamSinhVC { get { return txtNamSinhVC; } }
+        private TextBox edtNamMatVC { get { return txtNamMatVC; } }
+        private TextBox edtCMNDVC { get { return txtCMNDVC; } }
+        private TextBox edtNgayCapVC { get { return txtNgayCapVC; } }
+        private TextBox edtCapTaiVC { get { return txtCapTaiVC; } }
+        private TextBox edtQuocTichVC { get { return txtQuocTichVC; } }
+        private TextBox edtNgheNghiep { get { return txtNgheNghiep; } }
+        private TextBox edtDiaChiVC { get { return txtDiaChiVC; } }
+        private TextBox txtSoDienThoai { get { return txtDienThoai; } }
+        private TextBox txtSoGiayTo_CQ { get { return txtSoGiayToTC; } }
+        private TextBox txtNgayCap_CQ { get { return txtNgayCapTC; } }
+        private TextBox txtNoiCap_CQ { get { return txtCapTaiTC; } }
+        private TextBox txtSoDienThoai_CQ { get { return txtDienThoaiTC; } }
+        private TextBox txtDoiTuongSD_CQ { get { return txtMaDTSDTC; } }
+        private TextBox txtDiaChi_CQ { get { return txtDiaChiTC; } }
+        private TextBox txtSoNha_CQ { get { return txtSoNhaTC; } }
         private TextBox txtSoToBanDo { get { return cf28f71da7300a4ac9d1cf835f42eb436; } }
-        private TextBox txtSoThuaDat { get { return c5f960efb419c9076bf09d5592f3716ac; } }
+        private TextBox txtSoThuaDat { get { return txtSoThua; } }
         private CheckBox rbtnChuHo { get { return c177617d8ff073658599be1841db9bcd5; } }
         private CheckBox rbtnOngChuHo { get { return cba8e877c8437b975307cb67eff0b0d48; } }
-        private CheckBox chkVoChong { get { return c59fda5b7e52d252331836606f4500d0d; } }
-        private CheckBox chkGioiTinh { get { return c79e117a7e851d546cbe2e1b5a8f16df6; } }
-        private CheckBox chkDocNgoai { get { return c0d8e4d3136ca24370f8971558c94b239; } }
-        private CheckBox chkDongChuSuDung { get { return c7b440b728ed4909bec351c63e00dc037; } }
-        private CheckBox chkDN_CQ { get { return c6ba071c3daf83763f233c03d1f60b606; } }
+        private CheckBox chkVoChong { get { return chkVoChongCSD; } }
+        private CheckBox chkGioiTinh { get { return chkGioiTinhDongSD; } }
+        private CheckBox chkDocNgoai { get { return chkDaDangKy; } }
+        private CheckBox chkDongChuSuDung { get { return chkDongChuSD; } }
+        private CheckBox chkDN_CQ { get { return chkDaDangKyTC; } }
 
         private void InitializeComponent()
         {
@@ -174,13 +174,13 @@ namespace LIS
                 pnlNut.Controls.Add(NutLoc("btnChuNhanSuDungTC", s, 70, btnChuNhanSuDungTC_Click));
             Them(pnlTrai, "Thôn (ấp, khu phố)", cboLocThon = new ComboBox { Width = 300, ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             pnlTrai.Controls.Add(NutLoc("btnChuNhanSuDung", "Lọc theo thôn (ấp, khu phố)", 200, btnChuNhanSuDung_Click));
-            Them(pnlTrai, "Ho_CSD", c40fd02b930d213dea53181f084ca79b7 = new TextBox());
+            Them(pnlTrai, "Ho_CSD", txtTimHo = new TextBox());
             Them(pnlTrai, "Ten_CSD", c29475bfda9c1985a4e47621636b06f5d = new TextBox());
             Them(pnlTrai, "SH_BD", c80102b3716ed26f5990a1865f81ac1d5 = new TextBox());
             Them(pnlTrai, "Ma_Thua", cbed7fe808d6513d92a5f71b93d3a1c49 = new TextBox());
-            Them(pnlTrai, "ToCu", cdf608333916ec55c7264b671f19400ec = new TextBox());
-            Them(pnlTrai, "ThuaCu", cdd85dfee252c192c023b3030df367949 = new TextBox());
-            Them(pnlTrai, "SoPhatHanhGCN", c9807bb17802c65751aa932ff80975f34 = new TextBox());
+            Them(pnlTrai, "ToCu", txtTimToCu = new TextBox());
+            Them(pnlTrai, "ThuaCu", txtTimThuaCu = new TextBox());
+            Them(pnlTrai, "SoPhatHanhGCN", txtTimSoPhatHanh = new TextBox());
             pnlTrai.Controls.Add(btnTimChuNhanSuDung = NutLoc("btnTimChuNhanSuDung", "Tìm kiếm", 100, btnTimChuNhanSuDung_Click));
             pnlTrai.Controls.Add(btnCapMoi = NutLoc("btnCapMoi", "Cấp mới", 100, btnCapMoi_Click));
             pnlTrai.Controls.Add(ca49734c9e40ef933aa0880a99e0ee460 = new ListView { Name = "ca49734c9e40ef933aa0880a99e0ee460", View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Width = 330, Height = 300 });
@@ -189,59 +189,59 @@ namespace LIS
 
             // Owner: code, person or organisation page, and its commands.
             FlowLayoutPanel pnlChu = pnlPhai;
-            Them(pnlChu, "Ma_CSD", cab6d0fe8cf697f9faef86a94612f477d = new TextBox());
+            Them(pnlChu, "Ma_CSD", txtMaChuSD = new TextBox());
             Them(pnlChu, "HoTen", c5720e3ce5bae2cebcd939b60a5280697 = new TextBox { Width = 300 });
             pnlChu.Controls.Add(tabChiTietLydo = new TabControl { Name = "tabChiTietLydo", Width = 880, Height = 420 });
             FlowLayoutPanel pnlCaNhan = Trang(tabChiTietLydo, "Cá nhân"), pnlToChuc = Trang(tabChiTietLydo, "Tổ chức");
             Them(pnlCaNhan, "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56 = new TextBox());
-            Them(pnlCaNhan, "HO_CSD", ca91494b75f8b1059bdd4dff005b28719 = new TextBox());
+            Them(pnlCaNhan, "HO_CSD", txtHoCSD = new TextBox());
             Them(pnlCaNhan, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1 = new TextBox());
-            Them(pnlCaNhan, "LoaiGiayTo1", c5d4f17433cfacc8fbcd445b6953b3c1b = new ComboBox());
+            Them(pnlCaNhan, "LoaiGiayTo1", cboLoaiGiayTo1 = new ComboBox());
             Them(pnlCaNhan, "So_CMND", c348b9327a2d522bb491fda63df28304c = new TextBox());
-            Them(pnlCaNhan, "Ngay_cap", cb15a99d0ba2ffcb6e5a6758edb762ede = new TextBox());
-            Them(pnlCaNhan, "Cap_Tai", c8570dcd6156e7c268e1f076d902a5b87 = new TextBox());
-            Them(pnlCaNhan, "Nam_Sinh", c34890bd6c99d201f8d0b26520410eb24 = new TextBox());
-            Them(pnlCaNhan, "NamMat", cad4e42ca3924b8246c1c9c6b247abd58 = new TextBox());
-            Them(pnlCaNhan, "So_HoKhau", c6a10e51f5c3763cc516f2775df2a05ea = new TextBox());
-            Them(pnlCaNhan, "NgayCapHK", cc5c46d220f31932a986ff2a4612d9e5c = new TextBox());
+            Them(pnlCaNhan, "Ngay_cap", txtNgayCapCMND = new TextBox());
+            Them(pnlCaNhan, "Cap_Tai", txtCapTai = new TextBox());
+            Them(pnlCaNhan, "Nam_Sinh", txtNamSinhCSD = new TextBox());
+            Them(pnlCaNhan, "NamMat", txtNamMatCSD = new TextBox());
+            Them(pnlCaNhan, "So_HoKhau", txtSoHoKhau = new TextBox());
+            Them(pnlCaNhan, "NgayCapHK", txtNgayCapHoKhau = new TextBox());
             Them(pnlCaNhan, "Dia_danho", cboDiaDanh1 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             Them(pnlCaNhan, "DD_ID", cboDiaChi = new ComboBox());
-            Them(pnlCaNhan, "DIA_CHI", c7eb84539c1c3521363930bec17f3f282 = new TextBox());
-            Them(pnlCaNhan, "SoNha", cfa8fec8836f908407507455ad06d2c57 = new TextBox());
-            Them(pnlCaNhan, "QuocTich", cfd8ae42109e4f9c3fd7877bc07975a7f = new TextBox());
-            Them(pnlCaNhan, "NgheNghiep", c2f9584282d69770639ce5ebcf4c1a3ec = new TextBox());
-            Them(pnlCaNhan, "DienThoai", ccf152c1f2e48085742e47a3924c7e710 = new TextBox());
+            Them(pnlCaNhan, "DIA_CHI", txtDiaChiCSD = new TextBox());
+            Them(pnlCaNhan, "SoNha", txtSoNhaCSD = new TextBox());
+            Them(pnlCaNhan, "QuocTich", txtQuocTichCSD = new TextBox());
+            Them(pnlCaNhan, "NgheNghiep", txtNgheNghiep = new TextBox());
+            Them(pnlCaNhan, "DienThoai", txtDienThoai = new TextBox());
             Them(pnlCaNhan, "MSDanToc1", cboDanToc1 = new ComboBox { ValueMember = "MSDanToc", DisplayMember = "TenDanToc" });
-            Them(pnlCaNhan, "HO_TEN(V/C)", cff51d4d1ae2e656d95c665408a1b339f = new TextBox());
-            Them(pnlCaNhan, "DiaChiVC", c4c1d73d25641b76cac7f2e6f9f273a6f = new TextBox());
-            Them(pnlCaNhan, "NamSinhVC", cd5907f324363f32af11a2f60eba32120 = new TextBox());
-            Them(pnlCaNhan, "NamMatVC", c2c66d31a80d31538207c7d3c68e6d2ad = new TextBox());
-            Them(pnlCaNhan, "LoaiGiayTo2", cd380656f6b5a4f2bee17e098f7dc2acd = new ComboBox());
-            Them(pnlCaNhan, "CMNDVC", c2b442e9c1138801ee15742d2dbce3500 = new TextBox());
-            Them(pnlCaNhan, "NgayCapVC", cebb5c95688f8b1a4963666cd46d05af2 = new TextBox());
-            Them(pnlCaNhan, "CapTaiVC", c751a997ed5a21cce361587bacf113808 = new TextBox());
-            Them(pnlCaNhan, "QuocTichVC", c71df4f38024d9fefbad6c9d974dfdf69 = new TextBox());
+            Them(pnlCaNhan, "HO_TEN(V/C)", txtHoTenVC = new TextBox());
+            Them(pnlCaNhan, "DiaChiVC", txtDiaChiVC = new TextBox());
+            Them(pnlCaNhan, "NamSinhVC", txtNamSinhVC = new TextBox());
+            Them(pnlCaNhan, "NamMatVC", txtNamMatVC = new TextBox());
+            Them(pnlCaNhan, "LoaiGiayTo2", cboLoaiGiayTo2 = new ComboBox());
+            Them(pnlCaNhan, "CMNDVC", txtCMNDVC = new TextBox());
+            Them(pnlCaNhan, "NgayCapVC", txtNgayCapVC = new TextBox());
+            Them(pnlCaNhan, "CapTaiVC", txtCapTaiVC = new TextBox());
+            Them(pnlCaNhan, "QuocTichVC", txtQuocTichVC = new TextBox());
             Them(pnlCaNhan, "MSDanToc2", cboDanToc2 = new ComboBox { ValueMember = "MSDanToc", DisplayMember = "TenDanToc" });
             Them(pnlCaNhan, "MA_DTSD", cboDoiTuongSuDung1 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
             Them(pnlCaNhan, null, c177617d8ff073658599be1841db9bcd5 = Hop("CHUHO"));
             Them(pnlCaNhan, null, cba8e877c8437b975307cb67eff0b0d48 = Hop("Gioi_Tinh"));
-            Them(pnlCaNhan, null, c59fda5b7e52d252331836606f4500d0d = Hop("VoChong"));
-            Them(pnlCaNhan, null, c79e117a7e851d546cbe2e1b5a8f16df6 = Hop("GioiTinhDongSuDung"));
-            Them(pnlCaNhan, null, c7b440b728ed4909bec351c63e00dc037 = Hop("DongChuSuDung"));
-            Them(pnlCaNhan, null, c0d8e4d3136ca24370f8971558c94b239 = Hop("DN"));
-            Them(pnlToChuc, "MA_DTSD", c68229005153e70c7db4b9dfb7b7e6662 = new TextBox());
-            Them(pnlToChuc, "TenTC", c353a903ec562ac5833c8d1b80e10181b = new TextBox { Width = 300 });
-            Them(pnlToChuc, "LoaiGiayTo1", cae701dbd7f2d3615a574eb972b179496 = new ComboBox());
-            Them(pnlToChuc, "So_QDTL/GiayPhepDKKD/So_CMND", ca7fe3d3bb7769bccadea92ea323d2bea = new TextBox());
-            Them(pnlToChuc, "Ngay_cap", ca80b1ef18d5bf0789070e97cb93d37e3 = new TextBox());
-            Them(pnlToChuc, "Cap_Tai", c0dd6438435e4d7e18878c4b28c133c0d = new TextBox());
+            Them(pnlCaNhan, null, chkVoChongCSD = Hop("VoChong"));
+            Them(pnlCaNhan, null, chkGioiTinhDongSD = Hop("GioiTinhDongSuDung"));
+            Them(pnlCaNhan, null, chkDongChuSD = Hop("DongChuSuDung"));
+            Them(pnlCaNhan, null, chkDaDangKy = Hop("DN"));
+            Them(pnlToChuc, "MA_DTSD", txtMaDTSDTC = new TextBox());
+            Them(pnlToChuc, "TenTC", txtTenToChuc = new TextBox { Width = 300 });
+            Them(pnlToChuc, "LoaiGiayTo1", cboLoaiGiayToTC = new ComboBox());
+            Them(pnlToChuc, "So_QDTL/GiayPhepDKKD/So_CMND", txtSoGiayToTC = new TextBox());
+            Them(pnlToChuc, "Ngay_cap", txtNgayCapTC = new TextBox());
+            Them(pnlToChuc, "Cap_Tai", txtCapTaiTC = new TextBox());
             Them(pnlToChuc, "Dia_danho", cboDiaDanh2 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             Them(pnlToChuc, "DD_ID", cboDiaChi_CQ = new ComboBox());
-            Them(pnlToChuc, "DIA_CHI", c88ee9e8afbb622df673c9781fb636505 = new TextBox());
-            Them(pnlToChuc, "SoNha", c82296e3e34ca3eb1b186883726c093c9 = new TextBox());
-            Them(pnlToChuc, "DienThoai", c8fb91b48f3f69b8f04d971afa3e4d3fc = new TextBox());
+            Them(pnlToChuc, "DIA_CHI", txtDiaChiTC = new TextBox());
+            Them(pnlToChuc, "SoNha", txtSoNhaTC = new TextBox());
+            Them(pnlToChuc, "DienThoai", txtDienThoaiTC = new TextBox());
             Them(pnlToChuc, "MA_DTSD", cboDoiTuongSuDung2 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
-            Them(pnlToChuc, null, c6ba071c3daf83763f233c03d1f60b606 = Hop("DN"));
+            Them(pnlToChuc, null, chkDaDangKyTC = Hop("DN"));
             Them(pnlChu, "Dia_Danh", cboDiaDanh3 = new ComboBox { ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             Them(pnlChu, "LoaiDon", cboLoaiDon = new ComboBox { ValueMember = "LoaiDon", DisplayMember = "TenLoaiDon" });
             Them(pnlChu, null, cc868897c68935615ee7d1046b8a15905 = new ComboBox());
@@ -264,42 +264,42 @@ namespace LIS
             pnlPhai.Controls.Add(ced1293713e3a109cde5d6201bbb7eee3 = new TabControl { Name = "ced1293713e3a109cde5d6201bbb7eee3", Width = 880, Height = 640 });
             FlowLayoutPanel pnlMucDich = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Mục đích sử dụng"), pnlChiTiet = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Chi tiết");
             Them(pnlMucDich, "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436 = new TextBox());
-            Them(pnlMucDich, "Ma_Thua", c5f960efb419c9076bf09d5592f3716ac = new TextBox());
-            Them(pnlMucDich, "Dien_Tich", cafb9eade60ab42478196817c8e739b32 = new TextBox());
-            Them(pnlMucDich, "MSMucDichSuDung", c846a06dde36d3adefcbf9825f9945e6c = new TextBox { ReadOnly = true });
-            Them(pnlMucDich, "MucDichSuDung", cd6dd7de756234320d0e3d69744e1dc93 = new TextBox());
+            Them(pnlMucDich, "Ma_Thua", txtSoThua = new TextBox());
+            Them(pnlMucDich, "Dien_Tich", txtDienTichThua = new TextBox());
+            Them(pnlMucDich, "MSMucDichSuDung", txtMSMucDich1 = new TextBox { ReadOnly = true });
+            Them(pnlMucDich, "MucDichSuDung", txtMucDich1 = new TextBox());
             Them(pnlMucDich, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9 = new TextBox());
-            Them(pnlMucDich, "MucDichSuDungGCN", ccfa378ea4fdb733f4c4308a08d81babd = new TextBox());
-            Them(pnlMucDich, "MucDichSuDungQuyHoach", cd619d45efeeb3afe12bc6dbe62dd84c1 = new TextBox());
-            Them(pnlMucDich, "MucDichSuDungChiTiet", c1002a0857f2452406fe5dfe845246680 = new TextBox());
-            Them(pnlMucDich, "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e = new TextBox());
-            Them(pnlMucDich, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0 = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungGCN", txtMucDichGCN1 = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungQuyHoach", txtMucDichQuyHoach1 = new TextBox());
+            Them(pnlMucDich, "MucDichSuDungChiTiet", txtMucDichChiTiet1 = new TextBox());
+            Them(pnlMucDich, "HanSuDung", txtHanSuDung1 = new TextBox());
+            Them(pnlMucDich, "NguonGoc", txtNguonGoc1 = new TextBox());
             Them(pnlMucDich, null, chkSuDungChung1 = Hop("SuDungChung"));
             Them(pnlMucDich, null, chkMucDichChinh1 = Hop("MucDichChinh"));
-            pnlMucDich.Controls.Add(ca773cf0f5b3b80b092c4f576e423acdc = new GroupBox { Name = "ca773cf0f5b3b80b092c4f576e423acdc", Text = "Mục đích sử dụng 2", Width = 850, Height = 90 });
+            pnlMucDich.Controls.Add(grpMucDich2 = new GroupBox { Name = "grpMucDich2", Text = "Mục đích sử dụng 2", Width = 850, Height = 90 });
             FlowLayoutPanel pnlMucDich2 = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            ca773cf0f5b3b80b092c4f576e423acdc.Controls.Add(pnlMucDich2);
-            Them(pnlMucDich2, "MSMucDichSuDung", c073d0d2d8e0230939f2ba20928141560 = new TextBox { ReadOnly = true });
+            grpMucDich2.Controls.Add(pnlMucDich2);
+            Them(pnlMucDich2, "MSMucDichSuDung", txtMSMucDich2 = new TextBox { ReadOnly = true });
             Them(pnlMucDich2, "MucDichSuDung", cboLoaiDat2 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
             Them(pnlMucDich2, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf = new TextBox());
-            Them(pnlMucDich2, "MucDichSuDungGCN", caa6641fff6af0cfc53da3ac92c0e86cd = new TextBox());
-            Them(pnlMucDich2, "MucDichSuDungQuyHoach", ca1dbc5a9649fdec50dcd2a8838cdb18d = new TextBox());
-            Them(pnlMucDich2, "MucDichSuDungChiTiet", cc30ae90176282c6924fa5187f3fc02c5 = new TextBox());
-            Them(pnlMucDich2, "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungGCN", txtMucDichGCN2 = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungQuyHoach", txtMucDichQuyHoach2 = new TextBox());
+            Them(pnlMucDich2, "MucDichSuDungChiTiet", txtMucDichChiTiet2 = new TextBox());
+            Them(pnlMucDich2, "HanSuDung", txtHanSuDung2 = new TextBox());
             Them(pnlMucDich2, "NguonGoc", cboNguonGoc1 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
             Them(pnlMucDich2, null, chkSuDungChung2 = Hop("SuDungChung"));
             Them(pnlMucDich2, null, chkMucDichChinh2 = Hop("MucDichChinh"));
             pnlMucDich.Controls.Add(pnlMucDich3 = new FlowLayoutPanel { Width = 850, Height = 70 });
-            Them(pnlMucDich3, "MSMucDichSuDung", c568f3b87b0e860eb54ee2eb50476d392 = new TextBox { ReadOnly = true });
+            Them(pnlMucDich3, "MSMucDichSuDung", txtMSMucDich3 = new TextBox { ReadOnly = true });
             Them(pnlMucDich3, "MucDichSuDung", cboLoaiDat3 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
-            Them(pnlMucDich3, "DienTich", c35044ffa2c5a73c523e5b3a4e30477eb = new TextBox());
-            Them(pnlMucDich3, "MucDichSuDungGCN", c84ce7db17008d5059e92a8ed10448c8a = new TextBox());
-            Them(pnlMucDich3, "MucDichSuDungQuyHoach", ca23a20c30ffeebb2947be50ab371678c = new TextBox());
-            Them(pnlMucDich3, "MucDichSuDungChiTiet", c5df4883b3630ff1c0afb88062236aed0 = new TextBox());
-            Them(pnlMucDich3, "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1 = new TextBox());
+            Them(pnlMucDich3, "DienTich", txtDienTich3 = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungGCN", txtMucDichGCN3 = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungQuyHoach", txtMucDichQuyHoach3 = new TextBox());
+            Them(pnlMucDich3, "MucDichSuDungChiTiet", txtMucDichChiTiet3 = new TextBox());
+            Them(pnlMucDich3, "HanSuDung", txtHanSuDung3 = new TextBox());
             Them(pnlMucDich3, "NguonGoc", cboNguonGoc2 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGocTat" });
             Them(pnlMucDich3, null, chkSuDungChung3 = Hop("SuDungChung"));
-            Them(pnlMucDich3, null, c6ca11e0be273707afd694ca1cfee6116 = Hop("MucDichChinh"));
+            Them(pnlMucDich3, null, chkMucDichChinh3 = Hop("MucDichChinh"));
             pnlMucDich.Controls.Add(btnCapNhat = NutLoc("btnCapNhat", "Cập nhật", 90, btnCapNhat_Click));
             pnlMucDich.Controls.Add(btnThemMoi = NutLoc("btnThemMoi", "Thửa mới", 90, btnThemMoi_Click));
             pnlMucDich.Controls.Add(btnXoaMucDich2 = NutLoc("btnXoaMucDich2", "Xóa mục đích 2", 110, btnXoaMucDich2_Click));
@@ -315,7 +315,7 @@ namespace LIS
             Them(pnlChiTiet, null, c13561cc9938dca6ac290bd3fa6a4a896 = new ComboBox());
             Them(pnlChiTiet, null, txtMucDichChiTietThuaMoi = new TextBox());
             Them(pnlChiTiet, null, c3f7b6788494c2e527450a4e13709534d = new TextBox());
-            Them(pnlChiTiet, null, c46cff620d144093f01ed9be1be6065df = new TextBox());
+            Them(pnlChiTiet, null, chkCapNhatMDSD = new TextBox());
             foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), c18270560066c880f7a23c958c6c8eb59 = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), txtSoVanBanThue = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), cad964bc5052e9e513b9fa6e1327e7769 = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), c0edfe88bf8be7f0fe9a00ed96618877d = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), txtMaCanBoThuLy = new TextBox(), cb63f036448c9705a769955990250c7f2 = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), c8f267358e7767dcedf223f22bfd70d8e = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
                 Them(pnlChiTiet, null, t);
             Them(pnlChiTiet, "LoaiDat", cboLoaiDat1 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "Ten" });
@@ -354,8 +354,8 @@ namespace LIS
 
             Load += FrmDangKy_Load;
             FormClosing += FrmDangKy_FormClosing;
-            c5d4f17433cfacc8fbcd445b6953b3c1b.SelectedIndexChanged += c512a10b6bf932a88a866a0df069ca076;
-            cd380656f6b5a4f2bee17e098f7dc2acd.SelectedIndexChanged += cae979bd6a01b70b2d5908da6bad58c45;
+            cboLoaiGiayTo1.SelectedIndexChanged += c512a10b6bf932a88a866a0df069ca076;
+            cboLoaiGiayTo2.SelectedIndexChanged += cae979bd6a01b70b2d5908da6bad58c45;
             c13561cc9938dca6ac290bd3fa6a4a896.SelectedIndexChanged += cc8d90556b2b39d630dfa6c6a387c609f;
             c1b6d13e2a530e51fcf0d6cccdf2e1edc.KeyDown += c3432da48bff975cd5de1a97fd76cd458;
             cboTrangThaiRung.SelectedIndexChanged += ForestStatus_SelectedIndexChanged;

@@ -13,36 +13,36 @@ namespace LIS
         // them: the columns and boxes of BuildPersonInsertSql and BuildOrganizationInsertSql.
         private object[] CotCaNhan()
         {
-            return new object[] { "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56, "HO_CSD", ca91494b75f8b1059bdd4dff005b28719, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1, "LoaiGiayTo1", c5d4f17433cfacc8fbcd445b6953b3c1b,
-                "So_CMND", c348b9327a2d522bb491fda63df28304c, "Ngay_cap", cb15a99d0ba2ffcb6e5a6758edb762ede, "Cap_Tai", c8570dcd6156e7c268e1f076d902a5b87, "Nam_Sinh", c34890bd6c99d201f8d0b26520410eb24, "So_HoKhau", c6a10e51f5c3763cc516f2775df2a05ea,
-                "NgayCapHK", cc5c46d220f31932a986ff2a4612d9e5c, "Dia_danho", c2d4652a04c0137ffeb81320650f9e4aa, "DIA_CHI", c7eb84539c1c3521363930bec17f3f282, "HO_TEN(V/C)", cff51d4d1ae2e656d95c665408a1b339f,
-                "HoTenVoChong", cff51d4d1ae2e656d95c665408a1b339f, "DiaChiVC", c4c1d73d25641b76cac7f2e6f9f273a6f, "NamSinhVC", cd5907f324363f32af11a2f60eba32120, "LoaiGiayTo2", cd380656f6b5a4f2bee17e098f7dc2acd,
-                "CMNDVC", c2b442e9c1138801ee15742d2dbce3500, "NgayCapVC", cebb5c95688f8b1a4963666cd46d05af2, "CapTaiVC", c751a997ed5a21cce361587bacf113808, "SoNha", cfa8fec8836f908407507455ad06d2c57, "TenTC", c353a903ec562ac5833c8d1b80e10181b,
-                "DongChuSuDung", c7b440b728ed4909bec351c63e00dc037, "QuocTich", cfd8ae42109e4f9c3fd7877bc07975a7f, "NgheNghiep", c2f9584282d69770639ce5ebcf4c1a3ec, "QuocTichVC", c71df4f38024d9fefbad6c9d974dfdf69,
-                "NamMat", cad4e42ca3924b8246c1c9c6b247abd58, "NamMatVC", c2c66d31a80d31538207c7d3c68e6d2ad, "DienThoai", ccf152c1f2e48085742e47a3924c7e710, "CHUHO", c177617d8ff073658599be1841db9bcd5, "VoChong", c59fda5b7e52d252331836606f4500d0d,
-                "GioiTinhDongSuDung", c79e117a7e851d546cbe2e1b5a8f16df6, "DN", c0d8e4d3136ca24370f8971558c94b239, "MSDanToc1", c509fea55960192f4e16a31ab5351a262, "MSDanToc2", ce0ffb11bc4afdee66b71ad18959c3141, "Gioi_Tinh", cba8e877c8437b975307cb67eff0b0d48 };
+            return new object[] { "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56, "HO_CSD", txtHoCSD, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1, "LoaiGiayTo1", cboLoaiGiayTo1,
+                "So_CMND", c348b9327a2d522bb491fda63df28304c, "Ngay_cap", txtNgayCapCMND, "Cap_Tai", txtCapTai, "Nam_Sinh", txtNamSinhCSD, "So_HoKhau", txtSoHoKhau,
+                "NgayCapHK", txtNgayCapHoKhau, "Dia_danho", c2d4652a04c0137ffeb81320650f9e4aa, "DIA_CHI", txtDiaChiCSD, "HO_TEN(V/C)", txtHoTenVC,
+                "HoTenVoChong", txtHoTenVC, "DiaChiVC", txtDiaChiVC, "NamSinhVC", txtNamSinhVC, "LoaiGiayTo2", cboLoaiGiayTo2,
+                "CMNDVC", txtCMNDVC, "NgayCapVC", txtNgayCapVC, "CapTaiVC", txtCapTaiVC, "SoNha", txtSoNhaCSD, "TenTC", txtTenToChuc,
+                "DongChuSuDung", chkDongChuSD, "QuocTich", txtQuocTichCSD, "NgheNghiep", txtNgheNghiep, "QuocTichVC", txtQuocTichVC,
+                "NamMat", txtNamMatCSD, "NamMatVC", txtNamMatVC, "DienThoai", txtDienThoai, "CHUHO", c177617d8ff073658599be1841db9bcd5, "VoChong", chkVoChongCSD,
+                "GioiTinhDongSuDung", chkGioiTinhDongSD, "DN", chkDaDangKy, "MSDanToc1", cboDanTocCSD, "MSDanToc2", cboDanTocVC, "Gioi_Tinh", cba8e877c8437b975307cb67eff0b0d48 };
         }
 
         private object[] CotToChuc()
         {
-            return new object[] { "MA_DTSD", c68229005153e70c7db4b9dfb7b7e6662, "HO_CSD", c353a903ec562ac5833c8d1b80e10181b, "TenTC", c353a903ec562ac5833c8d1b80e10181b, "LoaiGiayTo1", cae701dbd7f2d3615a574eb972b179496,
-                "Ngay_cap", ca80b1ef18d5bf0789070e97cb93d37e3, "Cap_Tai", c0dd6438435e4d7e18878c4b28c133c0d, "Dia_danho", c725f49526e9ce6247f3345d0173e3515, "DIA_CHI", c88ee9e8afbb622df673c9781fb636505, "SoNha", c82296e3e34ca3eb1b186883726c093c9,
-                "DienThoai", c8fb91b48f3f69b8f04d971afa3e4d3fc, "DN", c6ba071c3daf83763f233c03d1f60b606 };
+            return new object[] { "MA_DTSD", txtMaDTSDTC, "HO_CSD", txtTenToChuc, "TenTC", txtTenToChuc, "LoaiGiayTo1", cboLoaiGiayToTC,
+                "Ngay_cap", txtNgayCapTC, "Cap_Tai", txtCapTaiTC, "Dia_danho", cboDiaDanhTC, "DIA_CHI", txtDiaChiTC, "SoNha", txtSoNhaTC,
+                "DienThoai", txtDienThoaiTC, "DN", chkDaDangKyTC };
         }
 
         // MucDichSuDung columns of the parcel's first, second and third land use (the boxes of
         // updatemucdichsudung_diachi, _bd and _chinhly).
         private object[] CotMucDich(int i)
         {
-            if (i == 0) return new object[] { "MSMucDichSuDung", c846a06dde36d3adefcbf9825f9945e6c, "MucDichSuDung", cd6dd7de756234320d0e3d69744e1dc93, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9,
-                "MucDichSuDungGCN", ccfa378ea4fdb733f4c4308a08d81babd, "MucDichSuDungQuyHoach", cd619d45efeeb3afe12bc6dbe62dd84c1, "MucDichSuDungChiTiet", c1002a0857f2452406fe5dfe845246680,
-                "HanSuDung", ca10e9fbe5fdf0a1ccce368afe4d3452e, "NguonGoc", c12c86e5dc81ba5f0ee5f3587293fa9b0, "SuDungChung", chkSuDungChung1, "MucDichChinh", chkMucDichChinh1 };
-            if (i == 1) return new object[] { "MSMucDichSuDung", c073d0d2d8e0230939f2ba20928141560, "MucDichSuDung", c7c139174acdd2b2de50ea346c3f59d36, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf,
-                "MucDichSuDungGCN", caa6641fff6af0cfc53da3ac92c0e86cd, "MucDichSuDungQuyHoach", ca1dbc5a9649fdec50dcd2a8838cdb18d, "MucDichSuDungChiTiet", cc30ae90176282c6924fa5187f3fc02c5,
-                "HanSuDung", c00c01b3e5bdf672d9253d84d0cd1d97a, "NguonGoc", c5113bd5d06ed5283d0d18d1a89597e84, "SuDungChung", chkSuDungChung2, "MucDichChinh", chkMucDichChinh2 };
-            return new object[] { "MSMucDichSuDung", c568f3b87b0e860eb54ee2eb50476d392, "MucDichSuDung", c720a9365227ed912ade79dd5d2bbf5a5, "DienTich", c35044ffa2c5a73c523e5b3a4e30477eb,
-                "MucDichSuDungGCN", c84ce7db17008d5059e92a8ed10448c8a, "MucDichSuDungQuyHoach", ca23a20c30ffeebb2947be50ab371678c, "MucDichSuDungChiTiet", c5df4883b3630ff1c0afb88062236aed0,
-                "HanSuDung", c1ad8663679961edfab93e71a7bf3fcb1, "NguonGoc", c2a9e8872766a6b8ac3dbb8632f62f480, "SuDungChung", chkSuDungChung3, "MucDichChinh", c6ca11e0be273707afd694ca1cfee6116 };
+            if (i == 0) return new object[] { "MSMucDichSuDung", txtMSMucDich1, "MucDichSuDung", txtMucDich1, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9,
+                "MucDichSuDungGCN", txtMucDichGCN1, "MucDichSuDungQuyHoach", txtMucDichQuyHoach1, "MucDichSuDungChiTiet", txtMucDichChiTiet1,
+                "HanSuDung", txtHanSuDung1, "NguonGoc", txtNguonGoc1, "SuDungChung", chkSuDungChung1, "MucDichChinh", chkMucDichChinh1 };
+            if (i == 1) return new object[] { "MSMucDichSuDung", txtMSMucDich2, "MucDichSuDung", cboMucDich2, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf,
+                "MucDichSuDungGCN", txtMucDichGCN2, "MucDichSuDungQuyHoach", txtMucDichQuyHoach2, "MucDichSuDungChiTiet", txtMucDichChiTiet2,
+                "HanSuDung", txtHanSuDung2, "NguonGoc", cboNguonGocMD2, "SuDungChung", chkSuDungChung2, "MucDichChinh", chkMucDichChinh2 };
+            return new object[] { "MSMucDichSuDung", txtMSMucDich3, "MucDichSuDung", cboMucDich3, "DienTich", txtDienTich3,
+                "MucDichSuDungGCN", txtMucDichGCN3, "MucDichSuDungQuyHoach", txtMucDichQuyHoach3, "MucDichSuDungChiTiet", txtMucDichChiTiet3,
+                "HanSuDung", txtHanSuDung3, "NguonGoc", cboNguonGocMD3, "SuDungChung", chkSuDungChung3, "MucDichChinh", chkMucDichChinh3 };
         }
 
         /// <summary>The owner list: code, surname and name, as FillListView's queries return them.</summary>
@@ -74,7 +74,7 @@ namespace LIS
         {
             if (ca49734c9e40ef933aa0880a99e0ee460.SelectedItems.Count == 0) return;
             cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.SelectedItems[0].Text;
-            cab6d0fe8cf697f9faef86a94612f477d.Text = cec7eedf101f9574d8bcb72188bc4e957;
+            txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
             DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
         }
 
@@ -88,21 +88,21 @@ namespace LIS
             if (tb.Rows.Count == 0) return;
             DataRow r = tb.Rows[0];
             _MaDTSD = r["MA_DTSD"].ToString().Trim();
-            caaeb9205a78f6732a57581184d031b53 = _MaDTSD == "1" ? 1 : 2;
-            Gan(r, caaeb9205a78f6732a57581184d031b53 == 1 ? CotCaNhan() : CotToChuc());
-            if (caaeb9205a78f6732a57581184d031b53 == 1)
-                c5720e3ce5bae2cebcd939b60a5280697.Text = ca91494b75f8b1059bdd4dff005b28719.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+            nLoaiChu = _MaDTSD == "1" ? 1 : 2;
+            Gan(r, nLoaiChu == 1 ? CotCaNhan() : CotToChuc());
+            if (nLoaiChu == 1)
+                c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
             else
             {
-                c5720e3ce5bae2cebcd939b60a5280697.Text = c353a903ec562ac5833c8d1b80e10181b.Text;
-                string strLoai = cae701dbd7f2d3615a574eb972b179496.Text.Trim();
-                ca7fe3d3bb7769bccadea92ea323d2bea.Text = r[strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND"].ToString();
+                c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
+                string strLoai = cboLoaiGiayToTC.Text.Trim();
+                txtSoGiayToTC.Text = r[strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND"].ToString();
             }
-            tabChiTietLydo.SelectedIndex = caaeb9205a78f6732a57581184d031b53 == 1 ? 0 : 1;
+            tabChiTietLydo.SelectedIndex = nLoaiChu == 1 ? 0 : 1;
             QuyenXoaCSD();
             DataTable thua = Bang("Select SH_BD, Ma_Thua From THUADAT Where Ma_CSD = ? and Ma_Xa = ? order by SH_BD, Ma_Thua", strMaCSD, GlobalDefining.strMaXa);
-            cdff1f114554be320f0222af1cb0f78db = thua.Rows.Count > 0 ? thua.Rows[0]["SH_BD"].ToString() : "";
-            c07dd034a42bcba2432f09ccab33788dd = thua.Rows.Count > 0 ? thua.Rows[0]["Ma_Thua"].ToString() : "";
+            strSoTo = thua.Rows.Count > 0 ? thua.Rows[0]["SH_BD"].ToString() : "";
+            strSoThua = thua.Rows.Count > 0 ? thua.Rows[0]["Ma_Thua"].ToString() : "";
             cd180468f29f7a44a748d5f4abd4013d4();
         }
 
@@ -112,9 +112,9 @@ namespace LIS
             Xoa(CotCaNhan());
             Xoa(CotToChuc());
             c5720e3ce5bae2cebcd939b60a5280697.Text = "";
-            ca7fe3d3bb7769bccadea92ea323d2bea.Text = "";
+            txtSoGiayToTC.Text = "";
             // This screen's owners are registered: a new one is added as registered.
-            c0d8e4d3136ca24370f8971558c94b239.Checked = c6ba071c3daf83763f233c03d1f60b606.Checked = true;
+            chkDaDangKy.Checked = chkDaDangKyTC.Checked = true;
         }
 
         /// <summary>The UPDATE of the shown individual, the columns of BuildPersonInsertSql.</summary>
@@ -126,9 +126,9 @@ namespace LIS
         /// <summary>The UPDATE of the shown organisation; its paper number goes to the column its paper type names.</summary>
         private string strUpdateTenTC()
         {
-            string strLoai = cae701dbd7f2d3615a574eb972b179496.Text.Trim();
+            string strLoai = cboLoaiGiayToTC.Text.Trim();
             string strCot = strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND";
-            return " Update CHUSD Set " + ChuoiGan(CotToChuc(), "'3'") + ", Ten_CSD = null, " + strCot + " = " + GiaTriSql(ca7fe3d3bb7769bccadea92ea323d2bea)
+            return " Update CHUSD Set " + ChuoiGan(CotToChuc(), "'3'") + ", Ten_CSD = null, " + strCot + " = " + GiaTriSql(txtSoGiayToTC)
                 + " Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
@@ -143,14 +143,14 @@ namespace LIS
         private void cd180468f29f7a44a748d5f4abd4013d4()
         {
             c6706a10fb19f48a1fc3486f0c150b8fe();
-            DataTable thua = Bang("Select * From THUADAT Where Ma_Xa = ? and SH_BD = ? and Ma_Thua = ?", GlobalDefining.strMaXa, So(cdff1f114554be320f0222af1cb0f78db), So(c07dd034a42bcba2432f09ccab33788dd));
+            DataTable thua = Bang("Select * From THUADAT Where Ma_Xa = ? and SH_BD = ? and Ma_Thua = ?", GlobalDefining.strMaXa, So(strSoTo), So(strSoThua));
             if (thua.Rows.Count > 0)
-                Gan(thua.Rows[0], new object[] { "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436, "Ma_Thua", c5f960efb419c9076bf09d5592f3716ac, "Dien_Tich", cafb9eade60ab42478196817c8e739b32, "ToCu", txtToBanDoCu,
+                Gan(thua.Rows[0], new object[] { "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436, "Ma_Thua", txtSoThua, "Dien_Tich", txtDienTichThua, "ToCu", txtToBanDoCu,
                     "ThuaCu", txtSoThuaCu, "SoPhatHanhGCN", txtSoPhatHanh, "SoGCN", txtSoGiayChungNhan });
             DataTable md = Bang("Select * From MucDichSuDung Where MSXa = ? and SoHieuToBanDo = ? and SoThuTuThua = ? order by MSMucDichSuDung",
-                GlobalDefining.strMaXa, So(cdff1f114554be320f0222af1cb0f78db), So(c07dd034a42bcba2432f09ccab33788dd));
+                GlobalDefining.strMaXa, So(strSoTo), So(strSoThua));
             for (int i = 0; i < md.Rows.Count && i < 3; i++) Gan(md.Rows[i], CotMucDich(i));
-            ca773cf0f5b3b80b092c4f576e423acdc.Visible = md.Rows.Count > 1;
+            grpMucDich2.Visible = md.Rows.Count > 1;
             pnlMucDich3.Visible = md.Rows.Count > 2;
             cb67266f580f484fc8d9cf6f72334d032 = thua.Rows.Count > 0;
             LoadDataGrid();
@@ -159,7 +159,7 @@ namespace LIS
         /// <summary>Blanks the parcel and its land uses for a new parcel; the parcel in use stays chosen.</summary>
         private void c6706a10fb19f48a1fc3486f0c150b8fe()
         {
-            foreach (TextBox t in new TextBox[] { cf28f71da7300a4ac9d1cf835f42eb436, c5f960efb419c9076bf09d5592f3716ac, cafb9eade60ab42478196817c8e739b32, txtToBanDoCu, txtSoThuaCu, txtSoPhatHanh, txtSoGiayChungNhan })
+            foreach (TextBox t in new TextBox[] { cf28f71da7300a4ac9d1cf835f42eb436, txtSoThua, txtDienTichThua, txtToBanDoCu, txtSoThuaCu, txtSoPhatHanh, txtSoGiayChungNhan })
                 t.Text = "";
             for (int i = 0; i < 3; i++) Xoa(CotMucDich(i));
         }
@@ -170,23 +170,23 @@ namespace LIS
         /// </summary>
         private void c8d97d99bd6a5096f20e377bc13fc42c0(bool bCapNhat)
         {
-            string strMaMDSD = cd6dd7de756234320d0e3d69744e1dc93.Text.Trim();
-            if (ca773cf0f5b3b80b092c4f576e423acdc.Visible && c7c139174acdd2b2de50ea346c3f59d36.Text.Trim() != "") strMaMDSD += "+" + c7c139174acdd2b2de50ea346c3f59d36.Text.Trim();
-            if (pnlMucDich3.Visible && c720a9365227ed912ade79dd5d2bbf5a5.Text.Trim() != "") strMaMDSD += "+" + c720a9365227ed912ade79dd5d2bbf5a5.Text.Trim();
+            string strMaMDSD = txtMucDich1.Text.Trim();
+            if (grpMucDich2.Visible && cboMucDich2.Text.Trim() != "") strMaMDSD += "+" + cboMucDich2.Text.Trim();
+            if (pnlMucDich3.Visible && cboMucDich3.Text.Trim() != "") strMaMDSD += "+" + cboMucDich3.Text.Trim();
             if (bCapNhat)
             {
                 Lenh("Update THUADAT Set Dien_Tich = ?, Ma_MDSD = ? Where Ma_Xa = ? and SH_BD = ? and Ma_Thua = ?",
-                    So(cafb9eade60ab42478196817c8e739b32.Text), strMaMDSD, GlobalDefining.strMaXa, So(cdff1f114554be320f0222af1cb0f78db), So(c07dd034a42bcba2432f09ccab33788dd));
-                if (c846a06dde36d3adefcbf9825f9945e6c.Text != "") c372bf4d2ae6bb1101031e4284f567d82.DoSQL(updatemucdichsudung_diachi());
-                if (c073d0d2d8e0230939f2ba20928141560.Text != "") c372bf4d2ae6bb1101031e4284f567d82.DoSQL(updatemucdichsudung_bd());
-                if (c568f3b87b0e860eb54ee2eb50476d392.Text != "") c372bf4d2ae6bb1101031e4284f567d82.DoSQL(updatemucdichsudung_chinhly());
+                    So(txtDienTichThua.Text), strMaMDSD, GlobalDefining.strMaXa, So(strSoTo), So(strSoThua));
+                if (txtMSMucDich1.Text != "") oProcessDB.DoSQL(updatemucdichsudung_diachi());
+                if (txtMSMucDich2.Text != "") oProcessDB.DoSQL(updatemucdichsudung_bd());
+                if (txtMSMucDich3.Text != "") oProcessDB.DoSQL(updatemucdichsudung_chinhly());
             }
             else
             {
                 Lenh("Insert into THUADAT(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values(?, ?, ?, ?, ?, ?, ?)",
-                    GlobalDefining.strMaXa, cec7eedf101f9574d8bcb72188bc4e957, So(cf28f71da7300a4ac9d1cf835f42eb436.Text), So(c5f960efb419c9076bf09d5592f3716ac.Text), So(cafb9eade60ab42478196817c8e739b32.Text), strMaMDSD, true);
-                cdff1f114554be320f0222af1cb0f78db = cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim();
-                c07dd034a42bcba2432f09ccab33788dd = c5f960efb419c9076bf09d5592f3716ac.Text.Trim();
+                    GlobalDefining.strMaXa, cec7eedf101f9574d8bcb72188bc4e957, So(cf28f71da7300a4ac9d1cf835f42eb436.Text), So(txtSoThua.Text), So(txtDienTichThua.Text), strMaMDSD, true);
+                strSoTo = cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim();
+                strSoThua = txtSoThua.Text.Trim();
                 LuuMucDichSuDung();
             }
             cd180468f29f7a44a748d5f4abd4013d4();

@@ -10,7 +10,7 @@ namespace LIS
     public class FrmDanhSachChuaNopDon : System.Windows.Forms.Form
     {
         private Components.ProcessData oFunc;
-        private A.cd5b09e995256779c43dc733a4221ac8f oFunc2;
+        private A.ThongTinXa oFunc2;
         private string strMaTinh;
         private string strMaHuyen;
         private string strMaXa;
@@ -45,7 +45,7 @@ namespace LIS
             InitializeComponent();
             #region[ FrmDanhSachChuaNopDon ]
 		oFunc=new Components.ProcessData();
-		oFunc2= new A.cd5b09e995256779c43dc733a4221ac8f();
+		oFunc2= new A.ThongTinXa();
 		// Khởi tạo các giá trị cho thanh Progress Bar
 		prbar.Minimum = 0;
 		prbar.Maximum = 100;

@@ -87,7 +87,7 @@ namespace LIS
                     c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                     // The result is ignored. A failed statement does not stop the loop or change
                     // the final message.
-                    bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                    bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                     // The bar counts rows cyclically rather than showing a percentage. It wraps to
                     // 0 after 100. Value++ throws if it would pass the bar's Maximum, so Maximum
                     // must be at least 100.
@@ -126,11 +126,11 @@ namespace LIS
             string nguongoc = "";
             string ykienvanphong = "";
             c3a5284bda04829d1197efa2211707da5 = "SELECT * from THUADAT Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' order by SH_BD,Ma_Thua";
-            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
             // When the query returns no table, the bar stays visible and no message is shown.
-            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable ThuaDat = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable ThuaDat = this.oProcessDB.oDataSet.Tables[0];
                 if (ThuaDat.Rows.Count > 0)
                 {
                     foreach (DataRow row in ThuaDat.Rows)
@@ -151,7 +151,7 @@ namespace LIS
                                     // Stored values with surrounding blanks therefore match no
                                     // row.
                                     c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                    bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                    bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                                 }
                             }
                         }
@@ -229,7 +229,7 @@ namespace LIS
                                 // Every branch starts the SET list with NguonGocTat, so appending
                                 // the WHERE clause here always yields a complete statement.
                                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                             }
                         }
                         //Update Progressbar
@@ -282,10 +282,10 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         // This replaces oDataSet on every sheet row, so only one parcel lookup is
                         // held at a time.
-                        this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
-                        if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                        this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+                        if (this.oProcessDB.oDataSet.Tables.Count > 0)
                         {
-                            DataTable ThuaDat = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                            DataTable ThuaDat = this.oProcessDB.oDataSet.Tables[0];
                             if (ThuaDat.Rows.Count > 0)
                             {
                                 foreach (DataRow row1 in ThuaDat.Rows)
@@ -343,7 +343,7 @@ namespace LIS
                                             }
                                         }
                                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row1["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row1["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                        bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                        bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                                     }
                                 }
                             }
@@ -435,7 +435,7 @@ namespace LIS
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
                         }
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                        bool bl = this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                        bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                     }
                     if (c01ae082b3568a4efd730726a776ad768.Value < 100)
                     {
@@ -470,10 +470,10 @@ namespace LIS
             // An owner with several parcels is updated once per parcel. Because of this ordering,
             // the parcel with the highest SH_BD and then Ma_Thua decides the final Ma_DTSD.
             c3a5284bda04829d1197efa2211707da5 += " ORDER BY  SH_BD, Ma_Thua ";
-            this.c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            this.oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable cbl_table = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable cbl_table = this.oProcessDB.oDataSet.Tables[0];
                 if (cbl_table.Rows.Count > 0)
                 {
                     for (int i = 0; i < cbl_table.Rows.Count; i++)
@@ -493,7 +493,7 @@ namespace LIS
 
                         c3a5284bda04829d1197efa2211707da5 = "Update ChuSD set Ma_DTSD = '" + SqlText(nguongoctat) + "'";
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        this.c372bf4d2ae6bb1101031e4284f567d82.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                        this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                         //Update Progressbar
                         if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
                         {

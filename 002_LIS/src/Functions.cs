@@ -10,7 +10,7 @@ namespace LIS
     /// </summary>
     public class Functions
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
 
         /// <summary>One item a row: the first column is the item text, the other columns its subitems (A.CommonFunction.fillDataGrid).</summary>
         public void ShowlistView(ListView lvw, DataTable dt) { new A.CommonFunction().fillDataGrid(lvw, dt); }
@@ -37,7 +37,7 @@ namespace LIS
         }
 
         /// <summary>The largest owner code in use ("" when there is none).</summary>
-        public string GetMaSo(OleDbConnection oConnect) { return xa.c000b607e6db501303b4416df9812cbcd(oConnect); }
+        public string GetMaSo(OleDbConnection oConnect) { return xa.GetMaxMaCSD(oConnect); }
 
         public string GetMaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
         public string GetMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }

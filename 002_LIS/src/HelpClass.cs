@@ -7,11 +7,11 @@ namespace LIS
     /// <summary>
     /// Reads the settings and totals of the chosen commune (GlobalDefining.strMaXa) that
     /// FrmChuaDangKy shows and prints, on a connection its caller has opened. Place names and codes
-    /// come from A.cd5b09e995256779c43dc733a4221ac8f; a value the database does not hold is "".
+    /// come from A.ThongTinXa; a value the database does not hold is "".
     /// </summary>
     public class HelpClass
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
 
         /// <summary>Province code of the commune.</summary>
         public string strTaiCauHinh_RangBuoc1(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
@@ -56,7 +56,7 @@ namespace LIS
         /// <summary>First value of a query on the chosen commune; "" when the read fails.</summary>
         private static string Doc(OleDbConnection oConnect, string sql)
         {
-            return A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, sql, GlobalDefining.strMaXa ?? "");
+            return A.ThongTinXa.DocGiaTri(oConnect, sql, GlobalDefining.strMaXa ?? "");
         }
     }
 }

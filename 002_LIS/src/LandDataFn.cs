@@ -9,7 +9,7 @@ namespace LIS
     /// </summary>
     public class cFn
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
         /// <summary>The screen's title: "Xã A - Huyện B - Tỉnh C".</summary>
         public string GetTenKhoa(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         /// <summary>No such setting is kept in this database: empty (the screen stores it and reads it nowhere).</summary>

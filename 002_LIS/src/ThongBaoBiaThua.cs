@@ -4,9 +4,9 @@ namespace LIS
 {
     /// <summary>
     /// The chosen commune's title, codes and names (local Xa, Huyen and Tinh tables) for the transfer screen
-    /// frmUViLIS, in the order frmViLis reads the same values through A.cd5b09e995256779c43dc733a4221ac8f.
+    /// frmUViLIS, in the order frmViLis reads the same values through A.ThongTinXa.
     /// </summary>
-    public class ThongBaoBiaThua : A.cd5b09e995256779c43dc733a4221ac8f
+    public class ThongBaoBiaThua : A.ThongTinXa
     {
         public string _gl_GetMaMaxInBangMa(OleDbConnection oConnect) { return Ten7bang(oConnect); }
         public string _gl_GetCMTField(OleDbConnection oConnect) { return Ma7Huyen(oConnect); }

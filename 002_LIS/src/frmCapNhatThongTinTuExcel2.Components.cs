@@ -4,11 +4,11 @@ namespace LIS.Components
 {
     /// <summary>
     /// The chosen commune's title and codes for the Excel update screen, read on a connection
-    /// the caller has opened (see A.cd5b09e995256779c43dc733a4221ac8f).
+    /// the caller has opened (see A.ThongTinXa).
     /// </summary>
     public class LibStrings
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
 
         public string getTableSite(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         public string getMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
@@ -17,7 +17,7 @@ namespace LIS.Components
         /// <summary>The commune's number within its district.</summary>
         public string getMaCSKT(OleDbConnection oConnect) { return xa.ChuyenMa3ChuSoCuaXaSangChuoi(oConnect); }
         /// <summary>The largest owner code in use; new owners are numbered after it.</summary>
-        public string getCongBND(OleDbConnection oConnect) { return xa.c000b607e6db501303b4416df9812cbcd(oConnect); }
+        public string getCongBND(OleDbConnection oConnect) { return xa.GetMaxMaCSD(oConnect); }
     }
 
     /// <summary>Text typed in a sheet, in the form the database keeps (see LIS_Public).</summary>

@@ -9,7 +9,7 @@ namespace LIS
     /// </summary>
     public class Library
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
 
         public string GetMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
         public string GetMaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
@@ -22,7 +22,7 @@ namespace LIS
         }
 
         /// <summary>The seed of new owner codes: the largest owner code in use.</summary>
-        public string GetDonGiaCaoSu(OleDbConnection oConnect) { return xa.c000b607e6db501303b4416df9812cbcd(oConnect); }
+        public string GetDonGiaCaoSu(OleDbConnection oConnect) { return xa.GetMaxMaCSD(oConnect); }
     }
 
     /// <summary>Held by the Excel (Tân Mẫu) update screen; it calls no member of it.</summary>

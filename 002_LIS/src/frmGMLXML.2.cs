@@ -65,12 +65,12 @@ namespace LIS
             // Because of the descending order, row 0 is the newest owner record, and that row
             // alone decides the owner kind below.
             c3a5284bda04829d1197efa2211707da5 += " order by  NguoiTruocBienDongID desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
 
-            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if(oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 
                 // loc ut HO
 
@@ -202,11 +202,11 @@ namespace LIS
                                 c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
                                 c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId";
 
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable dataTable = oProcessDB.oDataSet.Tables[0];
 
                                     if(dataTable.Rows.Count > 0)
                                     {
@@ -235,11 +235,11 @@ namespace LIS
                                 c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
                                 c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1 and laThongTinCuaChuThe = 1 ";
                                 c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable dataTable = oProcessDB.oDataSet.Tables[0];
 
                                     if(dataTable.Rows.Count > 0)
                                     {
@@ -357,11 +357,11 @@ namespace LIS
                                         c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
                                         c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1  and laThongTinCuaChuThe = 0 ";
                                         c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
-                                        c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                        oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-                                        if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                        if(oProcessDB.oDataSet.Tables.Count > 0)
                                         {
-                                            DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                            DataTable dataTable = oProcessDB.oDataSet.Tables[0];
 
                                             if(dataTable.Rows.Count > 0)
                                             {
@@ -589,11 +589,11 @@ namespace LIS
                                 // diaChiId2 ends with the lowest DiaChiId.
                                 c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId desc ";
 
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-                                if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable dataTable = oProcessDB.oDataSet.Tables[0];
 
                                     if(dataTable.Rows.Count > 0)
                                     {
@@ -683,11 +683,11 @@ namespace LIS
 
             c3a5284bda04829d1197efa2211707da5 = " select * from daMucDichSuDungTruocBienDong Where bienDongID = " + _SoSql(bienDongID);
             c3a5284bda04829d1197efa2211707da5 += " order by daMucDichSuDungTruocBienDongID desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if(oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
 
 
 
@@ -734,11 +734,11 @@ namespace LIS
                             c3a5284bda04829d1197efa2211707da5 += " Group by  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
                             c3a5284bda04829d1197efa2211707da5 += " order by  nguonGocGiaoDatId";
 
-                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-                            if(c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            if(oProcessDB.oDataSet.Tables.Count > 0)
                             {
-                                DataTable dataTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                DataTable dataTable = oProcessDB.oDataSet.Tables[0];
 
                                 foreach(DataRow rRow in dataTable.Rows)
                                 {

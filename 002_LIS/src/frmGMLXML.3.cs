@@ -50,10 +50,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " Group by c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu ";
             c3a5284bda04829d1197efa2211707da5 += ",  c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
             c3a5284bda04829d1197efa2211707da5 += " order by SoHieuToBanDo, SoThuTuThua ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                this.ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                this.ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (DataRow row in this.ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
                     writeTextGML(row["ThuaDatID"].ToString(), row["SoHieuToBanDo"].ToString().Trim(), row["SoThuTuThua"].ToString().Trim(), row["SoHieuToBanDoCu"].ToString().Trim(), row["soThuTuThuaCu"].ToString().Trim(), row["DienTich"].ToString(), row["DienTichPhapLy"].ToString(), row["diaChi"].ToString().Trim(), row["inSoLieuCu"].ToString());
@@ -105,10 +105,10 @@ namespace LIS
             // next to each other; the grouping loop below only merges consecutive rows with the
             // same id.
             c3a5284bda04829d1197efa2211707da5 += " order by b.DonDangKyID desc, SoHieuToBanDo, SoThuTuThua ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
-            if (this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = this.c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = this.oProcessDB.oDataSet.Tables[0];
                 string a, sohieuToBanDo, soThuTuThua, sohieuToBanDoOld, soThuTuThuaOld, dienTich, dienTichPhapLy, diaChi, thuaDatID, inSoLieuCu;
                 a = ""; string sohieuToBanDoList;
                 sohieuToBanDoList = "";

@@ -41,11 +41,11 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " Group by a.DonDangKyID, daiDienKhaiTrinhId, a.ngayDangKy, loaiDoiTuongId, a.MaDon, a.maHoSoLuu    ";
             c3a5284bda04829d1197efa2211707da5 += " order by  DonDangKyID desc ";
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             daCoDuLieu = false;
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     DataRow dongDon = ca007686a70c577c326a794043f0fdd3e.Rows[0];
@@ -115,10 +115,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " Group by a.GiayChungNhanID,LoaiGiayChungNhanID, soHieuGiayChungNhan, SoVaoSo, donViCap, MaVach,  ";
             c3a5284bda04829d1197efa2211707da5 += " ngayVaoSo  ";
             c3a5284bda04829d1197efa2211707da5 += " order by  a.GiayChungNhanId";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinGiayChungNhan>");
@@ -194,10 +194,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
             c3a5284bda04829d1197efa2211707da5 += " Group by a.NguoiID, b.GiayChungNhanID, b.ThuaDatID, DangKyThuaID, a.loaiDoiTuongId, a.HoTen2,  a.HoGiaDinh, a.InHoOngBa, b.DaMucDichSuDungID ";
             c3a5284bda04829d1197efa2211707da5 += " order by  DangKyThuaId desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinQuyenSuDungDat>");
@@ -279,10 +279,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
             c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
             c3a5284bda04829d1197efa2211707da5 += " order by  giayChungNhanSauBienDongID desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     DataRow dongBienDong = ca007686a70c577c326a794043f0fdd3e.Rows[0];
@@ -351,10 +351,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
             c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
             c3a5284bda04829d1197efa2211707da5 += " order by  c.giaoDichBaoDamID desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     DataRow dongBienDongBaoDam = ca007686a70c577c326a794043f0fdd3e.Rows[0];
@@ -417,11 +417,11 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
             c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1 ";
             c3a5284bda04829d1197efa2211707da5 += " order by  giaoDichBaoDamID desc ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
 
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinGiaoDichBaoDam>");
@@ -522,12 +522,12 @@ namespace LIS
             sqlThuaDat += " Group by a.ThuaDatID, SoHieuToBanDo,SoHieuToBanDoCu, SoThuTuThua, SoThuTuThuaCu, a.DiaChi, InSolieuCu    ";
             sqlThuaDat += ", DienTich, DienTichPhapLy ";
             sqlThuaDat += " order by  SoHieuToBanDo, SoThuTuThua ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlThuaDat);
+            oProcessDB.ConnectDB(sqlThuaDat);
             daCoDuLieu = false;
             sw.WriteLine("<ThongTinThuaDat>");
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable bangThuaDat = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable bangThuaDat = oProcessDB.oDataSet.Tables[0];
                 string thuaDatId = "";
                 string soHieuToBanDo = "";
                 string soThuTuThua = "";
@@ -592,10 +592,10 @@ namespace LIS
                     c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
                     c3a5284bda04829d1197efa2211707da5 += " Group by a.daMucDichSuDungId, kyHieuMucDich, a.DienTich, a.thoiHanSuDung  ";
                     c3a5284bda04829d1197efa2211707da5 += " order by  a.daMucDichSuDungId";
-                    c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-                    if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                    oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                    if (oProcessDB.oDataSet.Tables.Count > 0)
                     {
-                        ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                        ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                         int soThuTuMucDich = 1;
                         if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                         {
@@ -617,11 +617,11 @@ namespace LIS
                                 sqlPhu += " and a.daMucDichSuDungId = " + dongMucDich["daMucDichSuDungId"].ToString();
                                 sqlPhu += " Group by  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
                                 sqlPhu += " order by  nguonGocGiaoDatId";
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
+                                oProcessDB.ConnectDB(sqlPhu);
 
-                                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                if (oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable bangNguonGoc = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable bangNguonGoc = oProcessDB.oDataSet.Tables[0];
                                     foreach (DataRow dongNguonGoc in bangNguonGoc.Rows)
                                     {
                                         if (bangNguonGoc.Rows.Count > 0)
@@ -719,10 +719,10 @@ namespace LIS
                     sqlPhu += "  a.DiaChiID = b.DiaChiID and b.ThuaDatID =  " + thuaDatId;
                     sqlPhu += " and a.TrangThai = 1 and b.trangThai = 1  ";
                     sqlPhu += " order by  a.DiaChiId ";
-                    c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                    if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                    oProcessDB.ConnectDB(sqlPhu);
+                    if (oProcessDB.oDataSet.Tables.Count > 0)
                     {
-                        DataTable bangDiaChi = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                        DataTable bangDiaChi = oProcessDB.oDataSet.Tables[0];
                         if (bangDiaChi.Rows.Count > 0)
                         {
 
@@ -773,11 +773,11 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " order by  a.NguoiID desc ";
             if (loaiDoiTuong == 0 || loaiDoiTuong == 1 || loaiDoiTuong == 2)
             {
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
                 string diaChiChu = "";
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                     {
                         sw.WriteLine("   <ThongTinCaNhan>");
@@ -815,10 +815,10 @@ namespace LIS
                             sqlPhu += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + dongNguoi["NguoiID"].ToString();
                             sqlPhu += " and a.TrangThai = 1 and b.trangThai = 1  ";
                             sqlPhu += " order by  a.DiaChiId";
-                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            oProcessDB.ConnectDB(sqlPhu);
+                            if (oProcessDB.oDataSet.Tables.Count > 0)
                             {
-                                DataTable bangDiaChiNguoi = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                DataTable bangDiaChiNguoi = oProcessDB.oDataSet.Tables[0];
                                 if (bangDiaChiNguoi.Rows.Count > 0)
                                 {
 
@@ -842,10 +842,10 @@ namespace LIS
                             sqlPhu += "  NguoiID =  " + dongNguoi["NguoiID"].ToString();
                             sqlPhu += " and TrangThai = 1 and laThongTinCuaChuThe = 1 ";
                             sqlPhu += " order by  ThongTinBoSungId";
-                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            oProcessDB.ConnectDB(sqlPhu);
+                            if (oProcessDB.oDataSet.Tables.Count > 0)
                             {
-                                DataTable bangGiayTo = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                DataTable bangGiayTo = oProcessDB.oDataSet.Tables[0];
                                 if (bangGiayTo.Rows.Count > 0)
                                 {
                                     foreach (DataRow dongGiayTo in bangGiayTo.Rows)
@@ -908,10 +908,10 @@ namespace LIS
                                 sqlPhu += "  NguoiID =  " + dongNguoi["NguoiID"].ToString();
                                 sqlPhu += " and TrangThai = 1  and laThongTinCuaChuThe = 0 ";
                                 sqlPhu += " order by  ThongTinBoSungId";
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                oProcessDB.ConnectDB(sqlPhu);
+                                if (oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable bangGiayTo2 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable bangGiayTo2 = oProcessDB.oDataSet.Tables[0];
                                     if (bangGiayTo2.Rows.Count > 0)
                                     {
                                         
@@ -1047,10 +1047,10 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
                 c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
                 c3a5284bda04829d1197efa2211707da5 += " order by  a.NguoiID ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                     {
                         coToChuc = true;
@@ -1079,10 +1079,10 @@ namespace LIS
                             sqlPhu += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + dongToChuc["NguoiID"].ToString();
                             sqlPhu += " and a.TrangThai = 1 and b.trangThai = 1  ";
                             sqlPhu += " order by  a.DiaChiId desc ";
-                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            oProcessDB.ConnectDB(sqlPhu);
+                            if (oProcessDB.oDataSet.Tables.Count > 0)
                             {
-                                DataTable bangDiaChiToChuc = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                DataTable bangDiaChiToChuc = oProcessDB.oDataSet.Tables[0];
                                 if (bangDiaChiToChuc.Rows.Count > 0)
                                 {
 
@@ -1131,10 +1131,10 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += " Group by NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
                 c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
                 c3a5284bda04829d1197efa2211707da5 += " order by  NguoiID ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                     {
                         if (coToChuc == false)
@@ -1167,10 +1167,10 @@ namespace LIS
                             sqlPhu += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + dongNhanTheChap["NguoiID"].ToString();
                             sqlPhu += " and a.TrangThai = 1 and b.trangThai = 1  ";
                             sqlPhu += " order by  a.DiaChiId desc ";
-                            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(sqlPhu);
-                            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                            oProcessDB.ConnectDB(sqlPhu);
+                            if (oProcessDB.oDataSet.Tables.Count > 0)
                             {
-                                DataTable bangDiaChiNhan = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                DataTable bangDiaChiNhan = oProcessDB.oDataSet.Tables[0];
                                 if (bangDiaChiNhan.Rows.Count > 0)
                                 {
 
@@ -1233,11 +1233,11 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiID ";
 
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             daCoDuLieu = false;
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (DataRow dongDiaChiXuat in ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
                     if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
@@ -1280,11 +1280,11 @@ namespace LIS
                 c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiID ";
 
 
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
                 daCoDuLieu = false;
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                     foreach (DataRow dongDiaChiNhanXuat in ca007686a70c577c326a794043f0fdd3e.Rows)
                     {
                         if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
@@ -1339,11 +1339,11 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " Group by  a.hoSoQuetId, soHoSo, soBienNhan ";
             c3a5284bda04829d1197efa2211707da5 += " order by  a.hoSoQuetId ";
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             daCoDuLieu = false;
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
                     sw.WriteLine("  <ThongTinHoSoQuet>");
@@ -1369,12 +1369,12 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.TrangThai = 1  and td.TrangThai = 1 ";
                         c3a5284bda04829d1197efa2211707da5 += " Group by  ";
                         c3a5284bda04829d1197efa2211707da5 += "  c.FileName, c.GhiChu,  PaperID  ";
-                        c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                        oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
                         daCoDuLieu = false;
 
-                        if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                        if (oProcessDB.oDataSet.Tables.Count > 0)
                         {
-                            DataTable bangChiTiet = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                            DataTable bangChiTiet = oProcessDB.oDataSet.Tables[0];
                             if (bangChiTiet.Rows.Count > 0)
                             {
                                 foreach (DataRow dongChiTiet in bangChiTiet.Rows)

@@ -154,11 +154,11 @@ namespace LIS
                                 this.c3a5284bda04829d1197efa2211707da5 = "Select a.Ho_CSD, a.Ten_CSD, a.So_CMND, b.* from ChuSd a, ThuaDat b Where a.Ma_Xa = b.Ma_Xa and a.Ma_CSD = b.Ma_CSD ";
                                 this.c3a5284bda04829d1197efa2211707da5 += " and a.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                                 this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SH_BD = " + iToBanDo + " and Ma_Thua = " + iSoThuaDat + "";
-                                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
                                 ////
-                                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                                if (oProcessDB.oDataSet.Tables.Count > 0)
                                 {
-                                    DataTable oSourceTable = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                                    DataTable oSourceTable = oProcessDB.oDataSet.Tables[0];
                                     if (oSourceTable.Rows.Count > 0)
                                     {
                                         // ProcessAndPut Xu ly Ten Quet va Dua Vao Database
@@ -352,7 +352,7 @@ namespace LIS
                                         if(sothu0!=0)
                                         {
 
-                                            isOK = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                                            isOK = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                                        
                                         if (isOK == false)
                                         {
@@ -404,7 +404,7 @@ namespace LIS
                                                 strSql = c3a5284bda04829d1197efa2211707da5 + ", " + stt;
                                                 strSql = strSql + ", '" + r[col].ToString().Replace("'", "''") + "'";
                                                 strSql = strSql + ", '" + sPath.Replace("'", "''") + "')";
-                                                c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSql);
+                                                oProcessDB.DoSQL(strSql);
                                                 stt++;
                                             }
                                         }

@@ -183,12 +183,12 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5  + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
 
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             // The result is read from oDataSet.Tables[0] after ConnectDB. No table or no rows
             // means false.
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tablechuki = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tablechuki = oProcessDB.oDataSet.Tables[0];
                 if (tablechuki.Rows.Count > 0)
                 {
                     Existed = true;
@@ -205,10 +205,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "SELECT Max(MSHoSoQuet) as maxHoSoQuet from HoSoQuet";
 
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tablechuki = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tablechuki = oProcessDB.oDataSet.Tables[0];
                 if (tablechuki.Rows.Count > 0)
                 {
                     DataRow tablechuki1 = tablechuki.Rows[0];
@@ -243,10 +243,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
 
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tablechuki = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tablechuki = oProcessDB.oDataSet.Tables[0];
                 if (tablechuki.Rows.Count > 0)
                 {
                     DataRow tablechuki1 = tablechuki.Rows[0];

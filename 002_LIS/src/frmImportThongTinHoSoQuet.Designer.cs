@@ -26,7 +26,7 @@ namespace LIS
         private RadioButton rdobxmachinevien { get { return rbSoHieu; } }
         private GroupBox c7bd75937939cb44d7be301006fa8fda7 { get { return groupBox2; } }
         private System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
-        private LIS.Components.ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return ProcessData; } }
+        private LIS.Components.ProcessData oProcessDB { get { return ProcessData; } }
         private LIS.Components.ProcessData p { get { return ProcessData; } }
         private string c3a5284bda04829d1197efa2211707da5 { get { return strSQL; } set { strSQL = value; } }
         private string sTenDiaPhuong { get { return lblHuyen.Text; } }

@@ -33,7 +33,7 @@ namespace LIS
             progBar.Step = 1;
             progBar.Visible = false;
             databaseConnection.OpenConnect();
-            strKoODay = new A.cd5b09e995256779c43dc733a4221ac8f().Ten7Xa(databaseConnection.oConnect);
+            strKoODay = new A.ThongTinXa().Ten7Xa(databaseConnection.oConnect);
             databaseConnection.oConnect.Close();
         }
 

@@ -35,17 +35,17 @@ namespace LIS
                 // column that already exists does not stop the import. They must run before the
                 // updates and inserts below, which write to these columns.
                 c3a5284bda04829d1197efa2211707da5 = "alter table ThuaDat add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua0 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua0 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ToBDCu text(250) NULL";
-                bool ketQua1 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua1 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ThuaDatCu text(250) NULL";
-                bool ketQua2 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua2 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add DienTichCu Double Null";
-                bool ketQua3 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua3 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua4 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua4 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add DaDKTongHopTrinh YesNo Null";
-                bool ketQua5 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool ketQua5 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
 
                 foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
                 {
@@ -85,13 +85,13 @@ namespace LIS
                         // The owner is looked up by map sheet and parcel. The CHUSD update runs
                         // only when an owner code comes back, but the ThuaDat update below runs
                         // either way.
-                        ma_CSD = c7f6b9ce38181e8927a92078212694b6b.Ma_CSDTheoMaBDMaThua(c372bf4d2ae6bb1101031e4284f567d82.oConnect, row[6].ToString().Trim(), row[7].ToString().Trim());
+                        ma_CSD = c7f6b9ce38181e8927a92078212694b6b.Ma_CSDTheoMaBDMaThua(oProcessDB.oConnect, row[6].ToString().Trim(), row[7].ToString().Trim());
                         if (ma_CSD != string.Empty)
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Update CHUSD Set ";
                             // The same checkbox drives DN on the owner and DaDKTongHopTrinh on the
                             // parcel, so the two flags are set together.
-                            if (c46cff620d144093f01ed9be1be6065df.Checked == true)
+                            if (chkCapNhatMDSD.Checked == true)
                             {
                                 c3a5284bda04829d1197efa2211707da5 += " DN =  true ";
                             }
@@ -108,7 +108,7 @@ namespace LIS
                             // matching parcel in another commune is not touched.
                             c3a5284bda04829d1197efa2211707da5 += " Where Ma_CSD = '" + ma_CSD.Replace("'", "''") + "'";
                             c3a5284bda04829d1197efa2211707da5 += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
                         if (chkDuDieuKienCapGiay.Checked == true)
@@ -120,7 +120,7 @@ namespace LIS
                         {
                             c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  false ";
                         }
-                        if (c46cff620d144093f01ed9be1be6065df.Checked == true)
+                        if (chkCapNhatMDSD.Checked == true)
                         {
                             c3a5284bda04829d1197efa2211707da5 += " ,DaDKTongHopTrinh =  true ";
                         }
@@ -204,7 +204,7 @@ namespace LIS
                         // comparison row below can still be inserted.
                         if (LaSo(row[6].ToString().Trim()) && LaSo(row[7].ToString().Trim()))
                         {
-                            bool ketQua6 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            bool ketQua6 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
 
                         // A comparison row is added only when this map sheet and parcel are not
@@ -327,7 +327,7 @@ namespace LIS
                             }
                             // The LoaiDuLieu value marks rows that came from this Excel import.
                             c3a5284bda04829d1197efa2211707da5 += ",  'DL EXCEL')";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                     }
                     else
@@ -354,7 +354,7 @@ namespace LIS
                 // After the loop, every parcel in the commune that has no LoaiDon gets 3. This
                 // includes parcels not present in the sheet.
                 c3a5284bda04829d1197efa2211707da5 = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 // i counts every row read, including rows skipped after the error prompt.
                 MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i);
                 // Cho bien ProgressBar an di
@@ -381,9 +381,9 @@ namespace LIS
         private void btnXoaTatCa_Click(object sender, EventArgs e)
         {
             c3a5284bda04829d1197efa2211707da5 = "UPDATE  thuadat SET DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             c3a5284bda04829d1197efa2211707da5 = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-            bool ketQua = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            bool ketQua = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             DialogResult traLoi = MessageBox.Show("Đã cập nhật xong dữ liệu!");
         }
         #endregion

@@ -33,7 +33,7 @@ namespace LIS
                 string strDiaDanh = "";
                 string strSoHieuThua = "";
                 c3a5284bda04829d1197efa2211707da5 = "alter table ThuaDat add LoaiHoSo text(250) NULL";
-                Boolean b = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                Boolean b = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 foreach (DataRow dr in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
                 {
                     i = i + 1;
@@ -64,11 +64,11 @@ namespace LIS
                             strHoCSD = "";
                             strTenCSD = "";
                         }
-                        strMaCSD = c7f6b9ce38181e8927a92078212694b6b.MaCSD(c372bf4d2ae6bb1101031e4284f567d82.oConnect, dr[9].ToString().Trim(), dr[8].ToString().Trim());
+                        strMaCSD = c7f6b9ce38181e8927a92078212694b6b.MaCSD(oProcessDB.oConnect, dr[9].ToString().Trim(), dr[8].ToString().Trim());
                         if (strMaCSD != string.Empty)
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Update CHUSD Set ";
-                            if (c46cff620d144093f01ed9be1be6065df.Checked)
+                            if (chkCapNhatMDSD.Checked)
                             {
                                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DN =  true ";
                             }
@@ -132,7 +132,7 @@ namespace LIS
                             }
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + strMaCSD + "'";
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                         //Ghi thông tin vào bảng Thửa Đất.
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
@@ -144,7 +144,7 @@ namespace LIS
                         {
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DuDieuKienCapGiay =  false ";
                         }
-                        if (c46cff620d144093f01ed9be1be6065df.Checked)
+                        if (chkCapNhatMDSD.Checked)
                         {
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,DaDKTongHopTrinh =  true ";
                         }
@@ -253,8 +253,8 @@ namespace LIS
                         {
                             strMaMDSD = dr[14].ToString().Trim();
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , Ma_MDSD = '" + dr[14].ToString().Trim().Replace("'", "''") + "'";
-                            strTenMDSD = c7f6b9ce38181e8927a92078212694b6b.TenMDSD(c372bf4d2ae6bb1101031e4284f567d82.oConnect, strMaMDSD);
-                            strMaLD = c7f6b9ce38181e8927a92078212694b6b.MaLD(c372bf4d2ae6bb1101031e4284f567d82.oConnect, strMaMDSD);
+                            strTenMDSD = c7f6b9ce38181e8927a92078212694b6b.TenMDSD(oProcessDB.oConnect, strMaMDSD);
+                            strMaLD = c7f6b9ce38181e8927a92078212694b6b.MaLD(oProcessDB.oConnect, strMaMDSD);
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , Ma_LD = '" + strMaLD + "'";
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , MDSDKiemKe = '" + strTenMDSD + "'";
                         }
@@ -273,7 +273,7 @@ namespace LIS
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocTat = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[17].ToString().Trim()).Replace("'", "''") + "'";
                             if (dr[16].ToString().Trim() == "")
                             {
-                                strMaNguonGoc = c7f6b9ce38181e8927a92078212694b6b.MaND(c372bf4d2ae6bb1101031e4284f567d82.oConnect, dr[17].ToString().Trim());
+                                strMaNguonGoc = c7f6b9ce38181e8927a92078212694b6b.MaND(oProcessDB.oConnect, dr[17].ToString().Trim());
                                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + strMaNguonGoc + "'";
                             }
                             else
@@ -305,7 +305,7 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + LaySo(dr[9].ToString().Trim(), "NULL") + " and Ma_Thua = " + LaySo(dr[8].ToString().Trim(), "NULL");
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                        Boolean bln = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        Boolean bln = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
 
                         if (TonTaiThuaSoSanh(dr[9].ToString().Trim(), dr[8].ToString().Trim()) == false)
                         {
@@ -418,7 +418,7 @@ namespace LIS
                                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
                             }
                             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  'DL EXCEL')";
-                            b = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            b = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
 
                     }

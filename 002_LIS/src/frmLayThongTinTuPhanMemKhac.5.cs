@@ -31,12 +31,12 @@ namespace LIS
             string strSoHieuBanDo = SoHieuBanDo == null ? null : SoHieuBanDo.Trim().Replace("'", "''");
             string strSoThuTuThua = SoThuTuThua == null ? null : SoThuTuThua.Trim().Replace("'", "''");
             c3a5284bda04829d1197efa2211707da5 = "SELECT * FROM THUADAT WHERE SH_BD= '" + strSoHieuBanDo + "' AND Ma_Thua= '" + strSoThuTuThua + "' and Ma_Xa = '" + strMaXa + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             // Guards against ConnectDB leaving no table in the data set. The parcel counts as
             // present only when at least one row matches.
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dt = oProcessDB.oDataSet.Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     bResult = true;

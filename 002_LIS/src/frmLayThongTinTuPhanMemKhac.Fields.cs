@@ -109,7 +109,7 @@ namespace LIS
         // The check boxes beside the buttons that read them.
         private CheckBox ck_Dong_Duag { get { return chkCapNhatDaDk; } }
         private CheckBox chkXoaTruocKhiXuLy { get { return chkCapNhatLoaiDon; } }
-        private CheckBox c46cff620d144093f01ed9be1be6065df { get { return chkDaDangKy; } }
+        private CheckBox chkCapNhatMDSD { get { return chkDaDangKy; } }
         private CheckBox chkDuDieuKienCapGiay { get { return chkDuDKCG; } }
         private CheckBox c7f4e03161f18cd5272b95908326f22cd { get { return chkCapNhatSoPH; } }
         private CheckBox cc507f9d8012b569d7c390a4ccb3c1ae2 { get { return chkCapNhatNguonGocTat; } }
@@ -131,7 +131,7 @@ namespace LIS
         private ProcessData procdata = new ProcessData();
         private ProcessData data_Access = new ProcessData();
         private ProcessData g_ProcessData = new ProcessData();
-        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 = new ProcessData();
+        private ProcessData oProcessDB = new ProcessData();
 
         // SQL text and the tables read, as each piece names them.
         private string strsql1;

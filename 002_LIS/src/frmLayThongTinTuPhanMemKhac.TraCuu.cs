@@ -65,7 +65,7 @@ namespace LIS
         internal static string Doc(OleDbConnection oConnect, string strSQL, params string[] arrGiaTri)
         {
             OleDbConnection c = oConnect ?? new OleDbConnection(GlobalDefining.sConn);
-            return A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(c, strSQL, Array.ConvertAll(arrGiaTri, s => (object)(s ?? "").Trim()));
+            return A.ThongTinXa.DocGiaTri(c, strSQL, Array.ConvertAll(arrGiaTri, s => (object)(s ?? "").Trim()));
         }
 
         // Owner of a parcel of the commune, by map sheet and parcel number.
@@ -78,7 +78,7 @@ namespace LIS
         public string Get_Ma_CSD(OleDbConnection c, string strToAnh, string strThuaAnh) { return Doc(c, "Select Ma_CSD From ThuaDat Where ThoiHanSoHuu = ? and TenCongTrinhCu = ? and Ma_Xa = ?", strToAnh, strThuaAnh, GlobalDefining.strMaXa); }
 
         // The largest owner code in use; a new owner takes the next one.
-        public string F_MaxCongDon(OleDbConnection c) { return new A.cd5b09e995256779c43dc733a4221ac8f().c000b607e6db501303b4416df9812cbcd(c); }
+        public string F_MaxCongDon(OleDbConnection c) { return new A.ThongTinXa().GetMaxMaCSD(c); }
 
         // The place name of an owner's parcel in the commune.
         public string GetDIA_CHITT(OleDbConnection c, string strMaCSD) { return Doc(c, "Select Dia_Danh From ThuaDat Where Ma_CSD = ? and Ma_Xa = ? and Dia_Danh is not null Order by SH_BD, Ma_Thua", strMaCSD, GlobalDefining.strMaXa); }

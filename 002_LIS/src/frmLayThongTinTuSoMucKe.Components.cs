@@ -8,7 +8,7 @@ namespace LIS.Components
     /// </summary>
     public class Utility
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
 
         public string GetNameDM_Huyen(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         public string GetMaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
@@ -16,7 +16,7 @@ namespace LIS.Components
         public string GetMaLoaiDB(OleDbConnection oConnect) { return xa.Ma7Xa(oConnect); }
         public string GetUnicodeKHSD(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }
         /// <summary>The largest owner code in use; the owners imported are numbered after it.</summary>
-        public string GetMaKHSD(OleDbConnection oConnect) { return xa.c000b607e6db501303b4416df9812cbcd(oConnect); }
+        public string GetMaKHSD(OleDbConnection oConnect) { return xa.GetMaxMaCSD(oConnect); }
     }
 
     /// <summary>A name from the sheet in the form the database keeps (see LIS_Public).</summary>

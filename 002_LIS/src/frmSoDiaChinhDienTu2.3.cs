@@ -63,10 +63,10 @@ namespace LIS
             if (pWhere != "") c3a5284bda04829d1197efa2211707da5 += pWhere;
             // The grid shows rows ordered by sheet, then by parcel.
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + "  order by SoToBanDo, SoThua ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
             // The first result table is renamed so it can be looked up by name on the next line.
-            c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0].TableName = "GiayTo";
-            System.Data.DataTable odt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables["GiayTo"];
+            oProcessDB.oDataSet.Tables[0].TableName = "GiayTo";
+            System.Data.DataTable odt = oProcessDB.oDataSet.Tables["GiayTo"];
             // This must be false before DataSource is set. With it false, only the columns added
             // below appear and not one per database field.
             c451e6b36b08b2ab0da6b8de6811fa394.AutoGenerateColumns = false;
@@ -228,7 +228,7 @@ namespace LIS
                         for (int i1 = t1_value; i1 <= t23_value; i1++)
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                     }
                     else
@@ -236,12 +236,12 @@ namespace LIS
                         if (t23_value > 0)
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua < " + t23_value + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
                         else
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + "  and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         }
 
                     }
@@ -301,7 +301,7 @@ namespace LIS
                         // SQL string literal.
                         strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = '" + c41fd5e478964d10e988a5c3fb1c46836.Text.Trim().Replace("'", "''") + "' where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                         strSQL = strSQL + " and SH_BD = " + t22_value + " and Ma_Thua = " + i1 + "";
-                        c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSQL);
+                        oProcessDB.DoSQL(strSQL);
                     }
                     MessageBox.Show("Đã lưu ngày vào sổ địa chính cho các thửa đất đã chọn !", GlobalDefining.messCaption);
                 }
@@ -312,7 +312,7 @@ namespace LIS
                     {
                         strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = null where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                         strSQL = strSQL + " and SH_BD = " + t22_value + " and Ma_Thua = " + i1 + "";
-                        bool r = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSQL);
+                        bool r = oProcessDB.DoSQL(strSQL);
                     }
                     DialogResult result8 = MessageBox.Show("Đã xóa ngày vào sổ địa chính cho các thửa đất đã chọn !", GlobalDefining.messCaption);
                 }
@@ -328,7 +328,7 @@ namespace LIS
             string pWhere = "";
             // At least one of the five search fields must be filled in. If all are empty, only a
             // prompt is shown and the grid is left unchanged.
-            if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && c9807bb17802c65751aa932ff80975f34.Text.Trim() == string.Empty && c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() == string.Empty)
+            if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() == string.Empty)
             {
                 DialogResult result = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
             }
@@ -355,7 +355,7 @@ namespace LIS
                     pWhere = pWhere + " and  soThua = " + soThua + "  ";
                 }
                 // Certificate numbers match exactly. Quotes are doubled as in the owner filter.
-                if (c9807bb17802c65751aa932ff80975f34.Text.Trim() != string.Empty) pWhere = pWhere + " and  soPhatHanhGCN = '" + c9807bb17802c65751aa932ff80975f34.Text.Trim().Replace("'", "''") + "'  ";
+                if (txtTimSoPhatHanh.Text.Trim() != string.Empty) pWhere = pWhere + " and  soPhatHanhGCN = '" + txtTimSoPhatHanh.Text.Trim().Replace("'", "''") + "'  ";
                 if (c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() != string.Empty) pWhere = pWhere + " and  SoVaoSoGCN = '" + c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim().Replace("'", "''") + "'  ";
                 // No sheet filter is passed, so the search runs across every sheet of the commune.
                 BindDataGrid("", pWhere);

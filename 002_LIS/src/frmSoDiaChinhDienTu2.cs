@@ -21,7 +21,7 @@ namespace LIS
         public frmSoDiaChinhDienTu2()
         {
             InitializeComponent();
-            c372bf4d2ae6bb1101031e4284f567d82 = new ProcessData();
+            oProcessDB = new ProcessData();
             lblTieuDe.Text = GlobalDefining.TenXa + " - " + GlobalDefining.TenHuyen + " - " + GlobalDefining.TenTinh;
             BinDataToListView();
         }
@@ -63,14 +63,14 @@ namespace LIS
 
         #region names the pieces use, pointed at the data object and the controls of the view (.4)
         string c3a5284bda04829d1197efa2211707da5, caff6004c57b0abcacef7a468b1de1a34, strSQL;
-        ProcessData c372bf4d2ae6bb1101031e4284f567d82;
-        ProcessData ocon { get { return c372bf4d2ae6bb1101031e4284f567d82; } }
+        ProcessData oProcessDB;
+        ProcessData ocon { get { return oProcessDB; } }
         DataTable ca007686a70c577c326a794043f0fdd3e, dtThuaDat;
         System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339;
         DataGridView c451e6b36b08b2ab0da6b8de6811fa394 { get { return dgvThuaDat; } }
         ListView c5f9ecba2b7740712f6bfdb74f5050fff { get { return lvwToBanDo; } }
         ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prbar; } }
-        TextBox c9807bb17802c65751aa932ff80975f34 { get { return txtTSoPhatHanhGCN; } }
+        TextBox txtTimSoPhatHanh { get { return txtTSoPhatHanhGCN; } }
         TextBox c3e0d8e6655eeacf61de722d43937b6f6 { get { return txtTSoVaoSo; } }
         TextBox c00b32d0e44409f2c1679a0710febff1d { get { return txtDenThuaSo; } }
         TextBox c7df777321c0fb204483d1da311ed376d { get { return txtTuThuaSo; } }
@@ -94,7 +94,7 @@ namespace LIS
         CheckBox cf0bdae01c7645d2932b44d9d29967afc { get { return chkMau2; } }
         CheckBox cf3163e14237040cc267be8301f55a895 = new CheckBox(), checkBox1 = new CheckBox(), checkBox10 = new CheckBox();
         RadioButton c19521cddbffc9e107fbdd719fa68087a = new RadioButton(), cf21fa7e1b162b6fc3ee4c3fd70bd799e = new RadioButton(), c5fcef9eb1e162bac1d706e8d6d3e1c37 = new RadioButton();
-        string cb6eff59e9c5bd4403f35c4d868a98827 = " m²", n1 = " m²";
+        string strDonViDienTich = " m²", n1 = " m²";
         string c90b15164e7e1c1e697b002f7571d71da { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         string tenDonViHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         Microsoft.Office.Interop.Word.Application oWord1;
@@ -140,10 +140,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
 
-             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-             if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+             oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtTmp1 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
                 int iCountRows = dtTmp1.Rows.Count;    
                 if (iCountRows > 0)
                 {
@@ -195,10 +195,10 @@ namespace LIS
             // only compares each row with the row just before it, so it depends on this order.
             c3a5284bda04829d1197efa2211707da5 += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
 
-             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-             if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+             oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtTmp1 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
                 int iCountRows = dtTmp1.Rows.Count;
 
                
@@ -247,11 +247,11 @@ namespace LIS
                                     // field is added after the number.
                                     if (cc87785250b3f67d90234bdd997db55bb.Checked)
                                     {
-                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                                     }
                                     else
                                     {
-                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str + strDonViDienTich + ")";
                                     }
                                     mDT = mDienTichThua;
                                 }
@@ -288,11 +288,11 @@ namespace LIS
                             str = string.Format("{0:0.0}", mDT);
                             if (cc87785250b3f67d90234bdd997db55bb.Checked)
                             {                                 
-                                mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                             }
                             else
                             {                                
-                                mHanSuDung = mHanSuDung + " (" + str +cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                mHanSuDung = mHanSuDung + " (" + str +strDonViDienTich + ")";
                             }
                         }
                     }
@@ -318,10 +318,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
             c3a5284bda04829d1197efa2211707da5 += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtTmp1 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
                 int iCountRows = dtTmp1.Rows.Count;
 
 
@@ -369,11 +369,11 @@ namespace LIS
                                     mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
                                     if (cc87785250b3f67d90234bdd997db55bb.Checked)
                                     {
-                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                                     }
                                     else
                                     {
-                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                        if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str + strDonViDienTich + ")";
                                     }
                                     // mBoDau records that the last group ended on a change of
                                     // term. In that case the closing step below writes the final
@@ -417,9 +417,9 @@ namespace LIS
                             mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
                             str = string.Format("{0:0.0}", mDT);
                             if (cc87785250b3f67d90234bdd997db55bb.Checked)
-                                mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                             else
-                                mHanSuDung = mHanSuDung + " (" + str + cb6eff59e9c5bd4403f35c4d868a98827 + ")";
+                                mHanSuDung = mHanSuDung + " (" + str + strDonViDienTich + ")";
                         }
                         else
                         {
@@ -446,10 +446,10 @@ namespace LIS
             if (pMaLoaiGCN == "") pMaLoaiGCN = "11";
             c3a5284bda04829d1197efa2211707da5 = "Select TenLoaiGCN  From LoaiGiayCN  Where  MSLoaiGCN = " + pMaLoaiGCN;
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtTmp1 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
                 if (dtTmp1.Rows.Count > 0)
                 {
                     DataRow dtRow = dtTmp1.Rows[0];
@@ -494,7 +494,7 @@ namespace LIS
                     for (int so = mTuThua; so <= mDenThua; so++)
                     {
                         c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua = " + so + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa)+ "'";
-                        bool bRunDelSDC = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                        
                     }
                 }
@@ -504,12 +504,12 @@ namespace LIS
                     {
                         // The condition is "<", so the parcel numbered mDenThua itself is kept.
                         c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua < " + mDenThua + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
-                        bool bRunDelSDC = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                     }
                     else
                     {
                         c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + "  and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
-                        bool bRunDelSDC = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         
                     }
                 }
@@ -544,14 +544,14 @@ namespace LIS
             {
                 // XOA TABLE MucDichSuDung
                 string pSQL1 = "Drop Table MucDichSuDung";
-                bool pUpdate = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(pSQL1);
+                bool pUpdate = oProcessDB.DoSQL(pSQL1);
             }
             catch
             {
 
             }
 
-            bool rs = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(GlobalDefining.strCreateTableMDSD);
+            bool rs = oProcessDB.DoSQL(GlobalDefining.strCreateTableMDSD);
 
         }
         private void drop_tblMDSD()
@@ -560,7 +560,7 @@ namespace LIS
             {
                 // XOA TABLE MucDichSuDung
                 string pSQL1 = "Drop Table MucDichSuDung";
-                c372bf4d2ae6bb1101031e4284f567d82.DoSQL(pSQL1);
+                oProcessDB.DoSQL(pSQL1);
             }
             catch
             {
@@ -643,11 +643,11 @@ namespace LIS
         {
             string[] arrName = new string[4] { "", "", "", "" };
             string strDCSD = "select * from DongChuSuDung Where Ma_CSD = '" + fSqlText(pMaCSD) + "'";
-             c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strDCSD);
-             if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+             oProcessDB.ConnectDB(strDCSD);
+             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 int ii = 0;
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (DataRow r in ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
 
@@ -829,10 +829,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
 
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtTmp1 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
                 int iCountRows = dtTmp1.Rows.Count;
 
 

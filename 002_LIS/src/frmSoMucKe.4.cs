@@ -237,14 +237,14 @@ namespace LIS
             // The placeholder owner must be inserted before parcels are pointed at '-1', so the
             // joins later find a matching CHUSD row. The result of the insert is not checked.
             strSql = "Insert into CHUSD(Ma_Xa,HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + chuanHoaChuoiSql(GlobalDefining.strMaXa) + "','..Thùng rác','..','-1','1') ";//Chu no moi phat sinh, chua xac dinh
-            bool k = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSql);
+            bool k = oProcessDB.DoSQL(strSql);
             // Any owner row counts here, including the placeholder inserted just above.
             strSql = "SELECT SH_BD , ma_Thua  from ThuaDat b where Ma_CSD not in (Select distinct Ma_CSD from ChuSD )";//Chu no moi phat sinh, chua xac dinh
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strSql);
+            oProcessDB.ConnectDB(strSql);
             // When no table comes back, or it holds no rows, nothing is updated.
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dtbDataBuong = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dtbDataBuong = oProcessDB.oDataSet.Tables[0];
                 if (dtbDataBuong.Rows.Count > 0)
                 {
 
@@ -254,7 +254,7 @@ namespace LIS
                         // for this statement to parse.
                         strSql = "Update ThuaDat set Ma_CSD = '-1' Where SH_BD = " + drwDataGhiSo["SH_BD"].ToString();
                         strSql = strSql + " and Ma_Thua = " + drwDataGhiSo["Ma_Thua"].ToString();
-                        bool kd = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSql);
+                        bool kd = oProcessDB.DoSQL(strSql);
                         // Value is kept within 0..100 by resetting to 0 instead of passing 100.
                         // This assumes the bar's Maximum is 100.
                         if (pgrPhanHoi.Value < 100)

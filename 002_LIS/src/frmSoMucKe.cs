@@ -81,7 +81,7 @@ namespace LIS
         ProcessData oLIS { get { return DB; } }
         ProcessData oProcess { get { return DB; } }
         ProcessData oData { get { return DB; } }
-        ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return DB; } }
+        ProcessData oProcessDB { get { return DB; } }
         string strSql, sSql, sSql2, strQuery, strDo;
         int intCount, u;
         ProgressBar prbCuoiTrang { get { return prgBarSoMucKe; } }

@@ -33,10 +33,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " order by  SH_BD, Ma_Thua";
             // The result is read from the first table of the returned DataSet; if there is no
             // table, nothing is updated.
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
                     c3a5284bda04829d1197efa2211707da5 = " Update ThuaDat set ";
@@ -126,10 +126,10 @@ namespace LIS
             {
                 // Survey document details for the current commune, in the order of their own id.
                 c3a5284bda04829d1197efa2211707da5 = " select * from ChiTietTaiLieuDoDac Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "'  order by MSChiTietTaiLieuDoDac ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                     foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
                     {
                         int intTyle = 0;
@@ -226,10 +226,10 @@ namespace LIS
             // and MaLoaiDat.
             c3a5284bda04829d1197efa2211707da5 += " and ( Ma_MDSD = 'LUK(NTS)' or Ma_MDSD = 'NTS(LUK)'  or ma_MDSD = 'ONT+LUK(NTS)' or Ma_MDSD = 'ONT+NTS(LUK)' ) ";
             c3a5284bda04829d1197efa2211707da5 += " order by  SH_BD, Ma_Thua";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
                     string strSQLMDSD = " Update ThuaDat set mucDichSuDungGhep = N'" + EscapeSql(objRow["Ma_MDSD"].ToString()) + "' ";

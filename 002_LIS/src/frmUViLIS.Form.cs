@@ -110,7 +110,7 @@ namespace LIS
         // The pieces' names for the one local database, server result, progress bar, commune box and server commune id.
         private ProcessData myCommon => _objProcessData;
         private ProcessData db => _objProcessData;
-        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 => _objProcessData;
+        private ProcessData oProcessDB => _objProcessData;
         private DataSet ds => _mDataSetLocalSql;
         private DataSet ce1d1e28861b8cc5d04ebe390efecff3c => _mDataSetLocalSql;
         private ProgressBar progBarSoLieu => progressBar1;

@@ -615,13 +615,13 @@ namespace LIS
             { }
             try
             {
-                // This statement goes through DoSQL on c372bf4d2ae6bb1101031e4284f567d82 instead
+                // This statement goes through DoSQL on oProcessDB instead
                 // of CHAY_SQL. It has no IF NOT EXISTS, so on a database that already has Download
                 // it fails, and the catch block or the ignored result leaves the existing table as
                 // it is.
                 c3a5284bda04829d1197efa2211707da5 = "CREATE TABLE Download(MSDownload AUTOINCREMENT PRIMARY KEY, DownloadTime Text(100) null)";
                 // The bool result is assigned to abcxxc and never read.
-                bool abcxxc = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                bool abcxxc = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             }
             catch
             { }

@@ -249,13 +249,13 @@ namespace LIS
         private string GetHoSoID()
         {
             string strGetThuaID = "0";
-            // This reads through c372bf4d2ae6bb1101031e4284f567d82 rather than the helper the
+            // This reads through oProcessDB rather than the helper the
             // other lookups use. NULL from an empty table also ends as "0".
             string strSQL = "SELECT Max(MSXa) as maxThua from HoSoQuet";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strSQL);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(strSQL);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable tblHoSo = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable tblHoSo = oProcessDB.oDataSet.Tables[0];
                 if (tblHoSo.Rows.Count > 0)
                 {
                     if (tblHoSo.Rows[0]["maxThua"].ToString() != "")
@@ -802,13 +802,13 @@ namespace LIS
             // The filter is only the global commune code. The first row's PaperPath is returned,
             // or "" when there is no row or the path is blank.
             c3a5284bda04829d1197efa2211707da5 = " select * from PaperPath Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
-                    DataRow tbl2 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0].Rows[0];
+                    DataRow tbl2 = oProcessDB.oDataSet.Tables[0].Rows[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["PaperPath"].ToString() != "")
                     {
                         strpaperPath = tbl2["PaperPath"].ToString();
@@ -832,13 +832,13 @@ namespace LIS
             // returned, or "" when there is none.
             c3a5284bda04829d1197efa2211707da5 = " select * from HoSoQuet Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
             c3a5284bda04829d1197efa2211707da5 += " ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
                 {
-                    DataRow tbl2 = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0].Rows[0];
+                    DataRow tbl2 = oProcessDB.oDataSet.Tables[0].Rows[0];
                     if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["PaperPath"].ToString() != "")
                     {
                         strpaperPath = tbl2["PaperPath"].ToString();

@@ -22,7 +22,7 @@ namespace LIS
             // DoSQL is not checked, so a missing DangKy table on the first run does not stop the
             // rebuild.
             string strDele = "Drop " + "Table " + "DangKy";
-            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strDele);
+            oProcessDB.DoSQL(strDele);
             string strUpdate = "Select *  into DangKy   From (";
             strUpdate += "   select   b.Ma_Xa as MSXa, a.Ma_CSD as MSChu, SH_BD as SoHieuToBanDo, Ma_Thua as SoThuTuThua, SoPhatHanhGCN as SoPhatHanh, MaVach, SoPhatHanhCu, HanCheQSDD, GhiChu,  DN as DangKy  ";
             strUpdate += "   From  CHUSD   a, THUADAT b    Where  a.Ma_CSD = b.Ma_CSD ";
@@ -32,17 +32,17 @@ namespace LIS
             strUpdate += " Group by b.Ma_Xa ,  a.Ma_CSD , SH_BD , Ma_Thua , SoPhatHanhGCN , MaVach, SoPhatHanhCu, HanCheQSDD, GhiChu, DN ";
             strUpdate += " )";   
 
-            bool bRet = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+            bool bRet = oProcessDB.DoSQL(strUpdate);
 
             // Bo sung so tu bi tri so phat hanh GCN
 
 
             strUpdate = "ALTER TABLE DangKy add  MSDangKy  AutoIncrement ";
-            bool b = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+            bool b = oProcessDB.DoSQL(strUpdate);
             strUpdate = "ALTER TABLE DangKy add  DonDangKy int  null ";
-            bool b1 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+            bool b1 = oProcessDB.DoSQL(strUpdate);
             strUpdate = "Alter Table DangKy Add Constraint MSDangKy Primary Key(MSDangKy)";
-            bool b2 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+            bool b2 = oProcessDB.DoSQL(strUpdate);
 
             // Grouping by commune and certificate number gives each distinct certificate one
             // number. Every DangKy row with that certificate in that commune receives the same
@@ -50,12 +50,12 @@ namespace LIS
             strUpdate = "SELECT  b.Ma_Xa, SoPhatHanhGCN from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa  ";
             strUpdate += " and SoPhatHanhGCN <> '0' and SoPhatHanhGCN is not null  Group by b.Ma_Xa, SoPhatHanhGCN ";
             strUpdate += " order by SoPhatHanhGCN ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strUpdate);
+            oProcessDB.ConnectDB(strUpdate);
             int i = 1;
             long l = 1;
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                System.Data.DataTable myData = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                System.Data.DataTable myData = oProcessDB.oDataSet.Tables[0];
                 if (myData.Rows.Count > 0)
                 {
                     for (i = 1; i < myData.Rows.Count + 1; i++)
@@ -63,7 +63,7 @@ namespace LIS
                         System.Data.DataRow myRow = myData.Rows[i - 1];
                         strUpdate = "Update DangKy set DonDangKy = " + l;
                         strUpdate += " Where SoPhatHanh = '" + myRow["SoPhatHanhGCN"].ToString().Replace("'", "''") + "' and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
-                        c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+                        oProcessDB.DoSQL(strUpdate);
                         l++;
 
                         // The bar goes back to zero once it is above 999, so long runs keep moving
@@ -90,10 +90,10 @@ namespace LIS
                 strUpdate = "SELECT  b.Ma_Xa, SoPhatHanhGCN, SH_BD, Ma_Thua from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
                 strUpdate += " and  (SoPhatHanhGCN = '0' or  SoPhatHanhGCN is null) ";
                 strUpdate += " order by SH_BD, Ma_Thua ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strUpdate);
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                oProcessDB.ConnectDB(strUpdate);
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    System.Data.DataTable myData = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    System.Data.DataTable myData = oProcessDB.oDataSet.Tables[0];
                     if (myData.Rows.Count > 0)
                     {
                         for (i = 1; i < myData.Rows.Count + 1; i++)
@@ -105,7 +105,7 @@ namespace LIS
                             // DonDangKy empty.
                             strUpdate += " Where SoHieuToBanDo = " + sqlNumber(myRow["SH_BD"]) + " and SoThuTuThua = " + sqlNumber(myRow["Ma_Thua"]) + " and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
                             l++;
-                            c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+                            oProcessDB.DoSQL(strUpdate);
 
                             if (c01ae082b3568a4efd730726a776ad768.Value > 999)
                             {
@@ -129,10 +129,10 @@ namespace LIS
                 strUpdate += " and SoPhatHanhCu <> '0' and SoPhatHanhCu is not null and  (SoPhatHanhGCN = '0' or  SoPhatHanhGCN is null) ";
                 strUpdate += "  Group by b.Ma_Xa, SoPhatHanhCu ";
                 strUpdate += " order by SoPhatHanhCu ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strUpdate);
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                oProcessDB.ConnectDB(strUpdate);
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    System.Data.DataTable myData = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    System.Data.DataTable myData = oProcessDB.oDataSet.Tables[0];
                     if (myData.Rows.Count > 0)
                     {
                         for (i = 1; i < myData.Rows.Count + 1; i++)
@@ -141,7 +141,7 @@ namespace LIS
                             strUpdate = "Update DangKy set DonDangKy = " + l;
                             strUpdate += " Where SoPhatHanhCu = '" + myRow["SoPhatHanhCu"].ToString().Replace("'", "''") + "' and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
                             l++;
-                            bool b3 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+                            bool b3 = oProcessDB.DoSQL(strUpdate);
 
                             if (c01ae082b3568a4efd730726a776ad768.Value > 999)
                             {
@@ -165,11 +165,11 @@ namespace LIS
                 strUpdate += " and  (SoPhatHanhGCN = '0' or  SoPhatHanhGCN is null) ";
                 strUpdate += " and  (SoPhatHanhCu = '0' or SoPhatHanhCu is null) ";
                 strUpdate += " order by SH_BD, Ma_Thua ";
-                c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(strUpdate);
+                oProcessDB.ConnectDB(strUpdate);
                 i += 2;
-                if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+                if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    System.Data.DataTable myData = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                    System.Data.DataTable myData = oProcessDB.oDataSet.Tables[0];
                     if (myData.Rows.Count > 0)
                     {
                         for (i = 0; i < myData.Rows.Count; i++)
@@ -177,7 +177,7 @@ namespace LIS
                             System.Data.DataRow myRow = myData.Rows[i];
                             strUpdate = "Update DangKy set DonDangKy = " + l;
                             strUpdate += " Where SoHieuToBanDo = " + sqlNumber(myRow["SH_BD"]) + " and SoThuTuThua = " + sqlNumber(myRow["Ma_Thua"]) + " and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
-                            bool b4 = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strUpdate);
+                            bool b4 = oProcessDB.DoSQL(strUpdate);
                             l++;
 
                             // This phase resets the bar after 99.
@@ -230,10 +230,10 @@ namespace LIS
             }
 
             c3a5284bda04829d1197efa2211707da5 = "Select * from SoDiaChinh where MSXa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' order by soToBanDo, soThua ";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                this.ca007686a70c577c326a794043f0fdd3e = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                this.ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
                 foreach (System.Data.DataRow dr in this.ca007686a70c577c326a794043f0fdd3e.Rows)
                 {
                     // The stored area is the sum of three area fields, rounded to one decimal.

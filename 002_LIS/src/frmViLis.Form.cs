@@ -94,7 +94,7 @@ namespace LIS
 
         // The pieces' names for the one local database, progress bar, commune box and server commune id.
         private ProcessData processData => myUlti;
-        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 => myUlti;
+        private ProcessData oProcessDB => myUlti;
         private ProcessData db => myUlti;
         private ProcessData _oData => myUlti;
         private ProcessData _proc => myUlti;

@@ -26,7 +26,7 @@ namespace LIS
         private SqlDataAdapter da;
         private DataSet ds;  
         private String strMaXa4, strHuyen, strTinh;
-        private A.cd5b09e995256779c43dc733a4221ac8f p;
+        private A.ThongTinXa p;
         public static frmViLis fForm = null;
         private DataTable tbl;
         private Panel panel1;
@@ -101,7 +101,7 @@ namespace LIS
             InitializeComponent();
 
             myUlti = new ProcessData();
-            p = new A.cd5b09e995256779c43dc733a4221ac8f();
+            p = new A.ThongTinXa();
 
             progress.Minimum = 0;
             progress.Maximum = 1000;

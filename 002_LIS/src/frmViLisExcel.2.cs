@@ -18,7 +18,7 @@ namespace LIS
                 // SELECT INTO fails if the table already exists, so it is dropped first. The error
                 // when there is nothing to drop is swallowed.
                 strSql = "Drop Table MucDichSuDung";
-                bool blnCheck = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSql);
+                bool blnCheck = oProcessDB.DoSQL(strSql);
             }
             catch { }
             // Rebuilds MucDichSuDung as the union of up to three slices per parcel and owner row.
@@ -59,14 +59,14 @@ namespace LIS
             strSql = strSql + "      and DienTich2 <>0  and DienTich2 is not null ";
             strSql = strSql + " )";
             // Unlike the drop, a failure here is not caught.
-            bool blCheck = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strSql);
+            bool blCheck = oProcessDB.DoSQL(strSql);
         }
         private void CheckDropTable()
         {
             try
             {
                 string strsql = "Drop Table MucDichSuDung";
-                c372bf4d2ae6bb1101031e4284f567d82.DoSQL(strsql);
+                oProcessDB.DoSQL(strsql);
             }
             catch { }
         }
@@ -78,10 +78,10 @@ namespace LIS
             string TenMDSDGCN = "Giấy chứng nhận quyền sử dụng đất, quyền sở hữu nhà và tài sản gắn liền với đất theo Nghị định 88/2009/NĐ-CP";
             // Single quotes are doubled so the code can sit inside the SQL literal.
             c3a5284bda04829d1197efa2211707da5 = "select TenLoaiGCN From LoaiGiayCN Where MSLoaiGCN = '" + MucDichSuDungGCN.Trim().Replace("'", "''") + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable oTmp = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable oTmp = oProcessDB.oDataSet.Tables[0];
                 try
                 {
                     // Rows[0] throws when the lookup returns no row. The catch then leaves the

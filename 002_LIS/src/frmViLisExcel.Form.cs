@@ -32,7 +32,7 @@ namespace LIS
 
         private string strSQL, strTenXa, strTenHuyen, strTenTinh, strDiaChiXa;
         private ProcessData oDB => DB;
-        private ProcessData c372bf4d2ae6bb1101031e4284f567d82 => DB;
+        private ProcessData oProcessDB => DB;
         private A.DanhMucDungChung cb066ee4b09025552bd3eac95769c36db => clsFuncMgr;
         private ProgressBar progressBar1 => c01ae082b3568a4efd730726a776ad768;
         private Label txtFileName => c462c617952e28f61f1cfa77c8f3dbdef;

@@ -80,10 +80,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "Select Max(DotXetDuyet) as a " +
                     "  From ThuaDat " +
                     " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dt = oProcessDB.oDataSet.Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     DataRow dr = dt.Rows[0];
@@ -105,10 +105,10 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "Select distinct DotXetDuyet " +
                     "  From ThuaDat " +
                     " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dt = oProcessDB.oDataSet.Tables[0];
                 for (int i = 0; i < dt.Rows.Count; i += 1)
                 {
                     DataRow dr = dt.Rows[i];
@@ -143,10 +143,10 @@ namespace LIS
             {
                 c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
             }
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5 + ")");
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5 + ")");
+            if (oProcessDB.oDataSet.Tables.Count > 0)
                     {
-                        DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                        DataTable dt = oProcessDB.oDataSet.Tables[0];
                         if (dt.Rows.Count > 0)
                         {
                             DataRow dr = dt.Rows[0];
@@ -181,10 +181,10 @@ namespace LIS
             {
                 c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
             }
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dt = oProcessDB.oDataSet.Tables[0];
                 iKetQua = dt.Rows.Count;
             }
             return iKetQua.ToString();
@@ -217,10 +217,10 @@ namespace LIS
             }
             // bChoPhepCap is an int and goes in as its decimal digits.
             c3a5284bda04829d1197efa2211707da5 += " and abs(DuDieuKienCapGiay) = " + bChoPhepCap;
-            c372bf4d2ae6bb1101031e4284f567d82.ConnectDB(c3a5284bda04829d1197efa2211707da5);
-            if (c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables.Count > 0)
+            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                DataTable dt = c372bf4d2ae6bb1101031e4284f567d82.oDataSet.Tables[0];
+                DataTable dt = oProcessDB.oDataSet.Tables[0];
                 iKetQua = dt.Rows.Count;
             }
             return iKetQua.ToString();
@@ -242,7 +242,7 @@ namespace LIS
             /// set lại toàn bộ cái lần của thửa này đã rồi set lại theo mới
             c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = 0 "
                 + "Where DotXetDuyet = " + lan.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+            bool ok = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
 
             // Each row sets the round on every parcel of that Ma_CSD in the commune, not on one
             // parcel.
@@ -254,7 +254,7 @@ namespace LIS
                     + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 c3a5284bda04829d1197efa2211707da5 += " and Ma_CSD = '" + lvItem.SubItems[0].Text.Replace("'", "''") + "'";
 
-                bool ok_update = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+                bool ok_update = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
             }
             Hien_cmbLanDK();
             DialogResult r = MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
@@ -287,11 +287,11 @@ namespace LIS
                         int lanXoa;
                         // A cleared round is set to null here but to 0 when a round is resaved, so
                         // both values can mean "no round".
-                        c919b6ce36f4b0f13c689952f21f2f6c4 = "Update ThuaDat set DotXetDuyet = null "
+                        sSQL = "Update ThuaDat set DotXetDuyet = null "
                          + "Where DotXetDuyet = " + (int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL")
                          + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                        bool ok = c372bf4d2ae6bb1101031e4284f567d82.DoSQL(c919b6ce36f4b0f13c689952f21f2f6c4);
+                        bool ok = oProcessDB.DoSQL(sSQL);
                         // After the update the approval list, its count label, the pending list
                         // and the round combo are all reset so none shows the deleted round.
                         cdb50271a58be041ed15a4a207601a8dc.Items.Clear();
@@ -346,7 +346,7 @@ namespace LIS
             string sSHBD = "";
             long soSHBD;
             long soThua;
-            if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty)
+            if (txtTimHo.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty)
             {
                 MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
                 return;
@@ -355,7 +355,7 @@ namespace LIS
             {
                 // Name terms are prefix matches on trimmed columns. Number terms go in a separate
                 // string that LoadChuSD receives as its second argument.
-                if (c40fd02b930d213dea53181f084ca79b7.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ho_CSD) Like '" + c40fd02b930d213dea53181f084ca79b7.Text.Trim().Replace("'", "''") + "%'  ";
+                if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ho_CSD) Like '" + txtTimHo.Text.Trim().Replace("'", "''") + "%'  ";
                 if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ten_CSD) Like '" + c29475bfda9c1985a4e47621636b06f5d.Text.Trim().Replace("'", "''") + "%'  ";
                 // A non-numeric map sheet or parcel number becomes "= NULL", which matches no row
                 // instead of being ignored.

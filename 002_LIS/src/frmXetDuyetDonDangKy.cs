@@ -117,9 +117,9 @@ namespace LIS
         private LIS.Components.MyXPButton btnLuu;
         private System.Windows.Forms.Panel panel4;
         #region names the pieces use, pointed at the data object and the controls of the view (.7)
-        String c3a5284bda04829d1197efa2211707da5, c919b6ce36f4b0f13c689952f21f2f6c4, strSQLStatement, strTruyVanCapXa, sSelect;
+        String c3a5284bda04829d1197efa2211707da5, sSQL, strSQLStatement, strTruyVanCapXa, sSelect;
         System.Data.DataTable tbTam;
-        LIS.Components.ProcessData c372bf4d2ae6bb1101031e4284f567d82 { get { return myProcessData; } }
+        LIS.Components.ProcessData oProcessDB { get { return myProcessData; } }
         LIS.Components.ProcessData accTable { get { return myProcessData; } }
         LIS.Components.ProcessData _oDatatable { get { return myProcessData; } }
         LIS.Components.ProcessData OleDB { get { return myProcessData; } }
@@ -138,7 +138,7 @@ namespace LIS
         System.Windows.Forms.ComboBox txtLanXetDuyet { get { return cboDotCongKhai; } }
         System.Windows.Forms.ComboBox cboTienTo { get { return cboDotCongKhai; } }
         System.Windows.Forms.TextBox cff6c0f95f4678c967703d110caf90fb9 { get { return txtDotXetDuyet; } }
-        System.Windows.Forms.TextBox c40fd02b930d213dea53181f084ca79b7 { get { return txtTHo; } }
+        System.Windows.Forms.TextBox txtTimHo { get { return txtTHo; } }
         System.Windows.Forms.TextBox c29475bfda9c1985a4e47621636b06f5d { get { return txtTTen; } }
         System.Windows.Forms.TextBox c80102b3716ed26f5990a1865f81ac1d5 { get { return txtTToBD; } }
         System.Windows.Forms.TextBox cbed7fe808d6513d92a5f71b93d3a1c49 { get { return txtTThuaSo; } }

@@ -14,7 +14,7 @@ namespace LIS.Tests
     public class ChuaDangKyTests : IDisposable
     {
         const string Xa = "99999";
-        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ho = "ca91494b75f8b1059bdd4dff005b28719", Ten = "c89232aecb82233179f34fd64c0360bb1";
+        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ho = "txtHoCSD", Ten = "c89232aecb82233179f34fd64c0360bb1";
         readonly FrmChuaDangKy form;
 
         public ChuaDangKyTests()
@@ -46,19 +46,19 @@ namespace LIS.Tests
         {
             var items = Get<ListView>(OwnerList).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray();
             Assert.Equal(new[] { "1", "2" }, items);
-            Assert.Contains("=  300 m2", Get<Label>("c06e309e1753c40540b1265d18e627177").Text);
+            Assert.Contains("=  300 m2", Get<Label>("lblTongSo").Text);
         }
 
         [Fact]
         public void AddsAnOwner()
         {
-            Call("c569fadcf972a98de68bb5331e9930754");
+            Call("btnThemMoi_Click");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
-            ComboBox giayTo = Get<ComboBox>("c5d4f17433cfacc8fbcd445b6953b3c1b");
+            ComboBox giayTo = Get<ComboBox>("cboLoaiGiayTo1");
             giayTo.SelectedIndex = giayTo.FindStringExact("GKS");
             Assert.Equal(new[] { "CH", "CS", "CT" }, Get<ComboBox>("cc868897c68935615ee7d1046b8a15905").Items.Cast<string>());
-            Ui.Answer(() => Call("ccab8d6f146e0404c8bfe3758e7df137d"));
+            Ui.Answer(() => Call("btnLuu_Click"));
             Assert.Equal("Văn Mới|GKS", TestDb.Scalar("Select TEN_CSD & '|' & LoaiGiayTo1 From CHUSD Where HO_CSD = 'Phạm' and Ma_Xa = '99999' and DN = 0"));
         }
 
@@ -66,14 +66,14 @@ namespace LIS.Tests
         public void UpdatesTheChosenOwner()
         {
             Get<TextBox>(Ten).Text = "Văn Sửa";
-            Ui.Answer(() => Call("cd55cfa68ac2db74b8731f82e301a3fe6"));
+            Ui.Answer(() => Call("btnCapNhat_Click"));
             Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
         }
 
         [Fact]
         public void DeletesTheChosenOwnerAndBinsItsParcels()
         {
-            Ui.Answer(() => Call("c97ed52949d638f9c919e252d589a607f"));
+            Ui.Answer(() => Call("btnXoaChu_Click"));
             Assert.Equal("0", TestDb.Scalar("Select count(*) From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
             Assert.Equal("-1", TestDb.Scalar("Select Ma_CSD From THUADAT Where SH_BD = 5 and Ma_Thua = 12 and Ma_Xa = '99999'"));
         }
@@ -100,8 +100,8 @@ namespace LIS.Tests
         {
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('88888', '" + Get<string>("cec7eedf101f9574d8bcb72188bc4e957") + "', 7, 3, 50, False)");
             Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
-            Get<TextBox>("c5f960efb419c9076bf09d5592f3716ac").Text = "3";
-            Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "120";
+            Get<TextBox>("txtSoThua").Text = "3";
+            Get<TextBox>("txtDienTichThua").Text = "120";
             Ui.Answer(() => Call("OnChkGCN_Click", false));
             Assert.Equal("120", TestDb.Scalar("Select Dien_Tich From THUADAT Where SH_BD = 7 and Ma_Thua = 3 and Ma_Xa = '99999'"));
         }
@@ -110,8 +110,8 @@ namespace LIS.Tests
         public void AddsAParcelAfterATryThatFailed()
         {
             Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "x";
-            Get<TextBox>("c5f960efb419c9076bf09d5592f3716ac").Text = "3";
-            Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "120";
+            Get<TextBox>("txtSoThua").Text = "3";
+            Get<TextBox>("txtDienTichThua").Text = "120";
             Ui.Answer(() => Call("OnChkGCN_Click", false));
             Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
             Ui.Answer(() => Call("OnChkGCN_Click", false));

@@ -16,7 +16,7 @@ namespace LIS.Tests
     public class DangKyTests : IDisposable
     {
         const string Xa = "99999";
-        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ten = "c89232aecb82233179f34fd64c0360bb1", Ho = "ca91494b75f8b1059bdd4dff005b28719";
+        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ten = "c89232aecb82233179f34fd64c0360bb1", Ho = "txtHoCSD";
         const string DienTich1 = "c506d096a8bb65db2ad6ed922278a9ba9";
         readonly FrmDangKy form;
 
@@ -69,7 +69,7 @@ namespace LIS.Tests
             Call("BtnBoQua_Click");
             Get<TextBox>(Ho).Text = "Phạm";
             Get<TextBox>(Ten).Text = "Văn Mới";
-            ComboBox giayTo = Get<ComboBox>("c5d4f17433cfacc8fbcd445b6953b3c1b");
+            ComboBox giayTo = Get<ComboBox>("cboLoaiGiayTo1");
             giayTo.SelectedIndex = giayTo.FindStringExact("GKS");
             Assert.Equal(new[] { "CH", "CS", "CT" }, Get<ComboBox>("cc868897c68935615ee7d1046b8a15905").Items.Cast<string>());
             Ui.Answer(() => Call("cmbThemCSD_Click"));
@@ -106,7 +106,7 @@ namespace LIS.Tests
             // Vietnamese regional settings write 300.5 as "300,5".
             ListsTests.CommaCulture(() =>
             {
-                Get<TextBox>("cafb9eade60ab42478196817c8e739b32").Text = "300,5";
+                Get<TextBox>("txtDienTichThua").Text = "300,5";
                 Ui.Answer(() => Call("btnXoaMucDich2_Click"));
             });
             Assert.Equal("1|300.5", TestDb.Scalar("Select count(*) & '|' & Max(DienTich) From MucDichSuDung Where MSXa = '99999' and SoThuTuThua = 12"));

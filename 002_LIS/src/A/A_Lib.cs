@@ -8,7 +8,7 @@ namespace A
     public class A_Lib
     {
         /// <summary>The screen's title: "Xã A - Huyện B - Tỉnh C".</summary>
-        public string LayTieuDe(OleDbConnection oConnect) { return new cd5b09e995256779c43dc733a4221ac8f().Ten7bang(oConnect); }
+        public string LayTieuDe(OleDbConnection oConnect) { return new ThongTinXa().Ten7bang(oConnect); }
         // No such settings are kept in this database: empty (the screen stores them and reads them nowhere).
         public string LayLoaiDatHN(OleDbConnection oConnect) { return ""; }
         public string LayLoaiDatHCM(OleDbConnection oConnect) { return ""; }

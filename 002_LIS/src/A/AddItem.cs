@@ -7,7 +7,7 @@ namespace A
     /// </summary>
     public class AddItem
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         public string GetTenTinh(OleDbConnection oConnect) { return xa.Ten7Tinh(oConnect); }
         public string GetTenHuyen(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
         public string GetTenXa(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }

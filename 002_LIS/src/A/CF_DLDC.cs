@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public class CF_DLDC
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         public string getMaHuyenFromMaXa(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
         public string getTenHuyenFromMaXa(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }
         public string getTenTinhFromMaXa(OleDbConnection oConnect) { return xa.Ten7Tinh(oConnect); }
@@ -22,7 +22,7 @@ namespace A
         {
             ProcessData p = new ProcessData();
             p.OpenConnect();
-            string s = xa.c000b607e6db501303b4416df9812cbcd(p.oConnect);
+            string s = xa.GetMaxMaCSD(p.oConnect);
             p.oConnect.Close();
             return s;
         }

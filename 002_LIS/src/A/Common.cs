@@ -7,7 +7,7 @@ namespace A
     /// </summary>
     public class Common
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         /// <summary>The address tail after a house or hamlet: "commune, district, province".</summary>
         public string getPractu(OleDbConnection oConnect) { return new Data().Get_TenXaDayDu(oConnect) + ", " + xa.Ten7Huyen(oConnect) + ", " + xa.Ten7Tinh(oConnect); }
         public string getStreet(OleDbConnection oConnect) { return xa.Ten7Xa(oConnect); }

@@ -7,7 +7,7 @@ namespace A
     /// </summary>
     public class Config
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         /// <summary>The screen's title: "Xã A - Huyện B - Tỉnh C".</summary>
         public string Get_TieuDeBaoCao(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         public string Get_Xa(OleDbConnection oConnect) { return xa.Ma7Xa(oConnect); }

@@ -17,7 +17,7 @@ namespace A
         {
             bool bMo = oConnect.State != ConnectionState.Open;
             if (bMo) oConnect.Open();
-            string strMa = new cd5b09e995256779c43dc733a4221ac8f().c000b607e6db501303b4416df9812cbcd(oConnect);
+            string strMa = new ThongTinXa().GetMaxMaCSD(oConnect);
             if (bMo) oConnect.Close();
             return strMa;
         }

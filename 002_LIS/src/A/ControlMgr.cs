@@ -6,7 +6,7 @@ namespace A
     /// The chosen commune's province, district and commune (local Xa, Huyen and Tinh tables) for the ViLis Excel
     /// export screen (frmViLisExcel), read on the connection it has opened.
     /// </summary>
-    public class ControlMgr : cd5b09e995256779c43dc733a4221ac8f
+    public class ControlMgr : ThongTinXa
     {
         /// <summary>The heading: the commune with its district and province.</summary>
         public string GetTencqcapTrenByID(OleDbConnection oConnect) { return Ten7bang(oConnect); }
@@ -20,6 +20,6 @@ namespace A
         public string GetMaDoiTuong(OleDbConnection oConnect) { return So7Xa(oConnect); }
         public string GetQueryChungThuc(OleDbConnection oConnect) { return Ten7Xa(oConnect); }
         /// <summary>The largest owner code in use; a new owner takes the next one.</summary>
-        public string GetIDInsert(OleDbConnection oConnect) { return c000b607e6db501303b4416df9812cbcd(oConnect); }
+        public string GetIDInsert(OleDbConnection oConnect) { return GetMaxMaCSD(oConnect); }
     }
 }

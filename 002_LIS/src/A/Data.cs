@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class Data
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         public string Get_MaXa(OleDbConnection oConnect) { return xa.Ma7Xa(oConnect); }
         public string Get_MaHuyen(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
         public string Get_MaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }

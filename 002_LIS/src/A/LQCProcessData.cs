@@ -6,7 +6,7 @@ namespace A
     /// The chosen commune's district and province, read from the local Xa, Huyen and Tinh tables, for the
     /// ViLis import screen (frmLayThongTinTuViLis) on the connection it has opened. Names for titles, codes for SQL.
     /// </summary>
-    public class LQCProcessData : cd5b09e995256779c43dc733a4221ac8f
+    public class LQCProcessData : ThongTinXa
     {
         public string GetTinhFromTinhID(OleDbConnection oConnect) { return Ten7Tinh(oConnect); }
         public string GetTinhIDFromTinh(OleDbConnection oConnect) { return Ma7Tinh(oConnect); }

@@ -7,7 +7,7 @@ namespace A
     /// </summary>
     public class MDBID
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         public string GetMaTinhLV(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
         public string GetMaHuyenLV(OleDbConnection oConnect) { return xa.Ma7Huyen(oConnect); }
         public string GetMaXaLV(OleDbConnection oConnect) { return xa.Ma7Xa(oConnect); }

@@ -6,7 +6,7 @@ namespace A
     /// The chosen commune's province, district and commune (local Xa, Huyen and Tinh tables) for the LIS-to-SDE
     /// sync screen (FrmDongBoLisSDE), and the names of the two server catalogs it works on by default.
     /// </summary>
-    public class Mediaman : cd5b09e995256779c43dc733a4221ac8f
+    public class Mediaman : ThongTinXa
     {
         public string tenTinh(OleDbConnection oConnect) { return Ten7Tinh(oConnect); }
         public string maTinh(OleDbConnection oConnect) { return Ma7Tinh(oConnect); }

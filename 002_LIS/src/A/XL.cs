@@ -11,7 +11,7 @@ namespace A
         private static string Read(OleDbConnection oConnect, string sql)
         {
             // Like ProcessData.ConnectDB, a failing query gives nothing instead of an error.
-            return cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, sql);
+            return ThongTinXa.DocGiaTri(oConnect, sql);
         }
         /// <summary>The largest certificate entry number (soVaoSo).</summary>
         public string GetMax_SoVaoSoGCN(OleDbConnection oConnect) { return Read(oConnect, "Select Max(soVaoSo) From GiayChungNhan"); }

@@ -9,12 +9,12 @@ namespace A
     /// tables Xa, Huyen and Tinh, on a connection the caller has opened, for the titles and codes
     /// the list and transfer screens show. A value the database does not hold comes back as "".
     /// </summary>
-    public class cd5b09e995256779c43dc733a4221ac8f
+    public class ThongTinXa
     {
         private const string XaHuyenTinh = " From Xa x, Huyen h, Tinh t Where x.Ma_Huyen = h.Ma_Huyen and h.Ma_Tinh = t.Ma_Tinh and x.Ma_Xa = ?";
 
         /// <summary>The largest owner code (ChuSD.Ma_CSD) in use; a new owner takes the next one.</summary>
-        public string c000b607e6db501303b4416df9812cbcd(OleDbConnection oConnect)
+        public string GetMaxMaCSD(OleDbConnection oConnect)
         {
             return Doc(oConnect, "Select Max(Val(Ma_CSD)) From ChuSD", false);
         }

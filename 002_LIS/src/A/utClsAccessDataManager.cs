@@ -8,7 +8,7 @@ namespace A
     /// </summary>
     public class utClsAccessDataManager
     {
-        private readonly cd5b09e995256779c43dc733a4221ac8f xa = new cd5b09e995256779c43dc733a4221ac8f();
+        private readonly ThongTinXa xa = new ThongTinXa();
         /// <summary>The screen's title: "Xã A - Huyện B - Tỉnh C".</summary>
         public string CreateConnection(OleDbConnection oConnect) { return xa.Ten7bang(oConnect); }
         public string GetDefaultDistrict(OleDbConnection oConnect) { return xa.Ten7Huyen(oConnect); }

@@ -58,7 +58,7 @@ namespace CodeComponents
         private LIS.ExcelComponents.CLSXuLyBangQueryTongHopSoSanh queryTongHopSoSanh3;
         private LIS.ExcelComponents.CLSXuLyBangDiaDanh diaDanhTable;
         private LIS.Components.ProcessData processData;
-        private cd5b09e995256779c43dc733a4221ac8f dataHelper;
+        private ThongTinXa dataHelper;
         private string firstValue;
         private string secondValue;
         /// <summary>

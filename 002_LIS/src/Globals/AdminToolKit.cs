@@ -10,7 +10,7 @@ namespace LIS.Globals
     /// </summary>
     public class AdminToolKit
     {
-        private readonly A.cd5b09e995256779c43dc733a4221ac8f xa = new A.cd5b09e995256779c43dc733a4221ac8f();
+        private readonly A.ThongTinXa xa = new A.ThongTinXa();
         private readonly Functions fc = new Functions();
 
         public string GetMaTinh(OleDbConnection oConnect) { return xa.Ma7Tinh(oConnect); }
@@ -43,8 +43,8 @@ namespace LIS.Globals
 
         private static string Doc(OleDbConnection oConnect, string strSQL, bool withXa)
         {
-            return withXa ? A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, strSQL, GlobalDefining.strMaXa)
-                : A.cd5b09e995256779c43dc733a4221ac8f.DocGiaTri(oConnect, strSQL);
+            return withXa ? A.ThongTinXa.DocGiaTri(oConnect, strSQL, GlobalDefining.strMaXa)
+                : A.ThongTinXa.DocGiaTri(oConnect, strSQL);
         }
     }
 }
