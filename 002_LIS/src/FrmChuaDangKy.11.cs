@@ -17,7 +17,7 @@ namespace LIS
             }
             else
             {
-                if (cec7eedf101f9574d8bcb72188bc4e957 != "-1") 
+                if (sMaCSD != "-1") 
                 {
                     if(MessageBox.Show("Ban muon xoa thua dat nay khong? Neu ban xoa thi thua dat cua Chu su dung nay se sang thung rac. ", GlobalDefining.messCaption, 
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)                
@@ -127,7 +127,7 @@ namespace LIS
                         else
                         {
                             DialogResult result = MessageBox.Show("Chua cap nhat duoc, vui long lam lai." +
-                                                                  "\nKiem tra lai xem thua " + this.txtSoThua.Text + "(" + cf28f71da7300a4ac9d1cf835f42eb436.Text + ") da co nen khong the thay the duoc! ",
+                                                                  "\nKiem tra lai xem thua " + this.txtSoThua.Text + "(" + txtSoTo.Text + ") da co nen khong the thay the duoc! ",
                                                                   GlobalDefining.messCaption);
                         }
                         }
@@ -138,44 +138,44 @@ namespace LIS
             {
                 try
                 {
-                    c9add25bebe15f46c12a792002df6cfbc = new System.Data.OleDb.OleDbCommand();
+                    oCommand = new System.Data.OleDb.OleDbCommand();
                     this.oProcessDB.oConnect.Open();
 
                     sSQL = "Select * From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD" +
-                            " and SH_BD = " + long.Parse(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim()).ToString() + " and Ma_Thua = " + long.Parse(txtSoThua.Text.Trim()).ToString()
+                            " and SH_BD = " + long.Parse(txtSoTo.Text.Trim()).ToString() + " and Ma_Thua = " + long.Parse(txtSoThua.Text.Trim()).ToString()
                             + " and a.Ma_Xa = b.Ma_Xa and a.Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
 
-                    c9add25bebe15f46c12a792002df6cfbc = new System.Data.OleDb.OleDbCommand(sSQL, this.oProcessDB.oConnect);
+                    oCommand = new System.Data.OleDb.OleDbCommand(sSQL, this.oProcessDB.oConnect);
                     
-                    c5aa37257275d6e0c1a555ce9b2973ea1 = c9add25bebe15f46c12a792002df6cfbc.ExecuteReader();
+                    oReader = oCommand.ExecuteReader();
 
-                    if (c5aa37257275d6e0c1a555ce9b2973ea1.Read())
+                    if (oReader.Read())
                     {
                         //
                         ViewChuSD test = new ViewChuSD();
                         //
-                        string _tenCSDcu = c5aa37257275d6e0c1a555ce9b2973ea1["Ho_CSD"].ToString() + " " + c5aa37257275d6e0c1a555ce9b2973ea1["Ten_CSD"].ToString();
-                        string _tenCSD = c5aa37257275d6e0c1a555ce9b2973ea1["DN"].ToString();
+                        string _tenCSDcu = oReader["Ho_CSD"].ToString() + " " + oReader["Ten_CSD"].ToString();
+                        string _tenCSD = oReader["DN"].ToString();
                         string _tenCSDText = " (Thua nay chua duoc Dang ky)";
                         if (_tenCSD == "True")
                             _tenCSDText = " (Thua nay da Dang ky)";
 
 
-                        sSQL = "Update ThuaDat set Ma_CSD = " + cec7eedf101f9574d8bcb72188bc4e957 + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                        sSQL += " and SH_BD = " + cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() + " and Ma_Thua = " + txtSoThua.Text.Trim();
+                        sSQL = "Update ThuaDat set Ma_CSD = " + sMaCSD + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                        sSQL += " and SH_BD = " + txtSoTo.Text.Trim() + " and Ma_Thua = " + txtSoThua.Text.Trim();
 
                         if (MessageBox.Show("Bạn muốn chuyển  thửa đất này" + _tenCSDText
-                                            + " tu " + _tenCSDcu + "  sang " + c5720e3ce5bae2cebcd939b60a5280697.Text + " khong ?",
+                                            + " tu " + _tenCSDcu + "  sang " + txtHoTenCSD.Text + " khong ?",
                                             GlobalDefining.messCaption, MessageBoxButtons.YesNo,
                                             MessageBoxIcon.Hand) == DialogResult.Yes)
                         {
                             this.oProcessDB.DoSQL(this.sSQL);
                             //
-                            sSQL = "Update MucDichSuDung set MSChu = " + cec7eedf101f9574d8bcb72188bc4e957 + " Where MSXa = '" + GlobalDefining.strMaXa + "' ";
-                            sSQL += " and SoHieuToBanDo = " + cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() + " and SoThuTuThua = " + txtSoThua.Text.Trim();
+                            sSQL = "Update MucDichSuDung set MSChu = " + sMaCSD + " Where MSXa = '" + GlobalDefining.strMaXa + "' ";
+                            sSQL += " and SoHieuToBanDo = " + txtSoTo.Text.Trim() + " and SoThuTuThua = " + txtSoThua.Text.Trim();
                             bool _a =this.oProcessDB.DoSQL(this.sSQL);
                             //
-                            cb67266f580f484fc8d9cf6f72334d032 = true;
+                            bDaCoThua = true;
                         }
                     }
                     else
@@ -184,13 +184,13 @@ namespace LIS
                         {                            
                             bool _bResult = oProcessDB.DoSQL(StringSQL_ThemThuaMoi());
                             //
-                            cb67266f580f484fc8d9cf6f72334d032 = true;
+                            bDaCoThua = true;
                             //
                             if (_bResult)
                             {
                                 CapNhat_BANG_DangKy_ThuaMoi();
                                                                 
-                            ThemMDSD(false, cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim(),
+                            ThemMDSD(false, txtSoTo.Text.Trim(),
                                                            txtSoThua.Text.Trim(),
                                                            txtMucDichChiTietThuaMoi.Text.Trim(), txtHanSuDungThuaMoi.Text.Trim());
 
@@ -204,11 +204,11 @@ namespace LIS
                     }
                     
                     //
-                    c9add25bebe15f46c12a792002df6cfbc.Dispose();
-                    c5aa37257275d6e0c1a555ce9b2973ea1.Close();
+                    oCommand.Dispose();
+                    oReader.Close();
 
                     this.oProcessDB.oConnect.Close();
-                    Show_MDSD(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim(), txtSoThua.Text.Trim());
+                    Show_MDSD(txtSoTo.Text.Trim(), txtSoThua.Text.Trim());
                 }
                 catch
                 {
@@ -216,8 +216,8 @@ namespace LIS
                 }
                 finally
                 {
-                    if (c5aa37257275d6e0c1a555ce9b2973ea1 != null)
-                        c5aa37257275d6e0c1a555ce9b2973ea1.Close();
+                    if (oReader != null)
+                        oReader.Close();
                     this.oProcessDB.oConnect.Close();
                 }
 
@@ -232,7 +232,7 @@ namespace LIS
             double _nDientichMD1 = 0;
             double _nDientichMD2 = 0;            
             //
-            var _bTonTai1 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out _nDientichMD1);
+            var _bTonTai1 = Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
             var _bTonTai2 = Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
             //
             if (!grpMucDich2.Visible)
@@ -240,7 +240,7 @@ namespace LIS
                 var _bTonTai = Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientichOld);
             }
             else
-                Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out _nDientichOld);
+                Double.TryParse(txtDienTich1.Text.Trim(), out _nDientichOld);
             
             //
                 if (txtMSMucDich1.Text != "")
@@ -259,7 +259,7 @@ namespace LIS
                     if (_nDientichOld > 0)
                     {
                         ThemMucDichSuDung(strSoTo, strSoThua,
-                             c506d096a8bb65db2ad6ed922278a9ba9.Text, txtMucDich1.Text,
+                             txtDienTich1.Text, txtMucDich1.Text,
                              txtMucDichGCN1.Text, txtMucDichQuyHoach1.Text,
                              txtMucDichChiTiet1.Text, txtHanSuDung1.Text,
                              txtNguonGoc1.Text, chkSuDungChung1.Checked,
@@ -284,7 +284,7 @@ namespace LIS
                     if (_nDientichMD1 > 0)
                     {
                         ThemMucDichSuDung(strSoTo, strSoThua,
-                                 c8c1f6a48cb7f9be827416d7cf91adbcf.Text, cboMucDich2.Text,
+                                 txtDienTich2.Text, cboMucDich2.Text,
                                  txtMucDichGCN2.Text, txtMucDichQuyHoach2.Text,
                                  txtMucDichChiTiet2.Text, txtHanSuDung2.Text,
                                  cboNguonGocMD2.Text, this.chkSuDungChung2.Checked,
@@ -328,7 +328,7 @@ namespace LIS
             {
                 c3a5284bda04829d1197efa2211707da5 = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat,  MucDichSuDungGCN, ";
                 c3a5284bda04829d1197efa2211707da5 += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
-                c3a5284bda04829d1197efa2211707da5 += "'" + GlobalDefining.strMaXa + "', '" + cec7eedf101f9574d8bcb72188bc4e957 + "', " + _nDientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                c3a5284bda04829d1197efa2211707da5 += "'" + GlobalDefining.strMaXa + "', '" + sMaCSD + "', " + _nDientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 c3a5284bda04829d1197efa2211707da5 += " , " + p_sSHBD + ", " + p_sMaThua;
                 //
                 if (p_sMDSD != "")
@@ -386,22 +386,22 @@ namespace LIS
 
             var _bTonTai = Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientich);
 
-            Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out _nDientichOld);
+            Double.TryParse(txtDienTich1.Text.Trim(), out _nDientichOld);
 
-            var _bTonTai3 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out _nDientichMD1);
+            var _bTonTai3 = Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
 
             var _bTonTai4 = Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
 
             if (_nDientich > 0)
             {
                 _nDientichMD1 = _nDientich - _nDientichOld;
-                c8c1f6a48cb7f9be827416d7cf91adbcf.Text = _nDientichMD1.ToString();
+                txtDienTich2.Text = _nDientichMD1.ToString();
                 c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + _nDientichMD1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + txtMSMucDich2.Text;
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 bool _bResult = this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 //    
                 c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + txtMucDich1.Text.Replace("'", "''") + "+" + cboMucDich2.Text.Replace("'", "''") + "' ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 _bResult = this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             }

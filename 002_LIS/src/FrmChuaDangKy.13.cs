@@ -11,7 +11,7 @@ namespace LIS
         /// </summary>
         private void ResetForm()
         {
-            cf28f71da7300a4ac9d1cf835f42eb436.Text = null;
+            txtSoTo.Text = null;
             txtSoThua.Text = null;
             txtDienTichThua.Text = null;
             cb967a1d4f6dca242974570cf45626516.Text = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
@@ -79,7 +79,7 @@ namespace LIS
         {
             txtSoBienNhan.Text = null;
             txtNgayBienNhan.Text = null;
-            c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = null;
+            txtLoaiHoSo.Text = null;
             txtKhuVuc.Text = null;
             txtViTri.Text = null;
             txtPhamVi.Text = null;
@@ -105,13 +105,13 @@ namespace LIS
             txtMucDichChiTiet1.Text = null;
             txtNguonGoc1.Text = "CNQ-KTT";
             txtHanSuDung1.Text = null;
-            c506d096a8bb65db2ad6ed922278a9ba9.Text = null;
+            txtDienTich1.Text = null;
             cboMucDich2.Text = null;
             txtMucDichQuyHoach2.Text = null;
             txtMucDichGCN2.Text = null;
             txtMucDichChiTiet2.Text = null;
             txtHanSuDung2.Text = null;
-            c8c1f6a48cb7f9be827416d7cf91adbcf.Text = null;
+            txtDienTich2.Text = null;
             cboNguonGocMD2.Text = null;
             cboMucDich3.Text = null;
             txtMucDichQuyHoach3.Text = null;
@@ -204,8 +204,8 @@ namespace LIS
             // Any field that fails to parse leaves its value at 0. Blank or non-numeric text
             // therefore counts as "no area", and its part is left out of the text.
             bool check = double.TryParse(txtDienTichThua.Text.Trim(), out TSAC);
-            bool CTVS = double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out tssr);
-            bool CTT = double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out TSAVP);
+            bool CTVS = double.TryParse(txtDienTich1.Text.Trim(), out tssr);
+            bool CTT = double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
             bool CTVP = double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
             if (!txtDienTich3.Visible)
                 TSAT = 0;
@@ -243,8 +243,8 @@ namespace LIS
             string s = txtHanSuDung1.Text.Trim();
             double TSAC = 0, tssr = 0, TSAVP = 0, TSAT = 0;
             bool check = double.TryParse(txtDienTichThua.Text.Trim(), out TSAC);
-            bool CTVS = double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out tssr);
-            bool CTT = double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out TSAVP);
+            bool CTVS = double.TryParse(txtDienTich1.Text.Trim(), out tssr);
+            bool CTT = double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
             bool CTVP = double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
             if (!txtDienTich3.Visible)
                 TSAT = 0;
@@ -257,7 +257,7 @@ namespace LIS
                 if (TSAVP > 0)
                 {
                     // This prints the raw text of txtHanSuDung2, while the
-                    // check above used c8c1f6a48cb7f9be827416d7cf91adbcf. The printed text and the
+                    // check above used txtDienTich2. The printed text and the
                     // tested value therefore come from different fields.
                     s = s + "; " + GetTenLoaiDat(cboMucDich2.Text) + ": " + txtHanSuDung2.Text.Trim();
                 }

@@ -12,7 +12,7 @@ namespace LIS
         /// other key passes through untouched. The chain order is set by which control each handler
         /// targets, so reordering fields means editing these targets.
         /// </summary>
-        private void ca1765ad66d52f906acbeb5db822500dd(object sender, KeyEventArgs e)
+        private void EnterFocus01_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -22,7 +22,7 @@ namespace LIS
             }
         }
 
-        private void c19d6d4087d15c3f53be066bceb335d0f(object sender, KeyEventArgs e)
+        private void cmbTaiLieuDoDac_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -30,15 +30,15 @@ namespace LIS
             }
         }
 
-        private void cb79609c7bbe624dd43ccdb1fa01e54e1(object sender, KeyEventArgs e)
+        private void cmbDonViDoVe_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c18270560066c880f7a23c958c6c8eb59.Focus();
+                bool focused = this.txtMaCoQuanKiemDinh.Focus();
             }
         }
 
-        private void c053702839ce675ac6b4d8a9a0860c352(object sender, KeyEventArgs e)
+        private void cmbCoQuanKiemDinh_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -46,7 +46,7 @@ namespace LIS
             }
         }
 
-        private void c87cb36b72122a023e992fcaca4455fc3(object sender, KeyEventArgs e)
+        private void EnterFocus05_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -54,7 +54,7 @@ namespace LIS
             }
         }
 
-        private void cce1d6a6775efb8b25e1223af9c792fd1(object sender, KeyEventArgs e)
+        private void EnterFocus06_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -62,7 +62,7 @@ namespace LIS
             }
         }
 
-        private void c841d1e2f289c1511710cc09a3294bc92(object sender, KeyEventArgs e)
+        private void EnterFocus07_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -70,7 +70,7 @@ namespace LIS
             }
         }
 
-        private void c0d1bd50e71d9ba083e6c787337782ae3(object sender, KeyEventArgs e)
+        private void EnterFocus08_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -78,7 +78,7 @@ namespace LIS
             }
         }
 
-        private void c01e61e6a67141fdb4000b364009c36b8(object sender, KeyEventArgs e)
+        private void EnterFocus09_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -86,7 +86,7 @@ namespace LIS
             }
         }
 
-        private void cc109250cb0baea38bb6849448ca0e570(object sender, KeyEventArgs e)
+        private void EnterFocus10_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -94,7 +94,7 @@ namespace LIS
             }
         }
 
-        private void c46f65296129ba30c819184e818be907f(object sender, KeyEventArgs e)
+        private void EnterFocus11_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -102,7 +102,7 @@ namespace LIS
             }
         }
 
-        private void cb819eafb23650a200832fdddf9338625(object sender, KeyEventArgs e)
+        private void EnterFocus12_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -110,7 +110,7 @@ namespace LIS
             }
         }
 
-        private void c3c5e728d47a282f29b21343d6e4f460e(object sender, KeyEventArgs e)
+        private void EnterFocus13_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -118,15 +118,15 @@ namespace LIS
             }
         }
 
-        private void c1b52dfdea1aad1f186bf9424f7613dd0(object sender, KeyEventArgs e)
+        private void EnterFocus14_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.cad964bc5052e9e513b9fa6e1327e7769.Focus();
+                this.txtMaLoaiQuyetDinh.Focus();
             }
         }
 
-        private void cf9ce6d11d306445f70b3534285274e83(object sender, KeyEventArgs e)
+        private void txtMaLoaiQuyetDinh_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -134,21 +134,21 @@ namespace LIS
                 // Focus has already moved on before this check. The lookup only runs when the
                 // field holds text, so an empty field leaves the list's current selection as it
                 // was.
-                if (this.cad964bc5052e9e513b9fa6e1327e7769.Text != string.Empty)
+                if (this.txtMaLoaiQuyetDinh.Text != string.Empty)
                 {
                     try
                     {
                         // Setting SelectedValue is what picks the matching list entry. If the
                         // assignment throws, the warning is shown and focus is pulled back from
                         // the field it just moved to.
-                        this.cmbTaiLieuDoDac.SelectedValue = this.cad964bc5052e9e513b9fa6e1327e7769.Text;
+                        this.cmbTaiLieuDoDac.SelectedValue = this.txtMaLoaiQuyetDinh.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
             }
         }
 
-        private void c549517cac964de6a39343677445c070d(object sender, KeyEventArgs e)
+        private void EnterFocus15_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -156,7 +156,7 @@ namespace LIS
             }
         }
 
-        private void ca4c7c6618822b4d4e03478612d0993e6(object sender, KeyEventArgs e)
+        private void EnterFocus16_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -164,51 +164,51 @@ namespace LIS
             }
         }
 
-        private void cec02c95934b89229869ed60eb2d0a6ec(object sender, KeyEventArgs e)
+        private void EnterFocus17_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c0edfe88bf8be7f0fe9a00ed96618877d.Focus();
+                bool focused = this.txtMaDonViDoVe.Focus();
             }
         }
 
-        private void cfaac86ad16388881bad2d6b836f81c3b(object sender, KeyEventArgs e)
+        private void txtMaDonViDoVe_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c18270560066c880f7a23c958c6c8eb59.Focus();
+                bool focused = this.txtMaCoQuanKiemDinh.Focus();
                 // The surveying-unit code is only looked up when something was typed; an empty
                 // code keeps the current selection.
-                if (this.c0edfe88bf8be7f0fe9a00ed96618877d.Text != string.Empty)
+                if (this.txtMaDonViDoVe.Text != string.Empty)
                 {
                     try
                     {
-                        this.cmbDonViDoVe.SelectedValue = this.c0edfe88bf8be7f0fe9a00ed96618877d.Text;
+                        this.cmbDonViDoVe.SelectedValue = this.txtMaDonViDoVe.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số đơn vị đo vẽ này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
             }
         }
 
-        private void c7af7fde82d26edcfbb69c63cf556bd2d(object sender, KeyEventArgs e)
+        private void txtMaCoQuanKiemDinh_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 this.cf3ca23ecd4b90165cec4ab4556006d8b.Focus();
                 // Same pattern for the inspection-agency code. Focus moves first, and the catch
                 // pulls it back only on failure.
-                if (this.c18270560066c880f7a23c958c6c8eb59.Text != string.Empty)
+                if (this.txtMaCoQuanKiemDinh.Text != string.Empty)
                 {
                     try
                     {
-                        this.cmbCoQuanKiemDinh.SelectedValue = this.c18270560066c880f7a23c958c6c8eb59.Text;
+                        this.cmbCoQuanKiemDinh.SelectedValue = this.txtMaCoQuanKiemDinh.Text;
                     }
                     catch { MessageBox.Show("Không có mã số cơ quan kiểm định này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
             }
         }
 
-        private void c13030e28e0990193280d0937e574f0d4(object sender, KeyEventArgs e)
+        private void EnterFocus18_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -216,7 +216,7 @@ namespace LIS
             }
         }
 
-        private void c306956fd391db3465d8eb6f866ccaeb5(object sender, KeyEventArgs e)
+        private void txtMaCanBoThuLy_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -234,7 +234,7 @@ namespace LIS
             }
         }
 
-        private void ce47be7b2f0f751f2b7758bd9f5943a03(object sender, KeyEventArgs e)
+        private void cboCanBoThuLy_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -242,33 +242,33 @@ namespace LIS
             }
         }
 
-        private void c1d9a21d6fa774c2fa21d12f91e06f9e4(object sender, KeyEventArgs e)
+        private void EnterFocus20_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cb63f036448c9705a769955990250c7f2.Focus();
+                bool focused = this.txtMaCanBoThamTra.Focus();
             }
         }
 
-        private void c96d971f27b919422a6c055c596eadaee(object sender, KeyEventArgs e)
+        private void txtMaCanBoThamTra_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 bool focused = this.cd9ba24c92e70342b2aba18abb2181d45.Focus();
                 // The reviewing-officer code is checked the same way; a non-empty code that makes
                 // the assignment throw raises the warning.
-                if (this.cb63f036448c9705a769955990250c7f2.Text != string.Empty)
+                if (this.txtMaCanBoThamTra.Text != string.Empty)
                 {
                     try
                     {
-                        this.cboCanBoThamTra.SelectedValue = this.cb63f036448c9705a769955990250c7f2.Text;
+                        this.cboCanBoThamTra.SelectedValue = this.txtMaCanBoThamTra.Text;
                     }
                     catch { DialogResult answer = MessageBox.Show("Không có mã số cán bộ thẩm tra này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c97a7aa752ffa2a11837f6576a3cd1bde.Focus(); }
                 }
             }
         }
 
-        private void ce5bff4bef50ebc70a19cc9fc1f5013a5(object sender, KeyEventArgs e)
+        private void cboCanBoThamTra_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -276,7 +276,7 @@ namespace LIS
             }
         }
 
-        private void c7423968eefbe2eeb9af5b720b2290891(object sender, KeyEventArgs e)
+        private void EnterFocus22_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -284,7 +284,7 @@ namespace LIS
             }
         }
 
-        private void ce854911043cea621db2bda0106e6a662(object sender, KeyEventArgs e)
+        private void EnterFocus23_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -292,7 +292,7 @@ namespace LIS
             }
         }
 
-        private void cd8aff35c975e0e6bd434d66da35fa771(object sender, KeyEventArgs e)
+        private void EnterFocus24_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -312,24 +312,24 @@ namespace LIS
             }
         }
 
-        private void cf8575680b0d42ed6cd090225b17a41c5(object sender, KeyPressEventArgs e)
+        private void FilterKey01_KeyPress(object sender, KeyPressEventArgs e)
         {
             // These KeyPress handlers all share one filter, so the fields wired to them behave
             // alike and a change to it affects every one of them.
-            this.c785a1fa7bb710ddd559e63485337721e(sender, e);
+            this.NumberOnly_KeyPress(sender, e);
         }
 
-        private void ce11a9c5f57edd00f8cd01e08dd57dc6f(object sender, KeyPressEventArgs e)
+        private void FilterKey02_KeyPress(object sender, KeyPressEventArgs e)
         {
-            this.c785a1fa7bb710ddd559e63485337721e(sender, e);
+            this.NumberOnly_KeyPress(sender, e);
         }
 
-        private void c59d08da06c62291ae6f2dc3207d70daa(object sender, KeyPressEventArgs e)
+        private void FilterKey03_KeyPress(object sender, KeyPressEventArgs e)
         {
-            this.c785a1fa7bb710ddd559e63485337721e(sender, e);
+            this.NumberOnly_KeyPress(sender, e);
         }
 
-        private void cd472eed4a5d31b90b6fcef08a334c26c(object sender, KeyEventArgs e)
+        private void EnterFocus25_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -337,15 +337,15 @@ namespace LIS
             }
         }
 
-        private void cd3085599e3217b4d626d94391e9d2e02(object sender, KeyEventArgs e)
+        private void EnterFocus26_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c8f267358e7767dcedf223f22bfd70d8e.Focus();
+                bool focused = this.txtMaTrangThaiRung.Focus();
             }
         }
 
-        private void c4d3c6d93d3fb5a3d651124a5aa8ef604(object sender, KeyEventArgs e)
+        private void cmbTrangThaiRung_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -353,7 +353,7 @@ namespace LIS
             }
         }
 
-        private void c146d8cac20fad8b7135e35a4e4536384(object sender, KeyEventArgs e)
+        private void EnterFocus28_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -361,25 +361,25 @@ namespace LIS
             }
         }
 
-        private void cb0a09952173de627c0c66a55f46a1452(object sender, KeyEventArgs e)
+        private void txtMaTrangThaiRung_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 bool focused = this.c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
                 // Forest-status lookup. On failure focus returns to this same code field, so the
                 // user can retype the code at once.
-                if (this.c8f267358e7767dcedf223f22bfd70d8e.Text != string.Empty)
+                if (this.txtMaTrangThaiRung.Text != string.Empty)
                 {
                     try
                     {
-                        this.cmbTrangThaiRung.SelectedValue = this.c8f267358e7767dcedf223f22bfd70d8e.Text;
+                        this.cmbTrangThaiRung.SelectedValue = this.txtMaTrangThaiRung.Text;
                     }
-                    catch { DialogResult answer = MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.c8f267358e7767dcedf223f22bfd70d8e.Focus(); }
+                    catch { DialogResult answer = MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption); bool refocused = this.txtMaTrangThaiRung.Focus(); }
                 }
             }
         }
 
-        private void c0263943e6c1abaffa85961bb352c85e0(object sender, KeyEventArgs e)
+        private void EnterFocus29_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -387,7 +387,7 @@ namespace LIS
             }
         }
 
-        private void c5f34f1cf1ac86048e782ad582da8fdca(object sender, KeyEventArgs e)
+        private void EnterFocus30_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -395,7 +395,7 @@ namespace LIS
             }
         }
 
-        private void c6cd6ab2b01e4c00bd25d11e3d7c5612f(object sender, KeyEventArgs e)
+        private void EnterFocus31_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -403,7 +403,7 @@ namespace LIS
             }
         }
 
-        private void cb26790030336188980129695f8f6b3d0(object sender, KeyEventArgs e)
+        private void EnterFocus32_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -415,18 +415,18 @@ namespace LIS
         /// Keeps the code box in step with the forest-status list, so picking from the list and
         /// typing a code both end with matching values.
         /// </summary>
-        private void c2e9ce77333db96471986c42defdf19cc(object sender, EventArgs e)
+        private void cmbTrangThaiRung_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index -1 means nothing is selected, so there is no SelectedValue to copy.
             if (this.cmbTrangThaiRung.SelectedIndex != -1)
             {
-                this.c8f267358e7767dcedf223f22bfd70d8e.Text = this.cmbTrangThaiRung.SelectedValue.ToString();
+                this.txtMaTrangThaiRung.Text = this.cmbTrangThaiRung.SelectedValue.ToString();
             }
             else
             {
                 // Cleared rather than left alone, so a code from an earlier selection never stays
                 // next to an empty list.
-                this.c8f267358e7767dcedf223f22bfd70d8e.Text = "";
+                this.txtMaTrangThaiRung.Text = "";
             }
         }
 
@@ -439,14 +439,14 @@ namespace LIS
         public static string locDau(string str)
         {
             // Starts at 1 because row 0 is the replacement row and must never be replaced itself.
-            for (int i = 1; i < c298a7a1bf5cccc845601c3cd43a6bf1d.Length; i++)
+            for (int i = 1; i < BangKyTuDau.Length; i++)
             {
-                for (int j = 0; j < c298a7a1bf5cccc845601c3cd43a6bf1d[i].Length; j++)
+                for (int j = 0; j < BangKyTuDau[i].Length; j++)
                 {
                     // Replace works on the whole string each time, so each variant is rewritten
                     // everywhere in one pass. The rows are applied in order, so a character
                     // produced by an earlier row can be matched by a later one.
-                    str = str.Replace(c298a7a1bf5cccc845601c3cd43a6bf1d[i][j], c298a7a1bf5cccc845601c3cd43a6bf1d[0][i - 1]);
+                    str = str.Replace(BangKyTuDau[i][j], BangKyTuDau[0][i - 1]);
                 }
             }
             // The caller's string is not changed; the stripped copy is returned.

@@ -81,30 +81,30 @@ namespace LIS
 
       oProcessDB.ConnectDB(sSQL);
 
-      ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+      lvChuSuDung.Items.Clear();
       A.ListViewChuHelper listHelper = new A.ListViewChuHelper();
       // When the query returns no table, the list stays cleared and the selected owner is left as
       // it was.
       if (oProcessDB.oDataSet.Tables.Count > 0)
       {
-        listHelper.fillListViewChu(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
-        if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+        listHelper.fillListViewChu(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
+        if (lvChuSuDung.Items.Count > 0)
         {
           // With no owner requested, the first row is selected and its text becomes the current
           // owner.
           if (selectedOwner == string.Empty)
           {
-            ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
-            cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+            lvChuSuDung.Items[0].Selected = true;
+            sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
           }
           else
           {
-            listHelper.SelectItemByMaCSD(ca49734c9e40ef933aa0880a99e0ee460, selectedOwner);
-            cec7eedf101f9574d8bcb72188bc4e957 = selectedOwner;
+            listHelper.SelectItemByMaCSD(lvChuSuDung, selectedOwner);
+            sMaCSD = selectedOwner;
           }
-          txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
+          txtMaChuSD.Text = sMaCSD;
           // The id box and the detail panel are both driven by the same current owner value.
-          HienThiChuSD(cec7eedf101f9574d8bcb72188bc4e957);
+          HienThiChuSD(sMaCSD);
         }
         else
         {
@@ -131,23 +131,23 @@ namespace LIS
 
       oProcessDB.ConnectDB(sSQL);
 
-      ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+      lvChuSuDung.Items.Clear();
       A.ListViewChuHelper listHelper = new A.ListViewChuHelper();
-      listHelper.fillListViewChu(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
-      if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+      listHelper.fillListViewChu(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
+      if (lvChuSuDung.Items.Count > 0)
       {
         if (strChuSuDung == string.Empty)
         {
-          ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
-          cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+          lvChuSuDung.Items[0].Selected = true;
+          sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
         }
         else
         {
-          listHelper.SelectItemByMaCSD(ca49734c9e40ef933aa0880a99e0ee460, strChuSuDung);
-          cec7eedf101f9574d8bcb72188bc4e957 = strChuSuDung;
+          listHelper.SelectItemByMaCSD(lvChuSuDung, strChuSuDung);
+          sMaCSD = strChuSuDung;
         }
-        txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
-        HienThiChuSD(cec7eedf101f9574d8bcb72188bc4e957);
+        txtMaChuSD.Text = sMaCSD;
+        HienThiChuSD(sMaCSD);
       }
     }
 
@@ -284,9 +284,9 @@ namespace LIS
       c3a5284bda04829d1197efa2211707da5 = "";
       string parcelFilter = "";
       if (txtTimHo.Text.Trim() == string.Empty &&
-          c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty &&
-          c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty &&
-          cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty &&
+          txtTimTen.Text.Trim() == string.Empty &&
+          txtTimToBD.Text.Trim() == string.Empty &&
+          txtTimThuaSo.Text.Trim() == string.Empty &&
           txtTimToCu.Text.Trim() == string.Empty &&
           txtTimSoPhatHanh.Text.Trim() == string.Empty &&
           txtTimThuaCu.Text.Trim() == string.Empty)
@@ -299,15 +299,15 @@ namespace LIS
         if (txtTimHo.Text.Trim() != string.Empty)
           c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + SqlText(txtTimHo.Text.Trim()) + "%' ";
 
-        if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty)
-          c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + SqlText(c29475bfda9c1985a4e47621636b06f5d.Text.Trim()) + "%' ";
+        if (txtTimTen.Text.Trim() != string.Empty)
+          c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + SqlText(txtTimTen.Text.Trim()) + "%' ";
 
         // SH_BD and Ma_Thua are compared as numbers, so their text goes through SqlNumber. The
         // other parcel fields are compared as quoted text.
-        if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty)
-          parcelFilter = parcelFilter + " and  SH_BD = " + SqlNumber(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim()) + " ";
-        if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty)
-          parcelFilter = parcelFilter + " and  Ma_Thua = " + SqlNumber(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim()) + " ";
+        if (txtTimToBD.Text.Trim() != string.Empty)
+          parcelFilter = parcelFilter + " and  SH_BD = " + SqlNumber(txtTimToBD.Text.Trim()) + " ";
+        if (txtTimThuaSo.Text.Trim() != string.Empty)
+          parcelFilter = parcelFilter + " and  Ma_Thua = " + SqlNumber(txtTimThuaSo.Text.Trim()) + " ";
         if (txtTimToCu.Text.Trim() != string.Empty)
           parcelFilter = parcelFilter + " and  ToCu = '" + SqlText(txtTimToCu.Text.Trim()) + "' ";
         if (txtTimThuaCu.Text.Trim() != string.Empty)
@@ -330,7 +330,7 @@ namespace LIS
       if (nLoaiChu == 1)
       {
         if (txtHoCSD.Text.Trim() == "" &&
-            c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
+            txtTenChuSD.Text.Trim() == "")
         {
           isValid = false;
           DialogResult result = MessageBox.Show("Vui long nhap ho va ten chu su dung.");
@@ -347,7 +347,7 @@ namespace LIS
       if (!isValid)
         return;
 
-      if (cec7eedf101f9574d8bcb72188bc4e957 != string.Empty)
+      if (sMaCSD != string.Empty)
       {
         bool updated;
         if (nLoaiChu == 1)
@@ -360,13 +360,13 @@ namespace LIS
             // screen then opens modally and this form closes afterwards.
             if (chkDaDangKy.Checked)
             {
-              c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
-              UpdateDangKy(true, cec7eedf101f9574d8bcb72188bc4e957);
-              UpdateDataThuaDat(true, cec7eedf101f9574d8bcb72188bc4e957);
+              txtHoTenCSD.Text = txtHoCSD.Text + " " + txtTenChuSD.Text;
+              UpdateDangKy(true, sMaCSD);
+              UpdateDataThuaDat(true, sMaCSD);
 
               FrmDangKy frmDangKy = new FrmDangKy();
               DialogResult result = MessageBox.Show("Da cap nhat thong tin Chu su dung va chuyen sang Dang ky!", Components.GlobalDefining.messCaption);
-              frmDangKy.Load += delegate { frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957); };
+              frmDangKy.Load += delegate { frmDangKy.loadDataPara(sMaCSD); };
               DialogResult dialogResult = frmDangKy.ShowDialog();
 
               this.Close();
@@ -388,12 +388,12 @@ namespace LIS
           {
             if (chkDaDangKyTC.Checked)
             {
-              UpdateDangKy(true, cec7eedf101f9574d8bcb72188bc4e957);
-              UpdateDataThuaDat(true, cec7eedf101f9574d8bcb72188bc4e957);
+              UpdateDangKy(true, sMaCSD);
+              UpdateDataThuaDat(true, sMaCSD);
 
               FrmDangKy frmDangKy = new FrmDangKy();
               DialogResult result = MessageBox.Show("Da cap nhat thong tin To chuc va chuyen sang Dang ky!", Components.GlobalDefining.messCaption);
-              frmDangKy.Load += delegate { frmDangKy.loadDataPara(cec7eedf101f9574d8bcb72188bc4e957); };
+              frmDangKy.Load += delegate { frmDangKy.loadDataPara(sMaCSD); };
               DialogResult dialogResult = frmDangKy.ShowDialog();
 
               this.Close();
@@ -445,7 +445,7 @@ namespace LIS
       {
         if (txtMaChuSD.Text != string.Empty &&
             txtHoCSD.Text.Trim() == "" &&
-            c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
+            txtTenChuSD.Text.Trim() == "")
         {
           isValid = false;
           DialogResult result = MessageBox.Show("Vui long nhap ho va ten chu su dung.");
@@ -594,7 +594,7 @@ namespace LIS
     private void btnXoaChu_Click(object sender, EventArgs e)
     {
       // Owner "-1" is the trash that holds orphaned parcels, so it must never be deleted.
-      if (cec7eedf101f9574d8bcb72188bc4e957 == "-1")
+      if (sMaCSD == "-1")
       {
         DialogResult result = MessageBox.Show("Vui lòng không xóa thùng rác!", Components.GlobalDefining.messCaption);
       }
@@ -606,10 +606,10 @@ namespace LIS
           // only deleted if that move succeeded, so parcels are not left pointing at a removed
           // owner.
           sSQL = "Update THUADAT  Set Ma_CSD = '-1'  " +
-          "Where Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'  and Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' ";
+          "Where Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'  and Ma_CSD = '" + SqlText(sMaCSD) + "' ";
           bool movedToTrash = oProcessDB.DoSQL(sSQL);
 
-          sSQL = "Delete from CHUSD Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'";
+          sSQL = "Delete from CHUSD Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'";
 
           if (movedToTrash)
           {

@@ -13,7 +13,7 @@ namespace LIS
     {
         private void button1_Click(object sender, EventArgs e)
         {
-            c113d022f1062f11bdd07014d7fb551c6();
+            InThongBao();
         }
 
         #region In báo cáo camx
@@ -24,11 +24,11 @@ namespace LIS
         /// </summary>
         private void inThongBaoDangKy()
         {
-            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
-            String strDiaChi = c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim();
-            String strDiaChiDat = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            String strDiaChi = cboDiaDanhO.Text.Trim();
+            String strDiaChiDat = cboDiaDanhO.Text;
             // An empty land address is replaced with "CN" before the diacritics are stripped, but
             // the value is not used later in this method.
             if (strDiaChiDat == "") strDiaChiDat = "CN";
@@ -40,9 +40,9 @@ namespace LIS
 
             // The first box picks the household form ("hộ ..."), and the second picks the male
             // title. Together they give the four forms: hộ ông, hộ bà, ông, bà.
-            if (c177617d8ff073658599be1841db9bcd5.Checked == true)
+            if (chkChuHo.Checked == true)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                if (chkGioiTinhCSD.Checked == true)
                 {
                     ChitietChuHo = "hộ ông";
                 }
@@ -53,7 +53,7 @@ namespace LIS
             }
             else
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                if (chkGioiTinhCSD.Checked == true)
                 {
                     ChitietChuHo = "ông";
                 }
@@ -63,20 +63,20 @@ namespace LIS
                 }
             }
 
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
             String strNameFile, strFolder;
             try
             {
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            oWordApp.Visible = false;
             // Create a new document
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
 
             object pathtemplate = Application.StartupPath + "\\Template\\PhuLuc15.dot";
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref pathtemplate, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref pathtemplate, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             int count = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 count++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -104,7 +104,7 @@ namespace LIS
                         // Selecting the field and typing over it swaps the field for plain text,
                         // so the saved document no longer holds that merge field.
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoTen);
+                        oWordApp.Selection.TypeText(strHoTen);
 
 
                     }
@@ -112,41 +112,41 @@ namespace LIS
                     if (mstrFieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChitietChuHo);
+                        oWordApp.Selection.TypeText(ChitietChuHo);
 
                     }
 
                     if (mstrFieldName == "DonViHanhChinh")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                        oWordApp.Selection.TypeText(sPhanHieuXa);
                     }
                     if (mstrFieldName == "TenXa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sPhanHieuXa + sTenXa);
                     }
                     if (mstrFieldName == "TenXa2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
                     if (mstrFieldName == "Ngay")
                     {
                         myMergeField.Select();
                         // Day, month and year are read separately from DateTime.Now. A print that
                         // runs across midnight could mix two dates.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
                     if (mstrFieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     if (mstrFieldName == "Nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
             }
@@ -164,25 +164,25 @@ namespace LIS
             // Windows accepts. A name that already exists is overwritten by SaveAs.
             object oFile = strFolder + "\\" + strNameFile + "-TBCapGiay.doc";
 
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref oFile, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.SaveAs(ref oFile, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             // The document is closed before Quit so that Quit has no open changed document left to
             // ask about. The Word instance runs hidden, so any prompt would not be seen.
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
             }
             finally
             {
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            oWordApp.Visible = false;
             // Quit runs even when the print failed; a document left changed then is not saved.
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp.Quit(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
             // Both COM references are released here. Without this the hidden WINWORD process can
             // stay alive after Quit, one for each print.
-            int rev = Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
+            int rev = Marshal.ReleaseComObject(oWordApp);
             }
-            int rev1 = Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            int rev1 = Marshal.ReleaseComObject(oWordDoc);
             // The file is opened from disk only after Word has quit, so the shell's Word does not
             // find it locked by the hidden instance.
             System.Diagnostics.Process.Start(strFolder + "\\" + strNameFile + "-TBCapGiay.doc");
@@ -197,21 +197,21 @@ namespace LIS
         private void inThongBaoCapDoiVoBai()
         {
             #region Select data
-            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
             // The land address here is the text box followed by a value from a field with no space
             // after the comma. For example "Xóm 1" and "X" give "Xóm 1,X".
-            String strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
-            string strDiaChiDat = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            String strDiaChi = cboDiaDanhThua.Text.Trim() + "," + sDiaChiXa;
+            string strDiaChiDat = cboDiaDanhO.Text;
             string strDienTich = txtDienTichThua.Text;
             if (strDiaChiDat == "") strDiaChiDat = "CN";
             strDiaChiDat = locDau(strDiaChiDat).Replace(" ", "");
             strFileName = locDau(strFileName).Replace(" ", "");
 
-            if (c177617d8ff073658599be1841db9bcd5.Checked == true)
+            if (chkChuHo.Checked == true)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                if (chkGioiTinhCSD.Checked == true)
                 {
                     ChitietChuHo = "hộ ông";
                 }
@@ -222,7 +222,7 @@ namespace LIS
             }
             else
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                if (chkGioiTinhCSD.Checked == true)
                 {
                     ChitietChuHo = "ông";
                 }
@@ -233,17 +233,17 @@ namespace LIS
             }
             #endregion
 
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
+            oWordApp.Visible = false;
             // Create a new document
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
 
             object pathtemplate = Application.StartupPath + "\\Template\\TBCapDoi5c.dot";
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref pathtemplate, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref pathtemplate, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             int count = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 count++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -260,75 +260,75 @@ namespace LIS
                     if (mstrFieldName == "HoTen")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoTen);
+                        oWordApp.Selection.TypeText(strHoTen);
                     }
 
                     if (mstrFieldName == "DiaChiDat")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                        oWordApp.Selection.TypeText(strDiaChi);
 
                     }
 
                     if (mstrFieldName == "DienTich")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                        oWordApp.Selection.TypeText(strDienTich);
 
                     }
 
                     if (mstrFieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChitietChuHo);
+                        oWordApp.Selection.TypeText(ChitietChuHo);
 
                     }
 
                     if (mstrFieldName == "DonViHanhChinh")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                        oWordApp.Selection.TypeText(sPhanHieuXa);
                     }
                     if (mstrFieldName == "Xa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
 
                     if (mstrFieldName == "TenXa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sPhanHieuXa + sTenXa);
                     }
                     if (mstrFieldName == "TenXa2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
 
                     if (mstrFieldName == "Ngay")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
 
 
                     if (mstrFieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     if (mstrFieldName == "Nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
 
             }
             // An empty sheet or parcel box still yields a name such as "-.doc", and a repeat print
             // of the same parcel overwrites the earlier file.
-            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
+            String strNameFile = txtSoTo.Text + "-" + txtSoThua.Text;
 
             if (!Directory.Exists(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBao\\"))
             {
@@ -337,16 +337,16 @@ namespace LIS
             String strFolder = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBao\\";
             object oFile = strFolder + "\\" + strNameFile + "-TBCapDoi.doc";
 
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref oFile, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.SaveAs(ref oFile, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-            Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
+            oWordApp.Visible = false;
+            oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
+            Marshal.ReleaseComObject(oWordApp);
+            Marshal.ReleaseComObject(oWordDoc);
             System.Diagnostics.Process.Start(strFolder + "\\" + strNameFile + "-TBCapDoi.doc");
         }
 
@@ -356,13 +356,13 @@ namespace LIS
         /// </summary>
         private void inGiayDeNghiCapBoSungBanSao()
         {
-            string strHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string strHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "Hộ ông(bà)";
             string ChitietVa = "và bà ";
-            String strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + ", " + cea8e4f0d58cc37279da8c216708c1f91;
+            String strDiaChi = cboDiaDanhThua.Text.Trim() + ", " + sDiaChiXa;
 
-            string strDiaChiDuc = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim();
+            string strDiaChiDuc = cboDiaDanhThua.Text.Trim();
             // Only these three spellings of "Xâm Canh" are matched. For them the postal address
             // comes from a separate box in place of being built from the parts. Any other casing
             // falls through to the else branch.
@@ -375,7 +375,7 @@ namespace LIS
                 // The optional prefix box goes in front, then the commune value. For example "5",
                 // "Xóm 1" and "X" give "5 Xóm 1, X".
                 if (txtSoNhaCSD.Text.Trim() != "") strDiaChiDuc = txtSoNhaCSD.Text.Trim() + " " + strDiaChiDuc;
-                strDiaChiDuc = strDiaChiDuc + ", " + cea8e4f0d58cc37279da8c216708c1f91;
+                strDiaChiDuc = strDiaChiDuc + ", " + sDiaChiXa;
             }
 
             // The name is turned into upper case only after strFileName has been copied, so file
@@ -385,9 +385,9 @@ namespace LIS
             string strDienTich = txtDienTichThua.Text;
             strFileName = locDau(strFileName).Replace(" ", "");
 
-            if (c177617d8ff073658599be1841db9bcd5.Checked == true)
+            if (chkChuHo.Checked == true)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                if (chkGioiTinhCSD.Checked == true)
                 {
                     ChitietChuHo = "Hộ ông";
                     ChitietVa = "Họ và tên vợ: Bà ";
@@ -404,7 +404,7 @@ namespace LIS
                 // Without it only the bare title is printed before the second name.
                 if (chkVoChongCSD.Checked == true)
                 {
-                    if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                    if (chkGioiTinhCSD.Checked == true)
                     {
                         ChitietChuHo = "Ông";
                         ChitietVa = "Họ và tên vợ: Bà ";
@@ -417,7 +417,7 @@ namespace LIS
                 }
                 else
                 {
-                    if (cba8e877c8437b975307cb67eff0b0d48.Checked == true)
+                    if (chkGioiTinhCSD.Checked == true)
                     {
                         ChitietChuHo = "Ông";
                         ChitietVa = "Bà ";
@@ -429,8 +429,8 @@ namespace LIS
                     }
                 }
             }
-            string strMucDich = cc6938d0692a733bfe70a88f478a6a820();
-            string strThoiHanSuDung = cc30a991d8c13c86c0eba5500131371f0();
+            string strMucDich = ChuoiMucDichSuDung();
+            string strThoiHanSuDung = ChuoiThoiHanSuDung();
             string strHoTen2 = txtHoTenVC.Text.ToUpper();
             // Blank purpose and term values are padded with spaces, so the printed form keeps a
             // gap to fill in by hand and does not collapse.
@@ -443,9 +443,9 @@ namespace LIS
             // The ID line is built only when an ID number is given. Otherwise the placeholder
             // "CMND số" followed by spaces is left for handwriting. The issue date and place are
             // copied as typed, even when empty.
-            if (c348b9327a2d522bb491fda63df28304c.Text.Trim() != "")
+            if (txtCMND.Text.Trim() != "")
             {
-                strCMND = cboLoaiGiayTo1.Text + " số: " + c348b9327a2d522bb491fda63df28304c.Text + ", cấp ngày " + txtNgayCapCMND.Text + ", nơi cấp Công an " + txtCapTai.Text;
+                strCMND = cboLoaiGiayTo1.Text + " số: " + txtCMND.Text + ", cấp ngày " + txtNgayCapCMND.Text + ", nơi cấp Công an " + txtCapTai.Text;
             }
 
 
@@ -466,17 +466,17 @@ namespace LIS
             }
 
 
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
+            oWordApp.Visible = false;
             // Create a new document
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
 
             object pathtemplate = Application.StartupPath + "\\Template\\DonThueGiaoCMD.dot";
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref pathtemplate, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref pathtemplate, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             int count = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 count++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -493,84 +493,84 @@ namespace LIS
                     if (mstrFieldName == "HoOngBa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChitietChuHo);
+                        oWordApp.Selection.TypeText(ChitietChuHo);
                     }
                     if (mstrFieldName == "VaOngBa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChitietVa);
+                        oWordApp.Selection.TypeText(ChitietVa);
                     }
 
                     if (mstrFieldName == "HoTen")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoTen);
+                        oWordApp.Selection.TypeText(strHoTen);
                     }
 
                     if (mstrFieldName == "HoTen2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoTen2);
+                        oWordApp.Selection.TypeText(strHoTen2);
                     }
 
                     if (mstrFieldName == "SoDinhDanhCaNhan")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strCMND);
+                        oWordApp.Selection.TypeText(strCMND);
                     }
 
                     if (mstrFieldName == "SoDinhDanhCaNhan2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strCMND2);
+                        oWordApp.Selection.TypeText(strCMND2);
                     }
 
                     if (mstrFieldName == "DiaChi")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChiDuc);
+                        oWordApp.Selection.TypeText(strDiaChiDuc);
                     }
                     if (mstrFieldName == "ToBanDo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cf28f71da7300a4ac9d1cf835f42eb436.Text);
+                        oWordApp.Selection.TypeText(txtSoTo.Text);
                     }
 
                     if (mstrFieldName == "ThuaDatSo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(txtSoThua.Text);
+                        oWordApp.Selection.TypeText(txtSoThua.Text);
                     }
 
                     if (mstrFieldName == "DiaChiDat")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                        oWordApp.Selection.TypeText(strDiaChi);
                     }
 
                     if (mstrFieldName == "DienTich")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                        oWordApp.Selection.TypeText(strDienTich);
                     }
 
                     if (mstrFieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChitietChuHo);
+                        oWordApp.Selection.TypeText(ChitietChuHo);
                     }
 
 
                     if (mstrFieldName == "MucDichSuDung")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strMucDich);
+                        oWordApp.Selection.TypeText(strMucDich);
                     }
 
                     if (mstrFieldName == "HanSuDung")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strThoiHanSuDung);
+                        oWordApp.Selection.TypeText(strThoiHanSuDung);
                     }
 
                     if (mstrFieldName == "DonViHanhChinh")
@@ -579,50 +579,50 @@ namespace LIS
                         // This form fills DonViHanhChinh from a different field than the two
                         // notices, and TenXa gets only the commune part in place of the joined
                         // value.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c48aa044e9544dace4cf75af5c010a4f1);
+                        oWordApp.Selection.TypeText(sTenHuyenDayDu);
                     }
 
                     if (mstrFieldName == "Xa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
 
                     if (mstrFieldName == "TenXa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
                     if (mstrFieldName == "TenXa2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
 
                     if (mstrFieldName == "Ngay")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
 
 
                     if (mstrFieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     // The year field is matched in lower case as "nam" here, unlike "Nam" in the
                     // notices. It only fills if the template field is spelled the same way.
                     if (mstrFieldName == "nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
 
             }
 
-            String strNameFile = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
+            String strNameFile = txtSoTo.Text + "-" + txtSoThua.Text;
 
             if (!Directory.Exists(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\GDTDCMD\\"))
             {
@@ -631,17 +631,17 @@ namespace LIS
             String strFolder = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\GDTDCMD\\";
             object oFile = strFolder + "\\" + strNameFile + "-GDTDCMD.doc";
 
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref oFile, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.SaveAs(ref oFile, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
+            oWordApp.Visible = false;
+            oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
             // The return values hold the remaining reference counts and are not checked.
-            int rev = Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-            int rev1 = Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            int rev = Marshal.ReleaseComObject(oWordApp);
+            int rev1 = Marshal.ReleaseComObject(oWordDoc);
             System.Diagnostics.Process.Start(strFolder + "\\" + strNameFile + "-GDTDCMD.doc");
         }
 

@@ -12,8 +12,8 @@ namespace LIS
             this.c3a5284bda04829d1197efa2211707da5 += "  DongChuSuDung,QuocTich, NgheNghiep, QuocTichVC, NamMat, NamMatVC, DienThoai, CHUHO, VoChong, GioiTinhDongSuDung,DN, MSDanToc1, MSDanToc2,Gioi_Tinh)";
             this.c3a5284bda04829d1197efa2211707da5 += " Values('" + LIS.Components.GlobalDefining.strMaXa + "',";
 
-            if (this.c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "")
-                this.c3a5284bda04829d1197efa2211707da5 += " '" + this.c60f47bec409590853dcc3a2e59a59c56.Text.Trim().Replace("'", "''") + "', ";
+            if (this.txtMaDTSD.Text.Trim() != "")
+                this.c3a5284bda04829d1197efa2211707da5 += " '" + this.txtMaDTSD.Text.Trim().Replace("'", "''") + "', ";
             else
                 this.c3a5284bda04829d1197efa2211707da5 += " '1',";
 
@@ -24,8 +24,8 @@ namespace LIS
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ", '.' ";
 
-            if (this.c89232aecb82233179f34fd64c0360bb1.Text.Trim() != "")
-                this.c3a5284bda04829d1197efa2211707da5 += ", '" + this.c89232aecb82233179f34fd64c0360bb1.Text.Trim().Replace("'", "''") + "'";
+            if (this.txtTenChuSD.Text.Trim() != "")
+                this.c3a5284bda04829d1197efa2211707da5 += ", '" + this.txtTenChuSD.Text.Trim().Replace("'", "''") + "'";
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ", '.' ";
 
@@ -34,8 +34,8 @@ namespace LIS
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ", 'CMND' ";
 
-            if (this.c348b9327a2d522bb491fda63df28304c.Text.Trim() != "")
-                this.c3a5284bda04829d1197efa2211707da5 += " ,'" + this.c348b9327a2d522bb491fda63df28304c.Text.Trim().Replace("'", "''") + "'";
+            if (this.txtCMND.Text.Trim() != "")
+                this.c3a5284bda04829d1197efa2211707da5 += " ,'" + this.txtCMND.Text.Trim().Replace("'", "''") + "'";
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ",null";
 
@@ -64,8 +64,8 @@ namespace LIS
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ",null";
 
-            if (this.c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim() != "")
-                this.c3a5284bda04829d1197efa2211707da5 += " ,'" + this.c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim().Replace("'", "''") + "'";
+            if (this.cboDiaDanhO.Text.Trim() != "")
+                this.c3a5284bda04829d1197efa2211707da5 += " ,'" + this.cboDiaDanhO.Text.Trim().Replace("'", "''") + "'";
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ",null";
 
@@ -155,9 +155,9 @@ namespace LIS
                 this.c3a5284bda04829d1197efa2211707da5 += ",null";
 
             if (isOwner)
-                this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.c177617d8ff073658599be1841db9bcd5.Checked.ToString();
+                this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.chkChuHo.Checked.ToString();
             else
-                this.c3a5284bda04829d1197efa2211707da5 += " ,  " + (!this.c177617d8ff073658599be1841db9bcd5.Checked).ToString();
+                this.c3a5284bda04829d1197efa2211707da5 += " ,  " + (!this.chkChuHo.Checked).ToString();
 
             this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.chkVoChongCSD.Checked.ToString();
             this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.chkGioiTinhDongSD.Checked.ToString();
@@ -173,7 +173,7 @@ namespace LIS
             else
                 this.c3a5284bda04829d1197efa2211707da5 += ", 1 ";
 
-            this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.cba8e877c8437b975307cb67eff0b0d48.Checked.ToString() + ")";
+            this.c3a5284bda04829d1197efa2211707da5 += " ,  " + this.chkGioiTinhCSD.Checked.ToString() + ")";
             return this.c3a5284bda04829d1197efa2211707da5;
         }
 

@@ -40,19 +40,19 @@ namespace LIS
                     txtLoaiDuong.Text = dataSourceReader["LoaiDuong"].ToString();
                     if (dataSourceReader["LoaiHoSo"].ToString() != string.Empty)
                     {
-                        c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = dataSourceReader["LoaiHoSo"].ToString();
+                        txtLoaiHoSo.Text = dataSourceReader["LoaiHoSo"].ToString();
                         // An empty result from get_type leaves the combo selection as
                         // ResetAllControl left it.
                         string n_type = M_Resource.get_type(oData.oConnect, dataSourceReader["LoaiHoSo"].ToString());
                         if (n_type != "")
                         {
-                            c13561cc9938dca6ac290bd3fa6a4a896.SelectedValue = n_type;
+                            cboLoaiHoSo.SelectedValue = n_type;
                         }
                     }
                     else
                     {
-                        c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = string.Empty;
-                        c13561cc9938dca6ac290bd3fa6a4a896.Text = string.Empty;
+                        txtLoaiHoSo.Text = string.Empty;
+                        cboLoaiHoSo.Text = string.Empty;
                     }
                 }
                 dtbProvince.Dispose();
@@ -97,13 +97,13 @@ namespace LIS
                     flag2 = false;
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
                     chkMucDichChinh1.Checked = flag2;
-                    c506d096a8bb65db2ad6ed922278a9ba9.Text = dataSourceReader["DienTich"].ToString();
+                    txtDienTich1.Text = dataSourceReader["DienTich"].ToString();
                     cboLoaiDat1.Text = M_Resource.GetNameLoaiDat(oData.oConnect, txtMucDich1.Text);
                     // Selects the origin entry whose value equals the trimmed NguonGoc text shown
                     // above.
                     cboNguonGocMD1.SelectedValue = txtNguonGoc1.Text.Trim();
                     lblDienTich1.Visible = false;
-                    c506d096a8bb65db2ad6ed922278a9ba9.Visible = false;
+                    txtDienTich1.Visible = false;
                     // With a single row, the controls for the extra groups are hidden and one
                     // checkbox is shown unchecked.
                     if (count == 1)
@@ -124,7 +124,7 @@ namespace LIS
                 {
                     grpMucDich2.Visible = true;
                     lblDienTich1.Visible = true;
-                    c506d096a8bb65db2ad6ed922278a9ba9.Visible = true;
+                    txtDienTich1.Visible = true;
                     DataRow dataSourceReader = dtbProvince.Rows[1];
                     txtMSMucDich2.Text = dataSourceReader["MSMucDichSuDung"].ToString();
                     cboMucDich2.Text = dataSourceReader["MucDichSuDung"].ToString();
@@ -138,7 +138,7 @@ namespace LIS
                     flag2 = false;
                     bool.TryParse(dataSourceReader["MucDichChinh"].ToString(), out flag2);
                     chkMucDichChinh2.Checked = flag2;
-                    c8c1f6a48cb7f9be827416d7cf91adbcf.Text = dataSourceReader["DienTich"].ToString();
+                    txtDienTich2.Text = dataSourceReader["DienTich"].ToString();
                     cboNguonGocMD2.Text = dataSourceReader["NguonGoc"].ToString();
                     // With exactly two rows, the third group is reset instead of filled.
                     if (count > 2)

@@ -26,8 +26,8 @@ namespace LIS
             double _DienTichQuyHoach = 0;
 
             double.TryParse(txtDienTichThua.Text.Trim(), out _DienTichGoc);
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out _DienTichGocSuDungRieng);
-            double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out _DienTichGocSuDungChung);
+            double.TryParse(txtDienTich1.Text.Trim(), out _DienTichGocSuDungRieng);
+            double.TryParse(txtDienTich2.Text.Trim(), out _DienTichGocSuDungChung);
             double.TryParse(txtDienTich3.Text.Trim(), out _DienTichQuyHoach);
             return _kq;
 
@@ -43,8 +43,8 @@ namespace LIS
             double _DienTichQuyHOach = 0;
 
             double.TryParse(txtDienTichThua.Text.Trim(), out _DienTichGoc);
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out _DientichSuDungRieng);
-            double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out _DienTichSuDungChung);
+            double.TryParse(txtDienTich1.Text.Trim(), out _DientichSuDungRieng);
+            double.TryParse(txtDienTich2.Text.Trim(), out _DienTichSuDungChung);
             double.TryParse(txtDienTich3.Text.Trim(), out _DienTichQuyHOach);
             return _kq;
 
@@ -57,7 +57,7 @@ namespace LIS
             if (!grpMucDich2.Visible)
                 double.TryParse(txtDienTichThua.Text.Trim(), out _DienTich);
             else
-                double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out _DienTich);
+                double.TryParse(txtDienTich1.Text.Trim(), out _DienTich);
 
 
             c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set ";
@@ -141,7 +141,7 @@ namespace LIS
 
         private string UpdateMucDichSuDungGoc()
         {
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim().Replace("'", "''") + "'";
+            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
 
             if (cboMucDich2.Text != "")

@@ -17,17 +17,17 @@ namespace LIS
         /// </summary>
         void ResetChuSuDung()
         {
-            foreach (Control o in new Control[] { txtHoCSD, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, txtNgayCapCMND, txtNamSinhCSD, txtNamMatCSD, txtSoHoKhau, txtNgayCapHoKhau,
+            foreach (Control o in new Control[] { txtHoCSD, txtTenChuSD, txtCMND, txtNgayCapCMND, txtNamSinhCSD, txtNamMatCSD, txtSoHoKhau, txtNgayCapHoKhau,
                 txtDiaChiCSD, txtSoNhaCSD, txtHoTenVC, txtNamSinhVC, txtNamMatVC, txtCMNDVC, txtNgayCapVC, txtCapTaiVC, txtDiaChiVC, txtQuocTichVC, txtDienThoai,
-                txtNgheNghiep, txtTenToChuc, txtSoGiayToTC, txtNgayCapTC, txtCapTaiTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC, c5720e3ce5bae2cebcd939b60a5280697 })
+                txtNgheNghiep, txtTenToChuc, txtSoGiayToTC, txtNgayCapTC, txtCapTaiTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC, txtHoTenCSD })
                 o.Text = null;
             txtCapTai.Text = "Cục Cảnh sát";
             txtQuocTichCSD.Text = "Việt Nam";
             cboLoaiGiayTo1.Text = "CCCD";
             cboLoaiGiayTo2.Text = "CCCD";
             cboLoaiGiayToTC.Text = "";
-            c177617d8ff073658599be1841db9bcd5.Checked = true;
-            cba8e877c8437b975307cb67eff0b0d48.Checked = true;
+            chkChuHo.Checked = true;
+            chkGioiTinhCSD.Checked = true;
             chkVoChongCSD.Checked = true;
             chkGioiTinhDongSD.Checked = false;
             chkDongChuSD.Checked = false;
@@ -41,7 +41,7 @@ namespace LIS
         /// </summary>
         void HienThiChuSD(string maCSD)
         {
-            cec7eedf101f9574d8bcb72188bc4e957 = maCSD;
+            sMaCSD = maCSD;
             DataTable bang = Bang("Select * From CHUSD Where Ma_CSD = ? and Ma_Xa = ?", maCSD, GlobalDefining.strMaXa);
             if (bang.Rows.Count > 0)
             {
@@ -50,14 +50,14 @@ namespace LIS
                     "DIA_CHI", "HO_TEN(V/C)", "DiaChiVC", "NamSinhVC", "LoaiGiayTo2", "CMNDVC", "NgayCapVC", "CapTaiVC", "SoNha", "TenTC", "QuocTich",
                     "NgheNghiep", "QuocTichVC", "NamMat", "NamMatVC", "DienThoai", "MA_DTSD",
                     "LoaiGiayTo1", "Ngay_cap", "Cap_Tai", "Dia_danho", "DIA_CHI", "SoNha", "DienThoai" };
-                Control[] o = { txtHoCSD, c89232aecb82233179f34fd64c0360bb1, cboLoaiGiayTo1, c348b9327a2d522bb491fda63df28304c, txtNgayCapCMND, txtCapTai, txtNamSinhCSD, txtSoHoKhau, txtNgayCapHoKhau, c2d4652a04c0137ffeb81320650f9e4aa,
+                Control[] o = { txtHoCSD, txtTenChuSD, cboLoaiGiayTo1, txtCMND, txtNgayCapCMND, txtCapTai, txtNamSinhCSD, txtSoHoKhau, txtNgayCapHoKhau, cboDiaDanhO,
                     txtDiaChiCSD, txtHoTenVC, txtDiaChiVC, txtNamSinhVC, cboLoaiGiayTo2, txtCMNDVC, txtNgayCapVC, txtCapTaiVC, txtSoNhaCSD, txtTenToChuc, txtQuocTichCSD,
-                    txtNgheNghiep, txtQuocTichVC, txtNamMatCSD, txtNamMatVC, txtDienThoai, c60f47bec409590853dcc3a2e59a59c56,
+                    txtNgheNghiep, txtQuocTichVC, txtNamMatCSD, txtNamMatVC, txtDienThoai, txtMaDTSD,
                     cboLoaiGiayToTC, txtNgayCapTC, txtCapTaiTC, cboDiaDanhTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC };
                 for (int i = 0; i < o.Length; i++)
                     o[i].Text = r[cot[i]].ToString();
                 string[] cotChon = { "DongChuSuDung", "CHUHO", "VoChong", "GioiTinhDongSuDung", "DN", "Gioi_Tinh", "DN" };
-                CheckBox[] chon = { chkDongChuSD, c177617d8ff073658599be1841db9bcd5, chkVoChongCSD, chkGioiTinhDongSD, chkDaDangKy, cba8e877c8437b975307cb67eff0b0d48, chkDaDangKyTC };
+                CheckBox[] chon = { chkDongChuSD, chkChuHo, chkVoChongCSD, chkGioiTinhDongSD, chkDaDangKy, chkGioiTinhCSD, chkDaDangKyTC };
                 for (int i = 0; i < chon.Length; i++)
                     chon[i].Checked = Co(r[cotChon[i]]);
                 if (r["MSDanToc1"] != DBNull.Value) cboDanTocCSD.SelectedValue = r["MSDanToc1"];
@@ -67,7 +67,7 @@ namespace LIS
                 txtMaDTSDTC.Text = loai == "1" ? "" : loai;
                 if (loai != "1" && txtTenToChuc.Text == "") txtTenToChuc.Text = r["HO_CSD"].ToString();
                 txtSoGiayToTC.Text = r[cboLoaiGiayToTC.Text.Trim() == "QĐTL" ? "So_QDTL" : cboLoaiGiayToTC.Text.Trim() == "GPKD" ? "GiayPhepDKKD" : "So_CMND"].ToString();
-                c5720e3ce5bae2cebcd939b60a5280697.Text = (r["HO_CSD"] + " " + r["TEN_CSD"]).Trim();
+                txtHoTenCSD.Text = (r["HO_CSD"] + " " + r["TEN_CSD"]).Trim();
             }
             nLoaiChu = GetTinhStatus();
             Show_MDSD();
@@ -78,23 +78,23 @@ namespace LIS
         /// </summary>
         string GetSqlUpdatePerson()
         {
-            c3a5284bda04829d1197efa2211707da5 = " Update CHUSD Set ChuHo = " + c177617d8ff073658599be1841db9bcd5.Checked + ", Gioi_Tinh = " + cba8e877c8437b975307cb67eff0b0d48.Checked + ", VoChong = " + chkVoChongCSD.Checked
+            c3a5284bda04829d1197efa2211707da5 = " Update CHUSD Set ChuHo = " + chkChuHo.Checked + ", Gioi_Tinh = " + chkGioiTinhCSD.Checked + ", VoChong = " + chkVoChongCSD.Checked
                 + ", DongChuSuDung = " + chkDongChuSD.Checked + ", GioiTinhDongSuDung = " + chkGioiTinhDongSD.Checked + ", DN = " + chkDaDangKy.Checked;
             string[] cot = { "HO_CSD", "Ten_CSD", "So_CMND", "Ngay_cap", "Nam_Sinh", "NamMat", "CMNDVC", "NgayCapVC", "NamSinhVC", "So_HoKhau", "NgayCapHK",
                 "Dia_DanhO", "Dia_Chi", "[HO_TEN(V/C)]", "HoTenVoChong", "DiaChiVC", "QuocTichVC", "LoaiGiayTo1", "LoaiGiayTo2", "NamMatVC", "DienThoai",
                 "TenTC", "SoNha", "NgheNghiep" };
-            Control[] o = { txtHoCSD, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, txtNgayCapCMND, txtNamSinhCSD, txtNamMatCSD, txtCMNDVC, txtNgayCapVC, txtNamSinhVC, txtSoHoKhau, txtNgayCapHoKhau,
-                c2d4652a04c0137ffeb81320650f9e4aa, txtDiaChiCSD, txtHoTenVC, txtHoTenVC, txtDiaChiVC, txtQuocTichVC, cboLoaiGiayTo1, cboLoaiGiayTo2, txtNamMatVC, txtDienThoai,
+            Control[] o = { txtHoCSD, txtTenChuSD, txtCMND, txtNgayCapCMND, txtNamSinhCSD, txtNamMatCSD, txtCMNDVC, txtNgayCapVC, txtNamSinhVC, txtSoHoKhau, txtNgayCapHoKhau,
+                cboDiaDanhO, txtDiaChiCSD, txtHoTenVC, txtHoTenVC, txtDiaChiVC, txtQuocTichVC, cboLoaiGiayTo1, cboLoaiGiayTo2, txtNamMatVC, txtDienThoai,
                 txtTenToChuc, txtSoNhaCSD, txtNgheNghiep };
             for (int i = 0; i < o.Length; i++)
                 c3a5284bda04829d1197efa2211707da5 += GanCot(cot[i], o[i].Text);
             c3a5284bda04829d1197efa2211707da5 += GanCot("Cap_Tai", txtCapTai.Text.Trim() != "" ? txtCapTai.Text : cboLoaiGiayTo1.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
             c3a5284bda04829d1197efa2211707da5 += GanCot("CapTaiVC", txtCapTaiVC.Text.Trim() != "" ? txtCapTaiVC.Text : cboLoaiGiayTo2.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
             c3a5284bda04829d1197efa2211707da5 += GanCot("QuocTich", txtQuocTichCSD.Text.Trim() != "" ? txtQuocTichCSD.Text : "Việt Nam");
-            c3a5284bda04829d1197efa2211707da5 += GanCot("Ma_DTSD", c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "" ? c60f47bec409590853dcc3a2e59a59c56.Text : "1");
+            c3a5284bda04829d1197efa2211707da5 += GanCot("Ma_DTSD", txtMaDTSD.Text.Trim() != "" ? txtMaDTSD.Text : "1");
             c3a5284bda04829d1197efa2211707da5 += ", MSDanToc1 = '" + (cboDanTocCSD.Text != "" ? cboDanTocCSD.SelectedValue : "1") + "'";
             c3a5284bda04829d1197efa2211707da5 += ", MSDanToc2 = '" + (cboDanTocVC.Text != "" ? cboDanTocVC.SelectedValue : "1") + "'";
-            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += GanCot("Ngay_cap", txtNgayCapTC.Text) + GanCot("Cap_Tai", txtCapTaiTC.Text) + GanCot("Dia_DanhO", cboDiaDanhTC.Text) + GanCot("Dia_Chi", txtDiaChiTC.Text)
                 + GanCot("LoaiGiayTo1", loai) + GanCot("DienThoai", txtDienThoaiTC.Text) + GanCot("SoNha", txtSoNhaTC.Text)
                 + GanCot("Ma_DTSD", txtMaDTSDTC.Text.Trim() != "" ? txtMaDTSDTC.Text : "3");
-            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         static string GanCot(string cot, string giaTri)
@@ -132,18 +132,18 @@ namespace LIS
         }
 
         // The print of button1: the registration notice of the owner shown.
-        void c113d022f1062f11bdd07014d7fb551c6()
+        void InThongBao()
         {
             inThongBaoDangKy();
         }
 
         // The purposes with their areas, and their terms, as the printed forms write them (.13).
-        string cc6938d0692a733bfe70a88f478a6a820()
+        string ChuoiMucDichSuDung()
         {
             return ReportC();
         }
 
-        string cc30a991d8c13c86c0eba5500131371f0()
+        string ChuoiThoiHanSuDung()
         {
             return Reportcc();
         }
@@ -151,7 +151,7 @@ namespace LIS
         /// <summary>
         /// Lets through digits, the decimal separators and editing keys only.
         /// </summary>
-        void c785a1fa7bb710ddd559e63485337721e(object sender, KeyPressEventArgs e)
+        void NumberOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != ',')
                 e.Handled = true;
@@ -210,7 +210,7 @@ namespace LIS
         /// </summary>
         void Show_MDSD(string soTo, string soThua)
         {
-            DataTable bang = Bang("Select SH_BD, Ma_Thua, Dien_Tich From ThuaDat Where Ma_CSD = ? and Ma_Xa = ? order by SH_BD, Ma_Thua", cec7eedf101f9574d8bcb72188bc4e957, GlobalDefining.strMaXa);
+            DataTable bang = Bang("Select SH_BD, Ma_Thua, Dien_Tich From ThuaDat Where Ma_CSD = ? and Ma_Xa = ? order by SH_BD, Ma_Thua", sMaCSD, GlobalDefining.strMaXa);
             lvThuaDat.Items.Clear();
             new A.ListViewChuHelper().fillListViewChu(lvThuaDat, bang);
             ListViewItem chon = null;
@@ -220,7 +220,7 @@ namespace LIS
             if (chon != null) chon.Selected = true;
             strSoTo = chon == null ? "" : chon.Text;
             strSoThua = chon == null ? "" : chon.SubItems[1].Text;
-            cf28f71da7300a4ac9d1cf835f42eb436.Text = strSoTo;
+            txtSoTo.Text = strSoTo;
             txtSoThua.Text = strSoThua;
             txtDienTichThua.Text = chon == null ? "" : chon.SubItems[2].Text;
             HienThiBang(strSoTo, strSoThua);
@@ -235,11 +235,11 @@ namespace LIS
 
         void OnChuSD_Click(object sender, EventArgs e)
         {
-            if (ca49734c9e40ef933aa0880a99e0ee460.SelectedItems.Count > 0)
+            if (lvChuSuDung.SelectedItems.Count > 0)
             {
-                cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.SelectedItems[0].Text;
-                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
-                HienThiChuSD(cec7eedf101f9574d8bcb72188bc4e957);
+                sMaCSD = lvChuSuDung.SelectedItems[0].Text;
+                txtMaChuSD.Text = sMaCSD;
+                HienThiChuSD(sMaCSD);
             }
         }
 
@@ -262,7 +262,7 @@ namespace LIS
         bool CheckControlConstraint()
         {
             double dienTich;
-            if (cec7eedf101f9574d8bcb72188bc4e957 != "" && SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim()) != "NULL" && SqlNumber(txtSoThua.Text.Trim()) != "NULL"
+            if (sMaCSD != "" && SqlNumber(txtSoTo.Text.Trim()) != "NULL" && SqlNumber(txtSoThua.Text.Trim()) != "NULL"
                 && double.TryParse(txtDienTichThua.Text.Trim(), out dienTich))
                 return true;
             MessageBox.Show("Vui lòng nhập số tờ, số thửa và diện tích của thửa đất!", GlobalDefining.messCaption);
@@ -284,7 +284,7 @@ namespace LIS
         string StringSQL_ThemThuaMoi()
         {
             return "Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values ('" + SqlText(GlobalDefining.strMaXa) + "', '"
-                + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "', " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim()) + ", " + SqlNumber(txtSoThua.Text.Trim()) + ", " + SoThuc(txtDienTichThua.Text)
+                + SqlText(sMaCSD) + "', " + SqlNumber(txtSoTo.Text.Trim()) + ", " + SqlNumber(txtSoThua.Text.Trim()) + ", " + SoThuc(txtDienTichThua.Text)
                 + ", '" + SqlText(txtMucDich1.Text.Trim()) + "', False)";
         }
 
@@ -293,8 +293,8 @@ namespace LIS
         /// </summary>
         void CapNhat_BANG_DangKy_ThuaMoi()
         {
-            ChayLenh("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy) Values (?, ?, ?, ?, ?)", GlobalDefining.strMaXa, cec7eedf101f9574d8bcb72188bc4e957,
-                SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim()), SqlNumber(txtSoThua.Text.Trim()), false);
+            ChayLenh("Insert into DangKy (MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy) Values (?, ?, ?, ?, ?)", GlobalDefining.strMaXa, sMaCSD,
+                SqlNumber(txtSoTo.Text.Trim()), SqlNumber(txtSoThua.Text.Trim()), false);
         }
 
         /// <summary>

@@ -58,8 +58,8 @@ namespace LIS
         {
             InitializeComponent();
             this.CenterToScreen();
-            c39422d619d7ef404afd82274966a0c5d = System.Reflection.Missing.Value;
-            oTrue = true;c7aac8ff994d6bcd2f54e10869a229ab0=false;
+            oMissingValue = System.Reflection.Missing.Value;
+            oTrue = true;oDoNotSave=false;
             oProcessDB = new ProcessData();
             
             ca8a2173eaf268643c82122500644f303.Text = GlobalDefining.strPaperPath;
@@ -92,14 +92,14 @@ namespace LIS
             // "Ten_DD" after Dia_Danh acts as a table alias, not a column, so the query still
             // selects from Dia_Danh.
             sSQL = "Select DD_ID, Ten_DD  From Dia_Danh Ten_DD Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'  order by Ten_DD ";
-            oProcessDB.ConnectDB(sSQL); c2d4652a04c0137ffeb81320650f9e4aa.DataSource = oProcessDB.oDataSet.Tables[0];
+            oProcessDB.ConnectDB(sSQL); cboDiaDanhO.DataSource = oProcessDB.oDataSet.Tables[0];
             sSQL = "Select DD_ID, Ten_DD  From Dia_Danh Ten_DD Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'  order by Ten_DD ";
             oProcessDB.ConnectDB(sSQL); cboDiaDanhTC.DataSource = oProcessDB.oDataSet.Tables[0];
             // This list leaves out the place names spelled 'Xâm canh' in three casings. Any other
             // casing still comes through, because the <> comparisons are exact.
             sSQL = "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "' ";
             sSQL = sSQL + " and Ten_DD <> 'Xâm canh' and Ten_DD <> 'xâm canh' and Ten_DD <> 'Xâm Canh'  order by Ten_DD ";
-            oProcessDB.ConnectDB(sSQL); cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.DataSource = oProcessDB.oDataSet.Tables[0];
+            oProcessDB.ConnectDB(sSQL); cboDiaDanhThua.DataSource = oProcessDB.oDataSet.Tables[0];
             sSQL = "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ";
             oProcessDB.ConnectDB(sSQL); cboDanTocCSD.DataSource = oProcessDB.oDataSet.Tables[0];
             sSQL = "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ";
@@ -184,15 +184,15 @@ namespace LIS
                 lblTongSo.Text = lblTongSo.Text + "  =  " + Math.Round(double.Parse(helpClass.strTaiCauHinh_RangBuoc5(oProcessDB.oConnect)),2) + " m2";
 
                 c6728f14b188665205d03624491eeb54f.Text = "Thông tin ch\u00ADưa Đăng ký - " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
-                c90b15164e7e1c1e697b002f7571d71da = " " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
-                cea8e4f0d58cc37279da8c216708c1f91 = helpClass.strTaiCauHinh_RangBuoc4(oProcessDB.oConnect);
-                c58a6500ad404637b6052ba6a1ae02edc = helpClass.strGetMaHuyen(oProcessDB.oConnect);
-                c8e212cc6790ff97361f8cd0d14881ff2 = helpClass.strGetMaTinh(oProcessDB.oConnect);
-                cc6450e00b6c0608ce1f70eb6e01caf9a = helpClass.strGetMaXa(oProcessDB.oConnect);
+                sDiaDanhHanhChinh = " " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
+                sDiaChiXa = helpClass.strTaiCauHinh_RangBuoc4(oProcessDB.oConnect);
+                sTenCoQuan = helpClass.strGetMaHuyen(oProcessDB.oConnect);
+                sTenXaDayDu = helpClass.strGetMaTinh(oProcessDB.oConnect);
+                sTenXa = helpClass.strGetMaXa(oProcessDB.oConnect);
                 sPHanHieu = helpClass.strGetPhanHieu(oProcessDB.oConnect);
-                c6ff1a290581e4fd20d59b5f87e9b316b = sPHanHieu + " ";
+                sPhanHieuXa = sPHanHieu + " ";
                 sTenDiaPhuong = helpClass.strTaiCauHinh_RangBuoc4(oProcessDB.oConnect);
-                c48aa044e9544dace4cf75af5c010a4f1 = helpClass.strTaiCauHinh_RangBuoc6(oProcessDB.oConnect);
+                sTenHuyenDayDu = helpClass.strTaiCauHinh_RangBuoc6(oProcessDB.oConnect);
                 sTenHuyen = helpClass.strTaiCauHinh_RangBuoc7(oProcessDB.oConnect);
                 sMaTinh = helpClass.strTaiCauHinh_RangBuoc1(oProcessDB.oConnect);
                 oProcessDB.oConnect.Close();
@@ -253,25 +253,25 @@ namespace LIS
 
             }
             oProcessDB.ConnectDB(sSQL);
-            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            lvChuSuDung.Items.Clear();
             A.ListViewChuHelper oFunc = new A.ListViewChuHelper();
-            oFunc.fillListViewChu(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
-            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            oFunc.fillListViewChu(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
+            if (lvChuSuDung.Items.Count > 0)
             {
                 if (u == string.Empty)
                 {
 
-                    ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                    lvChuSuDung.Items[0].Selected = true;
                     
                     // Reads the text of the selected item, which comes from the first column of
                     // the query, Ma_CSD. That text is used as the owner code.
-                    strMaCSD = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                    strMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
                 }
                 else
                 {
                     // doSelectItems receives u, but strMaCSD is set to u in any case. This does
                     // not check whether an item matching u was actually found and selected.
-                    oFunc.SelectItemByMaCSD(ca49734c9e40ef933aa0880a99e0ee460, u);
+                    oFunc.SelectItemByMaCSD(lvChuSuDung, u);
                     strMaCSD = u;
                 }
                 txtMaChuSD.Text = strMaCSD;

@@ -19,21 +19,21 @@ namespace LIS
             double dienTich1 = 0;
             double dienTich2 = 0;
             double.TryParse(txtDienTichThua.Text.Trim(), out tongDienTich);
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dienTich1);
+            double.TryParse(txtDienTich1.Text.Trim(), out dienTich1);
             // If the total is zero or does not parse, nothing is redistributed and only the third
             // row is deleted.
             if (tongDienTich > 0)
             {
                 // phan dien tich con lai chuyen sang muc dich thu hai
                 dienTich2 = tongDienTich - dienTich1;
-                c8c1f6a48cb7f9be827416d7cf91adbcf.Text = dienTich2.ToString();
+                txtDienTich2.Text = dienTich2.ToString();
                 c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich2.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                 oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                 // The parcel's purpose code becomes only the first two codes joined by "+",
                 // because the third one is being removed.
                 c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich2.Text) + "' ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
                 c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                 oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             }
@@ -43,7 +43,7 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
             oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
             // Runs after every path, including when no area was moved.
-            cd180468f29f7a44a748d5f4abd4013d4();
+            HienThiThuaDat();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace LIS
             double dienTich1 = 0;
             double dienTich3 = 0;
             double.TryParse(txtDienTichThua.Text.Trim(), out tongDienTich);
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dienTich1);
+            double.TryParse(txtDienTich1.Text.Trim(), out dienTich1);
             if (tongDienTich > 0)
             {
                 if (grpMucDich2.Visible)
@@ -66,9 +66,9 @@ namespace LIS
                     if (!txtDienTich3.Visible)
                     {
                         // chi con mot muc dich: nhan toan bo dien tich
-                        c8c1f6a48cb7f9be827416d7cf91adbcf.Text = "0";
+                        txtDienTich2.Text = "0";
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text) + "' ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + tongDienTich.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich1.Text);
@@ -81,7 +81,7 @@ namespace LIS
                         dienTich3 = tongDienTich - dienTich1;
                         txtDienTich3.Text = dienTich3.ToString();
                         c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich3.Text) + "' ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(cf28f71da7300a4ac9d1cf835f42eb436.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
                         c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich3.Text);
@@ -95,7 +95,7 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
             c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
             oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-            cd180468f29f7a44a748d5f4abd4013d4();
+            HienThiThuaDat();
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace LIS
             // An empty first code is stored as "BCS".
             string maMucDich = "BCS";
             if (txtMucDich1.Text.Trim() != "") maMucDich = txtMucDich1.Text.Trim();
-            double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dienTich2);
+            double.TryParse(txtDienTich2.Text.Trim(), out dienTich2);
             double.TryParse(txtDienTich3.Text.Trim(), out dienTich3);
             double dienTich1 = 0;
             // When the second-purpose group is hidden, the parcel has one purpose, so the first
@@ -116,22 +116,22 @@ namespace LIS
             if (!grpMucDich2.Visible)
                 double.TryParse(txtDienTichThua.Text.Trim(), out dienTich1);
             else
-                double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dienTich1);
+                double.TryParse(txtDienTich1.Text.Trim(), out dienTich1);
 
-            ccbd23f445e6a0d63bfdf27a9aaf8a57d(cf28f71da7300a4ac9d1cf835f42eb436.Text, txtSoThua.Text, dienTich1.ToString(), maMucDich,
+            ThemMucDichSuDung(txtSoTo.Text, txtSoThua.Text, dienTich1.ToString(), maMucDich,
                 txtMucDichGCN1.Text, txtMucDichQuyHoach1.Text, txtMucDichChiTiet1.Text, txtHanSuDung1.Text,
                 txtNguonGoc1.Text, chkSuDungChung1.Checked, chkMucDichChinh1.Checked);
             // The second and third rows are written only when their area is above zero. Text that
             // does not parse counts as zero, so that row is skipped.
             if (dienTich2 > 0)
             {
-                ccbd23f445e6a0d63bfdf27a9aaf8a57d(cf28f71da7300a4ac9d1cf835f42eb436.Text, txtSoThua.Text, c8c1f6a48cb7f9be827416d7cf91adbcf.Text, cboMucDich2.Text,
+                ThemMucDichSuDung(txtSoTo.Text, txtSoThua.Text, txtDienTich2.Text, cboMucDich2.Text,
                     txtMucDichGCN2.Text, txtMucDichQuyHoach2.Text, txtMucDichChiTiet2.Text, txtHanSuDung2.Text,
                     cboNguonGocMD2.Text, chkSuDungChung2.Checked, chkMucDichChinh2.Checked);
             }
             if (dienTich3 > 0)
             {
-                ccbd23f445e6a0d63bfdf27a9aaf8a57d(cf28f71da7300a4ac9d1cf835f42eb436.Text, txtSoThua.Text, txtDienTich3.Text, cboMucDich3.Text,
+                ThemMucDichSuDung(txtSoTo.Text, txtSoThua.Text, txtDienTich3.Text, cboMucDich3.Text,
                     txtMucDichGCN3.Text, txtMucDichQuyHoach3.Text, txtMucDichChiTiet3.Text, txtHanSuDung3.Text,
                     cboNguonGocMD3.Text, chkSuDungChung3.Checked, chkMucDichChinh3.Checked);
             }
@@ -150,10 +150,10 @@ namespace LIS
         {
             if (strSoTo != string.Empty && strSoThua != string.Empty)
             {
-                c469f541fd204fa65e3dc5ed13b13c35c();
-                c8d97d99bd6a5096f20e377bc13fc42c0(cb67266f580f484fc8d9cf6f72334d032);
+                CanDoiDienTich();
+                LuuThuaDat(bDaCoThua);
             }
-            else if (cb67266f580f484fc8d9cf6f72334d032)
+            else if (bDaCoThua)
             {
                 MessageBox.Show("Ban vui long hay chon Thua dat can cap nhat ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -169,19 +169,19 @@ namespace LIS
         /// </summary>
         private void btnThemMoi_Click(object sender, EventArgs e)
         {
-            c6706a10fb19f48a1fc3486f0c150b8fe();
-            cf28f71da7300a4ac9d1cf835f42eb436.Focus();
-            cb67266f580f484fc8d9cf6f72334d032 = false;
+            XoaTrangThuaDat();
+            txtSoTo.Focus();
+            bDaCoThua = false;
         }
 
         private void btnChon0_Click(object sender, EventArgs e)
         {
-            cb3941a46b257fb230de5eb6fc2d242bd("0");
+            ChonLoaiDon("0");
         }
 
         private void btnChon1_Click(object sender, EventArgs e)
         {
-            cb3941a46b257fb230de5eb6fc2d242bd("1");
+            ChonLoaiDon("1");
         }
 
         private void btnTachHopThua_Click(object sender, EventArgs e)
@@ -207,8 +207,8 @@ namespace LIS
             double dienTich1 = 0;
             double dienTich2 = 0;
             double dienTich3 = 0;
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dienTich1);
-            double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dienTich2);
+            double.TryParse(txtDienTich1.Text.Trim(), out dienTich1);
+            double.TryParse(txtDienTich2.Text.Trim(), out dienTich2);
             double.TryParse(txtDienTich3.Text.Trim(), out dienTich3);
             if (grpMucDich2.Visible)
             {
@@ -233,7 +233,7 @@ namespace LIS
             string ketQua = txtHanSuDung1.Text.Trim();
             double dienTich2 = 0;
             double dienTich3 = 0;
-            double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dienTich2);
+            double.TryParse(txtDienTich2.Text.Trim(), out dienTich2);
             double.TryParse(txtDienTich3.Text.Trim(), out dienTich3);
             if (grpMucDich2.Visible)
             {

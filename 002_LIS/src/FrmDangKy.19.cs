@@ -33,7 +33,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c18270560066c880f7a23c958c6c8eb59.Focus();
+                txtMaCoQuanKiemDinh.Focus();
             }
         }
 
@@ -124,7 +124,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                cad964bc5052e9e513b9fa6e1327e7769.Focus();
+                txtMaLoaiQuyetDinh.Focus();
             }
         }
 
@@ -138,14 +138,14 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 c53589138509a1248b144f0a4c1d2e70c.Focus();
-                if (cad964bc5052e9e513b9fa6e1327e7769.Text != string.Empty)
+                if (txtMaLoaiQuyetDinh.Text != string.Empty)
                 {
                     try
                     {
                         // Any exception from this assignment is caught and shown as an
                         // unknown-code warning. If no exception is raised, nothing is reported,
                         // even when the list finds no match.
-                        cmbTaiLieuDoDac.SelectedValue = cad964bc5052e9e513b9fa6e1327e7769.Text;
+                        cmbTaiLieuDoDac.SelectedValue = txtMaLoaiQuyetDinh.Text;
                     }
                     catch
                     {
@@ -176,7 +176,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c0edfe88bf8be7f0fe9a00ed96618877d.Focus();
+                txtMaDonViDoVe.Focus();
             }
         }
 
@@ -188,12 +188,12 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c18270560066c880f7a23c958c6c8eb59.Focus();
-                if (c0edfe88bf8be7f0fe9a00ed96618877d.Text != string.Empty)
+                txtMaCoQuanKiemDinh.Focus();
+                if (txtMaDonViDoVe.Text != string.Empty)
                 {
                     try
                     {
-                        cmbDonViDoVe.SelectedValue = c0edfe88bf8be7f0fe9a00ed96618877d.Text;
+                        cmbDonViDoVe.SelectedValue = txtMaDonViDoVe.Text;
                     }
                     catch
                     {
@@ -212,11 +212,11 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 cf3ca23ecd4b90165cec4ab4556006d8b.Focus();
-                if (c18270560066c880f7a23c958c6c8eb59.Text != string.Empty)
+                if (txtMaCoQuanKiemDinh.Text != string.Empty)
                 {
                     try
                     {
-                        cmbCoQuanKiemDinh.SelectedValue = c18270560066c880f7a23c958c6c8eb59.Text;
+                        cmbCoQuanKiemDinh.SelectedValue = txtMaCoQuanKiemDinh.Text;
                     }
                     catch
                     {
@@ -274,7 +274,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                cb63f036448c9705a769955990250c7f2.Focus();
+                txtMaCanBoThamTra.Focus();
             }
         }
 
@@ -287,11 +287,11 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 cd9ba24c92e70342b2aba18abb2181d45.Focus();
-                if (cb63f036448c9705a769955990250c7f2.Text != string.Empty)
+                if (txtMaCanBoThamTra.Text != string.Empty)
                 {
                     try
                     {
-                        cboCanBoThamTra.SelectedValue = cb63f036448c9705a769955990250c7f2.Text;
+                        cboCanBoThamTra.SelectedValue = txtMaCanBoThamTra.Text;
                     }
                     catch
                     {
@@ -356,17 +356,17 @@ namespace LIS
         /// </summary>
         private void FilterKey01_KeyPress(object sender, KeyPressEventArgs e)
         {
-            c785a1fa7bb710ddd559e63485337721e(sender, e);
+            NumberOnly_KeyPress(sender, e);
         }
 
         private void FilterKey02_KeyPress(object sender, KeyPressEventArgs e)
         {
-            c785a1fa7bb710ddd559e63485337721e(sender, e);
+            NumberOnly_KeyPress(sender, e);
         }
 
         private void FilterKey03_KeyPress(object sender, KeyPressEventArgs e)
         {
-            c785a1fa7bb710ddd559e63485337721e(sender, e);
+            NumberOnly_KeyPress(sender, e);
         }
 
         private void EnterFocus25_KeyDown(object sender, KeyEventArgs e)
@@ -381,7 +381,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c8f267358e7767dcedf223f22bfd70d8e.Focus();
+                txtMaTrangThaiRung.Focus();
             }
         }
 
@@ -409,7 +409,7 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
-                if (c8f267358e7767dcedf223f22bfd70d8e.Text != string.Empty)
+                if (txtMaTrangThaiRung.Text != string.Empty)
                 {
                     try
                     {
@@ -417,12 +417,12 @@ namespace LIS
                         // index changes. That handler rewrites the code box from the list. If the
                         // code matches no item, the index can fall to -1, and the code box is then
                         // cleared.
-                        cmbTrangThaiRung.SelectedValue = c8f267358e7767dcedf223f22bfd70d8e.Text;
+                        cmbTrangThaiRung.SelectedValue = txtMaTrangThaiRung.Text;
                     }
                     catch
                     {
                         DialogResult res = MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        c8f267358e7767dcedf223f22bfd70d8e.Focus();
+                        txtMaTrangThaiRung.Focus();
                     }
                 }
             }
@@ -470,16 +470,16 @@ namespace LIS
             // box is cleared instead.
             if (cmbTrangThaiRung.SelectedIndex != -1)
             {
-                c8f267358e7767dcedf223f22bfd70d8e.Text = cmbTrangThaiRung.SelectedValue.ToString();
+                txtMaTrangThaiRung.Text = cmbTrangThaiRung.SelectedValue.ToString();
             }
             else
             {
-                c8f267358e7767dcedf223f22bfd70d8e.Text = string.Empty;
+                txtMaTrangThaiRung.Text = string.Empty;
             }
         }
 
         /// <summary>
-        /// Replaces accented characters using the table held in c298a7a1bf5cccc845601c3cd43a6bf1d.
+        /// Replaces accented characters using the table held in BangKyTuDau.
         /// Row 0 holds the replacement characters and every later row i holds the variants that map
         /// to row 0's entry at i - 1. With the rows indexed this way, row 0 must be at least one
         /// shorter than the table. Rows are applied in order, so each row sees the output of the
@@ -489,10 +489,10 @@ namespace LIS
         {
             // The loop starts at 1 because row 0 is the target row, not a source of characters to
             // replace.
-            for (int i = 1; i < c298a7a1bf5cccc845601c3cd43a6bf1d.Length; i++)
+            for (int i = 1; i < BangKyTuDau.Length; i++)
             {
-                for (int j = 0; j < c298a7a1bf5cccc845601c3cd43a6bf1d[i].Length; j++)
-                    str = str.Replace(c298a7a1bf5cccc845601c3cd43a6bf1d[i][j], c298a7a1bf5cccc845601c3cd43a6bf1d[0][i - 1]);
+                for (int j = 0; j < BangKyTuDau[i].Length; j++)
+                    str = str.Replace(BangKyTuDau[i][j], BangKyTuDau[0][i - 1]);
             }
             return str;
         }

@@ -20,18 +20,18 @@ namespace LIS
             sSQL += " ,codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89 , Ho_CSD";
             sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD ";
             oProcessDB.ConnectDB(sSQL);
-            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            lvChuSuDung.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
+            fc.ShowlistView(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
             // On an empty result the list stays cleared, and the current owner and detail panel
             // keep their previous values.
-            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            if (lvChuSuDung.Items.Count > 0)
             {
-                ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                lvChuSuDung.Items[0].Selected = true;
                 // The first row was just selected, so SelectedIndices[0] is always 0 here.
-                cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
-                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
-                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+                sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
+                txtMaChuSD.Text = sMaCSD;
+                DisplayData(sMaCSD);
             }
             else
             {
@@ -65,27 +65,27 @@ namespace LIS
             }
 
             oProcessDB.ConnectDB(sSQL);
-            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            lvChuSuDung.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
-            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            fc.ShowlistView(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
+            if (lvChuSuDung.Items.Count > 0)
             {
                 // With an empty IDCSD the first row becomes the current owner.
                 if (IDCSD == string.Empty)
                 {
-                    ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
-                    cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                    lvChuSuDung.Items[0].Selected = true;
+                    sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
                 }
                 else
                 {
                     // cec7... is set to IDCSD whether or not SetValuelistView finds it in the
                     // list.
-                    fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, IDCSD);
-                    cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
+                    fc.SetValuelistView(lvChuSuDung, IDCSD);
+                    sMaCSD = IDCSD;
                 }
 
-                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
-                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+                txtMaChuSD.Text = sMaCSD;
+                DisplayData(sMaCSD);
             }
             else
             {
@@ -139,31 +139,31 @@ namespace LIS
             }
 
             oProcessDB.ConnectDB(sSQL);
-            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            lvChuSuDung.Items.Clear();
             Functions fc = new Functions();
             // Only this overload checks that a table came back before reading Tables[0].
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
+                fc.ShowlistView(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
 
-                if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+                if (lvChuSuDung.Items.Count > 0)
                 {
                     if (IDCSD == string.Empty)
                     {
-                        ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
+                        lvChuSuDung.Items[0].Selected = true;
 
-                        cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                        sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
 
                     }
                     else
                     {
-                        fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, IDCSD);
-                        cec7eedf101f9574d8bcb72188bc4e957 = IDCSD;
+                        fc.SetValuelistView(lvChuSuDung, IDCSD);
+                        sMaCSD = IDCSD;
                     }
 
-                    txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                    txtMaChuSD.Text = sMaCSD;
 
-                    DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+                    DisplayData(sMaCSD);
 
                 }
                 else
@@ -185,26 +185,26 @@ namespace LIS
             sSQL = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN= -1  and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
             sSQL += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD ";
             oProcessDB.ConnectDB(sSQL);
-            ca49734c9e40ef933aa0880a99e0ee460.Items.Clear();
+            lvChuSuDung.Items.Clear();
             Functions fc = new Functions();
-            fc.ShowlistView(ca49734c9e40ef933aa0880a99e0ee460, oProcessDB.oDataSet.Tables[0]);
+            fc.ShowlistView(lvChuSuDung, oProcessDB.oDataSet.Tables[0]);
 
-            if (ca49734c9e40ef933aa0880a99e0ee460.Items.Count > 0)
+            if (lvChuSuDung.Items.Count > 0)
             {
                 if (strChuSuDung == string.Empty)
                 {
-                    ca49734c9e40ef933aa0880a99e0ee460.Items[0].Selected = true;
-                    cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.Items[ca49734c9e40ef933aa0880a99e0ee460.SelectedIndices[0]].Text;
+                    lvChuSuDung.Items[0].Selected = true;
+                    sMaCSD = lvChuSuDung.Items[lvChuSuDung.SelectedIndices[0]].Text;
                 }
                 else
                 {
-                    fc.SetValuelistView(ca49734c9e40ef933aa0880a99e0ee460, strChuSuDung);
-                    cec7eedf101f9574d8bcb72188bc4e957 = strChuSuDung;
+                    fc.SetValuelistView(lvChuSuDung, strChuSuDung);
+                    sMaCSD = strChuSuDung;
                 }
 
-                txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
+                txtMaChuSD.Text = sMaCSD;
 
-                DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+                DisplayData(sMaCSD);
             }
         }
 
@@ -349,7 +349,7 @@ namespace LIS
             bool Check;
             // Check is true only when all seven search boxes are blank. At least one must be
             // filled before any query runs.
-            Check = txtTimHo.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && txtTimThuaCu.Text.Trim() == string.Empty && txtTimToCu.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty;
+            Check = txtTimHo.Text.Trim() == string.Empty && txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty && txtTimThuaCu.Text.Trim() == string.Empty && txtTimToCu.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty;
             if (Check)
             {
                 MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
@@ -363,14 +363,14 @@ namespace LIS
                 // Name filters go into strTo. They apply to CHUSD alone and are prefix matches on
                 // trimmed text. For example, "Ng" matches "Nguyen".
                 if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + EscapeSql(txtTimHo.Text.Trim()) + "%' ";
-                if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + EscapeSql(c29475bfda9c1985a4e47621636b06f5d.Text.Trim()) + "%' ";
+                if (txtTimTen.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + EscapeSql(txtTimTen.Text.Trim()) + "%' ";
 
 
                 // Sheet and parcel are numeric columns. SqlNumber turns non-numeric input into
                 // NULL, and "= NULL" matches no row. For example, sheet "12a" gives no result
                 // rather than an error.
-                if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty) StrText = StrText + " and  SH_BD = " + SqlNumber(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim()) + " ";
-                if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty) StrText = StrText + " and  Ma_Thua = " + SqlNumber(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim()) + " ";
+                if (txtTimToBD.Text.Trim() != string.Empty) StrText = StrText + " and  SH_BD = " + SqlNumber(txtTimToBD.Text.Trim()) + " ";
+                if (txtTimThuaSo.Text.Trim() != string.Empty) StrText = StrText + " and  Ma_Thua = " + SqlNumber(txtTimThuaSo.Text.Trim()) + " ";
                 // Old sheet, old parcel and certificate number are compared as exact quoted text,
                 // not prefixes.
                 if (txtTimToCu.Text.Trim() != string.Empty) StrText = StrText + " and  ToCu = '" + EscapeSql(txtTimToCu.Text.Trim()) + "' ";
@@ -391,7 +391,7 @@ namespace LIS
             bool bln = true;
             if (nLoaiChu == 1)
             {
-                if (txtHoCSD.Text.Trim() == "" && c89232aecb82233179f34fd64c0360bb1.Text.Trim() == "")
+                if (txtHoCSD.Text.Trim() == "" && txtTenChuSD.Text.Trim() == "")
                 {
                     bln = false;
                     MessageBox.Show("Vui long nhap ho va ten chu su dung.");
@@ -409,7 +409,7 @@ namespace LIS
             {
                 return;
             }
-            if (cec7eedf101f9574d8bcb72188bc4e957 != string.Empty)
+            if (sMaCSD != string.Empty)
             {
                 if (nLoaiChu == 1)
                 {
@@ -424,23 +424,23 @@ namespace LIS
                             MessageBox.Show("Da cap nhat thong tin Chu su dung nay!", GlobalDefining.messCaption);
                             // The caption is "surname name". If the type code is not "1" and an
                             // organisation name exists, that name replaces it.
-                            c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+                            txtHoTenCSD.Text = txtHoCSD.Text + " " + txtTenChuSD.Text;
 
-                            if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
+                            if (txtMaDTSD.Text.Trim() != "1")
                             {
                                 if (txtTenToChuc.Text != string.Empty)
                                 {
-                                    c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
+                                    txtHoTenCSD.Text = txtTenToChuc.Text;
                                 }
                             }
-                            c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
+                            strMaDTSD = txtMaDTSD.Text.Trim();
                         }
                         else
                         {
                             // The results of these two updates are not checked. The success
                             // message appears even if either one fails.
-                            UpdateDangKy(false, cec7eedf101f9574d8bcb72188bc4e957);
-                            UpdateDataThuaDat(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            UpdateDangKy(false, sMaCSD);
+                            UpdateDataThuaDat(false, sMaCSD);
                             MessageBox.Show("Da cap nhat thong tin Chu su dung nay va chuyen sang Chua Dang ky!", GlobalDefining.messCaption);
                             // Reloading with no filters selects the first owner, so the saved
                             // owner is no longer the current one.
@@ -459,20 +459,20 @@ namespace LIS
                         if (chkDaDangKyTC.Checked)
                         {
                             MessageBox.Show("Da cap nhat thong tin To chuc nay!", GlobalDefining.messCaption);
-                            c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
-                            if (c60f47bec409590853dcc3a2e59a59c56.Text.Trim() != "1")
+                            txtHoTenCSD.Text = txtHoCSD.Text + " " + txtTenChuSD.Text;
+                            if (txtMaDTSD.Text.Trim() != "1")
                             {
                                 if (txtTenToChuc.Text != string.Empty)
                                 {
-                                    c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
+                                    txtHoTenCSD.Text = txtTenToChuc.Text;
                                 }
                             }
-                            c2fe689f5646f13e55d2b51c1be119bef = c60f47bec409590853dcc3a2e59a59c56.Text.Trim();
+                            strMaDTSD = txtMaDTSD.Text.Trim();
                         }
                         else
                         {
-                            UpdateDangKy(false, cec7eedf101f9574d8bcb72188bc4e957);
-                            UpdateDataThuaDat(false, cec7eedf101f9574d8bcb72188bc4e957);
+                            UpdateDangKy(false, sMaCSD);
+                            UpdateDataThuaDat(false, sMaCSD);
                             MessageBox.Show("Da cap nhat thong tin To chuc nay va chuyen sang Chua Dang ky!", GlobalDefining.messCaption);
                             FillListView("", "", "");
                         }

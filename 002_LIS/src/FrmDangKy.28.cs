@@ -45,7 +45,7 @@ namespace LIS
             object strHoSo;
             Microsoft.Office.Interop.Word.Field oField;
             Microsoft.Office.Interop.Word.Range oRange;
-            c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand();
+            oCommand = new OleDbCommand();
             oProcessDB.oConnect.Open();
             try
             {
@@ -53,21 +53,21 @@ namespace LIS
             sSQL = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
             sSQL = sSQL + " and a.Ma_Xa = ?";
             sSQL = sSQL + " and SH_BD = ? and Ma_Thua = ?";
-            c9add25bebe15f46c12a792002df6cfbc = new OleDbCommand(sSQL, oProcessDB.oConnect);
-            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@Ma_Xa", GlobalDefining.strMaXa ?? "");
-            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@SH_BD", strSoTo);
-            c9add25bebe15f46c12a792002df6cfbc.Parameters.AddWithValue("@Ma_Thua", strSoThua);
+            oCommand = new OleDbCommand(sSQL, oProcessDB.oConnect);
+            oCommand.Parameters.AddWithValue("@Ma_Xa", GlobalDefining.strMaXa ?? "");
+            oCommand.Parameters.AddWithValue("@SH_BD", strSoTo);
+            oCommand.Parameters.AddWithValue("@Ma_Thua", strSoThua);
 
-            c5aa37257275d6e0c1a555ce9b2973ea1 = c9add25bebe15f46c12a792002df6cfbc.ExecuteReader();
+            oReader = oCommand.ExecuteReader();
             string strHo_Ten, strHo_Ten2, strHoOngBa, strHoOngBa2;
             string strMaMDSD, strDia_DanhO, strDiaChi1;
             string strGTDD, strGTDD2, strChu3;
             // Only the first matching row is used. If there is none, no document is made and only
             // the command, reader and connection are closed.
-            if(c5aa37257275d6e0c1a555ce9b2973ea1.Read())
+            if(oReader.Read())
             {
-                strTenCSD = c5aa37257275d6e0c1a555ce9b2973ea1["Ho_CSD"].ToString() + " " + c5aa37257275d6e0c1a555ce9b2973ea1["Ten_CSD"].ToString();
-                strHo_Ten2 = c5aa37257275d6e0c1a555ce9b2973ea1["HO_TEN(V/C)"].ToString().Trim();
+                strTenCSD = oReader["Ho_CSD"].ToString() + " " + oReader["Ten_CSD"].ToString();
+                strHo_Ten2 = oReader["HO_TEN(V/C)"].ToString().Trim();
                 strHoOngBa = "hộ ông";
                 strGTDD = "Số CMND";
                 strGTDD2 = "Số CMND";
@@ -86,32 +86,32 @@ namespace LIS
 
                 // A value that does not parse leaves the area at 0. Parsing follows the current
                 // culture.
-                double.TryParse(c5aa37257275d6e0c1a555ce9b2973ea1["Dien_Tich"].ToString(), out iDienTich);
-                double.TryParse(c5aa37257275d6e0c1a555ce9b2973ea1["DienTichTho"].ToString(), out iDienTichTho);
-                double.TryParse(c5aa37257275d6e0c1a555ce9b2973ea1["DienTich2"].ToString(), out iDienTich2);
-                double.TryParse(c5aa37257275d6e0c1a555ce9b2973ea1["DienTichPhapLy"].ToString(), out iDienTichPhapLy);
+                double.TryParse(oReader["Dien_Tich"].ToString(), out iDienTich);
+                double.TryParse(oReader["DienTichTho"].ToString(), out iDienTichTho);
+                double.TryParse(oReader["DienTich2"].ToString(), out iDienTich2);
+                double.TryParse(oReader["DienTichPhapLy"].ToString(), out iDienTichPhapLy);
 
                 strMucDichBangChu = "";
                 DocSo oDocSo = new DocSo();
                 strMucDichBangChu = oDocSo.DocSoThanhChu(iDienTich.ToString()).Trim();
                 // Codes longer than 4 characters are compound and are expanded by area. Shorter
                 // codes take the term as stored and give one origin line with the whole area.
-                if (c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim().Length > 4)
+                if (oReader["Ma_MDSD"].ToString().Trim().Length > 4)
                 {
-                    strNoiDung5 = GetThoiHanSuDung(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung2"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDungDatO"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
-                    strNoiDung = BuildOriginDescription(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocDatO"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim(), c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat2"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
+                    strNoiDung5 = GetThoiHanSuDung(oReader["Ma_MDSD"].ToString().Trim(), oReader["HanSuDung"].ToString().Trim(), oReader["HanSuDung2"].ToString().Trim(), oReader["HanSuDungDatO"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
+                    strNoiDung = BuildOriginDescription(oReader["Ma_MDSD"].ToString().Trim(), oReader["NguonGocDatO"].ToString().Trim(), oReader["NguonGocTat"].ToString().Trim(), oReader["NguonGocTat2"].ToString().Trim(), iDienTich, iDienTichTho, iDienTich2);
                 }
                 else
                 {
-                    strNoiDung5 = c5aa37257275d6e0c1a555ce9b2973ea1["HanSuDung"].ToString().Trim();
+                    strNoiDung5 = oReader["HanSuDung"].ToString().Trim();
                     // The whole area is written with a decimal comma after the origin name.
-                    strNoiDung = GetOriginName(c5aa37257275d6e0c1a555ce9b2973ea1["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + strDonViDienTich;
+                    strNoiDung = GetOriginName(oReader["NguonGocTat"].ToString().Trim()) + " " + iDienTich.ToString().Replace(".", ",") + strDonViDienTich;
                 }
 
-                strGTDD = "Số " + c5aa37257275d6e0c1a555ce9b2973ea1["LoaiGiayTo1"].ToString().Trim();
-                strGTDD2 = "Số " + c5aa37257275d6e0c1a555ce9b2973ea1["LoaiGiayTo2"].ToString().Trim();
-                strGhiChu = c5aa37257275d6e0c1a555ce9b2973ea1["GhiChu"].ToString().Trim();
-                strSoPhatHanh = c5aa37257275d6e0c1a555ce9b2973ea1["SoPhatHanhGCN"].ToString().Trim();
+                strGTDD = "Số " + oReader["LoaiGiayTo1"].ToString().Trim();
+                strGTDD2 = "Số " + oReader["LoaiGiayTo2"].ToString().Trim();
+                strGhiChu = oReader["GhiChu"].ToString().Trim();
+                strSoPhatHanh = oReader["SoPhatHanhGCN"].ToString().Trim();
                 // A blank note becomes a single space. A note or issue number of "0" is treated as
                 // absent.
                 if (strGhiChu.Trim() == "") strGhiChu = " ";
@@ -119,9 +119,9 @@ namespace LIS
                 // CHUHO and Gioi_Tinh must hold text that Convert.ToBoolean accepts ("True" or
                 // "False"). When Gioi_Tinh is true, the owner is addressed as "ông". When there is
                 // a second person, the other title is added in brackets.
-                if (Convert.ToBoolean(c5aa37257275d6e0c1a555ce9b2973ea1["CHUHO"].ToString()))
+                if (Convert.ToBoolean(oReader["CHUHO"].ToString()))
                 {
-                    if (Convert.ToBoolean(c5aa37257275d6e0c1a555ce9b2973ea1["Gioi_Tinh"].ToString()))
+                    if (Convert.ToBoolean(oReader["Gioi_Tinh"].ToString()))
                     {
                         if (strHo_Ten2 != "")
                         {
@@ -160,7 +160,7 @@ namespace LIS
                     // from the row.
                     if (strHo_Ten2 != "")
                     {
-                        if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                        if (chkGioiTinhCSD.Checked)
                         {
                             strHoOngBa = "ông (bà)";
                             strHoOngBa2 = "Ông (bà)";
@@ -177,7 +177,7 @@ namespace LIS
                     }
                     else
                     {
-                        if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                        if (chkGioiTinhCSD.Checked)
                         {
                             strHoOngBa = "ông";
                             strHoOngBa2 = "Ông";
@@ -205,21 +205,21 @@ namespace LIS
                 {
                     strHo_Ten = strDCChu + strHo_Ten;
                 }
-                strDia_DanhO = c5aa37257275d6e0c1a555ce9b2973ea1["Dia_DanhO"].ToString().Trim();
+                strDia_DanhO = oReader["Dia_DanhO"].ToString().Trim();
                 // Only these three spellings select the stored address instead of building one
                 // from house number, place and commune.
                 if (strDia_DanhO == "Xâm canh" || strDia_DanhO == "Xâm Canh" || strDia_DanhO == "xâm canh")
                 {
-                    strDia_DanhO = c5aa37257275d6e0c1a555ce9b2973ea1["Dia_Chi"].ToString();
+                    strDia_DanhO = oReader["Dia_Chi"].ToString();
                 }
                 else
                 {
-                    if (c5aa37257275d6e0c1a555ce9b2973ea1["SoNha"].ToString() != "") strDia_DanhO = c5aa37257275d6e0c1a555ce9b2973ea1["SoNha"].ToString() + " " + strDia_DanhO;
-                    strDia_DanhO = strDia_DanhO + ", " + cea8e4f0d58cc37279da8c216708c1f91;
+                    if (oReader["SoNha"].ToString() != "") strDia_DanhO = oReader["SoNha"].ToString() + " " + strDia_DanhO;
+                    strDia_DanhO = strDia_DanhO + ", " + sDiaChiXa;
                 }
-                strDiaChi1 = c5aa37257275d6e0c1a555ce9b2973ea1["Dia_Danh"].ToString().Trim() + ", " + cea8e4f0d58cc37279da8c216708c1f91;
-                strMaMDSD = c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim();
-                string strDT = c5aa37257275d6e0c1a555ce9b2973ea1["Dien_Tich"].ToString().Trim();
+                strDiaChi1 = oReader["Dia_Danh"].ToString().Trim() + ", " + sDiaChiXa;
+                strMaMDSD = oReader["Ma_MDSD"].ToString().Trim();
+                string strDT = oReader["Dien_Tich"].ToString().Trim();
 
                 // Codes under 4 characters name a land-use group. Longer codes are expanded with
                 // the areas. An empty code is shown as a dotted blank for handwriting.
@@ -227,7 +227,7 @@ namespace LIS
                 {
                     if (strMaMDSD.Length < 4)
                     {
-                        strMaMDSD = GetLandTypeName(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_MDSD"].ToString().Trim()).Trim();
+                        strMaMDSD = GetLandTypeName(oReader["Ma_MDSD"].ToString().Trim()).Trim();
                     }
                     else
                     {
@@ -242,8 +242,8 @@ namespace LIS
                 // Dotted blanks and runs of spaces keep room in the printed form where data is
                 // missing.
                 if (strDT == "") strDT = " . . . ";
-                string strSoGCN = c5aa37257275d6e0c1a555ce9b2973ea1["SoGCN"].ToString().Trim();
-                string strNoiCap = c5aa37257275d6e0c1a555ce9b2973ea1["NoiCapGCN"].ToString().Trim();
+                string strSoGCN = oReader["SoGCN"].ToString().Trim();
+                string strNoiCap = oReader["NoiCapGCN"].ToString().Trim();
                 int iSo = 0;
                 int.TryParse(strSoGCN, out iSo);
                 // The certificate number is zero-padded to five digits after the issuing-place
@@ -275,13 +275,13 @@ namespace LIS
                 if (strHo_Ten2.Trim() == "") strHo_Ten2 = "       ";
                 if (strNoiDung5.Trim() == "") strNoiDung5 = "              ";
                 if (strGhiChu.Trim() == "") strGhiChu = "                              ";
-                c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-                c2844341c74b595f09797d7e7822c5953 = null;
-                c737a8012546957c631ad44ec01d5b496.Visible = false;
+                oWordApp = new Microsoft.Office.Interop.Word.Application();
+                oWordDoc = null;
+                oWordApp.Visible = false;
 
                 // This blank document is replaced at line 288 by the one built from the chosen
                 // template.
-                c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+                oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
                 object Template = Application.StartupPath + @"\Template\ToTrinh.dot";
                 // District "691" swaps which allocation template is used, and it does so
                 // differently for proposals and decisions.
@@ -321,9 +321,9 @@ namespace LIS
                         }
                     }
                 }
-                c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref Template, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+                oWordDoc = oWordApp.Documents.Add(ref Template, ref oMissingValue, ref oMissingValue, ref oMissingValue);
                 int iField = 0;
-                foreach (Microsoft.Office.Interop.Word.Field oField_loopVariable in c2844341c74b595f09797d7e7822c5953.Fields)
+                foreach (Microsoft.Office.Interop.Word.Field oField_loopVariable in oWordDoc.Fields)
                 {
                     oField = oField_loopVariable;
                     iField = iField + 1;
@@ -346,32 +346,32 @@ namespace LIS
                         if (fieldName == "Ngay")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                            oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                         }
                         if (fieldName == "Thang")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                            oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                         }
                         if (fieldName == "Nam")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                            oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                         }
                         if (fieldName == "HoTen")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strTenCSD);
+                            oWordApp.Selection.TypeText(strTenCSD);
                         }
                         if (fieldName == "HoVaTen")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strTenCSD);
+                            oWordApp.Selection.TypeText(strTenCSD);
                         }
                         if (fieldName == "HoVaTen2Nguoi")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHo_Ten);
+                            oWordApp.Selection.TypeText(strHo_Ten);
                         }
                         // This is the owner's name and the second person's name without titles,
                         // joined by " - " only when a second person exists.
@@ -380,108 +380,108 @@ namespace LIS
                             oField.Select();
                             if (strHo_Ten2.Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strTenCSD + " - " + strHo_Ten2);
+                                oWordApp.Selection.TypeText(strTenCSD + " - " + strHo_Ten2);
                             }
                             else
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strTenCSD);
+                                oWordApp.Selection.TypeText(strTenCSD);
                         }
                         if (fieldName == "HoVaTen2" || fieldName == "HoTen2")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHo_Ten2);
+                            oWordApp.Selection.TypeText(strHo_Ten2);
                         }
                         if (fieldName == "HoOngBa")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoOngBa);
+                            oWordApp.Selection.TypeText(strHoOngBa);
                         }
                         if (fieldName == "HoOngBa2")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strHoOngBa2);
+                            oWordApp.Selection.TypeText(strHoOngBa2);
                         }
                         if (fieldName == "SinhNam")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["Nam_Sinh"].ToString().Trim() != "")
+                            if (oReader["Nam_Sinh"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c5aa37257275d6e0c1a555ce9b2973ea1["Nam_Sinh"].ToString().Trim());
+                                oWordApp.Selection.TypeText(oReader["Nam_Sinh"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText("    ");
+                                oWordApp.Selection.TypeText("    ");
                             }
                         }
                         if (fieldName == "DiaChiChu")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDia_DanhO);
+                            oWordApp.Selection.TypeText(strDia_DanhO);
                         }
                         if (fieldName == "DiaChi")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDia_DanhO);
+                            oWordApp.Selection.TypeText(strDia_DanhO);
                         }
                         // The document-type prefix, such as "Số " plus the paper type, goes before
                         // the number. A missing number becomes a dotted blank.
                         if (fieldName == "CMND" || fieldName == "SoGiayTo")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["So_CMND"].ToString().Trim() != "")
+                            if (oReader["So_CMND"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strGTDD + " " + c5aa37257275d6e0c1a555ce9b2973ea1["So_CMND"].ToString().Trim());
+                                oWordApp.Selection.TypeText(strGTDD + " " + oReader["So_CMND"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(" . . . . . . . . ");
+                                oWordApp.Selection.TypeText(" . . . . . . . . ");
                             }
                         }
                         if (fieldName == "CMND2" || fieldName == "SoGiayTo2")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["CMNDVC"].ToString().Trim() != "")
+                            if (oReader["CMNDVC"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strGTDD2 + " " + c5aa37257275d6e0c1a555ce9b2973ea1["CMNDVC"].ToString().Trim());
+                                oWordApp.Selection.TypeText(strGTDD2 + " " + oReader["CMNDVC"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText("      ");
+                                oWordApp.Selection.TypeText("      ");
                             }
                         }
                         if (fieldName == "SinhNam2")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["NamSinhVC"].ToString().Trim() != "")
+                            if (oReader["NamSinhVC"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText("Năm sinh " + c5aa37257275d6e0c1a555ce9b2973ea1["NamSinhVC"].ToString().Trim());
+                                oWordApp.Selection.TypeText("Năm sinh " + oReader["NamSinhVC"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText("        ");
+                                oWordApp.Selection.TypeText("        ");
                             }
                         }
                         if (fieldName == "ThuaDat")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["Ma_Thua"].ToString().Trim() != "")
+                            if (oReader["Ma_Thua"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c5aa37257275d6e0c1a555ce9b2973ea1["Ma_Thua"].ToString().Trim());
+                                oWordApp.Selection.TypeText(oReader["Ma_Thua"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(" . . . . . ");
+                                oWordApp.Selection.TypeText(" . . . . . ");
                             }
                         }
                         if (fieldName == "ToBanDo")
                         {
                             oField.Select();
-                            if (c5aa37257275d6e0c1a555ce9b2973ea1["SH_BD"].ToString().Trim() != "")
+                            if (oReader["SH_BD"].ToString().Trim() != "")
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c5aa37257275d6e0c1a555ce9b2973ea1["SH_BD"].ToString().Trim());
+                                oWordApp.Selection.TypeText(oReader["SH_BD"].ToString().Trim());
                             }
                             else
                             {
-                                c737a8012546957c631ad44ec01d5b496.Selection.TypeText(" . . . . . ");
+                                oWordApp.Selection.TypeText(" . . . . . ");
                             }
                         }
                         // The area is printed as stored in the database text, with a decimal
@@ -489,82 +489,82 @@ namespace LIS
                         if (fieldName == "DienTich")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDT.Replace(".", ","));
+                            oWordApp.Selection.TypeText(strDT.Replace(".", ","));
                         }
                         if (fieldName == "DienTichBangChu")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strMucDichBangChu);
+                            oWordApp.Selection.TypeText(strMucDichBangChu);
                         }
                         if (fieldName == "MDSD")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strMaMDSD);
+                            oWordApp.Selection.TypeText(strMaMDSD);
                         }
                         if (fieldName == "MucDichSuDung")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strMaMDSD);
+                            oWordApp.Selection.TypeText(strMaMDSD);
                         }
                         if (fieldName == "NguonGoc")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strNoiDung);
+                            oWordApp.Selection.TypeText(strNoiDung);
                         }
                         if (fieldName == "ThoiHanSuDung")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strNoiDung5);
+                            oWordApp.Selection.TypeText(strNoiDung5);
                         }
                         if (fieldName == "DiaChiDat")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi1);
+                            oWordApp.Selection.TypeText(strDiaChi1);
                         }
                         if (fieldName == "GhiChu")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strGhiChu);
+                            oWordApp.Selection.TypeText(strGhiChu);
                         }
                         if (fieldName == "SoPhatHanh")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strSoPhatHanh);
+                            oWordApp.Selection.TypeText(strSoPhatHanh);
                         }
                         if (fieldName == "TenXa")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c8e212cc6790ff97361f8cd0d14881ff2);
+                            oWordApp.Selection.TypeText(sTenXaDayDu);
                         }
                         if (fieldName=="TenXaDayDu")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c8e212cc6790ff97361f8cd0d14881ff2);
+                            oWordApp.Selection.TypeText(sTenXaDayDu);
                         }
                         if (fieldName == "TenXa2")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                            oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                         }
                         if (fieldName == "TenHuyen")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(sTenHuyen);
+                            oWordApp.Selection.TypeText(sTenHuyen);
                         }
                         if (fieldName == "TenHuyenDayDu")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c48aa044e9544dace4cf75af5c010a4f1);
+                            oWordApp.Selection.TypeText(sTenHuyenDayDu);
                         }
                         if (fieldName == "TenHuyenDayDu2")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c48aa044e9544dace4cf75af5c010a4f1.ToUpper());
+                            oWordApp.Selection.TypeText(sTenHuyenDayDu.ToUpper());
                         }
                         if (fieldName == "SoGCN")
                         {
                             oField.Select();
-                            c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strSoGCN);
+                            oWordApp.Selection.TypeText(strSoGCN);
                         }
                     }
                 }
@@ -572,7 +572,7 @@ namespace LIS
                 // The folder is per commune, and files are named "<map sheet>-<parcel>" so that
                 // each run for the same parcel and type overwrites the earlier file.
                 strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa+ @"\ToTrinhQuyetDinh\";
-                strFileName = c5aa37257275d6e0c1a555ce9b2973ea1["SH_BD"].ToString().Trim() + "-" + c5aa37257275d6e0c1a555ce9b2973ea1["Ma_Thua"].ToString().Trim();
+                strFileName = oReader["SH_BD"].ToString().Trim() + "-" + oReader["Ma_Thua"].ToString().Trim();
                 strHoSo= strPath + "\\"+strFileName +"-ToTrinh.doc";
                 if(!blnToTrinh) strHoSo = strPath + "\\" + strFileName + "-QuyetDinh.doc";
                 // The folder is created before SaveAs, which needs an existing path.
@@ -581,17 +581,17 @@ namespace LIS
                     System.IO.DirectoryInfo oInfo = System.IO.Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ToTrinhQuyetDinh\");
                 }
 
-                ((Microsoft.Office.Interop.Word._Document)c2844341c74b595f09797d7e7822c5953).SaveAs(ref strHoSo, ref c39422d619d7ef404afd82274966a0c5d,
-                        ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                        ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d,
-                        ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-                ((Microsoft.Office.Interop.Word._Document)c2844341c74b595f09797d7e7822c5953).Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-                c737a8012546957c631ad44ec01d5b496.Visible = false;
-                ((Microsoft.Office.Interop.Word._Application)c737a8012546957c631ad44ec01d5b496).Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+                ((Microsoft.Office.Interop.Word._Document)oWordDoc).SaveAs(ref strHoSo, ref oMissingValue,
+                        ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                        ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue,
+                        ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
+                ((Microsoft.Office.Interop.Word._Document)oWordDoc).Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
+                oWordApp.Visible = false;
+                ((Microsoft.Office.Interop.Word._Application)oWordApp).Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
                 // The Word application and the document are released after Quit so that no hidden
                 // Word process keeps a reference.
-                int i = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+                int i = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
                 if (blnToTrinh) 
                 {
                     System.Diagnostics.Process p;
@@ -610,8 +610,8 @@ namespace LIS
             {
             // These run whether or not a row was found, and also when an exception is thrown
             // above, so the connection opened at line 49 is always closed.
-            c9add25bebe15f46c12a792002df6cfbc.Dispose();
-            if (c5aa37257275d6e0c1a555ce9b2973ea1 != null) c5aa37257275d6e0c1a555ce9b2973ea1.Close();
+            oCommand.Dispose();
+            if (oReader != null) oReader.Close();
             oProcessDB.oConnect.Close();
             }
         }

@@ -9,13 +9,13 @@ namespace LIS
         /// <summary>
         /// Returns 1 when the first tab page is selected and 2 for any other page.
         /// </summary>
-        private int c634aa886abf75ac4da4a8debfd339dc6()
+        private int GetSelectedTabNumber()
         {
             int tabNumber = 1;
             // Assumes the tab control has at least one page; indexing TabPages[0] throws
             // otherwise.
-            TabPage firstPage = ced1293713e3a109cde5d6201bbb7eee3.TabPages[0];
-            if (ced1293713e3a109cde5d6201bbb7eee3.SelectedTab == firstPage)
+            TabPage firstPage = tabThuaDat.TabPages[0];
+            if (tabThuaDat.SelectedTab == firstPage)
             {
                 tabNumber = 1;
             }
@@ -25,11 +25,11 @@ namespace LIS
             }
             return tabNumber;
         }
-        private void c3fc070ea8dbe705af2b17d8777df76c5(object sender, EventArgs e)
+        private void FocusSoGiayTo_CQ(object sender, EventArgs e)
         {
             bool focus = txtSoGiayToTC.Focus();
         }
-        private void c512a10b6bf932a88a866a0df069ca076(object sender, EventArgs e)
+        private void cboLoaiGiayTo1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Choosing the citizen ID card type fills the issuing authority automatically; other
             // types leave whatever is already there.
@@ -37,9 +37,9 @@ namespace LIS
             {
                 txtCapTai.Text = "Cục Cảnh sát";
             }
-            bool focus = c348b9327a2d522bb491fda63df28304c.Focus();
+            bool focus = txtCMND.Focus();
         }
-        private void cae979bd6a01b70b2d5908da6bad58c45(object sender, EventArgs e)
+        private void cboLoaiGiayTo2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboLoaiGiayTo2.Text == "CCCD")
             {
@@ -47,7 +47,7 @@ namespace LIS
             }
             bool focus = txtCMNDVC.Focus();
         }
-        private void c469f541fd204fa65e3dc5ed13b13c35c()
+        private void CanDoiDienTich()
         {
             double total = 0.0;
             double first = 0.0;
@@ -56,8 +56,8 @@ namespace LIS
             // A field that fails to parse leaves its amount at 0, so an empty or non-numeric box
             // counts as zero rather than stopping the split.
             bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
-            bool firstParsed = Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
+            bool firstParsed = Double.TryParse(txtDienTich1.Text.Trim(), out first);
+            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
             bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             // Nothing is redistributed until a positive total has been entered.
             if (total > 0.0)
@@ -73,7 +73,7 @@ namespace LIS
                         // to one decimal.
                         second = total - first;
                         second = Math.Round(second, 1);
-                        c8c1f6a48cb7f9be827416d7cf91adbcf.Text = second.ToString();
+                        txtDienTich2.Text = second.ToString();
                     }
                     else
                     {
@@ -88,15 +88,15 @@ namespace LIS
                 }
             }
         }
-        private void ce939a487a0e2e9a98a701e21c4818e70()
+        private void CanDoiDienTichTuMucDich2()
         {
             double total = 0.0;
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
             bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
-            double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
+            double.TryParse(txtDienTich1.Text.Trim(), out first);
+            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
             bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
@@ -106,7 +106,7 @@ namespace LIS
                     // sums to the total after rounding.
                     first = total - second;
                     first = Math.Round(first, 1);
-                    c506d096a8bb65db2ad6ed922278a9ba9.Text = first.ToString();
+                    txtDienTich1.Text = first.ToString();
                 }
                 else
                 {
@@ -116,34 +116,34 @@ namespace LIS
                 }
             }
         }
-        private void ca663178871ca126e67a7e415524128f9()
+        private void TinhDienTichMucDich2()
         {
             double total = 0.0;
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
             bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
-            bool firstParsed = Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out second);
+            bool firstParsed = Double.TryParse(txtDienTich1.Text.Trim(), out first);
+            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
             bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
                 // Unlike the other splits, this result is not rounded, so floating-point leftovers
                 // such as 0.30000000000000004 can reach the text box.
                 second = total - first - third;
-                c8c1f6a48cb7f9be827416d7cf91adbcf.Text = second.ToString();
+                txtDienTich2.Text = second.ToString();
             }
         }
         private void c633c3ed574e4e5c81729c3786a66a040(object sender, EventArgs e)
         {
             bool focus = chkCapNhatMDSD.Focus();
         }
-        private void c778e74c3bb00e5f363ca44a3e06be879(object sender, EventArgs e)
+        private void CapNhatMucDichGCN2(object sender, EventArgs e)
         {
-            bool focus = c8c1f6a48cb7f9be827416d7cf91adbcf.Focus();
+            bool focus = txtDienTich2.Focus();
             txtMucDichGCN2.Text = GetMucdichsudungGCN(cboMucDich2.Text);
         }
-        private void ce688c25002120cfc5a1edae7da14a18b(object sender, EventArgs e)
+        private void CapNhatMucDichGCN3(object sender, EventArgs e)
         {
             bool focus = txtDienTich3.Focus();
             txtMucDichGCN3.Text = GetMucdichsudungGCN(cboMucDich3.Text);
@@ -158,20 +158,20 @@ namespace LIS
         private void c100122c657b3c1a6a7a475d2309df75f(object sender, EventArgs e)
         {
         }
-        private void cc8d90556b2b39d630dfa6c6a387c609f(object sender, EventArgs e)
+        private void cboLoaiHoSo_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
                 // SelectedValue is null when nothing is selected, and the resulting exception is
                 // swallowed, leaving the code box unchanged.
-                c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = c6adec9029884001250830f15a8ac75b3(c13561cc9938dca6ac290bd3fa6a4a896.SelectedValue.ToString());
-                bool focus = c1b6d13e2a530e51fcf0d6cccdf2e1edc.Focus();
+                txtLoaiHoSo.Text = GetMaLoaiHoSo(cboLoaiHoSo.SelectedValue.ToString());
+                bool focus = txtLoaiHoSo.Focus();
             }
             catch
             {
             }
         }
-        private void c3432da48bff975cd5de1a97fd76cd458(object sender, KeyEventArgs e)
+        private void txtLoaiHoSo_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Enter triggers the lookup from the typed group code.
             if (e.KeyCode == Keys.Return)
@@ -179,29 +179,29 @@ namespace LIS
                 // Focus moves on first, and the failure paths below pull it back to the code box
                 // so the user can retype.
                 c3f7b6788494c2e527450a4e13709534d.Focus();
-                if (c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text != string.Empty)
+                if (txtLoaiHoSo.Text != string.Empty)
                 {
                     try
                     {
-                        string text = c8d2ea9a6b13e392ff4d6e76c6419964e(c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text);
+                        string text = GetLoaiHoSoTheoMa(txtLoaiHoSo.Text);
                         // An empty lookup result means the code matched no group, so the combo box
                         // selection and the typed code are both cleared.
                         if (text != "")
                         {
-                            c13561cc9938dca6ac290bd3fa6a4a896.SelectedValue = text;
+                            cboLoaiHoSo.SelectedValue = text;
                         }
                         else
                         {
-                            c13561cc9938dca6ac290bd3fa6a4a896.Text = "";
-                            c13561cc9938dca6ac290bd3fa6a4a896.SelectedIndex = -1;
-                            c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = "";
-                            bool focus = c1b6d13e2a530e51fcf0d6cccdf2e1edc.Focus();
+                            cboLoaiHoSo.Text = "";
+                            cboLoaiHoSo.SelectedIndex = -1;
+                            txtLoaiHoSo.Text = "";
+                            bool focus = txtLoaiHoSo.Focus();
                         }
                     }
                     catch
                     {
-                        c1b6d13e2a530e51fcf0d6cccdf2e1edc.Text = "";
-                        bool focus2 = c1b6d13e2a530e51fcf0d6cccdf2e1edc.Focus();
+                        txtLoaiHoSo.Text = "";
+                        bool focus2 = txtLoaiHoSo.Focus();
                     }
                 }
             }

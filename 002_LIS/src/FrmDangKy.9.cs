@@ -33,8 +33,8 @@ namespace LIS
             bool ok = true;
             double dDienTich = 0, dgioilach_ma = 0, dgioilach_qly = 0, dgioilatd = 0;
             bool flag3 = Double.TryParse(txtDienTichThua.Text.Trim(), out dDienTich);
-            Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dgioilach_ma);
-            bool flag4 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dgioilach_qly);
+            Double.TryParse(txtDienTich1.Text.Trim(), out dgioilach_ma);
+            bool flag4 = Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
             bool flag5 = Double.TryParse(txtDienTich3.Text.Trim(), out dgioilatd);
 
             // Written as !(x > 0) rather than x <= 0 so that a NaN area is rejected too. Text that
@@ -57,9 +57,9 @@ namespace LIS
         {
             bool ok = true;
             double dDienTich = 0, dgioilach_ma = 0, dgioilach_qly = 0, dgioilatd = 0;
-            bool flag3 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dDienTich);
-            Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dgioilach_ma);
-            bool flag4 = Double.TryParse(c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim(), out dgioilach_qly);
+            bool flag3 = Double.TryParse(txtDienTich2.Text.Trim(), out dDienTich);
+            Double.TryParse(txtDienTich1.Text.Trim(), out dgioilach_ma);
+            bool flag4 = Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
             Double.TryParse(txtDienTich3.Text.Trim(), out dgioilatd);
 
             if (!(dDienTich > 0))
@@ -89,7 +89,7 @@ namespace LIS
             }
             else
             {
-                Double.TryParse(c506d096a8bb65db2ad6ed922278a9ba9.Text.Trim(), out dien_tich);
+                Double.TryParse(txtDienTich1.Text.Trim(), out dien_tich);
             }
             // Plain assignment, not +=, so any statement left in the shared field by an earlier
             // call is discarded.
@@ -188,7 +188,7 @@ namespace LIS
         {
             // Here the area is not parsed. It is stored as quoted text, trimmed and with single
             // quotes doubled.
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + c8c1f6a48cb7f9be827416d7cf91adbcf.Text.Trim().Replace("'", "''") + "'";
+            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
             c3a5284bda04829d1197efa2211707da5 += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
             if (cboMucDich2.Text != "")
             {

@@ -40,11 +40,11 @@ namespace LIS
         private void thongBaoPhuLuc15DangKy()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
-            string strDiaChi = c2d4652a04c0137ffeb81320650f9e4aa.Text.Trim();
-            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            string strDiaChi = cboDiaDanhO.Text.Trim();
+            string strLoaiDonData = cboDiaDanhO.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
             // The file name is the owner's name passed through locDau with all spaces removed. Two
@@ -54,9 +54,9 @@ namespace LIS
             // Both branches assign ChuHo, so the template always gets one of four salutations. The
             // first checkbox adds the "hộ " household prefix, and the second chooses "ông" over
             // "bà".
-            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            if (chkChuHo.Checked)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "hộ ông";
                 }
@@ -67,7 +67,7 @@ namespace LIS
             }
             else
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "ông";
                 }
@@ -78,20 +78,20 @@ namespace LIS
             }
 
             // Start an instance of Word by using Interop.
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = null;
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
+            oWordDoc = null;
             // Word runs hidden while the fields are filled. Selection-based typing works without a
             // visible window.
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp.Visible = false;
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\PhuLuc15.dot";
             // This document, made from the template, is the one filled, saved and closed. The
             // earlier assignments to the same field are replaced here.
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref fileName, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             //Tìm trường thay thế
             int x = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 x++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -115,47 +115,47 @@ namespace LIS
                         // field, so the saved copy keeps the value and does not show the field
                         // again.
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                        oWordApp.Selection.TypeText(ChuHoTen);
                     }
                     if (fieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                        oWordApp.Selection.TypeText(ChuHo);
                     }
                     if (fieldName == "DonViHanhChinh")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                        oWordApp.Selection.TypeText(sPhanHieuXa);
                     }
                     if (fieldName == "TenXa")
                     {
                         myMergeField.Select();
                         // TenXa is the DonViHanhChinh text followed directly by the commune name,
                         // with no separator added here.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sPhanHieuXa + sTenXa);
                     }
                     if (fieldName == "TenXa2")
                     {
                         myMergeField.Select();
                         // TenXa2 is written in upper case, unlike the other name fields.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
                     if (fieldName == "Ngay")
                     {
                         myMergeField.Select();
                         // Day and month are not zero-padded, so 5 March gives "5" and "3". Each of
                         // the three date parts reads the clock on its own.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
                     if (fieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     if (fieldName == "Nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
             }
@@ -171,15 +171,15 @@ namespace LIS
             string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBaoDangKy\";
             object strFileName = strPath + @"\" + strFileNameSave + "-TBCapGiay.doc";
 
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
+            oWordDoc.SaveAs(ref strFileName, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
+            oWordApp.Visible = false;
             // Word is told to quit before the COM references are released. The release only drops
             // this process's hold on the objects.
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
             int intResultWord;
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
             // Opening the path hands the saved .doc to the program Windows associates with it, so
             // the clerk sees the result.
             System.Diagnostics.Process print = System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCapGiay.doc");
@@ -194,13 +194,13 @@ namespace LIS
         private void createTbCapDoi()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
             // The address is the trimmed text box followed by a comma and the stored area name,
             // with no space after the comma. For example "Tổ 3" becomes "Tổ 3,<area>".
-            string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
-            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            string strDiaChi = cboDiaDanhThua.Text.Trim() + "," + sDiaChiXa;
+            string strLoaiDonData = cboDiaDanhO.Text;
             // The area is passed to the template untrimmed, exactly as typed.
             string strDienTich = txtDienTichThua.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
@@ -208,9 +208,9 @@ namespace LIS
             ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
 
 
-            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            if (chkChuHo.Checked)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "hộ ông";
                 }
@@ -221,7 +221,7 @@ namespace LIS
             }
             else
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "ông";
                 }
@@ -232,16 +232,16 @@ namespace LIS
             }
 
             // Start an instance of Word by using Interop.
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = null;
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
+            oWordDoc = null;
+            oWordApp.Visible = false;
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBCapDoi5c.dot";
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref fileName, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             //Tìm trường thay thế
             int x = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 x++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -257,66 +257,66 @@ namespace LIS
                     if (fieldName == "HoTen")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                        oWordApp.Selection.TypeText(ChuHoTen);
                     }
                     if (fieldName == "DiaChiDat")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                        oWordApp.Selection.TypeText(strDiaChi);
                     }
                     if (fieldName == "DienTich")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                        oWordApp.Selection.TypeText(strDienTich);
                     }
                     if (fieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                        oWordApp.Selection.TypeText(ChuHo);
                     }
                     if (fieldName == "DonViHanhChinh")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                        oWordApp.Selection.TypeText(sPhanHieuXa);
                     }
                     if (fieldName == "Xa")
                     {
                         myMergeField.Select();
                         // Xa holds the commune name alone, while TenXa below prefixes it with the
                         // DonViHanhChinh text.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
                     if (fieldName == "TenXa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b + cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sPhanHieuXa + sTenXa);
                     }
                     if (fieldName == "TenXa2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
                     if (fieldName == "Ngay")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
                     if (fieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     if (fieldName == "Nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
             }
 
 
             // Save the document with a new name.
-            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
+            string strFileNameSave = txtSoTo.Text + "-" + txtSoThua.Text;
             // This notice shares the ThongBao folder with the TBCMD notice. The two differ only by
             // file suffix.
             if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
@@ -326,16 +326,16 @@ namespace LIS
 
             string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\";
             object strFileName = strPath + @"\" + strFileNameSave + "-TBCapDoi.doc";
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.SaveAs(ref strFileName, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
 
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp.Visible = false;
+            oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
             int intResultWord;
             // Releasing after Quit lets the hidden Word process end instead of lingering once the
             // notice is saved.
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
             System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCapDoi.doc");
         }
         #endregion
@@ -348,20 +348,20 @@ namespace LIS
         private void createTbChuyenMD()
         {
             //Convert font Tiếng Việt to Tiếng Việt không dấu
-            string ChuHoTen = txtHoCSD.Text.Trim() + " " + c89232aecb82233179f34fd64c0360bb1.Text.Trim();
+            string ChuHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
-            string strDiaChi = cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7.Text.Trim() + "," + cea8e4f0d58cc37279da8c216708c1f91;
-            string strLoaiDonData = c2d4652a04c0137ffeb81320650f9e4aa.Text;
+            string strDiaChi = cboDiaDanhThua.Text.Trim() + "," + sDiaChiXa;
+            string strLoaiDonData = cboDiaDanhO.Text;
             string strDienTich = txtDienTichThua.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");
             ChuHoTenKoDau = locDau(ChuHoTenKoDau).Replace(" ", "");
 
 
-            if (c177617d8ff073658599be1841db9bcd5.Checked)
+            if (chkChuHo.Checked)
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "hộ ông";
                 }
@@ -372,7 +372,7 @@ namespace LIS
             }
             else
             {
-                if (cba8e877c8437b975307cb67eff0b0d48.Checked)
+                if (chkGioiTinhCSD.Checked)
                 {
                     ChuHo = "ông";
                 }
@@ -383,16 +383,16 @@ namespace LIS
             }
 
             // Start an instance of Word by using Interop.
-            c737a8012546957c631ad44ec01d5b496 = new Microsoft.Office.Interop.Word.Application();
-            c2844341c74b595f09797d7e7822c5953 = null;
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp = new Microsoft.Office.Interop.Word.Application();
+            oWordDoc = null;
+            oWordApp.Visible = false;
+            oWordDoc = oWordApp.Documents.Add(ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
             object fileName = System.Windows.Forms.Application.StartupPath + @"\Template\TBChuyenMD5b.dot";
-            c2844341c74b595f09797d7e7822c5953 = c737a8012546957c631ad44ec01d5b496.Documents.Add(ref fileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc = oWordApp.Documents.Add(ref fileName, ref oMissingValue, ref oMissingValue, ref oMissingValue);
 
             //Tìm trường thay thế
             int x = 0;
-            foreach (Microsoft.Office.Interop.Word.Field myMergeField in c2844341c74b595f09797d7e7822c5953.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field myMergeField in oWordDoc.Fields)
             {
                 x++;
                 Microsoft.Office.Interop.Word.Range rngFieldCode = myMergeField.Code;
@@ -407,66 +407,66 @@ namespace LIS
                     if (fieldName == "HoTen")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHoTen);
+                        oWordApp.Selection.TypeText(ChuHoTen);
                     }
                     if (fieldName == "DiaChiDat")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDiaChi);
+                        oWordApp.Selection.TypeText(strDiaChi);
                     }
                     if (fieldName == "DienTich")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(strDienTich);
+                        oWordApp.Selection.TypeText(strDienTich);
                     }
                     if (fieldName == "ChuHo")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(ChuHo);
+                        oWordApp.Selection.TypeText(ChuHo);
                     }
                     if (fieldName == "DonViHanhChinh")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c6ff1a290581e4fd20d59b5f87e9b316b);
+                        oWordApp.Selection.TypeText(sPhanHieuXa);
                     }
                     if (fieldName == "Xa")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
                     if (fieldName == "TenXa")
                     {
                         myMergeField.Select();
                         // In this notice TenXa receives the commune name alone, the same text as
                         // Xa.
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(cc6450e00b6c0608ce1f70eb6e01caf9a);
+                        oWordApp.Selection.TypeText(sTenXa);
                     }
                     if (fieldName == "TenXa2")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(c58a6500ad404637b6052ba6a1ae02edc.ToUpper());
+                        oWordApp.Selection.TypeText(sTenCoQuan.ToUpper());
                     }
                     if (fieldName == "Ngay")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Day.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Day.ToString());
                     }
                     if (fieldName == "Thang")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Month.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Month.ToString());
                     }
                     if (fieldName == "Nam")
                     {
                         myMergeField.Select();
-                        c737a8012546957c631ad44ec01d5b496.Selection.TypeText(DateTime.Now.Year.ToString());
+                        oWordApp.Selection.TypeText(DateTime.Now.Year.ToString());
                     }
                 }
             }
 
 
             // Save the document with a new name.
-            string strFileNameSave = cf28f71da7300a4ac9d1cf835f42eb436.Text + "-" + txtSoThua.Text;
+            string strFileNameSave = txtSoTo.Text + "-" + txtSoThua.Text;
             if (Directory.Exists(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\") == false)
             {
                 DirectoryInfo info = Directory.CreateDirectory(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\");
@@ -475,14 +475,14 @@ namespace LIS
             string strPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\ThongBao\";
             object strFileName = strPath + @"\" + strFileNameSave + "-TBCMD.doc";
 
-            c2844341c74b595f09797d7e7822c5953.SaveAs(ref strFileName, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
-            c2844341c74b595f09797d7e7822c5953.Close(ref c7aac8ff994d6bcd2f54e10869a229ab0, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordDoc.SaveAs(ref strFileName, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue, ref oMissingValue);
+            oWordDoc.Close(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
 
-            c737a8012546957c631ad44ec01d5b496.Visible = false;
-            c737a8012546957c631ad44ec01d5b496.Quit(ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d, ref c39422d619d7ef404afd82274966a0c5d);
+            oWordApp.Visible = false;
+            oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
             int intResultWord;
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c737a8012546957c631ad44ec01d5b496);
-            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(c2844341c74b595f09797d7e7822c5953);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
+            intResultWord = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
             // The file is opened from the same path it was saved to, so both strings must stay in
             // step.
             System.Diagnostics.Process print = System.Diagnostics.Process.Start(strPath + @"\" + strFileNameSave + "-TBCMD.doc");

@@ -16,45 +16,45 @@ namespace LIS
         private ProcessData oProcessData;
         private string strSQL, strTenDonVi, strTenXa, strTenHuyen, strTenTinh, strTenCoQuan, strXa, strChucVu, strDiaChi, strMaTinh, strMaHuyen, _MaDTSD;
         private object oMissing, btThemCSD_Old, _PictureChuSuDung;
-        private bool bShowAll, bChanged, cb67266f580f484fc8d9cf6f72334d032;
+        private bool bShowAll, bChanged, bDaCoThua;
         private DsDangKy dsDangKy;
         private System.Data.DataTable dtDangKy, dtTemplate;
-        private OleDbCommand command, c9add25bebe15f46c12a792002df6cfbc;
-        private OleDbDataReader reader, c5aa37257275d6e0c1a555ce9b2973ea1;
-        private Microsoft.Office.Interop.Word.Application c737a8012546957c631ad44ec01d5b496;
-        private Microsoft.Office.Interop.Word.Document c2844341c74b595f09797d7e7822c5953;
-        private object c39422d619d7ef404afd82274966a0c5d = System.Reflection.Missing.Value, c7aac8ff994d6bcd2f54e10869a229ab0 = false;
+        private OleDbCommand command, oCommand;
+        private OleDbDataReader reader, oReader;
+        private Microsoft.Office.Interop.Word.Application oWordApp;
+        private Microsoft.Office.Interop.Word.Document oWordDoc;
+        private object oMissingValue = System.Reflection.Missing.Value, oDoNotSave = false;
         private int nLoaiChu;
-        private string sSQL, c3a5284bda04829d1197efa2211707da5, c2fe689f5646f13e55d2b51c1be119bef, c6ff1a290581e4fd20d59b5f87e9b316b = "";
+        private string sSQL, c3a5284bda04829d1197efa2211707da5, strMaDTSD, sPhanHieuXa = "";
         // Owner, sheet and parcel in use; empty while none is chosen.
-        private string cec7eedf101f9574d8bcb72188bc4e957 = string.Empty, strSoTo = string.Empty, strSoThua = string.Empty;
+        private string sMaCSD = string.Empty, strSoTo = string.Empty, strSoThua = string.Empty;
 
         private ComboBox cboDoiTuongSuDung1, cboDoiTuongSuDung2, cboDanToc1, cboDanToc2, cboDiaDanh1, cboDiaDanh2, cboDiaDanh3;
         private ComboBox cboLoaiDat1, cboLoaiDat2, cboLoaiDat3, cboNguonGoc1, cboNguonGoc2, cboNguonGoc3, cboLoaiDon, cboLoaiGCN;
         private ComboBox cboLoaiBienDong1, cboLoaiBienDong2, cboHinhThucSoHuu, cboDotDangKy, cboLoaiNha1, cboLoaiNha2, cboKetCau1, cboKetCau2;
         private ComboBox cboLoaiQuyetDinh, cboNguoiDung1, cboNguoiDung2, cboTaiLieuDoDac, cboDonViDoVe, cboCoQuanKiemDinh, cboTrangThaiRung;
-        private ComboBox cboLocThon, cboDiaChi, cboDiaChi_CQ, cboLoaiGiayTo1, cboLoaiGiayTo2, cboLoaiGiayToTC, cc868897c68935615ee7d1046b8a15905, c13561cc9938dca6ac290bd3fa6a4a896;
+        private ComboBox cboLocThon, cboDiaChi, cboDiaChi_CQ, cboLoaiGiayTo1, cboLoaiGiayTo2, cboLoaiGiayToTC, cc868897c68935615ee7d1046b8a15905, cboLoaiHoSo;
         private TextBox txtPaperPath, txtLyDoThem, txtImageFilename, txtNgayCap, txtToBanDoCu, txtSoThuaCu, txtSoGiayChungNhan;
         private TextBox txtSoVaoSo, txtSoVaoSoCu, txtNgayVaoSoCu, txtSoPhatHanh;
-        private TextBox c60f47bec409590853dcc3a2e59a59c56, txtMaChuSD, txtHoCSD, c89232aecb82233179f34fd64c0360bb1, c348b9327a2d522bb491fda63df28304c, txtNgayCapCMND, txtCapTai, txtNamSinhCSD;
+        private TextBox txtMaDTSD, txtMaChuSD, txtHoCSD, txtTenChuSD, txtCMND, txtNgayCapCMND, txtCapTai, txtNamSinhCSD;
         private TextBox txtSoHoKhau, txtNgayCapHoKhau, txtDiaChiCSD, txtHoTenVC, txtDiaChiVC, txtNamSinhVC, txtCMNDVC, txtNgayCapVC;
         private TextBox txtCapTaiVC, txtSoNhaCSD, txtTenToChuc, txtQuocTichCSD, txtNgheNghiep, txtQuocTichVC, txtNamMatCSD, txtNamMatVC;
         private TextBox txtDienThoai, txtMaDTSDTC, txtSoGiayToTC, txtNgayCapTC, txtCapTaiTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC;
-        private TextBox txtTimHo, c29475bfda9c1985a4e47621636b06f5d, c80102b3716ed26f5990a1865f81ac1d5, cbed7fe808d6513d92a5f71b93d3a1c49, txtTimToCu, txtTimThuaCu, txtTimSoPhatHanh, c5720e3ce5bae2cebcd939b60a5280697;
-        private TextBox cf28f71da7300a4ac9d1cf835f42eb436, txtSoThua, txtDienTichThua, txtMSMucDich1, txtMucDich1, c506d096a8bb65db2ad6ed922278a9ba9, txtMucDichGCN1, txtMucDichQuyHoach1;
-        private TextBox txtMucDichChiTiet1, txtHanSuDung1, txtNguonGoc1, txtMSMucDich2, c8c1f6a48cb7f9be827416d7cf91adbcf, txtMucDichGCN2, txtMucDichQuyHoach2, txtMucDichChiTiet2;
-        private TextBox txtHanSuDung2, txtMSMucDich3, txtDienTich3, txtMucDichGCN3, txtMucDichQuyHoach3, txtMucDichChiTiet3, txtHanSuDung3, c1b6d13e2a530e51fcf0d6cccdf2e1edc;
+        private TextBox txtTimHo, txtTimTen, txtTimToBD, txtTimThuaSo, txtTimToCu, txtTimThuaCu, txtTimSoPhatHanh, txtHoTenCSD;
+        private TextBox txtSoTo, txtSoThua, txtDienTichThua, txtMSMucDich1, txtMucDich1, txtDienTich1, txtMucDichGCN1, txtMucDichQuyHoach1;
+        private TextBox txtMucDichChiTiet1, txtHanSuDung1, txtNguonGoc1, txtMSMucDich2, txtDienTich2, txtMucDichGCN2, txtMucDichQuyHoach2, txtMucDichChiTiet2;
+        private TextBox txtHanSuDung2, txtMSMucDich3, txtDienTich3, txtMucDichGCN3, txtMucDichQuyHoach3, txtMucDichChiTiet3, txtHanSuDung3, txtLoaiHoSo;
         private TextBox txtMucDichChiTietThuaMoi, c3f7b6788494c2e527450a4e13709534d, chkCapNhatMDSD;
-        private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, c18270560066c880f7a23c958c6c8eb59, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, txtSoVanBanThue, c7c0d15f8fe1c52b71563444fce57d1f5, cad964bc5052e9e513b9fa6e1327e7769, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, c0edfe88bf8be7f0fe9a00ed96618877d, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, txtMaCanBoThuLy, cb63f036448c9705a769955990250c7f2, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, c8f267358e7767dcedf223f22bfd70d8e, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
-        private CheckBox chkDaDangKy, chkDaDangKyTC, chkDongChuSD, c177617d8ff073658599be1841db9bcd5, chkVoChongCSD, chkGioiTinhDongSD, cba8e877c8437b975307cb67eff0b0d48;
+        private TextBox cffeb9bc6a0bcada8867883f4a2bfc730, c53589138509a1248b144f0a4c1d2e70c, txtMaCoQuanKiemDinh, cf3ca23ecd4b90165cec4ab4556006d8b, cdf411562317684a2bf4eb098fd36a330, c7bec1a767160b145c85f01fcdf0ba68c, ce5418e3e1eba0a91a52938b8a192c35f, ce8bf5bea913afbfae6146e587b3caa35, c26fcbe870d2db2a52ca42e005cca73a5, c22842088f7ef41ac8d00e16241a54c1c, txtSoVanBanThue, c7c0d15f8fe1c52b71563444fce57d1f5, txtMaLoaiQuyetDinh, c97a7aa752ffa2a11837f6576a3cd1bde, ccb91183e6c1db28b6091f4437b71ab07, c081d361b0a71b1801f24f170c00855a4, txtMaDonViDoVe, c5d0963ec7e6590a126bf4191a641f0b0, cf56d6d5378d3796b8b9835fd83cfe17d, txtMaCanBoThuLy, txtMaCanBoThamTra, cd9ba24c92e70342b2aba18abb2181d45, c3471ded395087eb9cfc29f01f177e0f4, cac8a1d50144c8e6b998dfdd13521fa55, c0d4f887fc4ac55bf20d0adac9983cfa6, c3941e51a8a0867ad6bb4ec2421e42463, c8fc426fe9b31b45b53cb1d3edd24e250, c9da75333cb0a75c1e3b5c4bc1e5a9472, txtMaTrangThaiRung, c82bd0bc1e727bbb183bf1227c0e751a1, cf1dac0d66781c87581c55fa1288f62b0, c44f0c83512978d4b677d6aa1f5553639, c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
+        private CheckBox chkDaDangKy, chkDaDangKyTC, chkDongChuSD, chkChuHo, chkVoChongCSD, chkGioiTinhDongSD, chkGioiTinhCSD;
         private CheckBox chkSuDungChung1, chkMucDichChinh1, chkSuDungChung2, chkMucDichChinh2, chkSuDungChung3, chkMucDichChinh3, rchkSortCanBe, rchkSapXepTheoLoaiGiay;
         private RadioButton rdoSubFolder, rdoNoSubFolder;
         private Label lblTongSo, lblDuDieuKien;
         private GroupBox grpThongTin, grpMucDich2;
         private Panel pnlOptions, pnlProgress;
         private FlowLayoutPanel pnlTrai, pnlPhai, pnlNut, pnlMucDich3;
-        private TabControl tabChiTietLydo, ced1293713e3a109cde5d6201bbb7eee3;
-        private ListView ca49734c9e40ef933aa0880a99e0ee460, dgCSD;
+        private TabControl tabChiTietLydo, tabThuaDat;
+        private ListView lvChuSuDung, dgCSD;
         private DataGridView dgList;
         private ContextMenuStrip mnuCSD;
         private ToolStripMenuItem ContextMenuCSD_Chuyen2;
@@ -67,22 +67,22 @@ namespace LIS
         private ProcessData oProcessDB { get { return oProcessData; } }
         private ProcessData ConnectDataBase { get { return oProcessData; } }
         private ProcessData cData { get { return oProcessData; } }
-        private static string[] c298a7a1bf5cccc845601c3cd43a6bf1d { get { return VietnameseSigns; } }
+        private static string[] BangKyTuDau { get { return VietnameseSigns; } }
         private string strDonViDienTich { get { return strAreaUnit; } }
-        private string cc6450e00b6c0608ce1f70eb6e01caf9a { get { return strTenXa ?? ""; } }
-        private string c8e212cc6790ff97361f8cd0d14881ff2 { get { return strTenXa ?? ""; } }
-        private string c58a6500ad404637b6052ba6a1ae02edc { get { return strTenCoQuan ?? ""; } }
-        private string cea8e4f0d58cc37279da8c216708c1f91 { get { return strDiaChi ?? ""; } }
+        private string sTenXa { get { return strTenXa ?? ""; } }
+        private string sTenXaDayDu { get { return strTenXa ?? ""; } }
+        private string sTenCoQuan { get { return strTenCoQuan ?? ""; } }
+        private string sDiaChiXa { get { return strDiaChi ?? ""; } }
         private string sTenHuyen { get { return strTenHuyen ?? ""; } }
-        private string c48aa044e9544dace4cf75af5c010a4f1 { get { return strTenHuyen ?? ""; } }
-        private string _MaCSD { get { return cec7eedf101f9574d8bcb72188bc4e957; } set { cec7eedf101f9574d8bcb72188bc4e957 = value; } }
+        private string sTenHuyenDayDu { get { return strTenHuyen ?? ""; } }
+        private string _MaCSD { get { return sMaCSD; } set { sMaCSD = value; } }
         private int _MaCai { get { return nLoaiChu; } set { nLoaiChu = value; } }
         private ComboBox c718c035a0db195078b76dad730c521da { get { return cboLocThon; } }
         private ComboBox cboDanTocCSD { get { return cboDanToc1; } }
         private ComboBox cboDanTocVC { get { return cboDanToc2; } }
-        private ComboBox c2d4652a04c0137ffeb81320650f9e4aa { get { return cboDiaDanh1; } }
+        private ComboBox cboDiaDanhO { get { return cboDiaDanh1; } }
         private ComboBox cboDiaDanhTC { get { return cboDiaDanh2; } }
-        private ComboBox cc3f6c9ad5d2b0cae2e7bffd7fb8ffdf7 { get { return cboDiaDanh3; } }
+        private ComboBox cboDiaDanhThua { get { return cboDiaDanh3; } }
         private ComboBox cboMucDich2 { get { return cboLoaiDat2; } }
         private ComboBox cboMucDich3 { get { return cboLoaiDat3; } }
         private ComboBox cboNguonGocMD2 { get { return cboNguonGoc1; } }
@@ -108,11 +108,11 @@ namespace LIS
         private TextBox txtMSChuSD { get { return txtMaChuSD; } }
         private TextBox txtHoTen { get { return txtHoCSD; } }
         private TextBox txtHo { get { return txtHoCSD; } }
-        private TextBox txtTenCSD { get { return c89232aecb82233179f34fd64c0360bb1; } }
-        private TextBox txtTen { get { return c89232aecb82233179f34fd64c0360bb1; } }
+        private TextBox txtTenCSD { get { return txtTenChuSD; } }
+        private TextBox txtTen { get { return txtTenChuSD; } }
         private TextBox txtTenTC { get { return txtTenToChuc; } }
-        private TextBox txtSoCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
-        private TextBox txtMSCMND { get { return c348b9327a2d522bb491fda63df28304c; } }
+        private TextBox txtSoCMND { get { return txtCMND; } }
+        private TextBox txtMSCMND { get { return txtCMND; } }
         private TextBox txtNamSinh { get { return txtNamSinhCSD; } }
         private TextBox txtNamMat { get { return txtNamMatCSD; } }
         private TextBox txtNoiCap { get { return txtCapTai; } }
@@ -138,10 +138,10 @@ namespace LIS
         private TextBox txtDoiTuongSD_CQ { get { return txtMaDTSDTC; } }
         private TextBox txtDiaChi_CQ { get { return txtDiaChiTC; } }
         private TextBox txtSoNha_CQ { get { return txtSoNhaTC; } }
-        private TextBox txtSoToBanDo { get { return cf28f71da7300a4ac9d1cf835f42eb436; } }
+        private TextBox txtSoToBanDo { get { return txtSoTo; } }
         private TextBox txtSoThuaDat { get { return txtSoThua; } }
-        private CheckBox rbtnChuHo { get { return c177617d8ff073658599be1841db9bcd5; } }
-        private CheckBox rbtnOngChuHo { get { return cba8e877c8437b975307cb67eff0b0d48; } }
+        private CheckBox rbtnChuHo { get { return chkChuHo; } }
+        private CheckBox rbtnOngChuHo { get { return chkGioiTinhCSD; } }
         private CheckBox chkVoChong { get { return chkVoChongCSD; } }
         private CheckBox chkGioiTinh { get { return chkGioiTinhDongSD; } }
         private CheckBox chkDocNgoai { get { return chkDaDangKy; } }
@@ -175,29 +175,29 @@ namespace LIS
             Them(pnlTrai, "Thôn (ấp, khu phố)", cboLocThon = new ComboBox { Width = 300, ValueMember = "DD_ID", DisplayMember = "Ten_DD" });
             pnlTrai.Controls.Add(NutLoc("btnChuNhanSuDung", "Lọc theo thôn (ấp, khu phố)", 200, btnChuNhanSuDung_Click));
             Them(pnlTrai, "Ho_CSD", txtTimHo = new TextBox());
-            Them(pnlTrai, "Ten_CSD", c29475bfda9c1985a4e47621636b06f5d = new TextBox());
-            Them(pnlTrai, "SH_BD", c80102b3716ed26f5990a1865f81ac1d5 = new TextBox());
-            Them(pnlTrai, "Ma_Thua", cbed7fe808d6513d92a5f71b93d3a1c49 = new TextBox());
+            Them(pnlTrai, "Ten_CSD", txtTimTen = new TextBox());
+            Them(pnlTrai, "SH_BD", txtTimToBD = new TextBox());
+            Them(pnlTrai, "Ma_Thua", txtTimThuaSo = new TextBox());
             Them(pnlTrai, "ToCu", txtTimToCu = new TextBox());
             Them(pnlTrai, "ThuaCu", txtTimThuaCu = new TextBox());
             Them(pnlTrai, "SoPhatHanhGCN", txtTimSoPhatHanh = new TextBox());
             pnlTrai.Controls.Add(btnTimChuNhanSuDung = NutLoc("btnTimChuNhanSuDung", "Tìm kiếm", 100, btnTimChuNhanSuDung_Click));
             pnlTrai.Controls.Add(btnCapMoi = NutLoc("btnCapMoi", "Cấp mới", 100, btnCapMoi_Click));
-            pnlTrai.Controls.Add(ca49734c9e40ef933aa0880a99e0ee460 = new ListView { Name = "ca49734c9e40ef933aa0880a99e0ee460", View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Width = 330, Height = 300 });
-            ca49734c9e40ef933aa0880a99e0ee460.ContextMenuStrip = mnuCSD = new ContextMenuStrip(components);
+            pnlTrai.Controls.Add(lvChuSuDung = new ListView { Name = "lvChuSuDung", View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Width = 330, Height = 300 });
+            lvChuSuDung.ContextMenuStrip = mnuCSD = new ContextMenuStrip(components);
             mnuCSD.Items.Add(ContextMenuCSD_Chuyen2 = new ToolStripMenuItem { Name = "ContextMenuCSD_Chuyen2", Text = "Chuyển chủ sử dụng" });
 
             // Owner: code, person or organisation page, and its commands.
             FlowLayoutPanel pnlChu = pnlPhai;
             Them(pnlChu, "Ma_CSD", txtMaChuSD = new TextBox());
-            Them(pnlChu, "HoTen", c5720e3ce5bae2cebcd939b60a5280697 = new TextBox { Width = 300 });
+            Them(pnlChu, "HoTen", txtHoTenCSD = new TextBox { Width = 300 });
             pnlChu.Controls.Add(tabChiTietLydo = new TabControl { Name = "tabChiTietLydo", Width = 880, Height = 420 });
             FlowLayoutPanel pnlCaNhan = Trang(tabChiTietLydo, "Cá nhân"), pnlToChuc = Trang(tabChiTietLydo, "Tổ chức");
-            Them(pnlCaNhan, "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56 = new TextBox());
+            Them(pnlCaNhan, "MA_DTSD", txtMaDTSD = new TextBox());
             Them(pnlCaNhan, "HO_CSD", txtHoCSD = new TextBox());
-            Them(pnlCaNhan, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1 = new TextBox());
+            Them(pnlCaNhan, "TEN_CSD", txtTenChuSD = new TextBox());
             Them(pnlCaNhan, "LoaiGiayTo1", cboLoaiGiayTo1 = new ComboBox());
-            Them(pnlCaNhan, "So_CMND", c348b9327a2d522bb491fda63df28304c = new TextBox());
+            Them(pnlCaNhan, "So_CMND", txtCMND = new TextBox());
             Them(pnlCaNhan, "Ngay_cap", txtNgayCapCMND = new TextBox());
             Them(pnlCaNhan, "Cap_Tai", txtCapTai = new TextBox());
             Them(pnlCaNhan, "Nam_Sinh", txtNamSinhCSD = new TextBox());
@@ -223,8 +223,8 @@ namespace LIS
             Them(pnlCaNhan, "QuocTichVC", txtQuocTichVC = new TextBox());
             Them(pnlCaNhan, "MSDanToc2", cboDanToc2 = new ComboBox { ValueMember = "MSDanToc", DisplayMember = "TenDanToc" });
             Them(pnlCaNhan, "MA_DTSD", cboDoiTuongSuDung1 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
-            Them(pnlCaNhan, null, c177617d8ff073658599be1841db9bcd5 = Hop("CHUHO"));
-            Them(pnlCaNhan, null, cba8e877c8437b975307cb67eff0b0d48 = Hop("Gioi_Tinh"));
+            Them(pnlCaNhan, null, chkChuHo = Hop("CHUHO"));
+            Them(pnlCaNhan, null, chkGioiTinhCSD = Hop("Gioi_Tinh"));
             Them(pnlCaNhan, null, chkVoChongCSD = Hop("VoChong"));
             Them(pnlCaNhan, null, chkGioiTinhDongSD = Hop("GioiTinhDongSuDung"));
             Them(pnlCaNhan, null, chkDongChuSD = Hop("DongChuSuDung"));
@@ -261,14 +261,14 @@ namespace LIS
             dgCSD.Click += dgCSD_Click;
 
             // Parcel and up to three land uses; the second tab holds the parcel's other details.
-            pnlPhai.Controls.Add(ced1293713e3a109cde5d6201bbb7eee3 = new TabControl { Name = "ced1293713e3a109cde5d6201bbb7eee3", Width = 880, Height = 640 });
-            FlowLayoutPanel pnlMucDich = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Mục đích sử dụng"), pnlChiTiet = Trang(ced1293713e3a109cde5d6201bbb7eee3, "Chi tiết");
-            Them(pnlMucDich, "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436 = new TextBox());
+            pnlPhai.Controls.Add(tabThuaDat = new TabControl { Name = "tabThuaDat", Width = 880, Height = 640 });
+            FlowLayoutPanel pnlMucDich = Trang(tabThuaDat, "Mục đích sử dụng"), pnlChiTiet = Trang(tabThuaDat, "Chi tiết");
+            Them(pnlMucDich, "SH_BD", txtSoTo = new TextBox());
             Them(pnlMucDich, "Ma_Thua", txtSoThua = new TextBox());
             Them(pnlMucDich, "Dien_Tich", txtDienTichThua = new TextBox());
             Them(pnlMucDich, "MSMucDichSuDung", txtMSMucDich1 = new TextBox { ReadOnly = true });
             Them(pnlMucDich, "MucDichSuDung", txtMucDich1 = new TextBox());
-            Them(pnlMucDich, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9 = new TextBox());
+            Them(pnlMucDich, "DienTich", txtDienTich1 = new TextBox());
             Them(pnlMucDich, "MucDichSuDungGCN", txtMucDichGCN1 = new TextBox());
             Them(pnlMucDich, "MucDichSuDungQuyHoach", txtMucDichQuyHoach1 = new TextBox());
             Them(pnlMucDich, "MucDichSuDungChiTiet", txtMucDichChiTiet1 = new TextBox());
@@ -281,7 +281,7 @@ namespace LIS
             grpMucDich2.Controls.Add(pnlMucDich2);
             Them(pnlMucDich2, "MSMucDichSuDung", txtMSMucDich2 = new TextBox { ReadOnly = true });
             Them(pnlMucDich2, "MucDichSuDung", cboLoaiDat2 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "MDSuDung" });
-            Them(pnlMucDich2, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf = new TextBox());
+            Them(pnlMucDich2, "DienTich", txtDienTich2 = new TextBox());
             Them(pnlMucDich2, "MucDichSuDungGCN", txtMucDichGCN2 = new TextBox());
             Them(pnlMucDich2, "MucDichSuDungQuyHoach", txtMucDichQuyHoach2 = new TextBox());
             Them(pnlMucDich2, "MucDichSuDungChiTiet", txtMucDichChiTiet2 = new TextBox());
@@ -311,12 +311,12 @@ namespace LIS
             pnlMucDich.Controls.Add(cmdInToTrinhThau = NutLoc("cmdInToTrinhThau", "In tờ trình giao đất", 140, cmdInToTrinhThau_Click));
             pnlMucDich.Controls.Add(cmdInQuyetDinh = NutLoc("cmdInQuyetDinh", "In quyết định", 110, cmdInQuyetDinh_Click));
             pnlMucDich.Controls.Add(cmdInQuyetDinhThau = NutLoc("cmdInQuyetDinhThau", "In quyết định giao đất", 140, cmdInQuyetDinhThau_Click));
-            Them(pnlChiTiet, "LoaiHoSo", c1b6d13e2a530e51fcf0d6cccdf2e1edc = new TextBox());
-            Them(pnlChiTiet, null, c13561cc9938dca6ac290bd3fa6a4a896 = new ComboBox());
+            Them(pnlChiTiet, "LoaiHoSo", txtLoaiHoSo = new TextBox());
+            Them(pnlChiTiet, null, cboLoaiHoSo = new ComboBox());
             Them(pnlChiTiet, null, txtMucDichChiTietThuaMoi = new TextBox());
             Them(pnlChiTiet, null, c3f7b6788494c2e527450a4e13709534d = new TextBox());
             Them(pnlChiTiet, null, chkCapNhatMDSD = new TextBox());
-            foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), c18270560066c880f7a23c958c6c8eb59 = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), txtSoVanBanThue = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), cad964bc5052e9e513b9fa6e1327e7769 = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), c0edfe88bf8be7f0fe9a00ed96618877d = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), txtMaCanBoThuLy = new TextBox(), cb63f036448c9705a769955990250c7f2 = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), c8f267358e7767dcedf223f22bfd70d8e = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
+            foreach (TextBox t in new TextBox[] { cffeb9bc6a0bcada8867883f4a2bfc730 = new TextBox(), c53589138509a1248b144f0a4c1d2e70c = new TextBox(), txtMaCoQuanKiemDinh = new TextBox(), cf3ca23ecd4b90165cec4ab4556006d8b = new TextBox(), cdf411562317684a2bf4eb098fd36a330 = new TextBox(), c7bec1a767160b145c85f01fcdf0ba68c = new TextBox(), ce5418e3e1eba0a91a52938b8a192c35f = new TextBox(), ce8bf5bea913afbfae6146e587b3caa35 = new TextBox(), c26fcbe870d2db2a52ca42e005cca73a5 = new TextBox(), c22842088f7ef41ac8d00e16241a54c1c = new TextBox(), txtSoVanBanThue = new TextBox(), c7c0d15f8fe1c52b71563444fce57d1f5 = new TextBox(), txtMaLoaiQuyetDinh = new TextBox(), c97a7aa752ffa2a11837f6576a3cd1bde = new TextBox(), ccb91183e6c1db28b6091f4437b71ab07 = new TextBox(), c081d361b0a71b1801f24f170c00855a4 = new TextBox(), txtMaDonViDoVe = new TextBox(), c5d0963ec7e6590a126bf4191a641f0b0 = new TextBox(), cf56d6d5378d3796b8b9835fd83cfe17d = new TextBox(), txtMaCanBoThuLy = new TextBox(), txtMaCanBoThamTra = new TextBox(), cd9ba24c92e70342b2aba18abb2181d45 = new TextBox(), c3471ded395087eb9cfc29f01f177e0f4 = new TextBox(), cac8a1d50144c8e6b998dfdd13521fa55 = new TextBox(), c0d4f887fc4ac55bf20d0adac9983cfa6 = new TextBox(), c3941e51a8a0867ad6bb4ec2421e42463 = new TextBox(), c8fc426fe9b31b45b53cb1d3edd24e250 = new TextBox(), c9da75333cb0a75c1e3b5c4bc1e5a9472 = new TextBox(), txtMaTrangThaiRung = new TextBox(), c82bd0bc1e727bbb183bf1227c0e751a1 = new TextBox(), cf1dac0d66781c87581c55fa1288f62b0 = new TextBox(), c44f0c83512978d4b677d6aa1f5553639 = new TextBox(), c0fb8ff34810980267c3d70f7fe5bb2f4 = new TextBox(), cebc3e00b4b85af9a35feaf853ae04757 = new TextBox(), cc4b30fbddad631e033b194d2f1bd8da5 = new TextBox() })
                 Them(pnlChiTiet, null, t);
             Them(pnlChiTiet, "LoaiDat", cboLoaiDat1 = new ComboBox { ValueMember = "MDSuDung", DisplayMember = "Ten" });
             Them(pnlChiTiet, "NguonGoc", cboNguonGoc3 = new ComboBox { ValueMember = "NguonGocTat", DisplayMember = "NguonGoc" });
@@ -354,18 +354,18 @@ namespace LIS
 
             Load += FrmDangKy_Load;
             FormClosing += FrmDangKy_FormClosing;
-            cboLoaiGiayTo1.SelectedIndexChanged += c512a10b6bf932a88a866a0df069ca076;
-            cboLoaiGiayTo2.SelectedIndexChanged += cae979bd6a01b70b2d5908da6bad58c45;
-            c13561cc9938dca6ac290bd3fa6a4a896.SelectedIndexChanged += cc8d90556b2b39d630dfa6c6a387c609f;
-            c1b6d13e2a530e51fcf0d6cccdf2e1edc.KeyDown += c3432da48bff975cd5de1a97fd76cd458;
+            cboLoaiGiayTo1.SelectedIndexChanged += cboLoaiGiayTo1_SelectedIndexChanged;
+            cboLoaiGiayTo2.SelectedIndexChanged += cboLoaiGiayTo2_SelectedIndexChanged;
+            cboLoaiHoSo.SelectedIndexChanged += cboLoaiHoSo_SelectedIndexChanged;
+            txtLoaiHoSo.KeyDown += txtLoaiHoSo_KeyDown;
             cboTrangThaiRung.SelectedIndexChanged += ForestStatus_SelectedIndexChanged;
             // Enter in a code box picks the list entry of that code.
-            cad964bc5052e9e513b9fa6e1327e7769.KeyDown += DecisionTypeCode_KeyDown;
-            c0edfe88bf8be7f0fe9a00ed96618877d.KeyDown += SurveyUnitCode_KeyDown;
-            c18270560066c880f7a23c958c6c8eb59.KeyDown += InspectionAgencyCode_KeyDown;
+            txtMaLoaiQuyetDinh.KeyDown += DecisionTypeCode_KeyDown;
+            txtMaDonViDoVe.KeyDown += SurveyUnitCode_KeyDown;
+            txtMaCoQuanKiemDinh.KeyDown += InspectionAgencyCode_KeyDown;
             txtMaCanBoThuLy.KeyDown += HandlingOfficerCode_KeyDown;
-            cb63f036448c9705a769955990250c7f2.KeyDown += VerifyingOfficerCode_KeyDown;
-            c8f267358e7767dcedf223f22bfd70d8e.KeyDown += ForestStatusCode_KeyDown;
+            txtMaCanBoThamTra.KeyDown += VerifyingOfficerCode_KeyDown;
+            txtMaTrangThaiRung.KeyDown += ForestStatusCode_KeyDown;
             c9da75333cb0a75c1e3b5c4bc1e5a9472.KeyDown += CopyText_KeyDown;
         }
     }

@@ -13,14 +13,14 @@ namespace LIS
         // them: the columns and boxes of BuildPersonInsertSql and BuildOrganizationInsertSql.
         private object[] CotCaNhan()
         {
-            return new object[] { "MA_DTSD", c60f47bec409590853dcc3a2e59a59c56, "HO_CSD", txtHoCSD, "TEN_CSD", c89232aecb82233179f34fd64c0360bb1, "LoaiGiayTo1", cboLoaiGiayTo1,
-                "So_CMND", c348b9327a2d522bb491fda63df28304c, "Ngay_cap", txtNgayCapCMND, "Cap_Tai", txtCapTai, "Nam_Sinh", txtNamSinhCSD, "So_HoKhau", txtSoHoKhau,
-                "NgayCapHK", txtNgayCapHoKhau, "Dia_danho", c2d4652a04c0137ffeb81320650f9e4aa, "DIA_CHI", txtDiaChiCSD, "HO_TEN(V/C)", txtHoTenVC,
+            return new object[] { "MA_DTSD", txtMaDTSD, "HO_CSD", txtHoCSD, "TEN_CSD", txtTenChuSD, "LoaiGiayTo1", cboLoaiGiayTo1,
+                "So_CMND", txtCMND, "Ngay_cap", txtNgayCapCMND, "Cap_Tai", txtCapTai, "Nam_Sinh", txtNamSinhCSD, "So_HoKhau", txtSoHoKhau,
+                "NgayCapHK", txtNgayCapHoKhau, "Dia_danho", cboDiaDanhO, "DIA_CHI", txtDiaChiCSD, "HO_TEN(V/C)", txtHoTenVC,
                 "HoTenVoChong", txtHoTenVC, "DiaChiVC", txtDiaChiVC, "NamSinhVC", txtNamSinhVC, "LoaiGiayTo2", cboLoaiGiayTo2,
                 "CMNDVC", txtCMNDVC, "NgayCapVC", txtNgayCapVC, "CapTaiVC", txtCapTaiVC, "SoNha", txtSoNhaCSD, "TenTC", txtTenToChuc,
                 "DongChuSuDung", chkDongChuSD, "QuocTich", txtQuocTichCSD, "NgheNghiep", txtNgheNghiep, "QuocTichVC", txtQuocTichVC,
-                "NamMat", txtNamMatCSD, "NamMatVC", txtNamMatVC, "DienThoai", txtDienThoai, "CHUHO", c177617d8ff073658599be1841db9bcd5, "VoChong", chkVoChongCSD,
-                "GioiTinhDongSuDung", chkGioiTinhDongSD, "DN", chkDaDangKy, "MSDanToc1", cboDanTocCSD, "MSDanToc2", cboDanTocVC, "Gioi_Tinh", cba8e877c8437b975307cb67eff0b0d48 };
+                "NamMat", txtNamMatCSD, "NamMatVC", txtNamMatVC, "DienThoai", txtDienThoai, "CHUHO", chkChuHo, "VoChong", chkVoChongCSD,
+                "GioiTinhDongSuDung", chkGioiTinhDongSD, "DN", chkDaDangKy, "MSDanToc1", cboDanTocCSD, "MSDanToc2", cboDanTocVC, "Gioi_Tinh", chkGioiTinhCSD };
         }
 
         private object[] CotToChuc()
@@ -34,10 +34,10 @@ namespace LIS
         // updatemucdichsudung_diachi, _bd and _chinhly).
         private object[] CotMucDich(int i)
         {
-            if (i == 0) return new object[] { "MSMucDichSuDung", txtMSMucDich1, "MucDichSuDung", txtMucDich1, "DienTich", c506d096a8bb65db2ad6ed922278a9ba9,
+            if (i == 0) return new object[] { "MSMucDichSuDung", txtMSMucDich1, "MucDichSuDung", txtMucDich1, "DienTich", txtDienTich1,
                 "MucDichSuDungGCN", txtMucDichGCN1, "MucDichSuDungQuyHoach", txtMucDichQuyHoach1, "MucDichSuDungChiTiet", txtMucDichChiTiet1,
                 "HanSuDung", txtHanSuDung1, "NguonGoc", txtNguonGoc1, "SuDungChung", chkSuDungChung1, "MucDichChinh", chkMucDichChinh1 };
-            if (i == 1) return new object[] { "MSMucDichSuDung", txtMSMucDich2, "MucDichSuDung", cboMucDich2, "DienTich", c8c1f6a48cb7f9be827416d7cf91adbcf,
+            if (i == 1) return new object[] { "MSMucDichSuDung", txtMSMucDich2, "MucDichSuDung", cboMucDich2, "DienTich", txtDienTich2,
                 "MucDichSuDungGCN", txtMucDichGCN2, "MucDichSuDungQuyHoach", txtMucDichQuyHoach2, "MucDichSuDungChiTiet", txtMucDichChiTiet2,
                 "HanSuDung", txtHanSuDung2, "NguonGoc", cboNguonGocMD2, "SuDungChung", chkSuDungChung2, "MucDichChinh", chkMucDichChinh2 };
             return new object[] { "MSMucDichSuDung", txtMSMucDich3, "MucDichSuDung", cboMucDich3, "DienTich", txtDienTich3,
@@ -48,10 +48,10 @@ namespace LIS
         /// <summary>The owner list: code, surname and name, as FillListView's queries return them.</summary>
         private void InitGrid()
         {
-            ca49734c9e40ef933aa0880a99e0ee460.Columns.Add("Ma_CSD", 60);
-            ca49734c9e40ef933aa0880a99e0ee460.Columns.Add("Ho_CSD", 130);
-            ca49734c9e40ef933aa0880a99e0ee460.Columns.Add("Ten_CSD", 100);
-            ca49734c9e40ef933aa0880a99e0ee460.Click += OnChuSD_Click;
+            lvChuSuDung.Columns.Add("Ma_CSD", 60);
+            lvChuSuDung.Columns.Add("Ho_CSD", 130);
+            lvChuSuDung.Columns.Add("Ten_CSD", 100);
+            lvChuSuDung.Click += OnChuSD_Click;
         }
 
         /// <summary>The columns of the scanned-paper grid, built by LoadDataGrid.</summary>
@@ -72,10 +72,10 @@ namespace LIS
         /// <summary>Shows the owner picked in the list.</summary>
         private void OnChuSD_Click(object sender, EventArgs e)
         {
-            if (ca49734c9e40ef933aa0880a99e0ee460.SelectedItems.Count == 0) return;
-            cec7eedf101f9574d8bcb72188bc4e957 = ca49734c9e40ef933aa0880a99e0ee460.SelectedItems[0].Text;
-            txtMaChuSD.Text = cec7eedf101f9574d8bcb72188bc4e957;
-            DisplayData(cec7eedf101f9574d8bcb72188bc4e957);
+            if (lvChuSuDung.SelectedItems.Count == 0) return;
+            sMaCSD = lvChuSuDung.SelectedItems[0].Text;
+            txtMaChuSD.Text = sMaCSD;
+            DisplayData(sMaCSD);
         }
 
         /// <summary>
@@ -91,10 +91,10 @@ namespace LIS
             nLoaiChu = _MaDTSD == "1" ? 1 : 2;
             Gan(r, nLoaiChu == 1 ? CotCaNhan() : CotToChuc());
             if (nLoaiChu == 1)
-                c5720e3ce5bae2cebcd939b60a5280697.Text = txtHoCSD.Text + " " + c89232aecb82233179f34fd64c0360bb1.Text;
+                txtHoTenCSD.Text = txtHoCSD.Text + " " + txtTenChuSD.Text;
             else
             {
-                c5720e3ce5bae2cebcd939b60a5280697.Text = txtTenToChuc.Text;
+                txtHoTenCSD.Text = txtTenToChuc.Text;
                 string strLoai = cboLoaiGiayToTC.Text.Trim();
                 txtSoGiayToTC.Text = r[strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND"].ToString();
             }
@@ -103,7 +103,7 @@ namespace LIS
             DataTable thua = Bang("Select SH_BD, Ma_Thua From THUADAT Where Ma_CSD = ? and Ma_Xa = ? order by SH_BD, Ma_Thua", strMaCSD, GlobalDefining.strMaXa);
             strSoTo = thua.Rows.Count > 0 ? thua.Rows[0]["SH_BD"].ToString() : "";
             strSoThua = thua.Rows.Count > 0 ? thua.Rows[0]["Ma_Thua"].ToString() : "";
-            cd180468f29f7a44a748d5f4abd4013d4();
+            HienThiThuaDat();
         }
 
         /// <summary>Clears the owner pages before another owner or a new one is shown.</summary>
@@ -111,7 +111,7 @@ namespace LIS
         {
             Xoa(CotCaNhan());
             Xoa(CotToChuc());
-            c5720e3ce5bae2cebcd939b60a5280697.Text = "";
+            txtHoTenCSD.Text = "";
             txtSoGiayToTC.Text = "";
             // This screen's owners are registered: a new one is added as registered.
             chkDaDangKy.Checked = chkDaDangKyTC.Checked = true;
@@ -120,7 +120,7 @@ namespace LIS
         /// <summary>The UPDATE of the shown individual, the columns of BuildPersonInsertSql.</summary>
         private string DString()
         {
-            return " Update CHUSD Set " + ChuoiGan(CotCaNhan(), "'1'") + " Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            return " Update CHUSD Set " + ChuoiGan(CotCaNhan(), "'1'") + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         /// <summary>The UPDATE of the shown organisation; its paper number goes to the column its paper type names.</summary>
@@ -129,7 +129,7 @@ namespace LIS
             string strLoai = cboLoaiGiayToTC.Text.Trim();
             string strCot = strLoai == "QĐTL" ? "So_QDTL" : strLoai == "GPKD" ? "GiayPhepDKKD" : "So_CMND";
             return " Update CHUSD Set " + ChuoiGan(CotToChuc(), "'3'") + ", Ten_CSD = null, " + strCot + " = " + GiaTriSql(txtSoGiayToTC)
-                + " Where Ma_CSD = '" + SqlText(cec7eedf101f9574d8bcb72188bc4e957) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         /// <summary>The spouse boxes take part only when the owner is a couple.</summary>
@@ -140,26 +140,26 @@ namespace LIS
         }
 
         /// <summary>Shows again the parcel in use (sheet and parcel keys) with its land uses and papers.</summary>
-        private void cd180468f29f7a44a748d5f4abd4013d4()
+        private void HienThiThuaDat()
         {
-            c6706a10fb19f48a1fc3486f0c150b8fe();
+            XoaTrangThuaDat();
             DataTable thua = Bang("Select * From THUADAT Where Ma_Xa = ? and SH_BD = ? and Ma_Thua = ?", GlobalDefining.strMaXa, So(strSoTo), So(strSoThua));
             if (thua.Rows.Count > 0)
-                Gan(thua.Rows[0], new object[] { "SH_BD", cf28f71da7300a4ac9d1cf835f42eb436, "Ma_Thua", txtSoThua, "Dien_Tich", txtDienTichThua, "ToCu", txtToBanDoCu,
+                Gan(thua.Rows[0], new object[] { "SH_BD", txtSoTo, "Ma_Thua", txtSoThua, "Dien_Tich", txtDienTichThua, "ToCu", txtToBanDoCu,
                     "ThuaCu", txtSoThuaCu, "SoPhatHanhGCN", txtSoPhatHanh, "SoGCN", txtSoGiayChungNhan });
             DataTable md = Bang("Select * From MucDichSuDung Where MSXa = ? and SoHieuToBanDo = ? and SoThuTuThua = ? order by MSMucDichSuDung",
                 GlobalDefining.strMaXa, So(strSoTo), So(strSoThua));
             for (int i = 0; i < md.Rows.Count && i < 3; i++) Gan(md.Rows[i], CotMucDich(i));
             grpMucDich2.Visible = md.Rows.Count > 1;
             pnlMucDich3.Visible = md.Rows.Count > 2;
-            cb67266f580f484fc8d9cf6f72334d032 = thua.Rows.Count > 0;
+            bDaCoThua = thua.Rows.Count > 0;
             LoadDataGrid();
         }
 
         /// <summary>Blanks the parcel and its land uses for a new parcel; the parcel in use stays chosen.</summary>
-        private void c6706a10fb19f48a1fc3486f0c150b8fe()
+        private void XoaTrangThuaDat()
         {
-            foreach (TextBox t in new TextBox[] { cf28f71da7300a4ac9d1cf835f42eb436, txtSoThua, txtDienTichThua, txtToBanDoCu, txtSoThuaCu, txtSoPhatHanh, txtSoGiayChungNhan })
+            foreach (TextBox t in new TextBox[] { txtSoTo, txtSoThua, txtDienTichThua, txtToBanDoCu, txtSoThuaCu, txtSoPhatHanh, txtSoGiayChungNhan })
                 t.Text = "";
             for (int i = 0; i < 3; i++) Xoa(CotMucDich(i));
         }
@@ -168,7 +168,7 @@ namespace LIS
         /// Saves the parcel: the chosen one is updated with its land-use rows, a new one is added
         /// to the shown owner with its land uses and becomes the parcel in use.
         /// </summary>
-        private void c8d97d99bd6a5096f20e377bc13fc42c0(bool bCapNhat)
+        private void LuuThuaDat(bool bCapNhat)
         {
             string strMaMDSD = txtMucDich1.Text.Trim();
             if (grpMucDich2.Visible && cboMucDich2.Text.Trim() != "") strMaMDSD += "+" + cboMucDich2.Text.Trim();
@@ -184,16 +184,16 @@ namespace LIS
             else
             {
                 Lenh("Insert into THUADAT(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DaDangKy) Values(?, ?, ?, ?, ?, ?, ?)",
-                    GlobalDefining.strMaXa, cec7eedf101f9574d8bcb72188bc4e957, So(cf28f71da7300a4ac9d1cf835f42eb436.Text), So(txtSoThua.Text), So(txtDienTichThua.Text), strMaMDSD, true);
-                strSoTo = cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim();
+                    GlobalDefining.strMaXa, sMaCSD, So(txtSoTo.Text), So(txtSoThua.Text), So(txtDienTichThua.Text), strMaMDSD, true);
+                strSoTo = txtSoTo.Text.Trim();
                 strSoThua = txtSoThua.Text.Trim();
                 LuuMucDichSuDung();
             }
-            cd180468f29f7a44a748d5f4abd4013d4();
+            HienThiThuaDat();
         }
 
         /// <summary>Adds one land-use row of the parcel for the shown owner; a row with no area is not added.</summary>
-        private void ccbd23f445e6a0d63bfdf27a9aaf8a57d(string ssohto, string ssothua, string sDienTich, string smucdich, string smucdichgcn, string smucdichquyhoach,
+        private void ThemMucDichSuDung(string ssohto, string ssothua, string sDienTich, string smucdich, string smucdichgcn, string smucdichquyhoach,
             string smucdichchitiet, string sthoihan, string snguongoc, bool bsudungchung, bool bmucdichchinh)
         {
             double dDienTich = 0;
@@ -202,13 +202,13 @@ namespace LIS
             if (sthoihan == "" && (smucdich == "ONT" || smucdich == "ODT")) sthoihan = "Lâu dài";
             Lenh("Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat, MucDichSuDungGCN, "
                 + "MucDichSuDungQuyHoach, MucDichSuDungChiTiet, HanSuDung, NguonGoc, SuDungChung, MucDichChinh) Values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                GlobalDefining.strMaXa, cec7eedf101f9574d8bcb72188bc4e957, Math.Round(dDienTich, 1), So(ssohto), So(ssothua), smucdich, GetMaloaidat(smucdich),
+                GlobalDefining.strMaXa, sMaCSD, Math.Round(dDienTich, 1), So(ssohto), So(ssothua), smucdich, GetMaloaidat(smucdich),
                 smucdichgcn != "" ? smucdichgcn : GetMucdichsudungGCN(smucdich), Rong(smucdichquyhoach), Rong(smucdichchitiet), Rong(sthoihan),
                 Rong(snguongoc), bsudungchung, bmucdichchinh);
         }
 
         /// <summary>Picks the application type (LoaiDon) with this code.</summary>
-        private void cb3941a46b257fb230de5eb6fc2d242bd(string strLoaiDon)
+        private void ChonLoaiDon(string strLoaiDon)
         {
             for (int i = 0; i < cboLoaiDon.Items.Count; i++)
                 if (Ma(cboLoaiDon, i) == strLoaiDon) cboLoaiDon.SelectedIndex = i;
@@ -229,19 +229,19 @@ namespace LIS
         }
 
         /// <summary>The code box shows the dossier type picked in the list: its value is its code.</summary>
-        private string c6adec9029884001250830f15a8ac75b3(string strGiaTri)
+        private string GetMaLoaiHoSo(string strGiaTri)
         {
             return strGiaTri;
         }
 
         /// <summary>The list value of a typed dossier-type code, "" when the list has no such code.</summary>
-        private string c8d2ea9a6b13e392ff4d6e76c6419964e(string strMa)
+        private string GetLoaiHoSoTheoMa(string strMa)
         {
-            return c13561cc9938dca6ac290bd3fa6a4a896.FindStringExact(strMa) >= 0 ? strMa : "";
+            return cboLoaiHoSo.FindStringExact(strMa) >= 0 ? strMa : "";
         }
 
         /// <summary>Numeric boxes take digits, a decimal separator and editing keys only.</summary>
-        private void c785a1fa7bb710ddd559e63485337721e(object sender, KeyPressEventArgs e)
+        private void NumberOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != ',') e.Handled = true;
         }

@@ -348,7 +348,7 @@ namespace LIS {
 				strMaTinh = oToolKit.GetMaTinh(oProcessData.oConnect);
 				strMaHuyen = oToolKit.GetMaHuyen(oProcessData.oConnect);
 				// The kind of the commune (xã, phường...) heads its name: "Xã " + "An Bình".
-				c6ff1a290581e4fd20d59b5f87e9b316b = new HelpClass().strGetPhanHieu(oProcessData.oConnect) + " ";
+				sPhanHieuXa = new HelpClass().strGetPhanHieu(oProcessData.oConnect) + " ";
 				oProcessData.oConnect.Close();
 			} catch {
 			}

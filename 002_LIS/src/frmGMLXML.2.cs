@@ -853,12 +853,12 @@ namespace LIS
 
             // Text that fails to parse gives 0, so an empty start box passes 0 to the export along
             // with the end value and the valid flag.
-            int.TryParse(cf28f71da7300a4ac9d1cf835f42eb436.Text, out iTstart);
+            int.TryParse(txtSoTo.Text, out iTstart);
             bool blah = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out iTend);
             bool blah1 = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out valid);
 
             int iTotal = 0;
-            if(cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() == "")
+            if(txtSoTo.Text.Trim() == "")
             {
                 if(MessageBox.Show(
                     "Bạn muốn kết xuất file XML cả " + cf8e9c232c044218d4aecfa814ecbeec8 + " này không? ",

@@ -82,7 +82,7 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, Thuadat c, DangKyThua b ";
             c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
             c3a5284bda04829d1197efa2211707da5 += "    and c.XaID = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
-            if (cf28f71da7300a4ac9d1cf835f42eb436.Text.Trim() != "")
+            if (txtSoTo.Text.Trim() != "")
             {
                 // These numbers are concatenated as ints, so they can only add numeric conditions
                 // to the SQL.

@@ -25,7 +25,7 @@ namespace LIS {
       c851eba2188566014e00670766d49abbd = new System.Windows.Forms.Label();
       c2005d5703b573f111d4801af7b3d1538 = new System.Windows.Forms.Label();
       c7df777321c0fb204483d1da311ed376d = new System.Windows.Forms.TextBox();
-      cf28f71da7300a4ac9d1cf835f42eb436 = new System.Windows.Forms.TextBox();
+      txtSoTo = new System.Windows.Forms.TextBox();
       c59fd9abbb1e2b58d30c56d4e022658f1 = new System.Windows.Forms.Label();
       c01ae082b3568a4efd730726a776ad768 = new System.Windows.Forms.ProgressBar();
       c1ee7e27f44f510bdbb215d8727e1aebe = new System.Windows.Forms.Panel();
@@ -126,7 +126,7 @@ namespace LIS {
       cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c851eba2188566014e00670766d49abbd);
       cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c2005d5703b573f111d4801af7b3d1538);
       cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c7df777321c0fb204483d1da311ed376d);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(cf28f71da7300a4ac9d1cf835f42eb436);
+      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(txtSoTo);
       cdd788a3a90dc095b89ce5601d4b0ce1f.Location = new System.Drawing.Point(10, 20);
       cdd788a3a90dc095b89ce5601d4b0ce1f.Name = "groupBox1";
       cdd788a3a90dc095b89ce5601d4b0ce1f.Size = new System.Drawing.Size(501, 53);
@@ -185,13 +185,13 @@ namespace LIS {
       // 
       // txtToBanDo
       // 
-      cf28f71da7300a4ac9d1cf835f42eb436.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      cf28f71da7300a4ac9d1cf835f42eb436.ForeColor = System.Drawing.Color.Black;
-      cf28f71da7300a4ac9d1cf835f42eb436.Location = new System.Drawing.Point(92, 19);
-      cf28f71da7300a4ac9d1cf835f42eb436.Name = "txtToBanDo";
-      cf28f71da7300a4ac9d1cf835f42eb436.Size = new System.Drawing.Size(35, 22);
-      cf28f71da7300a4ac9d1cf835f42eb436.TabIndex = 535;
-      cf28f71da7300a4ac9d1cf835f42eb436.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+      txtSoTo.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      txtSoTo.ForeColor = System.Drawing.Color.Black;
+      txtSoTo.Location = new System.Drawing.Point(92, 19);
+      txtSoTo.Name = "txtToBanDo";
+      txtSoTo.Size = new System.Drawing.Size(35, 22);
+      txtSoTo.TabIndex = 535;
+      txtSoTo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
       // 
       // lbThongBao
       // 

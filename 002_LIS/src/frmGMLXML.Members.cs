@@ -25,7 +25,7 @@ namespace LIS
         private Label c851eba2188566014e00670766d49abbd { get { return lb4; } set { lb4 = value; } }
         private Label c2005d5703b573f111d4801af7b3d1538 { get { return lb2; } set { lb2 = value; } }
         private TextBox c7df777321c0fb204483d1da311ed376d { get { return textBox2; } set { textBox2 = value; } }
-        private TextBox cf28f71da7300a4ac9d1cf835f42eb436 { get { return textBox1; } set { textBox1 = value; } }
+        private TextBox txtSoTo { get { return textBox1; } set { textBox1 = value; } }
         private Label c59fd9abbb1e2b58d30c56d4e022658f1 { get { return lb5; } set { lb5 = value; } }
         private ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prgThucHien; } set { prgThucHien = value; } }
         private Panel c1ee7e27f44f510bdbb215d8727e1aebe { get { return panel2; } set { panel2 = value; } }

@@ -194,7 +194,7 @@ namespace LIS
                 int t22_value = 0, t23_value = 0;
                 // A failed TryParse leaves 0. Non-numeric input is therefore treated the same as
                 // an empty field by the checks below.
-                bool r1 = int.TryParse(cf28f71da7300a4ac9d1cf835f42eb436.Text, out t22_value);
+                bool r1 = int.TryParse(txtSoTo.Text, out t22_value);
                 bool r2 = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out t1_value);
                 bool r3 = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out t23_value);
                 // A sheet number and a start parcel are both required. Zero counts as missing.
@@ -265,7 +265,7 @@ namespace LIS
             int t22_value = 0, t21_value = 0, t23_value = 0;
             // The same input rules apply here as for deletion. Unparsable text becomes 0, and
             // sheet and start parcel must be nonzero.
-            int.TryParse(cf28f71da7300a4ac9d1cf835f42eb436.Text, out t22_value);
+            int.TryParse(txtSoTo.Text, out t22_value);
             int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out t21_value);
             int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out t23_value);
 
@@ -328,7 +328,7 @@ namespace LIS
             string pWhere = "";
             // At least one of the five search fields must be filled in. If all are empty, only a
             // prompt is shown and the grid is left unchanged.
-            if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() == string.Empty)
+            if (txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() == string.Empty)
             {
                 DialogResult result = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
             }
@@ -336,22 +336,22 @@ namespace LIS
             {
                 // Owner names match by prefix. The stored name is trimmed, and the typed text is
                 // followed by a % wildcard.
-                if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) pWhere = pWhere + " and  trim(Ten_CSD) Like '" + c29475bfda9c1985a4e47621636b06f5d.Text.Trim().Replace("'", "''") + "%'  ";
+                if (txtTimTen.Text.Trim() != string.Empty) pWhere = pWhere + " and  trim(Ten_CSD) Like '" + txtTimTen.Text.Trim().Replace("'", "''") + "%'  ";
 
-                if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty)
+                if (txtTimToBD.Text.Trim() != string.Empty)
                 {
                     int soTo;
                     // A sheet value that is not a number parses to 0, so the search then looks for
                     // sheet 0.
-                    int.TryParse(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim(), out soTo);
+                    int.TryParse(txtTimToBD.Text.Trim(), out soTo);
                     pWhere = pWhere + " and  soToBanDo = " + soTo + "  ";
                 }
-                if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty)
+                if (txtTimThuaSo.Text.Trim() != string.Empty)
                 {
                     int soThua;
                     // Parcel numbers are handled the same way: text that is not a number searches
                     // for parcel 0.
-                    int.TryParse(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim(), out soThua);
+                    int.TryParse(txtTimThuaSo.Text.Trim(), out soThua);
                     pWhere = pWhere + " and  soThua = " + soThua + "  ";
                 }
                 // Certificate numbers match exactly. Quotes are doubled as in the owner filter.

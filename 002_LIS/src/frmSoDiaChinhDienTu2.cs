@@ -74,11 +74,11 @@ namespace LIS
         TextBox c3e0d8e6655eeacf61de722d43937b6f6 { get { return txtTSoVaoSo; } }
         TextBox c00b32d0e44409f2c1679a0710febff1d { get { return txtDenThuaSo; } }
         TextBox c7df777321c0fb204483d1da311ed376d { get { return txtTuThuaSo; } }
-        TextBox cf28f71da7300a4ac9d1cf835f42eb436 { get { return txtToBanDo; } }
+        TextBox txtSoTo { get { return txtToBanDo; } }
         TextBox c41fd5e478964d10e988a5c3fb1c46836 { get { return txtNgayVaoSo; } }
-        TextBox c80102b3716ed26f5990a1865f81ac1d5 { get { return txtTToBD; } }
-        TextBox cbed7fe808d6513d92a5f71b93d3a1c49 { get { return txtTThuaSo; } }
-        TextBox c29475bfda9c1985a4e47621636b06f5d { get { return txtTTen; } }
+        TextBox txtTimToBD { get { return txtTToBD; } }
+        TextBox txtTimThuaSo { get { return txtTThuaSo; } }
+        TextBox txtTimTen { get { return txtTTen; } }
         TextBox textBox13 { get { return txtTaiLieuDoDac; } }
         TextBox textBox8 { get { return txtToBanDo; } }
         TextBox textBox28 { get { return txtTuThuaSo; } }
@@ -95,7 +95,7 @@ namespace LIS
         CheckBox cf3163e14237040cc267be8301f55a895 = new CheckBox(), checkBox1 = new CheckBox(), checkBox10 = new CheckBox();
         RadioButton c19521cddbffc9e107fbdd719fa68087a = new RadioButton(), cf21fa7e1b162b6fc3ee4c3fd70bd799e = new RadioButton(), c5fcef9eb1e162bac1d706e8d6d3e1c37 = new RadioButton();
         string strDonViDienTich = " m²", n1 = " m²";
-        string c90b15164e7e1c1e697b002f7571d71da { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
+        string sDiaDanhHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         string tenDonViHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         Microsoft.Office.Interop.Word.Application oWord1;
         Microsoft.Office.Interop.Word.Document WordDocument1;
@@ -465,7 +465,7 @@ namespace LIS
             int mSoTo = 0, mTuThua = 0, mDenThua = 0;
             // When the text does not parse, TryParse leaves the value at 0. A blank or non-numeric
             // map sheet number is therefore caught by the check that follows.
-            bool bSoTo = int.TryParse(cf28f71da7300a4ac9d1cf835f42eb436.Text, out mSoTo);
+            bool bSoTo = int.TryParse(txtSoTo.Text, out mSoTo);
             bool bSoThua = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out mTuThua);
             bool bDenThua = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out mDenThua);
             if (mSoTo == 0)
@@ -693,7 +693,7 @@ namespace LIS
                         {
                             strAddress = strDiaChi + " " + strAddress;
                         }
-                        strAddress = strAddress + ", " + c90b15164e7e1c1e697b002f7571d71da.Trim();
+                        strAddress = strAddress + ", " + sDiaDanhHanhChinh.Trim();
                     }
 
 

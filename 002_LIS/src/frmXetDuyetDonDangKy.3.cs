@@ -346,7 +346,7 @@ namespace LIS
             string sSHBD = "";
             long soSHBD;
             long soThua;
-            if (txtTimHo.Text.Trim() == string.Empty && c29475bfda9c1985a4e47621636b06f5d.Text.Trim() == string.Empty && c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() == string.Empty && cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() == string.Empty)
+            if (txtTimHo.Text.Trim() == string.Empty && txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty)
             {
                 MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
                 return;
@@ -356,11 +356,11 @@ namespace LIS
                 // Name terms are prefix matches on trimmed columns. Number terms go in a separate
                 // string that LoadChuSD receives as its second argument.
                 if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ho_CSD) Like '" + txtTimHo.Text.Trim().Replace("'", "''") + "%'  ";
-                if (c29475bfda9c1985a4e47621636b06f5d.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ten_CSD) Like '" + c29475bfda9c1985a4e47621636b06f5d.Text.Trim().Replace("'", "''") + "%'  ";
+                if (txtTimTen.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ten_CSD) Like '" + txtTimTen.Text.Trim().Replace("'", "''") + "%'  ";
                 // A non-numeric map sheet or parcel number becomes "= NULL", which matches no row
                 // instead of being ignored.
-                if (c80102b3716ed26f5990a1865f81ac1d5.Text.Trim() != string.Empty) sSHBD += " and  SH_BD = " + (long.TryParse(c80102b3716ed26f5990a1865f81ac1d5.Text.Trim(), out soSHBD) ? soSHBD.ToString() : "NULL") + "  ";
-                if (cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim() != string.Empty) sSHBD += " and  Ma_Thua = " + (long.TryParse(cbed7fe808d6513d92a5f71b93d3a1c49.Text.Trim(), out soThua) ? soThua.ToString() : "NULL") + "  ";
+                if (txtTimToBD.Text.Trim() != string.Empty) sSHBD += " and  SH_BD = " + (long.TryParse(txtTimToBD.Text.Trim(), out soSHBD) ? soSHBD.ToString() : "NULL") + "  ";
+                if (txtTimThuaSo.Text.Trim() != string.Empty) sSHBD += " and  Ma_Thua = " + (long.TryParse(txtTimThuaSo.Text.Trim(), out soThua) ? soThua.ToString() : "NULL") + "  ";
                 LoadChuSD(c3a5284bda04829d1197efa2211707da5, sSHBD);
             }
         }
@@ -393,7 +393,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c29475bfda9c1985a4e47621636b06f5d.Focus();
+                txtTimTen.Focus();
             }
         }
 
@@ -401,7 +401,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c80102b3716ed26f5990a1865f81ac1d5.Focus();
+                txtTimToBD.Focus();
             }
         }
 
@@ -409,7 +409,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                cbed7fe808d6513d92a5f71b93d3a1c49.Focus();
+                txtTimThuaSo.Focus();
             }
         }
 

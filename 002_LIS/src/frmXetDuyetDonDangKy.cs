@@ -139,9 +139,9 @@ namespace LIS
         System.Windows.Forms.ComboBox cboTienTo { get { return cboDotCongKhai; } }
         System.Windows.Forms.TextBox cff6c0f95f4678c967703d110caf90fb9 { get { return txtDotXetDuyet; } }
         System.Windows.Forms.TextBox txtTimHo { get { return txtTHo; } }
-        System.Windows.Forms.TextBox c29475bfda9c1985a4e47621636b06f5d { get { return txtTTen; } }
-        System.Windows.Forms.TextBox c80102b3716ed26f5990a1865f81ac1d5 { get { return txtTToBD; } }
-        System.Windows.Forms.TextBox cbed7fe808d6513d92a5f71b93d3a1c49 { get { return txtTThuaSo; } }
+        System.Windows.Forms.TextBox txtTimTen { get { return txtTTen; } }
+        System.Windows.Forms.TextBox txtTimToBD { get { return txtTToBD; } }
+        System.Windows.Forms.TextBox txtTimThuaSo { get { return txtTThuaSo; } }
         LIS.Components.MyXPButton c4b0b31cfea57be2d6b3e76a8ed7591bc { get { return btnTimKiem; } }
         System.Windows.Forms.RadioButton cda2916cbe8d02ded989985fc56114835 { get { return optCapMoi; } }
         System.Windows.Forms.RadioButton cc25d1e77dd7555811618050c61b79637 { get { return optCapDoi; } }

@@ -14,7 +14,7 @@ namespace LIS.Tests
     public class ChuaDangKyTests : IDisposable
     {
         const string Xa = "99999";
-        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ho = "txtHoCSD", Ten = "c89232aecb82233179f34fd64c0360bb1";
+        const string OwnerList = "lvChuSuDung", Ho = "txtHoCSD", Ten = "txtTenChuSD";
         readonly FrmChuaDangKy form;
 
         public ChuaDangKyTests()
@@ -98,8 +98,8 @@ namespace LIS.Tests
         [Fact]
         public void AddsAParcelWhoseNumbersAParcelOfAnotherCommuneHas()
         {
-            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('88888', '" + Get<string>("cec7eedf101f9574d8bcb72188bc4e957") + "', 7, 3, 50, False)");
-            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
+            TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DaDangKy) Values ('88888', '" + Get<string>("sMaCSD") + "', 7, 3, 50, False)");
+            Get<TextBox>("txtSoTo").Text = "7";
             Get<TextBox>("txtSoThua").Text = "3";
             Get<TextBox>("txtDienTichThua").Text = "120";
             Ui.Answer(() => Call("OnChkGCN_Click", false));
@@ -109,11 +109,11 @@ namespace LIS.Tests
         [Fact]
         public void AddsAParcelAfterATryThatFailed()
         {
-            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "x";
+            Get<TextBox>("txtSoTo").Text = "x";
             Get<TextBox>("txtSoThua").Text = "3";
             Get<TextBox>("txtDienTichThua").Text = "120";
             Ui.Answer(() => Call("OnChkGCN_Click", false));
-            Get<TextBox>("cf28f71da7300a4ac9d1cf835f42eb436").Text = "7";
+            Get<TextBox>("txtSoTo").Text = "7";
             Ui.Answer(() => Call("OnChkGCN_Click", false));
             Assert.Equal("120", TestDb.Scalar("Select Dien_Tich From THUADAT Where SH_BD = 7 and Ma_Thua = 3 and Ma_Xa = '99999'"));
         }

@@ -16,8 +16,8 @@ namespace LIS.Tests
     public class DangKyTests : IDisposable
     {
         const string Xa = "99999";
-        const string OwnerList = "ca49734c9e40ef933aa0880a99e0ee460", Ten = "c89232aecb82233179f34fd64c0360bb1", Ho = "txtHoCSD";
-        const string DienTich1 = "c506d096a8bb65db2ad6ed922278a9ba9";
+        const string OwnerList = "lvChuSuDung", Ten = "txtTenChuSD", Ho = "txtHoCSD";
+        const string DienTich1 = "txtDienTich1";
         readonly FrmDangKy form;
 
         public DangKyTests()
