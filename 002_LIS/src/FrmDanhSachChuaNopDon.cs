@@ -205,7 +205,7 @@ namespace LIS
 	{
 		// The export takes over the progress bar, starting it at the halfway mark.
 		prbar.Value = 50;
-		A.c36d8e4b967485da198544ed979b23c16 oExprot = new c36d8e4b967485da198544ed979b23c16();
+		A.TaoDanhSachChuaNop oExprot = new TaoDanhSachChuaNop();
 		oExprot.TaoDSThuaBiThieu(prbar, strTenXa, strLoaiHuyenXa, strSo, chkHoTenVisible.Checked);
 		prbar.Value = 0;
 	}		

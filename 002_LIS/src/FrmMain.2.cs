@@ -16,7 +16,7 @@ namespace LIS
             // Removes the tab keyed by this tool's form. Clearing the static instance afterwards
             // lets the next call to frChuaDangKy create a fresh form instead of selecting a tab
             // that no longer exists.
-            c69df65fc00dba632d644740f0442f623.TabPages.Remove(c69df65fc00dba632d644740f0442f623.TabPages[c290084beef72800a738857429ff5ef4b]);
+            tabMain.TabPages.Remove(tabMain.TabPages[fChuaDangKy]);
             // Must stay after the tab removal, because the lookup above relies on the stored form
             // reference.
             FrmChuaDangKy.fFrmChuaDangKy = null;
@@ -33,8 +33,8 @@ namespace LIS
             {
                 // The tab host only takes the whole client area once the first tool opens.
                 // Checking for None keeps any docking already set.
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // A null fFrmChuaDangKy means no instance is open. JustOnly hands back the single
                 // instance that the static field tracks.
@@ -42,19 +42,19 @@ namespace LIS
                 {
                     // The form is kept in a field because the tab collection is indexed by the
                     // form itself, both here and when the tab is closed.
-                    c290084beef72800a738857429ff5ef4b = FrmChuaDangKy.JustOnly();
+                    fChuaDangKy = FrmChuaDangKy.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c290084beef72800a738857429ff5ef4b);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c290084beef72800a738857429ff5ef4b].Select();
+                    tabMain.TabPages.Add(fChuaDangKy);
+                    tabMain.TabPages[fChuaDangKy].Select();
                 }
                 else
                 {
                     // The field still holds the form from the earlier open, so the lookup finds
                     // its existing tab.
-                    c69df65fc00dba632d644740f0442f623.TabPages[c290084beef72800a738857429ff5ef4b].Select();
+                    tabMain.TabPages[fChuaDangKy].Select();
                 }
                 // fFrm_FormClosed runs when the user closes this tool's form.
-                c290084beef72800a738857429ff5ef4b.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fChuaDangKy.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -70,20 +70,20 @@ namespace LIS
             // No tab is opened without a selected commune.
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // A null value means no open instance, so a new form and tab are created.
                 // Otherwise the stored form's tab is reselected.
                 if (FrmDangKy.fFrmDangKy == null)
                 {
-                    c02d2fabaddedbc4d0cd740235bf0f765 = FrmDangKy.JustOnly();
+                    fDangKy = FrmDangKy.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c02d2fabaddedbc4d0cd740235bf0f765);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c02d2fabaddedbc4d0cd740235bf0f765].Select();
+                    tabMain.TabPages.Add(fDangKy);
+                    tabMain.TabPages[fDangKy].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c02d2fabaddedbc4d0cd740235bf0f765].Select();
-                c02d2fabaddedbc4d0cd740235bf0f765.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fDangKy].Select();
+                fDangKy.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -97,26 +97,26 @@ namespace LIS
         /// </summary>
         private void lietKeDiaDanhToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+            if (tabMain.Dock == DockStyle.None)
+                tabMain.Dock = DockStyle.Fill;
 
             // The tool keeps its single open instance in fForm, and JustOnly returns it.
             if (frmLietKeDiaDanh.fForm == null)
             {
-                cbb2258dc683fb17969ddd9df7c99f261 = frmLietKeDiaDanh.JustOnly();
+                fLietKeDiaDanh = frmLietKeDiaDanh.JustOnly();
 
                 // The returned tab page is not used later. Selection goes through the indexer
                 // instead.
-                MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(cbb2258dc683fb17969ddd9df7c99f261);
-                c69df65fc00dba632d644740f0442f623.TabPages[cbb2258dc683fb17969ddd9df7c99f261].Select();
-                cbb2258dc683fb17969ddd9df7c99f261.FormClosed += delegate { ChonXa(sender, e); };
+                MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fLietKeDiaDanh);
+                tabMain.TabPages[fLietKeDiaDanh].Select();
+                fLietKeDiaDanh.FormClosed += delegate { ChonXa(sender, e); };
 
                
             }
-            else c69df65fc00dba632d644740f0442f623.TabPages[cbb2258dc683fb17969ddd9df7c99f261].Select();
+            else tabMain.TabPages[fLietKeDiaDanh].Select();
             // The close handler is attached on both branches, that is, after a new open and after
             // a reselect.
-            cbb2258dc683fb17969ddd9df7c99f261.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+            fLietKeDiaDanh.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
         }
 
         /// <summary>
@@ -172,19 +172,19 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // A null fForm means the tool is not open yet.
                 if (frmLayThongTinTuBanDo.fForm == null)
                 {
-                    cbcc44119ec4f76a6d2c961510cb04b1c = frmLayThongTinTuBanDo.JustOnly();
+                    fLayThongTinTuBanDo = frmLayThongTinTuBanDo.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(cbcc44119ec4f76a6d2c961510cb04b1c);
-                    c69df65fc00dba632d644740f0442f623.TabPages[cbcc44119ec4f76a6d2c961510cb04b1c].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fLayThongTinTuBanDo);
+                    tabMain.TabPages[fLayThongTinTuBanDo].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[cbcc44119ec4f76a6d2c961510cb04b1c].Select();
-                cbcc44119ec4f76a6d2c961510cb04b1c.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fLayThongTinTuBanDo].Select();
+                fLayThongTinTuBanDo.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -200,23 +200,23 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // When the form is already open, its tab is only reselected, and its current state
                 // is kept.
                 if (frmLayThongTinTuXML.fForm == null)
                 {
-                    c05ad3fc428f0094d8bd81a7d9212b2ff = frmLayThongTinTuXML.JustOnly();
+                    fLayThongTinTuXML = frmLayThongTinTuXML.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(c05ad3fc428f0094d8bd81a7d9212b2ff);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c05ad3fc428f0094d8bd81a7d9212b2ff].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fLayThongTinTuXML);
+                    tabMain.TabPages[fLayThongTinTuXML].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[c05ad3fc428f0094d8bd81a7d9212b2ff].Select();
+                    tabMain.TabPages[fLayThongTinTuXML].Select();
                 }
-                c05ad3fc428f0094d8bd81a7d9212b2ff.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fLayThongTinTuXML.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -231,18 +231,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmLayThongTinTuExcel.fForm == null)
                 {
-                    c843bf4394bef5f02b7f055f002713f47 = frmLayThongTinTuExcel.JustOnly();
+                    fLayThongTinTuExcel = frmLayThongTinTuExcel.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c843bf4394bef5f02b7f055f002713f47);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c843bf4394bef5f02b7f055f002713f47].Select();
+                    tabMain.TabPages.Add(fLayThongTinTuExcel);
+                    tabMain.TabPages[fLayThongTinTuExcel].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c843bf4394bef5f02b7f055f002713f47].Select();
-                c843bf4394bef5f02b7f055f002713f47.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fLayThongTinTuExcel].Select();
+                fLayThongTinTuExcel.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -257,21 +257,21 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmLayThongTinTuLandData.fForm == null)
                 {
-                    c1dc92d3d46679abd45c1842e96dc5fe9 = frmLayThongTinTuLandData.JustOnly();
+                    fLayThongTinTuLandData = frmLayThongTinTuLandData.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(c1dc92d3d46679abd45c1842e96dc5fe9);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c1dc92d3d46679abd45c1842e96dc5fe9].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fLayThongTinTuLandData);
+                    tabMain.TabPages[fLayThongTinTuLandData].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[c1dc92d3d46679abd45c1842e96dc5fe9].Select();
+                    tabMain.TabPages[fLayThongTinTuLandData].Select();
                 }
-                c1dc92d3d46679abd45c1842e96dc5fe9.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fLayThongTinTuLandData.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -289,21 +289,21 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmLayThongTinTuPMObteRix.fForm == null)
                 {
-                    c108d60be93b54bba99c2a9394675e9ca = frmLayThongTinTuPMObteRix.JustOnly();
+                    fLayThongTinTuPMObteRix = frmLayThongTinTuPMObteRix.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(c108d60be93b54bba99c2a9394675e9ca);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c108d60be93b54bba99c2a9394675e9ca].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fLayThongTinTuPMObteRix);
+                    tabMain.TabPages[fLayThongTinTuPMObteRix].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[c108d60be93b54bba99c2a9394675e9ca].Select();
+                    tabMain.TabPages[fLayThongTinTuPMObteRix].Select();
                 }
-                c108d60be93b54bba99c2a9394675e9ca.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fLayThongTinTuPMObteRix.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -318,18 +318,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmLayThongTinTuSoMucKe.fForm == null)
                 {
-                    c62e0a5e8ffcd4b3b003a26a5ea63e896 = frmLayThongTinTuSoMucKe.JustOnly();
+                    fLayThongTinTuSoMucKe = frmLayThongTinTuSoMucKe.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c62e0a5e8ffcd4b3b003a26a5ea63e896);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c62e0a5e8ffcd4b3b003a26a5ea63e896].Select();
+                    tabMain.TabPages.Add(fLayThongTinTuSoMucKe);
+                    tabMain.TabPages[fLayThongTinTuSoMucKe].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c62e0a5e8ffcd4b3b003a26a5ea63e896].Select();
-                c62e0a5e8ffcd4b3b003a26a5ea63e896.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fLayThongTinTuSoMucKe].Select();
+                fLayThongTinTuSoMucKe.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -344,18 +344,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmLayThongTinTuViLis.fForm == null)
                 {
-                    c8329fb6ac348c9a31c77c7c9c2fb7fb8 = frmLayThongTinTuViLis.JustOnly();
+                    fLayThongTinTuViLis = frmLayThongTinTuViLis.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c8329fb6ac348c9a31c77c7c9c2fb7fb8);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c8329fb6ac348c9a31c77c7c9c2fb7fb8].Select();
+                    tabMain.TabPages.Add(fLayThongTinTuViLis);
+                    tabMain.TabPages[fLayThongTinTuViLis].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c8329fb6ac348c9a31c77c7c9c2fb7fb8].Select();
-                c8329fb6ac348c9a31c77c7c9c2fb7fb8.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fLayThongTinTuViLis].Select();
+                fLayThongTinTuViLis.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -369,19 +369,19 @@ namespace LIS
         /// </summary>
         private void layThongTinViLis2_Click(object sender, EventArgs e)
         {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // Single instance, tracked in frmLayThongTinTuViLis.fForm.
                 if (frmLayThongTinTuViLis.fForm == null)
                 {
-                    ce915a306d310ebacad53cc1035bee7ab = frmLayThongTinTuViLis.JustOnly();
+                    fLayThongTinTuViLis2 = frmLayThongTinTuViLis.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(ce915a306d310ebacad53cc1035bee7ab);
-                    c69df65fc00dba632d644740f0442f623.TabPages[ce915a306d310ebacad53cc1035bee7ab].Select();
+                    tabMain.TabPages.Add(fLayThongTinTuViLis2);
+                    tabMain.TabPages[fLayThongTinTuViLis2].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[ce915a306d310ebacad53cc1035bee7ab].Select();
-                ce915a306d310ebacad53cc1035bee7ab.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fLayThongTinTuViLis2].Select();
+                fLayThongTinTuViLis2.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
         }
         /// <summary>
         /// Updates existing records from a spreadsheet. This is a separate form from the
@@ -391,18 +391,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmCapNhatThongTinTuExcel2.fForm == null)
                 {
-                    c686dbdbbb964449dc38fc52490043dce = frmCapNhatThongTinTuExcel2.JustOnly();
+                    fCapNhatThongTinTuExcel = frmCapNhatThongTinTuExcel2.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c686dbdbbb964449dc38fc52490043dce);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c686dbdbbb964449dc38fc52490043dce].Select();
+                    tabMain.TabPages.Add(fCapNhatThongTinTuExcel);
+                    tabMain.TabPages[fCapNhatThongTinTuExcel].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c686dbdbbb964449dc38fc52490043dce].Select();
-                c686dbdbbb964449dc38fc52490043dce.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fCapNhatThongTinTuExcel].Select();
+                fCapNhatThongTinTuExcel.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -417,18 +417,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmCapNhatThongTinTuMellaza.fForm == null)
                 {
-                    c61450b239af039a0bdd3225ffbac4673 = frmCapNhatThongTinTuMellaza.JustOnly();
+                    fCapNhatThongTinTuMellaza = frmCapNhatThongTinTuMellaza.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(c61450b239af039a0bdd3225ffbac4673);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c61450b239af039a0bdd3225ffbac4673].Select();
+                    tabMain.TabPages.Add(fCapNhatThongTinTuMellaza);
+                    tabMain.TabPages[fCapNhatThongTinTuMellaza].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[c61450b239af039a0bdd3225ffbac4673].Select();
-                c61450b239af039a0bdd3225ffbac4673.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fCapNhatThongTinTuMellaza].Select();
+                fCapNhatThongTinTuMellaza.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -444,21 +444,21 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmCapNhatTuSoMucKe.fForm == null)
                 {
-                    c6cf47d7ab59c85667ad53fd32dc34c7a = frmCapNhatTuSoMucKe.JustOnly();
+                    fCapNhatTuSoMucKe = frmCapNhatTuSoMucKe.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(c6cf47d7ab59c85667ad53fd32dc34c7a);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c6cf47d7ab59c85667ad53fd32dc34c7a].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fCapNhatTuSoMucKe);
+                    tabMain.TabPages[fCapNhatTuSoMucKe].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[c6cf47d7ab59c85667ad53fd32dc34c7a].Select();
+                    tabMain.TabPages[fCapNhatTuSoMucKe].Select();
                 }
-                c6cf47d7ab59c85667ad53fd32dc34c7a.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fCapNhatTuSoMucKe.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -473,21 +473,21 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmSapXep.fForm == null)
                 {
-                    caa0595f6403c0bc8fc2ac1fd5ea9b656 = frmSapXep.JustOnly();
+                    fSapXep = frmSapXep.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(caa0595f6403c0bc8fc2ac1fd5ea9b656);
-                    c69df65fc00dba632d644740f0442f623.TabPages[caa0595f6403c0bc8fc2ac1fd5ea9b656].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fSapXep);
+                    tabMain.TabPages[fSapXep].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[caa0595f6403c0bc8fc2ac1fd5ea9b656].Select();
+                    tabMain.TabPages[fSapXep].Select();
                 }
-                caa0595f6403c0bc8fc2ac1fd5ea9b656.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fSapXep.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -502,18 +502,18 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 if (frmSaiMucDichSuDung.fForm == null)
                 {
-                    cf42f60e315bd421361a5160e9b249138 = frmSaiMucDichSuDung.JustOnly();
+                    fSaiMucDichSuDung = frmSaiMucDichSuDung.JustOnly();
 
-                    c69df65fc00dba632d644740f0442f623.TabPages.Add(cf42f60e315bd421361a5160e9b249138);
-                    c69df65fc00dba632d644740f0442f623.TabPages[cf42f60e315bd421361a5160e9b249138].Select();
+                    tabMain.TabPages.Add(fSaiMucDichSuDung);
+                    tabMain.TabPages[fSaiMucDichSuDung].Select();
                 }
-                else c69df65fc00dba632d644740f0442f623.TabPages[cf42f60e315bd421361a5160e9b249138].Select();
-                cf42f60e315bd421361a5160e9b249138.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                else tabMain.TabPages[fSaiMucDichSuDung].Select();
+                fSaiMucDichSuDung.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {
@@ -529,22 +529,22 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                if (c69df65fc00dba632d644740f0442f623.Dock == DockStyle.None)
-                    c69df65fc00dba632d644740f0442f623.Dock = DockStyle.Fill;
+                if (tabMain.Dock == DockStyle.None)
+                    tabMain.Dock = DockStyle.Fill;
 
                 // The single instance is tracked in frmSaiDienTichHoacMucDich.fForm.
                 if (frmSaiDienTichHoacMucDich.fForm == null)
                 {
-                    c1bbd33b6aa4ac6b321b9b026218090c8 = frmSaiDienTichHoacMucDich.JustOnly();
+                    fSaiDienTichHoacMucDich = frmSaiDienTichHoacMucDich.JustOnly();
 
-                    MdiTabControl.TabPage tabPage = c69df65fc00dba632d644740f0442f623.TabPages.Add(c1bbd33b6aa4ac6b321b9b026218090c8);
-                    c69df65fc00dba632d644740f0442f623.TabPages[c1bbd33b6aa4ac6b321b9b026218090c8].Select();
+                    MdiTabControl.TabPage tabPage = tabMain.TabPages.Add(fSaiDienTichHoacMucDich);
+                    tabMain.TabPages[fSaiDienTichHoacMucDich].Select();
                 }
                 else
                 {
-                    c69df65fc00dba632d644740f0442f623.TabPages[c1bbd33b6aa4ac6b321b9b026218090c8].Select();
+                    tabMain.TabPages[fSaiDienTichHoacMucDich].Select();
                 }
-                c1bbd33b6aa4ac6b321b9b026218090c8.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
+                fSaiDienTichHoacMucDich.FormClosed += new FormClosedEventHandler(fFrm_FormClosed);
             }
             else
             {

@@ -7,71 +7,71 @@ namespace LIS
     public partial class FrmMain
     {
         // One tab host under the names the pieces give it, and one close handler under theirs.
-        private MdiTabControl.TabControl c69df65fc00dba632d644740f0442f623, tabControl1, tbTabbedMDIManager1, tabControl;
-        private FormClosedEventHandler fFrm_FormClosed, cef67554a07ccc876daef49a6d4a04c1c, ActivateClosedForm, SomeForm_FormClosed, fDotDangKy_FormClosed;
+        private MdiTabControl.TabControl tabMain, tabControl1, tbTabbedMDIManager1, tabControl;
+        private FormClosedEventHandler fFrm_FormClosed, fForm_FormClosed, ActivateClosedForm, SomeForm_FormClosed, fDotDangKy_FormClosed;
 
         // The screens the handlers keep open, each under the name its piece uses.
-        private FrmChuaDangKy c290084beef72800a738857429ff5ef4b;
-        private FrmDangKy c02d2fabaddedbc4d0cd740235bf0f765;
+        private FrmChuaDangKy fChuaDangKy;
+        private FrmDangKy fDangKy;
         private FrmDanhSachChuaNopDon fXLCTN;
         private frmDanhSachCongKhaiDDKCG fDSDDKCG2 { get => fCongKhaiDDKCG; set => fCongKhaiDDKCG = value; }
-        private FrmDongBoLisSDE cbefe2e8e5b0c2900b8b89c92963de21b;
+        private FrmDongBoLisSDE fDongBoLisSDE;
         private frmCapNhatMaVachSoVaoSo fCapNhatMaVachSoVaoSo;
-        private frmCapNhatMucDichChiTiet c9972bd656a8b771a42513e60e996c327;
-        private frmCapNhatThongTinTuExcel2 c686dbdbbb964449dc38fc52490043dce { get => fCapNhatThongTinTuExcel2; set => fCapNhatThongTinTuExcel2 = value; }
+        private frmCapNhatMucDichChiTiet fCapNhatMucDichChiTiet;
+        private frmCapNhatThongTinTuExcel2 fCapNhatThongTinTuExcel { get => fCapNhatThongTinTuExcel2; set => fCapNhatThongTinTuExcel2 = value; }
         private frmCapNhatThongTinTuExcel2 fCapNhatThongTinTuExcel2;
         private frmCapNhatThongTinTuExcel3 fCapNhatThongTinTuExcel3;
-        private frmCapNhatThongTinTuMellaza c61450b239af039a0bdd3225ffbac4673;
-        private frmCapNhatTuSoMucKe c6cf47d7ab59c85667ad53fd32dc34c7a;
+        private frmCapNhatThongTinTuMellaza fCapNhatThongTinTuMellaza;
+        private frmCapNhatTuSoMucKe fCapNhatTuSoMucKe;
         private frmCapNhatTuVietMap cFrmCapNhatTuVietMap;
         private frmChiTietTaiLieuDoDac fTMCGCN;
         private frmChuyenVaoVietMap cFrmChuyenVaoVietMap;
         private frmDSXetDuyet fDSXetDuyet;
         private frmDanhSachChuaDuDieuKienCapGiay fDSCDDKCG;
         private frmDanhSachCongKhaiChuaDDKCG fDSCDDKCG2 { get => fCongKhaiCDDKCG; set => fCongKhaiCDDKCG = value; }
-        private frmDanhSachChuaNhapDiaChiDat c896de20fde57cc9ce8ec34f34d346039;
+        private frmDanhSachChuaNhapDiaChiDat fDanhSachChuaNhapDiaChiDat;
         private frmDanhSachCongKhaiChuaDDKCG fCongKhaiCDDKCG;
         private frmDanhSachCongKhaiDDKCG fCongKhaiDDKCG;
         private frmDanhSachDeNghiCapDoiBienDong fFormDSDC;
         private frmDanhSachDuDieuKienCapGiay fDSDDKCG;
         private frmDanhSachNopDon fXLDNCGCN;
         private frmDanhSachThuaDaInGCN cFrmDanhSachThuaDaInGCN;
-        private FrmDongBoLisSDE cab9e009300e8aa14966e3d46ca149515 { get => cbefe2e8e5b0c2900b8b89c92963de21b; set => cbefe2e8e5b0c2900b8b89c92963de21b = value; }
+        private FrmDongBoLisSDE fDongBoSHP { get => fDongBoLisSDE; set => fDongBoLisSDE = value; }
         private frmDotDangKy fDotDangKy;
-        private frmViLis c2f0960272c2cb44350c3bb42f91e19d1 { get => cf230218831783a2c76b78f058715cdd5; set => cf230218831783a2c76b78f058715cdd5 = value; }
+        private frmViLis fELis { get => fViLis; set => fViLis = value; }
         private frmExportThongTinHoSoQuet fExportThongTinHoSoQuet;
         private frmGopChuCungCMND cFrmGopChuCungCMND;
         private frmImportThongTinHoSoQuet fImportThongTinHoSoQuet;
-        private frmKTMaVach cc9ae577562a6f44bd0d17afa4d61b839;
+        private frmKTMaVach fKTMaVach;
         private frmKTNhapGioiTinhChu fKTNhapGioiTinhChu;
         private frmKTTrungCMND cfrmKTTrungCMND;
         private frmKetQuaCapGiay cFrmKetQuaCapGiay;
-        private frmKiemTraNguonGoc c800af752fe8bce6a13ddab9a47ba8787;
+        private frmKiemTraNguonGoc fKiemTraNguonGoc;
         private frmKiemTraThongTinChu fKiemTraThongTinChu;
-        private frmUViLIS cad60875ca68dce5eee28feae7e03375e { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
-        private frmUViLIS c249839d53b6f52977dbfcb40e0e8caed { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
-        private frmLayThongTinTuViLis c0441135232640be860ef571fb58e2f85 { get => c8329fb6ac348c9a31c77c7c9c2fb7fb8; set => c8329fb6ac348c9a31c77c7c9c2fb7fb8 = value; }
-        private frmLayThongTinTuBanDo cbcc44119ec4f76a6d2c961510cb04b1c;
-        private frmLayThongTinTuExcel c843bf4394bef5f02b7f055f002713f47;
-        private frmLayThongTinTuLandData c1dc92d3d46679abd45c1842e96dc5fe9;
-        private frmLayThongTinTuPMObteRix c108d60be93b54bba99c2a9394675e9ca;
+        private frmUViLIS fKiemTraViLis { get => fUViLIS; set => fUViLIS = value; }
+        private frmUViLIS fKiemTraViLis2 { get => fUViLIS; set => fUViLIS = value; }
+        private frmLayThongTinTuViLis fLayThongTinTuELis { get => fLayThongTinTuViLis; set => fLayThongTinTuViLis = value; }
+        private frmLayThongTinTuBanDo fLayThongTinTuBanDo;
+        private frmLayThongTinTuExcel fLayThongTinTuExcel;
+        private frmLayThongTinTuLandData fLayThongTinTuLandData;
+        private frmLayThongTinTuPMObteRix fLayThongTinTuPMObteRix;
         private frmLayThongTinTuPhanMemKhac cFrmLayThongTinTuPhanMemKhac;
-        private frmLayThongTinTuSoMucKe c62e0a5e8ffcd4b3b003a26a5ea63e896;
-        private frmLayThongTinTuPhanMemKhac cfe23a56348315f4de7de1e2c257bd633 { get => cFrmLayThongTinTuPhanMemKhac; set => cFrmLayThongTinTuPhanMemKhac = value; }
-        private frmLayThongTinTuViLis c8329fb6ac348c9a31c77c7c9c2fb7fb8;
-        private frmLayThongTinTuViLis ce915a306d310ebacad53cc1035bee7ab { get => c8329fb6ac348c9a31c77c7c9c2fb7fb8; set => c8329fb6ac348c9a31c77c7c9c2fb7fb8 = value; }
+        private frmLayThongTinTuSoMucKe fLayThongTinTuSoMucKe;
+        private frmLayThongTinTuPhanMemKhac fLayThongTinTuSouthLIS { get => cFrmLayThongTinTuPhanMemKhac; set => cFrmLayThongTinTuPhanMemKhac = value; }
+        private frmLayThongTinTuViLis fLayThongTinTuViLis;
+        private frmLayThongTinTuViLis fLayThongTinTuViLis2 { get => fLayThongTinTuViLis; set => fLayThongTinTuViLis = value; }
         private frmLayThongTinTuVietMap cFrmLayThongTinTuVietMap;
-        private frmLayThongTinTuXML c05ad3fc428f0094d8bd81a7d9212b2ff;
+        private frmLayThongTinTuXML fLayThongTinTuXML;
         private frmLayThongTinTugCadas cFrmLayThongTinTugCadas;
-        private frmLietKeDiaDanh cbb2258dc683fb17969ddd9df7c99f261;
+        private frmLietKeDiaDanh fLietKeDiaDanh;
         private frmReadFileNameHoSoQuet fReadFileNameHoSoQuet;
         private frmSaiCCCD fSaiCCCD;
         private frmSaiCMND fSaiCMND;
         private frmSaiDiaChiDat fSaiDiaChiDat;
-        private frmSaiDienTichHoacMucDich c1bbd33b6aa4ac6b321b9b026218090c8;
+        private frmSaiDienTichHoacMucDich fSaiDienTichHoacMucDich;
         private frmSaiDoiTuongSDQL fSaiDoiTuongSDQL;
-        private frmSaiMucDichSuDung cf42f60e315bd421361a5160e9b249138;
-        private frmSapXep caa0595f6403c0bc8fc2ac1fd5ea9b656;
+        private frmSaiMucDichSuDung fSaiMucDichSuDung;
+        private frmSapXep fSapXep;
         private frmSoSanhThuocTinhVaVietMap cFrmSoSanhThuocTinhVaVietMap;
         private frmSoSanhgCadas cFrmSoSanhgCadas;
         private frmThongKeDatDai fTKDD;
@@ -79,14 +79,14 @@ namespace LIS
         private frmThongTinHoSoQuet fThongTinHoSoQuet;
         private frmThongTinToBanDoVaThuaDat fTHTTDD;
         private frmThongTinTongHopToThua fTHTT;
-        private frmTongHopTuNhieuMay c6ba4a4a65807589a3d843c878fee873c;
-        private frmUViLIS c89fbc7b1efe652b7af669961f2883182;
-        private frmViLis cf230218831783a2c76b78f058715cdd5;
-        private frmViLisExcel cba5d7cfee6e9b461730e433f063a3b17;
+        private frmTongHopTuNhieuMay fTongHopTuNhieuMay;
+        private frmUViLIS fUViLIS;
+        private frmViLis fViLis;
+        private frmViLisExcel fViLisExcel;
         private frmXetDuyetDonDangKy fXetDuyetHuyDonDangKy;
         private frmXoaHoSoQuet fXoaHoSoQuet;
-        private frmXoaHoSoQuet c903fed556471b11d4b97f1c0e6c3591a { get => fXoaHoSoQuet; set => fXoaHoSoQuet = value; }
-        private frmUViLIS c3a1ea9da0b6df0474736b80ddb47ce88 { get => c89fbc7b1efe652b7af669961f2883182; set => c89fbc7b1efe652b7af669961f2883182 = value; }
+        private frmXoaHoSoQuet fXoaDuLieuHoSoQuet { get => fXoaHoSoQuet; set => fXoaHoSoQuet = value; }
+        private frmUViLIS fELis2ELis { get => fUViLIS; set => fUViLIS = value; }
         private frmgCadas cFrmgCadas;
 
         /// <summary>OPEN_FROM_DIADANH 2: the registered-owner screen.</summary>
@@ -110,8 +110,8 @@ namespace LIS
 
         private void InitializeComponent()
         {
-            fFrm_FormClosed = cef67554a07ccc876daef49a6d4a04c1c = ActivateClosedForm = SomeForm_FormClosed = fDotDangKy_FormClosed = _FormClosed;
-            c69df65fc00dba632d644740f0442f623 = tabControl1 = tbTabbedMDIManager1 = tabControl = MdiTabControl = new MdiTabControl.TabControl();
+            fFrm_FormClosed = fForm_FormClosed = ActivateClosedForm = SomeForm_FormClosed = fDotDangKy_FormClosed = _FormClosed;
+            tabMain = tabControl1 = tbTabbedMDIManager1 = tabControl = MdiTabControl = new MdiTabControl.TabControl();
             tabControl1.Size = Size.Empty;
             tabControl1.GetTabRegion += tabControl1_GetTabRegion;
             mainMenu = new MenuStrip();
@@ -120,8 +120,8 @@ namespace LIS
                     showTrans1Button = M("Chọn xã (phường, thị trấn)", showTrans1Button_Click),
                     menuItem21 = M("Liệt kê địa danh", lietKeDiaDanhToolStripMenuItem_Click),
                     menuItem4 = new ToolStripSeparator(),
-                    menuItem2 = M("Sao lưu dữ liệu", c430573338f024b5dca1eee4f1ae73f65),
-                    menuItem3 = M("Xóa dữ liệu", c13d29621d4ba32f4f2250afb43cace8d),
+                    menuItem2 = M("Sao lưu dữ liệu", menuItem2_Click),
+                    menuItem3 = M("Xóa dữ liệu", menuItem3_Click),
                     menuItem8 = new ToolStripSeparator(),
                     menuItem52 = M("Vị trí hồ sơ quét (CesImages)", viTriHoSoQuetMenuItem_Click),
                     menuItem11 = M("Hỗ trợ lập hồ sơ (MellazaImages)", mnuHoTroLapHoSo_Click),
@@ -206,7 +206,7 @@ namespace LIS
                     MENUITEM125 = M("Lấy thông tin từ phần mềm ObteRix", layThongTinTuViPhuTrach_Click),
                     MENUITEM73 = M("Lấy thông tin từ sổ mục kê", layThongTinTuMucKe_Click),
                     menuItem55 = M("Lấy thông tin từ phần mềm khác", mnuLayThongTinTuPhanMemKhac_Click),
-                    MENUITEM130 = M("Tổng hợp dữ liệu từ nhiều máy", c0d5fe722698dd75c7629780428f10089),
+                    MENUITEM130 = M("Tổng hợp dữ liệu từ nhiều máy", MENUITEM130_Click),
                     menuItem15 = new ToolStripSeparator(),
                     MENUITEM138 = M("Cập nhật thông tin từ Excel", capNhatThongTinTuExcel_Click),
                     MENUITEM139 = M("Cập nhật thông tin từ Excel (mẫu 2)", tmenuCapNhatExcel2_Click),
@@ -217,19 +217,19 @@ namespace LIS
                 menuItem14_ = M("Phần mềm khác", null,
                     menuItem14_1 = M("Lấy thông tin từ ViLis", layThongTinViLis_Click),
                     menuItem14_2 = M("Lấy thông tin từ ViLis (mẫu 2)", layThongTinViLis2_Click),
-                    menuItem14_3 = M("ViLis", c9741c5b95f4d3a20436b346ec5779356),
-                    menuItem14_4 = M("ViLis - Excel", cad8f5b41b233dc8b0304c30498e9945d),
-                    menuItem14_5 = M("UViLIS", c0d4275d7dc4e86ffbcb9550a6f779ed4),
-                    menuItem14_6 = M("Kiểm tra ViLis", c10f1e6c702adeb4acbc80144fb5a0a57),
-                    menuItem14_7 = M("Kiểm tra ViLis (mẫu 2)", c1aee123173e539c7d54b3faf917ee3ad),
-                    menuItem14_8 = M("Xóa hồ sơ quét ViLIS", cbbf24eb5fa259b2860d435fd555f7f6f),
+                    menuItem14_3 = M("ViLis", menuItem14_3_Click),
+                    menuItem14_4 = M("ViLis - Excel", menuItem14_4_Click),
+                    menuItem14_5 = M("UViLIS", menuItem14_5_Click),
+                    menuItem14_6 = M("Kiểm tra ViLis", menuItem14_6_Click),
+                    menuItem14_7 = M("Kiểm tra ViLis (mẫu 2)", menuItem14_7_Click),
+                    menuItem14_8 = M("Xóa hồ sơ quét ViLIS", menuItem14_8_Click),
                     menuItem65 = new ToolStripSeparator(),
-                    menuItem14_9 = M("Lấy thông tin từ eLIS", ce24c365ab683b3609eb08b8773a39513),
-                    menuItem14_10 = M("eLIS", cf7945b7d07bcec462c95e273f4c0f31a),
-                    menuItem14_11 = M("eLIS sang eLIS", c31e5cfe4e37e3a0be69525ccb052d64b),
-                    menuItem14_12 = M("Lấy thông tin từ SouthLIS", c634a126ff532d79e0a12815d8ba4e050),
-                    menuItem14_14 = M("Đồng bộ LIS - SDE", c7167a046c5593a277f6a6535c8473cbd),
-                    menuItem14_15 = M("Đồng bộ SHP", c85e65f5feca39ea26c5d8f7cede29038),
+                    menuItem14_9 = M("Lấy thông tin từ eLIS", menuItem14_9_Click),
+                    menuItem14_10 = M("eLIS", menuItem14_10_Click),
+                    menuItem14_11 = M("eLIS sang eLIS", menuItem14_11_Click),
+                    menuItem14_12 = M("Lấy thông tin từ SouthLIS", menuItem14_12_Click),
+                    menuItem14_14 = M("Đồng bộ LIS - SDE", menuItem14_14_Click),
+                    menuItem14_15 = M("Đồng bộ SHP", menuItem14_15_Click),
                     menuItem66 = new ToolStripSeparator(),
                     menuItem14_16 = M("Lấy thông tin từ gCadas", taoCadas_mnugCadas_Click),
                     menuItem14_17 = M("So sánh gCadas", mnugSosanhgCADAS_Click),
@@ -250,10 +250,10 @@ namespace LIS
                     menuItem72 = new ToolStripSeparator(),
                     menuItem81 = M("Sai mục đích sử dụng", saiMucDichSuDung_Click),
                     menuItem82 = M("Sai diện tích hoặc mục đích", sai_DTMD_Click),
-                    menuItem84 = M("Kiểm tra nguồn gốc", c46a00c160f4d409ff5b97cbf2c549d19),
-                    menuItem85 = M("Kiểm tra mã vạch", caace57545e35b60f50b6ca0b868147e1),
-                    menuItem87 = M("Cập nhật mục đích chi tiết", cbee1461d1a1a2a907780169c039577b6),
-                    menuItem90 = M("Danh sách chưa nhập địa chỉ đất", cb2e1595072895bfa61a0ef2f47478574),
+                    menuItem84 = M("Kiểm tra nguồn gốc", menuItem84_Click),
+                    menuItem85 = M("Kiểm tra mã vạch", menuItem85_Click),
+                    menuItem87 = M("Cập nhật mục đích chi tiết", menuItem87_Click),
+                    menuItem90 = M("Danh sách chưa nhập địa chỉ đất", menuItem90_Click),
                     menuItem91 = M("Sai địa chỉ đất", tsmSaiDiaChiDat_Click),
                     menuItem94 = M("Sai đối tượng sử dụng, quản lý", phamViSDQLTbTSDToolStripMenuItem_Click),
                     menuItem95 = M("Thửa đất chưa có chủ sử dụng", saiThuaDatChuaCoChuSuDungTaoCChuchoToolStripMenuItem_Click)),

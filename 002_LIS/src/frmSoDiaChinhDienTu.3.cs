@@ -161,21 +161,21 @@ namespace LIS
             if (strMDSD2 == "" && strMDSD == "")
             {
                 // With only one code, just the primary purpose is listed, with the LTTXD term.
-                s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD;
+                s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD;
             }
             else
             {
-                string s1 = cbf8f7afce0e10fcf661c70917a851ff4(strMDSD);
-                string s2 = cbf8f7afce0e10fcf661c70917a851ff4(strMDSD2);
+                string s1 = GetTenMucDich(strMDSD);
+                string s2 = GetTenMucDich(strMDSD2);
                 // With two codes the second takes the SD term and the text ends with a period.
                 // With three codes the second takes CTT and the third takes SD.
                 if (strMDSD != "" && strMDSD2 == "")
                 {
-                    s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_SD + ".";
+                    s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_SD + ".";
                 }
                 else
                 {
-                    s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_CTT;
+                    s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_CTT;
                     s_HanSuDung = s_HanSuDung + "; " + s2 + ": " + cs_DT_SD + "  ";
                 }
             }
@@ -222,7 +222,7 @@ namespace LIS
             if (cs_DT_CD.Length > 3) strMDSD2 = cs_DT_CD.Substring(1, 3);
             if (strMDSD2 == "" && strMDSD == "")
             {
-                s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD;
+                s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD;
             }
             else
             {
@@ -231,15 +231,15 @@ namespace LIS
                 // with the SD term.
                 if (strMDSD != strMDSDC)
                 {
-                    string s1 = cbf8f7afce0e10fcf661c70917a851ff4(strMDSD);
-                    string s2 = cbf8f7afce0e10fcf661c70917a851ff4(strMDSD2);
+                    string s1 = GetTenMucDich(strMDSD);
+                    string s2 = GetTenMucDich(strMDSD2);
                     if (strMDSD != "" && strMDSD2 == "")
                     {
-                        s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_SD + ".";
+                        s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_SD + ".";
                     }
                     else
                     {
-                        s_HanSuDung = cbf8f7afce0e10fcf661c70917a851ff4(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_CTT;
+                        s_HanSuDung = GetTenMucDich(strMDSDC) + ": " + cs_DT_LTTXD + "; " + s1 + ": " + cs_DT_CTT;
                         s_HanSuDung = s_HanSuDung + "; " + s2 + ": " + cs_DT_SD + "  ";
                     }
                 }

@@ -117,7 +117,7 @@ namespace LIS
         Microsoft.Office.Interop.Word.Application wordApp;
         Microsoft.Office.Interop.Word.Document wordDoc;
         object oMissing = System.Reflection.Missing.Value, oFalse = false;
-        string cbf8f7afce0e10fcf661c70917a851ff4(string s) { return LoadLoaiDat(s); }
+        string GetTenMucDich(string s) { return LoadLoaiDat(s); }
         string GetTenMucDich_1(string s) { return LoadLoaiDat(s); }
         string GetTenNguonGocSD(string s) { return LoadNguonGoc(s); }
         string ConvertUpdateSuggest(string s) { return s.Trim(); }

@@ -5,7 +5,7 @@ using LIS.Components;
 
 namespace A
 {
-    partial class c36d8e4b967485da198544ed979b23c16
+    partial class TaoDanhSachChuaNop
     {
         /// <summary>
         /// Writes StartupPath\&lt;MaXa&gt;\&lt;MaXa&gt;DSChuaNopDonDK.xls, the parcels whose users have not

@@ -4,7 +4,7 @@ using System.Data.SQLite;
 
 namespace A
 {
-    partial class c36d8e4b967485da198544ed979b23c16
+    partial class TaoDanhSachChuaNop
     {
         /// <summary>
         /// Nine codes are mapped to NCQ by plain substring replacement, so a code anywhere inside a
