@@ -218,8 +218,8 @@ namespace LIS
       if (c3a5284bda04829d1197efa2211707da5.Length > 1)
       {
         this.c3a5284bda04829d1197efa2211707da5 = "";
-        if (c718c035a0db195078b76dad730c521da.Text != "- Tất cả thôn(ấp, khu phố) -")
-          this.c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + SqlText(c718c035a0db195078b76dad730c521da.Text) + "' ";
+        if (cboThon.Text != "- Tất cả thôn(ấp, khu phố) -")
+          this.c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + SqlText(cboThon.Text) + "' ";
       }
       else
         this.c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + SqlText(c3a5284bda04829d1197efa2211707da5) + "%' and Ma_DTSD = '1' ";

@@ -9,8 +9,8 @@ namespace LIS
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && c2ec45463361423f911fe5df355437339 != null)
-                c2ec45463361423f911fe5df355437339.Dispose();
+            if (disposing && componentContainer != null)
+                componentContainer.Dispose();
             // Base disposal must still run so the form's own handle and controls are released.
             base.Dispose(disposing);
         }

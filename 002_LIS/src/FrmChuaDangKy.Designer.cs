@@ -13,7 +13,7 @@ namespace LIS
     public partial class FrmChuaDangKy
     {
         public static FrmChuaDangKy fFrmChuaDangKy;
-        private IContainer c2ec45463361423f911fe5df355437339;
+        private IContainer componentContainer;
         private ProcessData oProcessDB;
         private OleDbCommand oCommand;
         private OleDbDataReader oReader;
@@ -73,7 +73,7 @@ namespace LIS
         private TextBox c0fb8ff34810980267c3d70f7fe5bb2f4, cebc3e00b4b85af9a35feaf853ae04757, cc4b30fbddad631e033b194d2f1bd8da5;
         private ComboBox cboLoaiGiayTo1, cboDiaDanhO, cboLoaiGiayTo2, cboDanTocCSD;
         private ComboBox cboDanTocVC, cboLoaiGiayToTC, cboDiaDanhTC, cc868897c68935615ee7d1046b8a15905;
-        private ComboBox cboLoaiDonDK, c718c035a0db195078b76dad730c521da, cboDoiTuongSD1, cboDoiTuongSD2;
+        private ComboBox cboLoaiDonDK, cboThon, cboDoiTuongSD1, cboDoiTuongSD2;
         private ComboBox cboDiaDanhThua, cboLoaiDat1, cboMucDich2, cboMucDich3;
         private ComboBox cboNguonGocMD2, cboNguonGocMD3, cboNguonGocMD1, cboLoaiGCN;
         private ComboBox cboLoaiBienDong, cboHinhThucSoHuu, cboDotDangKy, cboLoaiNha1;
@@ -88,7 +88,7 @@ namespace LIS
         private CheckBox cd1ee2b8fe657b975185e46b2cb102735;
         private ListView lvChuSuDung;
         private Button btnThemMoi, btnSaoChep, btnCapNhat, btnLuu;
-        private Label lblTongSo, c6728f14b188665205d03624491eeb54f, lblDienTich1, c0235cb73e349cfc5ffd1a0e82ccc1527;
+        private Label lblTongSo, lblTieuDeForm, lblDienTich1, c0235cb73e349cfc5ffd1a0e82ccc1527;
         private Label lblDienTichConLai, lblMucDichChinh3, cfe186269c0a74141be3c0d09c62bb572, c7e7fe749e7c465213bed929dc0030a9a;
         private Label c3ea985b18afc8fef03dd4f1fb859fec0, ce9f1a67c7e410cd03c125a8954aa9295, c24f8edcdc2ee913052628f0a23987337, ceeba8634f7b78f58cf9412b21582f536;
         private Label cdfdc5dbff6943762fcd796964a69aada, c28cd985f5f84cfd77523fe5d2ebd5b30, c72530f15d3ef3afdd655f3410a90bb12;
@@ -101,7 +101,7 @@ namespace LIS
 
         private void InitializeComponent()
         {
-            c2ec45463361423f911fe5df355437339 = new Container();
+            componentContainer = new Container();
             pnlTrai = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 350, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
             pnlPhai = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             pnlNut = new FlowLayoutPanel { Width = 330, Height = 150 };
@@ -109,14 +109,14 @@ namespace LIS
             ClientSize = new Size(1200, 760);
             Controls.Add(pnlPhai);
             Controls.Add(pnlTrai);
-            pnlTrai.Controls.Add(c6728f14b188665205d03624491eeb54f = new Label { AutoSize = true });
+            pnlTrai.Controls.Add(lblTieuDeForm = new Label { AutoSize = true });
             pnlTrai.Controls.Add(lblTongSo = new Label { AutoSize = true });
             pnlTrai.Controls.Add(pnlNut);
             foreach (string s in "A B C D Đ E G H I K L M N O P Q R S T U V X Y".Split(' '))
                 pnlNut.Controls.Add(NutLoc(s, 28, btnChuNhanSuDung_Click));
             foreach (string s in new string[] { "Tất cả chủ", "TCN", "TKT", "TSN", "CDS", "TKH", "UBQ", "TKQ", "Tổ chức" })
                 pnlNut.Controls.Add(NutLoc(s, 70, btnChuNhanSuDungTC_Click));
-            Them(pnlTrai, "Thôn (ấp, khu phố)", c718c035a0db195078b76dad730c521da = new ComboBox { Width = 300, DisplayMember = "Ten_DD", ValueMember = "DD_ID" });
+            Them(pnlTrai, "Thôn (ấp, khu phố)", cboThon = new ComboBox { Width = 300, DisplayMember = "Ten_DD", ValueMember = "DD_ID" });
             pnlTrai.Controls.Add(btnLocThon = NutLoc("Lọc theo thôn (ấp, khu phố)", 200, btnChuNhanSuDung_Click));
             Them(pnlTrai, "Ho_CSD", txtTimHo = new TextBox());
             Them(pnlTrai, "Ten_CSD", txtTimTen = new TextBox());

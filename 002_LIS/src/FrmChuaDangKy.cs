@@ -183,7 +183,7 @@ namespace LIS
                 // summary label.
                 lblTongSo.Text = lblTongSo.Text + "  =  " + Math.Round(double.Parse(helpClass.strTaiCauHinh_RangBuoc5(oProcessDB.oConnect)),2) + " m2";
 
-                c6728f14b188665205d03624491eeb54f.Text = "Thông tin ch\u00ADưa Đăng ký - " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
+                lblTieuDeForm.Text = "Thông tin ch\u00ADưa Đăng ký - " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
                 sDiaDanhHanhChinh = " " + helpClass.strTaiCauHinh_RangBuoc3(oProcessDB.oConnect);
                 sDiaChiXa = helpClass.strTaiCauHinh_RangBuoc4(oProcessDB.oConnect);
                 sTenCoQuan = helpClass.strGetMaHuyen(oProcessDB.oConnect);
@@ -208,7 +208,7 @@ namespace LIS
                 // it is ordered by Ten_DD, where that row appears depends on how its leading "- "
                 // sorts against real names, not on it being first.
                 sSQL = sSQL + " union Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'  order by Ten_DD ";
-                oProcessDB.ConnectDB(sSQL); c718c035a0db195078b76dad730c521da.DataSource = oProcessDB.oDataSet.Tables[0];
+                oProcessDB.ConnectDB(sSQL); cboThon.DataSource = oProcessDB.oDataSet.Tables[0];
             }
             catch { }
             // Empty arguments load every unregistered owner in the commune and select the first

@@ -281,7 +281,7 @@ namespace LIS
             if (c3a5284bda04829d1197efa2211707da5.Length > 1)
             {
                 c3a5284bda04829d1197efa2211707da5 = "";
-                if (c718c035a0db195078b76dad730c521da.Text != "- Tất cả thôn(ấp, khu phố) -") c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + EscapeSql(c718c035a0db195078b76dad730c521da.Text) + "' ";
+                if (cboThon.Text != "- Tất cả thôn(ấp, khu phố) -") c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + EscapeSql(cboThon.Text) + "' ";
             }
             else
             {

@@ -216,9 +216,9 @@ namespace LIS
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && c2ec45463361423f911fe5df355437339 != null)
+            if (disposing && componentContainer != null)
             {
-                c2ec45463361423f911fe5df355437339.Dispose();
+                componentContainer.Dispose();
             }
             base.Dispose(disposing);
         }

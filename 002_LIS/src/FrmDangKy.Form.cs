@@ -63,7 +63,7 @@ namespace LIS
         private Button cmdInToTrinh, cmdInToTrinhThau, cmdInQuyetDinh, cmdInQuyetDinhThau, btnCreatePrint;
 
         // The same controls and fields under the names the other pieces give them.
-        private IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
+        private IContainer componentContainer { get { return components; } }
         private ProcessData oProcessDB { get { return oProcessData; } }
         private ProcessData ConnectDataBase { get { return oProcessData; } }
         private ProcessData cData { get { return oProcessData; } }
@@ -77,7 +77,7 @@ namespace LIS
         private string sTenHuyenDayDu { get { return strTenHuyen ?? ""; } }
         private string _MaCSD { get { return sMaCSD; } set { sMaCSD = value; } }
         private int _MaCai { get { return nLoaiChu; } set { nLoaiChu = value; } }
-        private ComboBox c718c035a0db195078b76dad730c521da { get { return cboLocThon; } }
+        private ComboBox cboThon { get { return cboLocThon; } }
         private ComboBox cboDanTocCSD { get { return cboDanToc1; } }
         private ComboBox cboDanTocVC { get { return cboDanToc2; } }
         private ComboBox cboDiaDanhO { get { return cboDiaDanh1; } }

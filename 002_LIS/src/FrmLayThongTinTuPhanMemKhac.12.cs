@@ -49,7 +49,7 @@ namespace LIS
             // rows themselves are read from a separate table, not from the grid.
             if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
             {
-                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                prbThucHien.Visible = true;
                 int r = 0;
                 string soPhatHanhGCN = "";
                 foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
@@ -91,19 +91,19 @@ namespace LIS
                     // The bar counts rows cyclically rather than showing a percentage. It wraps to
                     // 0 after 100. Value++ throws if it would pass the bar's Maximum, so Maximum
                     // must be at least 100.
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    if (prbThucHien.Value < 100)
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value++;
+                        prbThucHien.Value++;
                     }
                     else
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
                     r++;
                 }
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Value = 0;
+                prbThucHien.Visible = false;
             }
             else
             {
@@ -118,7 +118,7 @@ namespace LIS
         /// </summary>
         private void cmdLayThongTinMDSD_ODT_ONT_TUPHANMEMKHAC_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true; ;
+            prbThucHien.Visible = true; ;
             string so = "";
             string ma_mdsd = "";
             string nguongoctat = "";
@@ -233,20 +233,20 @@ namespace LIS
                             }
                         }
                         //Update Progressbar
-                        if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        if (this.prbThucHien.Value < 100)
                         {
-                            this.c01ae082b3568a4efd730726a776ad768.Value++;
+                            this.prbThucHien.Value++;
                         }
                         else
                         {
-                            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            this.prbThucHien.Value = 0;
                         }
                     }
                 }
                 // Disposing the table does not close the data set that owns it. The next ConnectDB
                 // call refills oDataSet.
                 ThuaDat.Dispose();
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Visible = false;
                 DialogResult rs = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
@@ -260,7 +260,7 @@ namespace LIS
         {
             if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
             {
-                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                prbThucHien.Visible = true;
                 int r = 0;
                 string somaviet = "";
                 string sobieu = "";
@@ -352,19 +352,19 @@ namespace LIS
                     }
                     // The bar advances for every sheet row, including rows skipped because column
                     // 1 is empty.
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    if (prbThucHien.Value < 100)
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value ++;
+                        prbThucHien.Value ++;
                     }
                     else
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
                     r++;
                 }
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Value = 0;
+                prbThucHien.Visible = false;
             }
             else
             {
@@ -381,7 +381,7 @@ namespace LIS
         {
             if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
             {
-                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                prbThucHien.Visible = true;
                 int r = 0;
                 string somaviet = "";
                 string sobieu = "";
@@ -437,19 +437,19 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
                         bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                     }
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    if (prbThucHien.Value < 100)
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value++;
+                        prbThucHien.Value++;
                     }
                     else
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
                     r++;
                 }
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Value = 0;
+                prbThucHien.Visible = false;
             }
             else
             {
@@ -462,7 +462,7 @@ namespace LIS
         /// </summary>
         private void cmdLayTHongTinDoiTuongSD_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             string nguongoctat = "1";
             c3a5284bda04829d1197efa2211707da5 = "SELECT  SH_BD, Ma_Thua, Ma_DTSD, a.Ma_CSD,Ma_MDSD ";
             c3a5284bda04829d1197efa2211707da5 += " FROM ChuSD AS a, ThuaDat AS b";
@@ -495,21 +495,21 @@ namespace LIS
                         c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
                         //Update Progressbar
-                        if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        if (this.prbThucHien.Value < 100)
                         {
-                            this.c01ae082b3568a4efd730726a776ad768.Value++;
+                            this.prbThucHien.Value++;
                         }
                         else
                         {
-                            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            this.prbThucHien.Value = 0;
                         }
                     }
                 }
             }
             // This message appears even when the query returned no table or no rows.
             DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu Đối tượng sd đất!");
-            c01ae082b3568a4efd730726a776ad768.Value = 0;
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Value = 0;
+            prbThucHien.Visible = false;
         }
     }
 }

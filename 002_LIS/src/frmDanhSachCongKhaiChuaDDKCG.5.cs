@@ -17,11 +17,11 @@ namespace LIS
         {
             // Act only on a tick. Clearing another box raises that box's CheckedChanged, which
             // finds Checked false and returns, so the handlers never call each other in a loop.
-            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            if (chkMauSo1.Checked)
             {
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo5.Checked = false;
             }
         }
 
@@ -30,11 +30,11 @@ namespace LIS
         /// </summary>
         private void chkOption2_CheckedChanged(object sender, EventArgs e)
         {
-            if (cf0bdae01c7645d2932b44d9d29967afc.Checked)
+            if (chkMauSo2.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo5.Checked = false;
             }
         }
 
@@ -43,11 +43,11 @@ namespace LIS
         /// </summary>
         private void chkOption3_CheckedChanged(object sender, EventArgs e)
         {
-            if (cd810443c645a6bb73449119a98c54a0f.Checked)
+            if (chkMauSo3.Checked)
             {
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo5.Checked = false;
             }
         }
 

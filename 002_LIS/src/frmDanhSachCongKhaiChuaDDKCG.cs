@@ -35,10 +35,10 @@ namespace LIS
         private System.Windows.Forms.RadioButton radioButton4;
         #region names the writer pieces use, pointed at the data object and the controls of the view (.7)
         // .5 (the template boxes under their hashed names)
-        System.Windows.Forms.CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75 { get { return chkMau1; } }
-        System.Windows.Forms.CheckBox cf0bdae01c7645d2932b44d9d29967afc { get { return chkMau2; } }
-        System.Windows.Forms.CheckBox cd810443c645a6bb73449119a98c54a0f { get { return chkMau3; } }
-        System.Windows.Forms.CheckBox c5f847d508bafd7dfb3da3a18f7804c09 { get { return chkMau5; } }
+        System.Windows.Forms.CheckBox chkMauSo1 { get { return chkMau1; } }
+        System.Windows.Forms.CheckBox chkMauSo2 { get { return chkMau2; } }
+        System.Windows.Forms.CheckBox chkMauSo3 { get { return chkMau3; } }
+        System.Windows.Forms.CheckBox chkMauSo5 { get { return chkMau5; } }
         // .6 (mẫu 06/ĐK)
         LIS.Components.ProcessData taodataset { get { return oSQLite; } }
         string strsql; DataTable tb; int dem;

@@ -31,40 +31,40 @@ namespace LIS
 
         #region controls
         private LIS.Components.MyXPButton myXPButton1;
-        private RadioButton radioButton_BienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
-        private RadioButton radioButton_CapDoi { get { return cc25d1e77dd7555811618050c61b79637; } }
-        private RadioButton radioButton_CapMoi { get { return cda2916cbe8d02ded989985fc56114835; } }
-        private RadioButton radioButton_TatCa { get { return c04516a1bfbe26cb315494ee3dc024547; } }
+        private RadioButton radioButton_BienDong { get { return optLoaiBienDong; } }
+        private RadioButton radioButton_CapDoi { get { return optLoaiCapDoi; } }
+        private RadioButton radioButton_CapMoi { get { return optLoaiCapMoi; } }
+        private RadioButton radioButton_TatCa { get { return optLoaiTatCa; } }
         private Panel panel1;
-        private ProgressBar progressBar1 { get { return c01ae082b3568a4efd730726a776ad768; } }
-        private Label label_Xa { get { return c6728f14b188665205d03624491eeb54f; } }
+        private ProgressBar progressBar1 { get { return prbThucHien; } }
+        private Label label_Xa { get { return lblTieuDeForm; } }
         private CheckBox checkBox1;
         private CheckBox checkBox2;
         private CheckBox checkBox3;
         private CheckBox checkBox4;
         private CheckBox checkBox5 = new CheckBox();
         private CheckBox checkBox9 = new CheckBox();
-        private CheckBox checkBox37 { get { return cd83db72dd6158bd6821188f14039d236; } }
+        private CheckBox checkBox37 { get { return chkMauSo6; } }
         private Panel panel2;
         private LIS.Components.MyXPButton myXPButton2;
         private Panel panel3;
-        private CheckBox checkBox_LangCu { get { return c5f847d508bafd7dfb3da3a18f7804c09; } }
-        private CheckBox checkBox6 { get { return c46ffd5556fdca422fb9f4ce7fbe94a75; } }
+        private CheckBox checkBox_LangCu { get { return chkMauSo5; } }
+        private CheckBox checkBox6 { get { return chkMauSo1; } }
         private ImageList imageList1;
         private GroupBox groupBox1;
-        private CheckBox radioButton1 { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
+        private CheckBox radioButton1 { get { return chkDoiTuongHoGiaDinh; } }
         private RadioButton radioButton2;
         #endregion
         #region names the writer pieces use, pointed at the data object and the controls of the view (.8)
         // .7 (mẫu 06/ĐK)
         ProcessData oDatabase { get { return _processData; } }
         String oSQL; DataTable dtDDK; int soTam;
-        ProgressBar progressBar { get { return c01ae082b3568a4efd730726a776ad768; } }
-        CheckBox ckNguoiSuDung { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
-        CheckBox ckThongTinDayDu { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
-        RadioButton ckTheoThuTu { get { return ce0bca76433784de97e8fc65cce187fd3; } }
-        RadioButton ckAll { get { return c04516a1bfbe26cb315494ee3dc024547; } }
-        RadioButton ckDangKyBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        ProgressBar progressBar { get { return prbThucHien; } }
+        CheckBox ckNguoiSuDung { get { return chkDoiTuongHoGiaDinh; } }
+        CheckBox ckThongTinDayDu { get { return chkNguonGocDayDu; } }
+        RadioButton ckTheoThuTu { get { return optXepTheoVan; } }
+        RadioButton ckAll { get { return optLoaiTatCa; } }
+        RadioButton ckDangKyBienDong { get { return optLoaiBienDong; } }
         CheckBox ckSoLieuChuaChinh = new CheckBox(), chkSoToRiengBiet = new CheckBox();
         String strTenPhuong { get { return label_Xa.Text; } }
         String strTenXa { get { return label_Xa.Text; } }
@@ -74,13 +74,13 @@ namespace LIS
         // .5 (mẫu 5, file 7)
         ProcessData FDB { get { return _processData; } }
         String strcoma; DataTable dt; int jDem;
-        ProgressBar ProgressBar1 { get { return c01ae082b3568a4efd730726a776ad768; } }
-        CheckBox radCaNhan { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
-        RadioButton chkCapLaiCap_Doi { get { return cc25d1e77dd7555811618050c61b79637; } }
-        RadioButton chkBienDongDDKCG { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
-        RadioButton rdThuHoach { get { return c04516a1bfbe26cb315494ee3dc024547; } }
-        RadioButton rdDungBanDoCu { get { return ce0bca76433784de97e8fc65cce187fd3; } }
-        CheckBox radTheoNguonGocTat { get { return c6ec3a9af3da57772599d4e256a1e68a6; } }
+        ProgressBar ProgressBar1 { get { return prbThucHien; } }
+        CheckBox radCaNhan { get { return chkDoiTuongHoGiaDinh; } }
+        RadioButton chkCapLaiCap_Doi { get { return optLoaiCapDoi; } }
+        RadioButton chkBienDongDDKCG { get { return optLoaiBienDong; } }
+        RadioButton rdThuHoach { get { return optLoaiTatCa; } }
+        RadioButton rdDungBanDoCu { get { return optXepTheoVan; } }
+        CheckBox radTheoNguonGocTat { get { return chkNguonGocVietTat; } }
         CheckBox chkGhiTinh = new CheckBox();
         String strTinh { get { return _tenTinh; } }
         String strHuyen { get { return _tenHuyen; } }
@@ -91,24 +91,24 @@ namespace LIS
         String sSql; DataTable tbWord; int iG;
         String tenxa { get { return label_Xa.Text; } }
         String tenDonViHanhChinh { get { return label_Xa.Text; } }
-        RadioButton rdbDKBD { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
-        RadioButton ckb_CapLai { get { return cc25d1e77dd7555811618050c61b79637; } }
-        RadioButton rdbAll { get { return c04516a1bfbe26cb315494ee3dc024547; } }
-        RadioButton rdbSapXep { get { return ce0bca76433784de97e8fc65cce187fd3; } }
-        CheckBox rdbSoNguonGoc { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
+        RadioButton rdbDKBD { get { return optLoaiBienDong; } }
+        RadioButton ckb_CapLai { get { return optLoaiCapDoi; } }
+        RadioButton rdbAll { get { return optLoaiTatCa; } }
+        RadioButton rdbSapXep { get { return optXepTheoVan; } }
+        CheckBox rdbSoNguonGoc { get { return chkNguonGocDayDu; } }
         CheckBox rdb7dong = new CheckBox();
         String GetLoaiDon() { return LayLoaiDonDangChon(); }
         // .Designer.cs (mẫu 2 and 3)
         ProcessData thongtinConnectDB { get { return _processData; } }
         String sqlText; DataTable dataSetDDKCG; int SoLuu;
-        ProgressBar pb1 { get { return c01ae082b3568a4efd730726a776ad768; } }
-        CheckBox rbDSDDKCGho { get { return cd39d3457a40e877d89fe7378cacc4e34; } }
-        CheckBox cbNguonGocDayDu { get { return ce6bd27c4c8be10b16a88e5aae632da0a; } }
-        CheckBox rbMauSo2 { get { return cd810443c645a6bb73449119a98c54a0f; } }
-        RadioButton rbSapXepRieng { get { return ce0bca76433784de97e8fc65cce187fd3; } }
-        RadioButton rbDSDDKCGall { get { return c04516a1bfbe26cb315494ee3dc024547; } }
-        RadioButton rbCapGiayLan1 { get { return cc25d1e77dd7555811618050c61b79637; } }
-        RadioButton rbBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
+        ProgressBar pb1 { get { return prbThucHien; } }
+        CheckBox rbDSDDKCGho { get { return chkDoiTuongHoGiaDinh; } }
+        CheckBox cbNguonGocDayDu { get { return chkNguonGocDayDu; } }
+        CheckBox rbMauSo2 { get { return chkMauSo3; } }
+        RadioButton rbSapXepRieng { get { return optXepTheoVan; } }
+        RadioButton rbDSDDKCGall { get { return optLoaiTatCa; } }
+        RadioButton rbCapGiayLan1 { get { return optLoaiCapDoi; } }
+        RadioButton rbBienDong { get { return optLoaiBienDong; } }
         CheckBox rbThuaTromBao = new CheckBox();
         String TenDiaDanh { get { return label_Xa.Text; } }
         String MaXa_TenXa { get { return label_Xa.Text; } }
@@ -118,9 +118,9 @@ namespace LIS
         ProcessData m_Connection { get { return _processData; } }
         String strSQL; int j1;
         String strTenTinh { get { return _tenTinh; } }
-        CheckBox chkCheckNguonGocTat { get { return c6ec3a9af3da57772599d4e256a1e68a6; } }
-        RadioButton rdoBienDong { get { return cb5214a24b4f07e1869c1e5adbe158fc8; } }
-        RadioButton rdoCapDoi { get { return cc25d1e77dd7555811618050c61b79637; } }
+        CheckBox chkCheckNguonGocTat { get { return chkNguonGocVietTat; } }
+        RadioButton rdoBienDong { get { return optLoaiBienDong; } }
+        RadioButton rdoCapDoi { get { return optLoaiCapDoi; } }
         #endregion
         int _demTienTrinh = 0;
         private String _fileName = null;

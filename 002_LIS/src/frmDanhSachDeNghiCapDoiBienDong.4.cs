@@ -37,51 +37,51 @@ namespace LIS
         /// </summary>
         private void chkOld_New_CheckedChanged(object sender, EventArgs e)
         {
-            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            if (chkMauSo1.Checked)
             {
                 // Clearing the other boxes raises their CheckedChanged handlers, but those exit at
                 // once because the box is now unchecked.
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cfe671642a9158fa884a58615e87c6a54.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
-                cd83db72dd6158bd6821188f14039d236.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo4.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo5.Checked = false;
+                chkMauSo6.Checked = false;
             }
         }
 
         private void chkNew_Old_CheckedChanged(object sender, EventArgs e)
         {
-            if (cf0bdae01c7645d2932b44d9d29967afc.Checked)
+            if (chkMauSo2.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cfe671642a9158fa884a58615e87c6a54.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
-                cd83db72dd6158bd6821188f14039d236.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo4.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo5.Checked = false;
+                chkMauSo6.Checked = false;
             }
         }
 
         private void chkOldCard_NewToken_CheckedChanged(object sender, EventArgs e)
         {
-            if (cfe671642a9158fa884a58615e87c6a54.Checked)
+            if (chkMauSo4.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
-                cd83db72dd6158bd6821188f14039d236.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo5.Checked = false;
+                chkMauSo6.Checked = false;
             }
         }
 
         private void chkNewToken_OldCard_CheckedChanged(object sender, EventArgs e)
         {
-            if (cd810443c645a6bb73449119a98c54a0f.Checked)
+            if (chkMauSo3.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cfe671642a9158fa884a58615e87c6a54.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
-                cd83db72dd6158bd6821188f14039d236.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo4.Checked = false;
+                chkMauSo5.Checked = false;
+                chkMauSo6.Checked = false;
             }
         }
     }

@@ -16,47 +16,47 @@ namespace LIS
         private void btnXemFile_Click(object sender, System.EventArgs e)
         {
             string strFileName = "";
-            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            if (chkMauSo1.Checked)
             {
                 strFileName = "DSDeNghiCapDoiBienDong.xls";
                 // In every branch, leaving cdb582… unticked swaps in the DSTC-prefixed file of the
                 // same template.
-                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                if (!optDoiTuongHoGiaDinh.Checked)
                     strFileName = "DSTCCapDoiBienDong.xls";
             }
             else
             {
-                if (!cfe671642a9158fa884a58615e87c6a54.Checked)
+                if (!chkMauSo4.Checked)
                 {
-                    if (!cd810443c645a6bb73449119a98c54a0f.Checked)
+                    if (!chkMauSo3.Checked)
                     {
-                        if (!cf0bdae01c7645d2932b44d9d29967afc.Checked)
+                        if (!chkMauSo2.Checked)
                         {
-                            if (!cd83db72dd6158bd6821188f14039d236.Checked)
+                            if (!chkMauSo6.Checked)
                             {
                                 strFileName = "DSDangKyCapDoiGCN5.xls";
-                                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                                if (!optDoiTuongHoGiaDinh.Checked)
                                     strFileName = "DSTCDangKyCapDoiGCN5.xls";
 
                             }
                             else
                             {
                                 strFileName = "DSDeNghiCapDoiBienDong6.xls";
-                                if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                                if (!optDoiTuongHoGiaDinh.Checked)
                                     strFileName = "DSTCCapDoiBienDong6.xls";
                             }
                         }
                         else
                         {
                             strFileName = "DSDeNghiCapDoiBienDong2.xls";
-                            if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                            if (!optDoiTuongHoGiaDinh.Checked)
                                 strFileName = "DSTCCapDoiBienDong2.xls";
                         }
                     }
                     else
                     {
                         strFileName = "DSDeNghiCapDoiBienDong3.xls";
-                        if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                        if (!optDoiTuongHoGiaDinh.Checked)
                             strFileName = "DSTCCapDoiBienDong3.xls";
                     }
 
@@ -64,7 +64,7 @@ namespace LIS
                 else
                 {
                     strFileName = "DSDeNghiCapDoiBienDong4.xls";
-                    if (!cdb582b821d6b8964146131485e7b4567.Checked)
+                    if (!optDoiTuongHoGiaDinh.Checked)
                         strFileName = "DSTCCapDoiBienDong4.xls";
                 }
             }
@@ -88,24 +88,24 @@ namespace LIS
             // Ticking a box clears the other template boxes, while unticking one clears nothing.
             // These handlers only ever set boxes to false, so any CheckedChanged they raise finds
             // its own box unticked and stops.
-            if (c5f847d508bafd7dfb3da3a18f7804c09.Checked)
+            if (chkMauSo5.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                cfe671642a9158fa884a58615e87c6a54.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cd83db72dd6158bd6821188f14039d236.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo4.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo6.Checked = false;
             }
         }
         private void chkMau6_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (cd83db72dd6158bd6821188f14039d236.Checked)
+            if (chkMauSo6.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                cfe671642a9158fa884a58615e87c6a54.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                c5f847d508bafd7dfb3da3a18f7804c09.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo3.Checked = false;
+                chkMauSo4.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo5.Checked = false;
             }
         }
     }

@@ -20,21 +20,21 @@ namespace LIS
         private MyFunction CMyFunction = new MyFunction();
         public static frmDanhSachDeNghiCapDoiBienDong fForm;
 		private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ProgressBar progress { get { return c01ae082b3568a4efd730726a776ad768; } }
+        private System.Windows.Forms.ProgressBar progress { get { return prbThucHien; } }
         private Panel panel5;
         private Panel panel8;
         private Label lblTotalTime = new Label();
         private MyXPButton btnPrint;
         private RadioButton rdBaoChiTiet;
-        private RadioButton rdBaocao { get { return cdb582b821d6b8964146131485e7b4567; } }
-        private CheckBox chkTieuUng { get { return cd810443c645a6bb73449119a98c54a0f; } }
-        private CheckBox checkBox6 { get { return cd83db72dd6158bd6821188f14039d236; } }
-        private CheckBox chkCapMoi { get { return c46ffd5556fdca422fb9f4ce7fbe94a75; } }
-        private CheckBox checkBox4 { get { return cfe671642a9158fa884a58615e87c6a54; } }
+        private RadioButton rdBaocao { get { return optDoiTuongHoGiaDinh; } }
+        private CheckBox chkTieuUng { get { return chkMauSo3; } }
+        private CheckBox checkBox6 { get { return chkMauSo6; } }
+        private CheckBox chkCapMoi { get { return chkMauSo1; } }
+        private CheckBox checkBox4 { get { return chkMauSo4; } }
         private MyXPButton btnClose;
         private CheckBox chk1USD;
         private Panel panel6;
-        private CheckBox chkCap1sohuu { get { return cf0bdae01c7645d2932b44d9d29967afc; } }
+        private CheckBox chkCap1sohuu { get { return chkMauSo2; } }
         private GroupBox groupBox4;
         private RadioButton rdexportExcel;
         private RadioButton rdTonxuat;
@@ -52,10 +52,10 @@ namespace LIS
         ProgressBar oThongTin { get { return progress; } }
         ProgressBar prgFileunit { get { return progress; } }
         ProgressBar myProgressBar { get { return progress; } }
-        RadioButton chkXapxep { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
-        RadioButton optMaCu { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
-        RadioButton chkSapXepTheoToBanDo { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
-        RadioButton chkSapXepTheoSHB { get { return c813a8d785a3b6de7aa06aef6694abfcc; } }
+        RadioButton chkXapxep { get { return optXepTheoToThua; } }
+        RadioButton optMaCu { get { return optXepTheoToThua; } }
+        RadioButton chkSapXepTheoToBanDo { get { return optXepTheoToThua; } }
+        RadioButton chkSapXepTheoSHB { get { return optXepTheoToThua; } }
         string strXa { get { return GlobalDefining.TenXa; } }
         string strNoiKy { get { return GlobalDefining.TenXa; } }
         string UBND { get { return GlobalDefining.TenXa; } }
@@ -162,7 +162,7 @@ namespace LIS
             string strFile = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + (bHoGiaDinh ? "DSDeNghiCapDoiBienDong4.xls" : "DSTCCapDoiBienDong4.xls");
             _sqlstr = "Select Ho_CSD & ' ' & Ten_CSD As HoTen, TENTC, Dia_Chi, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, SoPhatHanhGCN, SoGCN, a.Ma_DTSD, LoaiDon";
             _sqlstr += " From ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa = ? and Abs(DN) = 1 and (LoaiDon = 1 or LoaiDon = 2) and a.Ma_DTSD " + (bHoGiaDinh ? "=" : "<>") + " '1'";
-            _sqlstr += c813a8d785a3b6de7aa06aef6694abfcc.Checked ? " Order By SH_BD, Ma_Thua" : " Order By codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, a.Ma_CSD, SH_BD, Ma_Thua";
+            _sqlstr += optXepTheoToThua.Checked ? " Order By SH_BD, Ma_Thua" : " Order By codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, a.Ma_CSD, SH_BD, Ma_Thua";
             StreamWriter sw = A.XmlExcel.Mo(strFile, "DSDeNghi", 11);
             A.XmlExcel.Tieu(sw, 11, "UBND " + GlobalDefining.TenXa.ToUpper());
             A.XmlExcel.Tieu(sw, 11, "DANH SÁCH ĐỀ NGHỊ CẤP ĐỔI, CẤP LẠI, ĐĂNG KÝ BIẾN ĐỘNG GIẤY CHỨNG NHẬN");

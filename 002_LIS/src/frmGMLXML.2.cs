@@ -307,9 +307,9 @@ namespace LIS
                                     if(aRow["HoTen2"].ToString() != "")
                                     {
                                         // The second id is the first id shifted by the offset in
-                                        // c34a7f5e2613f4616addc1224ff4f1590. This shift keeps it
+                                        // lngMaxNguoiID. This shift keeps it
                                         // distinct from the stored person ids it is offset from.
-                                        iNguoi2 = c34a7f5e2613f4616addc1224ff4f1590 + iNguoi;
+                                        iNguoi2 = lngMaxNguoiID + iNguoi;
 
                                         chu1 = true;
 
@@ -427,13 +427,13 @@ namespace LIS
 
                         // The progress bar is bumped once per land change and wraps to 0 after
                         // 100. It only shows activity and not a real percentage.
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        if (prbThucHien.Value < 100)
                         {
-                            c01ae082b3568a4efd730726a776ad768.Value += 1;
+                            prbThucHien.Value += 1;
                         }
                         else
                         {
-                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            prbThucHien.Value = 0;
                         }
                     }
 
@@ -628,13 +628,13 @@ namespace LIS
                        // on blah below adds an empty element when no organisation record could be
                        // parsed.
                        value[0] += "               </ThongTinToChuc>\n";
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                        if (prbThucHien.Value < 100)
                         {
-                            c01ae082b3568a4efd730726a776ad768.Value += 1;
+                            prbThucHien.Value += 1;
                         }
                         else
                         {
-                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            prbThucHien.Value = 0;
                         }
 
                     }
@@ -800,13 +800,13 @@ namespace LIS
 
                                         chu = true;
                                     }
-                                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                                    if (prbThucHien.Value < 100)
                                     {
-                                        c01ae082b3568a4efd730726a776ad768.Value += 1;
+                                        prbThucHien.Value += 1;
                                     }
                                     else
                                     {
-                                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                        prbThucHien.Value = 0;
                                     }
                                 }
                               
@@ -854,28 +854,28 @@ namespace LIS
             // Text that fails to parse gives 0, so an empty start box passes 0 to the export along
             // with the end value and the valid flag.
             int.TryParse(txtSoTo.Text, out iTstart);
-            bool blah = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out iTend);
-            bool blah1 = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out valid);
+            bool blah = int.TryParse(txtTuThua.Text, out iTend);
+            bool blah1 = int.TryParse(txtDenThua.Text, out valid);
 
             int iTotal = 0;
             if(txtSoTo.Text.Trim() == "")
             {
                 if(MessageBox.Show(
-                    "Bạn muốn kết xuất file XML cả " + cf8e9c232c044218d4aecfa814ecbeec8 + " này không? ",
+                    "Bạn muốn kết xuất file XML cả " + strTenXa + " này không? ",
                     GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) ==
                    DialogResult.Yes)
                 {
                     iTotal = cmdGmlXmlFile(iTstart, iTend, valid);
                     // The progress bar is reset after the export so the next run starts from
                     // empty.
-                    c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    prbThucHien.Value = 0;
                     DialogResult kKt = MessageBox.Show("Đã chuyển dữ liệu " + iTotal + " hồ sơ từ ViLIS sang file XML!");
                 }
             }
             else
             {
                 iTotal = cmdGmlXmlFile(iTstart, iTend, valid);
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                prbThucHien.Value = 0;
                 MessageBox.Show("Đã chuyển dữ liệu " + iTotal + " hồ sơ từ ViLIS sang file XML!");
             }
         }

@@ -58,14 +58,14 @@ namespace LIS
                 {
                     writeTextGML(row["ThuaDatID"].ToString(), row["SoHieuToBanDo"].ToString().Trim(), row["SoThuTuThua"].ToString().Trim(), row["SoHieuToBanDoCu"].ToString().Trim(), row["soThuTuThuaCu"].ToString().Trim(), row["DienTich"].ToString(), row["DienTichPhapLy"].ToString(), row["diaChi"].ToString().Trim(), row["inSoLieuCu"].ToString());
                     i++;
-                    if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        this.c01ae082b3568a4efd730726a776ad768.Value++;
+                    if (this.prbThucHien.Value < 100)
+                        this.prbThucHien.Value++;
                     else
-                        this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        this.prbThucHien.Value = 0;
                 }
             }
             // Resets the bar so the next run starts from zero.
-            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+            this.prbThucHien.Value = 0;
             return i;
         }
 
@@ -90,9 +90,9 @@ namespace LIS
                 // A range filter is applied only when both parcel-number boxes are filled. With
                 // only the first box filled, it matches a single parcel. All of these filters need
                 // the map-sheet box to be filled.
-                if ((c7df777321c0fb204483d1da311ed376d.Text.Trim() != "") && (c00b32d0e44409f2c1679a0710febff1d.Text.Trim() == ""))
+                if ((txtTuThua.Text.Trim() != "") && (txtDenThua.Text.Trim() == ""))
                     c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SoThuTuThua = " + soThuTuThua1;
-                else if ((c7df777321c0fb204483d1da311ed376d.Text.Trim() != "") && (c00b32d0e44409f2c1679a0710febff1d.Text.Trim() != ""))
+                else if ((txtTuThua.Text.Trim() != "") && (txtDenThua.Text.Trim() != ""))
                 {
                     c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and ( SoThuTuThua >= " + soThuTuThua1 + " and SoThuTuThua <= " + soThuTuThua2 + ") ";
                 }
@@ -179,10 +179,10 @@ namespace LIS
                     inSoLieuCu = row["inSoLieuCu"].ToString().Trim();
                     // The bar wraps to zero after 100 and shows activity rather than a percentage
                     // of the rows.
-                    if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        this.c01ae082b3568a4efd730726a776ad768.Value++;
+                    if (this.prbThucHien.Value < 100)
+                        this.prbThucHien.Value++;
                     else
-                        this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        this.prbThucHien.Value = 0;
                 }
                 // After the loop the last group is still held, so it is finished and written here.
                 // With an empty table nothing is held, so nothing is written.
@@ -198,7 +198,7 @@ namespace LIS
                     write1TextGML(a, sohieuToBanDoList);
                 }
             }
-            this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+            this.prbThucHien.Value = 0;
             return i;
         }
     }

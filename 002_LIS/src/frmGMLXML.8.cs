@@ -12,7 +12,7 @@ namespace LIS
         /// </summary>
         /// <param name="donDangKyId">Đơn ID</param>
         /// <param name="soVaoSo">Số vào số</param>
-        private void c70cde8f4bea087fdc7f736cea5b0ed0a(string donDangKyId, string soVaoSo)
+        private void XuatHoSoDonDangKyXml(string donDangKyId, string soVaoSo)
         {
             bool daCoDuLieu = true;
             int coBienDongVeNguoi = 0;
@@ -20,7 +20,7 @@ namespace LIS
             int coBienDongVeMucDich = 0;
             int coBienDongVeGcn = 0;
             string tenFile = LIS.Components.GlobalDefining.strMaXa + "-" + soVaoSo + ".xml";
-            string duongDanFile = c1009b66e8a1249f3caa491041882e2ee + "\\" + tenFile;
+            string duongDanFile = duongDanThuMucXml + "\\" + tenFile;
             System.IO.StreamWriter sw = new System.IO.StreamWriter(duongDanFile);
             string sqlPhu = "";
             string diaChiThuaId = "";
@@ -87,10 +87,10 @@ namespace LIS
                     daCoDuLieu = true;
                 }
 
-                if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                if (prbThucHien.Value < 100)
+                { prbThucHien.Value = prbThucHien.Value + 1; }
                 else
-                { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                { prbThucHien.Value = 0; }
 
                 ca007686a70c577c326a794043f0fdd3e.Dispose();
             }
@@ -172,10 +172,10 @@ namespace LIS
                         daCoDuLieu = true;
                     }
                     sw.WriteLine("   </ThongTinGiayChungNhan>");
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value++; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value++; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
                 }
 
 
@@ -253,10 +253,10 @@ namespace LIS
                         sw.WriteLine("         <hanCheQuyenId />");
                         sw.WriteLine("     </DC_QuyenSuDungDat>");
                         daCoDuLieu = true;
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                        if (prbThucHien.Value < 100)
+                        { prbThucHien.Value = prbThucHien.Value + 1; }
                         else
-                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                        { prbThucHien.Value = 0; }
                     }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                     sw.WriteLine("   </ThongTinQuyenSuDungDat>");
@@ -333,13 +333,13 @@ namespace LIS
                         coBienDongVeMucDich = 1;
                     if (dongBienDong["coBienDongVeGiayChungNhan"].ToString().Trim() == "1" || dongBienDong["coBienDongVeGiayChungNhan"].ToString().Trim() == "True")
                         coBienDongVeGcn = 1;
-                    sw.WriteLine(c26e35631645023a630d8dc6589e0711b(dongBienDong["bienDongID"].ToString().Trim(), false, coBienDongVeNguoi, coBienDongVeThua, coBienDongVeMucDich, coBienDongVeGcn));
+                    sw.WriteLine(GetStringBienDongChiTiet(dongBienDong["bienDongID"].ToString().Trim(), false, coBienDongVeNguoi, coBienDongVeThua, coBienDongVeMucDich, coBienDongVeGcn));
                     sw.WriteLine("   </DC_GiaoDich>");
                     daCoDuLieu = true;
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value++; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value++; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
             }
@@ -399,10 +399,10 @@ namespace LIS
                     sw.WriteLine("      <noiCongChung>" + dongBienDongBaoDam["noiCongChung"].ToString().Trim() + "</noiCongChung>");
                     sw.WriteLine("   </DC_GiaoDich>");
                     coDuLieuPhu = true;
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value++; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value++; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
             }
@@ -498,10 +498,10 @@ namespace LIS
                     sw.WriteLine("      </ThongTinChiTietGiaoDichBaoDam>");
                     sw.WriteLine("    </DC_GiaoDichBaoDam>");
                     daCoDuLieu = true;
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value++; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value++; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                     sw.WriteLine("   </ThongTinGiaoDichBaoDam>");
                 }
@@ -647,7 +647,7 @@ namespace LIS
                                                     sw.WriteLine("               <DC_NguonGocDat>");
                                                     sw.WriteLine("                  <nguonGocDatId>" + dongNguonGoc["nguonGocGiaoDatId"].ToString().Trim() + "</nguonGocDatId>");
                                                     sw.WriteLine("                  <nguonGoc>" + maNguonGoc + "</nguonGoc>");
-                                                    sw.WriteLine("                  <nguonGocChuyenQuyen>" + c73ed710795255d71f626da2864252dfe(cacPhan[0]) + "</nguonGocChuyenQuyen>");
+                                                    sw.WriteLine("                  <nguonGocChuyenQuyen>" + GetNguonGocChuyenQuyen(cacPhan[0]) + "</nguonGocChuyenQuyen>");
                                                     sw.WriteLine("                  <nguonGocChiTiet />");
                                                     sw.WriteLine("                  <dienTich />");
                                                     sw.WriteLine("               </DC_NguonGocDat>");
@@ -658,7 +658,7 @@ namespace LIS
                                                 sw.WriteLine("               <DC_NguonGocDat>");
                                                 sw.WriteLine("                  <nguonGocDatId>" + dongNguonGoc["nguonGocGiaoDatId"].ToString().Trim() + "</nguonGocDatId>");
                                                 sw.WriteLine("                  <nguonGoc />");
-                                                sw.WriteLine("                  <nguonGocChuyenQuyen>" + c8a3e595bb05b462d84ede1947b5930b6(dongNguonGoc["maNguonGocSuDungDat"].ToString().Trim()) + "</nguonGocChuyenQuyen>");
+                                                sw.WriteLine("                  <nguonGocChuyenQuyen>" + GetNguonGocChuyenQuyenNCQ(dongNguonGoc["maNguonGocSuDungDat"].ToString().Trim()) + "</nguonGocChuyenQuyen>");
                                                 sw.WriteLine("                  <nguonGocChiTiet />");
                                                 sw.WriteLine("                  <dienTich />");
                                                 sw.WriteLine("               </DC_NguonGocDat>");
@@ -666,10 +666,10 @@ namespace LIS
 
                                             daCoDuLieu = true;
                                         }
-                                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                                        { c01ae082b3568a4efd730726a776ad768.Value++; }
+                                        if (prbThucHien.Value < 100)
+                                        { prbThucHien.Value++; }
                                         else
-                                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                                        { prbThucHien.Value = 0; }
                                     }
                                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                                 }
@@ -682,10 +682,10 @@ namespace LIS
                                 soThuTuMucDich++;
                                 daCoDuLieu = true;
                             }
-                            if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                            { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                            if (prbThucHien.Value < 100)
+                            { prbThucHien.Value = prbThucHien.Value + 1; }
                             else
-                            { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                            { prbThucHien.Value = 0; }
                         }
                         ca007686a70c577c326a794043f0fdd3e.Dispose();
                     }
@@ -786,7 +786,7 @@ namespace LIS
                             Int64.TryParse(dongNguoi["NguoiId"].ToString(), out nguoiId);
                             danTocId = dongNguoi["dantocID"].ToString().Trim();
                             diaChiChu = dongNguoi["diaChi"].ToString().Trim();
-                            string loaiDoiTuongSuDung = cd581850ab37698848a58f23380a5ce63(dongNguoi["LoaiDoiTuongID"].ToString());
+                            string loaiDoiTuongSuDung = GetLoaiDoiTuongSuDung(dongNguoi["LoaiDoiTuongID"].ToString());
                             sw.WriteLine("      <DC_CaNhan>");
                             sw.WriteLine("         <caNhanId>" + dongNguoi["NguoiId"].ToString() + "</caNhanId>");
                             sw.WriteLine("         <loaiDoiTuongSuDungDat>" + loaiDoiTuongSuDung + "</loaiDoiTuongSuDungDat>");
@@ -880,7 +880,7 @@ namespace LIS
                             daCoDuLieu = true;
                             if (dongNguoi["HoTen2"].ToString() != "")
                             {
-                                nguoiId2 = c34a7f5e2613f4616addc1224ff4f1590 + nguoiId;
+                                nguoiId2 = lngMaxNguoiID + nguoiId;
                                 coVoChong = true;
                                 danTocId = dongNguoi["dantocID2"].ToString().Trim();
 
@@ -951,10 +951,10 @@ namespace LIS
                         }
 
                         sw.WriteLine("   </ThongTinCaNhan>");
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                        if (prbThucHien.Value < 100)
+                        { prbThucHien.Value = prbThucHien.Value + 1; }
                         else
-                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                        { prbThucHien.Value = 0; }
                     }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
@@ -1058,7 +1058,7 @@ namespace LIS
                         foreach (DataRow dongToChuc in ca007686a70c577c326a794043f0fdd3e.Rows)
                         {
                             danTocId = dongToChuc["dantocID"].ToString().Trim();
-                            string loaiToChuc = cd581850ab37698848a58f23380a5ce63(dongToChuc["LoaiDoiTuongID"].ToString());
+                            string loaiToChuc = GetLoaiDoiTuongSuDung(dongToChuc["LoaiDoiTuongID"].ToString());
                             sw.WriteLine("         <DC_ToChuc>");
                             sw.WriteLine("            <toChucId>" + dongToChuc["NguoiId"].ToString() + "</toChucId>");
                             sw.WriteLine("            <loaiDoiTuongSuDungDat>" + loaiToChuc + "</loaiDoiTuongSuDungDat>");
@@ -1107,10 +1107,10 @@ namespace LIS
                         {
                             sw.WriteLine("   </ThongTinToChuc>");
                         }
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                        if (prbThucHien.Value < 100)
+                        { prbThucHien.Value = prbThucHien.Value + 1; }
                         else
-                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                        { prbThucHien.Value = 0; }
                     }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
@@ -1146,7 +1146,7 @@ namespace LIS
                         foreach (DataRow dongNhanTheChap in ca007686a70c577c326a794043f0fdd3e.Rows)
                         {
                             danTocId = dongNhanTheChap["dantocID"].ToString().Trim();
-                            string loaiNhanTheChap = cd581850ab37698848a58f23380a5ce63(dongNhanTheChap["LoaiDoiTuongID"].ToString());
+                            string loaiNhanTheChap = GetLoaiDoiTuongSuDung(dongNhanTheChap["LoaiDoiTuongID"].ToString());
                             sw.WriteLine("         <DC_ToChuc>");
                             sw.WriteLine("            <toChucId>" + dongNhanTheChap["NguoiId"].ToString() + "</toChucId>");
                             sw.WriteLine("            <loaiDoiTuongSuDungDat>" + loaiNhanTheChap + "</loaiDoiTuongSuDungDat>");
@@ -1191,10 +1191,10 @@ namespace LIS
                             daCoDuLieu = true;
                         }
                         sw.WriteLine("   </ThongTinToChuc>");
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                        if (prbThucHien.Value < 100)
+                        { prbThucHien.Value = prbThucHien.Value + 1; }
                         else
-                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                        { prbThucHien.Value = 0; }
                     }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
@@ -1261,10 +1261,10 @@ namespace LIS
                         sw.WriteLine("   </DC_DiaChi>");
                         daCoDuLieu = true;
                     }
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value = prbThucHien.Value + 1; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
                 }
                 ca007686a70c577c326a794043f0fdd3e.Dispose();
             }
@@ -1308,10 +1308,10 @@ namespace LIS
                             sw.WriteLine("   </DC_DiaChi>");
                             daCoDuLieu = true;
                         }
-                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                        { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                        if (prbThucHien.Value < 100)
+                        { prbThucHien.Value = prbThucHien.Value + 1; }
                         else
-                        { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                        { prbThucHien.Value = 0; }
                     }
                     ca007686a70c577c326a794043f0fdd3e.Dispose();
                 }
@@ -1401,10 +1401,10 @@ namespace LIS
                         daCoDuLieu = true;
                         sw.WriteLine("     </DC_HoSoQuet>");
                     }
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                    { c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1; }
+                    if (prbThucHien.Value < 100)
+                    { prbThucHien.Value = prbThucHien.Value + 1; }
                     else
-                    { c01ae082b3568a4efd730726a776ad768.Value = 0; }
+                    { prbThucHien.Value = 0; }
 
 
                     sw.WriteLine("  </ThongTinHoSoQuet>");

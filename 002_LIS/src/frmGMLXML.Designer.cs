@@ -12,176 +12,176 @@ namespace LIS {
     /// the contents of this method with the code editor.
     /// </summary>
     private void InitializeComponent() {
-      c23f1e4495c00fcb5670bb73adeb9ce03 = new System.Windows.Forms.Panel();
-      c6728f14b188665205d03624491eeb54f = new System.Windows.Forms.Label();
-      cedb8e660a51468ef95113a137bb55f9e = new System.Windows.Forms.GroupBox();
-      c24f489139fd72b04499c5864861667aa = new System.Windows.Forms.GroupBox();
-      c32182f3f2b6955e7f1b17ecb1a160cdd = new System.Windows.Forms.Label();
-      c6e56b4d5e5602ce92fa3b8666022b206 = new System.Windows.Forms.Label();
-      c00ac4478133ea1c8f7a20f2b4639a157 = new System.Windows.Forms.Label();
-      cdd788a3a90dc095b89ce5601d4b0ce1f = new System.Windows.Forms.GroupBox();
-      c00b32d0e44409f2c1679a0710febff1d = new System.Windows.Forms.TextBox();
-      ca1bda8528e5c056353a29db9a896d590 = new System.Windows.Forms.Label();
-      c851eba2188566014e00670766d49abbd = new System.Windows.Forms.Label();
-      c2005d5703b573f111d4801af7b3d1538 = new System.Windows.Forms.Label();
-      c7df777321c0fb204483d1da311ed376d = new System.Windows.Forms.TextBox();
+      pnlVienTren = new System.Windows.Forms.Panel();
+      lblTieuDeForm = new System.Windows.Forms.Label();
+      grpLuaChon = new System.Windows.Forms.GroupBox();
+      grpGhiChu = new System.Windows.Forms.GroupBox();
+      lblGhiChuMotThua = new System.Windows.Forms.Label();
+      lblGhiChuCaTo = new System.Windows.Forms.Label();
+      lblGhiChuCaXa = new System.Windows.Forms.Label();
+      grpTuyChon = new System.Windows.Forms.GroupBox();
+      txtDenThua = new System.Windows.Forms.TextBox();
+      lblToBanDo = new System.Windows.Forms.Label();
+      lblDenThua = new System.Windows.Forms.Label();
+      lblTuThua = new System.Windows.Forms.Label();
+      txtTuThua = new System.Windows.Forms.TextBox();
       txtSoTo = new System.Windows.Forms.TextBox();
-      c59fd9abbb1e2b58d30c56d4e022658f1 = new System.Windows.Forms.Label();
-      c01ae082b3568a4efd730726a776ad768 = new System.Windows.Forms.ProgressBar();
-      c1ee7e27f44f510bdbb215d8727e1aebe = new System.Windows.Forms.Panel();
-      c670a52712e5ebf6a0ebabebea9f96ff9 = new System.Windows.Forms.Panel();
-      c5277662c25a1c19b2ac757b1213fe6fd = new System.Windows.Forms.Label();
-      c7f1c7b5a42694d5314973f76b0ab61b4 = new LIS.Components.MyXPButton();
-      c8f6f20003eddc68c11f578bf2d6a87bc = new System.Windows.Forms.Panel();
-      c23f1e4495c00fcb5670bb73adeb9ce03.SuspendLayout();
-      cedb8e660a51468ef95113a137bb55f9e.SuspendLayout();
-      c24f489139fd72b04499c5864861667aa.SuspendLayout();
-      cdd788a3a90dc095b89ce5601d4b0ce1f.SuspendLayout();
+      lblThongBao = new System.Windows.Forms.Label();
+      prbThucHien = new System.Windows.Forms.ProgressBar();
+      pnlVienDuoi = new System.Windows.Forms.Panel();
+      pnlVienTieuDe = new System.Windows.Forms.Panel();
+      lblTenChucNang = new System.Windows.Forms.Label();
+      btnChuyenXml = new LIS.Components.MyXPButton();
+      pnlVienPhai = new System.Windows.Forms.Panel();
+      pnlVienTren.SuspendLayout();
+      grpLuaChon.SuspendLayout();
+      grpGhiChu.SuspendLayout();
+      grpTuyChon.SuspendLayout();
       this.SuspendLayout();
       // 
       // pnForm
       // 
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(c8f6f20003eddc68c11f578bf2d6a87bc);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(c6728f14b188665205d03624491eeb54f);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(cedb8e660a51468ef95113a137bb55f9e);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(c1ee7e27f44f510bdbb215d8727e1aebe);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(c670a52712e5ebf6a0ebabebea9f96ff9);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Controls.Add(c5277662c25a1c19b2ac757b1213fe6fd);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Dock = System.Windows.Forms.DockStyle.Fill;
-      c23f1e4495c00fcb5670bb73adeb9ce03.Location = new System.Drawing.Point(0, 0);
-      c23f1e4495c00fcb5670bb73adeb9ce03.Name = "panel1";
-      c23f1e4495c00fcb5670bb73adeb9ce03.Size = new System.Drawing.Size(540, 388);
-      c23f1e4495c00fcb5670bb73adeb9ce03.TabIndex = 0;
+      pnlVienTren.Controls.Add(pnlVienPhai);
+      pnlVienTren.Controls.Add(lblTieuDeForm);
+      pnlVienTren.Controls.Add(grpLuaChon);
+      pnlVienTren.Controls.Add(pnlVienDuoi);
+      pnlVienTren.Controls.Add(pnlVienTieuDe);
+      pnlVienTren.Controls.Add(lblTenChucNang);
+      pnlVienTren.Dock = System.Windows.Forms.DockStyle.Fill;
+      pnlVienTren.Location = new System.Drawing.Point(0, 0);
+      pnlVienTren.Name = "panel1";
+      pnlVienTren.Size = new System.Drawing.Size(540, 388);
+      pnlVienTren.TabIndex = 0;
       // 
       // lblTieuDe
       // 
-      c6728f14b188665205d03624491eeb54f.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c6728f14b188665205d03624491eeb54f.ForeColor = System.Drawing.Color.SteelBlue;
-      c6728f14b188665205d03624491eeb54f.Location = new System.Drawing.Point(1, 7);
-      c6728f14b188665205d03624491eeb54f.Name = "lblTieuDe";
-      c6728f14b188665205d03624491eeb54f.Size = new System.Drawing.Size(535, 29);
-      c6728f14b188665205d03624491eeb54f.TabIndex = 577;
-      c6728f14b188665205d03624491eeb54f.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      lblTieuDeForm.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblTieuDeForm.ForeColor = System.Drawing.Color.SteelBlue;
+      lblTieuDeForm.Location = new System.Drawing.Point(1, 7);
+      lblTieuDeForm.Name = "lblTieuDe";
+      lblTieuDeForm.Size = new System.Drawing.Size(535, 29);
+      lblTieuDeForm.TabIndex = 577;
+      lblTieuDeForm.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // 
       // gbChon
       // 
-      cedb8e660a51468ef95113a137bb55f9e.Controls.Add(c24f489139fd72b04499c5864861667aa);
-      cedb8e660a51468ef95113a137bb55f9e.Controls.Add(cdd788a3a90dc095b89ce5601d4b0ce1f);
-      cedb8e660a51468ef95113a137bb55f9e.Controls.Add(c59fd9abbb1e2b58d30c56d4e022658f1);
-      cedb8e660a51468ef95113a137bb55f9e.Controls.Add(c7f1c7b5a42694d5314973f76b0ab61b4);
-      cedb8e660a51468ef95113a137bb55f9e.Controls.Add(c01ae082b3568a4efd730726a776ad768);
-      cedb8e660a51468ef95113a137bb55f9e.Location = new System.Drawing.Point(8, 84);
-      cedb8e660a51468ef95113a137bb55f9e.Name = "groupBox2";
-      cedb8e660a51468ef95113a137bb55f9e.Size = new System.Drawing.Size(521, 296);
-      cedb8e660a51468ef95113a137bb55f9e.TabIndex = 576;
-      cedb8e660a51468ef95113a137bb55f9e.TabStop = false;
+      grpLuaChon.Controls.Add(grpGhiChu);
+      grpLuaChon.Controls.Add(grpTuyChon);
+      grpLuaChon.Controls.Add(lblThongBao);
+      grpLuaChon.Controls.Add(btnChuyenXml);
+      grpLuaChon.Controls.Add(prbThucHien);
+      grpLuaChon.Location = new System.Drawing.Point(8, 84);
+      grpLuaChon.Name = "groupBox2";
+      grpLuaChon.Size = new System.Drawing.Size(521, 296);
+      grpLuaChon.TabIndex = 576;
+      grpLuaChon.TabStop = false;
       // 
       // groupBox3
       // 
-      c24f489139fd72b04499c5864861667aa.Controls.Add(c32182f3f2b6955e7f1b17ecb1a160cdd);
-      c24f489139fd72b04499c5864861667aa.Controls.Add(c6e56b4d5e5602ce92fa3b8666022b206);
-      c24f489139fd72b04499c5864861667aa.Controls.Add(c00ac4478133ea1c8f7a20f2b4639a157);
-      c24f489139fd72b04499c5864861667aa.Location = new System.Drawing.Point(9, 86);
-      c24f489139fd72b04499c5864861667aa.Name = "groupBox3";
-      c24f489139fd72b04499c5864861667aa.Size = new System.Drawing.Size(502, 125);
-      c24f489139fd72b04499c5864861667aa.TabIndex = 543;
-      c24f489139fd72b04499c5864861667aa.TabStop = false;
+      grpGhiChu.Controls.Add(lblGhiChuMotThua);
+      grpGhiChu.Controls.Add(lblGhiChuCaTo);
+      grpGhiChu.Controls.Add(lblGhiChuCaXa);
+      grpGhiChu.Location = new System.Drawing.Point(9, 86);
+      grpGhiChu.Name = "groupBox3";
+      grpGhiChu.Size = new System.Drawing.Size(502, 125);
+      grpGhiChu.TabIndex = 543;
+      grpGhiChu.TabStop = false;
       // 
       // label1
       // 
-      c32182f3f2b6955e7f1b17ecb1a160cdd.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c32182f3f2b6955e7f1b17ecb1a160cdd.ForeColor = System.Drawing.Color.Black;
-      c32182f3f2b6955e7f1b17ecb1a160cdd.Location = new System.Drawing.Point(7, 83);
-      c32182f3f2b6955e7f1b17ecb1a160cdd.Name = "label1";
-      c32182f3f2b6955e7f1b17ecb1a160cdd.Size = new System.Drawing.Size(483, 31);
-      c32182f3f2b6955e7f1b17ecb1a160cdd.TabIndex = 543;
-      c32182f3f2b6955e7f1b17ecb1a160cdd.Text = "- Nếu nhập \"Số tờ bản đồ\";  nhập \"Từ thửa số\", để trống \"đến thửa số\" thì kết xuất ra " +
+      lblGhiChuMotThua.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblGhiChuMotThua.ForeColor = System.Drawing.Color.Black;
+      lblGhiChuMotThua.Location = new System.Drawing.Point(7, 83);
+      lblGhiChuMotThua.Name = "label1";
+      lblGhiChuMotThua.Size = new System.Drawing.Size(483, 31);
+      lblGhiChuMotThua.TabIndex = 543;
+      lblGhiChuMotThua.Text = "- Nếu nhập \"Số tờ bản đồ\";  nhập \"Từ thửa số\", để trống \"đến thửa số\" thì kết xuất ra " +
     "1 file XML của  tờ bản đồ-thửa số";
       // 
       // label6
       // 
-      c6e56b4d5e5602ce92fa3b8666022b206.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c6e56b4d5e5602ce92fa3b8666022b206.ForeColor = System.Drawing.Color.Black;
-      c6e56b4d5e5602ce92fa3b8666022b206.Location = new System.Drawing.Point(7, 48);
-      c6e56b4d5e5602ce92fa3b8666022b206.Name = "label6";
-      c6e56b4d5e5602ce92fa3b8666022b206.Size = new System.Drawing.Size(483, 51);
-      c6e56b4d5e5602ce92fa3b8666022b206.TabIndex = 542;
-      c6e56b4d5e5602ce92fa3b8666022b206.Text = "- Nếu nhập \"Số tờ bản đồ\"; để trống \"Từ thửa số\" và  \"đến thửa số\" thì kết xuất ra XML" +
+      lblGhiChuCaTo.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblGhiChuCaTo.ForeColor = System.Drawing.Color.Black;
+      lblGhiChuCaTo.Location = new System.Drawing.Point(7, 48);
+      lblGhiChuCaTo.Name = "label6";
+      lblGhiChuCaTo.Size = new System.Drawing.Size(483, 51);
+      lblGhiChuCaTo.TabIndex = 542;
+      lblGhiChuCaTo.Text = "- Nếu nhập \"Số tờ bản đồ\"; để trống \"Từ thửa số\" và  \"đến thửa số\" thì kết xuất ra XML" +
     " của cả tờ bản đồ";
       // 
       // label7
       // 
-      c00ac4478133ea1c8f7a20f2b4639a157.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c00ac4478133ea1c8f7a20f2b4639a157.ForeColor = System.Drawing.Color.Black;
-      c00ac4478133ea1c8f7a20f2b4639a157.Location = new System.Drawing.Point(7, 18);
-      c00ac4478133ea1c8f7a20f2b4639a157.Name = "label7";
-      c00ac4478133ea1c8f7a20f2b4639a157.Size = new System.Drawing.Size(302, 23);
-      c00ac4478133ea1c8f7a20f2b4639a157.TabIndex = 541;
-      c00ac4478133ea1c8f7a20f2b4639a157.Text = "- Nếu để trống cả 3 ô trên thì kết xuất ra XML cả xã";
+      lblGhiChuCaXa.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblGhiChuCaXa.ForeColor = System.Drawing.Color.Black;
+      lblGhiChuCaXa.Location = new System.Drawing.Point(7, 18);
+      lblGhiChuCaXa.Name = "label7";
+      lblGhiChuCaXa.Size = new System.Drawing.Size(302, 23);
+      lblGhiChuCaXa.TabIndex = 541;
+      lblGhiChuCaXa.Text = "- Nếu để trống cả 3 ô trên thì kết xuất ra XML cả xã";
       // 
       // groupBox1
       // 
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c00b32d0e44409f2c1679a0710febff1d);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(ca1bda8528e5c056353a29db9a896d590);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c851eba2188566014e00670766d49abbd);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c2005d5703b573f111d4801af7b3d1538);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(c7df777321c0fb204483d1da311ed376d);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Controls.Add(txtSoTo);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Location = new System.Drawing.Point(10, 20);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Name = "groupBox1";
-      cdd788a3a90dc095b89ce5601d4b0ce1f.Size = new System.Drawing.Size(501, 53);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.TabIndex = 542;
-      cdd788a3a90dc095b89ce5601d4b0ce1f.TabStop = false;
+      grpTuyChon.Controls.Add(txtDenThua);
+      grpTuyChon.Controls.Add(lblToBanDo);
+      grpTuyChon.Controls.Add(lblDenThua);
+      grpTuyChon.Controls.Add(lblTuThua);
+      grpTuyChon.Controls.Add(txtTuThua);
+      grpTuyChon.Controls.Add(txtSoTo);
+      grpTuyChon.Location = new System.Drawing.Point(10, 20);
+      grpTuyChon.Name = "groupBox1";
+      grpTuyChon.Size = new System.Drawing.Size(501, 53);
+      grpTuyChon.TabIndex = 542;
+      grpTuyChon.TabStop = false;
       // 
       // txtDenThuaSo
       // 
-      c00b32d0e44409f2c1679a0710febff1d.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c00b32d0e44409f2c1679a0710febff1d.ForeColor = System.Drawing.Color.Black;
-      c00b32d0e44409f2c1679a0710febff1d.Location = new System.Drawing.Point(438, 19);
-      c00b32d0e44409f2c1679a0710febff1d.Name = "txtDenThuaSo";
-      c00b32d0e44409f2c1679a0710febff1d.Size = new System.Drawing.Size(35, 22);
-      c00b32d0e44409f2c1679a0710febff1d.TabIndex = 537;
-      c00b32d0e44409f2c1679a0710febff1d.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+      txtDenThua.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      txtDenThua.ForeColor = System.Drawing.Color.Black;
+      txtDenThua.Location = new System.Drawing.Point(438, 19);
+      txtDenThua.Name = "txtDenThuaSo";
+      txtDenThua.Size = new System.Drawing.Size(35, 22);
+      txtDenThua.TabIndex = 537;
+      txtDenThua.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
       // 
       // label4
       // 
-      ca1bda8528e5c056353a29db9a896d590.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      ca1bda8528e5c056353a29db9a896d590.ForeColor = System.Drawing.Color.Black;
-      ca1bda8528e5c056353a29db9a896d590.Location = new System.Drawing.Point(13, 21);
-      ca1bda8528e5c056353a29db9a896d590.Name = "label4";
-      ca1bda8528e5c056353a29db9a896d590.Size = new System.Drawing.Size(75, 23);
-      ca1bda8528e5c056353a29db9a896d590.TabIndex = 538;
-      ca1bda8528e5c056353a29db9a896d590.Text = "Số tờ bản đồ";
+      lblToBanDo.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblToBanDo.ForeColor = System.Drawing.Color.Black;
+      lblToBanDo.Location = new System.Drawing.Point(13, 21);
+      lblToBanDo.Name = "label4";
+      lblToBanDo.Size = new System.Drawing.Size(75, 23);
+      lblToBanDo.TabIndex = 538;
+      lblToBanDo.Text = "Số tờ bản đồ";
       // 
       // label5
       // 
-      c851eba2188566014e00670766d49abbd.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c851eba2188566014e00670766d49abbd.ForeColor = System.Drawing.Color.Black;
-      c851eba2188566014e00670766d49abbd.Location = new System.Drawing.Point(365, 21);
-      c851eba2188566014e00670766d49abbd.Name = "label5";
-      c851eba2188566014e00670766d49abbd.Size = new System.Drawing.Size(82, 23);
-      c851eba2188566014e00670766d49abbd.TabIndex = 540;
-      c851eba2188566014e00670766d49abbd.Text = "đến thửa số";
+      lblDenThua.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblDenThua.ForeColor = System.Drawing.Color.Black;
+      lblDenThua.Location = new System.Drawing.Point(365, 21);
+      lblDenThua.Name = "label5";
+      lblDenThua.Size = new System.Drawing.Size(82, 23);
+      lblDenThua.TabIndex = 540;
+      lblDenThua.Text = "đến thửa số";
       // 
       // label3
       // 
-      c2005d5703b573f111d4801af7b3d1538.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c2005d5703b573f111d4801af7b3d1538.ForeColor = System.Drawing.Color.Black;
-      c2005d5703b573f111d4801af7b3d1538.Location = new System.Drawing.Point(244, 21);
-      c2005d5703b573f111d4801af7b3d1538.Name = "label3";
-      c2005d5703b573f111d4801af7b3d1538.Size = new System.Drawing.Size(67, 23);
-      c2005d5703b573f111d4801af7b3d1538.TabIndex = 539;
-      c2005d5703b573f111d4801af7b3d1538.Text = "Từ thửa số";
+      lblTuThua.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblTuThua.ForeColor = System.Drawing.Color.Black;
+      lblTuThua.Location = new System.Drawing.Point(244, 21);
+      lblTuThua.Name = "label3";
+      lblTuThua.Size = new System.Drawing.Size(67, 23);
+      lblTuThua.TabIndex = 539;
+      lblTuThua.Text = "Từ thửa số";
       // 
       // txtTuThuaSo
       // 
-      c7df777321c0fb204483d1da311ed376d.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c7df777321c0fb204483d1da311ed376d.ForeColor = System.Drawing.Color.Black;
-      c7df777321c0fb204483d1da311ed376d.Location = new System.Drawing.Point(311, 19);
-      c7df777321c0fb204483d1da311ed376d.Name = "txtTuThuaSo";
-      c7df777321c0fb204483d1da311ed376d.Size = new System.Drawing.Size(35, 22);
-      c7df777321c0fb204483d1da311ed376d.TabIndex = 536;
-      c7df777321c0fb204483d1da311ed376d.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+      txtTuThua.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      txtTuThua.ForeColor = System.Drawing.Color.Black;
+      txtTuThua.Location = new System.Drawing.Point(311, 19);
+      txtTuThua.Name = "txtTuThuaSo";
+      txtTuThua.Size = new System.Drawing.Size(35, 22);
+      txtTuThua.TabIndex = 536;
+      txtTuThua.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
       // 
       // txtToBanDo
       // 
@@ -195,84 +195,84 @@ namespace LIS {
       // 
       // lbThongBao
       // 
-      c59fd9abbb1e2b58d30c56d4e022658f1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-      c59fd9abbb1e2b58d30c56d4e022658f1.Location = new System.Drawing.Point(7, 257);
-      c59fd9abbb1e2b58d30c56d4e022658f1.Name = "lbThongBao";
-      c59fd9abbb1e2b58d30c56d4e022658f1.Size = new System.Drawing.Size(508, 23);
-      c59fd9abbb1e2b58d30c56d4e022658f1.TabIndex = 540;
-      c59fd9abbb1e2b58d30c56d4e022658f1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+      lblThongBao.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+      lblThongBao.Location = new System.Drawing.Point(7, 257);
+      lblThongBao.Name = "lbThongBao";
+      lblThongBao.Size = new System.Drawing.Size(508, 23);
+      lblThongBao.TabIndex = 540;
+      lblThongBao.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
       // 
       // prbar
       // 
-      c01ae082b3568a4efd730726a776ad768.Location = new System.Drawing.Point(0, 283);
-      c01ae082b3568a4efd730726a776ad768.Name = "prbar";
-      c01ae082b3568a4efd730726a776ad768.Size = new System.Drawing.Size(521, 12);
-      c01ae082b3568a4efd730726a776ad768.TabIndex = 537;
-      c01ae082b3568a4efd730726a776ad768.Step = 1;
+      prbThucHien.Location = new System.Drawing.Point(0, 283);
+      prbThucHien.Name = "prbar";
+      prbThucHien.Size = new System.Drawing.Size(521, 12);
+      prbThucHien.TabIndex = 537;
+      prbThucHien.Step = 1;
       // 
       // panel2
       // 
-      c1ee7e27f44f510bdbb215d8727e1aebe.BackColor = System.Drawing.Color.SteelBlue;
-      c1ee7e27f44f510bdbb215d8727e1aebe.Location = new System.Drawing.Point(-2, 380);
-      c1ee7e27f44f510bdbb215d8727e1aebe.Name = "panel2";
-      c1ee7e27f44f510bdbb215d8727e1aebe.Size = new System.Drawing.Size(541, 8);
-      c1ee7e27f44f510bdbb215d8727e1aebe.TabIndex = 575;
+      pnlVienDuoi.BackColor = System.Drawing.Color.SteelBlue;
+      pnlVienDuoi.Location = new System.Drawing.Point(-2, 380);
+      pnlVienDuoi.Name = "panel2";
+      pnlVienDuoi.Size = new System.Drawing.Size(541, 8);
+      pnlVienDuoi.TabIndex = 575;
       // 
       // panel3
       // 
-      c670a52712e5ebf6a0ebabebea9f96ff9.BackColor = System.Drawing.Color.SteelBlue;
-      c670a52712e5ebf6a0ebabebea9f96ff9.Location = new System.Drawing.Point(2, 76);
-      c670a52712e5ebf6a0ebabebea9f96ff9.Name = "panel3";
-      c670a52712e5ebf6a0ebabebea9f96ff9.Size = new System.Drawing.Size(537, 5);
-      c670a52712e5ebf6a0ebabebea9f96ff9.TabIndex = 574;
+      pnlVienTieuDe.BackColor = System.Drawing.Color.SteelBlue;
+      pnlVienTieuDe.Location = new System.Drawing.Point(2, 76);
+      pnlVienTieuDe.Name = "panel3";
+      pnlVienTieuDe.Size = new System.Drawing.Size(537, 5);
+      pnlVienTieuDe.TabIndex = 574;
       // 
       // label15
       // 
-      c5277662c25a1c19b2ac757b1213fe6fd.Font = new System.Drawing.Font("Times New Roman", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      c5277662c25a1c19b2ac757b1213fe6fd.ForeColor = System.Drawing.Color.SteelBlue;
-      c5277662c25a1c19b2ac757b1213fe6fd.Location = new System.Drawing.Point(58, 41);
-      c5277662c25a1c19b2ac757b1213fe6fd.Name = "label15";
-      c5277662c25a1c19b2ac757b1213fe6fd.Size = new System.Drawing.Size(427, 29);
-      c5277662c25a1c19b2ac757b1213fe6fd.TabIndex = 573;
-      c5277662c25a1c19b2ac757b1213fe6fd.Text = "Chuyển hồ sơ sang XML, GML";
-      c5277662c25a1c19b2ac757b1213fe6fd.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      lblTenChucNang.Font = new System.Drawing.Font("Times New Roman", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      lblTenChucNang.ForeColor = System.Drawing.Color.SteelBlue;
+      lblTenChucNang.Location = new System.Drawing.Point(58, 41);
+      lblTenChucNang.Name = "label15";
+      lblTenChucNang.Size = new System.Drawing.Size(427, 29);
+      lblTenChucNang.TabIndex = 573;
+      lblTenChucNang.Text = "Chuyển hồ sơ sang XML, GML";
+      lblTenChucNang.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // 
       // btnToXML
       // 
-      c7f1c7b5a42694d5314973f76b0ab61b4.AdjustImageLocation = new System.Drawing.Point(0, 0);
-      c7f1c7b5a42694d5314973f76b0ab61b4.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-      c7f1c7b5a42694d5314973f76b0ab61b4.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-      c7f1c7b5a42694d5314973f76b0ab61b4.Location = new System.Drawing.Point(155, 217);
-      c7f1c7b5a42694d5314973f76b0ab61b4.Name = "btnToXML";
-      c7f1c7b5a42694d5314973f76b0ab61b4.Size = new System.Drawing.Size(357, 26);
-      c7f1c7b5a42694d5314973f76b0ab61b4.TabIndex = 538;
-      c7f1c7b5a42694d5314973f76b0ab61b4.Text = "Chuyển dữ liệu thuôc tính, hồ sơ quét sang XML";
-      c7f1c7b5a42694d5314973f76b0ab61b4.UseVisualStyleBackColor = true;
-      c7f1c7b5a42694d5314973f76b0ab61b4.Click += cba9e8ec98ddd805dfe2a6edacdfcd30d;
+      btnChuyenXml.AdjustImageLocation = new System.Drawing.Point(0, 0);
+      btnChuyenXml.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+      btnChuyenXml.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+      btnChuyenXml.Location = new System.Drawing.Point(155, 217);
+      btnChuyenXml.Name = "btnToXML";
+      btnChuyenXml.Size = new System.Drawing.Size(357, 26);
+      btnChuyenXml.TabIndex = 538;
+      btnChuyenXml.Text = "Chuyển dữ liệu thuôc tính, hồ sơ quét sang XML";
+      btnChuyenXml.UseVisualStyleBackColor = true;
+      btnChuyenXml.Click += btnChuyenXml_Click;
       // 
       // panel6
       // 
-      c8f6f20003eddc68c11f578bf2d6a87bc.BackColor = System.Drawing.Color.SteelBlue;
-      c8f6f20003eddc68c11f578bf2d6a87bc.Location = new System.Drawing.Point(536, -3);
-      c8f6f20003eddc68c11f578bf2d6a87bc.Name = "panel6";
-      c8f6f20003eddc68c11f578bf2d6a87bc.Size = new System.Drawing.Size(3, 390);
-      c8f6f20003eddc68c11f578bf2d6a87bc.TabIndex = 616;
+      pnlVienPhai.BackColor = System.Drawing.Color.SteelBlue;
+      pnlVienPhai.Location = new System.Drawing.Point(536, -3);
+      pnlVienPhai.Name = "panel6";
+      pnlVienPhai.Size = new System.Drawing.Size(3, 390);
+      pnlVienPhai.TabIndex = 616;
       // 
       // frmGMLXML
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       ClientSize = new System.Drawing.Size(540, 388);
-      this.Controls.Add(c23f1e4495c00fcb5670bb73adeb9ce03);
+      this.Controls.Add(pnlVienTren);
       MaximizeBox = false;
       this.Name = "frmGMLXML";
       this.Text = "XML GML";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmGMLXML_FormClosing);
-      c23f1e4495c00fcb5670bb73adeb9ce03.ResumeLayout(false);
-      cedb8e660a51468ef95113a137bb55f9e.ResumeLayout(false);
-      c24f489139fd72b04499c5864861667aa.ResumeLayout(false);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.ResumeLayout(false);
-      cdd788a3a90dc095b89ce5601d4b0ce1f.PerformLayout();
+      pnlVienTren.ResumeLayout(false);
+      grpLuaChon.ResumeLayout(false);
+      grpGhiChu.ResumeLayout(false);
+      grpTuyChon.ResumeLayout(false);
+      grpTuyChon.PerformLayout();
       this.ResumeLayout(false);
     }
 
@@ -284,8 +284,8 @@ namespace LIS {
     /// Clean up any resources being used
     /// </summary>
     protected override void Dispose(bool disposing) {
-      if(disposing&&c2ec45463361423f911fe5df355437339!=null) {
-        c2ec45463361423f911fe5df355437339.Dispose();
+      if(disposing&&componentContainer!=null) {
+        componentContainer.Dispose();
       }
       base.Dispose( disposing );
     }

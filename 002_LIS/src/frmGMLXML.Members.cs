@@ -12,28 +12,28 @@ namespace LIS
     public partial class frmGMLXML : Form
     {
         // The designer's controls (original names in its comments) are the ones .cs names.
-        private Panel c23f1e4495c00fcb5670bb73adeb9ce03 { get { return panel1; } set { panel1 = value; } }
-        private Label c6728f14b188665205d03624491eeb54f { get { return lbSerial; } set { lbSerial = value; } }
-        private GroupBox cedb8e660a51468ef95113a137bb55f9e { get { return groupBox2; } set { groupBox2 = value; } }
-        private GroupBox c24f489139fd72b04499c5864861667aa { get { return groupBox3; } set { groupBox3 = value; } }
-        private Label c32182f3f2b6955e7f1b17ecb1a160cdd { get { return lb6; } set { lb6 = value; } }
-        private Label c6e56b4d5e5602ce92fa3b8666022b206 { get { return lb7; } set { lb7 = value; } }
-        private Label c00ac4478133ea1c8f7a20f2b4639a157 { get { return lb8; } set { lb8 = value; } }
-        private GroupBox cdd788a3a90dc095b89ce5601d4b0ce1f { get { return groupBox1; } set { groupBox1 = value; } }
-        private TextBox c00b32d0e44409f2c1679a0710febff1d { get { return textBox3; } set { textBox3 = value; } }
-        private Label ca1bda8528e5c056353a29db9a896d590 { get { return lb3; } set { lb3 = value; } }
-        private Label c851eba2188566014e00670766d49abbd { get { return lb4; } set { lb4 = value; } }
-        private Label c2005d5703b573f111d4801af7b3d1538 { get { return lb2; } set { lb2 = value; } }
-        private TextBox c7df777321c0fb204483d1da311ed376d { get { return textBox2; } set { textBox2 = value; } }
+        private Panel pnlVienTren { get { return panel1; } set { panel1 = value; } }
+        private Label lblTieuDeForm { get { return lbSerial; } set { lbSerial = value; } }
+        private GroupBox grpLuaChon { get { return groupBox2; } set { groupBox2 = value; } }
+        private GroupBox grpGhiChu { get { return groupBox3; } set { groupBox3 = value; } }
+        private Label lblGhiChuMotThua { get { return lb6; } set { lb6 = value; } }
+        private Label lblGhiChuCaTo { get { return lb7; } set { lb7 = value; } }
+        private Label lblGhiChuCaXa { get { return lb8; } set { lb8 = value; } }
+        private GroupBox grpTuyChon { get { return groupBox1; } set { groupBox1 = value; } }
+        private TextBox txtDenThua { get { return textBox3; } set { textBox3 = value; } }
+        private Label lblToBanDo { get { return lb3; } set { lb3 = value; } }
+        private Label lblDenThua { get { return lb4; } set { lb4 = value; } }
+        private Label lblTuThua { get { return lb2; } set { lb2 = value; } }
+        private TextBox txtTuThua { get { return textBox2; } set { textBox2 = value; } }
         private TextBox txtSoTo { get { return textBox1; } set { textBox1 = value; } }
-        private Label c59fd9abbb1e2b58d30c56d4e022658f1 { get { return lb5; } set { lb5 = value; } }
-        private ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prgThucHien; } set { prgThucHien = value; } }
-        private Panel c1ee7e27f44f510bdbb215d8727e1aebe { get { return panel2; } set { panel2 = value; } }
-        private Panel c670a52712e5ebf6a0ebabebea9f96ff9 { get { return panel3; } set { panel3 = value; } }
-        private Label c5277662c25a1c19b2ac757b1213fe6fd { get { return lb1; } set { lb1 = value; } }
-        private MyXPButton c7f1c7b5a42694d5314973f76b0ab61b4 { get { return btTruyXuatDuLieu; } set { btTruyXuatDuLieu = value; } }
-        private Panel c8f6f20003eddc68c11f578bf2d6a87bc { get { return panel4; } set { panel4 = value; } }
-        private System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
+        private Label lblThongBao { get { return lb5; } set { lb5 = value; } }
+        private ProgressBar prbThucHien { get { return prgThucHien; } set { prgThucHien = value; } }
+        private Panel pnlVienDuoi { get { return panel2; } set { panel2 = value; } }
+        private Panel pnlVienTieuDe { get { return panel3; } set { panel3 = value; } }
+        private Label lblTenChucNang { get { return lb1; } set { lb1 = value; } }
+        private MyXPButton btnChuyenXml { get { return btTruyXuatDuLieu; } set { btTruyXuatDuLieu = value; } }
+        private Panel pnlVienPhai { get { return panel4; } set { panel4 = value; } }
+        private System.ComponentModel.IContainer componentContainer { get { return components; } }
 
         // Names .7 and .9 give to the screen's objects.
         private ProcessData dataConnect { get { return clsPro; } }
@@ -58,7 +58,7 @@ namespace LIS
         }
 
         /// <summary>The designer's "Chuyển hồ sơ sang XML, GML" button: the export of .cs.</summary>
-        private void cba9e8ec98ddd805dfe2a6edacdfcd30d(object sender, EventArgs e)
+        private void btnChuyenXml_Click(object sender, EventArgs e)
         {
             btTruyXuatDuLieu_Click(sender, e);
         }

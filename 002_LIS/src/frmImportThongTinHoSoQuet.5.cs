@@ -408,10 +408,10 @@ namespace LIS
                                                 stt++;
                                             }
                                         }
-                                        if (c01ae082b3568a4efd730726a776ad768.Value < 100)
-                                            c01ae082b3568a4efd730726a776ad768.Value++;
+                                        if (prbThucHien.Value < 100)
+                                            prbThucHien.Value++;
                                         else
-                                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                            prbThucHien.Value = 0;
                                     }
                                     else
                                     {
@@ -474,7 +474,7 @@ namespace LIS
             SM.WriteLine(" </Workbook>");
             // Kết thúc Tạo XML
             SM.Close();
-            c01ae082b3568a4efd730726a776ad768.Value = 0;
+            prbThucHien.Value = 0;
             return soKhongPut;
         }
     }

@@ -264,7 +264,7 @@ namespace LIS
         }
         private void btnCheckDataExcel_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             
             int sott = 0;
             string strHoSoQuet = "";
@@ -288,7 +288,7 @@ namespace LIS
                 if (!Directory.Exists( Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa ))
                 {
                     DialogResult result = MessageBox.Show("Vui lòng chọn tạo thư mục MELLAZA\\" + LIS.Components.GlobalDefining.strMaXa +" để lưu file Excel !", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    c01ae082b3568a4efd730726a776ad768.Visible = false;
+                    prbThucHien.Visible = false;
                     return;
                 }
                 string strFileName; 
@@ -568,10 +568,10 @@ namespace LIS
                                 if (i > 100)
                                 {
                                     i = 0;
-                                    c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                    prbThucHien.Value = 0;
 
                                 }
-                                c01ae082b3568a4efd730726a776ad768.PerformStep();
+                                prbThucHien.PerformStep();
                             }
                         } catch
                         {
@@ -620,7 +620,7 @@ namespace LIS
 
                 // Close flushes the file before Excel is asked to open it below.
                 writer.Close();
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                prbThucHien.Value = 0;
                 // When MSHoSoQuet is 1, no row was written, so the report holds only headers and
                 // is not opened.
                 if (MSHoSoQuet == 1)
@@ -643,7 +643,7 @@ namespace LIS
             {
                 MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi kiểm tra file!", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Visible = false;
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -682,11 +682,11 @@ namespace LIS
 
         protected override void Dispose(bool disposing)
         {
-            // c2ec45463361423f911fe5df355437339 is disposed only on an explicit Dispose, not from
+            // componentContainer is disposed only on an explicit Dispose, not from
             // the finalizer path.
-            if (disposing && c2ec45463361423f911fe5df355437339 != null)
+            if (disposing && componentContainer != null)
             {
-                c2ec45463361423f911fe5df355437339.Dispose();
+                componentContainer.Dispose();
             }
             base.Dispose(disposing);
         }

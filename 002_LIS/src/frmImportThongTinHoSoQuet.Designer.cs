@@ -17,7 +17,7 @@ namespace LIS
         private DataTable dt { get { return dtThongTinStt; } }
         private FolderBrowserDialog ca3e0eca5de81ce37089fe5db735b180b { get { return folderBrowserDialog1; } }
         private TextBox ca8a2173eaf268643c82122500644f303 { get { return txtLink; } }
-        private ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return progressBar1; } }
+        private ProgressBar prbThucHien { get { return progressBar1; } }
         private ProgressBar prgbHoso { get { return progressBar1; } }
         private RadioButton cad4f92a85ecfd9523b426060e4eb72aa { get { return chkDK; } }
         private RadioButton rdobxHosoPath { get { return chkDK; } }
@@ -25,7 +25,7 @@ namespace LIS
         private RadioButton c5e0df44a0363e20a54a00f1d99b209d8 { get { return rbSoHieu; } }
         private RadioButton rdobxmachinevien { get { return rbSoHieu; } }
         private GroupBox c7bd75937939cb44d7be301006fa8fda7 { get { return groupBox2; } }
-        private System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
+        private System.ComponentModel.IContainer componentContainer { get { return components; } }
         private LIS.Components.ProcessData oProcessDB { get { return ProcessData; } }
         private LIS.Components.ProcessData p { get { return ProcessData; } }
         private string c3a5284bda04829d1197efa2211707da5 { get { return strSQL; } set { strSQL = value; } }

@@ -21,7 +21,7 @@ namespace LIS
             else
             {
                 // Cho bien ProgressBar hien thi
-                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                prbThucHien.Visible = true;
                 int i = 0;
                 int j = 0;
 
@@ -342,9 +342,9 @@ namespace LIS
                     }
                     // The bar's value is capped at 100. Once more than 100 rows have been
                     // processed, it stays full for the rest of the import.
-                    if (c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    if (prbThucHien.Value < 100)
                     {
-                        c01ae082b3568a4efd730726a776ad768.Value++;
+                        prbThucHien.Value++;
                     }
                     else
                     {
@@ -358,8 +358,8 @@ namespace LIS
                 // i counts every row read, including rows skipped after the error prompt.
                 MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i);
                 // Cho bien ProgressBar an di
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Value = 0;
+                prbThucHien.Visible = false;
             }
 
         }

@@ -16,7 +16,7 @@ namespace LIS
         {
             if (this.ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
             {
-                this.c01ae082b3568a4efd730726a776ad768.Visible = true;
+                this.prbThucHien.Visible = true;
                 int i = 0;
                 int j = 0;
                 string strMaCSD = "";
@@ -430,9 +430,9 @@ namespace LIS
                             return;
                         }
                     }
-                    if (this.c01ae082b3568a4efd730726a776ad768.Value < 100)
+                    if (this.prbThucHien.Value < 100)
                     {
-                        this.c01ae082b3568a4efd730726a776ad768.Value = c01ae082b3568a4efd730726a776ad768.Value + 1;
+                        this.prbThucHien.Value = prbThucHien.Value + 1;
                     }
                     else
                     {
@@ -441,8 +441,8 @@ namespace LIS
                     j = j + 1;
                 }
                 DialogResult ds = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i + "-" + strSoHieuThua);
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
-                this.c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Value = 0;
+                this.prbThucHien.Visible = false;
             }
             else
             {
@@ -462,9 +462,9 @@ namespace LIS
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.c2ec45463361423f911fe5df355437339 != null))
+            if (disposing && (this.componentContainer != null))
             {
-                this.c2ec45463361423f911fe5df355437339.Dispose();
+                this.componentContainer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -84,7 +84,7 @@ namespace LIS
         private ProgressBar pb1 { get { return prbar; } }
         private ProgressBar pbTienTrinh { get { return prbar; } }
         private ProgressBar pBarImport { get { return prbar; } }
-        private ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prbar; } }
+        private ProgressBar prbThucHien { get { return prbar; } }
 
         // The sheet preview and the sheet behind it (filled by LayThongTinTuPhanMemKhac).
         private DataGridView dgvPreview { get { return dgvExcel; } }
@@ -119,7 +119,7 @@ namespace LIS
         private Label lbChuoiHuyen { get { return label4; } }
         // The number of parcels left out of the signed list; the built copy does not show it.
         private Label lblSoBan = new Label();
-        private IContainer c2ec45463361423f911fe5df355437339 { get { return components; } }
+        private IContainer componentContainer { get { return components; } }
 
         // The program's database, under each piece's name.
         private ProcessData clsQuestion = new ProcessData();

@@ -17,12 +17,12 @@ namespace LIS
         {
             // The two boxes act as a pair, so exactly one stays checked. Setting the other box
             // raises its own handler, which also rebinds, so one click can rebind the list twice.
-            if (cf81bb51c9b22d7b347d84828195cbaf7.Checked)
+            if (chkDoiTuongHoGDCN.Checked)
             {
-                cf2164dde88601ff85b76ac03836b5f34.Checked = false;
+                chkDoiTuongToChuc.Checked = false;
             }
             else
-                cf2164dde88601ff85b76ac03836b5f34.Checked = true;
+                chkDoiTuongToChuc.Checked = true;
             BinDataToListView();
         }
         /// <summary>
@@ -32,12 +32,12 @@ namespace LIS
         {
             // Mirror of the handler above. Whichever box the user changes, the other takes the
             // opposite state.
-            if (cf2164dde88601ff85b76ac03836b5f34.Checked)
+            if (chkDoiTuongToChuc.Checked)
             {
-                cf81bb51c9b22d7b347d84828195cbaf7.Checked = false;
+                chkDoiTuongHoGDCN.Checked = false;
             }
             else
-                cf81bb51c9b22d7b347d84828195cbaf7.Checked = true;
+                chkDoiTuongHoGDCN.Checked = true;
             BinDataToListView();
         }
         /// <summary>
@@ -50,9 +50,9 @@ namespace LIS
             // The source, rows and columns are cleared before rebinding. Otherwise the columns
             // added below would pile up on every call, and the fixed indices used in the click
             // handler would shift.
-            c451e6b36b08b2ab0da6b8de6811fa394.DataSource = null;
-            c451e6b36b08b2ab0da6b8de6811fa394.Rows.Clear();
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns.Clear();
+            dgvDanhSachThua.DataSource = null;
+            dgvDanhSachThua.Rows.Clear();
+            dgvDanhSachThua.Columns.Clear();
             // The query always filters by the current commune code. The sheet filter is added only
             // when a sheet is given, and pWhere is appended as is. pWhere must therefore be empty
             // or begin with " and".
@@ -69,8 +69,8 @@ namespace LIS
             System.Data.DataTable odt = oProcessDB.oDataSet.Tables["GiayTo"];
             // This must be false before DataSource is set. With it false, only the columns added
             // below appear and not one per database field.
-            c451e6b36b08b2ab0da6b8de6811fa394.AutoGenerateColumns = false;
-            c451e6b36b08b2ab0da6b8de6811fa394.DataSource = odt;
+            dgvDanhSachThua.AutoGenerateColumns = false;
+            dgvDanhSachThua.DataSource = odt;
             DataGridViewTextBoxColumn colMSSoDiaChinh = new DataGridViewTextBoxColumn();
             colMSSoDiaChinh.HeaderText = "MS";
             colMSSoDiaChinh.Width = 30;
@@ -78,55 +78,55 @@ namespace LIS
             // Column order is fixed: 0 code (hidden), 1 sheet, 2 parcel, 3 area, 4 use, 5 address,
             // 6 name, 7 second name, 8 file name, 9 eligible, 10 button. The cell click handler
             // depends on indices 1, 8 and 10.
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colMSSoDiaChinh);
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns[0].Visible = false;
+            dgvDanhSachThua.Columns.Add(colMSSoDiaChinh);
+            dgvDanhSachThua.Columns[0].Visible = false;
             DataGridViewTextBoxColumn colSoToBanDo = new DataGridViewTextBoxColumn();
             colSoToBanDo.HeaderText = "Tờ";
             colSoToBanDo.Width = 38;
             colSoToBanDo.DataPropertyName = "SoToBanDo";
-            int n1 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colSoToBanDo);
+            int n1 = dgvDanhSachThua.Columns.Add(colSoToBanDo);
             DataGridViewTextBoxColumn colSoThua = new DataGridViewTextBoxColumn();
             colSoThua.HeaderText = "Thửa";
             colSoThua.Width = 38;
             colSoThua.DataPropertyName = "SoThua";
-            int n2 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colSoThua);
+            int n2 = dgvDanhSachThua.Columns.Add(colSoThua);
             DataGridViewTextBoxColumn colDienTich = new DataGridViewTextBoxColumn();
             colDienTich.HeaderText = "Diện tích";
             colDienTich.Width = 68;
             colDienTich.DataPropertyName = "DienTich";
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colDienTich);
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvDanhSachThua.Columns.Add(colDienTich);
+            dgvDanhSachThua.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DataGridViewTextBoxColumn colMDSD = new DataGridViewTextBoxColumn();
             colMDSD.HeaderText = "MDSD";
             colMDSD.Width = 90;
             colMDSD.DataPropertyName = "MDSuDung";
-            int n3 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colMDSD);
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            int n3 = dgvDanhSachThua.Columns.Add(colMDSD);
+            dgvDanhSachThua.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             DataGridViewTextBoxColumn colDC = new DataGridViewTextBoxColumn();
             colDC.HeaderText = "ĐC đất";
             colDC.Width = 80;
             colDC.DataPropertyName = "DiaChiThuaDat";
-            int n4 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colDC);
+            int n4 = dgvDanhSachThua.Columns.Add(colDC);
             DataGridViewTextBoxColumn colNguoiSD = new DataGridViewTextBoxColumn();
             colNguoiSD.HeaderText = "Họ và tên";
             colNguoiSD.Width = 99;
             colNguoiSD.DataPropertyName = "HoTen";
-            int n5 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colNguoiSD);
+            int n5 = dgvDanhSachThua.Columns.Add(colNguoiSD);
             DataGridViewTextBoxColumn colVC = new DataGridViewTextBoxColumn();
             colVC.HeaderText = "Họ và tên VC";
             colVC.Width = 99;
             colVC.DataPropertyName = "HoTen2";
-            int n6 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colVC);
+            int n6 = dgvDanhSachThua.Columns.Add(colVC);
             DataGridViewTextBoxColumn colFileName = new DataGridViewTextBoxColumn();
             colFileName.HeaderText = "File sổ điện tử";
             colFileName.Width = 115;
             colFileName.DataPropertyName = "FileName";
-            int n7 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colFileName);
+            int n7 = dgvDanhSachThua.Columns.Add(colFileName);
             DataGridViewCheckBoxColumn colDiageoi = new DataGridViewCheckBoxColumn();
             colDiageoi.HeaderText = "Đủ ĐK";
             colDiageoi.Width = 70;
             colDiageoi.DataPropertyName = "DuDieuKienCapGiay";
-            int n10 = c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colDiageoi);
+            int n10 = dgvDanhSachThua.Columns.Add(colDiageoi);
             // The button column is the last one added, at index 10. Every button shows the fixed
             // text "M" and has no bound field.
             DataGridViewButtonColumn colEdit = new DataGridViewButtonColumn();
@@ -137,7 +137,7 @@ namespace LIS
             colEdit.DataPropertyName = "";
             colEdit.CellTemplate.Style.BackColor = Color.Blue;
             colEdit.UseColumnTextForButtonValue = true;
-            c451e6b36b08b2ab0da6b8de6811fa394.Columns.Add(colEdit);
+            dgvDanhSachThua.Columns.Add(colEdit);
         }
         /// <summary>
         /// hàm  kiểm tra thông tin và mở file ảnh trang sổ
@@ -147,13 +147,13 @@ namespace LIS
             int rowIndex = e.RowIndex;
             // Negative indices come from header clicks, which have no data row.
             if (rowIndex < 0) return;
-            DataGridViewRow selectedRow = c451e6b36b08b2ab0da6b8de6811fa394.Rows[rowIndex];
+            DataGridViewRow selectedRow = dgvDanhSachThua.Rows[rowIndex];
             // Only the "M" button column at index 10 opens the page image.
             if (e.ColumnIndex == 10)
             {
                 string strFile = System.Windows.Forms.Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + @"SDC\";
-                strFile = strFile + GlobalDefining.strMaXa + "-" + c451e6b36b08b2ab0da6b8de6811fa394.Rows[rowIndex].Cells[1].Value.ToString() + @"\";
-                strFile += c451e6b36b08b2ab0da6b8de6811fa394.Rows[rowIndex].Cells[8].Value.ToString();
+                strFile = strFile + GlobalDefining.strMaXa + "-" + dgvDanhSachThua.Rows[rowIndex].Cells[1].Value.ToString() + @"\";
+                strFile += dgvDanhSachThua.Rows[rowIndex].Cells[8].Value.ToString();
                 FileInfo fi = new FileInfo(strFile);
                 // The file is opened with its associated program only when it exists. Otherwise
                 // the user is told the image is missing.
@@ -175,12 +175,12 @@ namespace LIS
         {
             // SelectedIndexChanged also fires when the selection is cleared. The count check skips
             // that case.
-            if (c5f9ecba2b7740712f6bfdb74f5050fff.SelectedItems.Count > 0)
+            if (lvwSoToBanDo.SelectedItems.Count > 0)
             {
                 // The selected item's text is the sheet number. It is kept and used to filter the
                 // grid to that sheet.
-                caff6004c57b0abcacef7a468b1de1a34 = c5f9ecba2b7740712f6bfdb74f5050fff.Items[c5f9ecba2b7740712f6bfdb74f5050fff.SelectedIndices[0]].Text;
-                BindDataGrid(caff6004c57b0abcacef7a468b1de1a34, "");
+                strToBanDoChon = lvwSoToBanDo.Items[lvwSoToBanDo.SelectedIndices[0]].Text;
+                BindDataGrid(strToBanDoChon, "");
             }
         }
         /// <summary>
@@ -195,8 +195,8 @@ namespace LIS
                 // A failed TryParse leaves 0. Non-numeric input is therefore treated the same as
                 // an empty field by the checks below.
                 bool r1 = int.TryParse(txtSoTo.Text, out t22_value);
-                bool r2 = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out t1_value);
-                bool r3 = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out t23_value);
+                bool r2 = int.TryParse(txtTuThua.Text, out t1_value);
+                bool r3 = int.TryParse(txtDenThua.Text, out t23_value);
                 // A sheet number and a start parcel are both required. Zero counts as missing.
                 if (t22_value == 0)
                 {
@@ -211,7 +211,7 @@ namespace LIS
 
                 // The end parcel is checked only when it was typed. An empty end field means a
                 // single parcel.
-                if (t1_value > t23_value && c00b32d0e44409f2c1679a0710febff1d.Text.Trim() != "")
+                if (t1_value > t23_value && txtDenThua.Text.Trim() != "")
                 {
                     DialogResult result = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
                     return;
@@ -224,7 +224,7 @@ namespace LIS
                         // If the end field is empty, the range is just the start parcel. For
                         // example, from 5 to 8 issues four deletes, for parcels 5, 6, 7 and 8,
                         // each limited to the given sheet and the current commune.
-                        if (c00b32d0e44409f2c1679a0710febff1d.Text.Trim() == "") t23_value = t1_value;
+                        if (txtDenThua.Text.Trim() == "") t23_value = t1_value;
                         for (int i1 = t1_value; i1 <= t23_value; i1++)
                         {
                             c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
@@ -249,7 +249,7 @@ namespace LIS
                 catch { }
                 // The remembered sheet is cleared and the sheet list reloaded, because the sheet
                 // may now have no records. The grid is then rebound with no sheet filter.
-                caff6004c57b0abcacef7a468b1de1a34 = "";
+                strToBanDoChon = "";
                 RefreshToBanDo();
                 BindDataGrid("", "");
                 DialogResult result1 = MessageBox.Show("Đã xóa thông tin sổ địa chính điện tử của những thửa đã chọn !", GlobalDefining.messCaption);
@@ -266,8 +266,8 @@ namespace LIS
             // The same input rules apply here as for deletion. Unparsable text becomes 0, and
             // sheet and start parcel must be nonzero.
             int.TryParse(txtSoTo.Text, out t22_value);
-            int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out t21_value);
-            int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out t23_value);
+            int.TryParse(txtTuThua.Text, out t21_value);
+            int.TryParse(txtDenThua.Text, out t23_value);
 
             if (t22_value == 0)
             {
@@ -280,7 +280,7 @@ namespace LIS
                 return;
             }
 
-            if (t21_value > t23_value && c00b32d0e44409f2c1679a0710febff1d.Text.Trim() != "")
+            if (t21_value > t23_value && txtDenThua.Text.Trim() != "")
             {
                 DialogResult result = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
                 return;
@@ -289,17 +289,17 @@ namespace LIS
             {
 
                 // An empty end field limits the update to the start parcel alone.
-                if (c00b32d0e44409f2c1679a0710febff1d.Text.Trim() == "") t23_value = t21_value;
+                if (txtDenThua.Text.Trim() == "") t23_value = t21_value;
 
                 // A non-empty date field sets the entry date for each parcel in the range. An
                 // empty field clears it to null.
-                if (c41fd5e478964d10e988a5c3fb1c46836.Text.Trim() != "")
+                if (txtNgayVaoSoDiaChinh.Text.Trim() != "")
                 {
                     for (int i1 = t21_value; i1 <= t23_value; i1++)
                     {
                         // Single quotes in the date text are doubled so the value stays inside its
                         // SQL string literal.
-                        strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = '" + c41fd5e478964d10e988a5c3fb1c46836.Text.Trim().Replace("'", "''") + "' where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
+                        strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = '" + txtNgayVaoSoDiaChinh.Text.Trim().Replace("'", "''") + "' where Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                         strSQL = strSQL + " and SH_BD = " + t22_value + " and Ma_Thua = " + i1 + "";
                         oProcessDB.DoSQL(strSQL);
                     }
@@ -328,7 +328,7 @@ namespace LIS
             string pWhere = "";
             // At least one of the five search fields must be filled in. If all are empty, only a
             // prompt is shown and the grid is left unchanged.
-            if (txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() == string.Empty)
+            if (txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && txtTimSoVaoSo.Text.Trim() == string.Empty)
             {
                 DialogResult result = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
             }
@@ -356,7 +356,7 @@ namespace LIS
                 }
                 // Certificate numbers match exactly. Quotes are doubled as in the owner filter.
                 if (txtTimSoPhatHanh.Text.Trim() != string.Empty) pWhere = pWhere + " and  soPhatHanhGCN = '" + txtTimSoPhatHanh.Text.Trim().Replace("'", "''") + "'  ";
-                if (c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim() != string.Empty) pWhere = pWhere + " and  SoVaoSoGCN = '" + c3e0d8e6655eeacf61de722d43937b6f6.Text.Trim().Replace("'", "''") + "'  ";
+                if (txtTimSoVaoSo.Text.Trim() != string.Empty) pWhere = pWhere + " and  SoVaoSoGCN = '" + txtTimSoVaoSo.Text.Trim().Replace("'", "''") + "'  ";
                 // No sheet filter is passed, so the search runs across every sheet of the commune.
                 BindDataGrid("", pWhere);
             }
@@ -368,9 +368,9 @@ namespace LIS
         {
             // Checking this box unchecks its partner. Unchecking it leaves the partner alone, so
             // both boxes may end up unchecked.
-            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            if (chkMauSo1.Checked)
             {
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
+                chkMauSo2.Checked = false;
             }
         }
         /// <summary>
@@ -379,9 +379,9 @@ namespace LIS
         private void checkBox2B_CheckedChanged(object sender, EventArgs e)
         {
             // Mirror of the handler above. Only checking enforces the exclusion.
-            if (cf0bdae01c7645d2932b44d9d29967afc.Checked)
+            if (chkMauSo2.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
+                chkMauSo1.Checked = false;
             }
         }
         /// <summary>
@@ -391,28 +391,28 @@ namespace LIS
         {
             // Both branches set the same state, so the dependent controls end up the same
             // whichever way the box is changed.
-            if (!cf3163e14237040cc267be8301f55a895.Checked)
+            if (!chkVoChongChung.Checked)
             {
-                c19521cddbffc9e107fbdd719fa68087a.Enabled = true;
-                cf21fa7e1b162b6fc3ee4c3fd70bd799e.Enabled = false;
-                c5fcef9eb1e162bac1d706e8d6d3e1c37.Enabled = false;
-                cf21fa7e1b162b6fc3ee4c3fd70bd799e.Checked = false;
+                optXungOngBa.Enabled = true;
+                optXungVoLaBa.Enabled = false;
+                optXungVoChong.Enabled = false;
+                optXungVoLaBa.Checked = false;
             }
             else
             {
-                c19521cddbffc9e107fbdd719fa68087a.Enabled = true;
-                cf21fa7e1b162b6fc3ee4c3fd70bd799e.Enabled = false;
-                c5fcef9eb1e162bac1d706e8d6d3e1c37.Enabled = false;
-                cf21fa7e1b162b6fc3ee4c3fd70bd799e.Checked = false;
+                optXungOngBa.Enabled = true;
+                optXungVoLaBa.Enabled = false;
+                optXungVoChong.Enabled = false;
+                optXungVoLaBa.Checked = false;
             }
         }
         protected override void Dispose(bool disposing)
         {
             // The field is disposed only on an explicit dispose. The base call still runs in every
             // case.
-            if (disposing && c2ec45463361423f911fe5df355437339 != null)
+            if (disposing && componentContainer != null)
             {
-                c2ec45463361423f911fe5df355437339.Dispose();
+                componentContainer.Dispose();
             }
             base.Dispose(disposing);
         }

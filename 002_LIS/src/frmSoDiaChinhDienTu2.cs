@@ -62,20 +62,20 @@ namespace LIS
         }
 
         #region names the pieces use, pointed at the data object and the controls of the view (.4)
-        string c3a5284bda04829d1197efa2211707da5, caff6004c57b0abcacef7a468b1de1a34, strSQL;
+        string c3a5284bda04829d1197efa2211707da5, strToBanDoChon, strSQL;
         ProcessData oProcessDB;
         ProcessData ocon { get { return oProcessDB; } }
         DataTable ca007686a70c577c326a794043f0fdd3e, dtThuaDat;
-        System.ComponentModel.IContainer c2ec45463361423f911fe5df355437339;
-        DataGridView c451e6b36b08b2ab0da6b8de6811fa394 { get { return dgvThuaDat; } }
-        ListView c5f9ecba2b7740712f6bfdb74f5050fff { get { return lvwToBanDo; } }
-        ProgressBar c01ae082b3568a4efd730726a776ad768 { get { return prbar; } }
+        System.ComponentModel.IContainer componentContainer;
+        DataGridView dgvDanhSachThua { get { return dgvThuaDat; } }
+        ListView lvwSoToBanDo { get { return lvwToBanDo; } }
+        ProgressBar prbThucHien { get { return prbar; } }
         TextBox txtTimSoPhatHanh { get { return txtTSoPhatHanhGCN; } }
-        TextBox c3e0d8e6655eeacf61de722d43937b6f6 { get { return txtTSoVaoSo; } }
-        TextBox c00b32d0e44409f2c1679a0710febff1d { get { return txtDenThuaSo; } }
-        TextBox c7df777321c0fb204483d1da311ed376d { get { return txtTuThuaSo; } }
+        TextBox txtTimSoVaoSo { get { return txtTSoVaoSo; } }
+        TextBox txtDenThua { get { return txtDenThuaSo; } }
+        TextBox txtTuThua { get { return txtTuThuaSo; } }
         TextBox txtSoTo { get { return txtToBanDo; } }
-        TextBox c41fd5e478964d10e988a5c3fb1c46836 { get { return txtNgayVaoSo; } }
+        TextBox txtNgayVaoSoDiaChinh { get { return txtNgayVaoSo; } }
         TextBox txtTimToBD { get { return txtTToBD; } }
         TextBox txtTimThuaSo { get { return txtTThuaSo; } }
         TextBox txtTimTen { get { return txtTTen; } }
@@ -83,25 +83,25 @@ namespace LIS
         TextBox textBox8 { get { return txtToBanDo; } }
         TextBox textBox28 { get { return txtTuThuaSo; } }
         TextBox textBox5 { get { return txtDenThuaSo; } }
-        CheckBox cc87785250b3f67d90234bdd997db55bb { get { return chkDauPhay; } }
+        CheckBox chkDungDauPhay { get { return chkDauPhay; } }
         CheckBox checkBox8 { get { return chkDauPhay; } }
         CheckBox checkBox13 { get { return chkThemM2HanCheQSDD; } }
         CheckBox checkBoxNgayCapGCN { get { return chkNgayVaoSoLaNgayCapGCN; } }
         RadioButton checkBox9 { get { return optDangKy; } }
-        CheckBox cf81bb51c9b22d7b347d84828195cbaf7 { get { return chkHoGDCN; } }
-        CheckBox cf2164dde88601ff85b76ac03836b5f34 { get { return chkToChuc; } }
-        CheckBox c46ffd5556fdca422fb9f4ce7fbe94a75 { get { return chkMau1; } }
-        CheckBox cf0bdae01c7645d2932b44d9d29967afc { get { return chkMau2; } }
-        CheckBox cf3163e14237040cc267be8301f55a895 = new CheckBox(), checkBox1 = new CheckBox(), checkBox10 = new CheckBox();
-        RadioButton c19521cddbffc9e107fbdd719fa68087a = new RadioButton(), cf21fa7e1b162b6fc3ee4c3fd70bd799e = new RadioButton(), c5fcef9eb1e162bac1d706e8d6d3e1c37 = new RadioButton();
+        CheckBox chkDoiTuongHoGDCN { get { return chkHoGDCN; } }
+        CheckBox chkDoiTuongToChuc { get { return chkToChuc; } }
+        CheckBox chkMauSo1 { get { return chkMau1; } }
+        CheckBox chkMauSo2 { get { return chkMau2; } }
+        CheckBox chkVoChongChung = new CheckBox(), checkBox1 = new CheckBox(), checkBox10 = new CheckBox();
+        RadioButton optXungOngBa = new RadioButton(), optXungVoLaBa = new RadioButton(), optXungVoChong = new RadioButton();
         string strDonViDienTich = " m²", n1 = " m²";
         string sDiaDanhHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         string tenDonViHanhChinh { get { return GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh; } }
         Microsoft.Office.Interop.Word.Application oWord1;
         Microsoft.Office.Interop.Word.Document WordDocument1;
         object oMissing = System.Reflection.Missing.Value, oDoNotSave = false;
-        void ce06d14135b74ecd5355133d05c921228() { Execute(); }
-        void cf080c6d7c6e1c6ea587efff6ddfef049() { BinDataToListView(); }
+        void TaoSoDiaChinh() { Execute(); }
+        void NapDanhSachToBanDo() { BinDataToListView(); }
         void RefreshToBanDo() { BinDataToListView(); }
         string[] laytiepTheoOquyenSD(string maCSD) { return fGetTenNguoiSuDung(maCSD); }
         string tieuDeNhanThan(bool bGioiTinh) { return fLoaiQuanHe(bGioiTinh); }
@@ -245,7 +245,7 @@ namespace LIS
                                     // When this box is checked, the decimal point is written as a
                                     // comma, so "12.3" becomes "12,3". The unit text from the
                                     // field is added after the number.
-                                    if (cc87785250b3f67d90234bdd997db55bb.Checked)
+                                    if (chkDungDauPhay.Checked)
                                     {
                                         if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                                     }
@@ -286,7 +286,7 @@ namespace LIS
                         if (mGop)
                         {                           
                             str = string.Format("{0:0.0}", mDT);
-                            if (cc87785250b3f67d90234bdd997db55bb.Checked)
+                            if (chkDungDauPhay.Checked)
                             {                                 
                                 mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                             }
@@ -367,7 +367,7 @@ namespace LIS
                                     }
                                     
                                     mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
-                                    if (cc87785250b3f67d90234bdd997db55bb.Checked)
+                                    if (chkDungDauPhay.Checked)
                                     {
                                         if (mHanSuDung != "") mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                                     }
@@ -416,7 +416,7 @@ namespace LIS
                             }
                             mHanSuDung = mHanSuDung + mLD + ": " + mHSD;
                             str = string.Format("{0:0.0}", mDT);
-                            if (cc87785250b3f67d90234bdd997db55bb.Checked)
+                            if (chkDungDauPhay.Checked)
                                 mHanSuDung = mHanSuDung + " (" + str.Replace(".", ",") + strDonViDienTich + ")";
                             else
                                 mHanSuDung = mHanSuDung + " (" + str + strDonViDienTich + ")";
@@ -461,13 +461,13 @@ namespace LIS
         }
         private void cmdCreateSo_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             int mSoTo = 0, mTuThua = 0, mDenThua = 0;
             // When the text does not parse, TryParse leaves the value at 0. A blank or non-numeric
             // map sheet number is therefore caught by the check that follows.
             bool bSoTo = int.TryParse(txtSoTo.Text, out mSoTo);
-            bool bSoThua = int.TryParse(c7df777321c0fb204483d1da311ed376d.Text, out mTuThua);
-            bool bDenThua = int.TryParse(c00b32d0e44409f2c1679a0710febff1d.Text, out mDenThua);
+            bool bSoThua = int.TryParse(txtTuThua.Text, out mTuThua);
+            bool bDenThua = int.TryParse(txtDenThua.Text, out mDenThua);
             if (mSoTo == 0)
             {
                 DialogResult rs = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !" , GlobalDefining.messCaption) ;
@@ -475,7 +475,7 @@ namespace LIS
             }
             // The range is only checked when "to parcel" has text. A blank "to" field is handled
             // below as a single parcel.
-            if (mTuThua > mDenThua && c00b32d0e44409f2c1679a0710febff1d.Text.Trim() != "")
+            if (mTuThua > mDenThua && txtDenThua.Text.Trim() != "")
             {
                 DialogResult rs = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
                 return;
@@ -490,7 +490,7 @@ namespace LIS
                 // map sheet is deleted for this commune.
                 if (mTuThua != 0)
                 {
-                    if (c00b32d0e44409f2c1679a0710febff1d.Text.Trim() == "") mDenThua = mTuThua;
+                    if (txtDenThua.Text.Trim() == "") mDenThua = mTuThua;
                     for (int so = mTuThua; so <= mDenThua; so++)
                     {
                         c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua = " + so + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa)+ "'";
@@ -523,13 +523,13 @@ namespace LIS
             // read, is rebuilt before the two steps run, and it is dropped only after they finish.
             // Errors during the delete are ignored, so the rebuild still runs.
             create_tblMDSD();
-            ce06d14135b74ecd5355133d05c921228();
-            cf080c6d7c6e1c6ea587efff6ddfef049();
+            TaoSoDiaChinh();
+            NapDanhSachToBanDo();
             drop_tblMDSD();
             // The progress bar is reset and hidden only when the steps return normally. An
             // exception from them leaves it showing.
-            c01ae082b3568a4efd730726a776ad768.Value = 0;
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Value = 0;
+            prbThucHien.Visible = false;
             DialogResult rs1 = MessageBox.Show("Đã tạo xong thông tin sổ địa chính điện tử !", GlobalDefining.messCaption);
         }
 
@@ -764,16 +764,16 @@ namespace LIS
         {
             string strGT = "bà";
             string strAnd = "và";
-            if (!c46ffd5556fdca422fb9f4ce7fbe94a75.Checked) strAnd = "Và";
+            if (!chkMauSo1.Checked) strAnd = "Và";
             if (pGioiTinh)
             {
-                if (c5fcef9eb1e162bac1d706e8d6d3e1c37.Checked)
+                if (optXungVoChong.Checked)
                 {
                     strGT = "vợ";
                 }
                 else
                 {
-                    if (cf21fa7e1b162b6fc3ee4c3fd70bd799e.Checked)
+                    if (optXungVoLaBa.Checked)
                         strGT = "vợ là bà";
                     else
 
@@ -782,13 +782,13 @@ namespace LIS
             }
             else
             {
-                if (c5fcef9eb1e162bac1d706e8d6d3e1c37.Checked)
+                if (optXungVoChong.Checked)
                 {
                     strGT = "chồng";
                 }
                 else
                 {
-                    if (cf21fa7e1b162b6fc3ee4c3fd70bd799e.Checked)
+                    if (optXungVoLaBa.Checked)
                         strGT = "chồng là ông";
                     else
 

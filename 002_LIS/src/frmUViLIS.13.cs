@@ -113,9 +113,9 @@ namespace LIS
                     if (c131b3fb092cfcf1c1db735943ed134da > 1000)
                     {
                         c131b3fb092cfcf1c1db735943ed134da = 0;
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
-                    c01ae082b3568a4efd730726a776ad768.PerformStep();
+                    prbThucHien.PerformStep();
                 }
             }
         }
@@ -198,9 +198,9 @@ namespace LIS
                         if (c131b3fb092cfcf1c1db735943ed134da > 1000)
                         {
                             c131b3fb092cfcf1c1db735943ed134da = 0;
-                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            prbThucHien.Value = 0;
                         }
-                        c01ae082b3568a4efd730726a776ad768.PerformStep();
+                        prbThucHien.PerformStep();
                     }
                 }
             }
@@ -246,9 +246,9 @@ namespace LIS
                     if (c131b3fb092cfcf1c1db735943ed134da > 1000)
                     {
                         c131b3fb092cfcf1c1db735943ed134da = 0;
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
-                    c01ae082b3568a4efd730726a776ad768.PerformStep();
+                    prbThucHien.PerformStep();
                 }
             }
             // This runs over the whole ThuaDat table, not only the current commune, and fills
@@ -264,7 +264,7 @@ namespace LIS
         /// <param name="e"></param>
         private void btnChange_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             // The connection is opened here and closed only at the end of the method, so an
             // exception in between leaves it open.
             cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
@@ -317,7 +317,7 @@ namespace LIS
 
             DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             c4c5f5beedd56db5104481dfe001b42f0.Close();
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Visible = false;
         }
 
         private void UpdateThuaDatSacTinhMDSD()
@@ -358,16 +358,16 @@ namespace LIS
                     if (c131b3fb092cfcf1c1db735943ed134da > 1000)
                     {
                         c131b3fb092cfcf1c1db735943ed134da = 0;
-                        c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        prbThucHien.Value = 0;
                     }
-                    c01ae082b3568a4efd730726a776ad768.PerformStep();
+                    prbThucHien.PerformStep();
                 }
             }
         }
 
         private void btnChange_Click_1(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
             c4c5f5beedd56db5104481dfe001b42f0 = new SqlConnection(cd83fd51857eb52b77ff446525156edfa);
             c4c5f5beedd56db5104481dfe001b42f0.Open();
@@ -417,7 +417,7 @@ namespace LIS
 
             DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             c4c5f5beedd56db5104481dfe001b42f0.Close();
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Visible = false;
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace LIS
 
         private void btnChuanVML_Click(object sender, EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
 
             cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
             c4c5f5beedd56db5104481dfe001b42f0 = new SqlConnection(cd83fd51857eb52b77ff446525156edfa);
@@ -463,10 +463,10 @@ namespace LIS
 
             // The bar is reset to zero before the message, so it does not keep a partial value for
             // the next run.
-            c01ae082b3568a4efd730726a776ad768.Value = 0;
+            prbThucHien.Value = 0;
             DialogResult result = MessageBox.Show("Đã cập nhật xong thông tin thửa đất vào Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             c4c5f5beedd56db5104481dfe001b42f0.Close();
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Visible = false;
         }
     }
 }

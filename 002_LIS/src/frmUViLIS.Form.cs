@@ -115,7 +115,7 @@ namespace LIS
         private DataSet ce1d1e28861b8cc5d04ebe390efecff3c => _mDataSetLocalSql;
         private ProgressBar progBarSoLieu => progressBar1;
         private ProgressBar ProgressBar1 => progressBar1;
-        private ProgressBar c01ae082b3568a4efd730726a776ad768 => progressBar1;
+        private ProgressBar prbThucHien => progressBar1;
         private TextBox txDbName => txtMaXa;
         private TextBox txtTBD => txtMaXa;
         private TextBox cf184e90e3cc092f57e2eb4dc3961b12c => txtMaXa;

@@ -68,13 +68,13 @@ namespace LIS
 
                         // The bar goes back to zero once it is above 999, so long runs keep moving
                         // instead of staying full.
-                        if (c01ae082b3568a4efd730726a776ad768.Value > 999)
+                        if (prbThucHien.Value > 999)
                         {
-                            c01ae082b3568a4efd730726a776ad768.Value = 0;
+                            prbThucHien.Value = 0;
                         }
                         else
                         {
-                            c01ae082b3568a4efd730726a776ad768.PerformStep();
+                            prbThucHien.PerformStep();
                         }
                     }
                 }
@@ -107,13 +107,13 @@ namespace LIS
                             l++;
                             oProcessDB.DoSQL(strUpdate);
 
-                            if (c01ae082b3568a4efd730726a776ad768.Value > 999)
+                            if (prbThucHien.Value > 999)
                             {
-                                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                prbThucHien.Value = 0;
                             }
                             else
                             {
-                                c01ae082b3568a4efd730726a776ad768.PerformStep();
+                                prbThucHien.PerformStep();
                             }
                         }
                     }
@@ -143,13 +143,13 @@ namespace LIS
                             l++;
                             bool b3 = oProcessDB.DoSQL(strUpdate);
 
-                            if (c01ae082b3568a4efd730726a776ad768.Value > 999)
+                            if (prbThucHien.Value > 999)
                             {
-                                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                prbThucHien.Value = 0;
                             }
                             else
                             {
-                                c01ae082b3568a4efd730726a776ad768.PerformStep();
+                                prbThucHien.PerformStep();
                             }
                         }
                     }
@@ -181,13 +181,13 @@ namespace LIS
                             l++;
 
                             // This phase resets the bar after 99.
-                            if (c01ae082b3568a4efd730726a776ad768.Value > 99)
+                            if (prbThucHien.Value > 99)
                             {
-                                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                                prbThucHien.Value = 0;
                             }
                             else
                             {
-                                c01ae082b3568a4efd730726a776ad768.PerformStep();
+                                prbThucHien.PerformStep();
                             }
                         }
                     }
@@ -488,9 +488,9 @@ namespace LIS
                     this.c131b3fb092cfcf1c1db735943ed134da++;
                     if (this.c131b3fb092cfcf1c1db735943ed134da > 1000)
                     {
-                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.prbThucHien.Value = 0;
                     }
-                    c01ae082b3568a4efd730726a776ad768.PerformStep();
+                    prbThucHien.PerformStep();
                 }
             }
             
@@ -505,7 +505,7 @@ namespace LIS
         {
             if (System.Windows.Forms.MessageBox.Show("Bạn muốn xóa hồ sơ quét không?\nNếu bạn xoá thì các file hồ sơ quét vẫn còn nhưng dữ liệu hồ sơ quét của ViLIS sẽ mất! ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
-                c01ae082b3568a4efd730726a776ad768.Visible = true;
+                prbThucHien.Visible = true;
                 cd83fd51857eb52b77ff446525156edfa = GetConnectString();
                 mdbConnectString();
                 try
@@ -532,7 +532,7 @@ namespace LIS
                     bool b2 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
                     c3a5284bda04829d1197efa2211707da5 = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
                     bool b4 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
-                    c01ae082b3568a4efd730726a776ad768.Value = 0;
+                    prbThucHien.Value = 0;
                     DialogResult myResult = System.Windows.Forms.MessageBox.Show("Đã xóa thông tin Hồ sơ quét Vilis.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     c4c5f5beedd56db5104481dfe001b42f0.Close();
                 }
@@ -540,7 +540,7 @@ namespace LIS
                 {
                     DialogResult myResult = System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                c01ae082b3568a4efd730726a776ad768.Visible = false;
+                prbThucHien.Visible = false;
             }
         }
         /// <summary>
@@ -549,7 +549,7 @@ namespace LIS
         /// </summary>
         private void cmdExp_Click(System.Object sender, System.EventArgs e)
         {
-            c01ae082b3568a4efd730726a776ad768.Visible = true;
+            prbThucHien.Visible = true;
             cd83fd51857eb52b77ff446525156edfa = GetConnectString();
             try
             {
@@ -586,7 +586,7 @@ namespace LIS
                     cnHoSoQuet91();
                 }
                 
-                c01ae082b3568a4efd730726a776ad768.Value = 0;
+                prbThucHien.Value = 0;
                 DialogResult myResult = System.Windows.Forms.MessageBox.Show("Đã chuyển xong thông tin Hồ sơ quét sang Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 c4c5f5beedd56db5104481dfe001b42f0.Close();
             }
@@ -594,7 +594,7 @@ namespace LIS
             {
                 DialogResult myResult = System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            c01ae082b3568a4efd730726a776ad768.Visible = false;
+            prbThucHien.Visible = false;
         }
 
 		/// <summary>
@@ -627,9 +627,9 @@ namespace LIS
                     this.c131b3fb092cfcf1c1db735943ed134da++;
                     if (this.c131b3fb092cfcf1c1db735943ed134da > 1000)
                     {
-                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.c01ae082b3568a4efd730726a776ad768.Value = 0;
+                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.prbThucHien.Value = 0;
                     }
-                    c01ae082b3568a4efd730726a776ad768.PerformStep();
+                    prbThucHien.PerformStep();
                 }
             }
             try

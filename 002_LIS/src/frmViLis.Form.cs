@@ -112,7 +112,7 @@ namespace LIS
         private ProgressBar Process => progress;
         private ProgressBar prb => progress;
         private ProgressBar prbProgess => progress;
-        private ProgressBar c01ae082b3568a4efd730726a776ad768 => progress;
+        private ProgressBar prbThucHien => progress;
         private TextBox txtMaXaNguon => txtMaXa;
         private TextBox cf184e90e3cc092f57e2eb4dc3961b12c => txtMaXa;
         private TextBox cboCommuneCode => txtMaXa;

@@ -216,11 +216,11 @@ namespace LIS
         /// </summary>
         private void radMvList_CheckedChanged(object sender, EventArgs e)
         {
-            if (c46ffd5556fdca422fb9f4ce7fbe94a75.Checked)
+            if (chkMauSo1.Checked)
             {
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c05b015157e9494473b09db718da46041.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo3.Checked = false;
+                chkTheoMau4.Checked = false;
             }
             else
             {
@@ -229,16 +229,16 @@ namespace LIS
         }
         /// <summary>
         /// Besides clearing the other three boxes, this one forces
-        /// cf2ea82ca80e86f4b4ca37419a3582d98 on.
+        /// optKhongTachHangMucDichKep on.
         /// </summary>
         private void cbMvTungCS_CheckedChanged(object sender, EventArgs e)
         {
-            if (cf0bdae01c7645d2932b44d9d29967afc.Checked)
+            if (chkMauSo2.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
-                c05b015157e9494473b09db718da46041.Checked = false;
-                cf2ea82ca80e86f4b4ca37419a3582d98.Checked = true;
+                chkMauSo1.Checked = false;
+                chkMauSo3.Checked = false;
+                chkTheoMau4.Checked = false;
+                optKhongTachHangMucDichKep.Checked = true;
             }
             else
             {
@@ -251,11 +251,11 @@ namespace LIS
         /// </summary>
         private void cbMvHTIN1_CheckedChanged(object sender, EventArgs e)
         {
-            if (cd810443c645a6bb73449119a98c54a0f.Checked)
+            if (chkMauSo3.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                c05b015157e9494473b09db718da46041.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo2.Checked = false;
+                chkTheoMau4.Checked = false;
             }
             else
             {
@@ -267,19 +267,19 @@ namespace LIS
         /// </summary>
         private void cbMvMucDich_CheckedChanged(object sender, EventArgs e)
         {
-            if (c05b015157e9494473b09db718da46041.Checked)
+            if (chkTheoMau4.Checked)
             {
-                c46ffd5556fdca422fb9f4ce7fbe94a75.Checked = false;
-                cf0bdae01c7645d2932b44d9d29967afc.Checked = false;
-                cd810443c645a6bb73449119a98c54a0f.Checked = false;
+                chkMauSo1.Checked = false;
+                chkMauSo2.Checked = false;
+                chkMauSo3.Checked = false;
             }
         }
         protected override void Dispose(bool disposing)
         {
             // The disposing flag guards against touching managed objects during finalization.
-            if (disposing && c2ec45463361423f911fe5df355437339 != null)
+            if (disposing && componentContainer != null)
             {
-                c2ec45463361423f911fe5df355437339.Dispose();
+                componentContainer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -18,9 +18,9 @@ namespace LIS
         private PictureBox pictureBox1;
         private LIS.Components.MyXPButton cmdThucHien;
         private Panel panel1;
-        private Label lblTenTinh => c6728f14b188665205d03624491eeb54f;
+        private Label lblTenTinh => lblTieuDeForm;
         private FolderBrowserDialog folderBrowserDialog;
-        private ProgressBar pbrLoadProfile => c01ae082b3568a4efd730726a776ad768;
+        private ProgressBar pbrLoadProfile => prbThucHien;
         private LIS.Components.MyXPButton cmdSelectLocal;
         private RadioButton rdo1Sheet;
         private RadioButton rdo2Sheets = new RadioButton();

@@ -14,18 +14,18 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "";
             // The combo text must match this fixed text exactly; any other text, even one
             // differing only in spacing inside, is used as a hamlet filter.
-            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                c3a5284bda04829d1197efa2211707da5 = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'","''");
+            if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                c3a5284bda04829d1197efa2211707da5 = cboThon.Text.Trim().Replace("'","''");
             LoadPhe(c3a5284bda04829d1197efa2211707da5);
         }
 
         private void ctlChuyenSangDanhSachXETDUYET_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            for (int i = 0; i < lvwDanhSachBanDau.Items.Count; i += 1)
             {
-                if (c563d0572b6d07b5b6f2162b3ed544384.Items[i].Selected)
+                if (lvwDanhSachBanDau.Items[i].Selected)
                 {
-                    ListViewItem oItem = (ListViewItem)c563d0572b6d07b5b6f2162b3ed544384.Items[i];
+                    ListViewItem oItem = (ListViewItem)lvwDanhSachBanDau.Items[i];
                     // Only the first four subitems are copied, so each source row needs at least
                     // four or the indexer throws.
                     ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
@@ -33,45 +33,45 @@ namespace LIS
                     ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
                     ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
 
-                    ListViewItem oit = cdb50271a58be041ed15a4a207601a8dc.Items.Add(newItem);
+                    ListViewItem oit = lvwDanhSachXetDuyet.Items.Add(newItem);
 
                 }
             }
 
             // Removal is a second pass because removing inside the copy loop would shift the
             // indexes it is still reading.
-            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            for (int i = 0; i < lvwDanhSachBanDau.Items.Count; i += 1)
             {
-                if (c563d0572b6d07b5b6f2162b3ed544384.Items[i].Selected)
+                if (lvwDanhSachBanDau.Items[i].Selected)
                 {
-                    c563d0572b6d07b5b6f2162b3ed544384.Items[i].Remove();
+                    lvwDanhSachBanDau.Items[i].Remove();
                     // After Remove the next item slides into index i, so i is stepped back to
                     // check that slot again.
                     i -= 1;
                 }
             }
-            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+            lblSoChuXetDuyet.Text = "Có " + lvwDanhSachXetDuyet.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
         }
 
         private void ctlChuyenSangDanhSachBanDau_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < cdb50271a58be041ed15a4a207601a8dc.Items.Count; i += 1)
+            for (int i = 0; i < lvwDanhSachXetDuyet.Items.Count; i += 1)
             {
-                if (cdb50271a58be041ed15a4a207601a8dc.Items[i].Selected)
+                if (lvwDanhSachXetDuyet.Items[i].Selected)
                 {
-                    ListViewItem oItem = (ListViewItem)cdb50271a58be041ed15a4a207601a8dc.Items[i];
+                    ListViewItem oItem = (ListViewItem)lvwDanhSachXetDuyet.Items[i];
                     ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
                     newItem.SubItems.Add(oItem.SubItems[1].Text);
                     ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
                     ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
-                    c563d0572b6d07b5b6f2162b3ed544384.Items.Add(newItem);
-                    cdb50271a58be041ed15a4a207601a8dc.Items[i].Remove();
+                    lvwDanhSachBanDau.Items.Add(newItem);
+                    lvwDanhSachXetDuyet.Items[i].Remove();
                     // Same step-back as the move loop, since Remove shifts the following items
                     // down.
                     i -= 1;
                 }
             }
-            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+            lblSoChuXetDuyet.Text = "Có " + lvwDanhSachXetDuyet.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
         }
 
         private string TimLanDangKy()
@@ -101,7 +101,7 @@ namespace LIS
         /// </summary>
         private void Hien_cmbLanDK()
         {
-            cc87432d03a1acd2afba517bf618abb07.Items.Clear();
+            cboDotXetDuyet.Items.Clear();
             c3a5284bda04829d1197efa2211707da5 = "Select distinct DotXetDuyet " +
                     "  From ThuaDat " +
                     " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
@@ -113,7 +113,7 @@ namespace LIS
                 {
                     DataRow dr = dt.Rows[i];
                     // Every distinct value is listed, including 0 left by resaving a round.
-                    cc87432d03a1acd2afba517bf618abb07.Items.Add(dr["DotXetDuyet"].ToString());
+                    cboDotXetDuyet.Items.Add(dr["DotXetDuyet"].ToString());
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace LIS
         {
             int lan = 0;
             // Text that is not a number gives round 0, which then clears and writes round 0.
-            int.TryParse(cff6c0f95f4678c967703d110caf90fb9.Text, out lan);
+            int.TryParse(txtSoDotXetDuyet.Text, out lan);
 
 
             
@@ -246,9 +246,9 @@ namespace LIS
 
             // Each row sets the round on every parcel of that Ma_CSD in the commune, not on one
             // parcel.
-            for (int i = 0; i < cdb50271a58be041ed15a4a207601a8dc.Items.Count; i += 1)
+            for (int i = 0; i < lvwDanhSachXetDuyet.Items.Count; i += 1)
             {
-                ListViewItem lvItem = (ListViewItem)cdb50271a58be041ed15a4a207601a8dc.Items[i];
+                ListViewItem lvItem = (ListViewItem)lvwDanhSachXetDuyet.Items[i];
 
                 c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = " + lan
                     + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
@@ -268,7 +268,7 @@ namespace LIS
             this.c3a5284bda04829d1197efa2211707da5 = "";
             int lan = 0;
             // Text that is not a number lists round 0.
-            int.TryParse(cff6c0f95f4678c967703d110caf90fb9.Text, out lan);
+            int.TryParse(txtSoDotXetDuyet.Text, out lan);
             LoadHienThi(lan.ToString());
         }
 
@@ -278,7 +278,7 @@ namespace LIS
         private void ctlXoaDotXD_Click(object sender, System.EventArgs e)
         {
             // A blank combo stops the delete before any confirmation or SQL.
-            if (cc87432d03a1acd2afba517bf618abb07.Text.Trim() != "")
+            if (cboDotXetDuyet.Text.Trim() != "")
             {
                 if (MessageBox.Show("Bạn có đồng ý xóa đợt công khai này không?", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
                 {
@@ -288,16 +288,16 @@ namespace LIS
                         // A cleared round is set to null here but to 0 when a round is resaved, so
                         // both values can mean "no round".
                         sSQL = "Update ThuaDat set DotXetDuyet = null "
-                         + "Where DotXetDuyet = " + (int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL")
+                         + "Where DotXetDuyet = " + (int.TryParse(cboDotXetDuyet.Text.Trim(), out lanXoa) ? lanXoa.ToString() : "NULL")
                          + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                         bool ok = oProcessDB.DoSQL(sSQL);
                         // After the update the approval list, its count label, the pending list
                         // and the round combo are all reset so none shows the deleted round.
-                        cdb50271a58be041ed15a4a207601a8dc.Items.Clear();
-                        c0716844235eca9510c5980560c5294b4.Text = "";
+                        lvwDanhSachXetDuyet.Items.Clear();
+                        lblSoChuXetDuyet.Text = "";
                         LoadPhe("");
-                        cc87432d03a1acd2afba517bf618abb07.Text = "";
+                        cboDotXetDuyet.Text = "";
                         Hien_cmbLanDK();
 
                         DialogResult r = MessageBox.Show("Đã xóa đợt xét duyệt này !", GlobalDefining.messCaption);
@@ -317,27 +317,27 @@ namespace LIS
 
         private void ctlXoatatca_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < c563d0572b6d07b5b6f2162b3ed544384.Items.Count; i += 1)
+            for (int i = 0; i < lvwDanhSachBanDau.Items.Count; i += 1)
             {
                 // Every row is copied before Clear, so the pending list ends empty and the
                 // approval list keeps its earlier rows plus these.
-                ListViewItem oItem = (ListViewItem)c563d0572b6d07b5b6f2162b3ed544384.Items[i];
+                ListViewItem oItem = (ListViewItem)lvwDanhSachBanDau.Items[i];
                 ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
                 ListViewItem.ListViewSubItem lviSubItem1 = newItem.SubItems.Add(oItem.SubItems[1].Text);
                 ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
                 ListViewItem.ListViewSubItem lviSubItem3 = newItem.SubItems.Add(oItem.SubItems[3].Text);
-                ListViewItem oit = cdb50271a58be041ed15a4a207601a8dc.Items.Add(newItem);
+                ListViewItem oit = lvwDanhSachXetDuyet.Items.Add(newItem);
             }
-            c563d0572b6d07b5b6f2162b3ed544384.Items.Clear();
-            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+            lvwDanhSachBanDau.Items.Clear();
+            lblSoChuXetDuyet.Text = "Có " + lvwDanhSachXetDuyet.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
         }
 
         private void ctlLoaiBo_Click(object sender, System.EventArgs e)
         {
             // Only the on-screen list is cleared. Saved rounds in ThuaDat stay until a round is
             // saved or deleted.
-            cdb50271a58be041ed15a4a207601a8dc.Items.Clear();
-            c0716844235eca9510c5980560c5294b4.Text = "Có " + cdb50271a58be041ed15a4a207601a8dc.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
+            lvwDanhSachXetDuyet.Items.Clear();
+            lblSoChuXetDuyet.Text = "Có " + lvwDanhSachXetDuyet.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";
         }
 
         private void ctlTimChuSD_Click(object sender, System.EventArgs e)
@@ -376,8 +376,8 @@ namespace LIS
            {
                c3a5284bda04829d1197efa2211707da5 = "";
                // This comparison uses the untrimmed combo text, unlike the hamlet handlers above.
-               if (c718c035a0db195078b76dad730c521da.Text != "- TÊt c¶ th«n(Êp, khu phè) -")
-                   c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + c718c035a0db195078b76dad730c521da.Text.Replace("'", "''") + "' ";
+               if (cboThon.Text != "- TÊt c¶ th«n(Êp, khu phè) -")
+                   c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + cboThon.Text.Replace("'", "''") + "' ";
            }
            else
            {
@@ -417,7 +417,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                c4b0b31cfea57be2d6b3e76a8ed7591bc.Focus();
+                btnTimChu.Focus();
             }
         }
 
@@ -428,32 +428,32 @@ namespace LIS
         private void ctlLocTheoThon_Changed(object sender, System.EventArgs e)
         {
             string thon = "";
-            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = cboThon.Text.Trim().Replace("'", "''");
             LoadPhe(thon);
         }
 
         private void ctlLocTheoThon2_Changed(object sender, System.EventArgs e)
         {
             string thon = "";
-            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = cboThon.Text.Trim().Replace("'", "''");
             LoadPhe(thon);
         }
 
         private void ctlLocTheoThon3_Changed(object sender, System.EventArgs e)
         {
             string thon = "";
-            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = cboThon.Text.Trim().Replace("'", "''");
             LoadPhe(thon);
         }
 
         private void ctlLocTheoThon4_Changed(object sender, System.EventArgs e)
         {
             string thon = "";
-            if (c718c035a0db195078b76dad730c521da.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                thon = c718c035a0db195078b76dad730c521da.Text.Trim().Replace("'", "''");
+            if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+                thon = cboThon.Text.Trim().Replace("'", "''");
             LoadPhe(thon);
         }
 
@@ -465,7 +465,7 @@ namespace LIS
             c3a5284bda04829d1197efa2211707da5 = "";
             int lan = 0;
             // Reads the round from the combo, while the show button reads it from the text box.
-            int.TryParse(cc87432d03a1acd2afba517bf618abb07.Text, out lan);
+            int.TryParse(cboDotXetDuyet.Text, out lan);
             LoadHienThi(lan.ToString());
         }
 
@@ -476,16 +476,16 @@ namespace LIS
         private string CheckDe65()
         {
             string str = "";
-            if (cda2916cbe8d02ded989985fc56114835.Checked)
+            if (optLoaiCapMoi.Checked)
             {
                 str = "0";
             }
-            else if (cc25d1e77dd7555811618050c61b79637.Checked)
+            else if (optLoaiCapDoi.Checked)
             {
                 str = "1";
          
             }
-            else if (cb5214a24b4f07e1869c1e5adbe158fc8.Checked)
+            else if (optLoaiBienDong.Checked)
             {
                 str = "2";
             }

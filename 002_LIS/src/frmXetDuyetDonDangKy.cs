@@ -128,24 +128,24 @@ namespace LIS
         Microsoft.Office.Interop.Word.Application m_objWord;
         Microsoft.Office.Interop.Word.Document m_objDoc, oDoc;
         object Nothing = System.Reflection.Missing.Value, readOnly = false, oFalse = false;
-        System.Windows.Forms.ListView c563d0572b6d07b5b6f2162b3ed544384 { get { return lvwCSD1; } }
-        System.Windows.Forms.ListView cdb50271a58be041ed15a4a207601a8dc { get { return lvwCSD2; } }
-        System.Windows.Forms.Label c0716844235eca9510c5980560c5294b4 { get { return lbChuSDXetDuyet; } }
-        System.Windows.Forms.ComboBox c718c035a0db195078b76dad730c521da { get { return cboChonDiaDanh; } }
-        System.Windows.Forms.ComboBox cc87432d03a1acd2afba517bf618abb07 { get { return cboDotCongKhai; } }
+        System.Windows.Forms.ListView lvwDanhSachBanDau { get { return lvwCSD1; } }
+        System.Windows.Forms.ListView lvwDanhSachXetDuyet { get { return lvwCSD2; } }
+        System.Windows.Forms.Label lblSoChuXetDuyet { get { return lbChuSDXetDuyet; } }
+        System.Windows.Forms.ComboBox cboThon { get { return cboChonDiaDanh; } }
+        System.Windows.Forms.ComboBox cboDotXetDuyet { get { return cboDotCongKhai; } }
         System.Windows.Forms.ComboBox cmbDotXetDuyet { get { return cboDotCongKhai; } }
         System.Windows.Forms.ComboBox txtBBXD { get { return cboDotCongKhai; } }
         System.Windows.Forms.ComboBox txtLanXetDuyet { get { return cboDotCongKhai; } }
         System.Windows.Forms.ComboBox cboTienTo { get { return cboDotCongKhai; } }
-        System.Windows.Forms.TextBox cff6c0f95f4678c967703d110caf90fb9 { get { return txtDotXetDuyet; } }
+        System.Windows.Forms.TextBox txtSoDotXetDuyet { get { return txtDotXetDuyet; } }
         System.Windows.Forms.TextBox txtTimHo { get { return txtTHo; } }
         System.Windows.Forms.TextBox txtTimTen { get { return txtTTen; } }
         System.Windows.Forms.TextBox txtTimToBD { get { return txtTToBD; } }
         System.Windows.Forms.TextBox txtTimThuaSo { get { return txtTThuaSo; } }
-        LIS.Components.MyXPButton c4b0b31cfea57be2d6b3e76a8ed7591bc { get { return btnTimKiem; } }
-        System.Windows.Forms.RadioButton cda2916cbe8d02ded989985fc56114835 { get { return optCapMoi; } }
-        System.Windows.Forms.RadioButton cc25d1e77dd7555811618050c61b79637 { get { return optCapDoi; } }
-        System.Windows.Forms.RadioButton cb5214a24b4f07e1869c1e5adbe158fc8 { get { return optBienDong; } }
+        LIS.Components.MyXPButton btnTimChu { get { return btnTimKiem; } }
+        System.Windows.Forms.RadioButton optLoaiCapMoi { get { return optCapMoi; } }
+        System.Windows.Forms.RadioButton optLoaiCapDoi { get { return optCapDoi; } }
+        System.Windows.Forms.RadioButton optLoaiBienDong { get { return optBienDong; } }
         System.Windows.Forms.RadioButton chkLoaiGiayMoi { get { return optCapDoi; } }
         System.Windows.Forms.RadioButton chkLoaiBienDong { get { return optBienDong; } }
         System.Windows.Forms.RadioButton optThuTuTatCa { get { return optTatCa; } }

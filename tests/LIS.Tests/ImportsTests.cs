@@ -262,7 +262,7 @@ namespace LIS.Tests
             string glis = Ui.Out("99999", "99999-GLis.xml");
             var f = Ui.Open(frmGMLXML.JustOnly);
             Ui.Get<TextBox>(f, "textBox1").Text = "5";
-            Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
+            Ui.Click(f, "btnChuyenXml_Click");
             Assert.Contains("<dienTich>250</dienTich>", File.ReadAllText(file));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "99999-6-1.xml")));
             new System.Xml.XmlDocument().Load(file);
@@ -280,7 +280,7 @@ namespace LIS.Tests
             string file = Ui.Out("99999", "99999XML", "99999-5-10.xml");
             var f = Ui.Open(frmGMLXML.JustOnly);
             Ui.Get<TextBox>(f, "textBox1").Text = "5";
-            Ui.Click(f, "cba9e8ec98ddd805dfe2a6edacdfcd30d");
+            Ui.Click(f, "btnChuyenXml_Click");
             var xml = new System.Xml.XmlDocument();
             xml.Load(file);
             Assert.Equal("Ấp 1 & 2", xml.SelectSingleNode("//DC_CaNhan/diaChi").InnerText);

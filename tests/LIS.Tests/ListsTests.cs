@@ -277,8 +277,8 @@ namespace LIS.Tests
         public void ChangeRequestListIsWritten()
         {
             frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
-            Lists.Check(f, "cfe671642a9158fa884a58615e87c6a54", true);
-            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", false);
+            Lists.Check(f, "chkMauSo4", true);
+            Lists.Check(f, "optDoiTuongHoGiaDinh", false);
             Ui.Click(f, "btnProcess_Click");
             Lists.Written(Lists.Xa + "DSTCCapDoiBienDong4.xls", "Công ty Thử");
         }
@@ -295,13 +295,13 @@ namespace LIS.Tests
             TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, DN) Values ('88888', '1', '1', 'Phạm', 'Trùng', True)");
             CommaCulture(() =>
             {
-                string[] boxes = { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" };
+                string[] boxes = { "chkMauSo1", "chkMauSo4", "chkMauSo3", "chkMauSo6", "chkMauSo2" };
                 foreach (var (box, file) in new[] { (boxes[0], "DSDeNghiCapDoiBienDong.xls"), (boxes[4], "DSDeNghiCapDoiBienDong2.xls"),
                     (boxes[2], "DSDeNghiCapDoiBienDong3.xls"), (boxes[3], "DSDeNghiCapDoiBienDong6.xls"), ("", "DSDangKyCapDoiGCN5.xls") })
                 {
                     frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
                     foreach (string b in boxes) Lists.Check(f, b, b == box);
-                    Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+                    Lists.Check(f, "optDoiTuongHoGiaDinh", true);
                     Ui.Click(f, "btnProcess_Click");
                     string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + file));
                     new System.Xml.XmlDocument().LoadXml(list);
@@ -321,9 +321,9 @@ namespace LIS.Tests
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichTho = Null Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
             TestDb.Sql("Update ChuSD Set [HO_TEN(V/C)] = 'Lê Thị Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
-            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
-                Lists.Check(f, b, b == "cd810443c645a6bb73449119a98c54a0f");
-            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            foreach (string b in new[] { "chkMauSo1", "chkMauSo4", "chkMauSo3", "chkMauSo6", "chkMauSo2" })
+                Lists.Check(f, b, b == "chkMauSo3");
+            Lists.Check(f, "optDoiTuongHoGiaDinh", true);
             Ui.Click(f, "btnProcess_Click");
             Lists.Written(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls", "Lê Thị Bình");
             Assert.DoesNotContain("<Data ss:Type='Number'></Data>", System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong3.xls")));
@@ -336,9 +336,9 @@ namespace LIS.Tests
         {
             TestDb.Sql("Update ThuaDat Set LoaiDon = 1, DienTichCu = Null, DienTichThoCu = 120, MDSDCu = 'LUC' Where Ma_Xa = '99999' and Ma_CSD = '1' and Ma_Thua = 1");
             frmDanhSachDeNghiCapDoiBienDong f = Ui.Open<frmDanhSachDeNghiCapDoiBienDong>();
-            foreach (string b in new[] { "c46ffd5556fdca422fb9f4ce7fbe94a75", "cfe671642a9158fa884a58615e87c6a54", "cd810443c645a6bb73449119a98c54a0f", "cd83db72dd6158bd6821188f14039d236", "cf0bdae01c7645d2932b44d9d29967afc" })
-                Lists.Check(f, b, b == "cd83db72dd6158bd6821188f14039d236");
-            Lists.Check(f, "cdb582b821d6b8964146131485e7b4567", true);
+            foreach (string b in new[] { "chkMauSo1", "chkMauSo4", "chkMauSo3", "chkMauSo6", "chkMauSo2" })
+                Lists.Check(f, b, b == "chkMauSo6");
+            Lists.Check(f, "optDoiTuongHoGiaDinh", true);
             Ui.Click(f, "btnProcess_Click");
             string list = System.IO.File.ReadAllText(Lists.File(Lists.Xa + "DSDeNghiCapDoiBienDong6.xls"));
             Assert.DoesNotContain("<Data ss:Type='Number'></Data>", list);

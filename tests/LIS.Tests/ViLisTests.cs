@@ -221,7 +221,7 @@ namespace LIS.Tests
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, MSLoaiGCN) Values ('99999', '1', 3, 7, 250, 'ONT', 11)");
             string file = Ui.Out("99999", "99999ViLis.xls");
             Open(typeof(frmViLisExcel));
-            Click("c94be6f0c08a8abb64f4816912da0bbbb");
+            Click("btnChuyenViLisExcel");
             Assert.Contains("Nguyễn", File.ReadAllText(file));
             Assert.Contains("<Cell ss:StyleID='s81'><Data ss:Type='Number'>250</Data>", File.ReadAllText(file));
         }
