@@ -326,48 +326,48 @@ namespace LIS
             _nDientich = Math.Round(_nDientich, 1);
             if (_nDientich > 0)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat,  MucDichSuDungGCN, ";
-                c3a5284bda04829d1197efa2211707da5 += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
-                c3a5284bda04829d1197efa2211707da5 += "'" + GlobalDefining.strMaXa + "', '" + sMaCSD + "', " + _nDientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                c3a5284bda04829d1197efa2211707da5 += " , " + p_sSHBD + ", " + p_sMaThua;
+                strQuery = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat,  MucDichSuDungGCN, ";
+                strQuery += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
+                strQuery += "'" + GlobalDefining.strMaXa + "', '" + sMaCSD + "', " + _nDientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                strQuery += " , " + p_sSHBD + ", " + p_sMaThua;
                 //
                 if (p_sMDSD != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD + "', '" + MaLoaidatChu(p_sMDSD) + "' ";
+                    strQuery += ", '" + p_sMDSD + "', '" + MaLoaidatChu(p_sMDSD) + "' ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", 'BCS', '55' ";
+                    strQuery += ", 'BCS', '55' ";
                 //
                 if (p_sMDSD_GCN != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_GCN.Replace("'", "''") + "' ";
+                    strQuery += ", '" + p_sMDSD_GCN.Replace("'", "''") + "' ";
                 else if (p_sMDSD != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + MaMucDichChinhTheoGCN(p_sMDSD) + "' ";
+                    strQuery += ", '" + MaMucDichChinhTheoGCN(p_sMDSD) + "' ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", 'BCS' ";
+                    strQuery += ", 'BCS' ";
                 //
                 if (p_sMDSD_QH != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_QH.Replace("'", "''") + "' ";
+                    strQuery += ", '" + p_sMDSD_QH.Replace("'", "''") + "' ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", null ";
+                    strQuery += ", null ";
                 //
                 if (p_sMDSD_CT != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sMDSD_CT.Replace("'", "''") + "' ";
+                    strQuery += ", '" + p_sMDSD_CT.Replace("'", "''") + "' ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", null ";
+                    strQuery += ", null ";
                 //
                 if (p_sHanSD != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sHanSD.Replace("'", "''") + "' ";
+                    strQuery += ", '" + p_sHanSD.Replace("'", "''") + "' ";
                 else if (p_sMDSD != "ONT" && p_sMDSD != "ODT")
-                    c3a5284bda04829d1197efa2211707da5 += ", null ";
+                    strQuery += ", null ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", 'Lâu dài' ";
+                    strQuery += ", 'Lâu dài' ";
                 //
                 if (p_sNguonGoc != "")
-                    c3a5284bda04829d1197efa2211707da5 += ", '" + p_sNguonGoc.Replace("'", "''") + "' ";
+                    strQuery += ", '" + p_sNguonGoc.Replace("'", "''") + "' ";
                 else
-                    c3a5284bda04829d1197efa2211707da5 += ", 'CNQ-KTT' ";
+                    strQuery += ", 'CNQ-KTT' ";
                 //
-                c3a5284bda04829d1197efa2211707da5 += ",  " + p_bChinhCu.ToString();
-                c3a5284bda04829d1197efa2211707da5 += ", " + p_bThuaChinh.ToString() + ")";
-                bool _bResult = this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery += ",  " + p_bChinhCu.ToString();
+                strQuery += ", " + p_bThuaChinh.ToString() + ")";
+                bool _bResult = this.oProcessDB.DoSQL(strQuery);
             }
         }
         
@@ -396,19 +396,19 @@ namespace LIS
             {
                 _nDientichMD1 = _nDientich - _nDientichOld;
                 txtDienTich2.Text = _nDientichMD1.ToString();
-                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + _nDientichMD1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + txtMSMucDich2.Text;
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                bool _bResult = this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "update MucDichSuDung set DienTich = " + _nDientichMD1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + txtMSMucDich2.Text;
+                strQuery = strQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                bool _bResult = this.oProcessDB.DoSQL(strQuery);
                 //    
-                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + txtMucDich1.Text.Replace("'", "''") + "+" + cboMucDich2.Text.Replace("'", "''") + "' ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                _bResult = this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Update ThuaDat set Ma_MDSD = '" + txtMucDich1.Text.Replace("'", "''") + "+" + cboMucDich2.Text.Replace("'", "''") + "' ";
+                strQuery = strQuery + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                strQuery = strQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                _bResult = this.oProcessDB.DoSQL(strQuery);
             }
             //
-            c3a5284bda04829d1197efa2211707da5 = "Delete from MucDichSuDung Where MSMucDichSuDung = " + txtMSMucDich3.Text;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-            this.oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Delete from MucDichSuDung Where MSMucDichSuDung = " + txtMSMucDich3.Text;
+            strQuery = strQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+            this.oProcessDB.DoSQL(strQuery);
             Show_MDSD();
         }
 

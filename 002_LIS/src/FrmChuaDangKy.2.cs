@@ -214,17 +214,17 @@ namespace LIS
     {
       ResetChuSuDung();
       Button button = (Button)sender;
-      this.c3a5284bda04829d1197efa2211707da5 = button.Text;
-      if (c3a5284bda04829d1197efa2211707da5.Length > 1)
+      this.strQuery = button.Text;
+      if (strQuery.Length > 1)
       {
-        this.c3a5284bda04829d1197efa2211707da5 = "";
+        this.strQuery = "";
         if (cboThon.Text != "- Tất cả thôn(ấp, khu phố) -")
-          this.c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + SqlText(cboThon.Text) + "' ";
+          this.strQuery = " and  Dia_DanhO = '" + SqlText(cboThon.Text) + "' ";
       }
       else
-        this.c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + SqlText(c3a5284bda04829d1197efa2211707da5) + "%' and Ma_DTSD = '1' ";
+        this.strQuery = "  and Trim(Ten_CSD) Like '" + SqlText(strQuery) + "%' and Ma_DTSD = '1' ";
 
-      FillListView(c3a5284bda04829d1197efa2211707da5, "", "");
+      FillListView(strQuery, "", "");
     }
 
     /// <summary>
@@ -235,10 +235,10 @@ namespace LIS
     {
       ResetChuSuDung();
       Button button = (Button)sender;
-      c3a5284bda04829d1197efa2211707da5 = button.Text.Trim();
+      strQuery = button.Text.Trim();
       string ownerType = "";
 
-      switch (c3a5284bda04829d1197efa2211707da5)
+      switch (strQuery)
       {
         case "TCN":
           ownerType = "3";
@@ -281,7 +281,7 @@ namespace LIS
     /// </summary>
     void btnTimKiem_Click(object sender, EventArgs e)
     {
-      c3a5284bda04829d1197efa2211707da5 = "";
+      strQuery = "";
       string parcelFilter = "";
       if (txtTimHo.Text.Trim() == string.Empty &&
           txtTimTen.Text.Trim() == string.Empty &&
@@ -297,10 +297,10 @@ namespace LIS
       {
         ResetChuSuDung();
         if (txtTimHo.Text.Trim() != string.Empty)
-          c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + SqlText(txtTimHo.Text.Trim()) + "%' ";
+          strQuery = strQuery + " and  trim(Ho_CSD) Like '" + SqlText(txtTimHo.Text.Trim()) + "%' ";
 
         if (txtTimTen.Text.Trim() != string.Empty)
-          c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + SqlText(txtTimTen.Text.Trim()) + "%' ";
+          strQuery = strQuery + " and  trim(Ten_CSD) Like '" + SqlText(txtTimTen.Text.Trim()) + "%' ";
 
         // SH_BD and Ma_Thua are compared as numbers, so their text goes through SqlNumber. The
         // other parcel fields are compared as quoted text.
@@ -315,7 +315,7 @@ namespace LIS
         if (txtTimSoPhatHanh.Text.Trim() != string.Empty)
           parcelFilter = parcelFilter + " and  SoPhatHanhGCN = '" + SqlText(txtTimSoPhatHanh.Text.Trim()) + "'  ";
 
-        FillListView(c3a5284bda04829d1197efa2211707da5, parcelFilter, "");
+        FillListView(strQuery, parcelFilter, "");
       }
     }
 
@@ -418,10 +418,10 @@ namespace LIS
     /// </summary>
     void UpdateDangKy(bool registered, string ownerId)
     {
-      c3a5284bda04829d1197efa2211707da5 = "Update DangKy set DangKy = " + registered.ToString() +
+      strQuery = "Update DangKy set DangKy = " + registered.ToString() +
           " Where MSChu = '" + SqlText(ownerId) + "' and MSXa = '" + Components.GlobalDefining.strMaXa + "'";
 
-      bool done = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+      bool done = oProcessDB.DoSQL(strQuery);
     }
     /// <summary>
     /// Sets the flag on every parcel of the owner within the current commune. The result of the
@@ -429,10 +429,10 @@ namespace LIS
     /// </summary>
     void UpdateDataThuaDat(bool registered, string ownerId)
     {
-      c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DaDangKy = " + registered.ToString() +
+      strQuery = "Update ThuaDat set DaDangKy = " + registered.ToString() +
           " Where Ma_CSD = '" + SqlText(ownerId) + "' and Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'";
 
-      oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+      oProcessDB.DoSQL(strQuery);
     }
     /// <summary>
     /// Names are only checked when the id box holds a value. Whether the save succeeds or fails,

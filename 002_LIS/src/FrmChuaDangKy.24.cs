@@ -173,8 +173,8 @@ namespace LIS
         private string get_loai_dat(string MDSuDungGCN)
         {
             string tra_ve = "";
-            c3a5284bda04829d1197efa2211707da5 = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + (MDSuDungGCN ?? "").Replace("'", "''") + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + (MDSuDungGCN ?? "").Replace("'", "''") + "'";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable tblSource = oProcessDB.oDataSet.Tables[0];
@@ -191,8 +191,8 @@ namespace LIS
         {
             string tra_ve = "";
             // Trim throws on a null code. get_loai_dat treats null as an empty string instead.
-            c3a5284bda04829d1197efa2211707da5 = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + MDSuDungGCN.Trim().Replace("'", "''") + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + MDSuDungGCN.Trim().Replace("'", "''") + "'";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable tblSource = oProcessDB.oDataSet.Tables[0];

@@ -60,243 +60,243 @@ namespace LIS
                 double.TryParse(txtDienTich1.Text.Trim(), out _DienTich);
 
 
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DienTich = " + _DienTich.ToString(CultureInfo.InvariantCulture) + " ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
+            strQuery = "Update MucDichSuDung Set ";
+            strQuery = strQuery + " DienTich = " + _DienTich.ToString(CultureInfo.InvariantCulture) + " ";
+            strQuery = strQuery + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
             if (txtMucDich1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDung = '" + txtMucDich1.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", MaLoaiDat = '" + MaLoaidatChu(txtMucDich1.Text) + "'";
+                strQuery = strQuery + ",  MucDichSuDung = '" + txtMucDich1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ", MaLoaiDat = '" + MaLoaidatChu(txtMucDich1.Text) + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
 
             if (txtMucDichGCN1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + txtMucDichGCN1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungGCN = '" + txtMucDichGCN1.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (txtMucDich1.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(txtMucDich1.Text.Replace("'", "''")) + "'";
+                    strQuery = strQuery + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(txtMucDich1.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
 
             if (txtMucDichQuyHoach1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
 
             if (txtHanSuDung1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  HanSuDung = '" + txtHanSuDung1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  HanSuDung = '" + txtHanSuDung1.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (txtMucDich1.Text != "ONT" && txtMucDich1.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
             if (txtNguonGoc1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  NguonGoc = '" + txtNguonGoc1.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  NguonGoc = '" + txtNguonGoc1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung1.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + chkMucDichChinh1.Checked.ToString();
+            strQuery = strQuery + ",  SuDungChung =  " + chkSuDungChung1.Checked.ToString();
+            strQuery = strQuery + ",  MucDichChinh =  " + chkMucDichChinh1.Checked.ToString();
 
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich1.Text);
+            strQuery = strQuery + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich1.Text);
 
-            return c3a5284bda04829d1197efa2211707da5;
+            return strQuery;
         }
 
         private string UpdateMucDichSuDungGoc()
         {
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
+            strQuery = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
+            strQuery = strQuery + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
 
             if (cboMucDich2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDung = '" + cboMucDich2.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", MaLoaiDat = '" + MaLoaidatChu(cboMucDich2.Text) + "'";
+                strQuery = strQuery + ",  MucDichSuDung = '" + cboMucDich2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ", MaLoaiDat = '" + MaLoaidatChu(cboMucDich2.Text) + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
 
             if (txtMucDichGCN2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + txtMucDichGCN2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungGCN = '" + txtMucDichGCN2.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich2.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(cboMucDich2.Text.Replace("'", "''")) + "'";
+                    strQuery = strQuery + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(cboMucDich2.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
 
             if (txtMucDichQuyHoach2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
 
             if (txtHanSuDung2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  HanSuDung = '" + txtHanSuDung2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  HanSuDung = '" + txtHanSuDung2.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich2.Text != "ONT" && cboMucDich2.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
             if (cboNguonGocMD2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  NguonGoc = '" + cboNguonGocMD2.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  NguonGoc = '" + cboNguonGocMD2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung2.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + chkMucDichChinh2.Checked.ToString();
+            strQuery = strQuery + ",  SuDungChung =  " + chkSuDungChung2.Checked.ToString();
+            strQuery = strQuery + ",  MucDichChinh =  " + chkMucDichChinh2.Checked.ToString();
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich2.Text);
+            strQuery = strQuery + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich2.Text);
 
-            return c3a5284bda04829d1197efa2211707da5;
+            return strQuery;
         }
 
         private string UpdateSuDungChung()
         {
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich3.Text.Trim().Replace("'", "''") + "'";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
+            strQuery = "Update MucDichSuDung Set DienTich = '" + txtDienTich3.Text.Trim().Replace("'", "''") + "'";
+            strQuery = strQuery + ", SoThuTuThua = " + SoNguyen(txtSoThua.Text);
 
             if (cboMucDich3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDung = '" + cboMucDich3.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", MaLoaiDat = '" + MaLoaidatChu(cboMucDich3.Text) + "'";
+                strQuery = strQuery + ",  MucDichSuDung = '" + cboMucDich3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ", MaLoaiDat = '" + MaLoaidatChu(cboMucDich3.Text) + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
 
             if (txtMucDichGCN3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + txtMucDichGCN3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungGCN = '" + txtMucDichGCN3.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich3.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(cboMucDich3.Text.Replace("'", "''")) + "'";
+                    strQuery = strQuery + ",  MucDichSuDungGCN = '" + MaMucDichChinhTheoGCN(cboMucDich3.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
 
             if (txtMucDichQuyHoach3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
 
             if (txtHanSuDung3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  HanSuDung = '" + txtHanSuDung3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  HanSuDung = '" + txtHanSuDung3.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich3.Text != "ONT" && cboMucDich3.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
             if (cboNguonGocMD3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  NguonGoc = '" + cboNguonGocMD3.Text.Replace("'", "''") + "'";
+                strQuery = strQuery + ",  NguonGoc = '" + cboNguonGocMD3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  SuDungChung =  " + chkSuDungChung3.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MucDichChinh =  " + chkMucDichChinh3.Checked.ToString();
+            strQuery = strQuery + ",  SuDungChung =  " + chkSuDungChung3.Checked.ToString();
+            strQuery = strQuery + ",  MucDichChinh =  " + chkMucDichChinh3.Checked.ToString();
 
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich3.Text);
+            strQuery = strQuery + " Where MSMucDichSuDung = " + SoNguyen(txtMSMucDich3.Text);
 
-            return c3a5284bda04829d1197efa2211707da5;
+            return strQuery;
         }
     }
 }

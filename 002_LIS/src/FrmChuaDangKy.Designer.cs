@@ -21,10 +21,10 @@ namespace LIS
         private Microsoft.Office.Interop.Word.Document oWordDoc;
         private object oMissingValue, oDoNotSave, oTrue;
         private DsDangKy dsDangKy;
-        private DataTable ca007686a70c577c326a794043f0fdd3e;
+        private DataTable dtKetQua;
         private int nLoaiChu;
         private bool bDaCoThua;
-        private string sSQL, c3a5284bda04829d1197efa2211707da5;
+        private string sSQL, strQuery;
         // Owner, parcel and sheet in use; empty while none is chosen.
         private string sMaCSD = string.Empty, strSoThua = string.Empty, strSoTo = string.Empty;
         // Place names read by HelpClass in Load, printed on the notices.
@@ -44,7 +44,7 @@ namespace LIS
         private TextBox txtCapTaiTC, txtDiaChiTC, txtSoNhaTC, txtDienThoaiTC;
         private TextBox txtTimHo, txtTimTen, txtTimToBD, txtTimThuaSo;
         private TextBox txtTimToCu, txtTimSoPhatHanh, txtTimThuaCu, txtHoTenCSD;
-        private TextBox ca8a2173eaf268643c82122500644f303, txtKhuVuc, txtViTri, txtPhamVi;
+        private TextBox txtThuMucHoSoQuet, txtKhuVuc, txtViTri, txtPhamVi;
         private TextBox txtSoBienNhan, txtNgayBienNhan, txtSoVanBanThue, txtLoaiDuong;
         private TextBox txtLoaiHoSo, txtMSMucDich1, txtMucDich1, txtMucDichGCN1;
         private TextBox txtMucDichQuyHoach1, txtMucDichChiTiet1, txtHanSuDung1, txtNguonGoc1;
@@ -81,7 +81,7 @@ namespace LIS
         private ComboBox cboCanBoThuLy, cboCanBoThamTra, cmbTaiLieuDoDac, cmbDonViDoVe;
         private ComboBox cmbCoQuanKiemDinh, cmbTrangThaiRung, cboLoaiHoSo;
         private CheckBox chkDongChuSD, chkChuHo, chkVoChongCSD, chkGioiTinhDongSD;
-        private CheckBox chkDaDangKy, chkGioiTinhCSD, chkDaDangKyTC, cad4f92a85ecfd9523b426060e4eb72aa;
+        private CheckBox chkDaDangKy, chkGioiTinhCSD, chkDaDangKyTC, chkCoThuMucCon;
         private CheckBox chkKhongThuMucCon, chkSuDungChung1, chkMucDichChinh1, c0a481b7b38526531db70070daa45a490;
         private CheckBox chkDienTichConLai, chkMucDichChinh3, chkSuDungChung2, chkMucDichChinh2;
         private CheckBox chkSuDungChung3, chkCapNhatMDSD, chkDuDieuKienCapGiay, c42a4170b2be32b7595e63888d7bf9e3c;
@@ -186,8 +186,8 @@ namespace LIS
             Them(pnlPhai, null, cc868897c68935615ee7d1046b8a15905 = new ComboBox());
             Them(pnlPhai, "LoaiDon", cboLoaiDonDK = new ComboBox { ValueMember = "LoaiDon", DisplayMember = "TenLoaiDon" });
             Them(pnlPhai, "HoTen", txtHoTenCSD = new TextBox());
-            Them(pnlPhai, "PaperPath", ca8a2173eaf268643c82122500644f303 = new TextBox());
-            Them(pnlPhai, null, cad4f92a85ecfd9523b426060e4eb72aa = new CheckBox { Text = "", AutoSize = true });
+            Them(pnlPhai, "PaperPath", txtThuMucHoSoQuet = new TextBox());
+            Them(pnlPhai, null, chkCoThuMucCon = new CheckBox { Text = "", AutoSize = true });
             Them(pnlPhai, null, chkKhongThuMucCon = new CheckBox { Text = "", AutoSize = true });
             Them(pnlPhai, null, cboDoiTuongSD1 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });
             Them(pnlPhai, "DTSD", cboDoiTuongSD2 = new ComboBox { ValueMember = "Ma_DTSD", DisplayMember = "TEN_DTSD" });

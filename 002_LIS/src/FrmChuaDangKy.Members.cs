@@ -78,7 +78,7 @@ namespace LIS
         /// </summary>
         string GetSqlUpdatePerson()
         {
-            c3a5284bda04829d1197efa2211707da5 = " Update CHUSD Set ChuHo = " + chkChuHo.Checked + ", Gioi_Tinh = " + chkGioiTinhCSD.Checked + ", VoChong = " + chkVoChongCSD.Checked
+            strQuery = " Update CHUSD Set ChuHo = " + chkChuHo.Checked + ", Gioi_Tinh = " + chkGioiTinhCSD.Checked + ", VoChong = " + chkVoChongCSD.Checked
                 + ", DongChuSuDung = " + chkDongChuSD.Checked + ", GioiTinhDongSuDung = " + chkGioiTinhDongSD.Checked + ", DN = " + chkDaDangKy.Checked;
             string[] cot = { "HO_CSD", "Ten_CSD", "So_CMND", "Ngay_cap", "Nam_Sinh", "NamMat", "CMNDVC", "NgayCapVC", "NamSinhVC", "So_HoKhau", "NgayCapHK",
                 "Dia_DanhO", "Dia_Chi", "[HO_TEN(V/C)]", "HoTenVoChong", "DiaChiVC", "QuocTichVC", "LoaiGiayTo1", "LoaiGiayTo2", "NamMatVC", "DienThoai",
@@ -87,14 +87,14 @@ namespace LIS
                 cboDiaDanhO, txtDiaChiCSD, txtHoTenVC, txtHoTenVC, txtDiaChiVC, txtQuocTichVC, cboLoaiGiayTo1, cboLoaiGiayTo2, txtNamMatVC, txtDienThoai,
                 txtTenToChuc, txtSoNhaCSD, txtNgheNghiep };
             for (int i = 0; i < o.Length; i++)
-                c3a5284bda04829d1197efa2211707da5 += GanCot(cot[i], o[i].Text);
-            c3a5284bda04829d1197efa2211707da5 += GanCot("Cap_Tai", txtCapTai.Text.Trim() != "" ? txtCapTai.Text : cboLoaiGiayTo1.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
-            c3a5284bda04829d1197efa2211707da5 += GanCot("CapTaiVC", txtCapTaiVC.Text.Trim() != "" ? txtCapTaiVC.Text : cboLoaiGiayTo2.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
-            c3a5284bda04829d1197efa2211707da5 += GanCot("QuocTich", txtQuocTichCSD.Text.Trim() != "" ? txtQuocTichCSD.Text : "Việt Nam");
-            c3a5284bda04829d1197efa2211707da5 += GanCot("Ma_DTSD", txtMaDTSD.Text.Trim() != "" ? txtMaDTSD.Text : "1");
-            c3a5284bda04829d1197efa2211707da5 += ", MSDanToc1 = '" + (cboDanTocCSD.Text != "" ? cboDanTocCSD.SelectedValue : "1") + "'";
-            c3a5284bda04829d1197efa2211707da5 += ", MSDanToc2 = '" + (cboDanTocVC.Text != "" ? cboDanTocVC.SelectedValue : "1") + "'";
-            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                strQuery += GanCot(cot[i], o[i].Text);
+            strQuery += GanCot("Cap_Tai", txtCapTai.Text.Trim() != "" ? txtCapTai.Text : cboLoaiGiayTo1.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
+            strQuery += GanCot("CapTaiVC", txtCapTaiVC.Text.Trim() != "" ? txtCapTaiVC.Text : cboLoaiGiayTo2.Text.Trim() == "CCCD" ? "Cục Cảnh sát" : "");
+            strQuery += GanCot("QuocTich", txtQuocTichCSD.Text.Trim() != "" ? txtQuocTichCSD.Text : "Việt Nam");
+            strQuery += GanCot("Ma_DTSD", txtMaDTSD.Text.Trim() != "" ? txtMaDTSD.Text : "1");
+            strQuery += ", MSDanToc1 = '" + (cboDanTocCSD.Text != "" ? cboDanTocCSD.SelectedValue : "1") + "'";
+            strQuery += ", MSDanToc2 = '" + (cboDanTocVC.Text != "" ? cboDanTocVC.SelectedValue : "1") + "'";
+            return strQuery + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         /// <summary>
@@ -104,14 +104,14 @@ namespace LIS
         string GetSqlUpdateOrganization()
         {
             string loai = cboLoaiGiayToTC.Text.Trim();
-            c3a5284bda04829d1197efa2211707da5 = " Update CHUSD Set DN = " + chkDaDangKyTC.Checked + GanCot("HO_CSD", txtTenToChuc.Text) + ", Ten_CSD = null " + GanCot("TenTC", txtTenToChuc.Text)
+            strQuery = " Update CHUSD Set DN = " + chkDaDangKyTC.Checked + GanCot("HO_CSD", txtTenToChuc.Text) + ", Ten_CSD = null " + GanCot("TenTC", txtTenToChuc.Text)
                 + GanCot("So_CMND", txtSoGiayToTC.Text);
             if (loai == "QĐTL" || loai == "GPKD")
-                c3a5284bda04829d1197efa2211707da5 += GanCot(loai == "GPKD" ? "GiayPhepDKKD" : "So_QDTL", txtSoGiayToTC.Text);
-            c3a5284bda04829d1197efa2211707da5 += GanCot("Ngay_cap", txtNgayCapTC.Text) + GanCot("Cap_Tai", txtCapTaiTC.Text) + GanCot("Dia_DanhO", cboDiaDanhTC.Text) + GanCot("Dia_Chi", txtDiaChiTC.Text)
+                strQuery += GanCot(loai == "GPKD" ? "GiayPhepDKKD" : "So_QDTL", txtSoGiayToTC.Text);
+            strQuery += GanCot("Ngay_cap", txtNgayCapTC.Text) + GanCot("Cap_Tai", txtCapTaiTC.Text) + GanCot("Dia_DanhO", cboDiaDanhTC.Text) + GanCot("Dia_Chi", txtDiaChiTC.Text)
                 + GanCot("LoaiGiayTo1", loai) + GanCot("DienThoai", txtDienThoaiTC.Text) + GanCot("SoNha", txtSoNhaTC.Text)
                 + GanCot("Ma_DTSD", txtMaDTSDTC.Text.Trim() != "" ? txtMaDTSDTC.Text : "3");
-            return c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            return strQuery + " Where Ma_CSD = '" + SqlText(sMaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
         }
 
         static string GanCot(string cot, string giaTri)

@@ -62,15 +62,15 @@ namespace LIS
             oTrue = true;oDoNotSave=false;
             oProcessDB = new ProcessData();
             
-            ca8a2173eaf268643c82122500644f303.Text = GlobalDefining.strPaperPath;
+            txtThuMucHoSoQuet.Text = GlobalDefining.strPaperPath;
             // Both "" and "0" count as no subfolder. Only the other values check the first option.
             if (GlobalDefining.strSubFolder != "" && GlobalDefining.strSubFolder != "0")
             {
-                cad4f92a85ecfd9523b426060e4eb72aa.Checked = true; chkKhongThuMucCon.Checked = false;
+                chkCoThuMucCon.Checked = true; chkKhongThuMucCon.Checked = false;
             }
             else
             {
-                cad4f92a85ecfd9523b426060e4eb72aa.Checked = false; chkKhongThuMucCon.Checked = true;
+                chkCoThuMucCon.Checked = false; chkKhongThuMucCon.Checked = true;
             }
         }
 
@@ -219,7 +219,7 @@ namespace LIS
             // The DangKy table is created once per load, and it is added to a new DsDangKy. It is
             // not added to the existing one, so a second load does not hit a duplicate table name.
             dsDangKy = new DsDangKy();
-            ca007686a70c577c326a794043f0fdd3e = dsDangKy.Tables.Add("DangKy");
+            dtKetQua = dsDangKy.Tables.Add("DangKy");
         }
 
         /// <summary>

@@ -27,21 +27,21 @@ namespace LIS
                 // phan dien tich con lai chuyen sang muc dich thu hai
                 dienTich2 = tongDienTich - dienTich1;
                 txtDienTich2.Text = dienTich2.ToString();
-                c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich2.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "update MucDichSuDung set DienTich = " + dienTich2.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
+                strQuery = strQuery + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                oProcessDB.DoSQL(strQuery);
                 // The parcel's purpose code becomes only the first two codes joined by "+",
                 // because the third one is being removed.
-                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich2.Text) + "' ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich2.Text) + "' ";
+                strQuery = strQuery + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                strQuery = strQuery + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                oProcessDB.DoSQL(strQuery);
             }
             // The delete runs after the area move, so the row that is removed is never the one
             // that was just updated.
-            c3a5284bda04829d1197efa2211707da5 = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich3.Text);
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich3.Text);
+            strQuery = strQuery + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            oProcessDB.DoSQL(strQuery);
             // Runs after every path, including when no area was moved.
             HienThiThuaDat();
         }
@@ -67,34 +67,34 @@ namespace LIS
                     {
                         // chi con mot muc dich: nhan toan bo dien tich
                         txtDienTich2.Text = "0";
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text) + "' ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + tongDienTich.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich1.Text);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text) + "' ";
+                        strQuery = strQuery + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                        strQuery = strQuery + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        oProcessDB.DoSQL(strQuery);
+                        strQuery = "update MucDichSuDung set DienTich = " + tongDienTich.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich1.Text);
+                        strQuery = strQuery + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        oProcessDB.DoSQL(strQuery);
                     }
                     else
                     {
                         // phan dien tich con lai chuyen sang muc dich thu ba
                         dienTich3 = tongDienTich - dienTich1;
                         txtDienTich3.Text = dienTich3.ToString();
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich3.Text) + "' ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                        c3a5284bda04829d1197efa2211707da5 = "update MucDichSuDung set DienTich = " + dienTich3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich3.Text);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Update ThuaDat set Ma_MDSD = '" + SqlText(txtMucDich1.Text + "+" + cboMucDich3.Text) + "' ";
+                        strQuery = strQuery + " Where SH_BD = " + SqlNumber(txtSoTo.Text) + " and Ma_Thua = " + SqlNumber(txtSoThua.Text);
+                        strQuery = strQuery + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        oProcessDB.DoSQL(strQuery);
+                        strQuery = "update MucDichSuDung set DienTich = " + dienTich3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich3.Text);
+                        strQuery = strQuery + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        oProcessDB.DoSQL(strQuery);
                     }
                 }
             }
             // The second row is deleted even when the total was not positive and no area was
             // moved.
-            c3a5284bda04829d1197efa2211707da5 = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(txtMSMucDich2.Text);
+            strQuery = strQuery + " and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+            oProcessDB.DoSQL(strQuery);
             HienThiThuaDat();
         }
 

@@ -276,19 +276,19 @@ namespace LIS
             ResetControls();
             Button btnTheloaiCSD = (Button)sender;
 
-            c3a5284bda04829d1197efa2211707da5 = btnTheloaiCSD.Text;
+            strQuery = btnTheloaiCSD.Text;
             // Length > 1 tells the hamlet button apart from the one-letter buttons.
-            if (c3a5284bda04829d1197efa2211707da5.Length > 1)
+            if (strQuery.Length > 1)
             {
-                c3a5284bda04829d1197efa2211707da5 = "";
-                if (cboThon.Text != "- Tất cả thôn(ấp, khu phố) -") c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + EscapeSql(cboThon.Text) + "' ";
+                strQuery = "";
+                if (cboThon.Text != "- Tất cả thôn(ấp, khu phố) -") strQuery = " and  Dia_DanhO = '" + EscapeSql(cboThon.Text) + "' ";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + EscapeSql(c3a5284bda04829d1197efa2211707da5) + "%' and Ma_DTSD = '1' ";
+                strQuery = "  and Trim(Ten_CSD) Like '" + EscapeSql(strQuery) + "%' and Ma_DTSD = '1' ";
             }
 
-            FillListView(c3a5284bda04829d1197efa2211707da5, "", "");
+            FillListView(strQuery, "", "");
         }
 
         private void btnCapMoi_Click(object sender, EventArgs e)
@@ -304,9 +304,9 @@ namespace LIS
         {
             ResetControls();
             Button btnTheloaiCSD = (Button)sender;
-            c3a5284bda04829d1197efa2211707da5 = btnTheloaiCSD.Text.Trim();
+            strQuery = btnTheloaiCSD.Text.Trim();
             string s = "";
-            string MaDoiTuong = c3a5284bda04829d1197efa2211707da5;
+            string MaDoiTuong = strQuery;
             switch (MaDoiTuong)
             {
                 case "Tất cả chủ":
@@ -343,7 +343,7 @@ namespace LIS
 
         private void btnTimChuNhanSuDung_Click(object sender, EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
 
             string StrText = "";
             bool Check;
@@ -362,8 +362,8 @@ namespace LIS
 
                 // Name filters go into strTo. They apply to CHUSD alone and are prefix matches on
                 // trimmed text. For example, "Ng" matches "Nguyen".
-                if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ho_CSD) Like '" + EscapeSql(txtTimHo.Text.Trim()) + "%' ";
-                if (txtTimTen.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and  trim(Ten_CSD) Like '" + EscapeSql(txtTimTen.Text.Trim()) + "%' ";
+                if (txtTimHo.Text.Trim() != string.Empty) strQuery = strQuery + " and  trim(Ho_CSD) Like '" + EscapeSql(txtTimHo.Text.Trim()) + "%' ";
+                if (txtTimTen.Text.Trim() != string.Empty) strQuery = strQuery + " and  trim(Ten_CSD) Like '" + EscapeSql(txtTimTen.Text.Trim()) + "%' ";
 
 
                 // Sheet and parcel are numeric columns. SqlNumber turns non-numeric input into
@@ -377,7 +377,7 @@ namespace LIS
                 if (txtTimThuaCu.Text.Trim() != string.Empty) StrText = StrText + " and  ThuaCu = '" + EscapeSql(txtTimThuaCu.Text.Trim()) + "' ";
 
                 if (txtTimSoPhatHanh.Text.Trim() != string.Empty) StrText = StrText + " and  SoPhatHanhGCN = '" + EscapeSql(txtTimSoPhatHanh.Text.Trim()) + "'  ";
-                FillListView(c3a5284bda04829d1197efa2211707da5, StrText, "");
+                FillListView(strQuery, StrText, "");
             }
         }
 
@@ -493,14 +493,14 @@ namespace LIS
         private void UpdateDangKy(bool value, string id_CSD)
         {
             // value.ToString() writes the bool as "True" or "False" unquoted into the statement.
-            c3a5284bda04829d1197efa2211707da5 = "Update DangKy set DangKy = " + value.ToString() + " Where MSChu = '" + EscapeSql(id_CSD) + "' and MSXa = '" + GlobalDefining.strMaXa + "'";
-            bool processbool = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Update DangKy set DangKy = " + value.ToString() + " Where MSChu = '" + EscapeSql(id_CSD) + "' and MSXa = '" + GlobalDefining.strMaXa + "'";
+            bool processbool = oProcessDB.DoSQL(strQuery);
         }
 
         private void UpdateDataThuaDat(bool value, string id_CSD)
         {
-            c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DaDangKy = " + value.ToString() + " Where Ma_CSD = '" + EscapeSql(id_CSD) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool processbool = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Update ThuaDat set DaDangKy = " + value.ToString() + " Where Ma_CSD = '" + EscapeSql(id_CSD) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            bool processbool = oProcessDB.DoSQL(strQuery);
         }
 
         /// <summary>

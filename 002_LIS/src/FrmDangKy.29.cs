@@ -176,8 +176,8 @@ namespace LIS
         {
             string name = "";
             // Quotes in the code are doubled so the value stays inside the SQL string literal.
-            this.c3a5284bda04829d1197efa2211707da5 = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + EscapeSqlText(code) + "'";
-            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            this.strQuery = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + EscapeSqlText(code) + "'";
+            this.oProcessDB.ConnectDB(this.strQuery);
             if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable table = this.oProcessDB.oDataSet.Tables[0];
@@ -197,8 +197,8 @@ namespace LIS
         private string GetOriginName(string code)
         {
             string name = "";
-            this.c3a5284bda04829d1197efa2211707da5 = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + EscapeSqlText(code.Trim()) + "'";
-            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            this.strQuery = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + EscapeSqlText(code.Trim()) + "'";
+            this.oProcessDB.ConnectDB(this.strQuery);
             if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable table = this.oProcessDB.oDataSet.Tables[0];

@@ -93,89 +93,89 @@ namespace LIS
             }
             // Plain assignment, not +=, so any statement left in the shared field by an earlier
             // call is discarded.
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set ";
-            c3a5284bda04829d1197efa2211707da5 += " DienTich = " + dien_tich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
-            c3a5284bda04829d1197efa2211707da5 += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
+            strQuery = "Update MucDichSuDung Set ";
+            strQuery += " DienTich = " + dien_tich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
+            strQuery += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
             // Text is not trimmed here, so a value made only of spaces counts as filled in.
             if (txtMucDich1.Text != "")
             {
                 // Single quotes are doubled so the text stays inside its SQL string literal. For
                 // example, O'Ha becomes 'O''Ha'.
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = '" + txtMucDich1.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 += ", MaLoaiDat = '" + GetMaloaidat(txtMucDich1.Text) + "'";
+                strQuery += ",  MucDichSuDung = '" + txtMucDich1.Text.Replace("'", "''") + "'";
+                strQuery += ", MaLoaiDat = '" + GetMaloaidat(txtMucDich1.Text) + "'";
             }
             else
             {
                 // With no purpose entered, the purpose and the land-type code are always set
                 // together, to BCS and 55.
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
             // Certificate wording typed by the user wins. Otherwise it is derived from the
             // purpose, or set to BCS when the purpose is empty too.
             if (txtMucDichGCN1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + txtMucDichGCN1.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungGCN = '" + txtMucDichGCN1.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (txtMucDich1.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(txtMucDich1.Text.Replace("'", "''")) + "'";
+                    strQuery += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(txtMucDich1.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
             if (txtMucDichQuyHoach1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach1.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet1.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
             // An entered term is used as typed. When it is empty, only the exact, case-sensitive
             // codes ONT and ODT get the default term; every other purpose gets NULL.
             if (txtHanSuDung1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = '" + txtHanSuDung1.Text.Replace("'", "''") + "'";
+                strQuery += ",  HanSuDung = '" + txtHanSuDung1.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (txtMucDich1.Text != "ONT" && txtMucDich1.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
 
             if (txtNguonGoc1.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = '" + txtNguonGoc1.Text.Replace("'", "''") + "'";
+                strQuery += ",  NguonGoc = '" + txtNguonGoc1.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
             // Checked.ToString() writes the bare word True or False into the statement.
-            c3a5284bda04829d1197efa2211707da5 += ",  SuDungChung =  " + chkSuDungChung1.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 += ",  MucDichChinh =  " + chkMucDichChinh1.Checked.ToString();
+            strQuery += ",  SuDungChung =  " + chkSuDungChung1.Checked.ToString();
+            strQuery += ",  MucDichChinh =  " + chkMucDichChinh1.Checked.ToString();
             // An id that is not a whole number becomes "= null". In SQL that comparison is never
             // true, so no row is updated.
-            c3a5284bda04829d1197efa2211707da5 += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich1.Text.Trim());
-            return c3a5284bda04829d1197efa2211707da5;
+            strQuery += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich1.Text.Trim());
+            return strQuery;
         }
         #endregion
 
@@ -188,52 +188,52 @@ namespace LIS
         {
             // Here the area is not parsed. It is stored as quoted text, trimmed and with single
             // quotes doubled.
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
-            c3a5284bda04829d1197efa2211707da5 += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
+            strQuery = "Update MucDichSuDung Set DienTich = '" + txtDienTich2.Text.Trim().Replace("'", "''") + "'";
+            strQuery += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
             if (cboMucDich2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = '" + cboMucDich2.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 += ", MaLoaiDat = '" + GetMaloaidat(cboMucDich2.Text) + "'";
+                strQuery += ",  MucDichSuDung = '" + cboMucDich2.Text.Replace("'", "''") + "'";
+                strQuery += ", MaLoaiDat = '" + GetMaloaidat(cboMucDich2.Text) + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
 
             if (txtMucDichGCN2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + txtMucDichGCN2.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungGCN = '" + txtMucDichGCN2.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich2.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(cboMucDich2.Text.Replace("'", "''")) + "'";
+                    strQuery += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(cboMucDich2.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
             if (txtMucDichQuyHoach2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach2.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet2.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
             if (txtHanSuDung2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = '" + txtHanSuDung2.Text.Replace("'", "''") + "'";
+                strQuery += ",  HanSuDung = '" + txtHanSuDung2.Text.Replace("'", "''") + "'";
             }
             else
             {
@@ -241,27 +241,27 @@ namespace LIS
                 // purpose box.
                 if (cboMucDich2.Text != "ONT" && cboMucDich2.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
 
             if (cboNguonGocMD2.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = '" + cboNguonGocMD2.Text.Replace("'", "''") + "'";
+                strQuery += ",  NguonGoc = '" + cboNguonGocMD2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
-            c3a5284bda04829d1197efa2211707da5 += ",  SuDungChung =  " + chkSuDungChung2.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 += ",  MucDichChinh =  " + chkMucDichChinh2.Checked.ToString();
+            strQuery += ",  SuDungChung =  " + chkSuDungChung2.Checked.ToString();
+            strQuery += ",  MucDichChinh =  " + chkMucDichChinh2.Checked.ToString();
             // A non-numeric id produces "= null", which matches no row.
-            c3a5284bda04829d1197efa2211707da5 += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich2.Text.Trim());
-            return c3a5284bda04829d1197efa2211707da5;
+            strQuery += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich2.Text.Trim());
+            return strQuery;
         }
         #endregion
 
@@ -273,52 +273,52 @@ namespace LIS
         private string updatemucdichsudung_chinhly()
         {
             // The area is stored as quoted text taken straight from the correction area box.
-            c3a5284bda04829d1197efa2211707da5 = "Update MucDichSuDung Set DienTich = '" + txtDienTich3.Text.Trim().Replace("'", "''") + "'";
-            c3a5284bda04829d1197efa2211707da5 += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
+            strQuery = "Update MucDichSuDung Set DienTich = '" + txtDienTich3.Text.Trim().Replace("'", "''") + "'";
+            strQuery += ", SoThuTuThua = " + LaySoNguyen(txtSoThua.Text.Trim());
             if (cboMucDich3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = '" + cboMucDich3.Text.Replace("'", "''") + "'";
-                c3a5284bda04829d1197efa2211707da5 += ", MaLoaiDat = '" + GetMaloaidat(cboMucDich3.Text) + "'";
+                strQuery += ",  MucDichSuDung = '" + cboMucDich3.Text.Replace("'", "''") + "'";
+                strQuery += ", MaLoaiDat = '" + GetMaloaidat(cboMucDich3.Text) + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+                strQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             }
 
             if (txtMucDichGCN3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + txtMucDichGCN3.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungGCN = '" + txtMucDichGCN3.Text.Replace("'", "''") + "'";
             }
             else
             {
                 if (cboMucDich3.Text != "")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(cboMucDich3.Text.Replace("'", "''")) + "'";
+                    strQuery += ",  MucDichSuDungGCN = '" + GetMucdichsudungGCN(cboMucDich3.Text.Replace("'", "''")) + "'";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungGCN = 'BCS' ";
+                    strQuery += ",  MucDichSuDungGCN = 'BCS' ";
                 }
             }
             if (txtMucDichQuyHoach3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach3.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungQuyHoach = '" + txtMucDichQuyHoach3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungQuyHoach = null ";
+                strQuery += ",  MucDichSuDungQuyHoach = null ";
             }
             if (txtMucDichChiTiet3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet3.Text.Replace("'", "''") + "'";
+                strQuery += ",  MucDichSuDungChiTiet = '" + txtMucDichChiTiet3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  MucDichSuDungChiTiet = null ";
+                strQuery += ",  MucDichSuDungChiTiet = null ";
             }
             if (txtHanSuDung3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = '" + txtHanSuDung3.Text.Replace("'", "''") + "'";
+                strQuery += ",  HanSuDung = '" + txtHanSuDung3.Text.Replace("'", "''") + "'";
             }
             else
             {
@@ -326,27 +326,27 @@ namespace LIS
                 // purpose box.
                 if (cboMucDich3.Text != "ONT" && cboMucDich3.Text != "ODT")
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ",  HanSuDung = null ";
+                    strQuery += ",  HanSuDung = null ";
                 }
                 else
                 {
-                    c3a5284bda04829d1197efa2211707da5 += ", HanSuDung = 'Lâu dài' ";
+                    strQuery += ", HanSuDung = 'Lâu dài' ";
                 }
             }
 
             if (cboNguonGocMD3.Text != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = '" + cboNguonGocMD3.Text.Replace("'", "''") + "'";
+                strQuery += ",  NguonGoc = '" + cboNguonGocMD3.Text.Replace("'", "''") + "'";
             }
             else
             {
-                c3a5284bda04829d1197efa2211707da5 += ",  NguonGoc = null ";
+                strQuery += ",  NguonGoc = null ";
             }
-            c3a5284bda04829d1197efa2211707da5 += ",  SuDungChung =  " + chkSuDungChung3.Checked.ToString();
-            c3a5284bda04829d1197efa2211707da5 += ",  MucDichChinh =  " + chkMucDichChinh3.Checked.ToString();
+            strQuery += ",  SuDungChung =  " + chkSuDungChung3.Checked.ToString();
+            strQuery += ",  MucDichChinh =  " + chkMucDichChinh3.Checked.ToString();
             // A non-numeric id produces "= null", which matches no row.
-            c3a5284bda04829d1197efa2211707da5 += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich3.Text.Trim());
-            return c3a5284bda04829d1197efa2211707da5;
+            strQuery += " Where MSMucDichSuDung = " + LaySoNguyen(txtMSMucDich3.Text.Trim());
+            return strQuery;
         }
         #endregion
         #endregion

@@ -25,7 +25,7 @@ namespace LIS
         private Microsoft.Office.Interop.Word.Document oWordDoc;
         private object oMissingValue = System.Reflection.Missing.Value, oDoNotSave = false;
         private int nLoaiChu;
-        private string sSQL, c3a5284bda04829d1197efa2211707da5, strMaDTSD, sPhanHieuXa = "";
+        private string sSQL, strQuery, strMaDTSD, sPhanHieuXa = "";
         // Owner, sheet and parcel in use; empty while none is chosen.
         private string sMaCSD = string.Empty, strSoTo = string.Empty, strSoThua = string.Empty;
 

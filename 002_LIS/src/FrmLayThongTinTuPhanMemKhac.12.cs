@@ -47,47 +47,47 @@ namespace LIS
         {
             // A null DataSource on the preview grid means no sheet has been previewed yet. The
             // rows themselves are read from a separate table, not from the grid.
-            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            if (dgvXemExcel.DataSource != null)
             {
                 prbThucHien.Visible = true;
                 int r = 0;
                 string soPhatHanhGCN = "";
-                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
                     // SoPhatHanhGCN is always written, as a value or as null. It therefore always
                     // opens the SET list, which lets the optional fields after it start with a
                     // comma.
-                    c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
+                    strQuery = "Update ThuaDat Set ";
                     if (row[10].ToString().Trim() != "")
                     {
                         // The cell is converted from TCVN3 before spaces are stripped, so spaces
                         // produced by the conversion are removed too.
-                        soPhatHanhGCN = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[10].ToString().Trim());
+                        soPhatHanhGCN = clsChuyenFont.TCVN3ToUnicode(row[10].ToString().Trim());
                         if (soPhatHanhGCN.Contains(' '))
                         {
                             soPhatHanhGCN = soPhatHanhGCN.Replace(" ", "");
                         }
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN = '" + SqlText(soPhatHanhGCN) + "'";
+                        strQuery = strQuery + " SoPhatHanhGCN = '" + SqlText(soPhatHanhGCN) + "'";
                     }
                     else
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN =  null ";
+                        strQuery = strQuery + " SoPhatHanhGCN =  null ";
                     }
                     // An empty SoGCN or MaVach cell leaves the stored value unchanged. An empty
                     // issue number clears the stored one.
                     if (row[9].ToString().Trim() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoGCN = '" + SqlText(cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[9].ToString().Trim())) + "'";
+                        strQuery = strQuery + " , SoGCN = '" + SqlText(clsChuyenFont.TCVN3ToUnicode(row[9].ToString().Trim())) + "'";
                     }
                     if (row[11].ToString().Trim() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , MaVach = '" + SqlText(cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[11].ToString().Trim())) + "'";
+                        strQuery = strQuery + " , MaVach = '" + SqlText(clsChuyenFont.TCVN3ToUnicode(row[11].ToString().Trim())) + "'";
                     }
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[5].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[6].ToString().Trim());
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                    strQuery = strQuery + " Where SH_BD = " + SqlNumber(row[5].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[6].ToString().Trim());
+                    strQuery = strQuery + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                     // The result is ignored. A failed statement does not stop the loop or change
                     // the final message.
-                    bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                    bool bl = this.oProcessDB.DoSQL(this.strQuery);
                     // The bar counts rows cyclically rather than showing a percentage. It wraps to
                     // 0 after 100. Value++ throws if it would pass the bar's Maximum, so Maximum
                     // must be at least 100.
@@ -125,8 +125,8 @@ namespace LIS
             string nguongocdato = "";
             string nguongoc = "";
             string ykienvanphong = "";
-            c3a5284bda04829d1197efa2211707da5 = "SELECT * from THUADAT Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' order by SH_BD,Ma_Thua";
-            this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            strQuery = "SELECT * from THUADAT Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' order by SH_BD,Ma_Thua";
+            this.oProcessDB.ConnectDB(this.strQuery);
             // When the query returns no table, the bar stays visible and no message is shown.
             if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
@@ -135,7 +135,7 @@ namespace LIS
                 {
                     foreach (DataRow row in ThuaDat.Rows)
                     {
-                        if (c7f4e03161f18cd5272b95908326f22cd.Checked)
+                        if (chkXoaKhoangTrangSoPH.Checked)
                         {
                             if (row["SoPhatHanhGCN"].ToString().Trim() != string.Empty)
                             {
@@ -145,22 +145,22 @@ namespace LIS
                                 if (so.Contains(' '))
                                 {
                                     so = so.Replace(" ", "");
-                                    c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " SoPhatHanhGCN = '" + SqlText(so) + "'";
+                                    strQuery = "Update ThuaDat set ";
+                                    strQuery = strQuery + " SoPhatHanhGCN = '" + SqlText(so) + "'";
                                     // SH_BD and Ma_Thua are passed to SqlNumber untrimmed here.
                                     // Stored values with surrounding blanks therefore match no
                                     // row.
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                    bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                    strQuery = strQuery + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                    bool bl = this.oProcessDB.DoSQL(this.strQuery);
                                 }
                             }
                         }
-                        if (cc507f9d8012b569d7c390a4ccb3c1ae2.Checked)
+                        if (chkCapNhatNguonGocVietTat.Checked)
                         {
                             if (row["Ma_MDSD"].ToString().Trim() != string.Empty)
                             {
                                 ma_mdsd = row["Ma_MDSD"].ToString().Trim();
-                                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                                strQuery = "Update ThuaDat set ";
                                 // Codes longer than three characters receive both NguonGocTat and
                                 // NguonGocDatO. Three-character codes receive only NguonGocTat,
                                 // and their NguonGocDatO is cleared.
@@ -170,17 +170,17 @@ namespace LIS
                                     nguongocdato = "CN-CTT";
                                     ykienvanphong = "";
                                     nguongoc = "";
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + nguongocdato + "'";
+                                    strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                    strQuery = strQuery + " , NguonGocDatO = '" + nguongocdato + "'";
 
                                     // If this box is not checked, NguonGoc and YKienCuaVPDKQSDD
                                     // keep their stored values for long codes.
-                                    if (c458735c117130ab3ce85cb9020f9fd1a.Checked)
+                                    if (chkCapNhatNguonGocChiTiet.Checked)
                                     {
                                         nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
                                         ykienvanphong = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
+                                        strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
+                                        strQuery = strQuery + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
                                     }
                                     
                                 }
@@ -194,42 +194,42 @@ namespace LIS
                                         nguongoctat = "CN-CTT";
                                         nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
                                         nguongocdato = "";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                        strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                        strQuery = strQuery + " , NguonGocDatO =  null ";
+                                        strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
                                     }
                                     else if (ma_mdsd == "ODT")
                                     {
                                         nguongoctat = "CN-CTT";
                                         nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
                                         nguongocdato = "";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                        strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                        strQuery = strQuery + " , NguonGocDatO =  null ";
+                                        strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
                                     }
                                     else
                                     {
                                         nguongoctat = "CN-KTT";
                                         nguongoc = "";
                                         nguongocdato = "";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                                        strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                        strQuery = strQuery + " , NguonGocDatO =  null ";
 
                                         // For other short codes, NguonGoc is set and
                                         // YKienCuaVPDKQSDD cleared only when the box is checked.
                                         // Otherwise only NguonGocTat and NguonGocDatO change.
-                                        if (c458735c117130ab3ce85cb9020f9fd1a.Checked)
+                                        if (chkCapNhatNguonGocChiTiet.Checked)
                                         {
                                             nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                            strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
+                                            strQuery = strQuery + " , YKienCuaVPDKQSDD =  null ";
                                         }
                                     }
                                 }
                                 // Every branch starts the SET list with NguonGocTat, so appending
                                 // the WHERE clause here always yields a complete statement.
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                strQuery = strQuery + " Where SH_BD = " + SqlNumber(row["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                bool bl = this.oProcessDB.DoSQL(this.strQuery);
                             }
                         }
                         //Update Progressbar
@@ -258,7 +258,7 @@ namespace LIS
         /// </summary>
         private void cmdUpdateApp_Click(object sender, EventArgs e)
         {
-            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            if (dgvXemExcel.DataSource != null)
             {
                 prbThucHien.Visible = true;
                 int r = 0;
@@ -269,20 +269,20 @@ namespace LIS
                 string nguongocdato = "";
                 string ykienvanphong = "";
                 string nguongoc = "";
-                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
                     if (row[1].ToString().Trim() != "")
                     {
                         // These TCVN3-converted copies are not used in the query. The lookup uses
                         // the raw, trimmed cells.
-                        somaviet = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[1].ToString().Trim());
-                        sobieu = cb066ee4b09025552bd3eac95769c36db.TCVN3ToUnicode(row[2].ToString().Trim());
-                        c3a5284bda04829d1197efa2211707da5 = "SELECT * from thuadat ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim());
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        somaviet = clsChuyenFont.TCVN3ToUnicode(row[1].ToString().Trim());
+                        sobieu = clsChuyenFont.TCVN3ToUnicode(row[2].ToString().Trim());
+                        strQuery = "SELECT * from thuadat ";
+                        strQuery = strQuery + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim());
+                        strQuery = strQuery + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                         // This replaces oDataSet on every sheet row, so only one parcel lookup is
                         // held at a time.
-                        this.oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+                        this.oProcessDB.ConnectDB(this.strQuery);
                         if (this.oProcessDB.oDataSet.Tables.Count > 0)
                         {
                             DataTable ThuaDat = this.oProcessDB.oDataSet.Tables[0];
@@ -293,7 +293,7 @@ namespace LIS
                                     if (row1["Ma_MDSD"].ToString().Trim() != string.Empty)
                                     {
                                         ma_nvcs = row1["Ma_MDSD"].ToString().Trim();
-                                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                                        strQuery = "Update ThuaDat set ";
                                         // This uses the same length rule as the checkbox handler:
                                         // codes longer than three characters receive both origin
                                         // fields and a fixed YKienCuaVPDKQSDD.
@@ -303,10 +303,10 @@ namespace LIS
                                             nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
                                             nguongocdato = "CN-CTT";
                                             ykienvanphong = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + nguongocdato + "'";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
-                                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
+                                            strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                            strQuery = strQuery + " , NguonGocDatO = '" + nguongocdato + "'";
+                                            strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
+                                            strQuery = strQuery + " , YKienCuaVPDKQSDD = '" + ykienvanphong + "'";
 
                                         }
                                         else
@@ -317,33 +317,33 @@ namespace LIS
                                                 nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
                                                 nguongocdato = "";
                                                 ykienvanphong = "";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                                strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                                strQuery = strQuery + " , NguonGocDatO =  null ";
+                                                strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
+                                                strQuery = strQuery + " , YKienCuaVPDKQSDD =  null ";
                                             }
                                             else if (ma_nvcs == "ODT")
                                             {
                                                 nguongoctat = "CN-CTT";
                                                 nguongoc = "Công nhận QSDĐ như giao đất có thu tiền sử dụng đất";
                                                 nguongocdato = "";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
+                                                strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                                strQuery = strQuery + " , NguonGocDatO =  null ";
+                                                strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
                                             }
                                             else
                                             {
                                                 nguongoctat = "CN-KTT";
                                                 nguongoc = "Công nhận QSDĐ như giao đất không thu tiền sử dụng đất";
                                                 nguongocdato = "";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + nguongoctat + "'";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + nguongoc + "'";
-                                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                                                strQuery = strQuery + " NguonGocTat = '" + nguongoctat + "'";
+                                                strQuery = strQuery + " , NguonGocDatO =  null ";
+                                                strQuery = strQuery + " , NguonGoc = '" + nguongoc + "'";
+                                                strQuery = strQuery + " , YKienCuaVPDKQSDD =  null ";
                                             }
                                         }
-                                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row1["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row1["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                                        bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                                        strQuery = strQuery + " Where SH_BD = " + SqlNumber(row1["SH_BD"].ToString()) + " and Ma_Thua = " + SqlNumber(row1["Ma_Thua"].ToString()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                                        bool bl = this.oProcessDB.DoSQL(this.strQuery);
                                     }
                                 }
                             }
@@ -379,7 +379,7 @@ namespace LIS
         /// </summary>
         private void cmdNguonGoc_TU_FileExcel_Click(object sender, EventArgs e)
         {
-            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            if (dgvXemExcel.DataSource != null)
             {
                 prbThucHien.Visible = true;
                 int r = 0;
@@ -389,7 +389,7 @@ namespace LIS
                 string nguongoc = "";
                 string nguongocdato = "";
                 string ykienvanphong = "";
-                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
                     // Rows without SH_BD are skipped, so a blank trailing row in the sheet does
                     // nothing.
@@ -397,45 +397,45 @@ namespace LIS
                     {
                         somaviet = row[1].ToString().Trim();
                         sobieu = row[2].ToString().Trim();
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set ";
+                        strQuery = "Update ThuaDat set ";
                         if (row[5].ToString().Trim() != "" )
                         {
                             nguongoctat = row[5].ToString().Trim();
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat = '" + SqlText(nguongoctat) + "'";
+                            strQuery = strQuery + " NguonGocTat = '" + SqlText(nguongoctat) + "'";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " NguonGocTat =  null ";
+                            strQuery = strQuery + " NguonGocTat =  null ";
                         }
                         if (row[6].ToString().Trim() != "")
                         {
                             nguongoc = row[6].ToString().Trim();
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + SqlText(nguongoc) + "'";
+                            strQuery = strQuery + " , NguonGoc = '" + SqlText(nguongoc) + "'";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc =  null ";
+                            strQuery = strQuery + " , NguonGoc =  null ";
                         }
                         if (row[7].ToString().Trim() != "")
                         {
                             nguongocdato = row[7].ToString().Trim();
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO = '" + SqlText(nguongocdato) + "'";
+                            strQuery = strQuery + " , NguonGocDatO = '" + SqlText(nguongocdato) + "'";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocDatO =  null ";
+                            strQuery = strQuery + " , NguonGocDatO =  null ";
                         }
                         if (row[8].ToString().Trim() != "")
                         {
                             ykienvanphong = row[8].ToString().Trim();
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD = '" + SqlText(ykienvanphong) + "'";
+                            strQuery = strQuery + " , YKienCuaVPDKQSDD = '" + SqlText(ykienvanphong) + "'";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , YKienCuaVPDKQSDD =  null ";
+                            strQuery = strQuery + " , YKienCuaVPDKQSDD =  null ";
                         }
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
-                        bool bl = this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                        strQuery = strQuery + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
+                        bool bl = this.oProcessDB.DoSQL(this.strQuery);
                     }
                     if (prbThucHien.Value < 100)
                     {
@@ -464,13 +464,13 @@ namespace LIS
         {
             prbThucHien.Visible = true;
             string nguongoctat = "1";
-            c3a5284bda04829d1197efa2211707da5 = "SELECT  SH_BD, Ma_Thua, Ma_DTSD, a.Ma_CSD,Ma_MDSD ";
-            c3a5284bda04829d1197efa2211707da5 += " FROM ChuSD AS a, ThuaDat AS b";
-            c3a5284bda04829d1197efa2211707da5 += " WHERE a.Ma_CSD = b.Ma_CSD  and Ma_MDSD is not null and a.Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and b.Ma_Xa = a.Ma_Xa ";
+            strQuery = "SELECT  SH_BD, Ma_Thua, Ma_DTSD, a.Ma_CSD,Ma_MDSD ";
+            strQuery += " FROM ChuSD AS a, ThuaDat AS b";
+            strQuery += " WHERE a.Ma_CSD = b.Ma_CSD  and Ma_MDSD is not null and a.Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and b.Ma_Xa = a.Ma_Xa ";
             // An owner with several parcels is updated once per parcel. Because of this ordering,
             // the parcel with the highest SH_BD and then Ma_Thua decides the final Ma_DTSD.
-            c3a5284bda04829d1197efa2211707da5 += " ORDER BY  SH_BD, Ma_Thua ";
-            this.oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery += " ORDER BY  SH_BD, Ma_Thua ";
+            this.oProcessDB.ConnectDB(strQuery);
             if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable cbl_table = this.oProcessDB.oDataSet.Tables[0];
@@ -491,9 +491,9 @@ namespace LIS
                             nguongoctat = "1";
                         }
 
-                        c3a5284bda04829d1197efa2211707da5 = "Update ChuSD set Ma_DTSD = '" + SqlText(nguongoctat) + "'";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
-                        this.oProcessDB.DoSQL(this.c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Update ChuSD set Ma_DTSD = '" + SqlText(nguongoctat) + "'";
+                        strQuery = strQuery + " Where  Ma_CSD = '" + SqlText(row1["Ma_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                        this.oProcessDB.DoSQL(this.strQuery);
                         //Update Progressbar
                         if (this.prbThucHien.Value < 100)
                         {

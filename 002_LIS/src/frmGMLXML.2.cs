@@ -59,24 +59,24 @@ namespace LIS
             // The query text and its result table live in shared fields, and every later ConnectDB
             // call replaces oDataSet. Each result table therefore has to be read fully before the
             // next query runs.
-            c3a5284bda04829d1197efa2211707da5 = " select *  ";
-            c3a5284bda04829d1197efa2211707da5 += " from NguoiTruocBienDong   Where ";
-            c3a5284bda04829d1197efa2211707da5 += " BienDongID = " + _SoSql(bienDongID);
+            strQuery = " select *  ";
+            strQuery += " from NguoiTruocBienDong   Where ";
+            strQuery += " BienDongID = " + _SoSql(bienDongID);
             // Because of the descending order, row 0 is the newest owner record, and that row
             // alone decides the owner kind below.
-            c3a5284bda04829d1197efa2211707da5 += " order by  NguoiTruocBienDongID desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery += " order by  NguoiTruocBienDongID desc ";
+            oProcessDB.ConnectDB(strQuery);
 
 
             if(oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
                 
                 // loc ut HO
 
-                if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                if(dtKetQua.Rows.Count > 0)
                 {
-                    DataRow rRow= ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow rRow= dtKetQua.Rows[0];
                     string noiDung = rRow["noidung"].ToString().Trim();
                     // The owner fields are not stored as columns. They are parsed out of the
                     // noidung text of each row by _Convert, and only row 0 of its first table is
@@ -129,12 +129,12 @@ namespace LIS
                 {
 
                     int iHoGiadinh = 1;
-                    if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    if(dtKetQua.Rows.Count > 0)
                     {
                         // The ThongTinDiaChiChuan and ThongTinGiayToTuyThan queries below
                         // overwrite oDataSet. Iterating the saved table is fine only because the
                         // field ca007686... still points at the table taken before the loop.
-                        foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        foreach(DataRow iRow in dtKetQua.Rows)
                         {
 
                             // lấy noi Dung
@@ -194,15 +194,15 @@ namespace LIS
                                 // had any identity papers. It is set to true again after the
                                 // person block so that the fallback below is skipped.
                                 blah = false;
-                                c3a5284bda04829d1197efa2211707da5 = " select * from DiaChi a, LienKetDiaChi b Where  ";
+                                strQuery = " select * from DiaChi a, LienKetDiaChi b Where  ";
                                 // Addresses are looked up by the owner row's NguoiID column.
                                 // Identity papers, in contrast, use the NguoiID from the parsed
                                 // noidung.
-                                c3a5284bda04829d1197efa2211707da5 += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(iRow["NguoiID"]);
-                                c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
-                                c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId";
+                                strQuery += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(iRow["NguoiID"]);
+                                strQuery += " and a.TrangThai = 1 and b.trangThai = 1  ";
+                                strQuery += " order by  a.DiaChiId";
 
-                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(strQuery);
 
                                 if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
@@ -231,11 +231,11 @@ namespace LIS
                                 // end
                                 value[0] += "                     <ThongTinGiayToTuyThan>\n";
                                 blah = false;
-                                c3a5284bda04829d1197efa2211707da5 = " select * from ThongTinBoSung Where  ";
-                                c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
-                                c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1 and laThongTinCuaChuThe = 1 ";
-                                c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
-                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                strQuery = " select * from ThongTinBoSung Where  ";
+                                strQuery += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                strQuery += " and TrangThai = 1 and laThongTinCuaChuThe = 1 ";
+                                strQuery += " order by  ThongTinBoSungId";
+                                oProcessDB.ConnectDB(strQuery);
 
                                 if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
@@ -349,15 +349,15 @@ namespace LIS
 
                                         value[0] += "                     <ThongTinGiayToTuyThan>\n";
                                         blah = false;
-                                        c3a5284bda04829d1197efa2211707da5 = " select * from ThongTinBoSung Where  ";
+                                        strQuery = " select * from ThongTinBoSung Where  ";
                                         // These are papers of the same NguoiID with
                                         // laThongTinCuaChuThe = 0. They are the papers that do not
                                         // belong to the main holder, and they are attached to the
                                         // second person.
-                                        c3a5284bda04829d1197efa2211707da5 += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
-                                        c3a5284bda04829d1197efa2211707da5 += " and TrangThai = 1  and laThongTinCuaChuThe = 0 ";
-                                        c3a5284bda04829d1197efa2211707da5 += " order by  ThongTinBoSungId";
-                                        oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                        strQuery += "  NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                        strQuery += " and TrangThai = 1  and laThongTinCuaChuThe = 0 ";
+                                        strQuery += " order by  ThongTinBoSungId";
+                                        oProcessDB.ConnectDB(strQuery);
 
                                         if(oProcessDB.oDataSet.Tables.Count > 0)
                                         {
@@ -438,7 +438,7 @@ namespace LIS
                     }
 
 
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
 
                     // When the person branch found no usable record, one placeholder person with
                     // empty fields is written so the person section is never absent.
@@ -537,14 +537,14 @@ namespace LIS
 
                     blah = false;
                     int iToChuc = 1;
-                    if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    if(dtKetQua.Rows.Count > 0)
                     {
 
                         comma1 = true;
                         value[0] += "               <ThongTinToChuc>\n";
 
 
-                        foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        foreach(DataRow iRow in dtKetQua.Rows)
                         {
 
                             // lấy noi Dung
@@ -582,14 +582,14 @@ namespace LIS
                                 //them dia chi chuan
                                 value[0] += "                     <ThongTinDiaChiChuan>\n";
                                 blah = false;
-                                c3a5284bda04829d1197efa2211707da5 = " select * from DiaChi a, LienKetDiaChi b Where  ";
-                                c3a5284bda04829d1197efa2211707da5 += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(aRow["NguoiID"]);
-                                c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
+                                strQuery = " select * from DiaChi a, LienKetDiaChi b Where  ";
+                                strQuery += "  a.DiaChiID = b.DiaChiID and b.NguoiID =  " + _SoSql(aRow["NguoiID"]);
+                                strQuery += " and a.TrangThai = 1 and b.trangThai = 1  ";
                                 // Unlike the person query, this one sorts in descending order, so
                                 // diaChiId2 ends with the lowest DiaChiId.
-                                c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiId desc ";
+                                strQuery += " order by  a.DiaChiId desc ";
 
-                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                oProcessDB.ConnectDB(strQuery);
 
                                 if(oProcessDB.oDataSet.Tables.Count > 0)
                                 {
@@ -646,7 +646,7 @@ namespace LIS
 
                 }
 
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
 
                 // comma1 starts true and is only ever set to true, so this branch never adds
                 // anything.
@@ -681,20 +681,20 @@ namespace LIS
 
             bool chu = false;
 
-            c3a5284bda04829d1197efa2211707da5 = " select * from daMucDichSuDungTruocBienDong Where bienDongID = " + _SoSql(bienDongID);
-            c3a5284bda04829d1197efa2211707da5 += " order by daMucDichSuDungTruocBienDongID desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select * from daMucDichSuDungTruocBienDong Where bienDongID = " + _SoSql(bienDongID);
+            strQuery += " order by daMucDichSuDungTruocBienDongID desc ";
+            oProcessDB.ConnectDB(strQuery);
 
             if(oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
 
 
 
-                if(ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                if(dtKetQua.Rows.Count > 0)
                 {
 
-                    foreach(DataRow iRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    foreach(DataRow iRow in dtKetQua.Rows)
                     {
                         // lấy noi Dung
 
@@ -724,17 +724,17 @@ namespace LIS
                             thangNam += "                        <ThongTinNguonGocDat>\n";
                             chu = false;
                             // thong tin nguon goc
-                            c3a5284bda04829d1197efa2211707da5 = " select  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
-                            c3a5284bda04829d1197efa2211707da5 += "  from DaMucDichSuDung a, nguonGocGiaoDat b, loaiNguonGocSuDungDat c  Where b.loaiNguonGocSuDungDatId = c.loaiNguonGocSuDungDatId  ";
-                            c3a5284bda04829d1197efa2211707da5 += " and a.DaMucDichSuDungID =  b.DaMucDichSuDungID ";
-                            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1  ";
-                            c3a5284bda04829d1197efa2211707da5 += " and a.daMucDichSuDungId = " + _SoSql(aRow["daMucDichSuDungId"]);
+                            strQuery = " select  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
+                            strQuery += "  from DaMucDichSuDung a, nguonGocGiaoDat b, loaiNguonGocSuDungDat c  Where b.loaiNguonGocSuDungDatId = c.loaiNguonGocSuDungDatId  ";
+                            strQuery += " and a.DaMucDichSuDungID =  b.DaMucDichSuDungID ";
+                            strQuery += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1  ";
+                            strQuery += " and a.daMucDichSuDungId = " + _SoSql(aRow["daMucDichSuDungId"]);
                             // Grouping on all three selected columns removes duplicate origin rows
                             // that would otherwise come from the joins.
-                            c3a5284bda04829d1197efa2211707da5 += " Group by  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
-                            c3a5284bda04829d1197efa2211707da5 += " order by  nguonGocGiaoDatId";
+                            strQuery += " Group by  b.loaiNguonGocSuDungDatId, c.maNguonGocSuDungDat, nguonGocGiaoDatId ";
+                            strQuery += " order by  nguonGocGiaoDatId";
 
-                            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                            oProcessDB.ConnectDB(strQuery);
 
                             if(oProcessDB.oDataSet.Tables.Count > 0)
                             {
@@ -815,7 +815,7 @@ namespace LIS
                                 // rows is still running. The loop goes on over the rows it is
                                 // enumerating, and the second Dispose after the loop acts on the
                                 // same table.
-                                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                                dtKetQua.Dispose();
                             }
                                 // het nguon goc dat
                             if(!chu)
@@ -835,7 +835,7 @@ namespace LIS
                     }
                 }
 
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
 
             return thangNam;

@@ -37,24 +37,24 @@ namespace LIS
         private int tinhItemGML()
         {
             int i = 0;
-            c3a5284bda04829d1197efa2211707da5 = " select c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu, ";
-            c3a5284bda04829d1197efa2211707da5 += " c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, Thuadat c, DangKyThua b,  giaoDichBaoDam d  ";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
+            strQuery = " select c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu, ";
+            strQuery += " c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
+            strQuery += " from Nguoi a, Thuadat c, DangKyThua b,  giaoDichBaoDam d  ";
+            strQuery += " Where a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
             // The commune code is quoted with doubled single quotes and treated as empty when
             // null.
-            c3a5284bda04829d1197efa2211707da5 += "    and c.XaID = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
-            c3a5284bda04829d1197efa2211707da5 += " and a.NguoiID = d.NguoiGiaoDichID ";
-            c3a5284bda04829d1197efa2211707da5 += " and a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
-            c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1 and c.trangThai = 1  and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu ";
-            c3a5284bda04829d1197efa2211707da5 += ",  c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
-            c3a5284bda04829d1197efa2211707da5 += " order by SoHieuToBanDo, SoThuTuThua ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery += "    and c.XaID = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
+            strQuery += " and a.NguoiID = d.NguoiGiaoDichID ";
+            strQuery += " and a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
+            strQuery += " and  a.trangThai = 1 and c.trangThai = 1  and b.trangThai = 1  ";
+            strQuery += " Group by c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu ";
+            strQuery += ",  c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
+            strQuery += " order by SoHieuToBanDo, SoThuTuThua ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                this.ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (DataRow row in this.ca007686a70c577c326a794043f0fdd3e.Rows)
+                this.dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (DataRow row in this.dtKetQua.Rows)
                 {
                     writeTextGML(row["ThuaDatID"].ToString(), row["SoHieuToBanDo"].ToString().Trim(), row["SoThuTuThua"].ToString().Trim(), row["SoHieuToBanDoCu"].ToString().Trim(), row["soThuTuThuaCu"].ToString().Trim(), row["DienTich"].ToString(), row["DienTichPhapLy"].ToString(), row["diaChi"].ToString().Trim(), row["inSoLieuCu"].ToString());
                     i++;
@@ -77,38 +77,38 @@ namespace LIS
         private int tinhItemGMLTheoSTT(int soHieuToBanDO, int soThuTuThua1, int soThuTuThua2)
         {
             int i = 0;
-            c3a5284bda04829d1197efa2211707da5 = " select c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu, ";
-            c3a5284bda04829d1197efa2211707da5 += " c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua, DonDangKyID ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, Thuadat c, DangKyThua b ";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
-            c3a5284bda04829d1197efa2211707da5 += "    and c.XaID = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
+            strQuery = " select c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu, ";
+            strQuery += " c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua, DonDangKyID ";
+            strQuery += " from Nguoi a, Thuadat c, DangKyThua b ";
+            strQuery += " Where a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
+            strQuery += "    and c.XaID = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
             if (txtSoTo.Text.Trim() != "")
             {
                 // These numbers are concatenated as ints, so they can only add numeric conditions
                 // to the SQL.
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SoHieuToBanDo = " + soHieuToBanDO;
+                strQuery = strQuery + " and SoHieuToBanDo = " + soHieuToBanDO;
                 // A range filter is applied only when both parcel-number boxes are filled. With
                 // only the first box filled, it matches a single parcel. All of these filters need
                 // the map-sheet box to be filled.
                 if ((txtTuThua.Text.Trim() != "") && (txtDenThua.Text.Trim() == ""))
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SoThuTuThua = " + soThuTuThua1;
+                    strQuery = strQuery + " and SoThuTuThua = " + soThuTuThua1;
                 else if ((txtTuThua.Text.Trim() != "") && (txtDenThua.Text.Trim() != ""))
                 {
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and ( SoThuTuThua >= " + soThuTuThua1 + " and SoThuTuThua <= " + soThuTuThua2 + ") ";
+                    strQuery = strQuery + " and ( SoThuTuThua >= " + soThuTuThua1 + " and SoThuTuThua <= " + soThuTuThua2 + ") ";
                 }
             }
-            c3a5284bda04829d1197efa2211707da5 += " and a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
-            c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1 and c.trangThai = 1  and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu ";
-            c3a5284bda04829d1197efa2211707da5 += ", b.DonDangKyID,  c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
+            strQuery += " and a.NguoiID = b.NguoiID and c.ThuaDatID = b.ThuaDatID  ";
+            strQuery += " and  a.trangThai = 1 and c.trangThai = 1  and b.trangThai = 1  ";
+            strQuery += " Group by c.ThuaDatID, c.DienTich, c.DienTichPhapLy, soHieuToBanDoCu, soThuTuThuaCu ";
+            strQuery += ", b.DonDangKyID,  c.DiaChi, inSoLieuCu, SoHieuToBanDo, SoThuTuThua ";
             // DonDangKyID must be the first sort key so that all parcels of one application arrive
             // next to each other; the grouping loop below only merges consecutive rows with the
             // same id.
-            c3a5284bda04829d1197efa2211707da5 += " order by b.DonDangKyID desc, SoHieuToBanDo, SoThuTuThua ";
-            oProcessDB.ConnectDB(this.c3a5284bda04829d1197efa2211707da5);
+            strQuery += " order by b.DonDangKyID desc, SoHieuToBanDo, SoThuTuThua ";
+            oProcessDB.ConnectDB(this.strQuery);
             if (this.oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = this.oProcessDB.oDataSet.Tables[0];
+                dtKetQua = this.oProcessDB.oDataSet.Tables[0];
                 string a, sohieuToBanDo, soThuTuThua, sohieuToBanDoOld, soThuTuThuaOld, dienTich, dienTichPhapLy, diaChi, thuaDatID, inSoLieuCu;
                 a = ""; string sohieuToBanDoList;
                 sohieuToBanDoList = "";
@@ -121,7 +121,7 @@ namespace LIS
                 diaChi = "";
                 thuaDatID = "";
                 inSoLieuCu = "0";
-                foreach (DataRow row in this.ca007686a70c577c326a794043f0fdd3e.Rows)
+                foreach (DataRow row in this.dtKetQua.Rows)
                 {
                     // A row that repeats the previous row's DonDangKyID adds the previous row's
                     // sheet-parcel pair to the list, so the current row is still held back. For

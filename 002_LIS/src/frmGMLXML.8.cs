@@ -34,21 +34,21 @@ namespace LIS
 
             sw.WriteLine("<?xml version = '1.0' encoding = 'utf-8'?>");
             sw.WriteLine("<HoSoXml xmlns:xsi = 'http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd = 'http://www.w3.org/2001/XMLSchema'>");
-            c3a5284bda04829d1197efa2211707da5 = " select a.DonDangKyID, daiDienKhaiTrinhId, a.ngayDangKy, loaiDoiTuongId, a.MaDon, a.maHoSoLuu    ";
-            c3a5284bda04829d1197efa2211707da5 += " from DonDangKy a, DangKyThua b, Nguoi c Where a.DonDangKyID = b.DonDangKyID ";
-            c3a5284bda04829d1197efa2211707da5 += "  and c.NguoiID = b.NguoiID" + "  and a.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by a.DonDangKyID, daiDienKhaiTrinhId, a.ngayDangKy, loaiDoiTuongId, a.MaDon, a.maHoSoLuu    ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  DonDangKyID desc ";
+            strQuery = " select a.DonDangKyID, daiDienKhaiTrinhId, a.ngayDangKy, loaiDoiTuongId, a.MaDon, a.maHoSoLuu    ";
+            strQuery += " from DonDangKy a, DangKyThua b, Nguoi c Where a.DonDangKyID = b.DonDangKyID ";
+            strQuery += "  and c.NguoiID = b.NguoiID" + "  and a.DonDangKyID = " + donDangKyId;
+            strQuery += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
+            strQuery += " Group by a.DonDangKyID, daiDienKhaiTrinhId, a.ngayDangKy, loaiDoiTuongId, a.MaDon, a.maHoSoLuu    ";
+            strQuery += " order by  DonDangKyID desc ";
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             daCoDuLieu = false;
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    DataRow dongDon = ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow dongDon = dtKetQua.Rows[0];
                     string loaiDoiTuongDon = dongDon["loaiDoiTuongId"].ToString();
                     int coQuyenSuDung = 1;
                     int coQuyenSoHuu = 0;
@@ -92,7 +92,7 @@ namespace LIS
                 else
                 { prbThucHien.Value = 0; }
 
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
 
             if (daCoDuLieu == false)
@@ -107,22 +107,22 @@ namespace LIS
                 sw.WriteLine("   </DC_TinhHinhDangKy>");
             }
             daCoDuLieu = false;
-            c3a5284bda04829d1197efa2211707da5 = " select a.GiayChungNhanID,LoaiGiayChungNhanID, soHieuGiayChungNhan, SoVaoSo, donViCap, MaVach,  ";
-            c3a5284bda04829d1197efa2211707da5 += " ngayVaoSo  ";
-            c3a5284bda04829d1197efa2211707da5 += " from GiayChungNhan a, DangKyThua b Where a.GiayChungNhanID = b.GiayChungNhanID ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by a.GiayChungNhanID,LoaiGiayChungNhanID, soHieuGiayChungNhan, SoVaoSo, donViCap, MaVach,  ";
-            c3a5284bda04829d1197efa2211707da5 += " ngayVaoSo  ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  a.GiayChungNhanId";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select a.GiayChungNhanID,LoaiGiayChungNhanID, soHieuGiayChungNhan, SoVaoSo, donViCap, MaVach,  ";
+            strQuery += " ngayVaoSo  ";
+            strQuery += " from GiayChungNhan a, DangKyThua b Where a.GiayChungNhanID = b.GiayChungNhanID ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
+            strQuery += " Group by a.GiayChungNhanID,LoaiGiayChungNhanID, soHieuGiayChungNhan, SoVaoSo, donViCap, MaVach,  ";
+            strQuery += " ngayVaoSo  ";
+            strQuery += " order by  a.GiayChungNhanId";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinGiayChungNhan>");
-                    foreach (DataRow dongGcn in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    foreach (DataRow dongGcn in dtKetQua.Rows)
                     {
                         string soVaoSoGcn = "";
                         string kyHieuDonVi = "CH";
@@ -179,7 +179,7 @@ namespace LIS
                 }
 
 
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             if (daCoDuLieu == false)
             {
@@ -187,21 +187,21 @@ namespace LIS
             }
             sw.WriteLine("   <ThongTinDangKySoHuuChungRieng />");
             daCoDuLieu = false;
-            c3a5284bda04829d1197efa2211707da5 = " select a.NguoiID, b.GiayChungNhanID, b.ThuaDatID, DangKyThuaID, a.loaiDoiTuongId, a.HoTen2,  a.HoGiaDinh, a.InHoOngBa, b.DaMucDichSuDungID ";
-            c3a5284bda04829d1197efa2211707da5 += "   from Nguoi a, DangKyThua b";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by a.NguoiID, b.GiayChungNhanID, b.ThuaDatID, DangKyThuaID, a.loaiDoiTuongId, a.HoTen2,  a.HoGiaDinh, a.InHoOngBa, b.DaMucDichSuDungID ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  DangKyThuaId desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select a.NguoiID, b.GiayChungNhanID, b.ThuaDatID, DangKyThuaID, a.loaiDoiTuongId, a.HoTen2,  a.HoGiaDinh, a.InHoOngBa, b.DaMucDichSuDungID ";
+            strQuery += "   from Nguoi a, DangKyThua b";
+            strQuery += " Where a.NguoiID = b.NguoiID ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and a.TrangThai = 1 and b.trangThai = 1  ";
+            strQuery += " Group by a.NguoiID, b.GiayChungNhanID, b.ThuaDatID, DangKyThuaID, a.loaiDoiTuongId, a.HoTen2,  a.HoGiaDinh, a.InHoOngBa, b.DaMucDichSuDungID ";
+            strQuery += " order by  DangKyThuaId desc ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinQuyenSuDungDat>");
-                    DataRow dongDau = ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow dongDau = dtKetQua.Rows[0];
                     string loaiDoiTuongId = dongDau["loaiDoiTuongId"].ToString().Trim();
                     string hoGiaDinh = dongDau["HoGiaDinh"].ToString().Trim();
                     if (loaiDoiTuongId == "1")
@@ -233,7 +233,7 @@ namespace LIS
                             loaiDoiTuong = 3;
                         }
                     }
-                    foreach (DataRow dongDangKy in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    foreach (DataRow dongDangKy in dtKetQua.Rows)
                     {
                         sw.WriteLine("     <DC_QuyenSuDungDat>");
                         sw.WriteLine("         <quyenSuDungDatId>" + dongDangKy["DangKyThuaId"].ToString().Trim() + "</quyenSuDungDatId>");
@@ -258,7 +258,7 @@ namespace LIS
                         else
                         { prbThucHien.Value = 0; }
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                     sw.WriteLine("   </ThongTinQuyenSuDungDat>");
                 }
             }
@@ -272,20 +272,20 @@ namespace LIS
 
             sw.WriteLine("<ThongTinGiaoDich>");
             daCoDuLieu = false;
-            c3a5284bda04829d1197efa2211707da5 = " select d.* ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, DangKyThua b, giayChungNhanSauBienDong c, bienDong d ";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and b.giayChungNhanID = c.giayChungNhanID ";
-            c3a5284bda04829d1197efa2211707da5 += " and d.bienDongID = c.bienDongID  ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  giayChungNhanSauBienDongID desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select d.* ";
+            strQuery += " from Nguoi a, DangKyThua b, giayChungNhanSauBienDong c, bienDong d ";
+            strQuery += " Where a.NguoiID = b.NguoiID and b.giayChungNhanID = c.giayChungNhanID ";
+            strQuery += " and d.bienDongID = c.bienDongID  ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
+            strQuery += " order by  giayChungNhanSauBienDongID desc ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    DataRow dongBienDong = ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow dongBienDong = dtKetQua.Rows[0];
                     sw.WriteLine("   <DC_GiaoDich>");
                     sw.WriteLine("      <giaoDichId>" + dongBienDong["bienDongID"].ToString().Trim() + "</giaoDichId>");
                     sw.WriteLine("      <loaiGiaoDichBienDongId>" + dongBienDong["loaiGiaoDichId"].ToString().Trim() + "</loaiGiaoDichBienDongId>");
@@ -340,24 +340,24 @@ namespace LIS
                     { prbThucHien.Value++; }
                     else
                     { prbThucHien.Value = 0; }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
             }
             bool coDuLieuPhu = false;
-            c3a5284bda04829d1197efa2211707da5 = " select d.* ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, DangKyThua b, giaoDichBaoDam c, bienDong d ";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and a.NguoiID = c.NguoiGiaoDichID ";
-            c3a5284bda04829d1197efa2211707da5 += " and d.bienDongID = c.bienDongID  ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  c.giaoDichBaoDamID desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select d.* ";
+            strQuery += " from Nguoi a, DangKyThua b, giaoDichBaoDam c, bienDong d ";
+            strQuery += " Where a.NguoiID = b.NguoiID and a.NguoiID = c.NguoiGiaoDichID ";
+            strQuery += " and d.bienDongID = c.bienDongID  ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and a.TrangThai = 1 and b.trangThai = 1  and c.TrangThai = 1 and d.TrangThai = 1  ";
+            strQuery += " order by  c.giaoDichBaoDamID desc ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    DataRow dongBienDongBaoDam = ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow dongBienDongBaoDam = dtKetQua.Rows[0];
                     sw.WriteLine("   <DC_GiaoDich>");
                     sw.WriteLine("      <giaoDichId>" + dongBienDongBaoDam["bienDongID"].ToString().Trim() + "</giaoDichId>");
                     sw.WriteLine("      <loaiGiaoDichBienDongId>" + dongBienDongBaoDam["loaiGiaoDichId"].ToString().Trim() + "</loaiGiaoDichBienDongId>");
@@ -403,7 +403,7 @@ namespace LIS
                     { prbThucHien.Value++; }
                     else
                     { prbThucHien.Value = 0; }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
             }
 
@@ -411,21 +411,21 @@ namespace LIS
 
             daCoDuLieu = false;
             nguoiNhanGiaoDichId = "";
-            c3a5284bda04829d1197efa2211707da5 = " select b.GiayChungNhanId, c.* ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a, DangKyThua b, giaoDichBaoDam c";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.NguoiID = b.NguoiID and a.NguoiID = c.NguoiGiaoDichID ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1 ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  giaoDichBaoDamID desc ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select b.GiayChungNhanId, c.* ";
+            strQuery += " from Nguoi a, DangKyThua b, giaoDichBaoDam c";
+            strQuery += " Where a.NguoiID = b.NguoiID and a.NguoiID = c.NguoiGiaoDichID ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and a.TrangThai = 1 and b.trangThai = 1 and c.TrangThai = 1 ";
+            strQuery += " order by  giaoDichBaoDamID desc ";
+            oProcessDB.ConnectDB(strQuery);
 
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     sw.WriteLine("   <ThongTinGiaoDichBaoDam>");
-                    DataRow dongBaoDam = ca007686a70c577c326a794043f0fdd3e.Rows[0];
+                    DataRow dongBaoDam = dtKetQua.Rows[0];
                     string giayChungNhanId = dongBaoDam["GiayChungNhanId"].ToString().Trim();
                     nguoiNhanGiaoDichId = dongBaoDam["nguoiNhanGiaoDichId"].ToString().Trim();
 
@@ -502,7 +502,7 @@ namespace LIS
                     { prbThucHien.Value++; }
                     else
                     { prbThucHien.Value = 0; }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                     sw.WriteLine("   </ThongTinGiaoDichBaoDam>");
                 }
             }
@@ -586,20 +586,20 @@ namespace LIS
                     sw.WriteLine("      <ThongTinMucDichSuDung>");
 
                     daCoDuLieu = false;
-                    c3a5284bda04829d1197efa2211707da5 = " select a.daMucDichSuDungId, kyHieuMucDich, a.DienTich, a.thoiHanSuDung  ";
-                    c3a5284bda04829d1197efa2211707da5 += " from DangKyThua b,  DaMucDichSuDung a, loaiMucDichSuDung c  Where a.daMucDichSuDungId = b.daMucDichSuDungId  ";
-                    c3a5284bda04829d1197efa2211707da5 += " and a.loaiMucDichSuDungID = c.loaiMucDichSuDungID and b.thuaDatID = " + thuaDatId;
-                    c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
-                    c3a5284bda04829d1197efa2211707da5 += " Group by a.daMucDichSuDungId, kyHieuMucDich, a.DienTich, a.thoiHanSuDung  ";
-                    c3a5284bda04829d1197efa2211707da5 += " order by  a.daMucDichSuDungId";
-                    oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                    strQuery = " select a.daMucDichSuDungId, kyHieuMucDich, a.DienTich, a.thoiHanSuDung  ";
+                    strQuery += " from DangKyThua b,  DaMucDichSuDung a, loaiMucDichSuDung c  Where a.daMucDichSuDungId = b.daMucDichSuDungId  ";
+                    strQuery += " and a.loaiMucDichSuDungID = c.loaiMucDichSuDungID and b.thuaDatID = " + thuaDatId;
+                    strQuery += " and a.TrangThai = 1 and b.trangThai = 1  ";
+                    strQuery += " Group by a.daMucDichSuDungId, kyHieuMucDich, a.DienTich, a.thoiHanSuDung  ";
+                    strQuery += " order by  a.daMucDichSuDungId";
+                    oProcessDB.ConnectDB(strQuery);
                     if (oProcessDB.oDataSet.Tables.Count > 0)
                     {
-                        ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
+                        dtKetQua = oProcessDB.oDataSet.Tables[0];
                         int soThuTuMucDich = 1;
-                        if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                        if (dtKetQua.Rows.Count > 0)
                         {
-                            foreach (DataRow dongMucDich in ca007686a70c577c326a794043f0fdd3e.Rows)
+                            foreach (DataRow dongMucDich in dtKetQua.Rows)
                             {
                                 sw.WriteLine("         <DC_MucDichSuDung>");
                                 sw.WriteLine("            <mucDichSuDungId>" + dongMucDich["daMucDichSuDungId"].ToString().Trim() + "</mucDichSuDungId>");
@@ -671,7 +671,7 @@ namespace LIS
                                         else
                                         { prbThucHien.Value = 0; }
                                     }
-                                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                                    dtKetQua.Dispose();
                                 }
                                 if (daCoDuLieu == false)
                                 {
@@ -687,7 +687,7 @@ namespace LIS
                             else
                             { prbThucHien.Value = 0; }
                         }
-                        ca007686a70c577c326a794043f0fdd3e.Dispose();
+                        dtKetQua.Dispose();
                     }
                     if (daCoDuLieu == false)
                     {
@@ -763,25 +763,25 @@ namespace LIS
             bool coVoChong = false;
             bool laNam = true;
 
-            c3a5284bda04829d1197efa2211707da5 = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
-            c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2, LoaiDoiTuongID  ";
-            c3a5284bda04829d1197efa2211707da5 += " from Nguoi a,  DangKyThua b  Where a.NguoiId = b.NguoiId  ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
-            c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2, LoaiDoiTuongID  ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  a.NguoiID desc ";
+            strQuery = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
+            strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2, LoaiDoiTuongID  ";
+            strQuery += " from Nguoi a,  DangKyThua b  Where a.NguoiId = b.NguoiId  ";
+            strQuery += " and b.DonDangKyID = " + donDangKyId;
+            strQuery += " and a.TrangThai = 1 and b.trangThai = 1  ";
+            strQuery += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,  ";
+            strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2, LoaiDoiTuongID  ";
+            strQuery += " order by  a.NguoiID desc ";
             if (loaiDoiTuong == 0 || loaiDoiTuong == 1 || loaiDoiTuong == 2)
             {
-                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                oProcessDB.ConnectDB(strQuery);
                 string diaChiChu = "";
                 if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    dtKetQua = oProcessDB.oDataSet.Tables[0];
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         sw.WriteLine("   <ThongTinCaNhan>");
-                        foreach (DataRow dongNguoi in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        foreach (DataRow dongNguoi in dtKetQua.Rows)
                         {
                             Int64.TryParse(dongNguoi["NguoiId"].ToString(), out nguoiId);
                             danTocId = dongNguoi["dantocID"].ToString().Trim();
@@ -956,7 +956,7 @@ namespace LIS
                         else
                         { prbThucHien.Value = 0; }
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
                 if (daCoDuLieu == false)
                 {
@@ -1039,23 +1039,23 @@ namespace LIS
                 sw.WriteLine("   <ThongTinVoChong />");
                 sw.WriteLine("   <ThongTinHoGiaDinh />");
                 daCoDuLieu = false;
-                c3a5284bda04829d1197efa2211707da5 = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, LoaiDoiTuongID,  ";
-                c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
-                c3a5284bda04829d1197efa2211707da5 += " from Nguoi a,  DangKyThua b  Where a.NguoiId = b.NguoiId  ";
-                c3a5284bda04829d1197efa2211707da5 += " and b.DonDangKyID = " + donDangKyId;
-                c3a5284bda04829d1197efa2211707da5 += "  and a.TrangThai = 1 and b.trangThai = 1  ";
-                c3a5284bda04829d1197efa2211707da5 += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
-                c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
-                c3a5284bda04829d1197efa2211707da5 += " order by  a.NguoiID ";
-                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                strQuery = " select a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, LoaiDoiTuongID,  ";
+                strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
+                strQuery += " from Nguoi a,  DangKyThua b  Where a.NguoiId = b.NguoiId  ";
+                strQuery += " and b.DonDangKyID = " + donDangKyId;
+                strQuery += "  and a.TrangThai = 1 and b.trangThai = 1  ";
+                strQuery += " Group by a.NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
+                strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
+                strQuery += " order by  a.NguoiID ";
+                oProcessDB.ConnectDB(strQuery);
                 if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    dtKetQua = oProcessDB.oDataSet.Tables[0];
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         coToChuc = true;
                         sw.WriteLine("   <ThongTinToChuc>");
-                        foreach (DataRow dongToChuc in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        foreach (DataRow dongToChuc in dtKetQua.Rows)
                         {
                             danTocId = dongToChuc["dantocID"].ToString().Trim();
                             string loaiToChuc = GetLoaiDoiTuongSuDung(dongToChuc["LoaiDoiTuongID"].ToString());
@@ -1112,7 +1112,7 @@ namespace LIS
                         else
                         { prbThucHien.Value = 0; }
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
                 if (daCoDuLieu == false)
                 {
@@ -1124,18 +1124,18 @@ namespace LIS
             coDuLieuPhu = false;
             if (nguoiNhanGiaoDichId != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = " select NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, LoaiDoiTuongID,  ";
-                c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
-                c3a5284bda04829d1197efa2211707da5 += " from Nguoi  Where   ";
-                c3a5284bda04829d1197efa2211707da5 += " NguoiID = " + nguoiNhanGiaoDichId + " ";
-                c3a5284bda04829d1197efa2211707da5 += " Group by NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
-                c3a5284bda04829d1197efa2211707da5 += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
-                c3a5284bda04829d1197efa2211707da5 += " order by  NguoiID ";
-                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                strQuery = " select NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID, LoaiDoiTuongID,  ";
+                strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
+                strQuery += " from Nguoi  Where   ";
+                strQuery += " NguoiID = " + nguoiNhanGiaoDichId + " ";
+                strQuery += " Group by NguoiId,HoTen,namSinh,  gioiTinh , diaChi, dantocID,LoaiDoiTuongID,  ";
+                strQuery += " HoTen2,namSinh2,  gioiTinh2 , diaChi2, dantocID2  ";
+                strQuery += " order by  NguoiID ";
+                oProcessDB.ConnectDB(strQuery);
                 if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    dtKetQua = oProcessDB.oDataSet.Tables[0];
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         if (coToChuc == false)
                         {
@@ -1143,7 +1143,7 @@ namespace LIS
                         }
                         coToChuc = true;
                         coDuLieuPhu = true;
-                        foreach (DataRow dongNhanTheChap in ca007686a70c577c326a794043f0fdd3e.Rows)
+                        foreach (DataRow dongNhanTheChap in dtKetQua.Rows)
                         {
                             danTocId = dongNhanTheChap["dantocID"].ToString().Trim();
                             string loaiNhanTheChap = GetLoaiDoiTuongSuDung(dongNhanTheChap["LoaiDoiTuongID"].ToString());
@@ -1196,7 +1196,7 @@ namespace LIS
                         else
                         { prbThucHien.Value = 0; }
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
 
             }
@@ -1213,34 +1213,34 @@ namespace LIS
             sw.WriteLine("</ThongTinChu>");
 
             sw.WriteLine("<ThongTinDiaChi>");
-            c3a5284bda04829d1197efa2211707da5 = " select a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh   ";
-            c3a5284bda04829d1197efa2211707da5 += " from DiaChi a, lienKetDiaChi b, toDanPho c, Xa x, Huyen h, Tinh t, DangKyThua dkt  Where a.DiaChiID = b.DiaChiID ";
-            c3a5284bda04829d1197efa2211707da5 += " and c.toDanPhoId = a.toDanPhoId  and b.ThuaDatID = dkt.ThuaDatID  ";
-            c3a5284bda04829d1197efa2211707da5 += " and  ( dkt.DonDangKyID = " + donDangKyId+" ";
+            strQuery = " select a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh   ";
+            strQuery += " from DiaChi a, lienKetDiaChi b, toDanPho c, Xa x, Huyen h, Tinh t, DangKyThua dkt  Where a.DiaChiID = b.DiaChiID ";
+            strQuery += " and c.toDanPhoId = a.toDanPhoId  and b.ThuaDatID = dkt.ThuaDatID  ";
+            strQuery += " and  ( dkt.DonDangKyID = " + donDangKyId+" ";
             if (diaChiThuaId != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += "  or a.DiaChiID = " + diaChiThuaId + "  ";
+                strQuery += "  or a.DiaChiID = " + diaChiThuaId + "  ";
             }
             if (diaChiChuId != "")
             {
-                c3a5284bda04829d1197efa2211707da5 += "  or a.DiaChiID = " + diaChiChuId + "  ";
+                strQuery += "  or a.DiaChiID = " + diaChiChuId + "  ";
             }
-            c3a5284bda04829d1197efa2211707da5 += "  ) ";
-            c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " and x.XaID = " + LIS.Components.GlobalDefining.strMaXa;
-            c3a5284bda04829d1197efa2211707da5 += " and  x.XaID = b.XaID and x.HuyenID = h.HuyenID and h.TinhID = t.TinhID  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh     ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiID ";
+            strQuery += "  ) ";
+            strQuery += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
+            strQuery += " and x.XaID = " + LIS.Components.GlobalDefining.strMaXa;
+            strQuery += " and  x.XaID = b.XaID and x.HuyenID = h.HuyenID and h.TinhID = t.TinhID  ";
+            strQuery += " Group by a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh     ";
+            strQuery += " order by  a.DiaChiID ";
 
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             daCoDuLieu = false;
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (DataRow dongDiaChiXuat in ca007686a70c577c326a794043f0fdd3e.Rows)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (DataRow dongDiaChiXuat in dtKetQua.Rows)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         string diaChiChiTiet = dongDiaChiXuat["soNha"].ToString().Trim() + " " + dongDiaChiXuat["tenToDanPho"].ToString().Trim();
                         diaChiChiTiet = diaChiChiTiet + ", " + dongDiaChiXuat["tenXa"].ToString().Trim() + ", " + dongDiaChiXuat["tenHuyen"].ToString().Trim();
@@ -1266,28 +1266,28 @@ namespace LIS
                     else
                     { prbThucHien.Value = 0; }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             if (diaChiNhanTheChapId != "")
             {
-                c3a5284bda04829d1197efa2211707da5 = " select a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh   ";
-                c3a5284bda04829d1197efa2211707da5 += " from DiaChi a, lienKetDiaChi b, toDanPho c, Xa x, Huyen h, Tinh t  Where a.DiaChiID = b.DiaChiID ";
-                c3a5284bda04829d1197efa2211707da5 += " and c.toDanPhoId = a.toDanPhoId   ";
-                c3a5284bda04829d1197efa2211707da5 += " and a.DiaChiID = " + diaChiNhanTheChapId + "  ";
-                c3a5284bda04829d1197efa2211707da5 += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
-                c3a5284bda04829d1197efa2211707da5 += " and  x.XaID = b.XaID and x.HuyenID = h.HuyenID and h.TinhID = t.TinhID  ";
-                c3a5284bda04829d1197efa2211707da5 += " Group by a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh     ";
-                c3a5284bda04829d1197efa2211707da5 += " order by  a.DiaChiID ";
+                strQuery = " select a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh   ";
+                strQuery += " from DiaChi a, lienKetDiaChi b, toDanPho c, Xa x, Huyen h, Tinh t  Where a.DiaChiID = b.DiaChiID ";
+                strQuery += " and c.toDanPhoId = a.toDanPhoId   ";
+                strQuery += " and a.DiaChiID = " + diaChiNhanTheChapId + "  ";
+                strQuery += " and  a.trangThai = 1" + "   and b.trangThai = 1  ";
+                strQuery += " and  x.XaID = b.XaID and x.HuyenID = h.HuyenID and h.TinhID = t.TinhID  ";
+                strQuery += " Group by a.diaChiID, soNha,tenToDanPho, tenXa, maXa, tenHuyen, MaHuyen, TenTinh, MaTinh     ";
+                strQuery += " order by  a.DiaChiID ";
 
 
-                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                oProcessDB.ConnectDB(strQuery);
                 daCoDuLieu = false;
                 if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                    foreach (DataRow dongDiaChiNhanXuat in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    dtKetQua = oProcessDB.oDataSet.Tables[0];
+                    foreach (DataRow dongDiaChiNhanXuat in dtKetQua.Rows)
                     {
-                        if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                        if (dtKetQua.Rows.Count > 0)
                         {
                             string diaChiChiTietNhan = dongDiaChiNhanXuat["soNha"].ToString().Trim() + " " + dongDiaChiNhanXuat["tenToDanPho"].ToString().Trim();
                             diaChiChiTietNhan = diaChiChiTietNhan + ", " + dongDiaChiNhanXuat["tenXa"].ToString().Trim() + ", " + dongDiaChiNhanXuat["tenHuyen"].ToString().Trim();
@@ -1313,7 +1313,7 @@ namespace LIS
                         else
                         { prbThucHien.Value = 0; }
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
             }
             if (daCoDuLieu == false)
@@ -1328,26 +1328,26 @@ namespace LIS
             sw.WriteLine("   <ThongTinNoNghiaVuTaiChinh />");
             sw.WriteLine("   <ThongTinHanCheQuyen />");
 
-            c3a5284bda04829d1197efa2211707da5 = " Select a.hoSoQuetId, soHoSo, soBienNhan  ";
-            c3a5284bda04829d1197efa2211707da5 += "  from HoSoQuet a, ThongTinHoSoQuet b, ThuaDat c, DangKyThua d  ";
-            c3a5284bda04829d1197efa2211707da5 += " Where  a.HoSoQuetID = b.HoSoQuetID  and c.Xaid = " + LIS.Components.GlobalDefining.strMaXa;
-            c3a5284bda04829d1197efa2211707da5 += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + LIS.Components.GlobalDefining.strMaXa;
-            c3a5284bda04829d1197efa2211707da5 += " and c.ThuaDatID = d.ThuaDatID and d.DonDangKyID = " + donDangKyId;
-            c3a5284bda04829d1197efa2211707da5 += " and b.SoHieuToBanDo = c.SoHieuToBanDo  ";
-            c3a5284bda04829d1197efa2211707da5 += " and b.SoThuTuThua = c.SoThuTuThua ";
-            c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.TrangThai = 1 and c.trangThai = 1 and a.trangThai = 1  ";
-            c3a5284bda04829d1197efa2211707da5 += " Group by  a.hoSoQuetId, soHoSo, soBienNhan ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  a.hoSoQuetId ";
+            strQuery = " Select a.hoSoQuetId, soHoSo, soBienNhan  ";
+            strQuery += "  from HoSoQuet a, ThongTinHoSoQuet b, ThuaDat c, DangKyThua d  ";
+            strQuery += " Where  a.HoSoQuetID = b.HoSoQuetID  and c.Xaid = " + LIS.Components.GlobalDefining.strMaXa;
+            strQuery += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + LIS.Components.GlobalDefining.strMaXa;
+            strQuery += " and c.ThuaDatID = d.ThuaDatID and d.DonDangKyID = " + donDangKyId;
+            strQuery += " and b.SoHieuToBanDo = c.SoHieuToBanDo  ";
+            strQuery += " and b.SoThuTuThua = c.SoThuTuThua ";
+            strQuery += " and a.TrangThai = 1 and b.TrangThai = 1 and c.trangThai = 1 and a.trangThai = 1  ";
+            strQuery += " Group by  a.hoSoQuetId, soHoSo, soBienNhan ";
+            strQuery += " order by  a.hoSoQuetId ";
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             daCoDuLieu = false;
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     sw.WriteLine("  <ThongTinHoSoQuet>");
-                    foreach (DataRow dongHoSoQuet in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    foreach (DataRow dongHoSoQuet in dtKetQua.Rows)
                     {
                         sw.WriteLine("     <DC_HoSoQuet>");
                         sw.WriteLine("        <hoSoQuetId>" + dongHoSoQuet["hoSoQuetID"].ToString() + "</hoSoQuetId>");
@@ -1356,20 +1356,20 @@ namespace LIS
                         sw.WriteLine("        <hop />");
                         sw.WriteLine("        <soThuTuHoSo>" + dongHoSoQuet["soBienNhan"].ToString() + "</soThuTuHoSo>");
                         sw.WriteLine("        <ThongTinChiTietHoSoQuet>");
-                        c3a5284bda04829d1197efa2211707da5 = " Select  ";
-                        c3a5284bda04829d1197efa2211707da5 += "  c.FileName, c.GhiChu,  PaperID  ";
-                        c3a5284bda04829d1197efa2211707da5 += "  from HoSoQuet a, ThongTinHoSoQuet b , ThuaDat td, DangKyThua d  ";
-                        c3a5284bda04829d1197efa2211707da5 += ", Paper" + LIS.Components.GlobalDefining.strMaXa + " as c ";
-                        c3a5284bda04829d1197efa2211707da5 += " Where  a.HoSoQuetID = c.HoSoQuetID  and td.Xaid = " + LIS.Components.GlobalDefining.strMaXa;
-                        c3a5284bda04829d1197efa2211707da5 += " and td.ThuaDatID = d.ThuaDatID and d.DonDangKyID = " + donDangKyId;
-                        c3a5284bda04829d1197efa2211707da5 += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + LIS.Components.GlobalDefining.strMaXa;
-                        c3a5284bda04829d1197efa2211707da5 += " and b.SoHieuToBanDo = td.SoHieuToBanDo  ";
-                        c3a5284bda04829d1197efa2211707da5 += " and b.SoThuTuThua = td.SoThuTuThua ";
-                        c3a5284bda04829d1197efa2211707da5 += " and a.hoSoQuetId = " + dongHoSoQuet["hoSoQuetID"].ToString() + " ";
-                        c3a5284bda04829d1197efa2211707da5 += " and a.TrangThai = 1 and b.TrangThai = 1  and td.TrangThai = 1 ";
-                        c3a5284bda04829d1197efa2211707da5 += " Group by  ";
-                        c3a5284bda04829d1197efa2211707da5 += "  c.FileName, c.GhiChu,  PaperID  ";
-                        oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = " Select  ";
+                        strQuery += "  c.FileName, c.GhiChu,  PaperID  ";
+                        strQuery += "  from HoSoQuet a, ThongTinHoSoQuet b , ThuaDat td, DangKyThua d  ";
+                        strQuery += ", Paper" + LIS.Components.GlobalDefining.strMaXa + " as c ";
+                        strQuery += " Where  a.HoSoQuetID = c.HoSoQuetID  and td.Xaid = " + LIS.Components.GlobalDefining.strMaXa;
+                        strQuery += " and td.ThuaDatID = d.ThuaDatID and d.DonDangKyID = " + donDangKyId;
+                        strQuery += " and a.hoSoQuetId = b.hoSoQuetId  and a.XaID = " + LIS.Components.GlobalDefining.strMaXa;
+                        strQuery += " and b.SoHieuToBanDo = td.SoHieuToBanDo  ";
+                        strQuery += " and b.SoThuTuThua = td.SoThuTuThua ";
+                        strQuery += " and a.hoSoQuetId = " + dongHoSoQuet["hoSoQuetID"].ToString() + " ";
+                        strQuery += " and a.TrangThai = 1 and b.TrangThai = 1  and td.TrangThai = 1 ";
+                        strQuery += " Group by  ";
+                        strQuery += "  c.FileName, c.GhiChu,  PaperID  ";
+                        oProcessDB.ConnectDB(strQuery);
                         daCoDuLieu = false;
 
                         if (oProcessDB.oDataSet.Tables.Count > 0)
@@ -1412,7 +1412,7 @@ namespace LIS
                 }
 
 
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
 
 
             }

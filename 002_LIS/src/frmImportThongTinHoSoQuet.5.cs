@@ -122,7 +122,7 @@ namespace LIS
             SM.WriteLine(" </Row>");
             /////////////////////
 
-            foreach (DataRow r in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+            foreach (DataRow r in dtDuLieuExcel.Rows)
             {
                 if (i > 0)
                 {
@@ -151,10 +151,10 @@ namespace LIS
                             bkq = int.TryParse(sSoThuaDat, out iSoThuaDat);
                             if (iToBanDo != 0 && iSoThuaDat != 0)
                             {
-                                this.c3a5284bda04829d1197efa2211707da5 = "Select a.Ho_CSD, a.Ten_CSD, a.So_CMND, b.* from ChuSd a, ThuaDat b Where a.Ma_Xa = b.Ma_Xa and a.Ma_CSD = b.Ma_CSD ";
-                                this.c3a5284bda04829d1197efa2211707da5 += " and a.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SH_BD = " + iToBanDo + " and Ma_Thua = " + iSoThuaDat + "";
-                                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                                this.strQuery = "Select a.Ho_CSD, a.Ten_CSD, a.So_CMND, b.* from ChuSd a, ThuaDat b Where a.Ma_Xa = b.Ma_Xa and a.Ma_CSD = b.Ma_CSD ";
+                                this.strQuery += " and a.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
+                                this.strQuery = strQuery + " and SH_BD = " + iToBanDo + " and Ma_Thua = " + iSoThuaDat + "";
+                                oProcessDB.ConnectDB(strQuery);
                                 ////
                                 if (oProcessDB.oDataSet.Tables.Count > 0)
                                 {
@@ -262,97 +262,97 @@ namespace LIS
                                         }
 
                                         #region
-                                        this.c3a5284bda04829d1197efa2211707da5 = "Insert into HoSoQuet(MSXa, giayMoiNhat,  SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
-                                         this.c3a5284bda04829d1197efa2211707da5+= ", SoGiayChungNhan, NgayCap,SoVaoSo, SoHoSoGoc,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
-                                         this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " values('" + LIS.Components.GlobalDefining.strMaXa + "', " + isCapMoi.ToString();
-                                        this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  " + oRow["SH_BD"].ToString() + ", " + oRow["Ma_Thua"].ToString();
+                                        this.strQuery = "Insert into HoSoQuet(MSXa, giayMoiNhat,  SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
+                                         this.strQuery+= ", SoGiayChungNhan, NgayCap,SoVaoSo, SoHoSoGoc,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
+                                         this.strQuery = strQuery + " values('" + LIS.Components.GlobalDefining.strMaXa + "', " + isCapMoi.ToString();
+                                        this.strQuery = strQuery + ",  " + oRow["SH_BD"].ToString() + ", " + oRow["Ma_Thua"].ToString();
                                         if (oRow["ToCu"].ToString() != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + oRow["ToCu"].ToString().Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + oRow["ToCu"].ToString().Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
 
                                         if (oRow["ThuaCu"].ToString() != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + oRow["ThuaCu"].ToString().Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + oRow["ThuaCu"].ToString().Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
 
 
                                         if (oRow["MSLoaiGCN"].ToString() != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + oRow["MSLoaiGCN"].ToString().Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + oRow["MSLoaiGCN"].ToString().Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ", 11 ";
+                                            this.strQuery += ", 11 ";
 
                                        
                                         if (soHieuGCN != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + soHieuGCN.Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + soHieuGCN.Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
                                         if (ngayCapGCN != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + ngayCapGCN.Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + ngayCapGCN.Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
                                         if ((soGCN2 != "") && (soGCN2 != "0"))
                                         {
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + soGCN2.Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + soGCN2.Replace("'", "''") + "' ";
                                         }
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
                                         // So ho so goc so, ma vach
                                         bool isOK = false;
                                         string strSql = "";
                                         if (oRow["SoHoSoGoc"].ToString().Trim() == "" || oRow["SoHoSoGoc"].ToString().Trim() == "0")
                                         {
                                             if (oRow["MaVach"].ToString().Trim() != "" && oRow["MaVach"].ToString().Trim() != "0")
-                                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,'" + GetMaCSDLQG(maVachHoSoQuet).ToString().Replace("'", "''") + "'";
+                                                this.strQuery = strQuery + " ,'" + GetMaCSDLQG(maVachHoSoQuet).ToString().Replace("'", "''") + "'";
                                             // soGCN2
                                             else
                                             {
                                                 if (soGCN2 != "" && soGCN2 != "0")
-                                                    this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", '" + soGCN2.Replace("'", "''") + "' ";
+                                                    this.strQuery = strQuery + ", '" + soGCN2.Replace("'", "''") + "' ";
                                                 else
-                                                    this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                                    this.strQuery += ",null ";
                                             }
 
                                         }
                                         else
                                         {
                                             if (oRow["SoHoSoGoc"].ToString().Length < 50)
-                                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,'" + oRow["SoHoSoGoc"].ToString().Replace("'", "''") + "'";
+                                                this.strQuery = strQuery + " ,'" + oRow["SoHoSoGoc"].ToString().Replace("'", "''") + "'";
                                             else
-                                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,'" + oRow["SoHoSoGoc"].ToString().Substring(0,48).Replace("'", "''") + "'";
+                                                this.strQuery = strQuery + " ,'" + oRow["SoHoSoGoc"].ToString().Substring(0,48).Replace("'", "''") + "'";
                                         }
                                         if (soVaoSoCu != "" && soVaoSoCu != "0")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + soVaoSoCu.Replace("'", "''") + "' ";
+                                            this.strQuery = strQuery + ",'" + soVaoSoCu.Replace("'", "''") + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
                                        
                                         if (ngayCapCu != "")
                                         {
                                             if (ngayCapCu.Length < 20)
-                                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + ngayCapCu.Replace("'", "''") + "' ";
+                                                this.strQuery = strQuery + ",'" + ngayCapCu.Replace("'", "''") + "' ";
                                             else
-                                                this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + ngayCapCu.Substring(0, 19).Replace("'", "''") + "' ";
+                                                this.strQuery = strQuery + ",'" + ngayCapCu.Substring(0, 19).Replace("'", "''") + "' ";
                                         }
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
-                                        this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + oRow["Ma_CSD"].ToString().Replace("'", "''") + "' ";
+                                            this.strQuery += ",null ";
+                                        this.strQuery = strQuery + ",'" + oRow["Ma_CSD"].ToString().Replace("'", "''") + "' ";
 
                                         // Ho ten
                                         if (sTenCSD != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + sTenCSD + "' ";
+                                            this.strQuery = strQuery + ",'" + sTenCSD + "' ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null ";
+                                            this.strQuery += ",null ";
                                         // CMND 
                                         if (oRow["SO_CMND"].ToString() != "")
-                                            this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + oRow["SO_CMND"].ToString().Replace("'", "''") + "') ";
+                                            this.strQuery = strQuery + ",'" + oRow["SO_CMND"].ToString().Replace("'", "''") + "') ";
                                         else
-                                            this.c3a5284bda04829d1197efa2211707da5 += ",null )";
+                                            this.strQuery += ",null )";
                                         #endregion
 
                                         if(sothu0!=0)
                                         {
 
-                                            isOK = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                                            isOK = oProcessDB.DoSQL(strQuery);
                                        
                                         if (isOK == false)
                                         {
@@ -380,19 +380,19 @@ namespace LIS
                                         bool isLichSu = true;
                                         if (isCapMoi)
                                             isLichSu = false;
-                                        this.c3a5284bda04829d1197efa2211707da5 = "Insert into Paper(MSXa, CapLichSu, LichSu, MSHoSoQuet, Num,  FileName, FilePath) ";
-                                        this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " values('" + LIS.Components.GlobalDefining.strMaXa + "', " + sobang0 + ", " + isLichSu.ToString();
-                                        this.c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + "," + GetMSHoSoQuet(oRow["SH_BD"].ToString(), oRow["Ma_Thua"].ToString());
+                                        this.strQuery = "Insert into Paper(MSXa, CapLichSu, LichSu, MSHoSoQuet, Num,  FileName, FilePath) ";
+                                        this.strQuery = strQuery + " values('" + LIS.Components.GlobalDefining.strMaXa + "', " + sobang0 + ", " + isLichSu.ToString();
+                                        this.strQuery = strQuery + "," + GetMSHoSoQuet(oRow["SH_BD"].ToString(), oRow["Ma_Thua"].ToString());
                                         strSql = "";
                                         for (int col = 4; col < 10; col++)
                                         {
                                             if (r[col].ToString() != "")
                                             {
                                                 sPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + r[col].ToString();
-                                                if (cad4f92a85ecfd9523b426060e4eb72aa.Checked)
+                                                if (chkCoThuMucCon.Checked)
                                                 {
                                                     sTenThuMuc = sToBanDo + "-" + sSoThuaDat;
-                                                    if (c5e0df44a0363e20a54a00f1d99b209d8.Checked)
+                                                    if (rbThuMucSoPhatHanh.Checked)
                                                     {
                                                         if (soHieuGCN != "")
                                                             sTenThuMuc = soHieuGCN;
@@ -401,7 +401,7 @@ namespace LIS
                                                     }
                                                     sPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + sTenThuMuc + "/" + r[col].ToString();
                                                 }
-                                                strSql = c3a5284bda04829d1197efa2211707da5 + ", " + stt;
+                                                strSql = strQuery + ", " + stt;
                                                 strSql = strSql + ", '" + r[col].ToString().Replace("'", "''") + "'";
                                                 strSql = strSql + ", '" + sPath.Replace("'", "''") + "')";
                                                 oProcessDB.DoSQL(strSql);

@@ -15,12 +15,12 @@ namespace LIS
 
         private void btnSelectTable_Click()
         {
-            if (c8445306d72e454a3444f6aa1aa1339f4.Text.Trim() != string.Empty)
+            if (txtFileExcel.Text.Trim() != string.Empty)
 
             {
                 try
                 {
-                    string[] strTable = GetTableExcel(c8445306d72e454a3444f6aa1aa1339f4.Text);
+                    string[] strTable = GetTableExcel(txtFileExcel.Text);
 
 
                     frmSelectTable f = new frmSelectTable( strTable,3);
@@ -33,9 +33,9 @@ namespace LIS
                     {
                         // The loaded table is kept here because btnCheckDataExcel_Click iterates
                         // this table, not the grid's view.
-                        c023d46c4cf0c7a313d595e81b4c72a7e = GetDataTableExcel(c8445306d72e454a3444f6aa1aa1339f4.Text, SelectedTable);
+                        dtDuLieuExcel = GetDataTableExcel(txtFileExcel.Text, SelectedTable);
 
-                        this.ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource = c023d46c4cf0c7a313d595e81b4c72a7e.DefaultView;
+                        this.dgvXemExcel.DataSource = dtDuLieuExcel.DefaultView;
 
                     }
                 }
@@ -156,14 +156,14 @@ namespace LIS
         private void btnBrowse_Click(object sender, EventArgs e)
         {
 
-            ca3e0eca5de81ce37089fe5db735b180b.RootFolder = Environment.SpecialFolder.MyComputer;
-            ca3e0eca5de81ce37089fe5db735b180b.ShowNewFolderButton = false;
-            DialogResult result = ca3e0eca5de81ce37089fe5db735b180b.ShowDialog();
+            fbdChonThuMuc.RootFolder = Environment.SpecialFolder.MyComputer;
+            fbdChonThuMuc.ShowNewFolderButton = false;
+            DialogResult result = fbdChonThuMuc.ShowDialog();
             if (result == DialogResult.OK)
             {
 
-                string sPath = ca3e0eca5de81ce37089fe5db735b180b.SelectedPath;
-                ca8a2173eaf268643c82122500644f303.Text = sPath;
+                string sPath = fbdChonThuMuc.SelectedPath;
+                txtThuMucHoSoQuet.Text = sPath;
 
             }
         }
@@ -177,13 +177,13 @@ namespace LIS
             {
                 return Existed;
             }
-            c3a5284bda04829d1197efa2211707da5 = "SELECT * from HoSoQuet  Where SoHieuToBanDo = " + soHieuToBanDo;
+            strQuery = "SELECT * from HoSoQuet  Where SoHieuToBanDo = " + soHieuToBanDo;
             // A null strMaXa is treated as empty, and single quotes are doubled so the value stays
             // inside the SQL literal.
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5  + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
+            strQuery = strQuery  + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
 
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             // The result is read from oDataSet.Tables[0] after ConnectDB. No table or no rows
             // means false.
             if (oProcessDB.oDataSet.Tables.Count > 0)
@@ -202,10 +202,10 @@ namespace LIS
         private string getmaxMSHoSoQuet()
         {
             string strMSHoSoQuet = "0";
-            c3a5284bda04829d1197efa2211707da5 = "SELECT Max(MSHoSoQuet) as maxHoSoQuet from HoSoQuet";
+            strQuery = "SELECT Max(MSHoSoQuet) as maxHoSoQuet from HoSoQuet";
 
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable tablechuki = oProcessDB.oDataSet.Tables[0];
@@ -239,11 +239,11 @@ namespace LIS
             {
                 return strMSHoSoQuet;
             }
-            c3a5284bda04829d1197efa2211707da5 = "SELECT MSHoSoQuet as maxHoSoQuet from HoSoQuet  Where SoHieuToBanDo = " + soHieuToBanDo;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
+            strQuery = "SELECT MSHoSoQuet as maxHoSoQuet from HoSoQuet  Where SoHieuToBanDo = " + soHieuToBanDo;
+            strQuery = strQuery + " and SoThuTuThua = " + soThuTuThua + " and MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
 
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable tablechuki = oProcessDB.oDataSet.Tables[0];
@@ -274,15 +274,15 @@ namespace LIS
 
             // The checks run in order: a folder must be chosen, it must exist, and a worksheet
             // must already be loaded into the grid.
-            if (this.ca8a2173eaf268643c82122500644f303.Text == "")
+            if (this.txtThuMucHoSoQuet.Text == "")
             {
                 DialogResult result = MessageBox.Show("Vui lòng chọn thư mục lưu file Excel Hồ sơ quét Vilis2.0 !", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (!Directory.Exists(this.ca8a2173eaf268643c82122500644f303.Text))
+            else if (!Directory.Exists(this.txtThuMucHoSoQuet.Text))
             {
                 DialogResult result = MessageBox.Show("Vui lòng chọn thư mục Set at Home dir của phần mềm FileZilla  !\n Đặt tên thư mục là: Tên Huyện(Quận)   Ví dụ: D:\\DamDoi", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            else if (dgvXemExcel.DataSource != null)
             {
                 //Kiểm tra trong thư mục có tồn tại hay không?
                 if (!Directory.Exists( Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa ))
@@ -301,7 +301,7 @@ namespace LIS
                 String strFolder;
                 // Scan files are expected under <chosen folder>\<strMaXa>\, optionally in
                 // per-parcel subfolders.
-                strFolder = this.ca8a2173eaf268643c82122500644f303.Text + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\";
+                strFolder = this.txtThuMucHoSoQuet.Text + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\";
                 
                 // The report is SpreadsheetML XML saved under an .xls name. Excel opens it as a
                 // workbook, but every line written must stay well-formed XML.
@@ -410,7 +410,7 @@ namespace LIS
                 writer.WriteLine(" </Row>");
                 writer.WriteLine(" <Row ss:Height='15.75'>");
                 writer.WriteLine(" </Row>");
-                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
                     // With HDR=Yes the sheet's first line is already used as column names, so this
                     // test also skips the first two data rows (sott 0 and 1). sott counts every
@@ -434,9 +434,9 @@ namespace LIS
                             bool checkFileGTD4 = true;
 
                             bool CheckEmptyRecordRow = false;
-                            if (c5e0df44a0363e20a54a00f1d99b209d8.Checked == false)
+                            if (rbThuMucSoPhatHanh.Checked == false)
                             {
-                                // Without c5e0df44a0363e20a54a00f1d99b209d8 checked, a row is
+                                // Without rbThuMucSoPhatHanh checked, a row is
                                 // checked only when both column 2 and column 3 are non-empty. When
                                 // it is checked, column 2 alone is enough.
                                 if ((strToThua != "" ) && (strHoSoQuet != ""))   CheckEmptyRecordRow = true;
@@ -453,15 +453,15 @@ namespace LIS
 
                                 //Đường dẫn Folder tương ứng với TB, TT
                                 string strPath = strFolder;
-                                if (cad4f92a85ecfd9523b426060e4eb72aa.Checked)
+                                if (chkCoThuMucCon.Checked)
                                 {
-                                    if (c5e0df44a0363e20a54a00f1d99b209d8.Checked == false)
+                                    if (rbThuMucSoPhatHanh.Checked == false)
                                     {
                                         // Example: with strFolder "D:\DamDoi\<strMaXa>\", sheet
                                         // "12" and parcel "34" give "D:\DamDoi\<strMaXa>\12-34\".
-                                        // With c5e0df44a0363e20a54a00f1d99b209d8 checked the
+                                        // With rbThuMucSoPhatHanh checked the
                                         // folder is just "12\". When
-                                        // cad4f92a85ecfd9523b426060e4eb72aa is unchecked, files
+                                        // chkCoThuMucCon is unchecked, files
                                         // are looked up directly in strFolder.
                                         strPath = strFolder+ strToThua + "-" + strHoSoQuet + "\\";
                                     }
@@ -663,15 +663,15 @@ namespace LIS
         private void rdSoHieuNhieuHoSo_CheckedChanged(object sender, EventArgs e)
         {
             // Each handler reacts only when its own radio button becomes checked, so the two
-            // together decide whether c7bd75937939cb44d7be301006fa8fda7 is visible.
-            if (cad4f92a85ecfd9523b426060e4eb72aa.Checked) { c7bd75937939cb44d7be301006fa8fda7.Visible = true; }
+            // together decide whether grpTenThuMucCon is visible.
+            if (chkCoThuMucCon.Checked) { grpTenThuMucCon.Visible = true; }
         }
 
         private void rdSoHieuMotHoSo_CheckedChanged(object sender, EventArgs e)
         {
             if (chkKhongThuMucCon.Checked)
             {
-                c7bd75937939cb44d7be301006fa8fda7.Visible = false;
+                grpTenThuMucCon.Visible = false;
             }
         }
 

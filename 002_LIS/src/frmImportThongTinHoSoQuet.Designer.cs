@@ -11,24 +11,24 @@ namespace LIS
     public partial class frmImportThongTinHoSoQuet : Form
     {
         // .8 and .2 name the controls and data of .cs otherwise; these members join them.
-        private TextBox c8445306d72e454a3444f6aa1aa1339f4 { get { return textBox1; } }
-        private DataGridView ce52b373a83fcd8efd0459ddfd3c9f4bf { get { return dataGridView1; } }
-        private DataTable c023d46c4cf0c7a313d595e81b4c72a7e { get { return dtThongTinStt; } set { dtThongTinStt = value; } }
+        private TextBox txtFileExcel { get { return textBox1; } }
+        private DataGridView dgvXemExcel { get { return dataGridView1; } }
+        private DataTable dtDuLieuExcel { get { return dtThongTinStt; } set { dtThongTinStt = value; } }
         private DataTable dt { get { return dtThongTinStt; } }
-        private FolderBrowserDialog ca3e0eca5de81ce37089fe5db735b180b { get { return folderBrowserDialog1; } }
-        private TextBox ca8a2173eaf268643c82122500644f303 { get { return txtLink; } }
+        private FolderBrowserDialog fbdChonThuMuc { get { return folderBrowserDialog1; } }
+        private TextBox txtThuMucHoSoQuet { get { return txtLink; } }
         private ProgressBar prbThucHien { get { return progressBar1; } }
         private ProgressBar prgbHoso { get { return progressBar1; } }
-        private RadioButton cad4f92a85ecfd9523b426060e4eb72aa { get { return chkDK; } }
+        private RadioButton chkCoThuMucCon { get { return chkDK; } }
         private RadioButton rdobxHosoPath { get { return chkDK; } }
         private RadioButton chkKhongThuMucCon { get { return rbChuaXacDinh; } }
-        private RadioButton c5e0df44a0363e20a54a00f1d99b209d8 { get { return rbSoHieu; } }
+        private RadioButton rbThuMucSoPhatHanh { get { return rbSoHieu; } }
         private RadioButton rdobxmachinevien { get { return rbSoHieu; } }
-        private GroupBox c7bd75937939cb44d7be301006fa8fda7 { get { return groupBox2; } }
+        private GroupBox grpTenThuMucCon { get { return groupBox2; } }
         private System.ComponentModel.IContainer componentContainer { get { return components; } }
         private LIS.Components.ProcessData oProcessDB { get { return ProcessData; } }
         private LIS.Components.ProcessData p { get { return ProcessData; } }
-        private string c3a5284bda04829d1197efa2211707da5 { get { return strSQL; } set { strSQL = value; } }
+        private string strQuery { get { return strSQL; } set { strSQL = value; } }
         private string sTenDiaPhuong { get { return lblHuyen.Text; } }
 
         // The three import variants of the Load are one routine in this version (.2 ExpFile): it

@@ -14,7 +14,7 @@ namespace LIS
         {
             // The grid's DataSource is set only after a preview, so importing without one is
             // refused. The loop itself reads from the table field.
-            if (ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource == null)
+            if (dgvXemExcel.DataSource == null)
             {
                 MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
@@ -34,20 +34,20 @@ namespace LIS
                 // These ALTER statements run on every import and their results are ignored, so a
                 // column that already exists does not stop the import. They must run before the
                 // updates and inserts below, which write to these columns.
-                c3a5284bda04829d1197efa2211707da5 = "alter table ThuaDat add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua0 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ToBDCu text(250) NULL";
-                bool ketQua1 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add ThuaDatCu text(250) NULL";
-                bool ketQua2 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add DienTichCu Double Null";
-                bool ketQua3 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "alter table SoSanhDuLieuBanDo add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua4 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add DaDKTongHopTrinh YesNo Null";
-                bool ketQua5 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "alter table ThuaDat add GhiChuTongHopTrinh text(250) NULL";
+                bool ketQua0 = oProcessDB.DoSQL(strQuery);
+                strQuery = "alter table SoSanhDuLieuBanDo add ToBDCu text(250) NULL";
+                bool ketQua1 = oProcessDB.DoSQL(strQuery);
+                strQuery = "alter table SoSanhDuLieuBanDo add ThuaDatCu text(250) NULL";
+                bool ketQua2 = oProcessDB.DoSQL(strQuery);
+                strQuery = "alter table SoSanhDuLieuBanDo add DienTichCu Double Null";
+                bool ketQua3 = oProcessDB.DoSQL(strQuery);
+                strQuery = "alter table SoSanhDuLieuBanDo add GhiChuTongHopTrinh text(250) NULL";
+                bool ketQua4 = oProcessDB.DoSQL(strQuery);
+                strQuery = "ALTER TABLE ThuaDat add DaDKTongHopTrinh YesNo Null";
+                bool ketQua5 = oProcessDB.DoSQL(strQuery);
 
-                foreach (DataRow row in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
                     i += 1;
                     // Columns 6 and 7 hold the map sheet number and the parcel number. Every
@@ -85,54 +85,54 @@ namespace LIS
                         // The owner is looked up by map sheet and parcel. The CHUSD update runs
                         // only when an owner code comes back, but the ThuaDat update below runs
                         // either way.
-                        ma_CSD = c7f6b9ce38181e8927a92078212694b6b.Ma_CSDTheoMaBDMaThua(oProcessDB.oConnect, row[6].ToString().Trim(), row[7].ToString().Trim());
+                        ma_CSD = clsTraCuu.Ma_CSDTheoMaBDMaThua(oProcessDB.oConnect, row[6].ToString().Trim(), row[7].ToString().Trim());
                         if (ma_CSD != string.Empty)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = "Update CHUSD Set ";
+                            strQuery = "Update CHUSD Set ";
                             // The same checkbox drives DN on the owner and DaDKTongHopTrinh on the
                             // parcel, so the two flags are set together.
                             if (chkCapNhatMDSD.Checked == true)
                             {
-                                c3a5284bda04829d1197efa2211707da5 += " DN =  true ";
+                                strQuery += " DN =  true ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += " DN =  false ";
+                                strQuery += " DN =  false ";
                             }
                             if (row[1].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += " , HO_CSD = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(ho.Trim().Replace("'", "''")) + "'";
-                                c3a5284bda04829d1197efa2211707da5 += " , TEN_CSD = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(ten.Trim().Replace("'", "''")) + "'";
+                                strQuery += " , HO_CSD = '" + clsChuyenFont.remove_char(ho.Trim().Replace("'", "''")) + "'";
+                                strQuery += " , TEN_CSD = '" + clsChuyenFont.remove_char(ten.Trim().Replace("'", "''")) + "'";
                             }                                                        
                             // Every statement is restricted to the current commune code, so a
                             // matching parcel in another commune is not touched.
-                            c3a5284bda04829d1197efa2211707da5 += " Where Ma_CSD = '" + ma_CSD.Replace("'", "''") + "'";
-                            c3a5284bda04829d1197efa2211707da5 += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery += " Where Ma_CSD = '" + ma_CSD.Replace("'", "''") + "'";
+                            strQuery += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                            oProcessDB.DoSQL(strQuery);
                         }
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
+                        strQuery = "Update ThuaDat Set ";
                         if (chkDuDieuKienCapGiay.Checked == true)
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  true ";
+                            strQuery += " DuDieuKienCapGiay =  true ";
 
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " DuDieuKienCapGiay =  false ";
+                            strQuery += " DuDieuKienCapGiay =  false ";
                         }
                         if (chkCapNhatMDSD.Checked == true)
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " ,DaDKTongHopTrinh =  true ";
+                            strQuery += " ,DaDKTongHopTrinh =  true ";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " ,DaDKTongHopTrinh =  false ";
+                            strQuery += " ,DaDKTongHopTrinh =  false ";
                         }
 
                         string hotencu = row[1].ToString().Trim();
                         if (row[2].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 += ", ToCu = '" + row[2].ToString().Trim().Replace("'", "''") + "'";
+                            strQuery += ", ToCu = '" + row[2].ToString().Trim().Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -140,7 +140,7 @@ namespace LIS
 
                         if (row[3].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 += ", ThuaCu = '" + row[3].ToString().Trim().Replace("'", "''") + "'";
+                            strQuery += ", ThuaCu = '" + row[3].ToString().Trim().Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -154,7 +154,7 @@ namespace LIS
                             // also leaves the stored value unchanged.
                             if (row[4].ToString().Trim() != "0" && LaSo(row[4].ToString().Trim()))
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", DienTichCu = " + row[4].ToString().Trim() + "";
+                                strQuery += ", DienTichCu = " + row[4].ToString().Trim() + "";
                             }
                         }
                         else
@@ -163,7 +163,7 @@ namespace LIS
 
                         if (row[5].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " , SoGCN = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[5].ToString().Trim().Replace("'", "''")) + "'";
+                            strQuery += " , SoGCN = '" + clsChuyenFont.remove_char(row[5].ToString().Trim().Replace("'", "''")) + "'";
                         }
                         else
                         {
@@ -173,7 +173,7 @@ namespace LIS
                         {
                             if (row[8].ToString().Trim() != "0" && LaSo(row[8].ToString().Trim()))
                             {
-                                c3a5284bda04829d1197efa2211707da5 += " , DienTichPhapLy = " + row[8].ToString().Trim() + "";
+                                strQuery += " , DienTichPhapLy = " + row[8].ToString().Trim() + "";
                             }
                         }
                         else
@@ -182,7 +182,7 @@ namespace LIS
 
                         if (row[9].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " , Ma_MDSD = '" + row[9].ToString().Trim().Replace("'", "''") + "'";
+                            strQuery += " , Ma_MDSD = '" + row[9].ToString().Trim().Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -190,7 +190,7 @@ namespace LIS
 
                         if (row[10].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " , GhiChuTongHopTrinh = '" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "'";
+                            strQuery += " , GhiChuTongHopTrinh = '" + clsChuyenFont.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "'";
                         }
                         else
                         {
@@ -198,13 +198,13 @@ namespace LIS
 
                         // SH_BD and Ma_Thua are added to the SQL without quotes. The statement is
                         // only executed when both values parse as numbers (see the check below).
-                        c3a5284bda04829d1197efa2211707da5 += " Where SH_BD = " + row[6].ToString().Trim() + " and Ma_Thua = " + row[7].ToString().Trim() + "";
-                        c3a5284bda04829d1197efa2211707da5 += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                        strQuery += " Where SH_BD = " + row[6].ToString().Trim() + " and Ma_Thua = " + row[7].ToString().Trim() + "";
+                        strQuery += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                         // If either key is not numeric, the ThuaDat update is skipped, but the
                         // comparison row below can still be inserted.
                         if (LaSo(row[6].ToString().Trim()) && LaSo(row[7].ToString().Trim()))
                         {
-                            bool ketQua6 = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            bool ketQua6 = oProcessDB.DoSQL(strQuery);
                         }
 
                         // A comparison row is added only when this map sheet and parcel are not
@@ -215,119 +215,119 @@ namespace LIS
                             // The values appended below must follow this column order exactly.
                             // Every optional value is either a quoted string or null, so the count
                             // always comes to fourteen.
-                            c3a5284bda04829d1197efa2211707da5 = " INSERT INTO SoSanhDuLieuBanDo(Ma_Xa, ToBanDo,  ThuaSo, HoVaTenCSD,  DienTich, MaMDSD,HoCSD,TenCSD,ToBDCu,ThuaDatCu,DienTichCu,SoVaoSoGCN,GhiChuTongHopTrinh,LoaiDuLieu)";
-                            c3a5284bda04829d1197efa2211707da5 += " Values( '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                            strQuery = " INSERT INTO SoSanhDuLieuBanDo(Ma_Xa, ToBanDo,  ThuaSo, HoVaTenCSD,  DienTich, MaMDSD,HoCSD,TenCSD,ToBDCu,ThuaDatCu,DienTichCu,SoVaoSoGCN,GhiChuTongHopTrinh,LoaiDuLieu)";
+                            strQuery += " Values( '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                             if (row[6].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[6].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[6].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
                             if (row[7].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[7].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[7].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
                             if (hotencu.Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(hotencu.Trim().Replace("'", "''")) + "' ";
+                                strQuery += ",'" + clsChuyenFont.remove_char(hotencu.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             // Unlike the ThuaDat update, the area is stored here as given, without
                             // the numeric check, and as a quoted string.
                             if (row[8].ToString().Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[8].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[8].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
                             if (row[9].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[9].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[9].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             // These fallback literals are used when the split name is empty. They
                             // are stored as written.
                             if (ho.Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(ho.Trim().Replace("'", "''")) + "' ";
+                                strQuery += ",'" + clsChuyenFont.remove_char(ho.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", 'Kh«ng râ' ";
+                                strQuery += ", 'Kh«ng râ' ";
                             }
 
                             if (ten != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(ten.Trim().Replace("'", "''")) + "' ";
+                                strQuery += ",'" + clsChuyenFont.remove_char(ten.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", 'Tªn' ";
+                                strQuery += ", 'Tªn' ";
                             }
 
                             if (row[2].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[2].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[2].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             if (row[3].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[3].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[3].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             if (row[4].ToString().Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[4].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[4].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             if (row[5].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + row[5].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery += ",'" + row[5].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
 
                             if (row[10].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ",'" + cb066ee4b09025552bd3eac95769c36db.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "' ";
+                                strQuery += ",'" + clsChuyenFont.remove_char(row[10].ToString().Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 += ", null ";
+                                strQuery += ", null ";
                             }
                             // The LoaiDuLieu value marks rows that came from this Excel import.
-                            c3a5284bda04829d1197efa2211707da5 += ",  'DL EXCEL')";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery += ",  'DL EXCEL')";
+                            oProcessDB.DoSQL(strQuery);
                         }
                     }
                     else
@@ -353,8 +353,8 @@ namespace LIS
                 }
                 // After the loop, every parcel in the commune that has no LoaiDon gets 3. This
                 // includes parcels not present in the sheet.
-                c3a5284bda04829d1197efa2211707da5 = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                oProcessDB.DoSQL(strQuery);
                 // i counts every row read, including rows skipped after the error prompt.
                 MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i);
                 // Cho bien ProgressBar an di
@@ -380,10 +380,10 @@ namespace LIS
         /// </summary>
         private void btnXoaTatCa_Click(object sender, EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "UPDATE  thuadat SET DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-            c3a5284bda04829d1197efa2211707da5 = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-            bool ketQua = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "UPDATE  thuadat SET DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+            oProcessDB.DoSQL(strQuery);
+            strQuery = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+            bool ketQua = oProcessDB.DoSQL(strQuery);
             DialogResult traLoi = MessageBox.Show("Đã cập nhật xong dữ liệu!");
         }
         #endregion

@@ -14,7 +14,7 @@ namespace LIS
 
         private void brnChuyenDuLieu_Click(object sender, EventArgs e)
         {
-            if (this.ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource != null)
+            if (this.dgvXemExcel.DataSource != null)
             {
                 this.prbThucHien.Visible = true;
                 int i = 0;
@@ -32,9 +32,9 @@ namespace LIS
                 string strMaNguonGoc = "";
                 string strDiaDanh = "";
                 string strSoHieuThua = "";
-                c3a5284bda04829d1197efa2211707da5 = "alter table ThuaDat add LoaiHoSo text(250) NULL";
-                Boolean b = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
-                foreach (DataRow dr in c023d46c4cf0c7a313d595e81b4c72a7e.Rows)
+                strQuery = "alter table ThuaDat add LoaiHoSo text(250) NULL";
+                Boolean b = oProcessDB.DoSQL(strQuery);
+                foreach (DataRow dr in dtDuLieuExcel.Rows)
                 {
                     i = i + 1;
                     strSoHieuThua = dr[0].ToString().Trim();
@@ -64,93 +64,93 @@ namespace LIS
                             strHoCSD = "";
                             strTenCSD = "";
                         }
-                        strMaCSD = c7f6b9ce38181e8927a92078212694b6b.MaCSD(oProcessDB.oConnect, dr[9].ToString().Trim(), dr[8].ToString().Trim());
+                        strMaCSD = clsTraCuu.MaCSD(oProcessDB.oConnect, dr[9].ToString().Trim(), dr[8].ToString().Trim());
                         if (strMaCSD != string.Empty)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = "Update CHUSD Set ";
+                            strQuery = "Update CHUSD Set ";
                             if (chkCapNhatMDSD.Checked)
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DN =  true ";
+                                strQuery = strQuery + " DN =  true ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DN =  false ";
+                                strQuery = strQuery + " DN =  false ";
                             }
 
                             if (dr[1].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , HO_CSD = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strHoCSD.Trim().Replace("'", "''")) + "'";
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , TEN_CSD = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strTenCSD.Trim().Replace("'", "''")) + "'";
+                                strQuery = strQuery + " , HO_CSD = '" + clsChuyenFont.ToUnsignVN(strHoCSD.Trim().Replace("'", "''")) + "'";
+                                strQuery = strQuery + " , TEN_CSD = '" + clsChuyenFont.ToUnsignVN(strTenCSD.Trim().Replace("'", "''")) + "'";
                             }
 
                             if (dr[14].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", MA_DTSD = '" + LayMaDTSD(dr[14].ToString().Trim()) + "'";
+                                strQuery = strQuery + ", MA_DTSD = '" + LayMaDTSD(dr[14].ToString().Trim()) + "'";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", MA_DTSD =  '1' ";
+                                strQuery = strQuery + ", MA_DTSD =  '1' ";
                             }
                             if (dr[2].ToString().Trim() != "")
                             {
                                 if (dr[2].ToString().Trim() == "1" || dr[2].ToString().Trim() == "Nam" || dr[2].ToString().Trim() == "nam")
                                 {
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Gioi_Tinh =  true ";
+                                    strQuery = strQuery + ", Gioi_Tinh =  true ";
                                 }
                                 else
                                 {
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Gioi_Tinh =  False ";
+                                    strQuery = strQuery + ", Gioi_Tinh =  False ";
                                 }
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Gioi_Tinh =  True ";
+                                strQuery = strQuery + ", Gioi_Tinh =  True ";
                             }
                             if ((dr[3].ToString().Trim() == "1") || (dr[3].ToString().Trim() == "Hộ") || (dr[3].ToString().Trim() == "Hé") || (dr[3].ToString().Trim() == "hộ") || (dr[3].ToString().Trim() == "hé"))
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", ChuHo = True";
+                                strQuery = strQuery + ", ChuHo = True";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", ChuHo = False";
+                                strQuery = strQuery + ", ChuHo = False";
                             }
                             if (dr[4].ToString().Trim() != "")
                             {
                                 if (dr[4].ToString().Trim() == "Xâm canh")
                                 {
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Dia_DanhO = 'Xâm canh'";
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Dia_Chi = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[5].ToString().Trim()).Replace("'", "''") + "'";
+                                    strQuery = strQuery + ", Dia_DanhO = 'Xâm canh'";
+                                    strQuery = strQuery + ", Dia_Chi = '" + clsChuyenFont.ToUnsignVN(dr[5].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Dia_DanhO = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[4].ToString().Trim()).Replace("'", "''") + "'";
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", Dia_Chi = null ";
+                                    strQuery = strQuery + ", Dia_DanhO = '" + clsChuyenFont.ToUnsignVN(dr[4].ToString().Trim()).Replace("'", "''") + "'";
+                                    strQuery = strQuery + ", Dia_Chi = null ";
                                 }
                             }
                             else
                             {
                             }
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where Ma_CSD = '" + strMaCSD + "'";
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery = strQuery + " Where Ma_CSD = '" + strMaCSD + "'";
+                            strQuery = strQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                            oProcessDB.DoSQL(strQuery);
                         }
                         //Ghi thông tin vào bảng Thửa Đất.
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat Set ";
+                        strQuery = "Update ThuaDat Set ";
                         if (chkDuDieuKienCapGiay.Checked)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DuDieuKienCapGiay =  true ";
+                            strQuery = strQuery + " DuDieuKienCapGiay =  true ";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " DuDieuKienCapGiay =  false ";
+                            strQuery = strQuery + " DuDieuKienCapGiay =  false ";
                         }
                         if (chkCapNhatMDSD.Checked)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,DaDKTongHopTrinh =  true ";
+                            strQuery = strQuery + " ,DaDKTongHopTrinh =  true ";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ,DaDKTongHopTrinh =  false ";
+                            strQuery = strQuery + " ,DaDKTongHopTrinh =  false ";
                         }
                         string strGiaoSoTK = dr[1].ToString().Trim();
                         if (dr[6].ToString().Trim() != "")
@@ -163,19 +163,19 @@ namespace LIS
                             {
                                 strDiaDanh = dr[6].ToString().Trim();
                             }
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiHoSo = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strDiaDanh).Replace("'", "''") + "'";
+                            strQuery = strQuery + ", LoaiHoSo = '" + clsChuyenFont.ToUnsignVN(strDiaDanh).Replace("'", "''") + "'";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiHoSo = null ";
+                            strQuery = strQuery + ", LoaiHoSo = null ";
                         }
                         if (dr[7].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiDon = " + LaySo(dr[7].ToString().Trim(), "0");
+                            strQuery = strQuery + ", LoaiDon = " + LaySo(dr[7].ToString().Trim(), "0");
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiDon = 0 ";
+                            strQuery = strQuery + ", LoaiDon = 0 ";
                         }
                         if (dr[10].ToString().Trim() != "")
                         {
@@ -184,7 +184,7 @@ namespace LIS
                                 string strDienTich = LaySo(dr[10].ToString().Trim(), "");
                                 if (strDienTich != "")
                                 {
-                                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DienTichPhapLy = " + strDienTich;
+                                    strQuery = strQuery + " , DienTichPhapLy = " + strDienTich;
                                 }
                             }
 
@@ -221,15 +221,15 @@ namespace LIS
                                     }
                                 }
                             }
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoGCN = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strGCN.Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , SoGCN = '" + clsChuyenFont.ToUnsignVN(strGCN.Trim()).Replace("'", "''") + "'";
 
                             if (strNoiCap != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NoiCapGCN = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strNoiCap.Trim()).Replace("'", "''") + "'";
+                                strQuery = strQuery + " , NoiCapGCN = '" + clsChuyenFont.ToUnsignVN(strNoiCap.Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NoiCapGCN = 'CH'";
+                                strQuery = strQuery + " , NoiCapGCN = 'CH'";
                             }
                         }
                         else
@@ -237,14 +237,14 @@ namespace LIS
                         }
                         if (dr[12].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoPhatHanhGCN = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[12].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , SoPhatHanhGCN = '" + clsChuyenFont.ToUnsignVN(dr[12].ToString().Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
                         }
                         if (dr[13].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , Dia_Danh = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[13].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , Dia_Danh = '" + clsChuyenFont.ToUnsignVN(dr[13].ToString().Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -252,173 +252,173 @@ namespace LIS
                         if (dr[14].ToString().Trim() != "")
                         {
                             strMaMDSD = dr[14].ToString().Trim();
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , Ma_MDSD = '" + dr[14].ToString().Trim().Replace("'", "''") + "'";
-                            strTenMDSD = c7f6b9ce38181e8927a92078212694b6b.TenMDSD(oProcessDB.oConnect, strMaMDSD);
-                            strMaLD = c7f6b9ce38181e8927a92078212694b6b.MaLD(oProcessDB.oConnect, strMaMDSD);
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , Ma_LD = '" + strMaLD + "'";
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , MDSDKiemKe = '" + strTenMDSD + "'";
+                            strQuery = strQuery + " , Ma_MDSD = '" + dr[14].ToString().Trim().Replace("'", "''") + "'";
+                            strTenMDSD = clsTraCuu.TenMDSD(oProcessDB.oConnect, strMaMDSD);
+                            strMaLD = clsTraCuu.MaLD(oProcessDB.oConnect, strMaMDSD);
+                            strQuery = strQuery + " , Ma_LD = '" + strMaLD + "'";
+                            strQuery = strQuery + " , MDSDKiemKe = '" + strTenMDSD + "'";
                         }
                         else
                         {
                         }
                         if (dr[15].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , HanSuDung = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[15].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , HanSuDung = '" + clsChuyenFont.ToUnsignVN(dr[15].ToString().Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
                         }
                         if (dr[17].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocTat = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[17].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , NguonGocTat = '" + clsChuyenFont.ToUnsignVN(dr[17].ToString().Trim()).Replace("'", "''") + "'";
                             if (dr[16].ToString().Trim() == "")
                             {
-                                strMaNguonGoc = c7f6b9ce38181e8927a92078212694b6b.MaND(oProcessDB.oConnect, dr[17].ToString().Trim());
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + strMaNguonGoc + "'";
+                                strMaNguonGoc = clsTraCuu.MaND(oProcessDB.oConnect, dr[17].ToString().Trim());
+                                strQuery = strQuery + " , NguonGoc = '" + strMaNguonGoc + "'";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[16].ToString().Trim()).Replace("'", "''") + "'";
+                                strQuery = strQuery + " , NguonGoc = '" + clsChuyenFont.ToUnsignVN(dr[16].ToString().Trim()).Replace("'", "''") + "'";
                             }
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGocTat = 'CNQ-KTT'";
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất' ";
+                            strQuery = strQuery + " , NguonGocTat = 'CNQ-KTT'";
+                            strQuery = strQuery + " , NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất' ";
                         }
 
                         if (dr[18].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , GhiChu = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[18].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , GhiChu = '" + clsChuyenFont.ToUnsignVN(dr[18].ToString().Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
                         }
                         if (dr[20].ToString().Trim() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , GhiChuTongHopTrinh = '" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[20].ToString().Trim()).Replace("'", "''") + "'";
+                            strQuery = strQuery + " , GhiChuTongHopTrinh = '" + clsChuyenFont.ToUnsignVN(dr[20].ToString().Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
 
                         }
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SH_BD = " + LaySo(dr[9].ToString().Trim(), "NULL") + " and Ma_Thua = " + LaySo(dr[8].ToString().Trim(), "NULL");
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                        strQuery = strQuery + " Where SH_BD = " + LaySo(dr[9].ToString().Trim(), "NULL") + " and Ma_Thua = " + LaySo(dr[8].ToString().Trim(), "NULL");
+                        strQuery = strQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                        Boolean bln = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        Boolean bln = oProcessDB.DoSQL(strQuery);
 
                         if (TonTaiThuaSoSanh(dr[9].ToString().Trim(), dr[8].ToString().Trim()) == false)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = " INSERT INTO SoSanhDuLieuBanDo(Ma_Xa, ToBanDo,  ThuaSo, HoVaTenCSD,  DienTich, MaMDSD,HoCSD,TenCSD,DiaChiDat,SoVaoSoGCN,SoPhatHanhGCN,DiaDanhO,DiaChiChuSD,GhiChuTongHopTrinh,LoaiDuLieu)";
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Values( '" + GlobalDefining.strMaXa + "'";
+                            strQuery = " INSERT INTO SoSanhDuLieuBanDo(Ma_Xa, ToBanDo,  ThuaSo, HoVaTenCSD,  DienTich, MaMDSD,HoCSD,TenCSD,DiaChiDat,SoVaoSoGCN,SoPhatHanhGCN,DiaDanhO,DiaChiChuSD,GhiChuTongHopTrinh,LoaiDuLieu)";
+                            strQuery = strQuery + " Values( '" + GlobalDefining.strMaXa + "'";
                             if (dr[9].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + dr[9].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + dr[9].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[8].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + dr[8].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + dr[8].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (strGiaoSoTK.Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strGiaoSoTK.Trim().Replace("'", "''")) + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(strGiaoSoTK.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
 
                             if (dr[10].ToString().Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + dr[10].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + dr[10].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[14].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + dr[14].ToString().Trim().Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + dr[14].ToString().Trim().Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
 
                             if (strHoCSD.Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strHoCSD.Trim().Replace("'", "''")) + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(strHoCSD.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", 'Kh«ng râ' ";
+                                strQuery = strQuery + ", 'Kh«ng râ' ";
                             }
                             if (strTenCSD != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(strTenCSD.Trim().Replace("'", "''")) + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(strTenCSD.Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", 'Tªn' ";
+                                strQuery = strQuery + ", 'Tªn' ";
                             }
                             if (dr[13].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[13].ToString().Trim().Replace("'", "''")) + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[13].ToString().Trim().Replace("'", "''")) + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[11].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[11].ToString().Trim()).Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[11].ToString().Trim()).Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[12].ToString().Trim() != string.Empty)
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[12].ToString().Trim()).Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[12].ToString().Trim()).Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[4].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[4].ToString().Trim()).Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[4].ToString().Trim()).Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[5].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[5].ToString().Trim()).Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[5].ToString().Trim()).Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
                             if (dr[20].ToString().Trim() != "")
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",'" + cb066ee4b09025552bd3eac95769c36db.ToUnsignVN(dr[20].ToString().Trim()).Replace("'", "''") + "' ";
+                                strQuery = strQuery + ",'" + clsChuyenFont.ToUnsignVN(dr[20].ToString().Trim()).Replace("'", "''") + "' ";
                             }
                             else
                             {
-                                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", null ";
+                                strQuery = strQuery + ", null ";
                             }
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  'DL EXCEL')";
-                            b = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery = strQuery + ",  'DL EXCEL')";
+                            b = oProcessDB.DoSQL(strQuery);
                         }
 
                     }

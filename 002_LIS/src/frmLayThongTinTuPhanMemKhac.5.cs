@@ -30,8 +30,8 @@ namespace LIS
             string strMaXa = GlobalDefining.strMaXa == null ? null : GlobalDefining.strMaXa.Replace("'", "''");
             string strSoHieuBanDo = SoHieuBanDo == null ? null : SoHieuBanDo.Trim().Replace("'", "''");
             string strSoThuTuThua = SoThuTuThua == null ? null : SoThuTuThua.Trim().Replace("'", "''");
-            c3a5284bda04829d1197efa2211707da5 = "SELECT * FROM THUADAT WHERE SH_BD= '" + strSoHieuBanDo + "' AND Ma_Thua= '" + strSoThuTuThua + "' and Ma_Xa = '" + strMaXa + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "SELECT * FROM THUADAT WHERE SH_BD= '" + strSoHieuBanDo + "' AND Ma_Thua= '" + strSoThuTuThua + "' and Ma_Xa = '" + strMaXa + "'";
+            oProcessDB.ConnectDB(strQuery);
             // Guards against ConnectDB leaving no table in the data set. The parcel counts as
             // present only when at least one row matches.
             if (oProcessDB.oDataSet.Tables.Count > 0)
@@ -52,19 +52,19 @@ namespace LIS
         private void LayThongTinTuPhanMemKhac()
         {
             // A blank path skips the import entirely.
-            if (c9b65ab6e397938712272a21c33445e02.Text.Trim() != string.Empty)
+            if (txtTenFileExcel.Text.Trim() != string.Empty)
             {
                 try
                 {
-                    string[] arrTable = GetTableExcel(c9b65ab6e397938712272a21c33445e02.Text);
+                    string[] arrTable = GetTableExcel(txtTenFileExcel.Text);
                     frmSelectTable frmTable = new frmSelectTable(arrTable, 4);
                     DialogResult dlg = frmTable.ShowDialog(this);
                     frmTable.Dispose();
                     // The grid keeps its previous data when no sheet name is set.
                     if (SelectedTable != string.Empty && SelectedTable != null)
                     {
-                        c023d46c4cf0c7a313d595e81b4c72a7e = GetDataTableExcel(c9b65ab6e397938712272a21c33445e02.Text, SelectedTable);
-                        ce52b373a83fcd8efd0459ddfd3c9f4bf.DataSource = c023d46c4cf0c7a313d595e81b4c72a7e.DefaultView;
+                        dtDuLieuExcel = GetDataTableExcel(txtTenFileExcel.Text, SelectedTable);
+                        dgvXemExcel.DataSource = dtDuLieuExcel.DefaultView;
                     }
                 }
                 catch (Exception er)

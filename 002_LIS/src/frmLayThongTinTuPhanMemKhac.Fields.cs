@@ -91,15 +91,15 @@ namespace LIS
         private DataGridView dgvHienThi { get { return dgvExcel; } }
         private DataGridView dataGridView1 { get { return dgvExcel; } }
         private DataGridView dgData_Excel { get { return dgvExcel; } }
-        private DataGridView ce52b373a83fcd8efd0459ddfd3c9f4bf { get { return dgvExcel; } }
-        private DataTable c023d46c4cf0c7a313d595e81b4c72a7e;
-        private DataTable dtbMDB { get { return c023d46c4cf0c7a313d595e81b4c72a7e; } }
-        private DataTable dt { get { return c023d46c4cf0c7a313d595e81b4c72a7e; } }
-        private DataTable dataTableMSSV { get { return c023d46c4cf0c7a313d595e81b4c72a7e; } }
-        private DataTable dt_ListHop { get { return c023d46c4cf0c7a313d595e81b4c72a7e; } }
+        private DataGridView dgvXemExcel { get { return dgvExcel; } }
+        private DataTable dtDuLieuExcel;
+        private DataTable dtbMDB { get { return dtDuLieuExcel; } }
+        private DataTable dt { get { return dtDuLieuExcel; } }
+        private DataTable dataTableMSSV { get { return dtDuLieuExcel; } }
+        private DataTable dt_ListHop { get { return dtDuLieuExcel; } }
 
         // The file boxes: the workbook, the map database, and the owner code of an added parcel.
-        private TextBox c9b65ab6e397938712272a21c33445e02 { get { return txtFileNameEXCEL; } }
+        private TextBox txtTenFileExcel { get { return txtFileNameEXCEL; } }
         private TextBox txtPathExcel { get { return txtFileNameEXCEL; } }
         private TextBox txtPhanMemCu { get { return txtFileNameBanDo; } }
         private TextBox txtMaCSD { get { return txtMa_CSD; } }
@@ -111,9 +111,9 @@ namespace LIS
         private CheckBox chkXoaTruocKhiXuLy { get { return chkCapNhatLoaiDon; } }
         private CheckBox chkCapNhatMDSD { get { return chkDaDangKy; } }
         private CheckBox chkDuDieuKienCapGiay { get { return chkDuDKCG; } }
-        private CheckBox c7f4e03161f18cd5272b95908326f22cd { get { return chkCapNhatSoPH; } }
-        private CheckBox cc507f9d8012b569d7c390a4ccb3c1ae2 { get { return chkCapNhatNguonGocTat; } }
-        private CheckBox c458735c117130ab3ce85cb9020f9fd1a { get { return chkCapNhatNNChiTiet; } }
+        private CheckBox chkXoaKhoangTrangSoPH { get { return chkCapNhatSoPH; } }
+        private CheckBox chkCapNhatNguonGocVietTat { get { return chkCapNhatNguonGocTat; } }
+        private CheckBox chkCapNhatNguonGocChiTiet { get { return chkCapNhatNNChiTiet; } }
 
         // label4 (hidden) holds the commune, district and province that end an address here.
         private Label lbChuoiHuyen { get { return label4; } }
@@ -141,7 +141,7 @@ namespace LIS
         private string sql;
         private string _str;
         private string g_strSQL;
-        private string c3a5284bda04829d1197efa2211707da5;
+        private string strQuery;
         private DataTable oDataTable;
         private DataTable _datable;
         private DataTable dtbCSDOld;
@@ -160,8 +160,8 @@ namespace LIS
         private TraCuuPhanMemKhac clsRes = new TraCuuPhanMemKhac();
         private TraCuuPhanMemKhac fun = new TraCuuPhanMemKhac();
         private TraCuuPhanMemKhac c10 = new TraCuuPhanMemKhac();
-        private TraCuuPhanMemKhac c7f6b9ce38181e8927a92078212694b6b = new TraCuuPhanMemKhac();
-        private TraCuuPhanMemKhac cb066ee4b09025552bd3eac95769c36db = new TraCuuPhanMemKhac();
+        private TraCuuPhanMemKhac clsTraCuu = new TraCuuPhanMemKhac();
+        private TraCuuPhanMemKhac clsChuyenFont = new TraCuuPhanMemKhac();
         private TraCuuPhanMemKhac clsFunc = new TraCuuPhanMemKhac();
         private TraCuuPhanMemKhac g_Function = new TraCuuPhanMemKhac();
         private TraCuuPhanMemKhac g_ArrDataSub = new TraCuuPhanMemKhac();

@@ -56,14 +56,14 @@ namespace LIS
             // The query always filters by the current commune code. The sheet filter is added only
             // when a sheet is given, and pWhere is appended as is. pWhere must therefore be empty
             // or begin with " and".
-            c3a5284bda04829d1197efa2211707da5 = " SELECT * ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " FROM  SoDiaChinh Where MSXa  = '" + GlobalDefining.strMaXa + "' ";
+            strQuery = " SELECT * ";
+            strQuery = strQuery + " FROM  SoDiaChinh Where MSXa  = '" + GlobalDefining.strMaXa + "' ";
             if (strSoTo != "")
-                c3a5284bda04829d1197efa2211707da5 += " and SoToBanDo = " + strSoTo + "";
-            if (pWhere != "") c3a5284bda04829d1197efa2211707da5 += pWhere;
+                strQuery += " and SoToBanDo = " + strSoTo + "";
+            if (pWhere != "") strQuery += pWhere;
             // The grid shows rows ordered by sheet, then by parcel.
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + "  order by SoToBanDo, SoThua ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = strQuery + "  order by SoToBanDo, SoThua ";
+            oProcessDB.ConnectDB(strQuery);
             // The first result table is renamed so it can be looked up by name on the next line.
             oProcessDB.oDataSet.Tables[0].TableName = "GiayTo";
             System.Data.DataTable odt = oProcessDB.oDataSet.Tables["GiayTo"];
@@ -227,21 +227,21 @@ namespace LIS
                         if (txtDenThua.Text.Trim() == "") t23_value = t1_value;
                         for (int i1 = t1_value; i1 <= t23_value; i1++)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua = " + i1 + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                            oProcessDB.DoSQL(strQuery);
                         }
                     }
                     else
                     {
                         if (t23_value > 0)
                         {
-                            c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua < " + t23_value + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + " and soThua < " + t23_value + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                            oProcessDB.DoSQL(strQuery);
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + "  and MSXa = '" + GlobalDefining.strMaXa + "'";
-                            oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                            strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + t22_value + "  and MSXa = '" + GlobalDefining.strMaXa + "'";
+                            oProcessDB.DoSQL(strQuery);
                         }
 
                     }
@@ -324,7 +324,7 @@ namespace LIS
         /// </summary>
         private void btnTimKiem_Click(object sender, EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
             string pWhere = "";
             // At least one of the five search fields must be filled in. If all are empty, only a
             // prompt is shown and the grid is left unchanged.

@@ -62,10 +62,10 @@ namespace LIS
         }
 
         #region names the pieces use, pointed at the data object and the controls of the view (.4)
-        string c3a5284bda04829d1197efa2211707da5, strToBanDoChon, strSQL;
+        string strQuery, strToBanDoChon, strSQL;
         ProcessData oProcessDB;
         ProcessData ocon { get { return oProcessDB; } }
-        DataTable ca007686a70c577c326a794043f0fdd3e, dtThuaDat;
+        DataTable dtKetQua, dtThuaDat;
         System.ComponentModel.IContainer componentContainer;
         DataGridView dgvDanhSachThua { get { return dgvThuaDat; } }
         ListView lvwSoToBanDo { get { return lvwToBanDo; } }
@@ -136,11 +136,11 @@ namespace LIS
             bool bSD_Chung = false;
 
 
-            c3a5284bda04829d1197efa2211707da5 = "Select * From MucDichSuDung   ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+            strQuery = "Select * From MucDichSuDung   ";
+            strQuery = strQuery + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
+            strQuery = strQuery + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
 
-             oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+             oProcessDB.ConnectDB(strQuery);
              if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
@@ -188,14 +188,14 @@ namespace LIS
         private string fHanSuDungSoDiaChinh(string pSQL, string pSQLNganHang)
         {
             string mHanSuDung = "";
-            c3a5284bda04829d1197efa2211707da5 = "Select a.*, b.Ten_LD  From MucDichSuDung a, LoaiDat b  ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  a.MucDichSuDung = b.MDSuDung and SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+            strQuery = "Select a.*, b.Ten_LD  From MucDichSuDung a, LoaiDat b  ";
+            strQuery = strQuery + " Where  a.MucDichSuDung = b.MDSuDung and SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
+            strQuery = strQuery + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
             // The sort puts rows with the same purpose next to each other. The merge loop below
             // only compares each row with the row just before it, so it depends on this order.
-            c3a5284bda04829d1197efa2211707da5 += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
+            strQuery += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
 
-             oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+             oProcessDB.ConnectDB(strQuery);
              if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
@@ -313,12 +313,12 @@ namespace LIS
             string mHanSuDung = "";
  
 
-            c3a5284bda04829d1197efa2211707da5 = "Select a.*, b.Ten_LD  From MucDichSuDung a, LoaiDat b  ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  a.MucDichSuDung = b.MDSuDung and SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
-            c3a5284bda04829d1197efa2211707da5 += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
+            strQuery = "Select a.*, b.Ten_LD  From MucDichSuDung a, LoaiDat b  ";
+            strQuery = strQuery + " Where  a.MucDichSuDung = b.MDSuDung and SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
+            strQuery = strQuery + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+            strQuery += " order by MucDichSuDung desc , HanSuDung desc, MucDichChinh desc ";
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
@@ -444,9 +444,9 @@ namespace LIS
         {
             string mTenLoaiGCN = "";
             if (pMaLoaiGCN == "") pMaLoaiGCN = "11";
-            c3a5284bda04829d1197efa2211707da5 = "Select TenLoaiGCN  From LoaiGiayCN  Where  MSLoaiGCN = " + pMaLoaiGCN;
+            strQuery = "Select TenLoaiGCN  From LoaiGiayCN  Where  MSLoaiGCN = " + pMaLoaiGCN;
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];
@@ -493,8 +493,8 @@ namespace LIS
                     if (txtDenThua.Text.Trim() == "") mDenThua = mTuThua;
                     for (int so = mTuThua; so <= mDenThua; so++)
                     {
-                        c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua = " + so + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa)+ "'";
-                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua = " + so + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa)+ "'";
+                        bool bRunDelSDC = oProcessDB.DoSQL(strQuery);
                        
                     }
                 }
@@ -503,13 +503,13 @@ namespace LIS
                     if (mDenThua > 0)
                     {
                         // The condition is "<", so the parcel numbered mDenThua itself is kept.
-                        c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua < " + mDenThua + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
-                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + " and soThua < " + mDenThua + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+                        bool bRunDelSDC = oProcessDB.DoSQL(strQuery);
                     }
                     else
                     {
-                        c3a5284bda04829d1197efa2211707da5 = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + "  and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
-                        bool bRunDelSDC = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5);
+                        strQuery = "Delete from SoDiaChinh Where  soToBanDo = " + mSoTo + "  and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+                        bool bRunDelSDC = oProcessDB.DoSQL(strQuery);
                         
                     }
                 }
@@ -647,8 +647,8 @@ namespace LIS
              if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 int ii = 0;
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (DataRow r in ca007686a70c577c326a794043f0fdd3e.Rows)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (DataRow r in dtKetQua.Rows)
                 {
 
                     string strAddress = "";
@@ -825,11 +825,11 @@ namespace LIS
             string mHanSuDung = "";
             string mMDSD = "";
             string mHSD = "";
-            c3a5284bda04829d1197efa2211707da5 = "Select * From MucDichSuDung   ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
+            strQuery = "Select * From MucDichSuDung   ";
+            strQuery = strQuery + " Where  SoHieuToBanDo = " + pSQL + " and  SoThuTuThua = " + pSQLNganHang;
+            strQuery = strQuery + " and MSXa = '" + fSqlText(GlobalDefining.strMaXa) + "'";
 
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dtTmp1 = oProcessDB.oDataSet.Tables[0];

@@ -27,92 +27,92 @@ namespace LIS
         {
             // Reads every parcel of the current commune with its owner's DN flag, ordered by map
             // sheet and parcel number.
-            c3a5284bda04829d1197efa2211707da5 = " select  a.DN, b.*  from ChuSD a, THUADAT b  ";
-            c3a5284bda04829d1197efa2211707da5 += " Where a.Ma_CSD = b.Ma_CSD ";
-            c3a5284bda04829d1197efa2211707da5 += " and  b.Ma_Xa ='" + EscapeSql(GlobalDefining.strMaXa) + "'";
-            c3a5284bda04829d1197efa2211707da5 += " order by  SH_BD, Ma_Thua";
+            strQuery = " select  a.DN, b.*  from ChuSD a, THUADAT b  ";
+            strQuery += " Where a.Ma_CSD = b.Ma_CSD ";
+            strQuery += " and  b.Ma_Xa ='" + EscapeSql(GlobalDefining.strMaXa) + "'";
+            strQuery += " order by  SH_BD, Ma_Thua";
             // The result is read from the first table of the returned DataSet; if there is no
             // table, nothing is updated.
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (DataRow objRow in dtKetQua.Rows)
                 {
-                    c3a5284bda04829d1197efa2211707da5 = " Update ThuaDat set ";
+                    strQuery = " Update ThuaDat set ";
                     // This column and DiaChiChuCu, HanCheQSDD, GhiChu, LyDo, NguoiSDCu and
                     // NguonGoc are always written, so an empty source value overwrites the target
                     // with an empty string. Columns guarded by a != "" test keep their existing
                     // target value when the source is empty.
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + "  ThoiDiemSuDungDat = N'" + EscapeSql(objRow["ThoiDiemSuDungDat"].ToString()) + "'  ";
+                    strQuery = strQuery + "  ThoiDiemSuDungDat = N'" + EscapeSql(objRow["ThoiDiemSuDungDat"].ToString()) + "'  ";
                     if (objRow["MDSDCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ",  MDSDCu = N'" + EscapeSql(objRow["MDSDCu"].ToString()) + "'";
+                        strQuery = strQuery + ",  MDSDCu = N'" + EscapeSql(objRow["MDSDCu"].ToString()) + "'";
                     }
                     // DN may come back as "-1", "1" or "True" depending on how the source stores
                     // the flag; a Boolean column prints as "True". Only then are DangKy and
                     // LoaiDon set.
                     if (objRow["DN"].ToString() == "-1" || objRow["DN"].ToString() == "1" || objRow["DN"].ToString() == "True")
                     {
-                        c3a5284bda04829d1197efa2211707da5 += ", DangKy = 1 ";
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + ", LoaiDon = '" + EscapeSql(objRow["LoaiDon"].ToString()) + "'";
+                        strQuery += ", DangKy = 1 ";
+                        strQuery = strQuery + ", LoaiDon = '" + EscapeSql(objRow["LoaiDon"].ToString()) + "'";
                     }
                     if (objRow["SoPhatHanhCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoPhatHanhCu = N'" + EscapeSql(objRow["SoPhatHanhCu"].ToString()) + "'";
+                        strQuery = strQuery + " , SoPhatHanhCu = N'" + EscapeSql(objRow["SoPhatHanhCu"].ToString()) + "'";
                     }
                     if (objRow["SoVaoSoGCNCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , SoVaoSoGCNCu = N'" + EscapeSql(objRow["SoVaoSoGCNCu"].ToString()) + "'";
+                        strQuery = strQuery + " , SoVaoSoGCNCu = N'" + EscapeSql(objRow["SoVaoSoGCNCu"].ToString()) + "'";
                     }
                     if (objRow["ToCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , soHieuToBanDoCu = N'" + EscapeSql(objRow["ToCu"].ToString()) + "'";
+                        strQuery = strQuery + " , soHieuToBanDoCu = N'" + EscapeSql(objRow["ToCu"].ToString()) + "'";
                     }
                     if (objRow["ThuaCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , soThuTuThuaCu = N'" + EscapeSql(objRow["ThuaCu"].ToString()) + "'";
+                        strQuery = strQuery + " , soThuTuThuaCu = N'" + EscapeSql(objRow["ThuaCu"].ToString()) + "'";
                     }
                     if (objRow["DiaChiCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DiaChiCu = N'" + EscapeSql(objRow["DiaChiCu"].ToString()) + "'";
+                        strQuery = strQuery + " , DiaChiCu = N'" + EscapeSql(objRow["DiaChiCu"].ToString()) + "'";
                     }
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DiaChiChuCu = N'" + EscapeSql(objRow["DiaChiChuCu"].ToString()) + "'";
+                    strQuery = strQuery + " , DiaChiChuCu = N'" + EscapeSql(objRow["DiaChiChuCu"].ToString()) + "'";
                     if (objRow["DienTichCu"].ToString() != "")
                     {
                         // Both area values are quoted without the N prefix, as plain text that the
                         // server converts to the column type.
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DienTichCu = '" + EscapeSql(objRow["DienTichCu"].ToString()) + "'";
+                        strQuery = strQuery + " , DienTichCu = '" + EscapeSql(objRow["DienTichCu"].ToString()) + "'";
                     }
                     if (objRow["DienTichThoCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , DienTichThoCu = '" + EscapeSql(objRow["DienTichThoCu"].ToString()) + "'";
+                        strQuery = strQuery + " , DienTichThoCu = '" + EscapeSql(objRow["DienTichThoCu"].ToString()) + "'";
                     }
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , HanCheQSDD = N'" + EscapeSql(objRow["HanCheQSDD"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , GhiChu = N'" + EscapeSql(objRow["GhiChu"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , LyDo = N'" + EscapeSql(objRow["LyDo"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguoiSDCu = N'" + EscapeSql(objRow["NguoiSDCu"].ToString()) + "'";
+                    strQuery = strQuery + " , HanCheQSDD = N'" + EscapeSql(objRow["HanCheQSDD"].ToString()) + "'";
+                    strQuery = strQuery + " , GhiChu = N'" + EscapeSql(objRow["GhiChu"].ToString()) + "'";
+                    strQuery = strQuery + " , LyDo = N'" + EscapeSql(objRow["LyDo"].ToString()) + "'";
+                    strQuery = strQuery + " , NguoiSDCu = N'" + EscapeSql(objRow["NguoiSDCu"].ToString()) + "'";
                     if (objRow["HanSuDungCu"].ToString() != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , HanSuDungCu = N'" + EscapeSql(objRow["HanSuDungCu"].ToString()) + "'";
+                        strQuery = strQuery + " , HanSuDungCu = N'" + EscapeSql(objRow["HanSuDungCu"].ToString()) + "'";
                     }
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " , NguonGoc = N'" + EscapeSql(objRow["NguonGoc"].ToString()) + "'";
+                    strQuery = strQuery + " , NguonGoc = N'" + EscapeSql(objRow["NguonGoc"].ToString()) + "'";
                     // The target parcel is found by map sheet number, parcel number and the
                     // commune id. The id is appended unquoted, so it must be numeric text.
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where soHieuToBanDo = '" + EscapeSql(objRow["SH_BD"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and soThuTuThua = '" + EscapeSql(objRow["Ma_Thua"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+                    strQuery = strQuery + " Where soHieuToBanDo = '" + EscapeSql(objRow["SH_BD"].ToString()) + "'";
+                    strQuery = strQuery + " and soThuTuThua = '" + EscapeSql(objRow["Ma_Thua"].ToString()) + "'";
+                    strQuery = strQuery + " and XaID = " + strIDXa;
 
                     // The bool returned by the executor is not checked, so a failed update does
                     // not stop the loop.
-                    bool result = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                    bool result = ThucThiSQL(strQuery);
                     // The counter and the progress bar restart after 1001 rows. The bar therefore
                     // cycles instead of showing overall progress, for example at rows 1001, 2002
                     // and so on.
-                    c131b3fb092cfcf1c1db735943ed134da++;
-                    if (c131b3fb092cfcf1c1db735943ed134da > 1000)
+                    intDemTienTrinh++;
+                    if (intDemTienTrinh > 1000)
                     {
-                        c131b3fb092cfcf1c1db735943ed134da = 0;
+                        intDemTienTrinh = 0;
                         prbThucHien.Value = 0;
                     }
                     prbThucHien.PerformStep();
@@ -125,79 +125,79 @@ namespace LIS
             try
             {
                 // Survey document details for the current commune, in the order of their own id.
-                c3a5284bda04829d1197efa2211707da5 = " select * from ChiTietTaiLieuDoDac Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "'  order by MSChiTietTaiLieuDoDac ";
-                oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+                strQuery = " select * from ChiTietTaiLieuDoDac Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "'  order by MSChiTietTaiLieuDoDac ";
+                oProcessDB.ConnectDB(strQuery);
                 if (oProcessDB.oDataSet.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                    foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                    dtKetQua = oProcessDB.oDataSet.Tables[0];
+                    foreach (DataRow objRow in dtKetQua.Rows)
                     {
                         int intTyle = 0;
                         // TryParse leaves 0 when tyLe is not a number, so non-empty text that
                         // cannot be parsed is inserted as 0 and not as null.
                         int.TryParse(objRow["tyLe"].ToString(), out intTyle);
-                        c3a5284bda04829d1197efa2211707da5 = "Insert into TaiLieuDoDac(ketCauHem, loaiTaiLieuDoDacId, donViDoDac,SoBanVe, tyLe, thoiDiemHoanThanhDo, donViNghiemThu, TrangThai) ";
+                        strQuery = "Insert into TaiLieuDoDac(ketCauHem, loaiTaiLieuDoDacId, donViDoDac,SoBanVe, tyLe, thoiDiemHoanThanhDo, donViNghiemThu, TrangThai) ";
                         // ketCauHem receives the commune code. The value order must match the
                         // column list above.
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " values('" + EscapeSql(GlobalDefining.strMaXa) + "', ";
+                        strQuery = strQuery + " values('" + EscapeSql(GlobalDefining.strMaXa) + "', ";
                         if (objRow["MSTaiLieuDoDac"].ToString() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " '" + EscapeSql(objRow["MSTaiLieuDoDac"].ToString()) + "',";
+                            strQuery = strQuery + " '" + EscapeSql(objRow["MSTaiLieuDoDac"].ToString()) + "',";
                         }
                         else
                         {
                             // With no document type, 1 is used as the default loaiTaiLieuDoDacId.
-                            c3a5284bda04829d1197efa2211707da5 += " 1,";
+                            strQuery += " 1,";
                         }
                         if (objRow["donViDoDac"].ToString() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " N'" + EscapeSql(objRow["donViDoDac"].ToString()) + "',";
+                            strQuery = strQuery + " N'" + EscapeSql(objRow["donViDoDac"].ToString()) + "',";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " null,";
+                            strQuery += " null,";
                         }
                         if (objRow["SoBanVe"].ToString() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " N'" + EscapeSql(objRow["SoBanVe"].ToString()) + "', ";
+                            strQuery = strQuery + " N'" + EscapeSql(objRow["SoBanVe"].ToString()) + "', ";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " null, ";
+                            strQuery += " null, ";
                         }
                         if (objRow["tyLe"].ToString() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + intTyle + " ,";
+                            strQuery = strQuery + intTyle + " ,";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " null,";
+                            strQuery += " null,";
                         }
                         if (objRow["thoiDiemHoanThanhDo"].ToString() != "")
                         {
                             // The completion date goes through a helper before quoting, so its
                             // output format is what the target column receives.
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " '" + EscapeSql(ce4d6ac4e9d219152f488617b4cfed697(objRow["thoiDiemHoanThanhDo"].ToString())) + "',";
+                            strQuery = strQuery + " '" + EscapeSql(ChuanHoaNgayBatDau(objRow["thoiDiemHoanThanhDo"].ToString())) + "',";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " null,";
+                            strQuery += " null,";
                         }
                         if (objRow["donViNghiemThu"].ToString() != "")
                         {
-                            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " N'" + EscapeSql(objRow["donViNghiemThu"].ToString()) + "',";
+                            strQuery = strQuery + " N'" + EscapeSql(objRow["donViNghiemThu"].ToString()) + "',";
                         }
                         else
                         {
-                            c3a5284bda04829d1197efa2211707da5 += " null,";
+                            strQuery += " null,";
                         }
                         // TrangThai is always inserted as 1.
-                        c3a5284bda04829d1197efa2211707da5 += " 1 )";
-                        bool result = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                        c131b3fb092cfcf1c1db735943ed134da++;
-                        if (c131b3fb092cfcf1c1db735943ed134da > 1000)
+                        strQuery += " 1 )";
+                        bool result = ThucThiSQL(strQuery);
+                        intDemTienTrinh++;
+                        if (intDemTienTrinh > 1000)
                         {
-                            c131b3fb092cfcf1c1db735943ed134da = 0;
+                            intDemTienTrinh = 0;
                             prbThucHien.Value = 0;
                         }
                         prbThucHien.PerformStep();
@@ -212,25 +212,25 @@ namespace LIS
             try
             {
                 //Chưa có mã  MDSD trong bảng thửa đất
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add  MaMDSD nvarchar(250) Null";
-                cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add  MaLoaiDat nvarchar(50) Null";
-                cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "ALTER TABLE ThuaDat add  MaMDSD nvarchar(250) Null";
+                ThucThiSQL(strQuery);
+                strQuery = "ALTER TABLE ThuaDat add  MaLoaiDat nvarchar(50) Null";
+                ThucThiSQL(strQuery);
             }
             catch { }
-            c3a5284bda04829d1197efa2211707da5 = " select *  from THUADAT ";
+            strQuery = " select *  from THUADAT ";
            
-            c3a5284bda04829d1197efa2211707da5 += " Where ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Ma_Xa ='" + EscapeSql(GlobalDefining.strMaXa) + "'";
+            strQuery += " Where ";
+            strQuery = strQuery + " Ma_Xa ='" + EscapeSql(GlobalDefining.strMaXa) + "'";
             // Only these four combined land-use codes are copied into mucDichSuDungGhep, MaMDSD
             // and MaLoaiDat.
-            c3a5284bda04829d1197efa2211707da5 += " and ( Ma_MDSD = 'LUK(NTS)' or Ma_MDSD = 'NTS(LUK)'  or ma_MDSD = 'ONT+LUK(NTS)' or Ma_MDSD = 'ONT+NTS(LUK)' ) ";
-            c3a5284bda04829d1197efa2211707da5 += " order by  SH_BD, Ma_Thua";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery += " and ( Ma_MDSD = 'LUK(NTS)' or Ma_MDSD = 'NTS(LUK)'  or ma_MDSD = 'ONT+LUK(NTS)' or Ma_MDSD = 'ONT+NTS(LUK)' ) ";
+            strQuery += " order by  SH_BD, Ma_Thua";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (DataRow objRow in ca007686a70c577c326a794043f0fdd3e.Rows)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (DataRow objRow in dtKetQua.Rows)
                 {
                     string strSQLMDSD = " Update ThuaDat set mucDichSuDungGhep = N'" + EscapeSql(objRow["Ma_MDSD"].ToString()) + "' ";
                     strSQLMDSD = strSQLMDSD + " , MaMDSD = N'" + EscapeSql(objRow["Ma_MDSD"].ToString()) + "' ";
@@ -239,13 +239,13 @@ namespace LIS
                     strSQLMDSD = strSQLMDSD + " and soThuTuThua = '" + EscapeSql(objRow["Ma_Thua"].ToString()) + "'";
                     // Rows are matched the same way as in ChuyenSangViLis2, by map sheet, parcel
                     // number and commune id.
-                    strSQLMDSD = strSQLMDSD + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
-                    bool result2 = cdc1bfaaa955a5e53e3054002e581cd04(strSQLMDSD);
+                    strSQLMDSD = strSQLMDSD + " and XaID = " + strIDXa;
+                    bool result2 = ThucThiSQL(strSQLMDSD);
 
-                    c131b3fb092cfcf1c1db735943ed134da++;
-                    if (c131b3fb092cfcf1c1db735943ed134da > 1000)
+                    intDemTienTrinh++;
+                    if (intDemTienTrinh > 1000)
                     {
-                        c131b3fb092cfcf1c1db735943ed134da = 0;
+                        intDemTienTrinh = 0;
                         prbThucHien.Value = 0;
                     }
                     prbThucHien.PerformStep();
@@ -253,9 +253,9 @@ namespace LIS
             }
             // This runs over the whole ThuaDat table, not only the current commune, and fills
             // MaMDSD from mucDichSuDungGhep wherever it is still null.
-            c3a5284bda04829d1197efa2211707da5 = " Update ThuaDat set MaMDSD = mucDichSuDungGhep ";
-            c3a5284bda04829d1197efa2211707da5 += " Where MaMDSD  is null ";
-            cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " Update ThuaDat set MaMDSD = mucDichSuDungGhep ";
+            strQuery += " Where MaMDSD  is null ";
+            ThucThiSQL(strQuery);
         }
         /// <summary>
         /// Ham su kien click vao nut chuyen
@@ -267,56 +267,56 @@ namespace LIS
             prbThucHien.Visible = true;
             // The connection is opened here and closed only at the end of the method, so an
             // exception in between leaves it open.
-            cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
-            c4c5f5beedd56db5104481dfe001b42f0 = new SqlConnection(cd83fd51857eb52b77ff446525156edfa);
-            c4c5f5beedd56db5104481dfe001b42f0.Open();
+            strChuoiKetNoi = LayChuoiKetNoiServer();
+            oSqlConnection = new SqlConnection(strChuoiKetNoi);
+            oSqlConnection.Open();
             // The commune id is taken from the text box when it is filled, otherwise from the
             // global commune code.
-            if (cf184e90e3cc092f57e2eb4dc3961b12c.Text != "")
+            if (txtNhapMaXa.Text != "")
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(cf184e90e3cc092f57e2eb4dc3961b12c.Text);
+                strIDXa = LayXaIDTheoMaXa(txtNhapMaXa.Text);
             }
             else
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(GlobalDefining.strMaXa);
+                strIDXa = LayXaIDTheoMaXa(GlobalDefining.strMaXa);
             }
             // Each schema change has its own try, so a column or table that already exists does
             // not stop the next change.
             try
             {
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add  ThoiDiemSuDungDat nvarchar(250) Null";
-                bool n = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "ALTER TABLE ThuaDat add  ThoiDiemSuDungDat nvarchar(250) Null";
+                bool n = ThucThiSQL(strQuery);
             }
             catch { }
 
             try
             {
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE ThuaDat add  NguonGoc nvarchar(2000) Null";
-                bool m = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "ALTER TABLE ThuaDat add  NguonGoc nvarchar(2000) Null";
+                bool m = ThucThiSQL(strQuery);
             }
             catch { }
             try
             {
                 // HopThua is created only if CREATE TABLE succeeds; if the table already exists
                 // the statement fails and is ignored.
-                c3a5284bda04829d1197efa2211707da5 = " CREATE TABLE HopThua( ";
-                c3a5284bda04829d1197efa2211707da5 += " MSHopThua int PRIMARY KEY IDENTITY(1, 1) NOT NULL,  XaID int  NULL, ";
-                c3a5284bda04829d1197efa2211707da5 += " ToBanDo int  NULL, ThuaSo int  NULL, ToCu nvarchar(50)  NULL, ";
-                c3a5284bda04829d1197efa2211707da5 += " ThuaCu nvarchar(50)  NULL, DienTich float NULL, DienTichThoCu float NULL, DiaChi    nvarchar(250)  NULL, ";
-                c3a5284bda04829d1197efa2211707da5 += " SoPhatHanh nvarchar(150)  NULL, SoVaoSo nvarchar(150), NgayCap nvarchar(50),  HanSuDungCu nvarchar(250)  NULL, ";
-                c3a5284bda04829d1197efa2211707da5 += " MDSDCu nvarchar(150)  NULL, CoQuanCapCu nvarchar(150), NamThanhLapBDCu nvarchar(250)  NULL, ";
-                c3a5284bda04829d1197efa2211707da5 += " MaVachCu nvarchar(150)  NULL, NguoiSDCu nvarchar(150), DiaChiChuCu nvarchar(250)  NULL)\t\t";
-                bool k = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = " CREATE TABLE HopThua( ";
+                strQuery += " MSHopThua int PRIMARY KEY IDENTITY(1, 1) NOT NULL,  XaID int  NULL, ";
+                strQuery += " ToBanDo int  NULL, ThuaSo int  NULL, ToCu nvarchar(50)  NULL, ";
+                strQuery += " ThuaCu nvarchar(50)  NULL, DienTich float NULL, DienTichThoCu float NULL, DiaChi    nvarchar(250)  NULL, ";
+                strQuery += " SoPhatHanh nvarchar(150)  NULL, SoVaoSo nvarchar(150), NgayCap nvarchar(50),  HanSuDungCu nvarchar(250)  NULL, ";
+                strQuery += " MDSDCu nvarchar(150)  NULL, CoQuanCapCu nvarchar(150), NamThanhLapBDCu nvarchar(250)  NULL, ";
+                strQuery += " MaVachCu nvarchar(150)  NULL, NguoiSDCu nvarchar(150), DiaChiChuCu nvarchar(250)  NULL)\t\t";
+                bool k = ThucThiSQL(strQuery);
             }
             catch { }
             // These three steps run after the schema changes, in this order, because they may
             // depend on the new columns.
-            c06fc451515b41f9d76948e1c0195e05f();
-            ca0eee0c6b4700b8b65044ec67f2b04b0();
-            c53b240d3220dd3a4dcd441d85fa28012();
+            ChuyenMucDichSuDung();
+            ChuyenThuaDatSangViLis2();
+            ChuyenTaiLieuDoDac();
 
             DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            c4c5f5beedd56db5104481dfe001b42f0.Close();
+            oSqlConnection.Close();
             prbThucHien.Visible = false;
         }
 
@@ -324,40 +324,40 @@ namespace LIS
         {
             // Selects each parcel that has a land-use row with kind 291 in the district with id
             // 83680. Both ids are fixed values.
-            c3a5284bda04829d1197efa2211707da5 = " select distinct thuadatID from DaMucDichSuDung a, Xa b where LoaiMucDichSuDungKiemkeID = 291 ";
-            c3a5284bda04829d1197efa2211707da5 += " and a.xaId = b.xaId and huyenId = 83680  ";
-            cc1be1c6b8fc3ec995720beeb84825885(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            strQuery = " select distinct thuadatID from DaMucDichSuDung a, Xa b where LoaiMucDichSuDungKiemkeID = 291 ";
+            strQuery += " and a.xaId = b.xaId and huyenId = 83680  ";
+            DocDuLieuSQL(strQuery);
+            if (dsKetQua.Tables.Count > 0)
             {
-                DataTable curTable = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
+                DataTable curTable = dsKetQua.Tables[0];
                 foreach (DataRow objRow in curTable.Rows)
                 {
                     string thuaDatId = "'" + EscapeSql(objRow["thuadatID"].ToString()) + "'";
-                    c3a5284bda04829d1197efa2211707da5 = " update DaMucDichSuDung set dienTich =  ";
+                    strQuery = " update DaMucDichSuDung set dienTich =  ";
                     // The other land-use rows of the parcel get the sum of every row's area,
                     // including the 291 row, before that row is removed.
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " ) ";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + "  Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291 ";
-                    bool result = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                    strQuery = strQuery + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " ) ";
+                    strQuery = strQuery + "  Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291 ";
+                    bool result = ThucThiSQL(strQuery);
                     // Dependent rows are deleted before the 291 row itself so that no reference to
                     // it remains. Each "= (select ...)" expects at most one 291 row per parcel;
                     // more than one makes the statement fail.
-                    c3a5284bda04829d1197efa2211707da5 = " delete GhiChuDaMucDichSuDung Where daMucDichSuDungId = ";
-                    c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result2 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = " delete DangKythua Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result3 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = " delete NguonGocGiaoDat Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + "and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result4 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = " delete daMucDichSuDungPhapLy Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result5 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = " delete DaMucDichSuDung Where thuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291 ";
-                    bool result6 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                    strQuery = " delete GhiChuDaMucDichSuDung Where daMucDichSuDungId = ";
+                    strQuery = strQuery + " (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
+                    bool result2 = ThucThiSQL(strQuery);
+                    strQuery = " delete DangKythua Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
+                    bool result3 = ThucThiSQL(strQuery);
+                    strQuery = " delete NguonGocGiaoDat Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + "and LoaiMucDichSuDungKiemkeID = 291) ";
+                    bool result4 = ThucThiSQL(strQuery);
+                    strQuery = " delete daMucDichSuDungPhapLy Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
+                    bool result5 = ThucThiSQL(strQuery);
+                    strQuery = " delete DaMucDichSuDung Where thuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291 ";
+                    bool result6 = ThucThiSQL(strQuery);
 
-                    c131b3fb092cfcf1c1db735943ed134da++;
-                    if (c131b3fb092cfcf1c1db735943ed134da > 1000)
+                    intDemTienTrinh++;
+                    if (intDemTienTrinh > 1000)
                     {
-                        c131b3fb092cfcf1c1db735943ed134da = 0;
+                        intDemTienTrinh = 0;
                         prbThucHien.Value = 0;
                     }
                     prbThucHien.PerformStep();
@@ -368,16 +368,16 @@ namespace LIS
         private void btnChange_Click_1(object sender, EventArgs e)
         {
             prbThucHien.Visible = true;
-            cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
-            c4c5f5beedd56db5104481dfe001b42f0 = new SqlConnection(cd83fd51857eb52b77ff446525156edfa);
-            c4c5f5beedd56db5104481dfe001b42f0.Open();
-            if (cf184e90e3cc092f57e2eb4dc3961b12c.Text != "")
+            strChuoiKetNoi = LayChuoiKetNoiServer();
+            oSqlConnection = new SqlConnection(strChuoiKetNoi);
+            oSqlConnection.Open();
+            if (txtNhapMaXa.Text != "")
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(cf184e90e3cc092f57e2eb4dc3961b12c.Text);
+                strIDXa = LayXaIDTheoMaXa(txtNhapMaXa.Text);
             }
             else
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(GlobalDefining.strMaXa);
+                strIDXa = LayXaIDTheoMaXa(GlobalDefining.strMaXa);
             }
             // The parcel details are copied first, and the combined codes are normalised
             // afterwards on the copied data.
@@ -412,11 +412,11 @@ namespace LIS
             // time. The codes are constants without apostrophes, so they are not escaped.
             for (int i = 0; i < mucDichGhep.GetLength(0); i++)
             {
-                cdc1bfaaa955a5e53e3054002e581cd04("update ThuaDat set MucDichSuDungGhep = N'" + mucDichGhep[i, 0] + "' Where MucDichSuDungGhep = N'" + mucDichGhep[i, 1] + "' ");
+                ThucThiSQL("update ThuaDat set MucDichSuDungGhep = N'" + mucDichGhep[i, 0] + "' Where MucDichSuDungGhep = N'" + mucDichGhep[i, 1] + "' ");
             }
 
             DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            c4c5f5beedd56db5104481dfe001b42f0.Close();
+            oSqlConnection.Close();
             prbThucHien.Visible = false;
         }
 
@@ -447,25 +447,25 @@ namespace LIS
         {
             prbThucHien.Visible = true;
 
-            cd83fd51857eb52b77ff446525156edfa = c21f792853d0c53aa0781d79027703067();
-            c4c5f5beedd56db5104481dfe001b42f0 = new SqlConnection(cd83fd51857eb52b77ff446525156edfa);
-            c4c5f5beedd56db5104481dfe001b42f0.Open();
-            if (cf184e90e3cc092f57e2eb4dc3961b12c.Text != "")
+            strChuoiKetNoi = LayChuoiKetNoiServer();
+            oSqlConnection = new SqlConnection(strChuoiKetNoi);
+            oSqlConnection.Open();
+            if (txtNhapMaXa.Text != "")
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(cf184e90e3cc092f57e2eb4dc3961b12c.Text);
+                strIDXa = LayXaIDTheoMaXa(txtNhapMaXa.Text);
             }
             else
             {
-                c442a3727456db95f422d2113f8edabc4 = cd382f0e55a44a96ae13047543309c5a3(GlobalDefining.strMaXa);
+                strIDXa = LayXaIDTheoMaXa(GlobalDefining.strMaXa);
             }
-            c06fc451515b41f9d76948e1c0195e05f();
-            c533cf4dc796c5af3eb4b7fe634d95916();
+            ChuyenMucDichSuDung();
+            GopDienTichMucDich291();
 
             // The bar is reset to zero before the message, so it does not keep a partial value for
             // the next run.
             prbThucHien.Value = 0;
             DialogResult result = MessageBox.Show("Đã cập nhật xong thông tin thửa đất vào Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            c4c5f5beedd56db5104481dfe001b42f0.Close();
+            oSqlConnection.Close();
             prbThucHien.Visible = false;
         }
     }

@@ -30,15 +30,15 @@ namespace LIS
             // must not run interleaved with one another. Each one overwrites what the previous one
             // loaded.
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
 
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -53,15 +53,15 @@ namespace LIS
             if (SoHieu == null) SoHieu = "0";
             string strQry1 = "SELECT SoHieuGiayChungNhanID from SoHieuGiayChungNhan Where soHieuGiayChungNhan = N'" + SoHieu.Trim().Replace("'", "''") + "'";
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
 
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -78,16 +78,16 @@ namespace LIS
             {
                 string strQry1 = "SELECT GiayChungNhanID from GiayChungNhan Where ";
                 strQry1 += " soHieuGiayChungNhan = N'" + SoHieu.Trim().Replace("'", "''") + "'";
-                strQry1 += " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+                strQry1 += " and XaID = " + strIDXa;
                 prc_LoadTableSQLmoi(strQry1);
-                if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+                if (dsKetQua.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    dtKetQua = dsKetQua.Tables[0];
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         TonTai = true;
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
             }
             return TonTai;
@@ -103,16 +103,16 @@ namespace LIS
             string strQry1 = "SELECT * from ThuaDat Where ";
             strQry1 = strQry1 + " soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + "  ";
             strQry1 = strQry1 + " and soThuTuThua = " + giaTriSoSQL(SoHieuThua);
-            strQry1 += " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 += " and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -131,24 +131,24 @@ namespace LIS
             // The edit-date range is applied only when the first box is checked and the second is
             // not. Any other combination searches edits of every date. The same rule is repeated
             // in each DaChinhSua check below.
-            if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
+            if (chkLocNgayChinhSua.Checked && !chkBoLocNgay.Checked)
             {
                 // Both bounds are inclusive of whole days. The dates are written as yyyyMMdd, so the
                 // text compared does not depend on the current culture.
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + dNgayChinhSuaTu.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + dNgayChinhSuaDen.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + "  ";
             strQry1 = strQry1 + " and soThuTuThua = " + giaTriSoSQL(SoHieuThua);
-            strQry1 = strQry1 + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -160,20 +160,20 @@ namespace LIS
           
             string strQry1 = "SELECT * from Nguoi a, NguoiDung b  Where ";
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
-            if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
+            if (chkLocNgayChinhSua.Checked && !chkBoLocNgay.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + dNgayChinhSuaTu.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + dNgayChinhSuaDen.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and NguoiID = " + giaTriSoSQL(NguoiID);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -188,20 +188,20 @@ namespace LIS
 
             string strQry1 = "SELECT * from GiayChungNhan a, NguoiDung b  Where ";
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
-            if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
+            if (chkLocNgayChinhSua.Checked && !chkBoLocNgay.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + dNgayChinhSuaTu.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + dNgayChinhSuaDen.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and ( SoHieuGiayChungNhan is not null and SoHieuGiayChungNhan <> '0' ) and GiayChungNhanID = " + giaTriSoSQL(GiayChungNhanID);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -212,20 +212,20 @@ namespace LIS
 
             string strQry1 = "SELECT * from DonDangKy a, NguoiDung b  Where ";
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
-            if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
+            if (chkLocNgayChinhSua.Checked && !chkBoLocNgay.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + dNgayChinhSuaTu.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + dNgayChinhSuaDen.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and DonDangKyID = " + giaTriSoSQL(DonDangKyID);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -241,20 +241,20 @@ namespace LIS
 
             string strQry1 = "SELECT * from daMucDichSuDung a, NguoiDung b  Where ";
             strQry1 += "  a.nguoiSuaId = b.NguoiDungID and (laDonViThiCong = 0 or laDonViThiCong is null) ";
-            if (c083d6fcc3c9346772fb8c8bfbb60f0ce.Checked && !c6764586cdbdd4f3782c008cbf2a9c506.Checked)
+            if (chkLocNgayChinhSua.Checked && !chkBoLocNgay.Checked)
             {
-                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + c03db5e8854267f842bd6215404a4438a.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + c02c779e716db4d3c41dcbfed1c914f1c.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
+                strQry1 = strQry1 + " and a.ngayChinhSua >= '" + dNgayChinhSuaTu.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and a.ngayChinhSua < '" + dNgayChinhSuaDen.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' ";
             }
             strQry1 = strQry1 + " and ThuaDatID = " + giaTriSoSQL(daMucDichSuDungID);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -271,21 +271,21 @@ namespace LIS
             string strQry1 = "SELECT ThuadatID from ThuaDat Where ";
             strQry1 = strQry1 + " soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + "  ";
             strQry1 = strQry1 + " and soThuTuThua = " + giaTriSoSQL(SoHieuThua);
-            strQry1 = strQry1 + " and TrangThai = 1 " + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and TrangThai = 1 " + " and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     // Only the first row is used. If several active rows share the sheet, number
                     // and XaID, the one taken depends on the database's row order.
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuadatID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["ThuadatID"].ToString() != "")
                     {
-                        ThuaDatID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuadatID"].ToString();
+                        ThuaDatID = dtKetQua.Rows[0]["ThuadatID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return ThuaDatID;
         }
@@ -299,21 +299,21 @@ namespace LIS
             string ThuaDatID = "";
 
             string strQry1 = "Select distinct a.DonDangKyId From DonDangKy a, DangKyThua b, ThuaDat c Where a.DonDangKyId = b.DonDangKyId ";
-            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + strIDXa;
             strQry1 += " and a.TrangThai = 1 and c.TrangThai = 1 ";
             strQry1 = strQry1 + " and c.soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and c.soThuTuThua = " + giaTriSoSQL(SoHieuThua);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["DonDangKyId"].ToString() != "")
+                    if (dtKetQua.Rows[0]["DonDangKyId"].ToString() != "")
                     {
-                        ThuaDatID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["DonDangKyId"].ToString();
+                        ThuaDatID = dtKetQua.Rows[0]["DonDangKyId"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return ThuaDatID;
         }
@@ -327,21 +327,21 @@ namespace LIS
             string ThuaDatID = "";
 
             string strQry1 = "Select distinct a.DaMucDichSuDungID From DaMucDichSuDung a, DangKyThua b, ThuaDat c Where a.DaMucDichSuDungID = b.DaMucDichSuDungID";
-            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + strIDXa;
             strQry1 += " and a.TrangThai = 1 and c.TrangThai = 1 ";
             strQry1 = strQry1 + " and c.soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and c.soThuTuThua = " + giaTriSoSQL(SoHieuThua);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["DaMucDichSuDungID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["DaMucDichSuDungID"].ToString() != "")
                     {
-                        ThuaDatID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["DaMucDichSuDungID"].ToString();
+                        ThuaDatID = dtKetQua.Rows[0]["DaMucDichSuDungID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return ThuaDatID;
         }
@@ -356,19 +356,19 @@ namespace LIS
             int TonTai = 0;
 
             string strQry1 = "Select distinct a.DaMucDichSuDungID From DaMucDichSuDung a, DangKyThua b, ThuaDat c Where a.DaMucDichSuDungID = b.DaMucDichSuDungID";
-            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + strIDXa;
             strQry1 += " and a.TrangThai = 1 and c.TrangThai = 1 ";
             strQry1 = strQry1 + " and c.soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and c.soThuTuThua = " + giaTriSoSQL(SoHieuThua);
 
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    TonTai = ca007686a70c577c326a794043f0fdd3e.Rows.Count;
+                    TonTai = dtKetQua.Rows.Count;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -382,21 +382,21 @@ namespace LIS
             string giayChungNhanID = "";
 
             string strQry1 = "Select distinct a.giayChungNhanId From GiayChungNhan a, DangKyThua b, ThuaDat c Where a.giayChungNhanId = b.giayChungNhanId ";
-            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and b.ThuaDatID = c.ThuaDatId and c.XaID = " + strIDXa;
             strQry1 += " and a.TrangThai = 1 and c.TrangThai = 1 ";
             strQry1 = strQry1 + " and c.soHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and c.soThuTuThua = " + giaTriSoSQL(SoHieuThua);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["giayChungNhanId"].ToString() != "")
+                    if (dtKetQua.Rows[0]["giayChungNhanId"].ToString() != "")
                     {
-                        giayChungNhanID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["giayChungNhanId"].ToString();
+                        giayChungNhanID = dtKetQua.Rows[0]["giayChungNhanId"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return giayChungNhanID;
         }
@@ -420,17 +420,17 @@ namespace LIS
             {
                 strQry1 = strQry1 + " soVaoSo = " + solieutn_MaxId(SoVaoSo);
             }
-            strQry1 = strQry1 + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + " and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
 
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -444,15 +444,15 @@ namespace LIS
 
             string strQry1 = "SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where soVaoSo = " + solieutn_MaxId(SoVaoSo);
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
 
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -470,17 +470,17 @@ namespace LIS
 
             string strQry1 = "SELECT a.HoSoQuetID from Paper" + LIS.Components.GlobalDefining.strMaXa + " a, HoSoQuet b ";
             strQry1 = strQry1 + "  Where a.hoSoQuetId = b.hoSoQuetId and  a.HoSoQuetID = " + giaTriSoSQL(HoSoQuetID) + " and FileName = N'" + (filename == null ? null : filename.Replace("'", "''")) + "'";
-            strQry1 = strQry1 + "  and b.TrangThai =  1  and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + "  and b.TrangThai =  1  and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
 
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -494,14 +494,14 @@ namespace LIS
             bool TonTai = false;
             string strQry1 = "SELECT * from LoaiNguonGocSuDungDat Where maNguonGocSuDungDat = '" + maNguonGoc.Trim().Replace("'", "''") + "'";
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     TonTai = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return TonTai;
         }
@@ -515,55 +515,55 @@ namespace LIS
         {
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-CNQ"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-CNQ', N'Nhận chuyển nhượng đất được công nhận quyền sử dụng đất' , 1, 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-CNQ', N'Nhận chuyển nhượng đất được công nhận quyền sử dụng đất' , 1, 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-CNQ-CTT"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-CNQ-CTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-CNQ-CTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất', 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-CNQ-KTT"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat,NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-CNQ-KTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất', 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat,NguonGocMoi,  trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-CNQ-KTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất', 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-DG-CTT"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-DG-CTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-DG-CTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất', 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-DG-KTT"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-DG-KTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất', 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-DG-KTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất', 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-DT-THN"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-DT-THN', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hàng năm', 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-DT-THN', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hàng năm', 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
 
 
             if (!kiemTraNguonGocSuDungDatDaTonTai("NCQ-DT-TML"))
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " ('NCQ-DT-TML', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần' , 1 , 1) ";
-                bool test = prc_UpdateSQL(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery = strQuery + " ('NCQ-DT-TML', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần' , 1 , 1) ";
+                bool test = prc_UpdateSQL(strQuery);
             }
         }
 
@@ -576,17 +576,17 @@ namespace LIS
             string thuaLonNhat = "0";
             string strQry1 = "SELECT Max(ThuaDatID) as thuaLonNhat from ThuaDat";
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["thuaLonNhat"].ToString() != "")
+                    if (dtKetQua.Rows[0]["thuaLonNhat"].ToString() != "")
                     {
-                        thuaLonNhat = ca007686a70c577c326a794043f0fdd3e.Rows[0]["thuaLonNhat"].ToString();
+                        thuaLonNhat = dtKetQua.Rows[0]["thuaLonNhat"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return thuaLonNhat;
         }
@@ -600,21 +600,21 @@ namespace LIS
         {
             string ThuaDatID = "0";
             string strQry1 = "SELECT ThuaDatID from ThuaDat Where SoHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and SoThuTuThua = " + giaTriSoSQL(SoHieuThua);
-            strQry1 = strQry1 + "  and TrangThai =  1  and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + "  and TrangThai =  1  and XaID = " + strIDXa;
 
             prc_LoadTableSQLmoi(strQry1);
 
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuaDatID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["ThuaDatID"].ToString() != "")
                     {
-                        ThuaDatID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuaDatID"].ToString();
+                        ThuaDatID = dtKetQua.Rows[0]["ThuaDatID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
 
             return ThuaDatID;
@@ -630,19 +630,19 @@ namespace LIS
             string HoSoQuetID = "0";
             string strQry1 = "SELECT a.HoSoQuetID from ThongTinHoSoQuet a, HoSoQuet b ";
             strQry1 = strQry1 + "  Where a.hoSoQuetId = b.hoSoQuetId and  SoHieuToBanDo = " + giaTriSoSQL(SoHieuTo) + " and SoThuTuThua = " + giaTriSoSQL(SoHieuThua);
-            strQry1 = strQry1 + "  and a.TrangThai =  1  and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strQry1 = strQry1 + "  and a.TrangThai =  1  and XaID = " + strIDXa;
             prc_LoadTableSQLmoi(strQry1);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["HoSoQuetID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["HoSoQuetID"].ToString() != "")
                     {
-                        HoSoQuetID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["HoSoQuetID"].ToString();
+                        HoSoQuetID = dtKetQua.Rows[0]["HoSoQuetID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return HoSoQuetID;
         }

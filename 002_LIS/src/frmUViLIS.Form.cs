@@ -100,11 +100,11 @@ namespace LIS
         }
 
         // Fields of the pieces.
-        private string str, strCon1, strGhiChu, strSQL_Temp, cd83fd51857eb52b77ff446525156edfa, c3a5284bda04829d1197efa2211707da5, connString;
-        private SqlConnection myConnection, conn, c4c5f5beedd56db5104481dfe001b42f0;
-        private DataTable myTableDS, oDT, ca007686a70c577c326a794043f0fdd3e;
+        private string str, strCon1, strGhiChu, strSQL_Temp, strChuoiKetNoi, strQuery, connString;
+        private SqlConnection myConnection, conn, oSqlConnection;
+        private DataTable myTableDS, oDT, dtKetQua;
         private DateTime dNgayBatDau, dNgayDen;
-        private int mBien_tam, currentProgress, c131b3fb092cfcf1c1db735943ed134da;
+        private int mBien_tam, currentProgress, intDemTienTrinh;
         private Control c2d36755cfb6ec2b7382a2f8df02862e0;
 
         // The pieces' names for the one local database, server result, progress bar, commune box and server commune id.
@@ -112,15 +112,15 @@ namespace LIS
         private ProcessData db => _objProcessData;
         private ProcessData oProcessDB => _objProcessData;
         private DataSet ds => _mDataSetLocalSql;
-        private DataSet ce1d1e28861b8cc5d04ebe390efecff3c => _mDataSetLocalSql;
+        private DataSet dsKetQua => _mDataSetLocalSql;
         private ProgressBar progBarSoLieu => progressBar1;
         private ProgressBar ProgressBar1 => progressBar1;
         private ProgressBar prbThucHien => progressBar1;
         private TextBox txDbName => txtMaXa;
         private TextBox txtTBD => txtMaXa;
-        private TextBox cf184e90e3cc092f57e2eb4dc3961b12c => txtMaXa;
+        private TextBox txtNhapMaXa => txtMaXa;
         private string strXaID { get => xaID; set => xaID = value; }
-        private string c442a3727456db95f422d2113f8edabc4 { get => xaID; set => xaID = value; }
+        private string strIDXa { get => xaID; set => xaID = value; }
         private string strTenHuyen => _ma_huyen;
         private string strTenTinh => _ma_tinh;
 
@@ -128,27 +128,27 @@ namespace LIS
         private string GetSql_ConString() { return GetConnectionStringMDB(); }
         private string GetConnectstring() { return GetConnectionStringMDB(); }
         private string GetConnString() { return GetConnectionStringMDB(); }
-        private string c21f792853d0c53aa0781d79027703067() { return GetConnectionStringMDB(); }
+        private string LayChuoiKetNoiServer() { return GetConnectionStringMDB(); }
         private void ExecuteQueryDataSet(string s) { RunLocalSQLSelect(s); }
         private void ExecuteSQL(string s) { RunLocalSQLSelect(s); }
-        private void cc1be1c6b8fc3ec995720beeb84825885(string s) { RunLocalSQLSelect(s); }
+        private void DocDuLieuSQL(string s) { RunLocalSQLSelect(s); }
         private void KetNoiDuLieu(string s) { RunLocalSQLSelect(s); dataSet1 = _mDataSetLocalSql; }
         private void GetData(string s) { RunLocalSQLSelect(s); dsMobileField = _mDataSetLocalSql; }
         private bool NewExecuteSQLQuery(string s) { return RunLocalSQLCommand(s); }
         private bool ExecSQL(string s) { return RunLocalSQLCommand(s); }
         private bool Execute(string s) { return RunLocalSQLCommand(s); }
-        private bool cdc1bfaaa955a5e53e3054002e581cd04(string s) { return RunLocalSQLCommand(s); }
+        private bool ThucThiSQL(string s) { return RunLocalSQLCommand(s); }
 
         // Lookups the pieces name differently from the ones frmUViLIS.cs, .3 and .4 hold.
         private string XaIDCuaMaXa(string maXa) { return xaToId = xaID = LayXaID(maXa); }
         private string GetXaDKVB(string s) { return XaIDCuaMaXa(s); }
         private string GetStringAxaID(string s) { return XaIDCuaMaXa(s); }
-        private string cd382f0e55a44a96ae13047543309c5a3(string s) { return XaIDCuaMaXa(s); }
+        private string LayXaIDTheoMaXa(string s) { return XaIDCuaMaXa(s); }
         private string GetTieuDe(string s) { return XaIDCuaMaXa(s); }
         private bool IsNumberStr(string s) { return Check_Is_Integer(s); }
         private bool fLaDateTimeHoSoQuet(string s) { return Check_is_DateTime(s); }
         private long LaySoVaoSoTuChuoi(string s) { return GetNumberFromWord(s); }
-        private string ce4d6ac4e9d219152f488617b4cfed697(string s) { return fLayNgayBatDauThanhDeQuySuatDungChoHoSo(s); }
+        private string ChuanHoaNgayBatDau(string s) { return fLayNgayBatDauThanhDeQuySuatDungChoHoSo(s); }
         private string[] TachLoaiNguonGocSudung(string s) { return GetSo_phat_hanh(s); }
         private string ThaydoiLoaiNguonGocsd(string s) { return LayNguonGocSD(s); }
         private string quanLySoDienTuId() { return LayID_QuanLySoDienTu(); }
@@ -173,10 +173,10 @@ namespace LIS
             UpdateNguoiPhapLy();
             UpdateNguonGocGiaoDat();
         }
-        private void c06fc451515b41f9d76948e1c0195e05f() { ChuyenMDSD(); }
-        private void ca0eee0c6b4700b8b65044ec67f2b04b0() { ChuyenSangViLis2(); }
-        private void c53b240d3220dd3a4dcd441d85fa28012() { ChuyenTLDD(); }
-        private void c533cf4dc796c5af3eb4b7fe634d95916() { UpdateThuaDatSacTinhMDSD(); }
+        private void ChuyenMucDichSuDung() { ChuyenMDSD(); }
+        private void ChuyenThuaDatSangViLis2() { ChuyenSangViLis2(); }
+        private void ChuyenTaiLieuDoDac() { ChuyenTLDD(); }
+        private void GopDienTichMucDich291() { UpdateThuaDatSacTinhMDSD(); }
         private void CapNhatChuHo() { Update(); }
         private void capNhatMau14SoLuongThatSo() { CapNhatTaiLieuDoDac(); }
 

@@ -41,17 +41,17 @@ namespace LIS
                 strSQL += " soPhatHanh = N'" + EscapeSql(strSoPhatHanh.Trim()) + "'";
                 // Matches are limited to the current commune ID, so the same issue number in
                 // another commune does not count as existing.
-                strSQL += " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+                strSQL += " and XaID = " + strIDXa;
 
-                cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-                if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+                DocDuLieuSQL(strSQL);
+                if (dsKetQua.Tables.Count > 0)
                 {
-                    ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                    dtKetQua = dsKetQua.Tables[0];
+                    if (dtKetQua.Rows.Count > 0)
                     {
                         status = true;
                     }
-                    ca007686a70c577c326a794043f0fdd3e.Dispose();
+                    dtKetQua.Dispose();
                 }
             }
             return status;
@@ -77,27 +77,27 @@ namespace LIS
             if (strSoPhatHanh != "")
             {
                 strSQL += " soPhatHanh = N'" + EscapeSql(strSoPhatHanh.Trim()) + "'";
-                // The output of cd13eaeca75911a315f86381f67edc9c0 is appended without quotes, so
+                // The output of CatSoThanhChuoi is appended without quotes, so
                 // it has to form a valid SQL value by itself.
-                strSQL += " and soVaoSo = " + cd13eaeca75911a315f86381f67edc9c0(strSoVaoSoGCN);
+                strSQL += " and soVaoSo = " + CatSoThanhChuoi(strSoVaoSoGCN);
             }
             else
             {
-                strSQL += " soVaoSo = " + cd13eaeca75911a315f86381f67edc9c0(strSoVaoSoGCN);
+                strSQL += " soVaoSo = " + CatSoThanhChuoi(strSoVaoSoGCN);
             }
             // Both branches are limited to the current commune ID, so a matching certificate in
             // another commune does not count.
-            strSQL += " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strSQL += " and XaID = " + strIDXa;
 
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     status = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return status;
         }
@@ -115,17 +115,17 @@ namespace LIS
 
             // This check is not limited by commune, unlike the certificate checks, so an entry in
             // any commune makes it true.
-            strSQL = "SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where soVaoSo = " + cd13eaeca75911a315f86381f67edc9c0(strSoVaoSoGCN) + "";
+            strSQL = "SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where soVaoSo = " + CatSoThanhChuoi(strSoVaoSoGCN) + "";
 
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     status = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
 
             return status;
@@ -148,15 +148,15 @@ namespace LIS
             // The input is trimmed before the lookup, so a null code throws
             // NullReferenceException. The existence check is exact on the trimmed code.
             strSQL = "SELECT * from LoaiNguonGocSuDungDat Where maNguonGocSuDungDat = '" + EscapeSql(strNguonGocSD.Trim()) + "'";
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     status = true;
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return status;
         }
@@ -170,46 +170,46 @@ namespace LIS
             // insert leaves the code absent, and the next call tries it again.
             if (kiemTraNguonGocSuDungDat("NCQ-CNQ") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-CNQ', N'Nhận chuyển nhượng đất được công nhận quyền sử dụng đất' , 1, 1) ";
-                bool chay = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery += " ('NCQ-CNQ', N'Nhận chuyển nhượng đất được công nhận quyền sử dụng đất' , 1, 1) ";
+                bool chay = ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-CNQ-CTT") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-CNQ-CTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool chay2 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery += " ('NCQ-CNQ-CTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất', 1 , 1) ";
+                bool chay2 = ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-CNQ-KTT") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat,NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-CNQ-KTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất', 1 , 1) ";
-                cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat,NguonGocMoi,  trangThai  )  values ";
+                strQuery += " ('NCQ-CNQ-KTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất không thu tiền sử dụng đất', 1 , 1) ";
+                ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-DG-CTT") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-DG-CTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool chay5 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery += " ('NCQ-DG-CTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất', 1 , 1) ";
+                bool chay5 = ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-DG-KTT") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-DG-KTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất', 1 , 1) ";
-                bool chay6 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
+                strQuery += " ('NCQ-DG-KTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất', 1 , 1) ";
+                bool chay6 = ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-DT-THN") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-DT-THN', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hàng năm', 1 , 1) ";
-                bool chay7 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery += " ('NCQ-DT-THN', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hàng năm', 1 , 1) ";
+                bool chay7 = ThucThiSQL(strQuery);
             }
 
             if (kiemTraNguonGocSuDungDat("NCQ-DT-TML") == false)
             {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
-                c3a5284bda04829d1197efa2211707da5 += " ('NCQ-DT-TML', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần' , 1 , 1) ";
-                bool chay8 = cdc1bfaaa955a5e53e3054002e581cd04(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
+                strQuery += " ('NCQ-DT-TML', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần' , 1 , 1) ";
+                bool chay8 = ThucThiSQL(strQuery);
             }
         }
         #endregion
@@ -226,18 +226,18 @@ namespace LIS
             // MAX covers the whole table, not just the current commune. An empty table gives NULL,
             // which reads back as "", so "0" is returned.
             string strSQL = "SELECT Max(ThuaDatID) as maxThua from ThuaDat";
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxThua"].ToString() != "")
+                    if (dtKetQua.Rows[0]["maxThua"].ToString() != "")
                     {
-                        strGetThuaID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxThua"].ToString();
+                        strGetThuaID = dtKetQua.Rows[0]["maxThua"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetThuaID;
         }
@@ -287,20 +287,20 @@ namespace LIS
             // If several parcels share the sheet, number and commune, only the first row's ID is
             // used.
             string strSQL = "SELECT ThuaDatID from ThuaDat Where SoHieuToBanDo = " + lngSoHieuTo + " and SoThuTuThua = " + lngSoHieuThua;
-            strSQL += " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+            strSQL += " and XaID = " + strIDXa;
 
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuaDatID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["ThuaDatID"].ToString() != "")
                     {
-                        strThuaID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["ThuaDatID"].ToString();
+                        strThuaID = dtKetQua.Rows[0]["ThuaDatID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strThuaID;
         }
@@ -319,18 +319,18 @@ namespace LIS
             // MAX over the whole table; "0" when the table is empty.
             string strSQL = "SELECT Max(SoVaoSoGiayChungNhanID) as maxNguoi from SoVaoSoGiayChungNhan";
 
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxNguoi"].ToString() != "")
+                    if (dtKetQua.Rows[0]["maxNguoi"].ToString() != "")
                     {
-                        strGetNguoiID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxNguoi"].ToString();
+                        strGetNguoiID = dtKetQua.Rows[0]["maxNguoi"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetNguoiID;
         }
@@ -347,20 +347,20 @@ namespace LIS
             string strGetNguoiID = "0";
             // The argument is matched against SoVaoSo, the register entry number, and the first
             // matching row's ID is returned. "0" means no match.
-            string strSQL = "SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where SoVaoSo = " + cd13eaeca75911a315f86381f67edc9c0(strSoVaoSoGiayChungNhanID) + "";
+            string strSQL = "SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where SoVaoSo = " + CatSoThanhChuoi(strSoVaoSoGiayChungNhanID) + "";
 
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["SoVaoSoGiayChungNhanID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["SoVaoSoGiayChungNhanID"].ToString() != "")
                     {
-                        strGetNguoiID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["SoVaoSoGiayChungNhanID"].ToString();
+                        strGetNguoiID = dtKetQua.Rows[0]["SoVaoSoGiayChungNhanID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetNguoiID;
         }
@@ -422,21 +422,21 @@ namespace LIS
         private string LayNguonGocSDDatID(string strNguonGocSD)
         {
             string strNguonGoc = "";
-            c3a5284bda04829d1197efa2211707da5 = "Select LoaiNguonGocSuDungDatID From LoaiNguonGocSuDungDat Where MaNguonGocSuDungDat ='" + EscapeSql(strNguonGocSD) + "'";
+            strQuery = "Select LoaiNguonGocSuDungDatID From LoaiNguonGocSuDungDat Where MaNguonGocSuDungDat ='" + EscapeSql(strNguonGocSD) + "'";
             // When a code occurs more than once, descending order makes the highest ID win.
-            c3a5284bda04829d1197efa2211707da5 += " order by LoaiNguonGocSuDungDatID desc ";
-            cc1be1c6b8fc3ec995720beeb84825885(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            strQuery += " order by LoaiNguonGocSuDungDatID desc ";
+            DocDuLieuSQL(strQuery);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["LoaiNguonGocSuDungDatID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["LoaiNguonGocSuDungDatID"].ToString() != "")
                     {
-                        strNguonGoc = ca007686a70c577c326a794043f0fdd3e.Rows[0]["LoaiNguonGocSuDungDatID"].ToString().Trim();
+                        strNguonGoc = dtKetQua.Rows[0]["LoaiNguonGocSuDungDatID"].ToString().Trim();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
 
             // The fixed IDs are used only when the table has no usable row. The switch compares
@@ -489,18 +489,18 @@ namespace LIS
             // matching row is used.
             string strGetMDSD = "273";
             string strSQL = "Select LoaiMucDichSuDungID From LoaiMucDichSuDung Where KyHieuMucDich = N'" + EscapeSql(strKyHieu) + "'";
-            cc1be1c6b8fc3ec995720beeb84825885(strSQL);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            DocDuLieuSQL(strSQL);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["LoaiMucDichSuDungID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["LoaiMucDichSuDungID"].ToString() != "")
                     {
-                        strGetMDSD = ca007686a70c577c326a794043f0fdd3e.Rows[0]["LoaiMucDichSuDungID"].ToString();
+                        strGetMDSD = dtKetQua.Rows[0]["LoaiMucDichSuDungID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetMDSD;
         }
@@ -514,19 +514,19 @@ namespace LIS
         {
             string strGetNguoiID = "0";
             // MAX over the whole table; "0" when the table is empty.
-            c3a5284bda04829d1197efa2211707da5 = "SELECT Max(DaMucDichSuDungID) as maxNguoi from DaMucDichSuDung";
-            cc1be1c6b8fc3ec995720beeb84825885(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            strQuery = "SELECT Max(DaMucDichSuDungID) as maxNguoi from DaMucDichSuDung";
+            DocDuLieuSQL(strQuery);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxNguoi"].ToString() != "")
+                    if (dtKetQua.Rows[0]["maxNguoi"].ToString() != "")
                     {
-                        strGetNguoiID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["maxNguoi"].ToString();
+                        strGetNguoiID = dtKetQua.Rows[0]["maxNguoi"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetNguoiID;
         }
@@ -546,19 +546,19 @@ namespace LIS
             // to 0. The numeric comparison lets "00123" and "123" find the same commune. Only the
             // first row's XaID is returned.
             bool status = int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
-            c3a5284bda04829d1197efa2211707da5 = "Select XaID From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
-            cc1be1c6b8fc3ec995720beeb84825885(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            strQuery = "Select XaID From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
+            DocDuLieuSQL(strQuery);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["XaID"].ToString() != "")
+                    if (dtKetQua.Rows[0]["XaID"].ToString() != "")
                     {
-                        strGetXaID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["XaID"].ToString();
+                        strGetXaID = dtKetQua.Rows[0]["XaID"].ToString();
                     }
                 }
-                ca007686a70c577c326a794043f0fdd3e.Dispose();
+                dtKetQua.Dispose();
             }
             return strGetXaID;
         }
@@ -575,16 +575,16 @@ namespace LIS
             // Parsing and matching follow WsSQLGetXaID. When no name is found the result is "0",
             // not an empty string.
             bool status = int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
-            c3a5284bda04829d1197efa2211707da5 = "Select TenXa From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
-            cc1be1c6b8fc3ec995720beeb84825885(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+            strQuery = "Select TenXa From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
+            DocDuLieuSQL(strQuery);
+            if (dsKetQua.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = dsKetQua.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["TenXa"].ToString() != "")
+                    if (dtKetQua.Rows[0]["TenXa"].ToString() != "")
                     {
-                        strGetXaID = ca007686a70c577c326a794043f0fdd3e.Rows[0]["TenXa"].ToString();
+                        strGetXaID = dtKetQua.Rows[0]["TenXa"].ToString();
                     }
                 }
             }
@@ -663,8 +663,8 @@ namespace LIS
                         }
                     }
 
-                    // Any date that cb9dd956b407d2f5978d045a5b477bff3 rejects is returned as "".
-                    if (!cb9dd956b407d2f5978d045a5b477bff3(lngay))
+                    // Any date that LaNgayHopLe rejects is returned as "".
+                    if (!LaNgayHopLe(lngay))
                     {
                         lngay = "";
                     }
@@ -801,15 +801,15 @@ namespace LIS
             string strpaperPath = "";
             // The filter is only the global commune code. The first row's PaperPath is returned,
             // or "" when there is no row or the path is blank.
-            c3a5284bda04829d1197efa2211707da5 = " select * from PaperPath Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select * from PaperPath Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     DataRow tbl2 = oProcessDB.oDataSet.Tables[0].Rows[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["PaperPath"].ToString() != "")
+                    if (dtKetQua.Rows[0]["PaperPath"].ToString() != "")
                     {
                         strpaperPath = tbl2["PaperPath"].ToString();
                     }
@@ -830,16 +830,16 @@ namespace LIS
             string strpaperPath = "";
             // Rows are filtered by the global commune code alone, and the first row's PaperPath is
             // returned, or "" when there is none.
-            c3a5284bda04829d1197efa2211707da5 = " select * from HoSoQuet Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
-            c3a5284bda04829d1197efa2211707da5 += " ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = " select * from HoSoQuet Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
+            strQuery += " ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                if (ca007686a70c577c326a794043f0fdd3e.Rows.Count > 0)
+                dtKetQua = oProcessDB.oDataSet.Tables[0];
+                if (dtKetQua.Rows.Count > 0)
                 {
                     DataRow tbl2 = oProcessDB.oDataSet.Tables[0].Rows[0];
-                    if (ca007686a70c577c326a794043f0fdd3e.Rows[0]["PaperPath"].ToString() != "")
+                    if (dtKetQua.Rows[0]["PaperPath"].ToString() != "")
                     {
                         strpaperPath = tbl2["PaperPath"].ToString();
                     }

@@ -211,30 +211,30 @@ namespace LIS
             return "null";
         }
         /// <summary>
-        /// Adds a register header for the commune held in c442a3727456db95f422d2113f8edabc4. Then,
+        /// Adds a register header for the commune held in strIDXa. Then,
         /// for each SoDiaChinh row of the current commune, it writes one SoDienTu entry, the first
         /// owner and, when present, a second owner. Rows are read in map sheet and parcel order.
         /// </summary>
         private void cnSoDienTu()
         {
-            c3a5284bda04829d1197efa2211707da5 = "Insert into quanLySoDienTu( XaID, TrangThai) ";
-            c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Values( " + c442a3727456db95f422d2113f8edabc4 + ", 1)";
-            bool b1 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Insert into quanLySoDienTu( XaID, TrangThai) ";
+            strQuery = strQuery + " Values( " + strIDXa + ", 1)";
+            bool b1 = ExeSIP(strQuery);
 
             // The header insert is repeated only when getPaperID() still gives "0" after the first
             // insert.
             if (getPaperID() == "0") {
-                c3a5284bda04829d1197efa2211707da5 = "Insert into quanLySoDienTu( XaID, TrangThai) ";
-                c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Values( " + c442a3727456db95f422d2113f8edabc4 + ", 1)";
-                b1 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "Insert into quanLySoDienTu( XaID, TrangThai) ";
+                strQuery = strQuery + " Values( " + strIDXa + ", 1)";
+                b1 = ExeSIP(strQuery);
             }
 
-            c3a5284bda04829d1197efa2211707da5 = "Select * from SoDiaChinh where MSXa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' order by soToBanDo, soThua ";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "Select * from SoDiaChinh where MSXa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' order by soToBanDo, soThua ";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
-                this.ca007686a70c577c326a794043f0fdd3e = oProcessDB.oDataSet.Tables[0];
-                foreach (System.Data.DataRow dr in this.ca007686a70c577c326a794043f0fdd3e.Rows)
+                this.dtKetQua = oProcessDB.oDataSet.Tables[0];
+                foreach (System.Data.DataRow dr in this.dtKetQua.Rows)
                 {
                     // The stored area is the sum of three area fields, rounded to one decimal.
                     // Math.Round rounds to even at the midpoint, so 120.25 + 80 + 0 = 200.25
@@ -485,10 +485,10 @@ namespace LIS
                     
                     // This counter and the progress bar are reset together once more than 1000
                     // rows have been handled, so a long run keeps showing movement.
-                    this.c131b3fb092cfcf1c1db735943ed134da++;
-                    if (this.c131b3fb092cfcf1c1db735943ed134da > 1000)
+                    this.intDemTienTrinh++;
+                    if (this.intDemTienTrinh > 1000)
                     {
-                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.prbThucHien.Value = 0;
+                        this.intDemTienTrinh = 0; this.prbThucHien.Value = 0;
                     }
                     prbThucHien.PerformStep();
                 }
@@ -506,35 +506,35 @@ namespace LIS
             if (System.Windows.Forms.MessageBox.Show("Bạn muốn xóa hồ sơ quét không?\nNếu bạn xoá thì các file hồ sơ quét vẫn còn nhưng dữ liệu hồ sơ quét của ViLIS sẽ mất! ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 prbThucHien.Visible = true;
-                cd83fd51857eb52b77ff446525156edfa = GetConnectString();
+                strChuoiKetNoi = GetConnectString();
                 mdbConnectString();
                 try
                 {
-                    c4c5f5beedd56db5104481dfe001b42f0 = new System.Data.SqlClient.SqlConnection(cd83fd51857eb52b77ff446525156edfa);
-                    c4c5f5beedd56db5104481dfe001b42f0.Open();
+                    oSqlConnection = new System.Data.SqlClient.SqlConnection(strChuoiKetNoi);
+                    oSqlConnection.Open();
                     // A commune typed in the text box takes priority over the global commune code.
-                    if (cf184e90e3cc092f57e2eb4dc3961b12c.Text != "") 
+                    if (txtNhapMaXa.Text != "") 
                     {
-                        c442a3727456db95f422d2113f8edabc4 = getsPaperId(cf184e90e3cc092f57e2eb4dc3961b12c.Text);
+                        strIDXa = getsPaperId(txtNhapMaXa.Text);
                     }
                     else
                     {
-                        c442a3727456db95f422d2113f8edabc4 = getsPaperId(GlobalDefining.strMaXa);
+                        strIDXa = getsPaperId(GlobalDefining.strMaXa);
                     }
                     // The result is not checked, so a missing Paper table does not stop the
                     // deletes that follow.
-                    c3a5284bda04829d1197efa2211707da5 = "Drop " + "Table " + "Paper" + GlobalDefining.strMaXa;
-                    bool b1 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
+                    strQuery = "Drop " + "Table " + "Paper" + GlobalDefining.strMaXa;
+                    bool b1 = ExeSIP(strQuery);
 
-                    c3a5284bda04829d1197efa2211707da5 = "Delete from ThongTinHoSoQuet Where HoSoQuetID in (Select HoSoQuetID from HoSoQuet Where XaID = " + c442a3727456db95f422d2113f8edabc4 + ")";
-                    bool b = ExeSIP(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = "Delete from HoSoQuet  Where XaID = " + c442a3727456db95f422d2113f8edabc4;
-                    bool b2 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
-                    c3a5284bda04829d1197efa2211707da5 = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
-                    bool b4 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
+                    strQuery = "Delete from ThongTinHoSoQuet Where HoSoQuetID in (Select HoSoQuetID from HoSoQuet Where XaID = " + strIDXa + ")";
+                    bool b = ExeSIP(strQuery);
+                    strQuery = "Delete from HoSoQuet  Where XaID = " + strIDXa;
+                    bool b2 = ExeSIP(strQuery);
+                    strQuery = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
+                    bool b4 = ExeSIP(strQuery);
                     prbThucHien.Value = 0;
                     DialogResult myResult = System.Windows.Forms.MessageBox.Show("Đã xóa thông tin Hồ sơ quét Vilis.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    c4c5f5beedd56db5104481dfe001b42f0.Close();
+                    oSqlConnection.Close();
                 }
                 catch
                 {
@@ -550,15 +550,15 @@ namespace LIS
         private void cmdExp_Click(System.Object sender, System.EventArgs e)
         {
             prbThucHien.Visible = true;
-            cd83fd51857eb52b77ff446525156edfa = GetConnectString();
+            strChuoiKetNoi = GetConnectString();
             try
             {
                 // When these columns already exist, the error is swallowed, so the export can run
                 // repeatedly.
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE HoSoQuet add  KhoHoSo2 nvarchar(50) Null ";
-                bool b0 = ExeSIP(c3a5284bda04829d1197efa2211707da5);
-                c3a5284bda04829d1197efa2211707da5 = "ALTER TABLE HoSoQuet add  DayHoSo2 nvarchar(50) Null ";
-                ExeSIP(c3a5284bda04829d1197efa2211707da5);
+                strQuery = "ALTER TABLE HoSoQuet add  KhoHoSo2 nvarchar(50) Null ";
+                bool b0 = ExeSIP(strQuery);
+                strQuery = "ALTER TABLE HoSoQuet add  DayHoSo2 nvarchar(50) Null ";
+                ExeSIP(strQuery);
             }
             catch
             {
@@ -567,15 +567,15 @@ namespace LIS
             getPaperPath();
             try
             {
-                c4c5f5beedd56db5104481dfe001b42f0 = new System.Data.SqlClient.SqlConnection(cd83fd51857eb52b77ff446525156edfa);
-                c4c5f5beedd56db5104481dfe001b42f0.Open();
-                if (cf184e90e3cc092f57e2eb4dc3961b12c.Text != "")
+                oSqlConnection = new System.Data.SqlClient.SqlConnection(strChuoiKetNoi);
+                oSqlConnection.Open();
+                if (txtNhapMaXa.Text != "")
                 {
-                    c442a3727456db95f422d2113f8edabc4 = getsPaperId(cf184e90e3cc092f57e2eb4dc3961b12c.Text);
+                    strIDXa = getsPaperId(txtNhapMaXa.Text);
                 }
                 else
                 {
-                    c442a3727456db95f422d2113f8edabc4 = getsPaperId(GlobalDefining.strMaXa);
+                    strIDXa = getsPaperId(GlobalDefining.strMaXa);
                 }
                 if (GlobalDefining.strMaTinh != "91") 
                 {
@@ -588,7 +588,7 @@ namespace LIS
                 
                 prbThucHien.Value = 0;
                 DialogResult myResult = System.Windows.Forms.MessageBox.Show("Đã chuyển xong thông tin Hồ sơ quét sang Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                c4c5f5beedd56db5104481dfe001b42f0.Close();
+                oSqlConnection.Close();
             }
             catch
             {
@@ -604,30 +604,30 @@ namespace LIS
 		/// </summary>
 		private void thamdoGiapranh()
 		{
-			this.c3a5284bda04829d1197efa2211707da5 = " select Distinct SoBanVe,taiLieuDoDacId   ";
-			this.c3a5284bda04829d1197efa2211707da5 += " from TaiLieuDoDac Where ketCauHem = N'" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
-			this.sqlFillData(c3a5284bda04829d1197efa2211707da5);
-            if (ce1d1e28861b8cc5d04ebe390efecff3c.Tables.Count > 0)
+			this.strQuery = " select Distinct SoBanVe,taiLieuDoDacId   ";
+			this.strQuery += " from TaiLieuDoDac Where ketCauHem = N'" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
+			this.sqlFillData(strQuery);
+            if (dsKetQua.Tables.Count > 0)
 			{
-                this.ca007686a70c577c326a794043f0fdd3e = ce1d1e28861b8cc5d04ebe390efecff3c.Tables[0];
-                foreach (System.Data.DataRow dr in this.ca007686a70c577c326a794043f0fdd3e.Rows)
+                this.dtKetQua = dsKetQua.Tables[0];
+                foreach (System.Data.DataRow dr in this.dtKetQua.Rows)
                 {
                     // Rows with a blank document id or sheet number are skipped. DataRow finds the
                     // column even though its case differs from the select list, because column
                     // lookup ignores case when the name is unique.
                     if (dr["TaiLieuDoDacID"].ToString().Trim() != "" && dr["SoBanVe"].ToString().Trim() != "") 
                     {
-                        c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set TaiLieuDoDacID = " + sqlNumber(dr["TaiLieuDoDacID"]);
-                        c3a5284bda04829d1197efa2211707da5 = c3a5284bda04829d1197efa2211707da5 + " Where SoHieuToBanDo = " + sqlNumber(dr["SoBanVe"]) + " and XaID = " + c442a3727456db95f422d2113f8edabc4;
+                        strQuery = "Update ThuaDat set TaiLieuDoDacID = " + sqlNumber(dr["TaiLieuDoDacID"]);
+                        strQuery = strQuery + " Where SoHieuToBanDo = " + sqlNumber(dr["SoBanVe"]) + " and XaID = " + strIDXa;
                         // Parcels that already have a nonzero link keep it. When two documents
                         // share one sheet number, the first one processed wins.
-                        c3a5284bda04829d1197efa2211707da5 += " and (TaiLieuDoDacID is null or TaiLieuDoDacID = 0) ";
-                        bool bRet = ExeSIP(c3a5284bda04829d1197efa2211707da5);
+                        strQuery += " and (TaiLieuDoDacID is null or TaiLieuDoDacID = 0) ";
+                        bool bRet = ExeSIP(strQuery);
                     }
-                    this.c131b3fb092cfcf1c1db735943ed134da++;
-                    if (this.c131b3fb092cfcf1c1db735943ed134da > 1000)
+                    this.intDemTienTrinh++;
+                    if (this.intDemTienTrinh > 1000)
                     {
-                        this.c131b3fb092cfcf1c1db735943ed134da = 0; this.prbThucHien.Value = 0;
+                        this.intDemTienTrinh = 0; this.prbThucHien.Value = 0;
                     }
                     prbThucHien.PerformStep();
                 }

@@ -83,11 +83,11 @@ namespace LIS
         }
 
         // Fields of the pieces.
-        private string sSql, sql, strSQL, strSql, sqlStr, m_strSQL, _Query, c3a5284bda04829d1197efa2211707da5;
-        private string XaID, dbConnectionString, cd83fd51857eb52b77ff446525156edfa, strConn, strConnection, strConnectionString, strChuaGiaoDat;
-        private SqlConnection dbConnection, c4c5f5beedd56db5104481dfe001b42f0, sma_SqlConnection, oConnection, cnn;
-        private DataTable dt, ca007686a70c577c326a794043f0fdd3e, m_TableDLL, _oDataTable, oDataTable, dData, table;
-        private int nCount, intCt, m_ntcongasc, count_pdataProcess, _cout, iTotalRecordOfPage, recordNumber, count, spa, c131b3fb092cfcf1c1db735943ed134da;
+        private string sSql, sql, strSQL, strSql, sqlStr, m_strSQL, _Query, strQuery;
+        private string XaID, dbConnectionString, strChuoiKetNoi, strConn, strConnection, strConnectionString, strChuaGiaoDat;
+        private SqlConnection dbConnection, oSqlConnection, sma_SqlConnection, oConnection, cnn;
+        private DataTable dt, dtKetQua, m_TableDLL, _oDataTable, oDataTable, dData, table;
+        private int nCount, intCt, m_ntcongasc, count_pdataProcess, _cout, iTotalRecordOfPage, recordNumber, count, spa, intDemTienTrinh;
         private static string GiaTriStrSQL;
         private static DataTable objDataTable;
         private static ProcessData objMyDataSet1 = new ProcessData();
@@ -100,7 +100,7 @@ namespace LIS
         private ProcessData _proc => myUlti;
         private ProcessData oData => myUlti;
         private ProcessData oProcessData => myUlti;
-        private DataSet ce1d1e28861b8cc5d04ebe390efecff3c => ds;
+        private DataSet dsKetQua => ds;
         private DataSet dsDuLieu => ds;
         private DataSet DsLIS => ds;
         private DataSet oDataSet => ds;
@@ -114,11 +114,11 @@ namespace LIS
         private ProgressBar prbProgess => progress;
         private ProgressBar prbThucHien => progress;
         private TextBox txtMaXaNguon => txtMaXa;
-        private TextBox cf184e90e3cc092f57e2eb4dc3961b12c => txtMaXa;
+        private TextBox txtNhapMaXa => txtMaXa;
         private TextBox cboCommuneCode => txtMaXa;
         private TextBox txtxa => txtMaXa;
         private CheckBox chkBasedAtRegister => chkLayNgayVaoSoDiaChinh;
-        private string c442a3727456db95f422d2113f8edabc4 { get => XaID; set => XaID = value; }
+        private string strIDXa { get => XaID; set => XaID = value; }
         private string strXaId { get => XaID; set => XaID = value; }
         private string KhoaDonViHanhChinhXa => XaID;
         private string m_Sothuadat => XaID;
@@ -137,7 +137,7 @@ namespace LIS
         private string GetConnection() { return GetConnStr(); }
         private string mdbConnectString() { return GlobalDefining.sConn; }
         private void GetDataset(string s) { TaoConnect(s); }
-        private void cc1be1c6b8fc3ec995720beeb84825885(string s) { TaoConnect(s); }
+        private void DocDuLieuSQL(string s) { TaoConnect(s); }
         private void doc_du_lieu(string s) { TaoConnect(s); }
         private void LoadTable(string s) { TaoConnect(s); }
         private void HienThiThuaDat(string s) { TaoConnect(s); }
@@ -145,7 +145,7 @@ namespace LIS
         private void GetData(string s) { TaoConnect(s); }
         private void execQuery(string s) { TaoConnect(s); }
         private bool GetCommand(string s) { return Exc(s); }
-        private bool cdc1bfaaa955a5e53e3054002e581cd04(string s) { return Exc(s); }
+        private bool ThucThiSQL(string s) { return Exc(s); }
         private bool ket_noi_voi_co_so_du_lieu(string s) { return Exc(s); }
         private bool ExeCute(string s) { return Exc(s); }
         private bool DoSQL(string s) { return Exc(s); }
@@ -172,10 +172,10 @@ namespace LIS
         private string VerifyTNDate(string s) { return InsertDateIntoDatabase(s); }
         private string convertDateTime(string s) { return InsertDateIntoDatabase(s); }
         private string fomatDate(string s) { return InsertDateIntoDatabase(s); }
-        private bool cb9dd956b407d2f5978d045a5b477bff3(string s) { return IsValiDateTime(s); }
+        private bool LaNgayHopLe(string s) { return IsValiDateTime(s); }
         private long lay_so_tu_chuoi(string s) { return CatSo(s); }
         private long getNumberAsString(string s) { return CatSo(s); }
-        private string cd13eaeca75911a315f86381f67edc9c0(string s) { return CatSo(s).ToString(); }
+        private string CatSoThanhChuoi(string s) { return CatSo(s).ToString(); }
         private string toMaVach(string s) { return CatSo(s).ToString(); }
         private int lay_loai_doi_tuong_id(string s) { return ConvertReEnter(s); }
         private string lay_nguoi_id_moi_nhat() { return GetMaxNguoi(); }

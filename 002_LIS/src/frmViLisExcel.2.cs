@@ -77,8 +77,8 @@ namespace LIS
         {
             string TenMDSDGCN = "Giấy chứng nhận quyền sử dụng đất, quyền sở hữu nhà và tài sản gắn liền với đất theo Nghị định 88/2009/NĐ-CP";
             // Single quotes are doubled so the code can sit inside the SQL literal.
-            c3a5284bda04829d1197efa2211707da5 = "select TenLoaiGCN From LoaiGiayCN Where MSLoaiGCN = '" + MucDichSuDungGCN.Trim().Replace("'", "''") + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery = "select TenLoaiGCN From LoaiGiayCN Where MSLoaiGCN = '" + MucDichSuDungGCN.Trim().Replace("'", "''") + "'";
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable oTmp = oProcessDB.oDataSet.Tables[0];
@@ -133,20 +133,20 @@ namespace LIS
         {
             // This field is shared with the SQL text in GetLandTypeName, so it is reset before
             // being used as the result.
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
             if (MaMDSD_SOTEN.Length < 5)
             {
                 // Terms that already read as a duration or as permanent are passed through.
                 // Anything else is treated as an end date. An empty term yields an empty string.
                 if (ThoiHanDungDat.Contains("năm") || ThoiHanDungDat.Contains("Lâu") || ThoiHanDungDat.Contains("lâu"))
                 {
-                    c3a5284bda04829d1197efa2211707da5 = ThoiHanDungDat;
+                    strQuery = ThoiHanDungDat;
                 }
                 else
                 {
                     if (ThoiHanDungDat != "")
                     {
-                        c3a5284bda04829d1197efa2211707da5 = "Đến " + ThoiHanDungDat;
+                        strQuery = "Đến " + ThoiHanDungDat;
                     }
                 }
 
@@ -158,57 +158,57 @@ namespace LIS
                 switch (MaMDSD_SOTEN)
                 {
                     case "ONT+LNC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LNK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+BHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+NHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt n\u00AD¬ng rÉy trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt n\u00AD¬ng rÉy trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LNQ":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+TSL":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc lî, mÆn ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc lî, mÆn ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+TSN":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc ngät ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt nu«i trång thuû s¶n n\u00ADíc ngät ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LUC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ONT+LUK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i n«ng th«n: L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+BHK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt b»ng trång c©y hµng n¨m kh¸c ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LNQ":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LUC":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt chuyªn trång lóa n\u00ADíc ®Õn:" + ThoiHanDungDat;
                         break;
                     case "ODT+LUK":
-                        c3a5284bda04829d1197efa2211707da5 = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
+                        strQuery = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång lóa n\u00ADíc cßn l¹i ®Õn:" + ThoiHanDungDat;
                         break;
                 }
                 // Only the combined-code texts go through AbsoluteMvList. Single-purpose terms are
                 // returned as written.
-                c3a5284bda04829d1197efa2211707da5 = cb066ee4b09025552bd3eac95769c36db.AbsoluteMvList(c3a5284bda04829d1197efa2211707da5);
+                strQuery = clsChuyenFont.AbsoluteMvList(strQuery);
 
             }
-            return c3a5284bda04829d1197efa2211707da5;
+            return strQuery;
         }
         /// <summary>
         /// Checking this box clears the three others. Unchecking changes nothing, so all boxes may

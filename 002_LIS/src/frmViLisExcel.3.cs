@@ -35,7 +35,7 @@ namespace LIS
             this.btnChuyenViLisExcel = new LIS.Components.MyXPButton();
             this.pnlVienTren = new System.Windows.Forms.Panel();
             this.lblTieuDeForm = new System.Windows.Forms.Label();
-            this.ca3e0eca5de81ce37089fe5db735b180b = new System.Windows.Forms.FolderBrowserDialog();
+            this.fbdChonThuMuc = new System.Windows.Forms.FolderBrowserDialog();
             this.pnlVienPhai = new System.Windows.Forms.Panel();
             this.pnlVienDuoi = new System.Windows.Forms.Panel();
             this.grpChuyenViLisExcel.SuspendLayout();

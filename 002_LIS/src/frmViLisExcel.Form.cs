@@ -18,7 +18,7 @@ namespace LIS
         private Label lblTenFile, lblTieuDeForm;
         private PictureBox picHinhLuu;
         private Panel pnlVienTren, pnlVienPhai, pnlVienDuoi;
-        private FolderBrowserDialog ca3e0eca5de81ce37089fe5db735b180b;
+        private FolderBrowserDialog fbdChonThuMuc;
         private IContainer componentContainer;
 
         // The designer's handlers: the template boxes (mẫu 1, 2, 3, 4), open, export and closing.
@@ -33,14 +33,14 @@ namespace LIS
         private string strSQL, strTenXa, strTenHuyen, strTenTinh, strDiaChiXa;
         private ProcessData oDB => DB;
         private ProcessData oProcessDB => DB;
-        private A.DanhMucDungChung cb066ee4b09025552bd3eac95769c36db => clsFuncMgr;
+        private A.DanhMucDungChung clsChuyenFont => clsFuncMgr;
         private ProgressBar progressBar1 => prbThucHien;
         private Label txtFileName => lblTenFile;
         private CheckBox rdoMau1 => chkMauSo1;
         private CheckBox rdoMau2 => chkMauSo2;
         private CheckBox rdoMau3 => chkMauSo3;
         private RadioButton chkTachDatRieng => optTachHangMucDichKep;
-        private string c3a5284bda04829d1197efa2211707da5;
+        private string strQuery;
 
         /// <summary>
         /// The commune's names for the sheet, and the table of land uses per parcel (MucDichSuDung) that the

@@ -11,12 +11,12 @@ namespace LIS
     {
         private void ctlThon_Click(object sender, System.EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
             // The combo text must match this fixed text exactly; any other text, even one
             // differing only in spacing inside, is used as a hamlet filter.
             if (cboThon.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
-                c3a5284bda04829d1197efa2211707da5 = cboThon.Text.Trim().Replace("'","''");
-            LoadPhe(c3a5284bda04829d1197efa2211707da5);
+                strQuery = cboThon.Text.Trim().Replace("'","''");
+            LoadPhe(strQuery);
         }
 
         private void ctlChuyenSangDanhSachXETDUYET_Click(object sender, System.EventArgs e)
@@ -77,10 +77,10 @@ namespace LIS
         private string TimLanDangKy()
         {
             int iLan = 0;
-            c3a5284bda04829d1197efa2211707da5 = "Select Max(DotXetDuyet) as a " +
+            strQuery = "Select Max(DotXetDuyet) as a " +
                     "  From ThuaDat " +
                     " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = oProcessDB.oDataSet.Tables[0];
@@ -102,10 +102,10 @@ namespace LIS
         private void Hien_cmbLanDK()
         {
             cboDotXetDuyet.Items.Clear();
-            c3a5284bda04829d1197efa2211707da5 = "Select distinct DotXetDuyet " +
+            strQuery = "Select distinct DotXetDuyet " +
                     "  From ThuaDat " +
                     " Where  Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = oProcessDB.oDataSet.Tables[0];
@@ -130,20 +130,20 @@ namespace LIS
             }
             // abs(DN) = 1 accepts DN of either 1 or -1. The shared SQL field is overwritten here,
             // so any filter a caller kept in it is lost.
-            c3a5284bda04829d1197efa2211707da5 = "Select count(*) as a From (Select distinct a.Ma_CSD " +
+            strQuery = "Select count(*) as a From (Select distinct a.Ma_CSD " +
                     "  From ChuSD a, ThuaDat b " +
                     " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             // strPhe goes into the literal as is, so callers double any single quotes first.
-            c3a5284bda04829d1197efa2211707da5 += " and " + field + " = '" + strPhe + "'";
-            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            strQuery += " and " + field + " = '" + strPhe + "'";
+            strQuery += " and LoaiDon = " + iLoaiDon.ToString();
             // A round of 0 counts applications across all rounds.
             if (iLanDK != 0)
             {
-                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+                strQuery += " and DotXetDuyet = " + iLanDK.ToString();
             }
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5 + ")");
+            oProcessDB.ConnectDB(strQuery + ")");
             if (oProcessDB.oDataSet.Tables.Count > 0)
                     {
                         DataTable dt = oProcessDB.oDataSet.Tables[0];
@@ -170,18 +170,18 @@ namespace LIS
             {
                 field = "Dia_DanhO";
             }
-            c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
+            strQuery = "Select SH_BD, Ma_Thua " +
                     "  From ChuSD a, ThuaDat b " +
                     " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            c3a5284bda04829d1197efa2211707da5 += " and "+field+" = '" + strPhe + "'";
-            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            strQuery += " and "+field+" = '" + strPhe + "'";
+            strQuery += " and LoaiDon = " + iLoaiDon.ToString();
             if (iLanDK != 0)
             {
-                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+                strQuery += " and DotXetDuyet = " + iLanDK.ToString();
             }
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = oProcessDB.oDataSet.Tables[0];
@@ -204,20 +204,20 @@ namespace LIS
             {
                 field = "Dia_DanhO";
             }
-            c3a5284bda04829d1197efa2211707da5 = "Select SH_BD, Ma_Thua " +
+            strQuery = "Select SH_BD, Ma_Thua " +
                     "  From ChuSD a, ThuaDat b " +
                     " Where  a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa" +
                     " and abs(DN) = 1" +
                     " and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            c3a5284bda04829d1197efa2211707da5 += " and " + field + " = '" + strPhe + "'";
-            c3a5284bda04829d1197efa2211707da5 += " and LoaiDon = " + iLoaiDon.ToString();
+            strQuery += " and " + field + " = '" + strPhe + "'";
+            strQuery += " and LoaiDon = " + iLoaiDon.ToString();
             if (iLanDK != 0)
             {
-                c3a5284bda04829d1197efa2211707da5 += " and DotXetDuyet = " + iLanDK.ToString();
+                strQuery += " and DotXetDuyet = " + iLanDK.ToString();
             }
             // bChoPhepCap is an int and goes in as its decimal digits.
-            c3a5284bda04829d1197efa2211707da5 += " and abs(DuDieuKienCapGiay) = " + bChoPhepCap;
-            oProcessDB.ConnectDB(c3a5284bda04829d1197efa2211707da5);
+            strQuery += " and abs(DuDieuKienCapGiay) = " + bChoPhepCap;
+            oProcessDB.ConnectDB(strQuery);
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = oProcessDB.oDataSet.Tables[0];
@@ -240,9 +240,9 @@ namespace LIS
 
             
             /// set lại toàn bộ cái lần của thửa này đã rồi set lại theo mới
-            c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = 0 "
+            strQuery = "Update ThuaDat set DotXetDuyet = 0 "
                 + "Where DotXetDuyet = " + lan.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool ok = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+            bool ok = oProcessDB.DoSQL(strQuery); //Nếu thao tác ok
 
             // Each row sets the round on every parcel of that Ma_CSD in the commune, not on one
             // parcel.
@@ -250,11 +250,11 @@ namespace LIS
             {
                 ListViewItem lvItem = (ListViewItem)lvwDanhSachXetDuyet.Items[i];
 
-                c3a5284bda04829d1197efa2211707da5 = "Update ThuaDat set DotXetDuyet = " + lan
+                strQuery = "Update ThuaDat set DotXetDuyet = " + lan
                     + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                c3a5284bda04829d1197efa2211707da5 += " and Ma_CSD = '" + lvItem.SubItems[0].Text.Replace("'", "''") + "'";
+                strQuery += " and Ma_CSD = '" + lvItem.SubItems[0].Text.Replace("'", "''") + "'";
 
-                bool ok_update = oProcessDB.DoSQL(c3a5284bda04829d1197efa2211707da5); //Nếu thao tác ok
+                bool ok_update = oProcessDB.DoSQL(strQuery); //Nếu thao tác ok
             }
             Hien_cmbLanDK();
             DialogResult r = MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
@@ -265,7 +265,7 @@ namespace LIS
         /// </summary>
         private void ctlHienThi_Click(object sender, System.EventArgs e)
         {
-            this.c3a5284bda04829d1197efa2211707da5 = "";
+            this.strQuery = "";
             int lan = 0;
             // Text that is not a number lists round 0.
             int.TryParse(txtSoDotXetDuyet.Text, out lan);
@@ -342,7 +342,7 @@ namespace LIS
 
         private void ctlTimChuSD_Click(object sender, System.EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
             string sSHBD = "";
             long soSHBD;
             long soThua;
@@ -355,13 +355,13 @@ namespace LIS
             {
                 // Name terms are prefix matches on trimmed columns. Number terms go in a separate
                 // string that LoadChuSD receives as its second argument.
-                if (txtTimHo.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ho_CSD) Like '" + txtTimHo.Text.Trim().Replace("'", "''") + "%'  ";
-                if (txtTimTen.Text.Trim() != string.Empty) c3a5284bda04829d1197efa2211707da5 += " and  trim(Ten_CSD) Like '" + txtTimTen.Text.Trim().Replace("'", "''") + "%'  ";
+                if (txtTimHo.Text.Trim() != string.Empty) strQuery += " and  trim(Ho_CSD) Like '" + txtTimHo.Text.Trim().Replace("'", "''") + "%'  ";
+                if (txtTimTen.Text.Trim() != string.Empty) strQuery += " and  trim(Ten_CSD) Like '" + txtTimTen.Text.Trim().Replace("'", "''") + "%'  ";
                 // A non-numeric map sheet or parcel number becomes "= NULL", which matches no row
                 // instead of being ignored.
                 if (txtTimToBD.Text.Trim() != string.Empty) sSHBD += " and  SH_BD = " + (long.TryParse(txtTimToBD.Text.Trim(), out soSHBD) ? soSHBD.ToString() : "NULL") + "  ";
                 if (txtTimThuaSo.Text.Trim() != string.Empty) sSHBD += " and  Ma_Thua = " + (long.TryParse(txtTimThuaSo.Text.Trim(), out soThua) ? soThua.ToString() : "NULL") + "  ";
-                LoadChuSD(c3a5284bda04829d1197efa2211707da5, sSHBD);
+                LoadChuSD(strQuery, sSHBD);
             }
         }
 
@@ -369,21 +369,21 @@ namespace LIS
         {
            // Only Button senders are handled; any other control raises InvalidCastException.
            Button btn = (Button)sender;
-           c3a5284bda04829d1197efa2211707da5 = btn.Text;
+           strQuery = btn.Text;
            // A one-letter button filters by the owner's first name initial. Longer text drops the
            // name filter and keeps just the hamlet on Dia_DanhO.
-           if (c3a5284bda04829d1197efa2211707da5.Length > 1)
+           if (strQuery.Length > 1)
            {
-               c3a5284bda04829d1197efa2211707da5 = "";
+               strQuery = "";
                // This comparison uses the untrimmed combo text, unlike the hamlet handlers above.
                if (cboThon.Text != "- TÊt c¶ th«n(Êp, khu phè) -")
-                   c3a5284bda04829d1197efa2211707da5 = " and  Dia_DanhO = '" + cboThon.Text.Replace("'", "''") + "' ";
+                   strQuery = " and  Dia_DanhO = '" + cboThon.Text.Replace("'", "''") + "' ";
            }
            else
            {
-               c3a5284bda04829d1197efa2211707da5 = "  and Trim(Ten_CSD) Like '" + c3a5284bda04829d1197efa2211707da5.Replace("'", "''") + "%' ";
+               strQuery = "  and Trim(Ten_CSD) Like '" + strQuery.Replace("'", "''") + "%' ";
            }
-           LoadChuSD(c3a5284bda04829d1197efa2211707da5,"");
+           LoadChuSD(strQuery,"");
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace LIS
         #region cac_ham_choi
         private void cmbLanDK_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            c3a5284bda04829d1197efa2211707da5 = "";
+            strQuery = "";
             int lan = 0;
             // Reads the round from the combo, while the show button reads it from the text box.
             int.TryParse(cboDotXetDuyet.Text, out lan);

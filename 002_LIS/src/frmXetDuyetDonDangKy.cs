@@ -117,7 +117,7 @@ namespace LIS
         private LIS.Components.MyXPButton btnLuu;
         private System.Windows.Forms.Panel panel4;
         #region names the pieces use, pointed at the data object and the controls of the view (.7)
-        String c3a5284bda04829d1197efa2211707da5, sSQL, strSQLStatement, strTruyVanCapXa, sSelect;
+        String strQuery, sSQL, strSQLStatement, strTruyVanCapXa, sSelect;
         System.Data.DataTable tbTam;
         LIS.Components.ProcessData oProcessDB { get { return myProcessData; } }
         LIS.Components.ProcessData accTable { get { return myProcessData; } }
