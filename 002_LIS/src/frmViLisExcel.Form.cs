@@ -6,7 +6,7 @@ using LIS.Components;
 
 namespace LIS
 {
-    // The controls and handlers that the designer (frmViLisExcel.3.cs) names, declared under its names, and the
+    // The controls and handlers that the designer (frmViLisExcel.ControlsLayout.cs) names, declared under its names, and the
     // names the export (frmViLisExcel.Designer.cs) and the rest of the screen use for them.
     public partial class frmViLisExcel
     {
