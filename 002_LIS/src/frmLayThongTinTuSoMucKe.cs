@@ -131,7 +131,7 @@ namespace LIS
                     int ii = 0;
                     foreach (ADOX.Table table2 in catalog1.Tables)
                     {
-                        table1 = table2 as ADOX.Table;
+                        table1 = table2;
                         // Only catalog entries of type "TABLE" are listed as sheets.
                         if (table1.Type == "TABLE")
                         {

@@ -26,12 +26,8 @@ namespace LIS
         /// Missing.Value is passed to Word interop for optional arguments that are left out.
         /// </summary>
         object missValue = System.Reflection.Missing.Value;
-        /// <summary>
-        /// The names are swapped: falsevalue holds true and truevalue holds false. Any caller
-        /// depends on the values, not the names.
-        /// </summary>
-        Object falsevalue = (object)true;
-        Object truevalue = (object)false;
+        Object truevalue = true;
+        Object falsevalue = false;
         Microsoft.Office.Interop.Word.Application oWordApp;
         Microsoft.Office.Interop.Word.Document oWordDoc;
         public static frmSoDiaChinhDienTu fForm;

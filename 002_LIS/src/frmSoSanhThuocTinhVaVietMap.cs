@@ -236,7 +236,7 @@ namespace LIS
                     Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                     lbThongTinTongHop2.Text = "Tổng diện tích là: " + Math.Round(dbDT, 2) + " m2 ";
                     // m2 to hectares: 25340.5 m2 / 10000 = 2.53405, which rounds to 2.53 ha.
-                    dbDT = dbDT / (double)10000;
+                    dbDT = dbDT / 10000;
                     dbDT = Math.Round(dbDT, 2);
                     lbThongTinTongHop2.Text = lbThongTinTongHop2.Text + "    = " + dbDT + " ha";
                 }
@@ -278,7 +278,7 @@ namespace LIS
                     Double dbDT = 0;
                     Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                     lbThongTinTongHop.Text = "Tổng diện tích là: " + Math.Round(dbDT, 2) + " m2 ";
-                    dbDT = dbDT / (double)10000;
+                    dbDT = dbDT / 10000;
                     dbDT = Math.Round(dbDT, 2);
                     lbThongTinTongHop.Text = lbThongTinTongHop.Text + "    = " + dbDT + " ha";
                 }

@@ -25,7 +25,7 @@ namespace LIS
             {
                 if (lvwDanhSachBanDau.Items[i].Selected)
                 {
-                    ListViewItem oItem = (ListViewItem)lvwDanhSachBanDau.Items[i];
+                    ListViewItem oItem = lvwDanhSachBanDau.Items[i];
                     // Only the first four subitems are copied, so each source row needs at least
                     // four or the indexer throws.
                     ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
@@ -59,7 +59,7 @@ namespace LIS
             {
                 if (lvwDanhSachXetDuyet.Items[i].Selected)
                 {
-                    ListViewItem oItem = (ListViewItem)lvwDanhSachXetDuyet.Items[i];
+                    ListViewItem oItem = lvwDanhSachXetDuyet.Items[i];
                     ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
                     newItem.SubItems.Add(oItem.SubItems[1].Text);
                     ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
@@ -248,7 +248,7 @@ namespace LIS
             // parcel.
             for (int i = 0; i < lvwDanhSachXetDuyet.Items.Count; i += 1)
             {
-                ListViewItem lvItem = (ListViewItem)lvwDanhSachXetDuyet.Items[i];
+                ListViewItem lvItem = lvwDanhSachXetDuyet.Items[i];
 
                 strQuery = "Update ThuaDat set DotXetDuyet = " + lan
                     + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
@@ -321,7 +321,7 @@ namespace LIS
             {
                 // Every row is copied before Clear, so the pending list ends empty and the
                 // approval list keeps its earlier rows plus these.
-                ListViewItem oItem = (ListViewItem)lvwDanhSachBanDau.Items[i];
+                ListViewItem oItem = lvwDanhSachBanDau.Items[i];
                 ListViewItem newItem = new ListViewItem(oItem.SubItems[0].Text);
                 ListViewItem.ListViewSubItem lviSubItem1 = newItem.SubItems.Add(oItem.SubItems[1].Text);
                 ListViewItem.ListViewSubItem lviSubItem2 = newItem.SubItems.Add(oItem.SubItems[2].Text);
