@@ -160,7 +160,7 @@ namespace LIS
                                 strSQL = " Update THUADAT Set ";
                                 strSQL = strSQL + " MA_CSD = '" + m_SqlText(ArrMa_CSD[i1]) + "'";
                                 strSQL = strSQL + "   Where MA_CSD = '" + m_SqlText(oDataRow["MA_CSD"].ToString()) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                                bool bResult = g_ProcessData.DoSQL(strSQL);
+                                g_ProcessData.DoSQL(strSQL);
                                 i = i + 1;
                                 intStep = intStep + 1;
                                 if (intStep > 100)
@@ -178,7 +178,7 @@ namespace LIS
             strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
             strSQL = strSQL + " ( Select MA_CSD From  THUADAT   ";
             strSQL = strSQL + "   Group by MA_CSD)";
-            bool Ressult = g_ProcessData.DoSQL(strSQL);
+            g_ProcessData.DoSQL(strSQL);
             g_ProcessData.CloseDB();
             pBarImport.Value = 0;
         }

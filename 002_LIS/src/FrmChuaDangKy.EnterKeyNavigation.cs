@@ -18,7 +18,7 @@ namespace LIS
             {
                 // Focus() returns false when the target cannot take focus (for example hidden or
                 // disabled). Focus then stays where it was, and the result is not used.
-                bool focused = this.cffeb9bc6a0bcada8867883f4a2bfc730.Focus();
+                this.cffeb9bc6a0bcada8867883f4a2bfc730.Focus();
             }
         }
 
@@ -26,7 +26,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c53589138509a1248b144f0a4c1d2e70c.Focus();
+                this.c53589138509a1248b144f0a4c1d2e70c.Focus();
             }
         }
 
@@ -34,7 +34,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtMaCoQuanKiemDinh.Focus();
+                this.txtMaCoQuanKiemDinh.Focus();
             }
         }
 
@@ -50,7 +50,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cffeb9bc6a0bcada8867883f4a2bfc730.Focus();
+                this.cffeb9bc6a0bcada8867883f4a2bfc730.Focus();
             }
         }
 
@@ -58,7 +58,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cdf411562317684a2bf4eb098fd36a330.Focus();
+                this.cdf411562317684a2bf4eb098fd36a330.Focus();
             }
         }
 
@@ -66,7 +66,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c7bec1a767160b145c85f01fcdf0ba68c.Focus();
+                this.c7bec1a767160b145c85f01fcdf0ba68c.Focus();
             }
         }
 
@@ -74,7 +74,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.ce5418e3e1eba0a91a52938b8a192c35f.Focus();
+                this.ce5418e3e1eba0a91a52938b8a192c35f.Focus();
             }
         }
 
@@ -82,7 +82,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.ce8bf5bea913afbfae6146e587b3caa35.Focus();
+                this.ce8bf5bea913afbfae6146e587b3caa35.Focus();
             }
         }
 
@@ -90,7 +90,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c26fcbe870d2db2a52ca42e005cca73a5.Focus();
+                this.c26fcbe870d2db2a52ca42e005cca73a5.Focus();
             }
         }
 
@@ -106,7 +106,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtSoVanBanThue.Focus();
+                this.txtSoVanBanThue.Focus();
             }
         }
 
@@ -130,7 +130,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c53589138509a1248b144f0a4c1d2e70c.Focus();
+                this.c53589138509a1248b144f0a4c1d2e70c.Focus();
                 // Focus has already moved on before this check. The lookup only runs when the
                 // field holds text, so an empty field leaves the list's current selection as it
                 // was.
@@ -160,7 +160,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c081d361b0a71b1801f24f170c00855a4.Focus();
+                this.c081d361b0a71b1801f24f170c00855a4.Focus();
             }
         }
 
@@ -168,7 +168,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtMaDonViDoVe.Focus();
+                this.txtMaDonViDoVe.Focus();
             }
         }
 
@@ -176,7 +176,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtMaCoQuanKiemDinh.Focus();
+                this.txtMaCoQuanKiemDinh.Focus();
                 // The surveying-unit code is only looked up when something was typed; an empty
                 // code keeps the current selection.
                 if (this.txtMaDonViDoVe.Text != string.Empty)
@@ -238,7 +238,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cf56d6d5378d3796b8b9835fd83cfe17d.Focus();
+                this.cf56d6d5378d3796b8b9835fd83cfe17d.Focus();
             }
         }
 
@@ -246,7 +246,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtMaCanBoThamTra.Focus();
+                this.txtMaCanBoThamTra.Focus();
             }
         }
 
@@ -254,7 +254,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cd9ba24c92e70342b2aba18abb2181d45.Focus();
+                this.cd9ba24c92e70342b2aba18abb2181d45.Focus();
                 // The reviewing-officer code is checked the same way; a non-empty code that makes
                 // the assignment throw raises the warning.
                 if (this.txtMaCanBoThamTra.Text != string.Empty)
@@ -272,7 +272,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cd9ba24c92e70342b2aba18abb2181d45.Focus();
+                this.cd9ba24c92e70342b2aba18abb2181d45.Focus();
             }
         }
 
@@ -296,7 +296,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c0d4f887fc4ac55bf20d0adac9983cfa6.Focus();
+                this.c0d4f887fc4ac55bf20d0adac9983cfa6.Focus();
             }
         }
 
@@ -333,7 +333,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c3941e51a8a0867ad6bb4ec2421e42463.Focus();
+                this.c3941e51a8a0867ad6bb4ec2421e42463.Focus();
             }
         }
 
@@ -341,7 +341,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.txtMaTrangThaiRung.Focus();
+                this.txtMaTrangThaiRung.Focus();
             }
         }
 
@@ -349,7 +349,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
+                this.c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
             }
         }
 
@@ -357,7 +357,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cf1dac0d66781c87581c55fa1288f62b0.Focus();
+                this.cf1dac0d66781c87581c55fa1288f62b0.Focus();
             }
         }
 
@@ -365,7 +365,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
+                this.c82bd0bc1e727bbb183bf1227c0e751a1.Focus();
                 // Forest-status lookup. On failure focus returns to this same code field, so the
                 // user can retype the code at once.
                 if (this.txtMaTrangThaiRung.Text != string.Empty)
@@ -383,7 +383,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c44f0c83512978d4b677d6aa1f5553639.Focus();
+                this.c44f0c83512978d4b677d6aa1f5553639.Focus();
             }
         }
 
@@ -391,7 +391,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.c0fb8ff34810980267c3d70f7fe5bb2f4.Focus();
+                this.c0fb8ff34810980267c3d70f7fe5bb2f4.Focus();
             }
         }
 
@@ -407,7 +407,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = this.cc4b30fbddad631e033b194d2f1bd8da5.Focus();
+                this.cc4b30fbddad631e033b194d2f1bd8da5.Focus();
             }
         }
 

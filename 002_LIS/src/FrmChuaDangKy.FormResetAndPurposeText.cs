@@ -203,10 +203,10 @@ namespace LIS
             double TSAC = 0, tssr = 0, TSAVP = 0, TSAT = 0; ;
             // Any field that fails to parse leaves its value at 0. Blank or non-numeric text
             // therefore counts as "no area", and its part is left out of the text.
-            bool check = double.TryParse(txtDienTichThua.Text.Trim(), out TSAC);
-            bool CTVS = double.TryParse(txtDienTich1.Text.Trim(), out tssr);
-            bool CTT = double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
-            bool CTVP = double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
+            double.TryParse(txtDienTichThua.Text.Trim(), out TSAC);
+            double.TryParse(txtDienTich1.Text.Trim(), out tssr);
+            double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
+            double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
             if (!txtDienTich3.Visible)
                 TSAT = 0;
             // ResetForm hides this group, so after a reset no area text is added until the group
@@ -243,9 +243,9 @@ namespace LIS
             string s = txtHanSuDung1.Text.Trim();
             double TSAC = 0, tssr = 0, TSAVP = 0, TSAT = 0;
             bool check = double.TryParse(txtDienTichThua.Text.Trim(), out TSAC);
-            bool CTVS = double.TryParse(txtDienTich1.Text.Trim(), out tssr);
-            bool CTT = double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
-            bool CTVP = double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
+            double.TryParse(txtDienTich1.Text.Trim(), out tssr);
+            double.TryParse(txtDienTich2.Text.Trim(), out TSAVP);
+            double.TryParse(txtDienTich3.Text.Trim(), out TSAT);
             if (!txtDienTich3.Visible)
                 TSAT = 0;
             if (grpMucDich2.Visible == true)

@@ -112,7 +112,7 @@ namespace LIS
           // no hits just leaves the list empty.
           if (parcelFilter != string.Empty)
           {
-            DialogResult result = MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", Components.GlobalDefining.messCaption);
           }
         }
       }
@@ -157,33 +157,33 @@ namespace LIS
     /// </summary>
     void LoadLoaiGiayTo()
     {
-      int indexCccd = cboLoaiGiayTo1.Items.Add("CCCD");
-      int indexCmnd = cboLoaiGiayTo1.Items.Add("CMND");
-      int indexCmcand = cboLoaiGiayTo1.Items.Add("CMCAND");
+      cboLoaiGiayTo1.Items.Add("CCCD");
+      cboLoaiGiayTo1.Items.Add("CMND");
+      cboLoaiGiayTo1.Items.Add("CMCAND");
       cboLoaiGiayTo1.Items.Add("CMSQQĐND");
-      int indexGks = cboLoaiGiayTo1.Items.Add("GKS");
-      int indexHc = cboLoaiGiayTo1.Items.Add("HC");
-      int indexHk = cboLoaiGiayTo1.Items.Add("HK");
-      int indexGtk = cboLoaiGiayTo1.Items.Add("GTK");
+      cboLoaiGiayTo1.Items.Add("GKS");
+      cboLoaiGiayTo1.Items.Add("HC");
+      cboLoaiGiayTo1.Items.Add("HK");
+      cboLoaiGiayTo1.Items.Add("GTK");
 
       cboLoaiGiayTo2.Items.Add("CCCD");
-      int indexCmnd2 = cboLoaiGiayTo2.Items.Add("CMND");
-      int indexCmcand2 = cboLoaiGiayTo2.Items.Add("CMCAND");
-      int indexCmsqqdnd2 = cboLoaiGiayTo2.Items.Add("CMSQQĐND");
-      int indexGks2 = cboLoaiGiayTo2.Items.Add("GKS");
-      int indexHc2 = cboLoaiGiayTo2.Items.Add("HC");
+      cboLoaiGiayTo2.Items.Add("CMND");
+      cboLoaiGiayTo2.Items.Add("CMCAND");
+      cboLoaiGiayTo2.Items.Add("CMSQQĐND");
+      cboLoaiGiayTo2.Items.Add("GKS");
+      cboLoaiGiayTo2.Items.Add("HC");
       cboLoaiGiayTo2.Items.Add("HK");
       cboLoaiGiayTo2.Items.Add("GTK");
 
-      int indexBlank = cboLoaiGiayToTC.Items.Add("");
-      int indexQdtl = cboLoaiGiayToTC.Items.Add("QĐTL");
+      cboLoaiGiayToTC.Items.Add("");
+      cboLoaiGiayToTC.Items.Add("QĐTL");
       cboLoaiGiayToTC.Items.Add("GPKD");
-      int indexGpdt = cboLoaiGiayToTC.Items.Add("GPĐT");
+      cboLoaiGiayToTC.Items.Add("GPĐT");
     }
     void cce1df40b32612846ea9a322fdfe06779()
     {
-      int indexCh = cc868897c68935615ee7d1046b8a15905.Items.Add("CH");
-      int indexCs = cc868897c68935615ee7d1046b8a15905.Items.Add("CS");
+      cc868897c68935615ee7d1046b8a15905.Items.Add("CH");
+      cc868897c68935615ee7d1046b8a15905.Items.Add("CS");
       cc868897c68935615ee7d1046b8a15905.Items.Add("CT");
     }
     /// <summary>
@@ -199,7 +199,7 @@ namespace LIS
       this.cboLoaiDonDK.Items.Add(itemCapMoi);
       this.cboLoaiDonDK.Items.Add(itemCapDoi);
       this.cboLoaiDonDK.Items.Add(itemBienDong);
-      int indexLast = this.cboLoaiDonDK.Items.Add(itemCapMoiBienDong);
+      this.cboLoaiDonDK.Items.Add(itemCapMoiBienDong);
       this.cboLoaiDonDK.ValueMember = "ID";
       this.cboLoaiDonDK.DisplayMember = "Name";
     }
@@ -421,7 +421,7 @@ namespace LIS
       strQuery = "Update DangKy set DangKy = " + registered.ToString() +
           " Where MSChu = '" + SqlText(ownerId) + "' and MSXa = '" + Components.GlobalDefining.strMaXa + "'";
 
-      bool done = oProcessDB.DoSQL(strQuery);
+      oProcessDB.DoSQL(strQuery);
     }
     /// <summary>
     /// Sets the flag on every parcel of the owner within the current commune. The result of the
@@ -485,7 +485,7 @@ namespace LIS
     {
       A.ThongTinXa idHelper = new A.ThongTinXa();
       int nextId = 0;
-      bool parsed = int.TryParse(idHelper.GetMaxMaCSD(oProcessDB.oConnect), out nextId);
+      int.TryParse(idHelper.GetMaxMaCSD(oProcessDB.oConnect), out nextId);
       nextId += 1;
       txtMaChuSD.Text = nextId.ToString();
 
@@ -504,11 +504,11 @@ namespace LIS
         {
           if (isNew)
           {
-            DialogResult result = MessageBox.Show("Da them Chu su dung moi nay!", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Da them Chu su dung moi nay!", Components.GlobalDefining.messCaption);
           }
           else
           {
-            DialogResult result = MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", Components.GlobalDefining.messCaption);
           }
 
           // Errors while reloading the list are swallowed, so a record that was saved is never
@@ -529,7 +529,7 @@ namespace LIS
           }
           else
           {
-            DialogResult result = MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", Components.GlobalDefining.messCaption);
           }
         }
       }
@@ -544,7 +544,7 @@ namespace LIS
           }
           else
           {
-            DialogResult result = MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Da copy Chu su dung nay, vui long nhap Thua dat cho Chu su dung nay!", Components.GlobalDefining.messCaption);
           }
 
           try
@@ -559,11 +559,11 @@ namespace LIS
         {
           if (isNew)
           {
-            DialogResult result = MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !", Components.GlobalDefining.messCaption);
           }
           else
           {
-            DialogResult result = MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", Components.GlobalDefining.messCaption);
           }
         }
       }
@@ -576,11 +576,11 @@ namespace LIS
     void btnThemMoi_Click(object sender, EventArgs e)
     {
       ResetChuSuDung();
-      bool focused = txtHoCSD.Focus();
+      txtHoCSD.Focus();
 
       A.ThongTinXa idHelper = new A.ThongTinXa();
       long nextId = 0;
-      bool parsed = long.TryParse(idHelper.GetMaxMaCSD(oProcessDB.oConnect), out nextId);
+      long.TryParse(idHelper.GetMaxMaCSD(oProcessDB.oConnect), out nextId);
       nextId += 1;
       txtMaChuSD.Text = nextId.ToString();
 
@@ -615,14 +615,14 @@ namespace LIS
           {
             // The success message is shown and the list reloaded without checking whether the
             // delete itself succeeded.
-            bool deleted = oProcessDB.DoSQL(sSQL);
+            oProcessDB.DoSQL(sSQL);
             DialogResult result = MessageBox.Show("Đã xoá chủ sử dụng này!", Components.GlobalDefining.messCaption);
 
             FillListView("", "", "");
           }
           else
           {
-            DialogResult result = MessageBox.Show("Chưa xoá được, vui lòng làm lại !", Components.GlobalDefining.messCaption);
+            MessageBox.Show("Chưa xoá được, vui lòng làm lại !", Components.GlobalDefining.messCaption);
           }
         }
       }

@@ -29,11 +29,11 @@ namespace LIS
                             {
                                 this.sSQL = "Update MucDichSuDung  Set MSChu = '-1'  Where MSXa = '" + GlobalDefining.strMaXa + "' "+
                                     " and SoHieuToBanDo = " + strSoTo + " and SoThuTuThua = " + strSoThua;
-                                bool _e = this.oProcessDB.DoSQL(this.sSQL);
+                                this.oProcessDB.DoSQL(this.sSQL);
 
                                 this.sSQL = "Update DangKy  Set MSChu = '-1', DangKy = False  Where MSXa = '" + GlobalDefining.strMaXa + "' "+
                                         " and SoHieuToBanDo = " + strSoTo + "  and SoThuTuThua = " + strSoThua;
-                                bool _f = this.oProcessDB.DoSQL(this.sSQL);
+                                this.oProcessDB.DoSQL(this.sSQL);
 
                             MessageBox.Show("Da chuyen thua nay sang thung rac !", GlobalDefining.messCaption);
                             Show_MDSD();
@@ -57,13 +57,13 @@ namespace LIS
                             {
                                 this.sSQL = "Delete from MucDichSuDung  Where MSChu = '-1'  and MSXa = '" + GlobalDefining.strMaXa + "' " +
                                     " and SoHieuToBanDo = " + strSoTo + " and SoThuTuThua = " + strSoThua;
-                                bool _e = this.oProcessDB.DoSQL(this.sSQL);
+                                this.oProcessDB.DoSQL(this.sSQL);
 
                                 this.sSQL = "Delete from DangKy  Where MSChu = '-1'  and MSXa = '" + GlobalDefining.strMaXa + "' " +
                                     " and SoHieuToBanDo = " + strSoTo + " and SoThuTuThua = " + strSoThua;
                                 this.oProcessDB.DoSQL(this.sSQL);
                                
-                                DialogResult result = MessageBox.Show("Da xoa thua dat nay!", GlobalDefining.messCaption);
+                                MessageBox.Show("Da xoa thua dat nay!", GlobalDefining.messCaption);
                                 Show_MDSD();
                             }
                             else
@@ -232,12 +232,12 @@ namespace LIS
             double _nDientichMD1 = 0;
             double _nDientichMD2 = 0;            
             //
-            var _bTonTai1 = Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
-            var _bTonTai2 = Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
+            Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
+            Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
             //
             if (!grpMucDich2.Visible)
             {
-                var _bTonTai = Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientichOld);
+                Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientichOld);
             }
             else
                 Double.TryParse(txtDienTich1.Text.Trim(), out _nDientichOld);
@@ -367,7 +367,7 @@ namespace LIS
                 //
                 strQuery += ",  " + p_bChinhCu.ToString();
                 strQuery += ", " + p_bThuaChinh.ToString() + ")";
-                bool _bResult = this.oProcessDB.DoSQL(strQuery);
+                this.oProcessDB.DoSQL(strQuery);
             }
         }
         
@@ -384,13 +384,13 @@ namespace LIS
             double _nDientichMD1 = 0;
             double _nDientichMD2 = 0;
 
-            var _bTonTai = Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientich);
+            Double.TryParse(txtDienTichThua.Text.Trim(), out _nDientich);
 
             Double.TryParse(txtDienTich1.Text.Trim(), out _nDientichOld);
 
-            var _bTonTai3 = Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
+            Double.TryParse(txtDienTich2.Text.Trim(), out _nDientichMD1);
 
-            var _bTonTai4 = Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
+            Double.TryParse(txtDienTich3.Text.Trim(), out _nDientichMD2);
 
             if (_nDientich > 0)
             {

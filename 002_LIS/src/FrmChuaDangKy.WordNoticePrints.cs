@@ -27,7 +27,7 @@ namespace LIS
             string strHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
-            String strDiaChi = cboDiaDanhO.Text.Trim();
+            cboDiaDanhO.Text.Trim();
             String strDiaChiDat = cboDiaDanhO.Text;
             // An empty land address is replaced with "CN" before the diacritics are stripped, but
             // the value is not used later in this method.
@@ -180,9 +180,9 @@ namespace LIS
             oWordApp.Quit(ref oDoNotSave, ref oMissingValue, ref oMissingValue);
             // Both COM references are released here. Without this the hidden WINWORD process can
             // stay alive after Quit, one for each print.
-            int rev = Marshal.ReleaseComObject(oWordApp);
+            Marshal.ReleaseComObject(oWordApp);
             }
-            int rev1 = Marshal.ReleaseComObject(oWordDoc);
+            Marshal.ReleaseComObject(oWordDoc);
             // The file is opened from disk only after Word has quit, so the shell's Word does not
             // find it locked by the hidden instance.
             System.Diagnostics.Process.Start(strFolder + "\\" + strNameFile + "-TBCapGiay.doc");
@@ -640,8 +640,8 @@ namespace LIS
             oWordApp.Visible = false;
             oWordApp.Quit(ref oMissingValue, ref oMissingValue, ref oMissingValue);
             // The return values hold the remaining reference counts and are not checked.
-            int rev = Marshal.ReleaseComObject(oWordApp);
-            int rev1 = Marshal.ReleaseComObject(oWordDoc);
+            Marshal.ReleaseComObject(oWordApp);
+            Marshal.ReleaseComObject(oWordDoc);
             System.Diagnostics.Process.Start(strFolder + "\\" + strNameFile + "-GDTDCMD.doc");
         }
 

@@ -283,7 +283,7 @@ namespace LIS
                 // commune just leaves the list empty with no message.
                 if (appendFromClause != string.Empty)
                 {
-                    DialogResult t1 = MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", GlobalDefining.messCaption);
+                    MessageBox.Show("Không tìm thấy chủ sử dụng thửa đất này!", GlobalDefining.messCaption);
                 }
             }
         }

@@ -37,7 +37,7 @@ namespace LIS
             {
                 txtCapTai.Text = "Cục Cảnh sát";
             }
-            bool focus = txtCMND.Focus();
+            txtCMND.Focus();
         }
         private void cboLoaiGiayTo2_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -45,7 +45,7 @@ namespace LIS
             {
                 txtCapTaiVC.Text = "Cục Cảnh sát";
             }
-            bool focus = txtCMNDVC.Focus();
+            txtCMNDVC.Focus();
         }
         private void CanDoiDienTich()
         {
@@ -55,10 +55,10 @@ namespace LIS
             double third = 0.0;
             // A field that fails to parse leaves its amount at 0, so an empty or non-numeric box
             // counts as zero rather than stopping the split.
-            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
-            bool firstParsed = Double.TryParse(txtDienTich1.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
+            Double.TryParse(txtDienTichThua.Text.Trim(), out total);
+            Double.TryParse(txtDienTich1.Text.Trim(), out first);
+            Double.TryParse(txtDienTich2.Text.Trim(), out second);
+            Double.TryParse(txtDienTich3.Text.Trim(), out third);
             // Nothing is redistributed until a positive total has been entered.
             if (total > 0.0)
             {
@@ -94,10 +94,10 @@ namespace LIS
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
-            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
+            Double.TryParse(txtDienTichThua.Text.Trim(), out total);
             double.TryParse(txtDienTich1.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
+            Double.TryParse(txtDienTich2.Text.Trim(), out second);
+            Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
                 if (!txtDienTich3.Visible)
@@ -122,10 +122,10 @@ namespace LIS
             double first = 0.0;
             double second = 0.0;
             double third = 0.0;
-            bool totalParsed = Double.TryParse(txtDienTichThua.Text.Trim(), out total);
-            bool firstParsed = Double.TryParse(txtDienTich1.Text.Trim(), out first);
-            bool secondParsed = Double.TryParse(txtDienTich2.Text.Trim(), out second);
-            bool thirdParsed = Double.TryParse(txtDienTich3.Text.Trim(), out third);
+            Double.TryParse(txtDienTichThua.Text.Trim(), out total);
+            Double.TryParse(txtDienTich1.Text.Trim(), out first);
+            Double.TryParse(txtDienTich2.Text.Trim(), out second);
+            Double.TryParse(txtDienTich3.Text.Trim(), out third);
             if (total > 0.0)
             {
                 // Unlike the other splits, this result is not rounded, so floating-point leftovers
@@ -140,17 +140,17 @@ namespace LIS
         }
         private void CapNhatMucDichGCN2(object sender, EventArgs e)
         {
-            bool focus = txtDienTich2.Focus();
+            txtDienTich2.Focus();
             txtMucDichGCN2.Text = GetMucdichsudungGCN(cboMucDich2.Text);
         }
         private void CapNhatMucDichGCN3(object sender, EventArgs e)
         {
-            bool focus = txtDienTich3.Focus();
+            txtDienTich3.Focus();
             txtMucDichGCN3.Text = GetMucdichsudungGCN(cboMucDich3.Text);
         }
         private void c408f0c86ad62c8f93ebd112e19e38874(object sender, EventArgs e)
         {
-            bool focus = txtMucDichChiTietThuaMoi.Focus();
+            txtMucDichChiTietThuaMoi.Focus();
         }
         private void c3492050ab9df10b06a34f252fa90cbdc(object sender, EventArgs e)
         {
@@ -201,7 +201,7 @@ namespace LIS
                     catch
                     {
                         txtLoaiHoSo.Text = "";
-                        bool focus2 = txtLoaiHoSo.Focus();
+                        txtLoaiHoSo.Focus();
                     }
                 }
             }

@@ -220,7 +220,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult res = MessageBox.Show("Không có mã số cơ quan kiểm định này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã số cơ quan kiểm định này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         c97a7aa752ffa2a11837f6576a3cd1bde.Focus();
                     }
                 }
@@ -252,7 +252,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult res = MessageBox.Show("Không có mã số cán bộ thụ lý này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã số cán bộ thụ lý này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         c97a7aa752ffa2a11837f6576a3cd1bde.Focus();
                     }
                 }
@@ -295,7 +295,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult res = MessageBox.Show("Không có mã số cán bộ thẩm tra này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã số cán bộ thẩm tra này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         c97a7aa752ffa2a11837f6576a3cd1bde.Focus();
                     }
                 }
@@ -421,7 +421,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult res = MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã số trạng thái rừng này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         txtMaTrangThaiRung.Focus();
                     }
                 }

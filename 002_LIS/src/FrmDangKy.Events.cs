@@ -43,7 +43,7 @@ namespace LIS
             string ChuHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
-            string strDiaChi = cboDiaDanhO.Text.Trim();
+            cboDiaDanhO.Text.Trim();
             string strLoaiDonData = cboDiaDanhO.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");

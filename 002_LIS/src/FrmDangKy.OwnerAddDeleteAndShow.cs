@@ -35,7 +35,7 @@ namespace LIS
 					if (txtHoTen.Text.Trim() == "" && txtTenCSD.Text.Trim() == "")
 					{
 						IsInsertCSD = false;
-						DialogResult tb = MessageBox.Show("Vui long nhap ho va ten chu su dung.");
+						MessageBox.Show("Vui long nhap ho va ten chu su dung.");
 					}
 				}
 			}
@@ -46,7 +46,7 @@ namespace LIS
 					if (txtTenTC.Text.Trim() == "")
 					{
 						IsInsertCSD = false;
-						DialogResult tb = MessageBox.Show("Vui long nhap ten to chuc.");
+						MessageBox.Show("Vui long nhap ten to chuc.");
 					}
 				}
 			}
@@ -62,7 +62,7 @@ namespace LIS
 			}
 			catch
 			{
-				DialogResult f = MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !",LIS.Components.GlobalDefining.messCaption);
+				MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !",LIS.Components.GlobalDefining.messCaption);
 			}
 			// These run after both success and failure.
 			this.cmbXoaCSD.Enabled = true;
@@ -142,11 +142,11 @@ namespace LIS
 				{
 					if (ThemHoacCopy == true)
 					{
-                        DialogResult ab = MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
+                        MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
 					}
 					else
 					{
-                        DialogResult ab = MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
+                        MessageBox.Show("Chua copy duoc Chu su dung nay, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
 					}
 				}
 			}
@@ -165,7 +165,7 @@ namespace LIS
 			Int64 v_id = 0;
 			// Same next-code rule as the add handler, but parsed as Int64, so larger codes still
 			// parse.
-			Boolean Check = Int64.TryParse(f.KetQuaTraVe(ConnectDataBase.oConnect), out v_id);
+			Int64.TryParse(f.KetQuaTraVe(ConnectDataBase.oConnect), out v_id);
 			v_id = v_id + 1;
 			this.txtMaCSD.Text = v_id.ToString();
 			this.cmbXoaCSD.Enabled = false;
@@ -187,7 +187,7 @@ namespace LIS
             // never deleted itself.
             if (this._MaCSD == "-1")
             {
-                DialogResult f1 = MessageBox.Show("Vui lòng không xóa thùng rác!", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng không xóa thùng rác!", LIS.Components.GlobalDefining.messCaption);
                 return;
             }
 
@@ -200,8 +200,8 @@ namespace LIS
 				strSQL = "Delete from CHUSD Where Ma_CSD = '"  + SqlText(this._MaCSD) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
 			    if (daChuyen == true)
 				{
-                    bool v = ConnectDataBase.DoSQL(strSQL);
-					DialogResult f = MessageBox.Show("Đã xoá chủ sử dụng này!", LIS.Components.GlobalDefining.messCaption);
+                    ConnectDataBase.DoSQL(strSQL);
+					MessageBox.Show("Đã xoá chủ sử dụng này!", LIS.Components.GlobalDefining.messCaption);
 					FillListView("", "", "");
 				}
 				else
@@ -217,7 +217,7 @@ namespace LIS
 			this.Close();
             this.Dispose();
 			FrmChuaDangKy f = new FrmChuaDangKy();
-			DialogResult ab = f.ShowDialog();
+			f.ShowDialog();
 		}
 
 		private void btnDsCSD_Click(object sender, System.EventArgs e)

@@ -215,35 +215,35 @@ namespace LIS
         /// </summary>
         private void LoadData()
         {
-            int intIndex = cboLoaiGiayTo1.Items.Add("CCCD");
-            int intIndex1 = cboLoaiGiayTo1.Items.Add("CMND");
-            int intIndex2 = cboLoaiGiayTo1.Items.Add("CMCAND");
-            int intIndex3 = cboLoaiGiayTo1.Items.Add("CMSQQĐND");
-            int intIndex4 = cboLoaiGiayTo1.Items.Add("GKS");
-            int intIndex5 = cboLoaiGiayTo1.Items.Add("HC");
-            int intIndex6 = cboLoaiGiayTo1.Items.Add("HK");
-            int intIndex7 = cboLoaiGiayTo1.Items.Add("GTK");
+            cboLoaiGiayTo1.Items.Add("CCCD");
+            cboLoaiGiayTo1.Items.Add("CMND");
+            cboLoaiGiayTo1.Items.Add("CMCAND");
+            cboLoaiGiayTo1.Items.Add("CMSQQĐND");
+            cboLoaiGiayTo1.Items.Add("GKS");
+            cboLoaiGiayTo1.Items.Add("HC");
+            cboLoaiGiayTo1.Items.Add("HK");
+            cboLoaiGiayTo1.Items.Add("GTK");
 
-            int intIndexGT = cboLoaiGiayTo2.Items.Add("CCCD");
-            int intIndex1GT = cboLoaiGiayTo2.Items.Add("CMND");
-            int intIndex2GT = cboLoaiGiayTo2.Items.Add("CMCAND");
-            int intIndex3GT = cboLoaiGiayTo2.Items.Add("CMSQQĐND");
-            int intIndex4GT = cboLoaiGiayTo2.Items.Add("GKS");
-            int intIndex5GT = cboLoaiGiayTo2.Items.Add("HC");
-            int intIndex6GT = cboLoaiGiayTo2.Items.Add("HK");
-            int intIndex7GT = cboLoaiGiayTo2.Items.Add("GTK");
+            cboLoaiGiayTo2.Items.Add("CCCD");
+            cboLoaiGiayTo2.Items.Add("CMND");
+            cboLoaiGiayTo2.Items.Add("CMCAND");
+            cboLoaiGiayTo2.Items.Add("CMSQQĐND");
+            cboLoaiGiayTo2.Items.Add("GKS");
+            cboLoaiGiayTo2.Items.Add("HC");
+            cboLoaiGiayTo2.Items.Add("HK");
+            cboLoaiGiayTo2.Items.Add("GTK");
 
-            int intIndexGT1 = cboLoaiGiayToTC.Items.Add("");
-            int intIndex1GT1 = cboLoaiGiayToTC.Items.Add("QĐTL");
-            int intIndex2GT1 = cboLoaiGiayToTC.Items.Add("GPKD");
-            int intIndex3GT1 = cboLoaiGiayToTC.Items.Add("GPĐT");
+            cboLoaiGiayToTC.Items.Add("");
+            cboLoaiGiayToTC.Items.Add("QĐTL");
+            cboLoaiGiayToTC.Items.Add("GPKD");
+            cboLoaiGiayToTC.Items.Add("GPĐT");
         }
 
         private void LoadDataLoaiDoiTuong()
         {
-            int intIndexCH = cc868897c68935615ee7d1046b8a15905.Items.Add("CH");
-            int intIndexCS = cc868897c68935615ee7d1046b8a15905.Items.Add("CS");
-            int intIndexCT = cc868897c68935615ee7d1046b8a15905.Items.Add("CT");
+            cc868897c68935615ee7d1046b8a15905.Items.Add("CH");
+            cc868897c68935615ee7d1046b8a15905.Items.Add("CS");
+            cc868897c68935615ee7d1046b8a15905.Items.Add("CT");
         }
 
         private void LoadDataCapMoi()
@@ -255,10 +255,10 @@ namespace LIS
             ListItem item3 = new ListItem("3", "CÊp míi BiÕn ®éng");
 
             // IDs "0" to "3" follow the insertion order, so each item's index equals its ID.
-            int intred = cboLoaiDonDK.Items.Add(item);
-            int intblue = cboLoaiDonDK.Items.Add(item1);
-            int intorange = cboLoaiDonDK.Items.Add(item2);
-            int intgray = cboLoaiDonDK.Items.Add(item3);
+            cboLoaiDonDK.Items.Add(item);
+            cboLoaiDonDK.Items.Add(item1);
+            cboLoaiDonDK.Items.Add(item2);
+            cboLoaiDonDK.Items.Add(item3);
 
             // These member names must match properties of ListItem. They are set after the items
             // are added, and they take effect for display once set.
@@ -486,7 +486,7 @@ namespace LIS
             }
             else
             {
-                DialogResult dialogResult = MessageBox.Show("Ban vui long chon Chu su dung can cap nhat ?", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Ban vui long chon Chu su dung can cap nhat ?", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -500,7 +500,7 @@ namespace LIS
         private void UpdateDataThuaDat(bool value, string id_CSD)
         {
             strQuery = "Update ThuaDat set DaDangKy = " + value.ToString() + " Where Ma_CSD = '" + EscapeSql(id_CSD) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool processbool = oProcessDB.DoSQL(strQuery);
+            oProcessDB.DoSQL(strQuery);
         }
 
         /// <summary>

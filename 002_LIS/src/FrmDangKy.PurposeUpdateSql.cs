@@ -32,17 +32,17 @@ namespace LIS
         {
             bool ok = true;
             double dDienTich = 0, dgioilach_ma = 0, dgioilach_qly = 0, dgioilatd = 0;
-            bool flag3 = Double.TryParse(txtDienTichThua.Text.Trim(), out dDienTich);
+            Double.TryParse(txtDienTichThua.Text.Trim(), out dDienTich);
             Double.TryParse(txtDienTich1.Text.Trim(), out dgioilach_ma);
-            bool flag4 = Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
-            bool flag5 = Double.TryParse(txtDienTich3.Text.Trim(), out dgioilatd);
+            Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
+            Double.TryParse(txtDienTich3.Text.Trim(), out dgioilatd);
 
             // Written as !(x > 0) rather than x <= 0 so that a NaN area is rejected too. Text that
             // fails to parse leaves the area at 0, which is also rejected.
             if (!(dDienTich > 0))
             {
                 ok = false;
-                DialogResult r = MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return ok;
             }
             return ok;
@@ -57,15 +57,15 @@ namespace LIS
         {
             bool ok = true;
             double dDienTich = 0, dgioilach_ma = 0, dgioilach_qly = 0, dgioilatd = 0;
-            bool flag3 = Double.TryParse(txtDienTich2.Text.Trim(), out dDienTich);
+            Double.TryParse(txtDienTich2.Text.Trim(), out dDienTich);
             Double.TryParse(txtDienTich1.Text.Trim(), out dgioilach_ma);
-            bool flag4 = Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
+            Double.TryParse(txtDienTich2.Text.Trim(), out dgioilach_qly);
             Double.TryParse(txtDienTich3.Text.Trim(), out dgioilatd);
 
             if (!(dDienTich > 0))
             {
                 ok = false;
-                DialogResult r = MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return ok;
             }
             return ok;

@@ -196,7 +196,7 @@ namespace LIS
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(string.Format("Error: {0}", ex.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("Error: {0}", ex.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -631,7 +631,7 @@ namespace LIS
         {
             string sstt = "0";
             int iMa = 0;
-            bool isNumber = int.TryParse(sXaMa, out iMa);
+            int.TryParse(sXaMa, out iMa);
             // CAST fails on the server if any MaXa value is not numeric, and ExcuteCommand only
             // reports that in a message box.
             stQuery = "Select XaID From Xa Where CAST(MaXa AS INT) = " + iMa + "";
@@ -660,7 +660,7 @@ namespace LIS
         {
             string sstt = "0";
             int iMa = 0;
-            bool isNumber = int.TryParse(sXaMa, out iMa);
+            int.TryParse(sXaMa, out iMa);
             stQuery = "Select TenXa From Xa Where CAST(MaXa AS INT) = " + iMa + "";
             ExcuteCommand(stQuery);
             if (objDataset.Tables.Count > 0)
@@ -755,7 +755,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult result = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 prbar.Visible = false;
             }
@@ -804,7 +804,7 @@ namespace LIS
                 DateTime date;
                 // When parsing fails, date stays DateTime.MinValue, so the result is "1/01/01"
                 // rather than "".
-                bool isDateTime = DateTime.TryParse(strDMY, out date);
+                DateTime.TryParse(strDMY, out date);
                 dd = date.Day.ToString();
                 mm = date.Month.ToString();
                 yy = date.Year.ToString();

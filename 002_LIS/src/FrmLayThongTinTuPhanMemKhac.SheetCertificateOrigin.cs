@@ -101,13 +101,13 @@ namespace LIS
                     }
                     r++;
                 }
-                DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 prbThucHien.Value = 0;
                 prbThucHien.Visible = false;
             }
             else
             {
-                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -247,7 +247,7 @@ namespace LIS
                 // call refills oDataSet.
                 ThuaDat.Dispose();
                 prbThucHien.Visible = false;
-                DialogResult rs = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
+                MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
 
@@ -368,7 +368,7 @@ namespace LIS
             }
             else
             {
-                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -453,7 +453,7 @@ namespace LIS
             }
             else
             {
-                DialogResult rs = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -507,7 +507,7 @@ namespace LIS
                 }
             }
             // This message appears even when the query returned no table or no rows.
-            DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu Đối tượng sd đất!");
+            MessageBox.Show("Đã cập nhật xong dữ liệu Đối tượng sd đất!");
             prbThucHien.Value = 0;
             prbThucHien.Visible = false;
         }

@@ -146,7 +146,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult _dlg = MessageBox.Show("Không tìm thấy file MellazaImages.exe, vui lòng cập nhật bộ phần mềm Mellaza mới!", GlobalDefining.messCaption);
+                MessageBox.Show("Không tìm thấy file MellazaImages.exe, vui lòng cập nhật bộ phần mềm Mellaza mới!", GlobalDefining.messCaption);
             }
         }
         /// <summary>

@@ -61,7 +61,7 @@ namespace LIS
 		private void tmenuNhapLoaiTaiLieuDo_Click(object sender, EventArgs e)
 		{
 			frmTaiLieuDoDac frmTaiLieuDoDac = new frmTaiLieuDoDac();
-			DialogResult dialogResult = frmTaiLieuDoDac.ShowDialog();
+			frmTaiLieuDoDac.ShowDialog();
 		}
 
 		/// <summary>
@@ -405,7 +405,7 @@ namespace LIS
 			{
 				// Any exception from Process.Start ends up here, not only a missing file, and the
 				// message always names the missing executable.
-				DialogResult dialogResult = MessageBox.Show("Không tìm thấy file CesImages.exe, vui lòng cập nhật bộ phần mềm Mellaza mới!", GlobalDefining.messCaption);
+				MessageBox.Show("Không tìm thấy file CesImages.exe, vui lòng cập nhật bộ phần mềm Mellaza mới!", GlobalDefining.messCaption);
 			}
 
 		}

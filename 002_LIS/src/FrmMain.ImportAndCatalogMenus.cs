@@ -138,7 +138,7 @@ namespace LIS
         private void mDSD_Click(object sender, EventArgs e)
         {
             frmMDSD fmdsd = new frmMDSD();
-            DialogResult drs = fmdsd.ShowDialog();
+            fmdsd.ShowDialog();
         }
 
         private void nguonGoc_Click(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace LIS
         private void tTR_Click(object sender, EventArgs e)
         {
             frmTrangThaiRung f = new frmTrangThaiRung();
-            DialogResult drs = f.ShowDialog();
+            f.ShowDialog();
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ MessageBoxIcon.Information);
             // The commune lookup is modal and does not need a commune to be chosen, because it is
             // where communes themselves are kept. The dialog result is not used.
             frmXa thietlapthongtin = new frmXa();
-            DialogResult iresult = thietlapthongtin.ShowDialog();
+            thietlapthongtin.ShowDialog();
         }
         private void cmdLoaiNguoiCap_Click(object sender, EventArgs e)
         {
@@ -478,7 +478,7 @@ MessageBoxIcon.Information);
         {
             // The about box is modal and does not need a commune.
             frmAbout thietlapthongtin = new frmAbout();
-            DialogResult iresult = thietlapthongtin.ShowDialog();
+            thietlapthongtin.ShowDialog();
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
@@ -495,7 +495,7 @@ MessageBoxIcon.Information);
             {
                 // Any failure to start the document ends up here, including a missing file or no
                 // associated program, and every case is reported as the file not being found.
-                DialogResult iResult = MessageBox.Show("Không tìm thấy file hướng dẫn !", GlobalDefining.messCaption);
+                MessageBox.Show("Không tìm thấy file hướng dẫn !", GlobalDefining.messCaption);
             }
         }
 
@@ -503,14 +503,14 @@ MessageBoxIcon.Information);
         {
             // The house type lookup is modal and does not depend on the chosen commune.
             frmLoaiNha thietlapthongtin = new frmLoaiNha();
-            DialogResult iresult = thietlapthongtin.ShowDialog();
+            thietlapthongtin.ShowDialog();
         }
 
         private void cboLoaiKetCau_Click(object sender, EventArgs e)
         {
             // The structure type lookup is modal and does not depend on the chosen commune.
             frmLoaiKetCau thietlapthongtin = new frmLoaiKetCau();
-            DialogResult iresult = thietlapthongtin.ShowDialog();
+            thietlapthongtin.ShowDialog();
         }
 
         private void cboCapNhatLyDoBienDong_Click(object sender, EventArgs e)

@@ -80,7 +80,7 @@ namespace LIS
                         // Blank rows carry Ma_Thua 0 and area 0. The commune code has its quotes
                         // doubled because it is spliced into the SQL.
                         strSql += " Values('10', true," + So_Sanh_Old + ", 0, 0, N'  ', " + Trang_Cuoi_Old + "," + Quyen + ", 0, '" + LIS.Components.GlobalDefining.strMaXa.Replace("'", "''") + "')";
-                        bool bRunSql = oLIS.DoSQL(strSql);
+                        oLIS.DoSQL(strSql);
 
                         }
                     dem = 0;
@@ -98,7 +98,7 @@ namespace LIS
                     strSql += " set TrangMucKe = '" + Trang_Cuoi_Old + "'";
                     strSql = strSql + " , QuyenSoMucKe = '" + aRow["QuyenSoMucKe"].ToString() + "'  ";
                     strSql = strSql + " Where SH_BD = " + aRow["SH_BD"].ToString() + " and Ma_Thua = " + aRow["Ma_Thua"].ToString();
-                    bool bRunSqlDel = oLIS.DoSQL(strSql);
+                    oLIS.DoSQL(strSql);
 
                     #endregion
                     
@@ -381,7 +381,7 @@ namespace LIS
                         strSql = strSql + ", '" + GhoQuyen[12] + "', '" + GhoQuyen[13] + "','" + GhoQuyen[14] + "','" + GhoQuyen[15] + "'";
                         strSql = strSql + ", '" + GhoQuyen[16] + "', '" + GhoQuyen[17] + "','" + GhoQuyen[18] + "','" + GhoQuyen[19] + "'";
                         strSql = strSql + ", '" + GhoQuyen[20] + "', '" + GhoQuyen[21] + "','" + GhoQuyen[22] + "','" + GhoQuyen[23] + "','" + GhoQuyen[24] + "')";
-                        bool bRunSQL = oLIS.DoSQL(strSql);
+                        oLIS.DoSQL(strSql);
                     }
                 }
 
@@ -530,7 +530,7 @@ namespace LIS
                     strSql = strSql + " Where ToBanDo = " + row["SH_BD"].ToString() +" and TrangSo = " + row["TrangMucKe"].ToString();
                     strSql = strSql + " and QuyenSo = " + row["QuyenSoMucKe"].ToString();
                     strSql = strSql + " and DoiTuongSuDung = '"+ row["Ma_DTSD"].ToString().Replace("'", "''") +"'";
-                    bool bRunSql = oLIS.DoSQL(strSql);
+                    oLIS.DoSQL(strSql);
                     intCount = intCount + 1;
                     if (intCount > 100)
                     {

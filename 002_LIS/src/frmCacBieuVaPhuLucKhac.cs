@@ -116,7 +116,7 @@ namespace LIS
             string T = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             if (!Directory.Exists(T))
             {
-                var directory = Directory.CreateDirectory(T);
+                Directory.CreateDirectory(T);
             }
 
             string N = "0";
@@ -261,7 +261,7 @@ namespace LIS
                 }
                 else
                 {
-                    DialogResult s = MessageBox.Show(@"Vui lòng tạo thông tin phụ lục 12, 13A, 16 !", GlobalDefining.messCaption);
+                    MessageBox.Show(@"Vui lòng tạo thông tin phụ lục 12, 13A, 16 !", GlobalDefining.messCaption);
                 }
             }
             _prbar.Value = 0;

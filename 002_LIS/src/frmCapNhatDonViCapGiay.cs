@@ -92,7 +92,7 @@ namespace LIS
                 }
                 catch (Exception ex)
                 {
-                    DialogResult x = MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
         }
@@ -257,7 +257,7 @@ namespace LIS
                 {
                     sSQL = "Update CHUSD Set codeten8 = " + sRow["SH_BD"].ToString() + ", codeten9 = " + sRow["Ma_Thua"].ToString();
                     sSQL = sSQL + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and Ma_CSD = '" + sRow["Ma_CSD"].ToString().Replace("'", "''") + "'";
-                    bool bOK = xLoad.DoSQL(sSQL);
+                    xLoad.DoSQL(sSQL);
                     if (prbar.Value < 100)
                         prbar.Value++;
                     else
@@ -274,7 +274,7 @@ namespace LIS
             // this is not limited to the current commune. Afterwards, records that no sheet row
             // matches read as 0.
             sSQL = "Update ThuaDat set DonViCap = 0  Where DonViCap is null ";
-            bool bThuaDat = xLoad.DoSQL(sSQL);
+            xLoad.DoSQL(sSQL);
             if (dgvExcel.DataSource != null)
             {
                 this.prbar.Visible = true;
@@ -346,13 +346,13 @@ namespace LIS
                     }
                 }
                 // This message is shown once the loop ends, whatever each DoSQL call returned.
-                DialogResult dlg = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 prbar.Value = 0;
                 prbar.Visible = false;
             }
             else
             {
-                DialogResult dlg = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
 
             }
         }

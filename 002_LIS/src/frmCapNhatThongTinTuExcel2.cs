@@ -273,7 +273,7 @@ namespace LIS
 				{
 					sSQL = "Update CHUSD Set codeten8 = " + dr["SH_BD"].ToString() + ", codeten9 = " + dr["Ma_Thua"].ToString();
 					sSQL = sSQL + " Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' and Ma_CSD = '" + dr["Ma_CSD"].ToString().Replace("'", "''") + "'";
-					bool rs = proData.DoSQL(sSQL);
+					proData.DoSQL(sSQL);
 					// The bar counts rows and wraps to 0 after 100. It shows activity, not the
 					// share of work done.
 					if (prbar.Value < 100)
@@ -439,7 +439,7 @@ namespace LIS
                                     // False, because TryParse resets iTemp to 0. For example, "2"
                                     // and "x" both give False.
                                     int iTemp = 1;
-                                    bool check = int.TryParse(dr[12].ToString().Trim(), out iTemp);
+                                    int.TryParse(dr[12].ToString().Trim(), out iTemp);
                                     if (iTemp == 1)
                                         sSQL += ", UyQuyenKy = True ";
                                     else
@@ -468,7 +468,7 @@ namespace LIS
 						sSQL = sSQL + " Where SH_BD = " + sSH_BD + " and Ma_Thua = " + sMaThua;
 						sSQL = sSQL + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
 						
-						bool rs = proData.DoSQL(sSQL);
+						proData.DoSQL(sSQL);
 						if (prbar.Value < 100)
 							prbar.Value++;
 						else
@@ -483,7 +483,7 @@ namespace LIS
 			}
 			else
 			{
-				DialogResult dl = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+				MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
 			}
 		}
 		void ChuyenKhaiSinh()
@@ -795,7 +795,7 @@ namespace LIS
 				prbar.Value = 0;
 				prbar.Visible = false;
 
-				DialogResult dl1 = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+				MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
 			}
 			else
 			{

@@ -308,7 +308,7 @@ namespace LIS
                 {
                     strCommand = "Update CHUSD Set codeten8 = " + r["SH_BD"].ToString() + ", codeten9 = " + r["Ma_Thua"].ToString();
                     strCommand = strCommand + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and Ma_CSD = '" + r["Ma_CSD"].ToString() + "'";
-                    bool kq = myProcessData.DoSQL(strCommand);
+                    myProcessData.DoSQL(strCommand);
                     // The progress bar wraps back to 0 after 100 steps instead of scaling to the
                     // row count.
                     if (prbar.Value < 100)
@@ -455,7 +455,7 @@ namespace LIS
                         // matches no parcel.
                         strCommand = strCommand + " Where SH_BD = " + GiaTriSo(drEx[5].ToString().Trim()) + " and Ma_Thua = " + GiaTriSo(drEx[4].ToString().Trim());
                         strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                        bool kq = myProcessData.DoSQL(strCommand);
+                        myProcessData.DoSQL(strCommand);
 
                         // If the same owner name is already linked to this parcel, only the name
                         // fields are rewritten. Otherwise the owner row is treated as a different
@@ -486,7 +486,7 @@ namespace LIS
                             strCommand = strCommand + " Where Ma_CSD = (Select Distinct Ma_CSD from ThuaDat ";
                             strCommand = strCommand + " Where SH_BD = " + GiaTriSo(drEx[5].ToString().Trim()) + " and Ma_Thua = " + GiaTriSo(drEx[4].ToString().Trim());
                             strCommand = strCommand + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' ) and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                            bool kq2 = myProcessData.DoSQL(strCommand);
+                            myProcessData.DoSQL(strCommand);
                           }
 
                         if (prbar.Value < 100)
@@ -501,7 +501,7 @@ namespace LIS
             }
             else
             {
-                DialogResult result = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -872,7 +872,7 @@ namespace LIS
             }
             else
             {
-                DialogResult result = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 

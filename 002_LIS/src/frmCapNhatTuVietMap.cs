@@ -741,7 +741,7 @@ namespace LIS
                         OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(cmd);
                         var ds = new System.Data.DataSet();
 
-                        int i = da.Fill(ds);
+                        da.Fill(ds);
                         if (ds.Tables.Count > 0)
                         {
                             DataTable dt1 = ds.Tables[0];
@@ -752,14 +752,14 @@ namespace LIS
                                 string strSQL = "Delete from ThuaDat Where ";
                                 strSQL = strSQL + " SH_BD = " + ToSqlNumber(r["SH_BD"].ToString()) + " and Ma_Thua = " + ToSqlNumber(r["Ma_Thua"].ToString()) + " ";
                                 strSQL = strSQL + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                                bool r1 = MyData.DoSQL(strSQL);
+                                MyData.DoSQL(strSQL);
                                 // The parcel is deleted first, so this check sees only the owner's
                                 // other parcels. The owner row is removed only when no parcel
                                 // still points to it.
                                 if (IsDelete_ChuSD(r["Ma_CSD"].ToString().Trim()) == false)
                                 {
                                     string strSQL1 = "Delete from ChuSD Where  Ma_CSD = '" + r["Ma_CSD"].ToString().Trim().Replace("'", "''") + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                                    bool r2 = MyData.DoSQL(strSQL1);
+                                    MyData.DoSQL(strSQL1);
                                 }
 
                             }

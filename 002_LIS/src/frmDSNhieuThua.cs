@@ -174,7 +174,7 @@ namespace LIS
             }
             // With no rows, or a NULL maximum, strddk stays "0", and the result is 1. A current
             // maximum of 41 gives 42.
-            bool Ok = Int32.TryParse(strddk, out ddk);
+            Int32.TryParse(strddk, out ddk);
             ddk++;
             return ddk;
         }
@@ -313,7 +313,7 @@ namespace LIS
                     strSQL = "Update ThuaDat set LoaiDon = " + iCapGiay + " Where SH_BD = " + strSoTo[i];
                     strSQL = strSQL + " and Ma_Thua = " + strSoThua[i];
                     strSQL = strSQL + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                    bool Ok1 = oProcessData.DoSQL(strSQL);
+                    oProcessData.DoSQL(strSQL);
 
                     if (iCungGiayCN != 0)
                     {
@@ -322,7 +322,7 @@ namespace LIS
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
                         strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                        bool Ok2 = oProcessData.DoSQL(strSQL);
+                        oProcessData.DoSQL(strSQL);
                     }
                     else
                     {
@@ -331,7 +331,7 @@ namespace LIS
                         strSQL = strSQL + "  Where SH_BD = " + strSoTo[i];
                         strSQL = strSQL + "  and Ma_Thua = " + strSoThua[i];
                         strSQL = strSQL + "  and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                        bool Ok2 = oProcessData.DoSQL(strSQL);
+                        oProcessData.DoSQL(strSQL);
                     }
                     // DangKy rows are matched by commune, sheet and parcel number. The shared
                     // registration number is written as a quoted value.
@@ -347,7 +347,7 @@ namespace LIS
             // This closes the outer bracket that the first ticked parcel opened. The finished
             // CREATE VIEW is only executed here.
             strSQLThua = strSQLThua + " )";
-            bool Ok3 = oProcessData.DoSQL(strSQLThua);
+            oProcessData.DoSQL(strSQLThua);
 
             // Runs only when GlobalDefining.strMaTinh is "19". It copies the ticked parcels joined
             // with HopThua into the QueryDSNhieuThuaHopThua table.
@@ -1425,7 +1425,7 @@ namespace LIS
                     oWord.Visible = false;
                     ((Microsoft.Office.Interop.Word._Application)oWord).Quit(ref oMissing, ref oMissing, ref oMissing);
                     // Releasing the COM references lets the hidden Word process exit after Quit.
-                    int releaseResult = Marshal.ReleaseComObject(oWord);
+                    Marshal.ReleaseComObject(oWord);
                     Marshal.ReleaseComObject(oDoc);
                     // Opens the saved .doc with the program associated with that extension.
                     Process oProcess = bSaved ? Process.Start(strDir + "\\" + strFileName + ".doc") : null;
@@ -1456,7 +1456,7 @@ namespace LIS
             int j = 1;
             // TryParse sets j to 0 when the text is empty or not a number. The next line turns
             // that 0 into the default of 1 line.
-            bool bOk = Int32.TryParse(txtHangCapMoi.Text.Trim(), out j);
+            Int32.TryParse(txtHangCapMoi.Text.Trim(), out j);
             if (j == 0) j = 1;
             double l = 32.7;
             // Each text line in a parcel row is 16.35 points tall, and j is the number of lines.
@@ -2137,7 +2137,7 @@ namespace LIS
                     }
                     strSQL = "Update ThuaDat set LoaiDon = " + iCapGiay + " Where SH_BD = " + strSoTo[i];
                     strSQL = strSQL + " and Ma_Thua = " + strSoThua[i];
-                    bool bOk = oProcessData.DoSQL(strSQL);
+                    oProcessData.DoSQL(strSQL);
                     i++;
                 }
             }

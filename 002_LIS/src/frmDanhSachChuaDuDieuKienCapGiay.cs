@@ -118,7 +118,7 @@ namespace LIS
 			//Xoa thong tin cu
 			strSQL="Update Thuadat set "+
 				"TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
-			bool result2 = processdata.DoSQL(strSQL);
+			processdata.DoSQL(strSQL);
 
             //Tao danh sach theo dia danh dat truoc sach theo nhom ngoai xa
 

@@ -83,7 +83,7 @@ namespace LIS
             {
                 // A missing file means the list has not been built yet for this template, owner
                 // type and commune.
-                DialogResult dlgresult = MessageBox.Show("Vui lòng tạo danh sách công khai chưa đủ điều kiện cấp giấy !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng tạo danh sách công khai chưa đủ điều kiện cấp giấy !", GlobalDefining.messCaption);
             }
         }
 

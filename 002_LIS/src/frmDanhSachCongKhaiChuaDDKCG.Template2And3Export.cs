@@ -1182,7 +1182,7 @@ namespace LIS
             Exceloutput.Close();
 
             progressBar1.Value = 0;
-            DialogResult rs = MessageBox.Show("Da tao xong danh sach chua du dieu kien cap giay chung nhan!", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong danh sach chua du dieu kien cap giay chung nhan!", GlobalDefining.messCaption);
         }
         #endregion taodsdutcgcn
     }

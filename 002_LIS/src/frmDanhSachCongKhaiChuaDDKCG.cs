@@ -176,7 +176,7 @@ namespace LIS
             // Clears every parcel first, so any parcel left out of both passes below keeps page 0
             // and sequence 0.
             sSQL = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
-            bool Good3 = oSQLite.DoSQL(sSQL);
+            oSQLite.DoSQL(sSQL);
             sSQL = "Select SH_BD, Ma_Thua, a.Ma_CSD from CHUSD a, THUADAT b, DTSD c ";
             sSQL += " Where a.Ma_CSD = b.Ma_CSD  and a.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'" + "   and c.Ma_DTSD = a.Ma_DTSD ";
             sSQL += " And Abs(DN) = 1 And Abs(DuDieuKienCapGiay) = 0  ";
@@ -274,7 +274,7 @@ namespace LIS
         private void TaoTrangCuoiDSCDDKCG()
         {
             // Tao trang cuoi cho Don Dang ky Cap giay
-            bool oke2 = oSQLite.DoSQL("Drop table TrangCuoiDSCDDKCG2");
+            oSQLite.DoSQL("Drop table TrangCuoiDSCDDKCG2");
             // SoChu counts distinct owners per locality. Every owner whose Ma_DTSD is not '1' is
             // folded into one row under the fixed label, whatever their locality. SoThua starts at
             // 0 and is filled in below.
@@ -291,13 +291,13 @@ namespace LIS
             sSQL += " GROUP BY Dia_Danh, a.Ma_CSD, a.Ma_Xa";
             sSQL += " ORDER BY Dia_Danh )";
             sSQL += " GROUP BY Dia_Danh, Ma_Xa )";
-            bool oke = oSQLite.DoSQL(sSQL);
+            oSQLite.DoSQL(sSQL);
             sSQL = "alter table TrangCuoiDSCDDKCG2  add LoaiDon Number null";
-            bool oke1 = oSQLite.DoSQL(sSQL);
+            oSQLite.DoSQL(sSQL);
             sSQL = "alter table TrangCuoiDSCDDKCG2  add DienTich Double null";
-            bool ok2 = oSQLite.DoSQL(sSQL);
+            oSQLite.DoSQL(sSQL);
             sSQL = "alter table TrangCuoiDSCDDKCG2  add SoThuTu Number null";
-            bool oke3 = oSQLite.DoSQL(sSQL);
+            oSQLite.DoSQL(sSQL);
             // This must use the same filters and the same fixed label as the table build above.
             // The Dia_Danh values are the join key for the updates.
             sSQL = "SELECT count(Ma_Thua) AS SoThua, sum(Dien_Tich) AS DienTich, 'C¸c tæ chøc' As Dia_Danh, a.Ma_Xa";

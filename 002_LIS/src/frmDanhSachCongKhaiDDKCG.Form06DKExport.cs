@@ -982,7 +982,7 @@ namespace LIS
             // on disk before the message asks the user to open it.
             writer.Close();
             this.progressBar.Value = 0;
-            DialogResult res = MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
         }
     }
 }

@@ -885,7 +885,7 @@ namespace LIS
                 progressBar.Value = 0;
                 // The message box blocks, so Excel is launched only after the user dismisses it.
                 // The returned result is not used.
-                DialogResult dlgr = System.Windows.Forms.MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+                System.Windows.Forms.MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
                 // Process.Start with a file path opens it through the shell's association for
                 // .xls. The mso-application instruction at the top lets Excel read the XML content
                 // despite that extension.

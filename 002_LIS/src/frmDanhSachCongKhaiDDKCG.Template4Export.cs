@@ -605,7 +605,7 @@ namespace LIS
             // should not open it before this point.
             sw.Close();
             ProgressBar1.Value = 0;
-            DialogResult dr1 = MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong danh sach du dieu kien cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
         }
         #endregion
     }

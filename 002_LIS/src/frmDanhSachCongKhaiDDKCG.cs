@@ -223,7 +223,7 @@ namespace LIS
             DanhSoTrangThuTu();
             TaoTrangCuoi();
             progressBar1.Value = 0;
-            DialogResult result = MessageBox.Show("Đã tạo xong danh sách đủ điều kiện cấp giấy !", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo xong danh sách đủ điều kiện cấp giấy !", GlobalDefining.messCaption);
         }
         #endregion
         private void DanhSoTrangThuTu()
@@ -233,7 +233,7 @@ namespace LIS
             // Clears page and order on every ThuaDat row first, so parcels the queries below do
             // not pick keep 0.
             _sql = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 ";
-            Boolean dd = _processData.DoSQL(_sql);   
+            _processData.DoSQL(_sql);   
             if (radioButton_TatCa.Checked)            
             {
                 _sql = "Select SH_BD, Ma_Thua, a.Ma_CSD from CHUSD a, THUADAT b, DTSD c ";
@@ -334,7 +334,7 @@ namespace LIS
         private void TaoTrangCuoi()
          {
             //create TrangCuoiDSDDKCG2
-            Boolean bc = _processData.DoSQL("Drop table TrangCuoiDSDDKCG2");
+            _processData.DoSQL("Drop table TrangCuoiDSDDKCG2");
             // SoThua is created as 0 here and filled per locality further down.
             _sql = " Select *  into TrangCuoiDSDDKCG2 From (SELECT Dia_Danh, Ma_Xa, count(Ma_CSD) AS SoChu, 0 As SoThua  ";
             _sql += " From (";
@@ -356,14 +356,14 @@ namespace LIS
             _sql += " GROUP BY Dia_Danh, Ma_Xa )";
             Boolean result = _processData.DoSQL(_sql);
             _sql = "alter table TrangCuoiDSDDKCG2  add LoaiDon Number null";
-            Boolean aa_LoaiDon = _processData.DoSQL(_sql);
+            _processData.DoSQL(_sql);
             _sql = "alter table TrangCuoiDSDDKCG2  add DienTich Double null";
-            Boolean aa_DienTich = _processData.DoSQL(_sql);
+            _processData.DoSQL(_sql);
             _sql = "alter table TrangCuoiDSDDKCG2  add SoThuTu Number null";
-            Boolean aa_SoThuTu = _processData.DoSQL(_sql);
+            _processData.DoSQL(_sql);
             // When "all types" is chosen, this stores "3".
             _sql = "Update TrangCuoiDSDDKCG2 set LoaiDon = " + LayLoaiDonDangChon();
-            Boolean cc_full2 = _processData.DoSQL(_sql);
+            _processData.DoSQL(_sql);
             _sql = "SELECT count(Ma_Thua) AS SoThua, sum(Dien_Tich) AS DienTich, 'C¸c tæ chøc' As Dia_Danh, a.Ma_Xa";
             _sql += " FROM ChuSD AS a, ThuaDat AS b ";
             _sql += " WHERE a.Ma_CSD=b.Ma_CSD And ABS(DN)=1 And ABS(DuDieuKienCapGiay)=1 and Ma_DTSD <> '1'";
@@ -441,7 +441,7 @@ namespace LIS
             {
                 if (LayLoaiDonDaTao() != "1")
                 {
-                    DialogResult result = MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp lại, cấp đổi giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp lại, cấp đổi giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -452,7 +452,7 @@ namespace LIS
             {
                 if (LayLoaiDonDaTao() != "2")
                 {
-                    DialogResult result = MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp biến động giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp biến động giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }

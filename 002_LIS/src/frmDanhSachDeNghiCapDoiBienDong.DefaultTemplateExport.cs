@@ -974,7 +974,7 @@ namespace LIS
            
             // The progress bar is reset only after the file has been fully written.
             prgFileunit.Value = 0;
-            DialogResult dr = MessageBox.Show("Da tao xong Danh sach Cac ho so Đk cap đoi giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong Danh sach Cac ho so Đk cap đoi giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace LIS
             {
                 // The list is never created here, so a missing file means it has not been
                 // generated yet.
-                DialogResult result = MessageBox.Show("Vui long Tao thong tin cap doi, cap lai, dang ky bien dong !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui long Tao thong tin cap doi, cap lai, dang ky bien dong !", GlobalDefining.messCaption);
             }
         }
         private void chkMau5_CheckedChanged(object sender, System.EventArgs e)

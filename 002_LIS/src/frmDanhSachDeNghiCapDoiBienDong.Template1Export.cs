@@ -628,7 +628,7 @@ namespace LIS
             sw.Close();
             // The bar is reset so a later export starts from 0.
             progressBar1.Value = 0;
-            DialogResult rs = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", LIS.Components.GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", LIS.Components.GlobalDefining.messCaption);
         }
     }
 }

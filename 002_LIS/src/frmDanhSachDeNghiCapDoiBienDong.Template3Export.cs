@@ -1328,7 +1328,7 @@ namespace LIS
             //Khởi tạo lại thanh progressbar
             oThongTin.Value = 0;
 
-            DialogResult rResult = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
 
 
             // The spouse row under the owner's row: "Và ông" or "Và bà", the spouse's name and details.

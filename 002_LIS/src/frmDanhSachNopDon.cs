@@ -380,7 +380,7 @@ namespace LIS
 			else
 			{
 				strSQL="Update DaDangKy set ThuTuLoaiDon = " + getType() ;
-				Boolean btmk=dbCommon.DoSQL(strSQL);
+				dbCommon.DoSQL(strSQL);
 			} // End if (getType() == "3" ) 
 			
 			//Tìm địa danh
@@ -606,7 +606,7 @@ namespace LIS
 			}
 			else
 			{
-				DialogResult iRet = MessageBox.Show("Vui lòng tạo danh sách nộp đơn đăng ký !" , GlobalDefining.messCaption);
+				MessageBox.Show("Vui lòng tạo danh sách nộp đơn đăng ký !" , GlobalDefining.messCaption);
 			}
 		}//End of function btnOpenDanhSach_Click
 		//--------------------------
@@ -1515,7 +1515,7 @@ namespace LIS
 			objStreamWriter.Close();
 
 			prbar.Value=0;
-			DialogResult iRet = MessageBox.Show("Đã tạo xong danh sách đăng ký cấp đổi!" , GlobalDefining.messCaption);
+			MessageBox.Show("Đã tạo xong danh sách đăng ký cấp đổi!" , GlobalDefining.messCaption);
 		}//End of function Update_CapDoi
 
 	} // End of Class frmDanhSachNopDon

@@ -52,7 +52,7 @@ namespace LIS
                     }
 
                     int chieuSoThuTu = 0;
-                    bool isSoThuTu = int.TryParse(row["MaDon"].ToString().Trim(), out chieuSoThuTu);
+                    int.TryParse(row["MaDon"].ToString().Trim(), out chieuSoThuTu);
 
                     file.WriteLine("   <DC_TinhHinhDangKy>");
                     file.WriteLine("      <tinhHinhDangKyId>" + row["DonDangKyID"].ToString().Trim() + "</tinhHinhDangKyId>");

@@ -512,7 +512,7 @@ namespace LIS
 			sSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
 			sSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
 			sSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-			bool ret = this.cSoapv.DoSQL (sSQL) ;
+			this.cSoapv.DoSQL (sSQL) ;
 			this.cSoapv.CloseDB() ;
 			prbar.Value = 0;
 		}

@@ -41,7 +41,7 @@ namespace LIS
                 }
                 catch (Exception ex)
                 {
-                    DialogResult result = MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace LIS
             }
 
             long numtemp = 0;
-            bool result = long.TryParse(strSql, out numtemp);
+            long.TryParse(strSql, out numtemp);
             strSql = (numtemp).ToString();
             return strSql;
         }
@@ -625,7 +625,7 @@ namespace LIS
                 // is not opened.
                 if (MSHoSoQuet == 1)
                 {
-                    DialogResult result = MessageBox.Show("Tất cả các file ảnh quét đều có !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Tất cả các file ảnh quét đều có !", LIS.Components.GlobalDefining.messCaption);
                 }
                 else
                 {
@@ -656,7 +656,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult result = MessageBox.Show("Không tìm thấy mẫu file Hồ sơ quét!", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Không tìm thấy mẫu file Hồ sơ quét!", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

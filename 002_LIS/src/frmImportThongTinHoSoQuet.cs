@@ -226,7 +226,7 @@ namespace LIS
                     }
                     else
                     {
-                        DialogResult resultNhacNho = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển thông tin hồ sơ quét vào phần mềm !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển thông tin hồ sơ quét vào phần mềm !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     }
                     #endregion

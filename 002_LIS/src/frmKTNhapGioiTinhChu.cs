@@ -63,7 +63,7 @@ namespace LIS
                 // list the grid shows, so the user must not switch options between editing and
                 // saving.
                 this.khoData.UpdateDB(this.khoData.oDataSet, "MDSD", m_sql);
-                DialogResult result4 = System.Windows.Forms.MessageBox.Show("Đã cập nhật xong những chủ sử dụng cập nhật lại lại họ tên, năm sinh !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show("Đã cập nhật xong những chủ sử dụng cập nhật lại lại họ tên, năm sinh !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Reloading after the save drops rows that now have the correct gender, so the
                 // count in lbSoChu shrinks.
                 Init_DataGridView();

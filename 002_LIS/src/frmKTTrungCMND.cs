@@ -100,7 +100,7 @@ namespace LIS
             // Runs synchronously on the UI thread, so the progress bar only repaints if the
             // ProgressBar control does it itself during the long loop.
             PrintCapGiayChungNhan();
-            DialogResult a = MessageBox.Show("Đã tạo xong danh sách các chủ sử dụng cần kiểm tra lại CMND !", LIS.Components.GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo xong danh sách các chủ sử dụng cần kiểm tra lại CMND !", LIS.Components.GlobalDefining.messCaption);
             prbar.Visible = false;
         }
         /// <summary>
@@ -1044,7 +1044,7 @@ namespace LIS
             }
             else
             {
-                DialogResult rs = MessageBox.Show("Vui lòng tạo thông tin danh sách các chủ sử dụng trùng CMND !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng tạo thông tin danh sách các chủ sử dụng trùng CMND !", LIS.Components.GlobalDefining.messCaption);
             }
         }
 

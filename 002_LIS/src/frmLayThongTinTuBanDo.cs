@@ -431,7 +431,7 @@ namespace LIS
             }
             catch
             {
-                bool fb2 = proData.DoSQL(strInsertErr);
+                proData.DoSQL(strInsertErr);
             }
         }
         private void InsertDuLieuThuaDat(string strTobd, string strThua, string strKyHieu, string strDienTich
@@ -560,7 +560,7 @@ namespace LIS
             }
             catch
             {
-                bool fb2 = proData.DoSQL(strInsertErr);
+                proData.DoSQL(strInsertErr);
             }
         }
         private static string sGiaTriSoSQL(string strGiaTri)
@@ -891,7 +891,7 @@ namespace LIS
             string strMaCSD = CF_DLDC.getMaxMaCSD(proData.oConnect);
             if (strMaCSD == "") strMaCSD = "0";
             int iMaPB = 0;
-            bool r = int.TryParse(strMaCSD, out iMaPB);
+            int.TryParse(strMaCSD, out iMaPB);
             if (iMaPB < 0) iMaPB = 0;
             iMaPB++;
             int dem = 0;
@@ -979,7 +979,7 @@ namespace LIS
                         strUpdate += " and MA_DTSD is null";
                     }
                     iMaPB++;
-                    bool fb = proData.DoSQL(strUpdate);
+                    proData.DoSQL(strUpdate);
                     dem++;
                     icount++;
                     if (icount > 100)
@@ -1048,7 +1048,7 @@ namespace LIS
                         strUpdate += " and TCT is null";
                     }
                     iMaPB++;
-                    bool fb = proData.DoSQL(strUpdate);
+                    proData.DoSQL(strUpdate);
                     dem++;
                     icount++;
                     if (icount > 100)
@@ -1446,7 +1446,7 @@ namespace LIS
                     {
                         DataRow dtrowt = dtbtam.Rows[dem];
                         double d = 0d, dtTho = 0d;
-                        bool result = double.TryParse(dtrowt["DT"].ToString(), out d);
+                        double.TryParse(dtrowt["DT"].ToString(), out d);
                         double.TryParse(txtDienTichTho.Text, out dtTho);
                         d = Math.Round(d, 1);
                         dtTho = Math.Round(dtTho, 1);
@@ -1660,7 +1660,7 @@ namespace LIS
                             strSQl += ", False ";
                         }
                         strSQl += " )";
-                        bool fb1 = proData.DoSQL(strSQl);
+                        proData.DoSQL(strSQl);
                         icount++;
                         if (icount > 100)
                         {
@@ -1687,7 +1687,7 @@ namespace LIS
             if (txtCoQuanCapCu.Text != "")
             {
                 strSQL = "Update ThuaDat set CoQuanCapCu = '" + txtCoQuanCapCu.Text.Replace("'", "''") + "'";
-                bool fb = proData.DoSQL(strSQL);
+                proData.DoSQL(strSQL);
             }
             if (txtGiayToKemTheo.Text != "")
             {
@@ -1700,7 +1700,7 @@ namespace LIS
                 proData.DoSQL(strSQL);
             }
             strSQL = "Update ThuaDat set MSLoaiGCN = 11 Where MSLoaiGCN is null ";
-            bool fb3 = proData.DoSQL(strSQL);
+            proData.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set HinhThucSoHuu = 5 Where HinhThucSoHuu is null ";
             proData.DoSQL(strSQL);
@@ -1710,11 +1710,11 @@ namespace LIS
             {
                 strSQL = "Update ThuaDat set DienTichTho = " + dienTichTho.ToString(CultureInfo.InvariantCulture) + ", HanSuDungDatO = 'Lâu dài' ";
                 strSQL += " , MucDichChinh = '1+0'  Where len(Ma_MDSD) > 5 ";
-                bool fb4 = proData.DoSQL(strSQL);
+                proData.DoSQL(strSQL);
             }
 
             strSQL = "Update MucDichSuDung set HanSuDung = 'Lâu dài' Where MucDichSuDung = 'ONT' or MucDichSuDung = 'ODT' ";
-            bool fb5 = proData.DoSQL(strSQL);
+            proData.DoSQL(strSQL);
             #region
             strSQL = "Select Dia_DanhO From ChuSD Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
             strSQL += " and Dia_danhO is not null Group by Dia_danhO Order by Dia_DanhO ";
@@ -1880,7 +1880,7 @@ namespace LIS
                         double dttxd=0d;
                         double dtthua = 0d;
                         double.TryParse(dtrowt["DT"].ToString(), out dttxd);
-                        bool result = double.TryParse(txtDienTichTho.Text, out dtthua);
+                        double.TryParse(txtDienTichTho.Text, out dtthua);
 
                         string strSQL = "Update ThuaDat Set Dien_Tich = " + dttxd.ToString(CultureInfo.InvariantCulture);
                         if (dtrowt["LRD"].ToString() != "")
@@ -1898,7 +1898,7 @@ namespace LIS
                         strSQL += " Where SH_BD = " + sGiaTriSoSQL(dtrowt["TO_BD"].ToString());
                         strSQL += " and Ma_Thua = " + sGiaTriSoSQL(dtrowt["TCT"].ToString());
                         strSQL += " and Ma_xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                        bool iResult = proData.DoSQL(strSQL);
+                        proData.DoSQL(strSQL);
                         dem++;
                         icount++;
 

@@ -1041,7 +1041,7 @@ namespace LIS
                     }
                     sql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + GlobalDefining.strMaXa + "', ";
                     sql += " 'Xâm canh', '10')";
-                    bool ok1 = databaseConnection.DoSQL(sql);
+                    databaseConnection.DoSQL(sql);
                 }
                 f_check_Mavach_daotao();
                 progBar.Value = 0;

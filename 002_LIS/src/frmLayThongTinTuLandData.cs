@@ -131,7 +131,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strmeno, oleDbConn1);
             OleDbDataAdapter Da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int i = Da.Fill(ds);
+            Da.Fill(ds);
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
@@ -155,7 +155,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strmeno, oleDbConn1);
             OleDbDataAdapter Da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int i = Da.Fill(ds);
+            Da.Fill(ds);
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
@@ -204,7 +204,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strmeno, oleDbConn1);
             OleDbDataAdapter Da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int i = Da.Fill(ds);
+            Da.Fill(ds);
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
@@ -228,7 +228,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strmeno, oleDbConn1);
             OleDbDataAdapter Da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int i = Da.Fill(ds);
+            Da.Fill(ds);
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
@@ -315,7 +315,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult rs = MessageBox.Show("Không kết nối được với LandData, vui lòng chọn lại file !", GlobalDefining.messCaption);
+                        MessageBox.Show("Không kết nối được với LandData, vui lòng chọn lại file !", GlobalDefining.messCaption);
                     }
                 }
         }
@@ -330,7 +330,7 @@ namespace LIS
             prbar.Visible = true;
             DoLandData();
             prbar.Visible = false;
-            DialogResult rs = MessageBox.Show("Đã lấy xong thông tin từ LandData !", GlobalDefining.messCaption);
+            MessageBox.Show("Đã lấy xong thông tin từ LandData !", GlobalDefining.messCaption);
         }
 
         private string GetMaDTSD(string dtsdid)
@@ -457,7 +457,7 @@ namespace LIS
             cmd = new OleDbCommand(strmeno, oleDbConn1);
             Da = new OleDbDataAdapter(cmd);
             ds = new DataSet();
-            int i = Da.Fill(ds);
+            Da.Fill(ds);
             idi = 1;
             if (ds.Tables.Count > 0)
             {
@@ -1103,7 +1103,7 @@ namespace LIS
                     {
                         strmeno += " True )";
                     }
-                    bool kq3 = odata.DoSQL(strmeno);
+                    odata.DoSQL(strmeno);
                     if (prbar.Value < 100)
                         prbar.Value++;
                     else
@@ -1117,7 +1117,7 @@ namespace LIS
                 cmd = new OleDbCommand(strmeno, oleDbConn1);
                 Da = new OleDbDataAdapter(cmd);
                 ds = new DataSet();
-                int y = Da.Fill(ds);
+                Da.Fill(ds);
                 if (ds.Tables.Count > 0)
                 {
                     dt = ds.Tables[0];
@@ -1226,7 +1226,7 @@ namespace LIS
                     foreach (DataRow r in dt.Rows)
                     {
                         int kbd = 0;
-                        bool lkd = int.TryParse(r["ToBanDo"].ToString(), out kbd);
+                        int.TryParse(r["ToBanDo"].ToString(), out kbd);
                         sSQL = "Update ThuaDat set  ";
                         if (r["ThoiHanSDID"].ToString() != "")
                         {
@@ -1270,7 +1270,7 @@ namespace LIS
                             sSQL += ",  HanSuDungDatO =  'L©u d×' ";
                         }
                         sSQL = sSQL + " Where SH_BD = " + kbd + " and Ma_Thua = " + SqlNumber(r["ThuaDatSo"].ToString());
-                        bool kt5 = odata.DoSQL(sSQL);
+                        odata.DoSQL(sSQL);
                         if (prbar.Value < 100)
                             prbar.Value++;
                         else
@@ -1281,20 +1281,20 @@ namespace LIS
                 sSQL = "Update ThuaDat set Ma_MDSD = 'CLN' Where Ma_MDSD = 'LNC' or Ma_MDSD = 'LNK' or Ma_MDSD = 'LNQ' ";
                 odata.DoSQL(sSQL);
                 sSQL = "Update ThuaDat set MDSDKiemKe = Ma_MDSD ";
-                bool kt6 = odata.DoSQL(sSQL);
+                odata.DoSQL(sSQL);
                 sSQL = "Update ThuaDat set MDSDKiemKe = 'HNK' Where Ma_MDSD = 'BHK' or Ma_MDSD = 'NHK'";
-                bool kt7 = odata.DoSQL(sSQL);
+                odata.DoSQL(sSQL);
                 sSQL = "Update ThuaDat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'ONT+LNK' or Ma_MDSD = 'ONT+LNC' or Ma_MDSD = 'ONT+LNQ'  ";
-                bool kt8 = odata.DoSQL(sSQL);
+                odata.DoSQL(sSQL);
                 sSQL = "Update ThuaDat set Ma_MDSD = 'ONT+HNK' Where Ma_MDSD = 'ONT+BHK' or Ma_MDSD = 'ONT+NHK' ";
-                bool kt9 = odata.DoSQL(sSQL);
+                odata.DoSQL(sSQL);
                 strmeno = " SELECT  ThuaID, b.* from DangKyQSDD a, DonDangKy b  ";
                 strmeno += "  Where a.DonDangKyID = b.DonDangKyID ";
                 strmeno += " order by ThuaID ";
                 cmd = new OleDbCommand(strmeno, oleDbConn1);
                 Da = new OleDbDataAdapter(cmd);
                 ds = new DataSet();
-                int kg = Da.Fill(ds);
+                Da.Fill(ds);
                 if (ds.Tables.Count > 0)
                 {
                     dt = ds.Tables[0];
@@ -1326,7 +1326,7 @@ namespace LIS
                             sSQL += ", NgayCapCu =  null ";
                         }
                         sSQL = sSQL + " Where TrangMucKe = " + SqlNumber(r["ThuaID"].ToString());
-                        bool jkw = odata.DoSQL(sSQL);
+                        odata.DoSQL(sSQL);
                         if (prbar.Value < 100)
                             prbar.Value++;
                         else
@@ -1395,7 +1395,7 @@ namespace LIS
                         }
                         sSQL1 = sSQL1 + " Where TrangMucKe = " + SqlNumber(r["ThuaDatID"].ToString());
 
-                        bool kt3a = odata.DoSQL(sSQL1);
+                        odata.DoSQL(sSQL1);
                         if (prbar.Value < 100)
                             prbar.Value++;
                         else
@@ -1404,7 +1404,7 @@ namespace LIS
                 }
 
                 sSQL = "Update ThuaDat set TrangMucKe = null ";
-                bool kt1 = odata.DoSQL(sSQL);
+                odata.DoSQL(sSQL);
             }
         }
         #endregion

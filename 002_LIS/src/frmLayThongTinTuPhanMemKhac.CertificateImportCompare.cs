@@ -22,7 +22,7 @@ namespace LIS
                 // in the imported table end up with no certificate data and
                 // DuDieuKienCapGiay=false, and only matched rows are set back to true below.
                 mySQL = "UPDATE  thuadat SET SoPhatHanhGCN=NULL,SoGCN=NULL,NgayCapGCN = NULL,DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa + "'";
-                bool b = myLIS.DoSQL(mySQL);
+                myLIS.DoSQL(mySQL);
 
                 foreach (DataRow row in dtbMDB.Rows)
                 {
@@ -102,7 +102,7 @@ namespace LIS
                 // This runs after all certificate rows have been written, so it sees the updated
                 // parcel table.
                 UpdateThuaDatTableWithCSDOldInTiengGiang();
-                DialogResult myRes = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 proMain.Value = 0;
                 proMain.Visible = false;
             }
@@ -147,79 +147,79 @@ namespace LIS
             bool b = myLIS.DoSQL(mySQL);
 
             mySQL = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(250))";
-            bool a2 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             // Each column is added by a separate statement and each result is ignored. When one
             // ALTER fails, the other columns are still added.
             mySQL = "alter table SoSanhDuLieuBanDo add DiaChiDat text(250) NULL";
-            bool a3 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add HoCSD text(150) NULL";
-            bool a4 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add TenCSD text(150) NULL";
-            bool a5 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add NamSinh text(150) NULL";
-            bool a6 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add SoCMND text(150) NULL";
-            bool a7 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add DaDK YesNo Null";
-            bool a8 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add DuDKCG YesNo Null";
-            bool a9 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add SoVaoSoGCN text(250) NULL";
-            bool a10 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add SoPhatHanhGCN text(250) NULL";
-            bool a11 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add DiaDanhO text(250) NULL";
-            bool a12 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add DiaChiChuSD text(250) NULL";
-            bool a13 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "alter table SoSanhDuLieuBanDo add MaDTSD text(250) NULL";
-            bool a14 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
             
             // These ALTERs add columns to ThuaDat. Once the columns exist, later runs fail here
             // harmlessly because the results are ignored.
             mySQL = "ALTER TABLE ThuaDat add  DuDKCG YesNo Null";
-            bool ae = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "ALTER TABLE ThuaDat add  DienTichTruocCapNhapBD Double Null";
-            bool a15 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "ALTER TABLE ThuaDat add  DienTichBanDo Double Null";
-            bool a16 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             // This resets DaDangKy for the commune before UpdateDaDangKy sets it again from ChuSD.
             mySQL = "update ThuaDat set DaDangKy = false Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool a17 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             UpdateDaDangKy();
 
             // The flag and the area are copied before any per-row update, so the values from
             // before this run are kept for comparison.
             mySQL = "Update thuadat set DuDKCG = DuDieuKienCapGiay Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool a18 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "Update thuadat set DienTichTruocCapNhapBD = Dien_Tich Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool a19 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             // The "Cu" columns are emptied in every row of the commune. A parcel that stays null in
             // DienTichXayDungCu after the loop had no match in the external file, and the second
             // query below relies on this.
             mySQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool a23 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             mySQL = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool a21 = myLIS.DoSQL(mySQL);
+            myLIS.DoSQL(mySQL);
 
             // This reads from the selected external .mdb (ConnectMDB), not from the local
             // database. Rows are joined to their owner, so a parcel without a CHUSD row is left
@@ -621,7 +621,7 @@ namespace LIS
                         // The final null fills LoaiDuLieu, which marks these rows apart from the
                         // 'DL Ban Do' rows.
                         mySQL = mySQL + ",  null)";
-                        bool bNew = myLIS.DoSQL(mySQL);
+                        myLIS.DoSQL(mySQL);
                         intDem++;
                         // intDem is a form field, so its count carries over between runs.
                         // Resetting every 1000 rows keeps PerformStep from running far past the
@@ -638,7 +638,7 @@ namespace LIS
             }
 
             proMain.Visible = false;
-            DialogResult myReSuilt = MessageBox.Show("Đã Tạo xong So sánh thông tin từ phần mềm Tiền Giang GDS và dữ liệu Bản đồ!", GlobalDefining.messCaption);
+            MessageBox.Show("Đã Tạo xong So sánh thông tin từ phần mềm Tiền Giang GDS và dữ liệu Bản đồ!", GlobalDefining.messCaption);
         }
         #endregion events
 

@@ -33,12 +33,12 @@ namespace LIS
             // Placeholder land user with Ma_CSD '-1'. The counter below starts at 1, so it never
             // produces this value.
             strsql1 = $@"Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('{LIS.Components.GlobalDefining.strMaXa}','SD', '..Thùng rác','..','-1','3') ";
-            bool c1 = clsQuestion.DoSQL(strsql1);
+            clsQuestion.DoSQL(strsql1);
             // Adds the place name 'Xâm canh' with DD_ID 10. Every imported user gets the same text
             // as Dia_DanhO below.
             strsql1 = $@"Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('{LIS.Components.GlobalDefining.strMaXa}', ";
             strsql1 += " 'Xâm canh', '10')";
-            bool c2 = clsQuestion.DoSQL(strsql1);
+            clsQuestion.DoSQL(strsql1);
 
             // The ordering by TO_ANH, THUA_ANH decides which Ma_CSD number each source row
             // receives.
@@ -1097,13 +1097,13 @@ namespace LIS
             // These updates null the columns on every row of the commune in both tables. They
             // must run after every pass that matches on these columns.
             strsql1 = $@"Update ChuSD set NamMat = null, NamMatVC = null Where Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
-            bool c6 = clsQuestion.DoSQL(strsql1);
+            clsQuestion.DoSQL(strsql1);
             strsql1 = $@"Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null Where Ma_Xa = '{LIS.Components.GlobalDefining.strMaXa}'";
             clsQuestion.DoSQL(strsql1);
 
             Capnhat_NgayCapGCN_CNDK();
             progressBar1.Visible = false;
-            DialogResult c7 = MessageBox.Show("Đã chuyển xong thông tin từ phần mềm Tiền Giang vào Mellaza !", LIS.Components.GlobalDefining.messCaption);
+            MessageBox.Show("Đã chuyển xong thông tin từ phần mềm Tiền Giang vào Mellaza !", LIS.Components.GlobalDefining.messCaption);
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace LIS
                 {
                     // Errors from opening the workbook or reading the sheet are shown, and the
                     // form stays open.
-                    DialogResult result = MessageBox.Show(er.Message.ToString());
+                    MessageBox.Show(er.Message.ToString());
                 }
             }
         }

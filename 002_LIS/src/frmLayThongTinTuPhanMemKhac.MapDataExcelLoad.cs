@@ -28,7 +28,7 @@ namespace LIS
 
                             sSQL = sSQL + " Where SH_BD = " + fnGiaTriSo(r["DienTichXayDungCu"].ToString().Trim()) + " and Ma_Thua = " + fnGiaTriSo(r["DienTichSanCu"].ToString().Trim()) + @" And Ma_Xa = '" + C.GlobalDefining.strMaXa + @"' ";
                         }
-                        bool kq = oPro.DoSQL(sSQL);
+                        oPro.DoSQL(sSQL);
 
                         if (pbrProgress.Value < 100)
                         {
@@ -260,7 +260,7 @@ namespace LIS
                 }
                 tb.Dispose();
                 pbrProgress.Visible = false;
-                DialogResult message1 = MessageBox.Show("Đã Thêm xong dữ liệu từ dữ liệu Bản đồ vào dữ liệu MELLAZA!", GlobalDefining.messCaption);
+                MessageBox.Show("Đã Thêm xong dữ liệu từ dữ liệu Bản đồ vào dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
 
         }
@@ -279,13 +279,13 @@ namespace LIS
                 sSQL = "UPDATE  thuadat SET LoaiDon=NULL WHERE Ma_Xa ='" + C.GlobalDefining.strMaXa + "'";
                 oPro.DoSQL(sSQL);
                 sSQL = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + C.GlobalDefining.strMaXa + "'";
-                bool kq = oPro.DoSQL(sSQL);
+                oPro.DoSQL(sSQL);
                 sSQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
-                bool kqUpdate = oPro.DoSQL(sSQL);
+                oPro.DoSQL(sSQL);
                 sSQL = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50))";
                 oPro.DoSQL(sSQL);
                 sSQL = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
-                bool kq1 = oPro.DoSQL(sSQL);
+                oPro.DoSQL(sSQL);
                 foreach (DataRow r in dt.Rows)
                 {
                     i++;
@@ -444,14 +444,14 @@ namespace LIS
                     j++;
                 }
                 sSQL = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + C.GlobalDefining.strMaXa + "'";
-                bool kq4 = oPro.DoSQL(sSQL);
-                DialogResult be = MessageBox.Show(@"Đã cập nhật xong dữ liệu từ file Excel !");
+                oPro.DoSQL(sSQL);
+                MessageBox.Show(@"Đã cập nhật xong dữ liệu từ file Excel !");
                 pbrProgress.Value = 0;
                 pbrProgress.Visible = false;
             }
             else
             {
-                DialogResult be = MessageBox.Show(@"Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show(@"Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -492,7 +492,7 @@ namespace LIS
             }
             else
             {
-                DialogResult be = MessageBox.Show(@"Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show(@"Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 

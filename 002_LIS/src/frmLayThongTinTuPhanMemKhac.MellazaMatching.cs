@@ -409,7 +409,7 @@ namespace LIS
                 int STT = 0;
                
                 // Cập nhật lại Lần đăng ký = 0 xác nhận tao có mặt trong bản đồ.
-                bool b = data_Access.DoSQL("Update ThuaDat set LanDangKy = null Where Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'");
+                data_Access.DoSQL("Update ThuaDat set LanDangKy = null Where Ma_Xa = '" + Components.GlobalDefining.strMaXa + "'");
                 // Single quotes are doubled so the commune code can sit inside the quoted literal
                 // below. A null code is concatenated as empty text.
                 string sMaXa = Components.GlobalDefining.strMaXa == null ? null : Components.GlobalDefining.strMaXa.Replace("'", "''");
@@ -467,7 +467,7 @@ namespace LIS
                         // like the spreadsheet values above.
                         sSQL = sSQL + " Where SH_BD = " + oRow["SH_BD"].ToString().Trim() + " and Ma_Thua = " + oRow["Ma_Thua"].ToString().Trim();
                         sSQL = sSQL + " and Ma_Xa = '" + sMaXa + "'";
-                        bool bRead = data_Access.DoSQL(sSQL);
+                        data_Access.DoSQL(sSQL);
                         // Shows how many parcels were left unmatched. It is only set inside the
                         // loop, so it keeps its previous text when no parcel is found.
                         lblSoBan.Text = rc.ToString();

@@ -33,7 +33,7 @@ namespace LIS
             // The result is not checked, so the import goes on whether or not the column was added
             // by this call.
             _str = "alter table ThuaDat ADD COLUMN NguonGocDon Memo";
-            bool result = procdata.DoSQL(_str);
+            procdata.DoSQL(_str);
             // Only rows with a non-blank origin note are read. A note made only of several spaces
             // still passes this filter and is stored as null below.
             _str = "select b.* from HOSO a, W_Don b Where a.TO_Anh  = b.To_Anh and a.Thua_Anh = b.Thua_Anh" +
@@ -63,7 +63,7 @@ namespace LIS
                     {
                         _str += " Where SH_BD = " + soTo + " and Ma_Thua = " + soThua + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         
-                        bool result2 = procdata.DoSQL(_str);
+                        procdata.DoSQL(_str);
                     }
                     // The bar counts up to 100 and then restarts at 0, so it shows activity rather
                     // than overall progress.
@@ -88,7 +88,7 @@ namespace LIS
                 // found in the sheet stay eligible. A sheet row that fails to parse leaves its
                 // parcel false.
                 _str = "UPDATE  ThuaDat SET DuDieuKienCapGiay = false WHERE Ma_Xa ='" + GlobalDefining.strMaXa + "'";
-                bool result1 = procdata.DoSQL(_str);
+                procdata.DoSQL(_str);
                 foreach (DataRow dr in dataTableMSSV.Rows)
                 {
                     
@@ -131,9 +131,9 @@ namespace LIS
                 // Both tables are emptied for the commune, so this import replaces its existing
                 // data and does not merge with it.
                 _str = "DELETE * FROM  CHUSD Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                bool result1 = procdata.DoSQL(_str);
+                procdata.DoSQL(_str);
                 _str = "DELETE * FROM  thuadat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                bool result2 = procdata.DoSQL(_str);
+                procdata.DoSQL(_str);
                 foreach (DataRow dr in dataTableMSSV.Rows)
                 {
                     i++;
@@ -207,11 +207,11 @@ namespace LIS
                 // Former building fields are cleared on the commune's parcels first, so parcels missing from
                 // the sheet do not keep old values.
                 _str = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                bool t = procdata.DoSQL(_str);
+                procdata.DoSQL(_str);
                 // The result is ignored. If the table already exists, the delete that follows
                 // empties it, so each run starts with an empty comparison table.
                 _str = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50))";
-                bool result1 = procdata.DoSQL(_str);
+                procdata.DoSQL(_str);
                 _str = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 procdata.DoSQL(_str);
                 foreach (DataRow dr in dataTableMSSV.Rows)

@@ -94,7 +94,7 @@ namespace LIS
                 tbThuadat.Dispose();
 
                 sql = "Delete from Dia_Danh Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                bool b1 = p.DoSQL(sql);
+                p.DoSQL(sql);
 
                 sql = "Select Dia_DanhO From ChuSD Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 sql += " and Dia_danhO is not null Group by Dia_danhO Order by Dia_DanhO ";
@@ -138,12 +138,12 @@ namespace LIS
                     tbDiaDanh.Dispose();
                     sql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + GlobalDefining.strMaXa + "', ";
                     sql += " 'Xâm canh', '10')";
-                    bool b = p.DoSQL(sql);
+                    p.DoSQL(sql);
 
                 }
 
                 prbCapNhatChu.Visible = false;
-                DialogResult dr = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
+                MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }      
         private void btnLayThongTinThua_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace LIS
                 }
                 tbThuadat.Dispose();
                 prbCapNhatChu.Visible = false;
-                DialogResult dr = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
+                MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
     }

@@ -154,7 +154,7 @@ namespace LIS
             strSQL += " or MDSuDung = 'DNL' or MDSuDung = 'DKV' or MDSuDung = 'DDT' or MDSuDung = 'DDL' ";
             strSQL += " or MDSuDung = 'DRA' or MDSuDung = 'DCK' ";
             strSQL += " or MDSuDung = 'RPH' or MDSuDung = 'RPD' or MDSuDung = 'RSX'  ";
-            bool kq = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
 
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'CDS' Where MDSuDung = 'TON' ";
             // The match is exact string equality, so only rows stored in exactly this '*'-joined
@@ -162,7 +162,7 @@ namespace LIS
             strSQL += " or MDSuDung = 'TON*CNL*'  ";
             strSQL += " or MDSuDung = 'TON*BHK*' or MDSuDung = 'TON*NHK*' ";
             strSQL += " or MDSuDung = 'ONT*TON*' or MDSuDung = 'ODT*TON*' ";
-            bool kq1 = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
 
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'TNG' Where  ";
             strSQL += " MDSuDung = 'DNG' ";
@@ -173,21 +173,21 @@ namespace LIS
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'CDS' Where  ";
             strSQL += " MDSuDung = 'TIN' or MDSuDung = 'DSH' ";
             strSQL += " or MDSuDung = 'ODT*TIN*' or MDSuDung = 'ONT*TIN*' ";
-            bool kq2 = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'TKT' Where MDSuDung = 'SKC' ";
             strSQL += " or MDSuDung = 'SKX' or MDSuDung = 'SKS'  or MDSuDung = 'SKK' ";
             strSQL += " or MDSuDung = 'SKT' or MDSuDung = 'SKN'  or MDSuDung = 'TMD' ";
             strSQL += " or MDSuDung = 'DBV' ";
-            bool kq3 = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'TCN' Where MDSuDung = 'DGD' ";
             strSQL += " or MDSuDung = 'DYT' or MDSuDung = 'DVH' or MDSuDung = 'DCH' or MDSuDung = 'NTD'";
-            bool kq4 = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
 
             strSQL = "Update LoaiDat set DoiTuongSDQL = 'UBQ' Where MDSuDung = 'DGT' ";
             strSQL += " or MDSuDung = 'DTL' or MDSuDung = 'BCS' or MDSuDung = 'NCS' or MDSuDung = 'DCS' ";
             strSQL += " or MDSuDung = 'MVT' or MDSuDung = 'MVR' or MDSuDung = 'MVK' ";
             strSQL += " or MDSuDung = 'SON' or MDSuDung = 'MNC'  ";
-            bool kq5 = _Process.DoSQL(strSQL);
+            _Process.DoSQL(strSQL);
         }
 
         /// <summary>

@@ -440,13 +440,13 @@ namespace LIS
                     }
                     j = j + 1;
                 }
-                DialogResult ds = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i + "-" + strSoHieuThua);
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel! = " + i + "-" + strSoHieuThua);
                 prbThucHien.Value = 0;
                 this.prbThucHien.Visible = false;
             }
             else
             {
-                DialogResult ds = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 

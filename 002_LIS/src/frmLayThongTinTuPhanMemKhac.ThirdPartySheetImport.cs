@@ -35,17 +35,17 @@ namespace LIS
                 // column that already exists does not stop the import. They must run before the
                 // updates and inserts below, which write to these columns.
                 strQuery = "alter table ThuaDat add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua0 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
                 strQuery = "alter table SoSanhDuLieuBanDo add ToBDCu text(250) NULL";
-                bool ketQua1 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
                 strQuery = "alter table SoSanhDuLieuBanDo add ThuaDatCu text(250) NULL";
-                bool ketQua2 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
                 strQuery = "alter table SoSanhDuLieuBanDo add DienTichCu Double Null";
-                bool ketQua3 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
                 strQuery = "alter table SoSanhDuLieuBanDo add GhiChuTongHopTrinh text(250) NULL";
-                bool ketQua4 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
                 strQuery = "ALTER TABLE ThuaDat add DaDKTongHopTrinh YesNo Null";
-                bool ketQua5 = oProcessDB.DoSQL(strQuery);
+                oProcessDB.DoSQL(strQuery);
 
                 foreach (DataRow row in dtDuLieuExcel.Rows)
                 {
@@ -383,8 +383,8 @@ namespace LIS
             strQuery = "UPDATE  thuadat SET DuDieuKienCapGiay=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
             oProcessDB.DoSQL(strQuery);
             strQuery = "UPDATE  CHUSD SET DN=false WHERE Ma_Xa ='" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-            bool ketQua = oProcessDB.DoSQL(strQuery);
-            DialogResult traLoi = MessageBox.Show("Đã cập nhật xong dữ liệu!");
+            oProcessDB.DoSQL(strQuery);
+            MessageBox.Show("Đã cập nhật xong dữ liệu!");
         }
         #endregion
     }

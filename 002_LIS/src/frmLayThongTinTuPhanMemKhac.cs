@@ -199,7 +199,7 @@ namespace LIS
             }
             catch (Exception exError)
             {
-                DialogResult dr = MessageBox.Show(string.Format("Error: {0}", exError.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Format("Error: {0}", exError.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

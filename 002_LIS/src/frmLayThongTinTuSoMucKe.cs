@@ -90,7 +90,7 @@ namespace LIS
                 }
                 catch (Exception ex)
                 {
-                    DialogResult a = MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
         }
@@ -571,7 +571,7 @@ namespace LIS
                         strSQL += " Where ";
                         strSQL += " SH_BD = " + iTempSHBD + " and Ma_Thua = " + iTempThua;
                         strSQL = strSQL + " and Ma_Xa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "'";
-                        bool IsOK1 = oProcess.DoSQL(strSQL);
+                        oProcess.DoSQL(strSQL);
                     }
                 }
                 MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");

@@ -14,7 +14,7 @@ namespace LIS
             long dem = 0;
             dem = ex_XaId;
             strSQL = "Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + GlobalDefining.strMaXa + "','SD', '..Thùng rác','..','-1','1') ";
-            bool isChk = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
             strSQL = "ALTER TABLE Nguoi add  voChongDongSuDung bit Null";
             Execute_SQL(strSQL);
 
@@ -813,7 +813,7 @@ namespace LIS
                                 }
                             }
                             strSQL += " Where codeten89 = " + dr["NguoiID"].ToString();
-                            bool bChk = mdbDiaChinhEx.DoSQL(strSQL);
+                            mdbDiaChinhEx.DoSQL(strSQL);
                         }
                         #region progress bar
 
@@ -1042,7 +1042,7 @@ namespace LIS
                         }
                         #endregion
                     }
-                    bool bChks = mdbDiaChinhEx.DoSQL(strSQLCommand);
+                    mdbDiaChinhEx.DoSQL(strSQLCommand);
                 }
             }
             if (GlobalDefining.strMaTinh != "95" && GlobalDefining.strMaTinh != "72")
@@ -1211,7 +1211,7 @@ namespace LIS
                         }
                         strSQL += "  Where NghiaVuTaiChinh = '" + dr["thuaDatID"].ToString() + "'";
                         strSQL += " and Ma_Xa = '" + dr["MaXa"].ToString() + "'";
-                        bool bChk = mdbDiaChinhEx.DoSQL(strSQL);
+                        mdbDiaChinhEx.DoSQL(strSQL);
 
                         // Cap nhat dang ky
                         strSQL = "Update DangKy set ";
@@ -1234,7 +1234,7 @@ namespace LIS
                         strSQL += ", MSChu = '" + dr["NguoiID"].ToString() + "'";
                         strSQL += "  Where GhiChu = '" + dr["thuaDatID"].ToString() + "'";
                         strSQL += " and MSXa = '" + dr["MaXa"].ToString() + "'";
-                    bool isUpd = mdbDiaChinhEx.DoSQL(strSQL);
+                    mdbDiaChinhEx.DoSQL(strSQL);
 
                         #region progress bar
 
@@ -1252,20 +1252,20 @@ namespace LIS
             }
 
             strSQL = "Update ThuaDat set NghiaVuTaiChinh = null";
-            bool isClearThua = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
             strSQL = "Update DangKy set GhiChu = null";
-            bool isClearDangKy = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set DienTichTho = null, NguonGocDatO = null Where len(Ma_MDSD) < 5 ";
-            bool isClearDatO = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set HanSuDungDatO = 'Lâu dài' Where len(Ma_MDSD) > 3 ";
-            bool isHanDatO = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set HanSuDung = 'Lâu dài' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
             mdbDiaChinhEx.DoSQL(strSQL);
             strSQL = "Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + GlobalDefining.strMaXa + "','SD', '..Thùng rác','..','-1','1') ";
-            bool isChks = mdbDiaChinhEx.DoSQL(strSQL);
+            mdbDiaChinhEx.DoSQL(strSQL);
             pbData.Value = 0;
         }
     }

@@ -19,7 +19,7 @@ namespace LIS
             // parcel is matched to its user through Ma_CSD.
             strSQL += " Where DuDieuKienCapGiay = True And Ma_CSD in (Select Ma_CSD From chusd Where dn = False) ";
 
-            bool bRunQuery = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             // The right side of SET sees the row as it was before this update, so QuaTrinhThayDoi
@@ -35,7 +35,7 @@ namespace LIS
             // Each rule below therefore matches on the code and the exact description together.
             strSQL += " Where (NguonGocTat = 'NCQ' and NguonGoc = 'NhËn chuyÓn nh\u00ADîng') or ( NguonGocTat = '-NCN') or ( NguonGocTat = '*NCN') ";
 
-            bool bRunQuery1 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             // These 'NCQ' rewrites run in sequence. Once a row's code is changed it no longer
             // matches NguonGocTat = 'NCQ', so each row is rewritten by the first rule that matches
@@ -44,74 +44,74 @@ namespace LIS
             strSQL += " set NguonGocTat = 'NGV-CNQ-KTT', NguonGoc = 'NhËn gãp vèn ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and NguonGoc = 'NhËn gãp vèn' ";
 
-            bool bRunQuery2 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'NTA-CNQ-KTT', NguonGoc = 'NhËn quyÒn theo b¶n ¸n ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc = 'Thùc hiÖn quyÕt ®Þnh thi hµnh ¸n'  ";
 
-            bool bRunQuery3 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'NCA-CNQ-KTT', NguonGoc = 'NhËn quyÒn theo quyÕt ®Þnh thi hµnh ¸n ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc = 'Thùc hiÖn quyÕt ®Þnh thi hµnh ¸n'  ";
 
-            bool bRunQuery4 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'NTB-CNQ-KTT', NguonGoc = 'NhËn quyÒn theo hîp ®ång thÕ chÊp, b¶o l·nh xö lý nî ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc =  'Xö lý nî thÕ chÊp' ";
 
-            bool bRunQuery5 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-CTT', NguonGoc = 'C«ng nhËn quyÒn nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt'";
             strSQL += " Where NguonGocTat = 'NCQ' and  (NguonGoc =  'Công nhận QSDĐ như giao đất có thu tiền sử dụng đất' or NguonGoc = 'Nhµ n\u00ADíc giao ®Êt cã thu tiÒn sö dông ®Êt' )";
 
-            bool bRunQuery6 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and  ( NguonGoc =  'Nhµ n\u00ADíc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất' or NguonGoc = 'Nhµ n\u00ADíc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất nh\u00AD Nhµ n\u00ADíc giao ®Êt kh«ng thu tiÒn sö dông ®Êt') ";
 
-            bool bRunQuery7 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc =  'Tróng ®Êu gi'";
 
-            bool bRunQuery8 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'CN' or NguonGocTat = 'CN-KTT' ";
 
-            bool bRunQuery9 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'CN-KTT'";
 
-            bool bRunQuery20 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-CTT', NguonGoc = 'C«ng nhËn quyÒn nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt'";
             strSQL += " Where NguonGocTat = 'CN-CTT'";
 
-            bool bRunQuery19 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'DT-KCN', NguonGoc = 'Thuª ®Êt cña doanh nghiÖp ®Çu t\u00AD h¹ tÇng khu c«ng nghiÖp'";
             strSQL += " Where NguonGocTat = '*DT-KCN'";
 
-            bool bRunQuery18 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'DT-THN', NguonGoc = 'Nhµ n\u00ADíc cho thuª ®Êt tr¶ tiÒn thuª ®Êt hµng n¨m',  QuaTrinhThayDoi = NguonGoc ";
             strSQL += " Where NguonGocTat = 'MIEN1' or NguonGocTat = 'MIEN2' or NguonGocTat = 'MIEN3' ";
 
-            bool bRunQuery17 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             // The code stays the same here, but the description is rewritten to one fixed text.
             // Every 'CNQ-CTT' row then carries the same NguonGoc, including rows mapped by the
@@ -120,18 +120,18 @@ namespace LIS
             strSQL += " set NguonGocTat = 'CNQ-CTT', NguonGoc = 'C«ng nhËn quyÒn nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt'";
             strSQL += " Where NguonGocTat = 'CNQ-CTT'";
 
-            bool bRunQuery16 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             // As above, every 'CNQ-KTT' row is brought to one fixed description.
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'CNQ-KTT', NguonGoc = 'Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
             strSQL += " Where NguonGocTat = 'CNQ-KTT'";
 
-            bool bRunQuery15 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             // A certificate type of null or 0 is treated as unset and given the value 11.
             strSQL = "Update ThuaDat set MSLoaiGCN = 11 Where MSLoaiGCN is null or MSLoaiGCN = 0 ";
-            bool bRunQuery14 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             // NguonGocTat2 holds only a code, so these rules map legacy codes without touching any
             // description.
@@ -144,7 +144,7 @@ namespace LIS
             strSQL += " set NguonGocTat2 = 'CNQ-KTT'";
             strSQL += " Where NguonGocTat2 = 'CN' or NguonGocTat2 = 'NCQ' or  NguonGocTat2 = 'CN-KTT' ";
 
-            bool bRunQuery11 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat2 = 'CNQ-CTT'";
@@ -158,7 +158,7 @@ namespace LIS
             strSQL += " ( Select MA_CSD From  THUADAT   ";
             strSQL += "   Group by MA_CSD)";
 
-            bool bRunQuery10 = oData.DoSQL(strSQL);
+            oData.DoSQL(strSQL);
 
 
         }
@@ -369,7 +369,7 @@ namespace LIS
                     sqlNhap += " NguonGocTat = '" + strTLCU_TLDO.Replace("'", "''") + "'";
                     sqlNhap += ", nguonGoc = '" + strNguonGocTLCU_TLDO.Replace("'", "''") + "' ";
                     sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua;
-                    bool bRunQuery2 = oData.DoSQL(sqlNhap);
+                    oData.DoSQL(sqlNhap);
                 }
             }
 

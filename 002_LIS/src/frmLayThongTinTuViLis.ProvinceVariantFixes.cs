@@ -173,7 +173,7 @@ namespace LIS
                         strSQL += "  Where NghiaVuTaiChinh = '" + dr["thuaDatID"].ToString().Replace("'", "''") + "'";
                         strSQL += " and Ma_Xa = '" + dr["MaXa"].ToString().Replace("'", "''") + "'";
 
-                        bool bGCN = pc.DoSQL(strSQL);
+                        pc.DoSQL(strSQL);
                         #endregion
 
 
@@ -201,7 +201,7 @@ namespace LIS
                         strSQL += "  Where GhiChu = '" + dr["thuaDatID"].ToString().Replace("'", "''") + "'";
                         strSQL += " and MSXa = '" + dr["MaXa"].ToString().Replace("'", "''") + "'";
 
-                        bool bDangKy = pc.DoSQL(strSQL);
+                        pc.DoSQL(strSQL);
 
 
                         if (progressBar1.Value < 100) { progressBar1.Value++; }
@@ -213,24 +213,24 @@ namespace LIS
 
             #region Xoa cac thong tin khong can thiet
             strSQL = "Update ThuaDat set NghiaVuTaiChinh = null";
-            bool bNgiaviTaichinh = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
 
             strSQL = "Update DangKy set GhiChu = null";
-            bool bGhiChu = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set DienTichTho = null, NguonGocDatO = null Where len(Ma_MDSD) < 5 ";
-            bool bSoNgay = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set HanSuDungDatO = 'Lâu dài' Where len(Ma_MDSD) > 3 ";
-            bool bHSDO = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set HanSuDung = 'Lâu dài' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-            bool bHSD = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
             #endregion
 
             #region Tao người vo danh
             strSQL = "Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + GlobalDefining.strMaXa + "','SD', '..Thùng rác','..','-1','1') ";
-            bool b2 = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
 
             #endregion
 
@@ -276,7 +276,7 @@ namespace LIS
                 }
             }
 
-            bool bb1 = pc.DoSQL(strSQL);
+            pc.DoSQL(strSQL);
             #endregion
 
             #region Tạo lại địa chỉ thửa
@@ -305,7 +305,7 @@ namespace LIS
                             strSQL += " Where SH_BD = " + dr["SoHieuToBanDo"].ToString() + "  and  Ma_Thua = " + dr["SoThuTuThua"].ToString();
                             strSQL += " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         }
-                        bool bb = pc.DoSQL(strSQL);
+                        pc.DoSQL(strSQL);
 
                         if (progressBar1.Value < 100) { progressBar1.Value += 1; }
                         else { progressBar1.Value = 0; }

@@ -188,7 +188,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult cr = MessageBox.Show("Khong ket noi duoc co so ViLis, vui long kiem tra lai", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Khong ket noi duoc co so ViLis, vui long kiem tra lai", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void cmdChuyenDuLieu_Click(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace LIS
             }
             else
             {
-                DialogResult ds = MessageBox.Show("Không có dữ liệu xã (phường, thị trấn) " +tenXa+ " trong ViLIS !", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Không có dữ liệu xã (phường, thị trấn) " +tenXa+ " trong ViLIS !", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             conn.Close();
             oData.oConnect.Close();  
@@ -347,7 +347,7 @@ namespace LIS
                             sSQL = sSQL + ",null ";
                         }
                         sSQL = sSQL + "  )";
-                        bool xue = oData.DoSQL(sSQL);
+                        oData.DoSQL(sSQL);
                         if (prbMaNha.Value < 100)
                         {
                             prbMaNha.Value = prbMaNha.Value + 1;
@@ -400,7 +400,7 @@ namespace LIS
                         }
                         sSQL = sSQL + " ) ";
                         string sank = sSQL;
-                        bool flag = oData.DoSQL(sSQL);
+                        oData.DoSQL(sSQL);
                         if (prbMaNha.Value < 100)
                         {
                             prbMaNha.Value = prbMaNha.Value + 1;

@@ -216,7 +216,7 @@ namespace LIS
                 #endregion
             }
             else {
-                DialogResult dig = MessageBox.Show("Vui lòng chọn file Access Bản đồ VietMap để lấy thông tin  !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng chọn file Access Bản đồ VietMap để lấy thông tin  !", LIS.Components.GlobalDefining.messCaption);
             }
             prbar.Visible = false;
         }
@@ -303,13 +303,13 @@ namespace LIS
             {
                 strSQL = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + LIS.Components.GlobalDefining.strMaXa + "', ";
                 strSQL += " 'Xâm canh', '10')";
-                bool k = oProcessData.DoSQL(strSQL);
+                oProcessData.DoSQL(strSQL);
             }
             if (!TrungDiaDanh("Xâm canh"))
             {
                 strSQL = "Insert into DiaDanh(Ma_Xa, TEN_DD, DD_ID) values('" + LIS.Components.GlobalDefining.strMaXa + "', ";
                 strSQL += " 'Xâm canh', '10')";
-                bool k = oProcessData.DoSQL(strSQL);
+                oProcessData.DoSQL(strSQL);
             }
             // Thêm chủ Thùng rác vào bảng ChuSD
             string Ho_CSD = "";
@@ -760,7 +760,7 @@ namespace LIS
                 strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
                 strSQL += " ( Select Distinct MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
                 strSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                bool s = oProcessData.DoSQL(strSQL);
+                oProcessData.DoSQL(strSQL);
             }
 
             oProcessData.CloseDB();
@@ -784,7 +784,7 @@ namespace LIS
 
             // The inventory code merges BHK and NHK into HNK. Ma_MDSD keeps the detailed code.
             strSQL = "Update ThuaDat set MDSDKiemKe = 'HNK' Where Ma_MDSD = 'BHK' or Ma_MDSD = 'NHK'";
-            bool s = oProcessData.DoSQL(strSQL);
+            oProcessData.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'ONT+LNK' or Ma_MDSD = 'ONT+LNC' or Ma_MDSD = 'ONT+LNQ'  ";
             oProcessData.DoSQL(strSQL);
@@ -793,18 +793,18 @@ namespace LIS
             oProcessData.DoSQL(strSQL);
 
             strSQL = "Update ThuaDat set TrangMucKe = null ";
-            bool dd = oProcessData.DoSQL(strSQL);
+            oProcessData.DoSQL(strSQL);
 
             // Parcels with a non-zero old area become LoaiDon 1, overriding the 0 written at
             // insert.
             strSQL = "Update ThuaDat set LoaiDon = 1 Where  DienTichCu is not null and DienTichCu <> 0 ";
-            bool k = oProcessData.DoSQL(strSQL);
+            oProcessData.DoSQL(strSQL);
 
             strSQL = "update Thuadat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'LNC+ONT' or Ma_MDSD = 'LNK+ONT' or Ma_MDSD = 'LNQ+ONT'";
-            bool d = oProcessData.DoSQL(strSQL);
+            oProcessData.DoSQL(strSQL);
 
             strSQL = "update Thuadat set Ma_MDSD = 'ONT+CLN' Where Ma_MDSD = 'CLN+ONT' ";
-            bool a = oProcessData.DoSQL(strSQL);
+            oProcessData.DoSQL(strSQL);
 
             strSQL = "update Thuadat set Ma_MDSD = 'ONT+BHK' Where Ma_MDSD = 'BHK+ONT' or Ma_MDSD = 'NHK+ONT'";
             oProcessData.DoSQL(strSQL);
@@ -926,7 +926,7 @@ namespace LIS
         {
             prbar.Visible = true;
             UpDateQuyChu();
-            DialogResult dil = MessageBox.Show("Đã quy chủ các chủ sử dụng cùng tên, cùng địa chỉ !", LIS.Components.GlobalDefining.messCaption);
+            MessageBox.Show("Đã quy chủ các chủ sử dụng cùng tên, cùng địa chỉ !", LIS.Components.GlobalDefining.messCaption);
         }
         #endregion
 

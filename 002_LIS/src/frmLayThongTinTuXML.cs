@@ -110,7 +110,7 @@ namespace LIS {
         {
             if (ooFileNames == null)
             {
-                DialogResult r = MessageBox.Show("Vui lòng mở các file *.xml của để lấy thông tin !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng mở các file *.xml của để lấy thông tin !", GlobalDefining.messCaption);
             }
             else
             {
@@ -151,16 +151,16 @@ namespace LIS {
                 }
                 if (j > 0)
                 {
-                    DialogResult r = MessageBox.Show("Đã lấy xong dữ liệu từ gCadas: " + kpFileName + " vào MELLAZA", GlobalDefining.messCaption);
+                    MessageBox.Show("Đã lấy xong dữ liệu từ gCadas: " + kpFileName + " vào MELLAZA", GlobalDefining.messCaption);
                 }
                 else
                 {
-                    DialogResult r = MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để lấy thông tin !", GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để lấy thông tin !", GlobalDefining.messCaption);
                 }
             }
             else
             {
-                DialogResult r = MessageBox.Show("Vui lòng mở các file *.gtp của gCadas để lấy thông tin !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng mở các file *.gtp của gCadas để lấy thông tin !", GlobalDefining.messCaption);
             }
         }
 

@@ -161,7 +161,7 @@ namespace LIS
             // This must run before NguonGocTat2 is cleared below, or there is nothing left to
             // combine.
             sSQL = "Update ThuaDat set NguonGoc = NguonGocTat2  & ', ' & NguonGoc Where NguonGocTat2 is not null  ";
-            bool bKQ0 = oXuLy.DoSQL(sSQL);
+            oXuLy.DoSQL(sSQL);
             // Clears NguonGocTat2 on every row so a later run does not add it to NguonGoc a second
             // time.
             sSQL = "Update ThuaDat set NguonGocTat2 = null  ";
@@ -438,7 +438,7 @@ namespace LIS
         {
             string strText = "";
             DateTime dt;
-            bool chuyen_ngay = DateTime.TryParse(stringValue, out dt);
+            DateTime.TryParse(stringValue, out dt);
             strText = dt.Day + "/" + dt.Month +"/" + dt.Year;
             return strText;
         }

@@ -111,7 +111,7 @@ namespace LIS
             string strSQLMaSo = "Update LoaiDat set LoaiMucDichSuDungID = 149 Where MDSuDung = 'TIN'";
             myPro.DoSQL(strSQLMaSo);
             strSQLMaSo = "Update LoaiDat set LoaiMucDichSuDungID = 148 Where MDSuDung = 'TON'";
-            bool rr = myPro.DoSQL(strSQLMaSo);
+            myPro.DoSQL(strSQLMaSo);
         }
 
         /// <summary>
@@ -429,11 +429,11 @@ namespace LIS
             {
                 if (!rdTT.Checked)
                 {
-                    DialogResult result = MessageBox.Show("Vui lòng mở file *.gtp tổng của gCadas để cập nhật thông tin !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng mở file *.gtp tổng của gCadas để cập nhật thông tin !", LIS.Components.GlobalDefining.messCaption);
                 }
                 else
                 {
-                    DialogResult result1 = MessageBox.Show("Vui lòng mở các file DC*.gtp của gCadas để cập nhật thông tin !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng mở các file DC*.gtp của gCadas để cập nhật thông tin !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
             else
@@ -463,11 +463,11 @@ namespace LIS
                 myPro.DoSQL(strSQL);
 
                 strSQL = "Update DangKy set GhiChu = null Where MSXa = '" + (Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
-                bool rq = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 // A Ma_MDSD of exactly four characters matches both this update and the next one.
                 strSQL = "Update ThuaDat set DienTichTho = null, NguonGocDatO = null Where len(Ma_MDSD) < 5 ";
-                bool rq1 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
 
                 strSQL = "Update ThuaDat set HanSuDungDatO = 'Lâu dài' Where len(Ma_MDSD) > 3 ";
@@ -475,7 +475,7 @@ namespace LIS
 
                 // cap nhat han su dung dat lau dai
                 strSQL = "Update ThuaDat set HanSuDung = 'Lâu dài' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-                bool rq2 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 // Adds one placeholder owner with Ma_CSD '-1' per run, so a second run adds
                 // another row unless ChuSD rejects it. Quotes in the commune code are doubled.
@@ -488,30 +488,30 @@ namespace LIS
                 // overwritten with CNQ-CTT, so residential parcels always end up CNQ-CTT whatever
                 // the file held.
                 strSQL = "update ThuaDat set NguonGocTat = 'CNQ-KTT' Where NguonGocTat is null ";
-                bool rq3 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 strSQL = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where  Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-                bool rq4 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 strSQL = "update ThuaDat set hanSuDung = 'Lâu dài' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-                bool rq5 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 // These collapse combined origin codes to a single code. They run after the
                 // ONT/ODT update, so they only change parcels of other uses.
                 strSQL = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT--'";
-                bool rq6 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 strSQL = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT-DG-CTT'";
-                bool rq7 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
 
                 strSQL = "update ThuaDat set NguonGocTat = 'DG-CTT' Where NguonGocTat = 'DG-CTT-CNQ-CTT'";
                 myPro.DoSQL(strSQL);
 
                 // Parcels without an application type default to 1.
                 strSQL = "update ThuaDat set LoaiDon = 1 Where  LoaiDon is null ";                
-                bool rq8 = myPro.DoSQL(strSQL);
+                myPro.DoSQL(strSQL);
                 pbLayThongTin.Visible = false;
-                DialogResult result2 = MessageBox.Show("Đã lấy xong dữ liệu từ gCadas vào Mellaza !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Đã lấy xong dữ liệu từ gCadas vào Mellaza !", LIS.Components.GlobalDefining.messCaption);
             }
         }
         /// <summary>
@@ -615,7 +615,7 @@ namespace LIS
             }
             else
             {
-                DialogResult result = MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để lấy thông tin !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để lấy thông tin !", LIS.Components.GlobalDefining.messCaption);
             }
 
         }
@@ -625,7 +625,7 @@ namespace LIS
             // Expects openFilePath to be non-null. btnThucHien_Click checks this before calling.
             if (openFilePath.Length == 0)
             {
-                DialogResult result1 = MessageBox.Show("Vui lòng mở các file *.gtp của gCadas để lấy thông tin !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng mở các file *.gtp của gCadas để lấy thông tin !", LIS.Components.GlobalDefining.messCaption);
                 return;
             }
 
@@ -662,7 +662,7 @@ namespace LIS
 
             if (StrDuLieu != "")
             {
-                DialogResult result = MessageBox.Show("Đã lấy xong dữ liệu từ gCadas: " + StrDuLieu + " vào MELLAZA", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Đã lấy xong dữ liệu từ gCadas: " + StrDuLieu + " vào MELLAZA", LIS.Components.GlobalDefining.messCaption);
             }
             else
             {

@@ -293,13 +293,13 @@ namespace LIS
 
             //MDSD3
             this.strQuery = "ALTER TABLE ThuaDat  add  DienTich3 float Null";
-            bool okDienTich3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             this.strQuery = "ALTER TABLE ThuaDat add MDSD3 Text(250) Null";
-            bool okMDSD3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             this.strQuery = "alter table ThuaDat add HanSuDung3 Text(250) null ";
-            bool okHanSuDung3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //`NguonGocTat`
             this.strQuery = "ALTER TABLE ThuaDat add NguonGocTat3 TEXT(250) null ";
@@ -307,7 +307,7 @@ namespace LIS
 
             //MDSDChiTiet
             this.strQuery = "ALTER TABLE ThuaDat add MDSDChiTiet3 Text(250) Null";
-            bool okMDSDChiTiet3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //MDSD4: new add
             //`DienTich4`
@@ -316,15 +316,15 @@ namespace LIS
 
             //`MDSD4`
             this.strQuery = "ALTER TABLE ThuaDat add MDSD4 Text(250) Null";
-            bool okMDSD4 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //`HanSuDung4`
             this.strQuery = "alter table ThuaDat add HanSuDung4 Text(250) null ";
-            bool okHanSuDung4 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //`NguonGocTat`
             this.strQuery = "ALTER TABLE ThuaDat add NguonGocTat4 TEXT(250) null ";
-            bool okNguonGocTat4 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //MDSDChiTiet
             this.strQuery = "ALTER TABLE ThuaDat add MDSDChiTiet4 Text(250) Null";
@@ -334,28 +334,28 @@ namespace LIS
 
             //DienTich5
             this.strQuery = "ALTER TABLE ThuaDat  add  DienTich5 float Null";
-            bool okDienTich5 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //MDSD5
             this.strQuery = "ALTER TABLE ThuaDat add MDSD5 Text(250) Null";
-            bool okMDSD5 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //Han SD
             this.strQuery = "alter table ThuaDat add HanSuDung5 Text(250) null ";
-            bool okHanSuDung5 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //NguonGocTat
             this.strQuery = "ALTER TABLE ThuaDat add NguonGocTat5 TEXT(250) null ";
-            bool okNguonGocTat5 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             this.strQuery = "ALTER TABLE ThuaDat add MDSDChiTiet5 Text(250) Null";
-            bool okMDSDChiTiet5 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
 
             //update lại các trường MDSD
             //MDSD1
             this.strQuery = "Update ThuaDat set MDSD1 = left(Ma_MDSD,3) ";
-            bool okUpdateMDSD1 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
 
             //MDSD2
@@ -364,20 +364,20 @@ namespace LIS
 
             //MDSD3
             this.strQuery = " Update ThuaDat set MDSD3 = null Where Len(Ma_MDSD) < 9 ";
-            bool okUpdateMDSD3Null = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             // For codes longer than 9, MDSD2 takes characters 5–7, the middle code. For
             // "ODT,CLN,LUK" (length 11) it is "CLN".
             this.strQuery = "Update ThuaDat set MDSD2 = MID(Ma_MDSD,5,3) Where Len(Ma_MDSD) > 9 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
-            bool okUpdateMDSD2Long = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             // For codes of 6 to 8, MDSD2 takes the last three characters. For "ODT,CLN"
             // (length 7) it is "CLN". A code of exactly length 9 matches neither this rule nor the
             // one above.
             this.strQuery = "Update ThuaDat set MDSD2 = right(Ma_MDSD,3) Where Len(Ma_MDSD) < 9 and Len(Ma_MDSD) >= 6 ";
             this.strQuery += " and (MDSD2 = '' or MDSD2 is null ) ";
-            bool okUpdateMDSD2Short = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             // For codes longer than 9, MDSD3 takes the last three characters. For
             // "ODT,CLN,LUK" it is "LUK".
@@ -391,7 +391,7 @@ namespace LIS
             //Update Dien tich
             //dien tich thọ
             this.strQuery = "Update ThuaDat set DienTich2 = Dien_Tich - DienTichTho Where DienTichTho > 0  and Len(Ma_MDSD) < 9 ";
-            bool okUpdateDienTich2 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             // Slot 2 takes the parcel's term and origin only where its own values are still empty.
             this.strQuery = "Update ThuaDat set HanSuDung2 = HanSuDung Where DienTichTho > 0  and Len(Ma_MDSD) < 9 ";
@@ -400,24 +400,24 @@ namespace LIS
 
             this.strQuery = "Update ThuaDat set NguonGocTat2 = NguonGocTat Where DienTichTho > 0  and Len(Ma_MDSD) < 9 ";
             this.strQuery += " and (NguonGocTat2 = '' or NguonGocTat2 is null ) ";
-            bool okUpdateNguonGocTat2 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
             //dien tich 2
             this.strQuery = "Update ThuaDat set DienTich3 = Dien_Tich - DienTichTho - DienTich2 Where DienTichTho > 0  and Len(Ma_MDSD) > 9  ";
             this.strQuery += " and (DienTich3 = 0 or DienTich3 is null ) ";
-            bool okUpdateDienTich3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
 
             // For three-purpose codes, slot 3 takes the parcel's origin and term when empty. These
             // two steps do not require residential area.
             this.strQuery = "Update ThuaDat set NguonGocTat3 = NguonGocTat Where Len(Ma_MDSD) > 9  ";
             this.strQuery += " and (NguonGocTat3 = '' or NguonGocTat3 is null ) ";
-            bool okUpdateNguonGocTat3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
 
 
             this.strQuery = "Update ThuaDat set HanSUDung3 = HanSuDung Where Len(Ma_MDSD) > 9  ";
             this.strQuery += " and (HanSUDung3 = '' or HanSUDung3 is null ) ";
-            bool okUpdateHanSuDung3 = this.processData.DoSQL(this.strQuery);
+            this.processData.DoSQL(this.strQuery);
         }
 
         /// <summary>

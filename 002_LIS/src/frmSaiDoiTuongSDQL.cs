@@ -78,7 +78,7 @@ namespace LIS
                     this.oData.DoSQL(this.strSQL1);
                 }
             }
-            DialogResult result = MessageBox.Show("Đã cập nhật xong những thửa sai đối tượng sử dụng, quản lý đất !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Đã cập nhật xong những thửa sai đối tượng sử dụng, quản lý đất !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.loaddata();
         }
 

@@ -24,7 +24,7 @@ namespace LIS
             funtion = new A.xString.Functions();
             if ((LIS.Components.GlobalDefining.strMaXa == String.Empty) || (LIS.Components.GlobalDefining.strMaXa == ""))
             {
-                DialogResult dlr1 = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn) làm việc !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng chọn xã (phường, thị trấn) làm việc !", LIS.Components.GlobalDefining.messCaption);
                 return;
             }
 
@@ -153,7 +153,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult dlr1 = MessageBox.Show("Chưa sắp xếp được, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Chưa sắp xếp được, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
             }
         }
 
@@ -162,7 +162,7 @@ namespace LIS
             strSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
             strSQL += " ( Select MA_CSD From  THUADAT Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
             strSQL += "   Group by MA_CSD) and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-            bool del = pro.DoSQL(strSQL);
+            pro.DoSQL(strSQL);
             DialogResult dlr1 = MessageBox.Show("Đã xóa tất cả những chủ sử dụng không có đất !", LIS.Components.GlobalDefining.messCaption);
         }
 
@@ -228,7 +228,7 @@ namespace LIS
             }
             prbar.Value = 0;
             pro.CloseDB();
-            DialogResult dlr1 = MessageBox.Show("Đã cập nhật lại số vào sổ giấy chứng nhận !");
+            MessageBox.Show("Đã cập nhật lại số vào sổ giấy chứng nhận !");
             prbar.Visible = false;
         }
 
@@ -324,7 +324,7 @@ namespace LIS
                 strWhereClause += "  Where SH_BD = " + oReader["SH_BD"].ToString();
                 strWhereClause += " and Ma_Thua = " + oReader["Ma_Thua"].ToString();
                 strWhereClause += " and Ma_Xa = '" + ChuoiSQL(oReader["Ma_Xa"].ToString()) + "'";
-                bool update = pro.DoSQL(strWhereClause);
+                pro.DoSQL(strWhereClause);
                 i++;
                 if (i > 1000)
                 {
@@ -358,7 +358,7 @@ namespace LIS
                 }
 
                 strWhereClause += "  Where maBienDong = '" + ChuoiSQL(oReader["maBienDong"].ToString()) + "'";
-                bool update = pro.DoSQL(strWhereClause);
+                pro.DoSQL(strWhereClause);
                 i++;
                 if (i > 1000)
                 {
@@ -383,7 +383,7 @@ namespace LIS
                 {
                     if (oDataTable.Rows[0]["maxNguoi"].ToString() != "")
                     {
-                        bool b = Int32.TryParse(oDataTable.Rows[0]["maxNguoi"].ToString(), out giatri);
+                        Int32.TryParse(oDataTable.Rows[0]["maxNguoi"].ToString(), out giatri);
                     }
                 }
                 oDataTable.Dispose();
@@ -449,7 +449,7 @@ namespace LIS
                             strSQL = strSQL + " Values('-1', '" + LIS.Components.GlobalDefining.strMaXa + "'";
                             strSQL = strSQL + ", " + bando[h] + "," + k + ", 0 )";
                             textBox1.Text = strSQL;
-                            bool inset = pro.DoSQL(strSQL);
+                            pro.DoSQL(strSQL);
 
                         }
 
@@ -501,7 +501,7 @@ namespace LIS
             string strSoCSD2;
             DateTime d = DateTime.Now;
             long refSoCSD = 0;
-            bool b = long.TryParse(strSoCSD, out refSoCSD);
+            long.TryParse(strSoCSD, out refSoCSD);
             strSoCSD2 = refSoCSD.ToString();
             if (refSoCSD < 10)
             {
@@ -919,14 +919,14 @@ namespace LIS
             }
             prbar.Value = 0;
             pro.CloseDB();
-            DialogResult dlr1 = MessageBox.Show("Đã cập nhật thong tin !");
+            MessageBox.Show("Đã cập nhật thong tin !");
             prbar.Visible = false;
         }
         private string ChuyenDinhDangNgay(string strNgay)
         {
             string kq = "";
             DateTime ngay;
-            bool b = DateTime.TryParse(strNgay, out ngay);
+            DateTime.TryParse(strNgay, out ngay);
             kq = ngay.Day + "/" + ngay.Month + "/" + ngay.Year;
             return kq;
         }
@@ -1515,7 +1515,7 @@ namespace LIS
             }
             prbar.Value = 0;
             pro.CloseDB();
-            DialogResult dlr1 = MessageBox.Show("Đã cập nhật thong tin !");
+            MessageBox.Show("Đã cập nhật thong tin !");
             prbar.Visible = false;
         }
         private bool KhuDenCuKHK(string maLD)
@@ -1714,7 +1714,7 @@ namespace LIS
                 }
             }
             prbar.Value = 0;
-            DialogResult dlr1 = MessageBox.Show("OK");
+            MessageBox.Show("OK");
         }
     }
 }

@@ -356,7 +356,7 @@ namespace LIS
             // A result that is not a number or is zero becomes a single space. Leading zeros are
             // kept because the text is returned, not the parsed value.
             int intCheck = 0;
-            bool or = int.TryParse(thuThua, out intCheck);
+            int.TryParse(thuThua, out intCheck);
             if (intCheck == 0) thuThua = " ";
             return thuThua;
         }
@@ -371,7 +371,7 @@ namespace LIS
                 sTen = str_ThuaDat.Substring(str_ThuaDat.Length - 6);
             }
             long intCheck = 0;
-            bool or = long.TryParse(sTen, out intCheck);
+            long.TryParse(sTen, out intCheck);
             if (intCheck == 0) sTen = " ";
             return sTen;
         }

@@ -76,7 +76,7 @@ namespace LIS
             colMaXa.HeaderText = "MS";
             colMaXa.Width = 30;
             colMaXa.DataPropertyName = "MSSoDiaChinh";
-            int iMaxa = dgGiayTo.Columns.Add(colMaXa);
+            dgGiayTo.Columns.Add(colMaXa);
             dgGiayTo.Columns[0].Visible = false;
             DataGridViewTextBoxColumn colSoTo = new DataGridViewTextBoxColumn();
             colSoTo.HeaderText = "Tờ";
@@ -92,7 +92,7 @@ namespace LIS
             colDienTich.HeaderText = "Diện tích";
             colDienTich.Width = 68;
             colDienTich.DataPropertyName = "DienTich";
-            int iDientich = dgGiayTo.Columns.Add(colDienTich);
+            dgGiayTo.Columns.Add(colDienTich);
             // Index 3 is DienTich only while the columns keep this order.
             dgGiayTo.Columns[3].DefaultCellStyle.Alignment =
                        DataGridViewContentAlignment.MiddleRight;
@@ -100,34 +100,34 @@ namespace LIS
             colMDSuDung.HeaderText = "MDSD";
             colMDSuDung.Width = 90;
             colMDSuDung.DataPropertyName = "MDSuDung";
-            int iMDSD = dgGiayTo.Columns.Add(colMDSuDung);
+            dgGiayTo.Columns.Add(colMDSuDung);
             dgGiayTo.Columns[4].DefaultCellStyle.Alignment =
                                   DataGridViewContentAlignment.MiddleCenter;
             DataGridViewTextBoxColumn colDiaChi = new DataGridViewTextBoxColumn();
             colDiaChi.HeaderText = "ĐC đất";
             colDiaChi.Width = 80;
             colDiaChi.DataPropertyName = "DiaChiThuaDat";
-            int idiachi = dgGiayTo.Columns.Add(colDiaChi);
+            dgGiayTo.Columns.Add(colDiaChi);
             DataGridViewTextBoxColumn colHoten = new DataGridViewTextBoxColumn();
             colHoten.HeaderText = "Họ và tên";
             colHoten.Width = 99;
             colHoten.DataPropertyName = "HoTen";
-            int itheilamviec = dgGiayTo.Columns.Add(colHoten);
+            dgGiayTo.Columns.Add(colHoten);
             DataGridViewTextBoxColumn colHoten2 = new DataGridViewTextBoxColumn();
             colHoten2.HeaderText = "Họ và tên VC";
             colHoten2.Width = 99;
             colHoten2.DataPropertyName = "HoTen2";
-            int itheilamviec2 = dgGiayTo.Columns.Add(colHoten2);
+            dgGiayTo.Columns.Add(colHoten2);
             DataGridViewTextBoxColumn colFileName = new DataGridViewTextBoxColumn();
             colFileName.HeaderText = "File sổ điện tử";
             colFileName.Width = 115;
             colFileName.DataPropertyName = "FileName";
-            int ischecked4 = dgGiayTo.Columns.Add(colFileName);
+            dgGiayTo.Columns.Add(colFileName);
             DataGridViewCheckBoxColumn ckDuDieuKien = new DataGridViewCheckBoxColumn();
             ckDuDieuKien.HeaderText = "Đủ ĐK";
             ckDuDieuKien.Width = 70;
             ckDuDieuKien.DataPropertyName = "DuDieuKienCapGiay";
-            int ichecked5 = dgGiayTo.Columns.Add(ckDuDieuKien);
+            dgGiayTo.Columns.Add(ckDuDieuKien);
             DataGridViewButtonColumn btnEdit = new DataGridViewButtonColumn();
             btnEdit.HeaderText = "";
             btnEdit.Width = 29;
@@ -136,7 +136,7 @@ namespace LIS
             btnEdit.DataPropertyName = "";
             btnEdit.CellTemplate.Style.BackColor = Color.Blue;
             btnEdit.UseColumnTextForButtonValue = true;
-            int ibtnSD = dgGiayTo.Columns.Add(btnEdit);
+            dgGiayTo.Columns.Add(btnEdit);
 
             #endregion
         }
@@ -164,7 +164,7 @@ namespace LIS
                 }
                 else
                 {
-                    DialogResult message = MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
         }
@@ -220,7 +220,7 @@ namespace LIS
                 sql = "Update ThuaDat set NgayVaoSoDiaChinh = '" + SqlText(txtNgayVaoSo.Text.Trim()) + "' where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
                 bool ketQua = dt.DoSQL(sql);
                 // This message is shown whatever ketQua holds.
-                DialogResult message = MessageBox.Show("Đã lưu ngày vào sổ địa chính cho tất cả các thửa đất là " + txtNgayVaoSo.Text.Trim() + " !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Đã lưu ngày vào sổ địa chính cho tất cả các thửa đất là " + txtNgayVaoSo.Text.Trim() + " !", LIS.Components.GlobalDefining.messCaption);
             }
             else
             {
@@ -229,8 +229,8 @@ namespace LIS
                 if (result == DialogResult.Yes)
                 {
                     sql = "Update ThuaDat set NgayVaoSoDiaChinh = null where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
-                    bool ketQua = dt.DoSQL(sql);
-                    DialogResult message = MessageBox.Show("Đã xóa ngày vào sổ địa chính cho tất ca các thửa đất !", LIS.Components.GlobalDefining.messCaption);
+                    dt.DoSQL(sql);
+                    MessageBox.Show("Đã xóa ngày vào sổ địa chính cho tất ca các thửa đất !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
         }
@@ -241,7 +241,7 @@ namespace LIS
             // At least one field is required, because an empty query would list the whole commune.
             if (txtTenChuSuDung.Text.Trim() == string.Empty && txtSoToBanDo.Text.Trim() == string.Empty && txtSoThuaDat.Text.Trim() == string.Empty && txtSoCapGCN.Text.Trim() == string.Empty  && txtSoVaoSo.Text.Trim() == string.Empty)
             {
-                DialogResult message = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", LIS.Components.GlobalDefining.messCaption);
 
             }
             else

@@ -84,12 +84,12 @@ namespace LIS
             colSoToBanDo.HeaderText = "Tờ";
             colSoToBanDo.Width = 38;
             colSoToBanDo.DataPropertyName = "SoToBanDo";
-            int n1 = dgvDanhSachThua.Columns.Add(colSoToBanDo);
+            dgvDanhSachThua.Columns.Add(colSoToBanDo);
             DataGridViewTextBoxColumn colSoThua = new DataGridViewTextBoxColumn();
             colSoThua.HeaderText = "Thửa";
             colSoThua.Width = 38;
             colSoThua.DataPropertyName = "SoThua";
-            int n2 = dgvDanhSachThua.Columns.Add(colSoThua);
+            dgvDanhSachThua.Columns.Add(colSoThua);
             DataGridViewTextBoxColumn colDienTich = new DataGridViewTextBoxColumn();
             colDienTich.HeaderText = "Diện tích";
             colDienTich.Width = 68;
@@ -100,33 +100,33 @@ namespace LIS
             colMDSD.HeaderText = "MDSD";
             colMDSD.Width = 90;
             colMDSD.DataPropertyName = "MDSuDung";
-            int n3 = dgvDanhSachThua.Columns.Add(colMDSD);
+            dgvDanhSachThua.Columns.Add(colMDSD);
             dgvDanhSachThua.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             DataGridViewTextBoxColumn colDC = new DataGridViewTextBoxColumn();
             colDC.HeaderText = "ĐC đất";
             colDC.Width = 80;
             colDC.DataPropertyName = "DiaChiThuaDat";
-            int n4 = dgvDanhSachThua.Columns.Add(colDC);
+            dgvDanhSachThua.Columns.Add(colDC);
             DataGridViewTextBoxColumn colNguoiSD = new DataGridViewTextBoxColumn();
             colNguoiSD.HeaderText = "Họ và tên";
             colNguoiSD.Width = 99;
             colNguoiSD.DataPropertyName = "HoTen";
-            int n5 = dgvDanhSachThua.Columns.Add(colNguoiSD);
+            dgvDanhSachThua.Columns.Add(colNguoiSD);
             DataGridViewTextBoxColumn colVC = new DataGridViewTextBoxColumn();
             colVC.HeaderText = "Họ và tên VC";
             colVC.Width = 99;
             colVC.DataPropertyName = "HoTen2";
-            int n6 = dgvDanhSachThua.Columns.Add(colVC);
+            dgvDanhSachThua.Columns.Add(colVC);
             DataGridViewTextBoxColumn colFileName = new DataGridViewTextBoxColumn();
             colFileName.HeaderText = "File sổ điện tử";
             colFileName.Width = 115;
             colFileName.DataPropertyName = "FileName";
-            int n7 = dgvDanhSachThua.Columns.Add(colFileName);
+            dgvDanhSachThua.Columns.Add(colFileName);
             DataGridViewCheckBoxColumn colDiageoi = new DataGridViewCheckBoxColumn();
             colDiageoi.HeaderText = "Đủ ĐK";
             colDiageoi.Width = 70;
             colDiageoi.DataPropertyName = "DuDieuKienCapGiay";
-            int n10 = dgvDanhSachThua.Columns.Add(colDiageoi);
+            dgvDanhSachThua.Columns.Add(colDiageoi);
             // The button column is the last one added, at index 10. Every button shows the fixed
             // text "M" and has no bound field.
             DataGridViewButtonColumn colEdit = new DataGridViewButtonColumn();
@@ -163,7 +163,7 @@ namespace LIS
                 }
                 else
                 {
-                    DialogResult result = MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !", GlobalDefining.messCaption);
+                    MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -271,18 +271,18 @@ namespace LIS
 
             if (t22_value == 0)
             {
-                DialogResult result = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !", GlobalDefining.messCaption);
                 return;
             }
             if (t21_value == 0)
             {
-                DialogResult result = MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !", GlobalDefining.messCaption);
                 return;
             }
 
             if (t21_value > t23_value && txtDenThua.Text.Trim() != "")
             {
-                DialogResult result = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
                 return;
             }
             try
@@ -330,7 +330,7 @@ namespace LIS
             // prompt is shown and the grid is left unchanged.
             if (txtTimTen.Text.Trim() == string.Empty && txtTimToBD.Text.Trim() == string.Empty && txtTimThuaSo.Text.Trim() == string.Empty && txtTimSoPhatHanh.Text.Trim() == string.Empty && txtTimSoVaoSo.Text.Trim() == string.Empty)
             {
-                DialogResult result = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
             }
             else
             {

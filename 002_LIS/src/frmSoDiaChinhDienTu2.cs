@@ -465,19 +465,19 @@ namespace LIS
             int mSoTo = 0, mTuThua = 0, mDenThua = 0;
             // When the text does not parse, TryParse leaves the value at 0. A blank or non-numeric
             // map sheet number is therefore caught by the check that follows.
-            bool bSoTo = int.TryParse(txtSoTo.Text, out mSoTo);
-            bool bSoThua = int.TryParse(txtTuThua.Text, out mTuThua);
-            bool bDenThua = int.TryParse(txtDenThua.Text, out mDenThua);
+            int.TryParse(txtSoTo.Text, out mSoTo);
+            int.TryParse(txtTuThua.Text, out mTuThua);
+            int.TryParse(txtDenThua.Text, out mDenThua);
             if (mSoTo == 0)
             {
-                DialogResult rs = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !" , GlobalDefining.messCaption) ;
+                MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !" , GlobalDefining.messCaption) ;
                 return;
             }
             // The range is only checked when "to parcel" has text. A blank "to" field is handled
             // below as a single parcel.
             if (mTuThua > mDenThua && txtDenThua.Text.Trim() != "")
             {
-                DialogResult rs = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", GlobalDefining.messCaption);
                 return;
             }
           
@@ -530,7 +530,7 @@ namespace LIS
             // exception from them leaves it showing.
             prbThucHien.Value = 0;
             prbThucHien.Visible = false;
-            DialogResult rs1 = MessageBox.Show("Đã tạo xong thông tin sổ địa chính điện tử !", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo xong thông tin sổ địa chính điện tử !", GlobalDefining.messCaption);
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace LIS
 
             }
 
-            bool rs = oProcessDB.DoSQL(GlobalDefining.strCreateTableMDSD);
+            oProcessDB.DoSQL(GlobalDefining.strCreateTableMDSD);
 
         }
         private void drop_tblMDSD()
@@ -610,7 +610,7 @@ namespace LIS
                 }
 
             long output = 0;
-            bool ok = long.TryParse(number, out output);
+            long.TryParse(number, out output);
             // Text that is not numeric, or is zero, becomes a single space. Any other value is
             // returned as the original text, so leading zeros are kept: "0012" stays "0012".
             if (output == 0)
@@ -630,7 +630,7 @@ namespace LIS
                 number = pSoVaoSoCapGCN.Substring(pSoVaoSoCapGCN.Length - 6);
             }
             long output = 0;
-            bool ok = long.TryParse(number, out output);
+            long.TryParse(number, out output);
             if (output == 0)
                 number = " ";
             return number;

@@ -178,19 +178,19 @@ namespace LIS
                             strDo = "Update SoMucKe set DienTich = " + dectdientich.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                             strDo = strDo + " and MSSoMucKe = " + iMSSoMucKe;
-                            bool a = oData.DoSQL(strDo);
+                            oData.DoSQL(strDo);
                         }
                         else
                         {
                             strDo = "Delete from SoMucke ";
                             strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                             strDo = strDo + " and MSSoMucKe  <>  " + iMSSoMucKeNext;
-                            bool a1 = oData.DoSQL(strDo);
+                            oData.DoSQL(strDo);
                             //update lai mssomucke dau
                             strDo = "Update SoMucKe set MDSuDung = '" + SqlEscape(iMDSD) + "'";
                             strDo = strDo + " Where SH_BD = " + iSHBD + " and Ma_Thua = " + iTHua;
                             strDo = strDo + " and MSSoMucKe = " + iMSSoMucKeNext;
-                            bool a = oData.DoSQL(strDo);
+                            oData.DoSQL(strDo);
                         }
                     }
                 }
@@ -257,7 +257,7 @@ namespace LIS
             TaoSoMucKe(true, prbMKe);
             prbMKe.Value = 0;
             prbMKe.Visible = false;
-            DialogResult dr = MessageBox.Show("Đã tạo xong thông tin sổ mục kê!", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo xong thông tin sổ mục kê!", GlobalDefining.messCaption);
         }
 
         public void TaoSoMucKe(bool bSo, ProgressBar prbar)
@@ -367,7 +367,7 @@ namespace LIS
             {
                 // The file appears only after the book has been exported, so the user is asked to
                 // build it first.
-                DialogResult dr = MessageBox.Show("Vui long Tao thong tin So muc ke Excel !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui long Tao thong tin So muc ke Excel !", GlobalDefining.messCaption);
             }
         }
 

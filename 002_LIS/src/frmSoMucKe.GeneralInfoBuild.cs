@@ -108,7 +108,7 @@ namespace LIS
                     sSql2 += " values(" + oRow["QuyenSoMucKe"].ToString() + ",";
                     sSql2 += oRow["SH_BD"].ToString() + "," + oRow["TrangMucKe"].ToString();
                     sSql2 += ", " + oRow["Ma_DTSD"].ToString() + ")";
-                    bool bSql2 = oProcess.DoSQL(sSql2);
+                    oProcess.DoSQL(sSql2);
                     u++;
                     if (u > 100)
                     {
@@ -198,16 +198,16 @@ namespace LIS
                 // take their old number.
                 sSql = "Update ThuaDat set ThuaSo = ThuaCu Where(ThuaSo is null or ThuaSo = '') and ThuaCu<> '' and ThuaCu is not null";
                 sSql += " and Val(Ma_Thua) >= 9000 ";
-                bool bSql2 = oProcess.DoSQL(sSql);
+                oProcess.DoSQL(sSql);
             }
             // Lam dep lai HoTenVc
             SuaHoTenVc();
             SuaTenTl(prbar);
             sSql = "Update ThuaDat  set MA_MDSD = trim(MA_MDSD) ";
-            bool bSql1 = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             //  Cac GCN Giay Trang cap sau 1/7 không có so Quy Hoach
             sSql = " Update CHUSD Set QuyenSoDiaChinh = null ";
-            bool bSqlQ = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             // Lam  dep HoTenVoChong, [HO_TEN(V/C)] bi lon xon
             sSql = " Update CHUSD set HoTenVoChong=[HO_TEN(V/C)] where HoTenVoChong is null";
             oProcess.DoSQL(sSql);
@@ -220,43 +220,43 @@ namespace LIS
             // Vao dien tich tho cho thua dat nong nghiep
             // Lam sach the dien tich tho cho MDSD  = ONT, ODT
             sSql = "Update THUADAT Set DienTichTho = null  Where  Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-            bool bth0 = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             sSql = "Update THUADAT Set DienTichTho = null  Where  len(Ma_MDSD) < 5  ";
-            bool bth1 = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             sSql = "Update THUADAT Set DienTichTho = 0  Where  DienTichTho is null ";
-            bool bth2 = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             sSql = "Update THUADAT Set DienTich2 = 0  Where  DienTich2 is null ";
-            bool bth3 = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             sSql = "Update CHUSD set TrungLap = 0, TrungLap2 = 0 ";
-            bool bt = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             sSql = "Update CHUSD set HoTenVoChong = [HO_TEN(V/C)] Where  HoTenVoChong is null or HoTenVoChong = '' ";
-            bool btg = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             // Them mot doi tuong tron rac cho xa cho tat ca cac tinh
             sSql = "Insert into CHUSD(Ma_Xa,HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + GlobalDefining.strMaXa + "','..Thùng rác','..','-1','1')";
-            bool bSql = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             // SoMucKe is dropped before SELECT INTO, because SELECT INTO cannot write into a table
             // that already exists.
             sSql = "Drop table SoMucKe ";
-            bool b = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             //tao ra table cac thua tach thua
             sSql2 = taocautructachthuacu();
-            bool bSql3 = oProcess.DoSQL(sSql2);
+            oProcess.DoSQL(sSql2);
             sSql2 = "Update  ThuaDat set  ThoiDiemHinhThanhTaiSan = null ";
-            bool ba = oProcess.DoSQL(sSql2);
+            oProcess.DoSQL(sSql2);
             // Xong tao thua tach thua thi them ma so muc ke tu tang
             sSql2 = "ALTER TABLE SoMucKe add  MSSoMucKe  AutoIncrement ";
-            bool baa = oProcess.DoSQL(sSql2);
+            oProcess.DoSQL(sSql2);
             // Sau thi them dien tich ao
             sSql2 = "ALTER TABLE SoMucKe add  DienTich double null ";
-            bool bfa = oProcess.DoSQL(sSql2);
+            oProcess.DoSQL(sSql2);
             sSql2 = "Update  SoMucKe set  DienTich = Dien_Tich ";
-            bool bga = oProcess.DoSQL(sSql2);
+            oProcess.DoSQL(sSql2);
             TachTenDonVi();
             UpdateCaNhan();
             // Split rows with zero area are removed. Rows with TachThua 0 are kept, so every
             // parcel keeps at least its whole row.
             sSql = "Delete from SoMucKe Where Dien_tich = 0 and TachThua = 1 ";
-            bool bts = oProcess.DoSQL(sSql);
+            oProcess.DoSQL(sSql);
             // Dong ket noi
             oProcess.oConnect.Close();
             // Tao thu muc de chua chay tach thua de phuc vu dua  sang attribute

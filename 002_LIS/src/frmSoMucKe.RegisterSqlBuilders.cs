@@ -237,7 +237,7 @@ namespace LIS
             // The placeholder owner must be inserted before parcels are pointed at '-1', so the
             // joins later find a matching CHUSD row. The result of the insert is not checked.
             strSql = "Insert into CHUSD(Ma_Xa,HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('" + chuanHoaChuoiSql(GlobalDefining.strMaXa) + "','..Thùng rác','..','-1','1') ";//Chu no moi phat sinh, chua xac dinh
-            bool k = oProcessDB.DoSQL(strSql);
+            oProcessDB.DoSQL(strSql);
             // Any owner row counts here, including the placeholder inserted just above.
             strSql = "SELECT SH_BD , ma_Thua  from ThuaDat b where Ma_CSD not in (Select distinct Ma_CSD from ChuSD )";//Chu no moi phat sinh, chua xac dinh
             oProcessDB.ConnectDB(strSql);

@@ -205,12 +205,12 @@ namespace LIS
             strSQLUpdate = "Update SoMucKe Set Dien_Tich = 0 Where Dien_Tich is null ";
             DB.DoSQL(strSQLUpdate);
             strSQLUpdate = "Update ThuaDat  set MA_MDSD = trim(MA_MDSD) ";
-            bool kq1 = DB.DoSQL(strSQLUpdate);
+            DB.DoSQL(strSQLUpdate);
             //Cập nhật các trường TrangMucKe, QuyenSoMucKe về null trước khi delete
             strSQL = " Update SoMucKe set TrangMucKe = null, QuyenSoMucKe = null ";
             strSQL = strSQL + "  Where ";
             strSQL = strSQL + "  Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "' ";
-            bool kq = DB.DoSQL(strSQL);
+            DB.DoSQL(strSQL);
             //Ve sơ đồ trang sổ mục kê
             if (chkCongTrang.Checked == false) //Nếu cấp quyển thì 
             {
@@ -379,8 +379,8 @@ namespace LIS
                     iCongThua = 0;
                     Int32 iStb = 0;
                     Int32 iSstd = 0;
-                    bool bOK = Int32.TryParse(strSTD, out iStb);
-                    bool bOK1 = Int32.TryParse(r[1].ToString(), out iSstd);
+                    Int32.TryParse(strSTD, out iStb);
+                    Int32.TryParse(r[1].ToString(), out iSstd);
                     // A jump of exactly 2 in parcel numbers means one number was skipped: after
                     // parcel 5 comes 7, so a placeholder for "6" is added.
                     if (iSstd - iStb == 2)
@@ -443,7 +443,7 @@ namespace LIS
                         strSQL = strSQL + " SoMucKe ";
                         strSQL = strSQL + "(Ma_DTSD, DN, HO_CSD, LoaiDon, LoaiDoiTuong, SH_BD, Ma_Thua, ThuaSo, Dien_Tich , MDSuDung, TrangMucKe, QuyenSoMucKe, tachthua, Ma_Xa)";
                         strSQL = strSQL + " Values('10', true, 'thöa bá', 0, '  ', " + r[0].ToString() + ", " + iPhienban.ToString() + " , '" + strPhienBan + "',  0, '  ', " + iSoTrangToBanDo + "," + iQuyenSoMucKe.ToString() + ", 0, '" + GlobalDefining.strMaXa.Replace("'", "''") + "')";
-                        bool kq1 = DB.DoSQL(strSQL);
+                        DB.DoSQL(strSQL);
                         iThuaBanDo = iThuaBanDo + 1;
                     }
                     // The placeholder may have filled the page. The parcel then moves to the next
@@ -467,7 +467,7 @@ namespace LIS
                         strSQL = " Update SoMucKe set TrangMucKe = " + iSoTrangToBanDo + ", QuyenSoMucKe = " + iQuyenSoMucKe + "  ";
                         strSQL = strSQL + "  Where  MSSoMucKe = " + r["MSSoMucKe"].ToString();
                         strSQL = strSQL + "  and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "' ";
-                        bool kq = DB.DoSQL(strSQL);
+                        DB.DoSQL(strSQL);
                         i = i + 1;
                         iPlusThua = iPlusThua + 1;
                     }
@@ -650,7 +650,7 @@ namespace LIS
             Int32 iSthua = 0;
             strLoaiDoiTuong = strLoaiDoiTuong.Trim();
             strTachThua = strTachThua.Trim();
-            bool bOK0 = Int32.TryParse(strSoThua, out iSthua);
+            Int32.TryParse(strSoThua, out iSthua);
             if ((strLoaiDoiTuong == "DGT")||(strLoaiDoiTuong == "DTL")||(strLoaiDoiTuong == "SON")||(strLoaiDoiTuong == "DGT")||(strLoaiDoiTuong == "DNL") && (iSthua > 3000))
             {
                 if (strTachThua != "GDC") bOK = true;

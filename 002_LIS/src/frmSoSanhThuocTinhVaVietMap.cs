@@ -195,7 +195,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strSQL, conn);
             OleDbDataAdapter adt = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int iRow = adt.Fill(ds);
+            adt.Fill(ds);
             lvwToBanDo2.Items.Clear();
             ListCommon lCommon = new ListCommon();
             lCommon.InitialListToBD(lvwToBanDo2, ds.Tables[0]);
@@ -224,7 +224,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strSQL, conn);
             OleDbDataAdapter adt = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int c = adt.Fill(ds);
+            adt.Fill(ds);
             if ((ds.Tables.Count > 0))
             {
                 dtbDatabase = ds.Tables[0];
@@ -233,7 +233,7 @@ namespace LIS
                     Double dbDT = 0;
                     // Sum over no rows gives DBNull, whose ToString is empty. TryParse then fails
                     // and the total shows 0.
-                    Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
+                    double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                     lbThongTinTongHop2.Text = "Tổng diện tích là: " + Math.Round(dbDT, 2) + " m2 ";
                     // m2 to hectares: 25340.5 m2 / 10000 = 2.53405, which rounds to 2.53 ha.
                     dbDT = dbDT / 10000;
@@ -247,7 +247,7 @@ namespace LIS
             cmd = new OleDbCommand(strSQL, conn);
             adt = new OleDbDataAdapter(cmd);
             ds = new DataSet();
-            int iRow = adt.Fill(ds);
+            adt.Fill(ds);
             // If the query returned no table, the count stays "0" instead of throwing.
             try
             {
@@ -276,7 +276,7 @@ namespace LIS
                 if ((dtbDatabase.Rows.Count > 0))
                 {
                     Double dbDT = 0;
-                    Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
+                    double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                     lbThongTinTongHop.Text = "Tổng diện tích là: " + Math.Round(dbDT, 2) + " m2 ";
                     dbDT = dbDT / 10000;
                     dbDT = Math.Round(dbDT, 2);
@@ -348,7 +348,7 @@ namespace LIS
                         // Rounded to 2 decimals like the spatial box, because SoSanhThongTin
                         // compares the two texts.
                         Double dbDT = 0;
-                        Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
+                        double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                         txtTongDienTichTo.Text = Math.Round(dbDT, 2).ToString();
                     }
                 }
@@ -759,7 +759,7 @@ namespace LIS
             OleDbCommand cmd = new OleDbCommand(strSQL, conn);
             OleDbDataAdapter adt = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            int iRow = adt.Fill(ds);
+            adt.Fill(ds);
             if ((ds.Tables.Count > 0))
             {
                 DataTable dtb = ds.Tables[0];
@@ -1158,7 +1158,7 @@ namespace LIS
                 OleDbCommand cmd = new OleDbCommand(strSQL, conn);
                 OleDbDataAdapter adt = new OleDbDataAdapter(cmd);
                 DataSet ds = new DataSet();
-                int iRow = adt.Fill(ds);
+                adt.Fill(ds);
                 // Unlike the attribute side, this count is not DISTINCT, so duplicate TCT rows are
                 // counted more than once.
                 intSoThua2 = ds.Tables[0].Rows.Count;
@@ -1176,7 +1176,7 @@ namespace LIS
                     if ((dtbDatabase.Rows.Count > 0))
                     {
                         Double dbDT = 0;
-                        Boolean b2 = double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
+                        double.TryParse(dtbDatabase.Rows[0]["a"].ToString(), out dbDT);
                         txtTongDienTichTo2.Text = Math.Round(dbDT, 2).ToString();
                     }
                 }

@@ -152,7 +152,7 @@ namespace LIS
 
             SQLiteDataAdapter num1 = new SQLiteDataAdapter(cmd);
             DataSet dtt = new DataSet();
-            int num = num1.Fill(dtt);
+            num1.Fill(dtt);
             lvwToBanDo2.Items.Clear();
 
             ListViewHelper _lv = new ListViewHelper();
@@ -691,7 +691,7 @@ namespace LIS
 
             SQLiteDataAdapter num1 = new SQLiteDataAdapter(cmd);
             DataSet dtt = new DataSet();
-            int num = num1.Fill(dtt);
+            num1.Fill(dtt);
             if (dtt.Tables.Count > 0)
             {
                 DataTable dt = dtt.Tables[0];
@@ -929,7 +929,7 @@ namespace LIS
             else
             {
                 export_excel();
-                DialogResult dlr = MessageBox.Show("Đã tạo thông tin so sánh khác nhau giữa thuộc tính và không gian địa chính !", GlobalDefining.messCaption);
+                MessageBox.Show("Đã tạo thông tin so sánh khác nhau giữa thuộc tính và không gian địa chính !", GlobalDefining.messCaption);
             }
         }
 
@@ -944,7 +944,7 @@ namespace LIS
             }
             else
             {
-                DialogResult dlr = MessageBox.Show("Vui lòng tạo thông tin so sánh khác nhau giữa thuộc tính và không gian địa chính !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng tạo thông tin so sánh khác nhau giữa thuộc tính và không gian địa chính !", GlobalDefining.messCaption);
           
             }
         }
@@ -1078,7 +1078,7 @@ namespace LIS
                     if (dt_LandLot.Rows.Count > 0)
                     {
                         double d = 0;
-                        bool dt1 = double.TryParse(dt_LandLot.Rows[0]["a"].ToString(), out d);
+                        double.TryParse(dt_LandLot.Rows[0]["a"].ToString(), out d);
                         // A null SUM for a sheet with no rows fails to parse and shows as 0.
                         txtTongDienTichTo2.Text = Math.Round(d,2).ToString();
                     }
@@ -1091,7 +1091,7 @@ namespace LIS
 
                 num1 = new SQLiteDataAdapter(cmd);
                 DataSet dtt2 = new DataSet();
-                int nnn = num1.Fill(dtt2);
+                num1.Fill(dtt2);
                 dtt2.Tables[0].TableName = "BD";
 
                 dgvThuaDat2.DataSource = dtt2.Tables["BD"];

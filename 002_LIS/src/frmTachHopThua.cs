@@ -246,11 +246,11 @@ namespace LIS
             {
                 if(isInsert)
                 {
-                    DialogResult rs = MessageBox.Show("Ban vui long hay chon Thua dat can cap nhat ! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Ban vui long hay chon Thua dat can cap nhat ! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    DialogResult rs = MessageBox.Show("Ban vui long nhap to ban can hop, thua dat can hop ! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Ban vui long nhap to ban can hop, thua dat can hop ! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -388,7 +388,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult r = MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
         }
@@ -398,7 +398,7 @@ namespace LIS
         {
             if (todc == string.Empty || thuadc == string.Empty)
             {
-                DialogResult r = MessageBox.Show("Vui long chon thua dat muon xoa !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui long chon thua dat muon xoa !", LIS.Components.GlobalDefining.messCaption);
                 return;
             }
 
@@ -412,7 +412,7 @@ namespace LIS
                 bool ok = oProcessData.DoSQL(strSQL);
                 if (ok)
                 {
-                    DialogResult r = MessageBox.Show("Da xoa thua dat nay!", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Da xoa thua dat nay!", LIS.Components.GlobalDefining.messCaption);
                     if (lvwThuaDat.Items.Count <= 0)
                     {
                         btnUpdate.Enabled = false;
@@ -432,7 +432,7 @@ namespace LIS
                 }
                 else
                 {
-                    DialogResult r = MessageBox.Show("Chua xoa duoc, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Chua xoa duoc, vui long lam lai !", LIS.Components.GlobalDefining.messCaption);
                 }
             }
             return;
@@ -865,13 +865,13 @@ namespace LIS
                     else
                         strSQL += ", NamThanhLapBDCu = null ";
                         strSQL = strSQL + " Where SH_BD  = " + todc + "  and Ma_Thua = " + thuadc;
-                    bool updateok = oProcessData.DoSQL(strSQL);
+                    oProcessData.DoSQL(strSQL);
                 }
                 MessageBox.Show("Da luu cap nhat tat ca cac thua cu ! ", LIS.Components.GlobalDefining.messCaption);
             }
             else
             {
-                DialogResult r = MessageBox.Show("Khong co thong tin thua cu de cap nhat!", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Khong co thong tin thua cu de cap nhat!", LIS.Components.GlobalDefining.messCaption);
             }
         }
         #endregion
@@ -931,7 +931,7 @@ namespace LIS
                     bool chuho =  Convert.ToBoolean(csdrow["ChuHo"].ToString());
                     bool gioitinh = Convert.ToBoolean(csdrow["Gioi_Tinh"].ToString());
                     bool dongchusudung = Convert.ToBoolean(csdrow["DongChuSuDung"].ToString());
-                    bool vochong = Convert.ToBoolean(csdrow["VoChong"].ToString());
+                    Convert.ToBoolean(csdrow["VoChong"].ToString());
                     strThuaCuTach = csdrow["ThuaCuTach"].ToString();
 
                     if (chuho)
@@ -1788,13 +1788,13 @@ namespace LIS
                                 }
                                 catch
                                 {
-                                    DialogResult r1 = MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
+                                    MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", LIS.Components.GlobalDefining.messCaption);
                                 }
 
                             }
                             dt.Dispose();
                             oProcessData.oDataSet.Dispose();
-                            DialogResult r2 = MessageBox.Show("Da cap nhat tat ca thong tin thua dat cu nay sang cho To ban do = " + txtToBanMoi.Text.Trim() + " va thua dat = " + txtThuaSoMoi.Text.Trim() + " moi!", LIS.Components.GlobalDefining.messCaption);
+                            MessageBox.Show("Da cap nhat tat ca thong tin thua dat cu nay sang cho To ban do = " + txtToBanMoi.Text.Trim() + " va thua dat = " + txtThuaSoMoi.Text.Trim() + " moi!", LIS.Components.GlobalDefining.messCaption);
                         }
                         else
                         {
@@ -1809,7 +1809,7 @@ namespace LIS
                 }
                 else
                 {
-                    DialogResult r = MessageBox.Show("Ban vui Nhap to ban do va thua dat moi can chuyen thong tin thua dat cu sang! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Ban vui Nhap to ban do va thua dat moi can chuyen thong tin thua dat cu sang! ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace LIS
             // before the statistics are compiled.
             strSQL = " update ThuaDat set  DienTichTho = 0 Where len(Ma_MDSD) < 4 and DienTichTho > 0 ";
 
-           bool kq = cProcess.DoSQL(strSQL);
+           cProcess.DoSQL(strSQL);
            _createTableMDSD();
            _XuLyMucDichSD();
            ThongKeDatDai28(progressBar1);
@@ -40,7 +40,7 @@ namespace LIS
             }
             catch { }
 
-            bool tt = cProcess.DoSQL(GlobalDefining.strCreateTableMDSD);
+            cProcess.DoSQL(GlobalDefining.strCreateTableMDSD);
         }
 
         // The screen's data object and bar under the names this piece uses.

@@ -223,7 +223,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "  set [" + i + "] = " + rrr + " Where MDSuDung = 'HNK'";
-                bool result = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
             
 
@@ -291,7 +291,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "  set [" + i + "] = " + rrr + " Where MDSuDung = 'LNP'";
-                bool result = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
         }
 
@@ -314,7 +314,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "  set [" + i + "] = " + rrr + " Where MDSuDung = 'NNP'";
-                bool result = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
         }
 
@@ -323,11 +323,11 @@ namespace LIS
             // Order matters: [5] and [14] are computed first because [4] is built from them in the
             // last statement.
             strSQL = "Update TKDatNongNghiep Set [5] = [6]+[7] + [8]+[9]+[10]+[11]+[12]+[13]";
-            bool result = AccessData.DoSQL(strSQL);
+            AccessData.DoSQL(strSQL);
             strSQL = "Update TKDatNongNghiep Set [14] = [15]+[16]+[17]";
-            bool result1 = AccessData.DoSQL(strSQL);
+            AccessData.DoSQL(strSQL);
             strSQL = "Update TKDatNongNghiep Set [4] = [5]+[14]";
-            bool result2 = AccessData.DoSQL(strSQL);
+            AccessData.DoSQL(strSQL);
         }
 
         //Tổng hợp chủ sử dụng
@@ -363,7 +363,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "   set [" + i + "] = " + rrr + " Where MDSuDung = 'OCT'";
-               bool r2 = AccessData.DoSQL(strSQL);
+               AccessData.DoSQL(strSQL);
             }
         }
 
@@ -389,7 +389,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "   set [" + i + "] = " + rrr + " Where MDSuDung = 'DSN'";
-                bool r2 = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
            
         }
@@ -412,7 +412,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "   set [" + i + "] = " + rrr + " Where MDSuDung = 'CSK'";
-                bool r2 = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
 
         }
@@ -438,7 +438,7 @@ namespace LIS
                     }
                 }
                 strSQL = "Update " + tablename + "   set [" + i + "] = " + rrr + " Where MDSuDung = 'CCC'";
-                bool r2 = AccessData.DoSQL(strSQL);
+                AccessData.DoSQL(strSQL);
             }
 
         }

@@ -103,15 +103,15 @@ namespace LIS
             // can be read. The date text follows the machine's culture, and cDate in the table
             // query has to parse it back.
             strSQL = "Update ThuaDat set ThoiDiemHinhThanhTaiSan = '" + DateTime.Now.ToShortDateString() + "'";
-            bool bl = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Remaps old origin codes to the CNQ- forms. The plain 'CN' code maps to 'CNQ-KTT',
             // the same as 'CN-KTT'.
             strSQL_a = "Update ThuaDat set NguonGocTat = 'CNQ-KTT' Where NguonGocTat = 'CN' ";
-            bool bl_a = processData.DoSQL(strSQL_a);
+            processData.DoSQL(strSQL_a);
             strSQL_a = "Update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CN-CTT' ";
             processData.DoSQL(strSQL_a);
             strSQL_a = "Update ThuaDat set NguonGocTat = 'CNQ-KTT' Where NguonGocTat = 'CN-KTT' ";
-            bool bl_b = processData.DoSQL(strSQL_a);
+            processData.DoSQL(strSQL_a);
 
             // Runs before the SoGCN = '0' fill further down. Because of that, the empty
             // certificate numbers that the fill writes never pass through the prefix stripping.
@@ -139,32 +139,32 @@ namespace LIS
             // the trim below, so codes that only differ by padding are looked up untrimmed here.
             CapNhatMaDoiTuongSuDungTheoLoaiDat();   
             strSQL = "Update ThuaDat  set MA_MDSD = trim(MA_MDSD) ";
-            bool bla = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL = " Update CHUSD Set QuyenSoDiaChinh = null ";
-            bool blb = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // A missing or zero certificate type defaults to 11.
             strSQL = "Update ThuaDat set MSLoaiGCN = 11 Where MSLoaiGCN is null or MSLoaiGCN = 0 ";
-            bool blc = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Empty certificate numbers become '0'. Later steps treat '0' as "no certificate":
             // ChuanHoaSoGCN, CapNhatCodeTenSoGCN and CapNhapBangKeSoChungTu all skip it.
             strSQL = "Update THUADAT Set SoGCN = '0'  Where  SoGCN is null or SoGCN ='' ";
-            bool bld = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // DienTichTho is cleared for pure residential parcels and for any code shorter than 5
             // characters, that is a single purpose without a '+' part. The table query emits
             // residential and remainder rows only where DienTichTho > 0. After this, only combined
             // codes such as "ONT+CLN" are split.
             strSQL = "Update THUADAT Set DienTichTho = null  Where  Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' ";
-            bool ble = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL = "Update THUADAT Set DienTichTho = null  Where  len(Ma_MDSD) < 5  ";
-            bool blf = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // DienTich2 must not be null. The remainder branch computes DIEN_TICH - DienTichTho -
             // DienTich2, and a null there would make the whole area null.
             strSQL = "Update THUADAT Set DienTich2 = 0  Where  DienTich2 is null ";
-            bool blg = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Clears the duplicate flags. The household merge (btnRepair) sets them again, and
             // CapNhapThongTinGiay91 reads TrungLap.
             strSQL = "Update CHUSD set TrungLap = 0, TrungLap2 = 0 ";
-            bool blh = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Copies the spouse name from the bracketed column when the newer column is empty, so
             // both names are filled for the table query.
             strSQL = "Update CHUSD set HoTenVoChong = [HO_TEN(V/C)] Where  HoTenVoChong is null or HoTenVoChong = '' ";
@@ -178,23 +178,23 @@ namespace LIS
             // SELECT INTO fails if the target table exists, so the old table is dropped first. On
             // a first run the drop has nothing to remove, and its result is not checked.
             strSQL = "Drop table DSThuaDaTach ";
-            bool blm = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             prbar.Value = 50;
             // Builds DSThuaDaTach with one whole-parcel row plus residential, remainder and
             // second-area rows for split parcels. See CreateNewTableX1Tr.
             strSQL_a = CreateNewTableX1Tr();
-            bool bln = processData.DoSQL(strSQL_a);
+            processData.DoSQL(strSQL_a);
             // Fills the certificate purpose name, keyed on the short purpose code of each row. It
             // can only run once DSThuaDaTach exists.
             CapNhatMucDichSuDungGCN();
             // Adds a DienTich column holding a copy of Dien_Tich.
             strSQL = "alter table DSThuaDaTach add  DienTich double NULL";
-            bool blo = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL = "Update DSThuaDaTach set DienTich = Dien_Tich ";
-            bool blp = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Rows with zero area are dropped, including whole-parcel rows whose area is zero.
             strSQL = "Delete from DSThuaDaTach Where Dien_tich = 0 ";
-            bool blq = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
 
             // These two steps write only to CHUSD. DSThuaDaTach has already been built at this
             // point.
@@ -203,9 +203,9 @@ namespace LIS
 
             // Parcel number 0 does not belong in the register.
             strSQL = "Delete from DSThuaDaTach Where Ma_Thua = 0 ";
-            bool blt = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL = "Update DSThuaDaTach Set Dien_Tich = 0 Where Dien_Tich is null ";
-            bool blu = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             // Removes split rows whose part area came out as zero. For example, a parcel of 300
             // with DienTichTho 300 and DienTich2 0 leaves a remainder row of 0.
             strSQL = "Delete from DSThuaDaTach  Where Dien_Tich = 0 and TachThua = 1";
@@ -220,7 +220,7 @@ namespace LIS
             // Makes sure a folder named after the commune code exists under the program folder.
             string strFolderThongTin = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             if (!IO.Directory.Exists(strFolderThongTin)) IO.Directory.CreateDirectory(strFolderThongTin);
-            DialogResult result1 = MessageBox.Show("Đã tạo thông tin chung cho sổ địa chính theo TT09!", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo thông tin chung cho sổ địa chính theo TT09!", GlobalDefining.messCaption);
             prbar.Visible = false;
         }
 		
@@ -237,22 +237,22 @@ namespace LIS
 			CapNhatMaDoiTuongSuDungTheoLoaiDat();
 			
             strSQL = "Update ThuaDat  set MA_MDSD = trim(MA_MDSD) ";
-            bool bla = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL = " Update CHUSD Set QuyenSoDiaChinh = null ";     bool blb = processData.DoSQL(strSQL);
             strSQL = "Update THUADAT Set DienTichTho = null  Where  Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT' "; bool ble = processData.DoSQL(strSQL);
             strSQL = "Update THUADAT Set DienTichTho = null  Where  len(Ma_MDSD) < 5  "; bool blf = processData.DoSQL(strSQL);
             strSQL = "Update THUADAT Set DienTich2 = 0  Where  DienTich2 is null "; bool blg = processData.DoSQL(strSQL);
 	
             strSQL = "Drop table SoMucKe ";
-            bool blm = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             prbar.Value = 200;
             strSQL_a = CreateNewTableX1Tr();
-            bool bln = processData.DoSQL(strSQL_a);
+            processData.DoSQL(strSQL_a);
 			
 			// The AutoIncrement column numbers rows in insert order, and the insert order follows
 			// the ORDER BY of the SELECT INTO.
 			strSQL_a = "ALTER TABLE SoMucKe add  MSSoMucKe  AutoIncrement ";
-            bool blo = processData.DoSQL(strSQL_a);
+            processData.DoSQL(strSQL_a);
 
             CapNhatMucDichSuDungGCN();
             prbar.Value = 0;
@@ -264,7 +264,7 @@ namespace LIS
 
             string strFolderThongTin = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             if (!IO.Directory.Exists(strFolderThongTin)) IO.Directory.CreateDirectory(strFolderThongTin);
-            DialogResult thongbao = MessageBox.Show("Đã tạo thông tin chung cho sổ mục kê và sổ địa chính!", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo thông tin chung cho sổ mục kê và sổ địa chính!", GlobalDefining.messCaption);
 			
             prbar.Visible = false;
         }
@@ -280,7 +280,7 @@ namespace LIS
             // Creates the placeholder owner before any parcel is pointed at it.
             string StrSql = "Insert into CHUSD(Ma_Xa,HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) " +   // chu su dung an danh
                             "Values ('" + GlobalDefining.strMaXa + "','..Thùng rác','..','-1','1') ";
-            bool blThung = processData.DoSQL(StrSql);
+            processData.DoSQL(StrSql);
             StrSql = "SELECT SH_BD , ma_Thua  from ThuaDat b where Ma_CSD not in (Select distinct Ma_CSD from ChuSD )";
             processData.ConnectDB(StrSql);
             if (processData.oDataSet.Tables.Count > 0)
@@ -689,7 +689,7 @@ namespace LIS
         private void CapNhapBangKeSoChungTu()
         {
             strSQL = "Update CHUSD set codeten9 = 'ZZ999999' where Ma_Xa = '" + GlobalDefining.strMaXa + "' and abs(DN) = 1";
-            bool bl = processData.DoSQL(strSQL);
+            processData.DoSQL(strSQL);
             strSQL_a = "Select a.Ma_CSD, SoPhatHanhGCN, a.Ma_Xa From CHUSD a, Thuadat b ";
             strSQL_a += " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa  and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             strSQL_a += " and SoPhatHanhGCN <> '' and SoPhatHanhGCN <> '0' and SoPhatHanhGCN is not null ";
@@ -736,7 +736,7 @@ namespace LIS
                     long.TryParse(dr["SoGCN"].ToString(), out lngSoGCN);
                     strSQL_a = "Update CHUSD set codeten99 = '" + lngSoGCN + "' Where Ma_CSD = '" + EscapeSql(dr["Ma_CSD"].ToString()) + "'";
                     strSQL_a += " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                    bool bl = processData.DoSQL(strSQL_a);
+                    processData.DoSQL(strSQL_a);
                     if (prbar.Value < 100) { prbar.Value++; }
                     else { prbar.Value = 0; }
                 }
@@ -798,7 +798,7 @@ namespace LIS
                         strSQL_a = "Update ThuaDat set ThoiDiemHinhThanhTaiSan = '" + EscapeSql(strNgayCap) + "'";
                         strSQL_a += " Where SH_BD = " + dr["SH_BD"].ToString() + " and Ma_Thua = " + dr["Ma_Thua"].ToString();
                         strSQL_a += " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                        bool bl = processData.DoSQL(strSQL_a);
+                        processData.DoSQL(strSQL_a);
                     }
                     if (prbar.Value < 100) { prbar.Value++; }
                     else { prbar.Value = 0; }
@@ -964,9 +964,9 @@ namespace LIS
         {
             string strSQL1;
             strSQL1 = "update Thuadat set Ma_MDSD = 'BCS' Where Ma_MDSD is null or Ma_MDSD = '' or Ma_MDSD = ' '";
-            bool blg = processData.DoSQL(strSQL1);
+            processData.DoSQL(strSQL1);
             strSQL1 = "update Thuadat set Ma_LD = '55' Where Ma_LD is null or Ma_LD = ''";
-            bool blh = processData.DoSQL(strSQL1);
+            processData.DoSQL(strSQL1);
             strSQL1 = "update CHUSD set Ma_DTSD = '1' Where Ma_DTSD is null or Ma_DTSD = '' or Ma_DTSD = ' '";
             processData.DoSQL(strSQL1);
             // 'BCS' land carries no term of use.
@@ -974,7 +974,7 @@ namespace LIS
             processData.DoSQL(strSQL1);
             // MDSDKiemKe is cleared first so that every value comes fresh from LoaiDat below.
             strSQL1 = "update Thuadat set MDSDKiemKe = null ";
-            bool bli = processData.DoSQL(strSQL1);
+            processData.DoSQL(strSQL1);
             strSQL1 = "select Distinct Ma_LD from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'  and  MA_MDSD is null ";
             processData.ConnectDB(strSQL1);
             if (processData.oDataSet.Tables.Count > 0)
@@ -1118,7 +1118,7 @@ namespace LIS
             strCommandSQL = "update DSThuaDaTach set MDSDCu = null ";
             strCommandSQL += " , DienTichCu =  null ";
             strCommandSQL += " Where ( MDSuDung is null  or MDSuDung  = '') ";
-            bool bl = processData.DoSQL(strCommandSQL);
+            processData.DoSQL(strCommandSQL);
         }
        
         #endregion
@@ -1222,7 +1222,7 @@ namespace LIS
         {
             prbar.Visible = true;
             CapNhapCSDTrungHoKhau();
-            DialogResult result = MessageBox.Show("Đã cập nhật gộp những chủ sử dụng cùng hộ khẩu cho sổ mục kê, địa chính!", GlobalDefining.messCaption);
+            MessageBox.Show("Đã cập nhật gộp những chủ sử dụng cùng hộ khẩu cho sổ mục kê, địa chính!", GlobalDefining.messCaption);
             prbar.Value = 0;
             prbar.Visible = false;
         }
@@ -1375,7 +1375,7 @@ namespace LIS
                                 // The merged owner's rows take the surviving owner's code, so the
                                 // register lists them under one owner.
                                 strSQL_a += "  Where MA_CSD = '" + EscapeSql(drTrung["MA_CSD"].ToString()) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                                bool bl = processData.DoSQL(strSQL_a);
+                                processData.DoSQL(strSQL_a);
                                 // The merged owner is flagged TrungLap = 1, but only when its
                                 // TrungLap2 is not 0, meaning it was itself marked as a surviving
                                 // owner earlier. CapNhapThongTinGiay91 skips owners with TrungLap
@@ -1383,7 +1383,7 @@ namespace LIS
                                 strSQL_a = "Update CHUSD set TrungLap = 1 ";
                                 strSQL_a += "  Where MA_CSD = '" + EscapeSql(drTrung["MA_CSD"].ToString()) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                                 strSQL_a += " and TrungLap2 <> 0 ";
-                                bool bltt = processData.DoSQL(strSQL_a);
+                                processData.DoSQL(strSQL_a);
                                 // The surviving owner is marked TrungLap2 = 1.
                                 strSQL_a = "Update CHUSD set TrungLap2 = 1 ";
                                 strSQL_a += "  Where MA_CSD = '" + EscapeSql(arrMaCSD[intIndex]) + "' and Ma_Xa = '" + GlobalDefining.strMaXa + "'";

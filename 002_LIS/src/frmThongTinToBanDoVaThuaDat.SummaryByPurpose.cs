@@ -154,7 +154,7 @@ namespace LIS
                             double.TryParse(r["DienTich"].ToString(), out arrDoiTuongSuDung_DienTich[i, j]);
                             // The count follows the same rule: anything that does not parse as an
                             // int becomes 0.
-                            bool bCheck = int.TryParse(r["soThua"].ToString(), out arrDoiTuongSuDung_TotalThua[i, j]);
+                            int.TryParse(r["soThua"].ToString(), out arrDoiTuongSuDung_TotalThua[i, j]);
                         }
                         // The bar wraps. When Value reaches 100 it drops back to 0 instead of
                         // stopping, so it shows activity, not the share of the 60 × N queries

@@ -163,7 +163,7 @@ namespace LIS
                     double dbTong = 0;
                     // A NULL sum gives empty text, TryParse fails and the total stays 0. Parsing
                     // uses the current culture.
-                    bool isTryParse = double.TryParse(oTable.Rows[0]["a"].ToString(), out dbTong);
+                    double.TryParse(oTable.Rows[0]["a"].ToString(), out dbTong);
                     lblTongDientich.Text = "Tổng diện tích " + tenDVHC + " là: " + Math.Round(dbTong, 2) + " m2 ";
                     // 10000 m2 make one hectare: 123456 m2 gives 12.35 ha after rounding.
                     dbTong = dbTong / 10000;

@@ -117,9 +117,9 @@ namespace LIS
             // contiguous.
             if (sSo != grView.Rows[i].Cells[0].Value.ToString())
             {
-                bool result1 = double.TryParse(grView.Rows[i].Cells[3].Value.ToString(), out dTong);
+                double.TryParse(grView.Rows[i].Cells[3].Value.ToString(), out dTong);
             }
-            bool result = double.TryParse(grView.Rows[i].Cells[3].Value.ToString(), out dDientich);
+            double.TryParse(grView.Rows[i].Cells[3].Value.ToString(), out dDientich);
             // With a base of 1200 and a row area of 300, the value is 300 / 1200 * 100 = 25.
             dCapDo = Math.Round(dDientich / dTong * 100, 2);
             for (int j = 0; j < grView.Rows[i].Cells.Count; j++)
@@ -341,9 +341,9 @@ namespace LIS
             
             if (sSo != grView.Rows[rows].Cells[0].Value.ToString())
             {
-                bool result1 = double.TryParse(grView.Rows[rows].Cells[3].Value.ToString(), out dTong);
+                double.TryParse(grView.Rows[rows].Cells[3].Value.ToString(), out dTong);
             }
-            bool result = double.TryParse(grView.Rows[rows].Cells[3].Value.ToString(), out dDientich);
+            double.TryParse(grView.Rows[rows].Cells[3].Value.ToString(), out dDientich);
             // A zero or unparseable base area gives 0% instead of dividing by zero.
             if (dTong == 0)
                 dCapDo = 0;

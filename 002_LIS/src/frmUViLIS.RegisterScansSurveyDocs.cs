@@ -75,10 +75,10 @@ namespace LIS
                     // 50 + 0.5 = 170.84, which rounds to 170.8.
                     double dblDienTichThongKe = 0;
                     double dblDienTichDatO = 0;
-                    bool b2 = double.TryParse(dr["DIENTICH"].ToString(), out dblDienTichThongKe);
-                    bool b3 = double.TryParse(dr["dienTichDatO"].ToString(), out dblDienTichDatO);
+                    double.TryParse(dr["DIENTICH"].ToString(), out dblDienTichThongKe);
+                    double.TryParse(dr["dienTichDatO"].ToString(), out dblDienTichDatO);
                     dblDienTichThongKe = dblDienTichThongKe + dblDienTichDatO;
-                    bool b4 = double.TryParse(dr["dienTich2"].ToString(), out dblDienTichDatO);
+                    double.TryParse(dr["dienTich2"].ToString(), out dblDienTichDatO);
                     dblDienTichThongKe += dblDienTichDatO;
                     dblDienTichThongKe = Math.Round(dblDienTichThongKe, 1);
                     // The column list and the values below must stay in the same order. Each
@@ -405,7 +405,7 @@ namespace LIS
             capNhatMau14SoLuongThatSo();
             CapNhatChuHo();
             prbCapNhat.Value = 0;
-            DialogResult r = MessageBox.Show("Đã cập nhật xong thông tin Hồ sơ quét sang Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Đã cập nhật xong thông tin Hồ sơ quét sang Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             cnn.Close();
             prbCapNhat.Visible = false;
         }

@@ -28,7 +28,7 @@ namespace LIS
                     str1 += " Where soHieuToBanDo = " + r["SH_BD"].ToString();
                     str1 += " and soThuTuThua = " + r["Ma_Thua"].ToString();
                     str1 += " and XaID = " + strXaID;
-                    bool chk = NewExecuteSQLQuery(str1);
+                    NewExecuteSQLQuery(str1);
                     this.currentProgress = this.currentProgress + 1;
                     if (this.currentProgress > 1000)
                     {
@@ -83,7 +83,7 @@ namespace LIS
                     str = " Update DangKyThua set GiayChungNhanID = " + r["GiayChungNhanID"].ToString();
                     str = str + " Where ThuaDatID = " + r["ThuaDatID"].ToString();
                     str = str + " and XaID = " + strXaID;
-                    bool chk = NewExecuteSQLQuery(str);
+                    NewExecuteSQLQuery(str);
                     this.currentProgress = this.currentProgress + 1;
                     if (this.currentProgress > 1000)
                     {
@@ -115,7 +115,7 @@ namespace LIS
                     str = str + ", " + r["DaMucDichSuDungID"].ToString() + ", " + r["GiayChungNhanID"].ToString();
                     str += " , 1 ,1)";
 
-                    bool chk = NewExecuteSQLQuery(str);
+                    NewExecuteSQLQuery(str);
                     this.currentProgress = this.currentProgress + 1;
                     if (this.currentProgress > 1000)
                     {
@@ -195,7 +195,7 @@ namespace LIS
                     }
                     str += " ,1, 1 ,1)";
 
-                    bool chk = NewExecuteSQLQuery(str);
+                    NewExecuteSQLQuery(str);
                     this.currentProgress = this.currentProgress + 1;
                     if (this.currentProgress > 1000)
                     {
@@ -231,7 +231,7 @@ namespace LIS
                         str = str + ", " + r["DaMucDichSuDungID"].ToString();
                         str += " , 1)";
 
-                        bool chk = NewExecuteSQLQuery(str);
+                        NewExecuteSQLQuery(str);
 
                     }
 
@@ -247,7 +247,7 @@ namespace LIS
                             str = str + ", " + r["DaMucDichSuDungID"].ToString();
                             str += " , 1)";
 
-                            bool chk = NewExecuteSQLQuery(str);
+                            NewExecuteSQLQuery(str);
                         }
                     }
 
@@ -291,7 +291,7 @@ namespace LIS
                     
                     str += " , 1 , 1)";
 
-                    bool chk = NewExecuteSQLQuery(str);
+                    NewExecuteSQLQuery(str);
                     this.currentProgress = this.currentProgress + 1;
                     if (this.currentProgress > 1000)
                     {
@@ -301,29 +301,29 @@ namespace LIS
                     this.progressBar1.PerformStep();
                 }
             }
-            bool chk1 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'CLN' Where MucDichSuDungGhep = N'+CLN' ");
-            bool chk2 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'BHK' Where MucDichSuDungGhep = N'+BHK' ");
-            bool chk3 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'HNK' Where MucDichSuDungGhep = N'+HNK' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'CLN' Where MucDichSuDungGhep = N'+CLN' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'BHK' Where MucDichSuDungGhep = N'+BHK' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'HNK' Where MucDichSuDungGhep = N'+HNK' ");
             NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT' Where MucDichSuDungGhep = N'+ONT' ");
-            bool chk4 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN' Where MucDichSuDungGhep = N'CLN+ONT' ");
-            bool chk5 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+HNK' Where MucDichSuDungGhep = N'HNK+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN' Where MucDichSuDungGhep = N'CLN+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+HNK' Where MucDichSuDungGhep = N'HNK+ONT' ");
             NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+BHK' Where MucDichSuDungGhep = N'BHK+ONT' ");
-            bool chk6 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+NHK' Where MucDichSuDungGhep = N'NHK+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+NHK' Where MucDichSuDungGhep = N'NHK+ONT' ");
             NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+RSX' Where MucDichSuDungGhep = N'RSX+ONT' ");
-            bool chk7 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
-            bool chk8 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+CLN' Where MucDichSuDungGhep = N'CLN+ODT' ");
-            bool chk9 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+HNK' Where MucDichSuDungGhep = N'HNK+ODT' ");
-            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+BHK' Where MucDichSuDungGhep = N'BHK+ODT' ");
-            bool chk10 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+NHK' Where MucDichSuDungGhep = N'NHK+ODT' ");
-            bool chk11 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+TMD' Where MucDichSuDungGhep = N'TMD+ONT' ");
-            bool chk12 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+TMD' Where MucDichSuDungGhep = N'TMD+ODT' ");
-            bool chk13 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+LUK' Where MucDichSuDungGhep = N'LUK+ONT' ");
             NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
-            bool chk14 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+NTS' Where MucDichSuDungGhep = N'NTS+ONT' ");
-            bool chk15 = NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+LUK' Where MucDichSuDungGhep = N'CLN+LUK+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+CLN' Where MucDichSuDungGhep = N'CLN+ODT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+HNK' Where MucDichSuDungGhep = N'HNK+ODT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+BHK' Where MucDichSuDungGhep = N'BHK+ODT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+NHK' Where MucDichSuDungGhep = N'NHK+ODT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+TMD' Where MucDichSuDungGhep = N'TMD+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ODT+TMD' Where MucDichSuDungGhep = N'TMD+ODT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+LUK' Where MucDichSuDungGhep = N'LUK+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+NTS' Where MucDichSuDungGhep = N'NTS+ONT' ");
+            NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+LUK' Where MucDichSuDungGhep = N'CLN+LUK+ONT' ");
             NewExecuteSQLQuery("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+NTS' Where MucDichSuDungGhep = N'CLN+NTS+ONT' ");
 
-            bool chk16 = NewExecuteSQLQuery("update ThuaDat set NguonGocHinhThanh = qtsd");
+            NewExecuteSQLQuery("update ThuaDat set NguonGocHinhThanh = qtsd");
             try
             {
                 bool chk17 = NewExecuteSQLQuery("update GiayChungNhan set nguoiThamDinhId = null, soToTrinh = null ");

@@ -159,7 +159,7 @@ namespace LIS
                 retVal = ChucNangSVS.Substring(ChucNangSVS.Length - 6);
             }
             Int64 i64SoVaoSo = 0;
-            bool ok = Int64.TryParse(retVal, out i64SoVaoSo);
+            Int64.TryParse(retVal, out i64SoVaoSo);
             retVal = i64SoVaoSo.ToString();
             return retVal;
         }

@@ -151,7 +151,7 @@ namespace LIS
             catch { }
             // Runs outside the try block, so the table creation is still attempted if the drop or
             // an update throws.
-            bool rs = myCommon.DoSQL(GlobalDefining.strCreateTableMDSD);
+            myCommon.DoSQL(GlobalDefining.strCreateTableMDSD);
         }
         private void Drop_Table_MDSD()
         {
@@ -216,7 +216,7 @@ namespace LIS
             // The working table is dropped only at the end of the second pass; the first pass
             // leaves it in place.
             Drop_Table_MDSD();
-            DialogResult kq2 = MessageBox.Show("Đã cập nhật xong dữ liệu sang ViLis 2.0. \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA. ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Đã cập nhật xong dữ liệu sang ViLis 2.0. \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA. ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             myConnection.Close();
             progBarSoLieu.Visible = false;
 
@@ -243,7 +243,7 @@ namespace LIS
             Update_NguonGocIn_TaoTD_CD();
             UpdateThuaDat();
 
-            DialogResult kq2 = MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 1, vui lòng chuyển tiếp lần 2 ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 1, vui lòng chuyển tiếp lần 2 ", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             myConnection.Close();
             progBarSoLieu.Visible = false;
         }

@@ -105,7 +105,7 @@ namespace LIS
 
                     // The bool returned by the executor is not checked, so a failed update does
                     // not stop the loop.
-                    bool result = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     // The counter and the progress bar restart after 1001 rows. The bar therefore
                     // cycles instead of showing overall progress, for example at rows 1001, 2002
                     // and so on.
@@ -240,7 +240,7 @@ namespace LIS
                     // Rows are matched the same way as in ChuyenSangViLis2, by map sheet, parcel
                     // number and commune id.
                     strSQLMDSD = strSQLMDSD + " and XaID = " + strIDXa;
-                    bool result2 = ThucThiSQL(strSQLMDSD);
+                    ThucThiSQL(strSQLMDSD);
 
                     intDemTienTrinh++;
                     if (intDemTienTrinh > 1000)
@@ -315,7 +315,7 @@ namespace LIS
             ChuyenThuaDatSangViLis2();
             ChuyenTaiLieuDoDac();
 
-            DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             oSqlConnection.Close();
             prbThucHien.Visible = false;
         }
@@ -338,21 +338,21 @@ namespace LIS
                     // including the 291 row, before that row is removed.
                     strQuery = strQuery + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " ) ";
                     strQuery = strQuery + "  Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291 ";
-                    bool result = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     // Dependent rows are deleted before the 291 row itself so that no reference to
                     // it remains. Each "= (select ...)" expects at most one 291 row per parcel;
                     // more than one makes the statement fail.
                     strQuery = " delete GhiChuDaMucDichSuDung Where daMucDichSuDungId = ";
                     strQuery = strQuery + " (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result2 = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     strQuery = " delete DangKythua Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result3 = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     strQuery = " delete NguonGocGiaoDat Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + "and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result4 = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     strQuery = " delete daMucDichSuDungPhapLy Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool result5 = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
                     strQuery = " delete DaMucDichSuDung Where thuaDatId =  " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291 ";
-                    bool result6 = ThucThiSQL(strQuery);
+                    ThucThiSQL(strQuery);
 
                     intDemTienTrinh++;
                     if (intDemTienTrinh > 1000)
@@ -415,7 +415,7 @@ namespace LIS
                 ThucThiSQL("update ThuaDat set MucDichSuDungGhep = N'" + mucDichGhep[i, 0] + "' Where MucDichSuDungGhep = N'" + mucDichGhep[i, 1] + "' ");
             }
 
-            DialogResult result = MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             oSqlConnection.Close();
             prbThucHien.Visible = false;
         }
@@ -464,7 +464,7 @@ namespace LIS
             // The bar is reset to zero before the message, so it does not keep a partial value for
             // the next run.
             prbThucHien.Value = 0;
-            DialogResult result = MessageBox.Show("Đã cập nhật xong thông tin thửa đất vào Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Đã cập nhật xong thông tin thửa đất vào Vilis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             oSqlConnection.Close();
             prbThucHien.Visible = false;
         }

@@ -128,12 +128,12 @@ namespace LIS
             lblInfoCode4.Text = lblInfoCode4.Text + ",   " + _ma_tinh + " là: " + GlobalDefining.strMaTinh;
 
             // Trims owner surnames and given names in ChuSD every time the form is constructed.
-            bool b1 = _objProcessData.DoSQL("Update ChuSD set Ho_CSD = Trim(Ho_CSD)");
-            bool b2 = _objProcessData.DoSQL("Update ChuSD set Ten_CSD = Trim(Ten_CSD)");
+            _objProcessData.DoSQL("Update ChuSD set Ho_CSD = Trim(Ho_CSD)");
+            _objProcessData.DoSQL("Update ChuSD set Ten_CSD = Trim(Ten_CSD)");
 
             string strMaXa = GlobalDefining.strMaXa;
             long lngMaXa = 0;
-            bool b3 = Int64.TryParse(strMaXa, out lngMaXa);
+            Int64.TryParse(strMaXa, out lngMaXa);
             // Pads the commune code to five digits. The checks must run from largest to smallest
             // threshold so that the shortest padding wins, for example 123 gives "00123" and 7
             // gives "00007". A value of 10000 or more leaves strMaXa2 unchanged. A code that fails
@@ -356,7 +356,7 @@ namespace LIS
             _oLocalSqlConnect.Open();
             SqlCommand _oLocalSqlCmd = new SqlCommand(strLocalSQLQuery, _oLocalSqlConnect);
             _oLocalSqlCmd.CommandTimeout = 9999; 
-            int iRowAffect = _oLocalSqlCmd.ExecuteNonQuery();
+            _oLocalSqlCmd.ExecuteNonQuery();
             _oLocalSqlConnect.Close();
             _oLocalSqlConnect.Dispose();
             return boolReturn;

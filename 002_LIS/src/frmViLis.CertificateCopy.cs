@@ -62,7 +62,7 @@ namespace LIS
 
             strSql = " delete from NguoiPhapLy Where GiayChungNhanID  in  ";
             strSql = strSql + " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";
-            bool res = Cn(strSql);
+            Cn(strSql);
 
             strSql = " delete from NguoiPhapLy Where GiayChungNhanID in ";
             strSql = strSql + " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";
@@ -70,7 +70,7 @@ namespace LIS
 
             strSql = " delete from GhiChuGiayChungNhan Where GiayChungNhanID in ";
             strSql = strSql + " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";
-            bool res2 = Cn(strSql);
+            Cn(strSql);
 
 
             strSql = " delete from DangKyThua Where GiayChungNhanID in ";
@@ -81,7 +81,7 @@ namespace LIS
 
             strSql = " delete from DaMucDichSuDungPhapLy Where GiayChungNhanID in ";
             strSql = strSql + " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";
-            bool res3 = Cn(strSql);
+            Cn(strSql);
 
 
             strSql = " delete from GiayChungNhan Where XaID = " + strMaXa;
@@ -90,7 +90,7 @@ namespace LIS
             Cn(strSql);
             strSql = " delete from SoHieuGiayChungNhan Where SoHieuGiayChungNhanID  in ";
             strSql = strSql + " (select Distinct SoHieuGiayChungNhanID from GiayChungNhan Where XaID = " + strMaXa + " ) ";
-            bool res1 = Cn(strSql);
+            Cn(strSql);
 
             strSql = " select a.*, b.DongChuSuDung, b.DN, b.Ma_DTSD, c.DonDangKy from THUADAT a, CHUSD b, DangKy c  Where a.Ma_CSD = b.Ma_CSD ";
 

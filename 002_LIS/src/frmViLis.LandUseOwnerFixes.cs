@@ -40,16 +40,16 @@ namespace LIS
                     // point at.
                     strSQL = " delete GhiChuDaMucDichSuDung Where daMucDichSuDungId = ";
                     strSQL = strSQL + " (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatID + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool m = execSQL(strSQL);
+                    execSQL(strSQL);
                     strSQL = " delete DangKythua Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId = " + thuaDatID + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool n = execSQL(strSQL);
+                    execSQL(strSQL);
                     strSQL = " delete NguonGocGiaoDat Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatID + "and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool n1 = execSQL(strSQL);
+                    execSQL(strSQL);
                     strSQL = " delete daMucDichSuDungPhapLy Where daMucDichSuDungId = (select daMucDichSuDungId from DaMucDichSuDung Where  ThuaDatId =  " + thuaDatID + " and LoaiMucDichSuDungKiemkeID = 291) ";
-                    bool n2 = execSQL(strSQL);
+                    execSQL(strSQL);
                     // The 291 row itself goes last because the subqueries above look it up.
                     strSQL = " delete DaMucDichSuDung Where thuaDatId =  " + thuaDatID + " and LoaiMucDichSuDungKiemkeID = 291 ";
-                    bool n3 = execSQL(strSQL);
+                    execSQL(strSQL);
                     count++;
                     // The bar is reset every 1000 parcels so it never runs past its maximum on
                     // large districts.
@@ -79,27 +79,27 @@ namespace LIS
                 strXaId = getID(GlobalDefining.strMaXa);
             // Each update matches the whole string exactly, so only the combinations listed here
             // are rewritten and any other ordering is left as it is.
-            bool m = execSQL("update ThuaDat set MucDichSuDungGhep = N'CLN' Where MucDichSuDungGhep = N'+CLN' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'CLN' Where MucDichSuDungGhep = N'+CLN' ");
             execSQL("update ThuaDat set MucDichSuDungGhep = N'BHK' Where MucDichSuDungGhep = N'+BHK' ");
             bool n = execSQL("update ThuaDat set MucDichSuDungGhep = N'HNK' Where MucDichSuDungGhep = N'+HNK' ");
-            bool n1 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT' Where MucDichSuDungGhep = N'+ONT' ");
-            bool n2 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN' Where MucDichSuDungGhep = N'CLN+ONT' ");
-            bool n3 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+HNK' Where MucDichSuDungGhep = N'HNK+ONT' ");
-            bool n4 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+BHK' Where MucDichSuDungGhep = N'BHK+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT' Where MucDichSuDungGhep = N'+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN' Where MucDichSuDungGhep = N'CLN+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+HNK' Where MucDichSuDungGhep = N'HNK+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+BHK' Where MucDichSuDungGhep = N'BHK+ONT' ");
             execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+NHK' Where MucDichSuDungGhep = N'NHK+ONT' ");
-            bool n5 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+RSX' Where MucDichSuDungGhep = N'RSX+ONT' ");
-            bool n6 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
-            bool n7 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+CLN' Where MucDichSuDungGhep = N'CLN+ODT' ");
-            bool n8 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+HNK' Where MucDichSuDungGhep = N'HNK+ODT' ");
-            bool n9 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+BHK' Where MucDichSuDungGhep = N'BHK+ODT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+RSX' Where MucDichSuDungGhep = N'RSX+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+CLN' Where MucDichSuDungGhep = N'CLN+ODT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+HNK' Where MucDichSuDungGhep = N'HNK+ODT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+BHK' Where MucDichSuDungGhep = N'BHK+ODT' ");
             execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+NHK' Where MucDichSuDungGhep = N'NHK+ODT' ");
-            bool n10 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+TMD' Where MucDichSuDungGhep = N'TMD+ONT' ");
-            bool n11 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+TMD' Where MucDichSuDungGhep = N'TMD+ODT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+TMD' Where MucDichSuDungGhep = N'TMD+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ODT+TMD' Where MucDichSuDungGhep = N'TMD+ODT' ");
             execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+LUK' Where MucDichSuDungGhep = N'LUK+ONT' ");
-            bool n12 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
-            bool n13 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+NTS' Where MucDichSuDungGhep = N'NTS+ONT' ");
-            bool n14 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+LUK' Where MucDichSuDungGhep = N'CLN+LUK+ONT' ");
-            bool n15 = execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+NTS' Where MucDichSuDungGhep = N'CLN+NTS+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+LUA' Where MucDichSuDungGhep = N'LUA+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+NTS' Where MucDichSuDungGhep = N'NTS+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+LUK' Where MucDichSuDungGhep = N'CLN+LUK+ONT' ");
+            execSQL("update ThuaDat set MucDichSuDungGhep = N'ONT+CLN+NTS' Where MucDichSuDungGhep = N'CLN+NTS+ONT' ");
 
             // Thong bao cuoi
             MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -225,7 +225,7 @@ namespace LIS
 
             //Them dau ) cuoi
             strSQL = "Update Nguoi set ma_CSD = ma_CSD + ')' Where XaID = " + strXaId;
-            bool o5 = execSQL(strSQL);
+            execSQL(strSQL);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace LIS
             capnhatthongtinchuSuDung();
             // Clears the bar so the next run starts from zero.
             prb.Value = 0;
-            DialogResult result = MessageBox.Show("Đã sắp xếp xong", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Đã sắp xếp xong", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             cnn.Close();
             prb.Visible = false;
         }

@@ -402,7 +402,7 @@ namespace LIS
             // Drops the old table so SELECT INTO can create it again with the grouped rows.
             sqlStr = "Drop Table DangKy";
 
-            bool kq1 = db.DoSQL(sqlStr);
+            db.DoSQL(sqlStr);
             sqlStr = "Select *  into DangKy   From (";
             sqlStr += "   select   b.Ma_Xa as MSXa, a.Ma_CSD as MSChu, SH_BD as SoHieuToBanDo, Ma_Thua as SoThuTuThua, SoPhatHanhGCN as SoPhatHanh, MaVach, SoPhatHanhCu, HanCheQSDD, GhiChu,  DN as DangKy, NgayDangKyLanDau as NgayDangKy , NguonGocKhac ";
             sqlStr += "   From  CHUSD   a, THUADAT b    Where  a.Ma_CSD = b.Ma_CSD ";

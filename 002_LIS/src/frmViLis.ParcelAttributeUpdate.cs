@@ -113,7 +113,7 @@ namespace LIS
                 // The result flag is not checked before the insert.
                 sqlStr = "ALTER TABLE LoaiMucDichSuDung  ALTER COLUMN  kyHieuMucDich nvarchar(9) Null";
 
-                bool flag = oProcessData.DoSQL(sqlStr);
+                oProcessData.DoSQL(sqlStr);
 
                 sqlStr = "Insert LoaiMucDichSuDung(chaId, thuTuSapXep, kyHieuMucDich,  tenMucDich, tenDayDu, thoiHan, chiTiet,bCapGiay,  loaiMoi , TrangThai ) ";
 
@@ -121,7 +121,7 @@ namespace LIS
 
                 sqlStr += "  N'Đất nuôi trồng thuỷ sản - Đất trồng lúa nước còn lại', 50, 1, 1, 1, 1)";
 
-                bool flag2 = oProcessData.DoSQL(sqlStr);
+                oProcessData.DoSQL(sqlStr);
 
             }
 
@@ -139,7 +139,7 @@ namespace LIS
 
             sqlStr = "Delete from LoaiMucDichSuDung  Where  kyHieuMucDich = N'ONT(LUK)'";
 
-            bool bl = oProcessData.DoSQL(sqlStr);
+            oProcessData.DoSQL(sqlStr);
 
             sqlStr = "Select * from LoaiMucDichSuDung Where kyHieuMucDich = N'LUK(NTS)' ";
 
@@ -171,7 +171,7 @@ namespace LIS
                 // fits.
                 sqlStr = "ALTER TABLE LoaiMucDichSuDung  ALTER COLUMN  kyHieuMucDich nvarchar(9) Null";
 
-                bool flag = oProcessData.DoSQL(sqlStr);
+                oProcessData.DoSQL(sqlStr);
 
                 sqlStr = "Insert LoaiMucDichSuDung(chaId, thuTuSapXep, kyHieuMucDich,  tenMucDich, tenDayDu, thoiHan, chiTiet,bCapGiay,  loaiMoi , TrangThai ) ";
 
@@ -179,7 +179,7 @@ namespace LIS
 
                 sqlStr += "  N'Đất trồng lúa nước còn lại - Đất nuôi trồng thuỷ sản', 50, 1, 1, 1, 1)";
 
-                bool flag2 = oProcessData.DoSQL(sqlStr);
+                oProcessData.DoSQL(sqlStr);
 
             }
 

@@ -56,7 +56,7 @@ namespace LIS
                             mSQLbb += ", DongSuDung = 0 ";
                         }
                         mSQLbb = mSQLbb + " Where DonDangKyID = " + mRow["DonDangKyID"].ToString();
-                        bool bbb = ExeCute(mSQLbb);
+                        ExeCute(mSQLbb);
 
                     }
  
@@ -146,7 +146,7 @@ namespace LIS
 
                     // TrangThai is always 1 for migrated rows.
                     mSQL += " ,1)";
-                    bool bb = ExeCute(mSQL);
+                    ExeCute(mSQL);
 
                     m_strSQL = "Insert into GhiChuDaMucDichSuDung(daMucDichSuDungId,thuaId,xaId, ghiChu, TrangThai)";
                     m_strSQL = m_strSQL + " Values(" + mRow["daMucDichSuDungId"].ToString();
@@ -171,7 +171,7 @@ namespace LIS
                         m_strSQL += ", null";
                     }
                     m_strSQL += ", 1)";
-                    bool bc = ExeCute(m_strSQL);
+                    ExeCute(m_strSQL);
                     // m_ntcongasc counts rows across all steps; after more than 1000 it wraps, and
                     // the bar restarts from zero so PerformStep keeps showing movement.
                     m_ntcongasc++;
@@ -211,7 +211,7 @@ namespace LIS
                     m_strSQL = " Update DangKyThua set GiayChungNhanID = " + mRow["GiayChungNhanID"].ToString();
                     m_strSQL = m_strSQL + " Where ThuaDatID = " + mRow["ThuaDatID"].ToString();
                     m_strSQL = m_strSQL + " and XaID = " + m_Sothuadat;
-                    bool bc = ExeCute(m_strSQL);
+                    ExeCute(m_strSQL);
                     m_ntcongasc++;
                     if (m_ntcongasc > 1000)
                     {
@@ -238,7 +238,7 @@ namespace LIS
                     m_strSQL = " Update DangKyThua set GiayChungNhanID = " + mRow["GiayChungNhanID"].ToString();
                     m_strSQL = m_strSQL + " Where ThuaDatID = " + mRow["ThuaDatID"].ToString();
                     m_strSQL = m_strSQL + " and XaID = " + m_Sothuadat;
-                    bool bc = ExeCute(m_strSQL);
+                    ExeCute(m_strSQL);
                     m_ntcongasc++;
                     if (m_ntcongasc > 1000)
                     {
@@ -363,7 +363,7 @@ namespace LIS
                     // laNguoiDaiDien, DaCongNhanPhapLy and TrangThai are all set to 1, so every
                     // holder is marked as representative.
                     m_strSQL += " ,1, 1 ,1)";
-                    bool bb = ExeCute(m_strSQL);
+                    ExeCute(m_strSQL);
                     m_ntcongasc++;
                     if (m_ntcongasc > 1000)
                     {

@@ -32,7 +32,7 @@ namespace LIS
             strUpdate += " Group by b.Ma_Xa ,  a.Ma_CSD , SH_BD , Ma_Thua , SoPhatHanhGCN , MaVach, SoPhatHanhCu, HanCheQSDD, GhiChu, DN ";
             strUpdate += " )";   
 
-            bool bRet = oProcessDB.DoSQL(strUpdate);
+            oProcessDB.DoSQL(strUpdate);
 
             // Bo sung so tu bi tri so phat hanh GCN
 
@@ -40,9 +40,9 @@ namespace LIS
             strUpdate = "ALTER TABLE DangKy add  MSDangKy  AutoIncrement ";
             bool b = oProcessDB.DoSQL(strUpdate);
             strUpdate = "ALTER TABLE DangKy add  DonDangKy int  null ";
-            bool b1 = oProcessDB.DoSQL(strUpdate);
+            oProcessDB.DoSQL(strUpdate);
             strUpdate = "Alter Table DangKy Add Constraint MSDangKy Primary Key(MSDangKy)";
-            bool b2 = oProcessDB.DoSQL(strUpdate);
+            oProcessDB.DoSQL(strUpdate);
 
             // Grouping by commune and certificate number gives each distinct certificate one
             // number. Every DangKy row with that certificate in that commune receives the same
@@ -141,7 +141,7 @@ namespace LIS
                             strUpdate = "Update DangKy set DonDangKy = " + l;
                             strUpdate += " Where SoPhatHanhCu = '" + myRow["SoPhatHanhCu"].ToString().Replace("'", "''") + "' and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
                             l++;
-                            bool b3 = oProcessDB.DoSQL(strUpdate);
+                            oProcessDB.DoSQL(strUpdate);
 
                             if (prbThucHien.Value > 999)
                             {
@@ -177,7 +177,7 @@ namespace LIS
                             System.Data.DataRow myRow = myData.Rows[i];
                             strUpdate = "Update DangKy set DonDangKy = " + l;
                             strUpdate += " Where SoHieuToBanDo = " + sqlNumber(myRow["SH_BD"]) + " and SoThuTuThua = " + sqlNumber(myRow["Ma_Thua"]) + " and MSXa = '" + myRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
-                            bool b4 = oProcessDB.DoSQL(strUpdate);
+                            oProcessDB.DoSQL(strUpdate);
                             l++;
 
                             // This phase resets the bar after 99.
@@ -538,7 +538,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult myResult = System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 prbThucHien.Visible = false;
             }
@@ -592,7 +592,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult myResult = System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             prbThucHien.Visible = false;
         }
@@ -622,7 +622,7 @@ namespace LIS
                         // Parcels that already have a nonzero link keep it. When two documents
                         // share one sheet number, the first one processed wins.
                         strQuery += " and (TaiLieuDoDacID is null or TaiLieuDoDacID = 0) ";
-                        bool bRet = ExeSIP(strQuery);
+                        ExeSIP(strQuery);
                     }
                     this.intDemTienTrinh++;
                     if (this.intDemTienTrinh > 1000)

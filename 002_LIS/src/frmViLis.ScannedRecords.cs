@@ -21,7 +21,7 @@ namespace LIS
             // the copy stops here with an error message and nothing is written.
             if (strEdit == "")
             {
-                DialogResult Result = MessageBox.Show("Chưa có thông tin Hồ sơ quét trong phần mềm MELLAZA !\n Vui lòng kiểm tra lại.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Chưa có thông tin Hồ sơ quét trong phần mềm MELLAZA !\n Vui lòng kiểm tra lại.", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -425,7 +425,7 @@ namespace LIS
                             }
                             _Query += ", " + GetIDThongTin(dr["SoThuTu"].ToString(), dr["CapLichSu"].ToString());
                             _Query += " )";
-                            bool result = ExecSQL(_Query);
+                            ExecSQL(_Query);
                             _cout++;
                             if (_cout > 1000)
                             {

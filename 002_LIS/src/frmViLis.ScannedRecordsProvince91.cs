@@ -12,7 +12,7 @@ namespace LIS
     {
         void tao()
         {
-            string Maxa = getMaXa();
+            getMaXa();
 
             sql = "CREATE TABLE Paper" + GlobalDefining.strMaXa + "( ";
                
@@ -55,7 +55,7 @@ namespace LIS
                     {
                         //trangThai:1
                         sql = "Insert into DanhSachHoSoQuet(TrangThai) values( 1 )";
-                        bool er = cmdSel(sql);
+                        cmdSel(sql);
                         string gcn = "",vaoso="";
                         gcn = rw["SoGiayChungNhan"].ToString();
                         string[] words;
@@ -517,7 +517,7 @@ namespace LIS
 
         private void UpdateSoThuTu()
         {
-            string hososo = getSoTiepNhanCuoi();
+            getSoTiepNhanCuoi();
             long so = 0;
             long.TryParse(getSoTiepNhanCuoi(), out so);
             so++;

@@ -172,13 +172,13 @@ namespace LIS
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
                 strQuery += " ('NCQ-CNQ', N'Nhận chuyển nhượng đất được công nhận quyền sử dụng đất' , 1, 1) ";
-                bool chay = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-CNQ-CTT") == false)
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
                 strQuery += " ('NCQ-CNQ-CTT', N'Nhận chuyển nhượng đất được công nhận QSDĐ như giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool chay2 = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-CNQ-KTT") == false)
             {
@@ -190,26 +190,26 @@ namespace LIS
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
                 strQuery += " ('NCQ-DG-CTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất có thu tiền sử dụng đất', 1 , 1) ";
-                bool chay5 = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-DG-KTT") == false)
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi, trangThai  )  values ";
                 strQuery += " ('NCQ-DG-KTT', N'Nhận chuyển nhượng đất được Nhà nước giao đất không thu tiền sử dụng đất', 1 , 1) ";
-                bool chay6 = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
             if (kiemTraNguonGocSuDungDat("NCQ-DT-THN") == false)
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
                 strQuery += " ('NCQ-DT-THN', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền hàng năm', 1 , 1) ";
-                bool chay7 = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
 
             if (kiemTraNguonGocSuDungDat("NCQ-DT-TML") == false)
             {
                 strQuery = "Insert into LoaiNguonGocSuDungDat(maNguonGocSuDungDat, tenNguonGocSuDungDat, NguonGocMoi,  trangThai  )  values ";
                 strQuery += " ('NCQ-DT-TML', N'Nhận chuyển nhượng đất được Nhà nước cho thuê đất trả tiền một lần' , 1 , 1) ";
-                bool chay8 = ThucThiSQL(strQuery);
+                ThucThiSQL(strQuery);
             }
         }
         #endregion
@@ -405,7 +405,7 @@ namespace LIS
                 strGetMaXa = strMaDayDu.Substring(strMaDayDu.Length - 6);
             }
             long tmp = 0;
-            bool status = long.TryParse(strGetMaXa, out tmp);
+            long.TryParse(strGetMaXa, out tmp);
             strGetMaXa = tmp.ToString();
             return strGetMaXa;
         }
@@ -545,7 +545,7 @@ namespace LIS
             // A value that does not parse leaves 0, so the lookup then matches a MaXa that casts
             // to 0. The numeric comparison lets "00123" and "123" find the same commune. Only the
             // first row's XaID is returned.
-            bool status = int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
+            int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
             strQuery = "Select XaID From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
             DocDuLieuSQL(strQuery);
             if (dsKetQua.Tables.Count > 0)
@@ -574,7 +574,7 @@ namespace LIS
             int intMaXaChuyenDoi = 0;
             // Parsing and matching follow WsSQLGetXaID. When no name is found the result is "0",
             // not an empty string.
-            bool status = int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
+            int.TryParse(strMaXaNhanDuoc, out intMaXaChuyenDoi);
             strQuery = "Select TenXa From Xa Where CAST(MaXa AS INT) = " + intMaXaChuyenDoi + "" ?? "";
             DocDuLieuSQL(strQuery);
             if (dsKetQua.Tables.Count > 0)

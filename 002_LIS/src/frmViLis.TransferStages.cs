@@ -399,7 +399,7 @@ namespace LIS
             }
             catch
             {
-                DialogResult result = MessageBox.Show("Khong ket noi duoc co so ViLis, vui long kiem tra lai", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Khong ket noi duoc co so ViLis, vui long kiem tra lai", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -445,24 +445,24 @@ namespace LIS
             // any import reads NguonGocTat. Only the one-go transfer runs them; the staged buttons
             // do not.
             sSql = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT--'";
-            bool kl3 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             sSql = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT-DG-CTT'";
-            bool kl4 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
 
             sSql = "update ThuaDat set NguonGocTat = 'DG-CTT' Where NguonGocTat = 'DG-CTT-CNQ-CTT'";
-            bool kl5 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             // Recodes certificate type 26 as 2 before import.
             sSql = "update ThuaDat set MSLoaiGCN = 2 Where MSLoaiGCN = 26  ";
-            bool kl6 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             sSql = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT-CNQ-CTT'";
             processData.DoSQL(sSql);
 
             sSql = "update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CNQ-CTT-CNQ-CTT-CNQ-CTT'";
-            bool kl21 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             progressBar1.Visible = true;
 
@@ -640,7 +640,7 @@ namespace LIS
                     // A row is keyed by map sheet, parcel number and owner code; SH_BD and Ma_thua
                     // are inserted unquoted, so they must be numeric.
                     sSql = sSql + " Where SH_BD = " + drP["SH_BD"].ToString() + " and Ma_thua=" + drP["Ma_thua"].ToString() + " and Ma_CSD='" + SqlText(drP["Ma_CSD"].ToString()) + "'";
-                    bool cmdSuccess = processData.DoSQL(sSql);
+                    processData.DoSQL(sSql);
                     nCount++;
                     // The progress bar restarts after every 1001 rows so that it never runs past
                     // its maximum.
@@ -656,7 +656,7 @@ namespace LIS
             // Exact matches only, so "CN" does not touch "CN-CTT"; those are handled by the next
             // two statements.
             sSql = "Update ThuaDat set NguonGocTat = 'CNQ' Where NguonGocTat = 'CN' ";
-            bool kl3 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             sSql = "Update ThuaDat set NguonGocTat = 'CNQ-CTT' Where NguonGocTat = 'CN-CTT' ";
             processData.DoSQL(sSql);
@@ -666,7 +666,7 @@ namespace LIS
 
             // Missing or zero certificate types default to 11.
             sSql = "Update ThuaDat set MSLoaiGCN = 11 Where MSLoaiGCN is null or MSLoaiGCN = 0 ";
-            bool kl213 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
             // abs() matches a true flag whether it is stored as 1 or -1.
             sSql = "Update ThuaDat set SoPhatHanhGCN = '0' Where SoPhatHanhGCN is null and abs(DuDieuKienCapGiay) = 1 ";
@@ -674,7 +674,7 @@ namespace LIS
 
 			
 			sSql = "Update ThuaDat set SoGCN = '0' Where SoGCN is null and abs(DuDieuKienCapGiay) = 1 ";
-            bool kl3144 = processData.DoSQL(sSql);
+            processData.DoSQL(sSql);
 
         }
 

@@ -137,7 +137,7 @@ namespace LIS
 
             String a = GlobalDefining.strMaXa;
             long myvar;
-            Boolean blnb = long.TryParse(a, out myvar);
+            long.TryParse(a, out myvar);
 
             // The cascading checks run from largest to smallest bound, so the last one that
             // matches wins and pads the code to five digits: 42 gives "00042", 7 gives "00007". A
@@ -194,7 +194,7 @@ namespace LIS
 
             if (isNum(s))
             {
-                Boolean blnb = long.TryParse(s, out myvar);
+                long.TryParse(s, out myvar);
             }
             else
             {
@@ -203,7 +203,7 @@ namespace LIS
                     s = s.Substring(1);
                     if (isNum(s))
                     {
-                        Boolean blnb = long.TryParse(s, out myvar);
+                        long.TryParse(s, out myvar);
                     }
                     else
                     {
@@ -212,7 +212,7 @@ namespace LIS
                             s = s.Substring(1);
                             if (isNum(s))
                             {
-                                Boolean blnb = long.TryParse(s, out myvar);
+                                long.TryParse(s, out myvar);
                             }
                         }
                     }
@@ -253,7 +253,7 @@ namespace LIS
 
             catch (Exception genEx)
             {
-                DialogResult dees = MessageBox.Show(strQ + String.Format("Error: {0}", genEx.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(strQ + String.Format("Error: {0}", genEx.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -305,7 +305,7 @@ namespace LIS
             myConnection.Open();
             SqlCommand cmd = new SqlCommand(strQ, myConnection);
             cmd.CommandTimeout = 9999;
-            int iSo = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             myConnection.Close();
             myConnection.Dispose();                
             return ok;

@@ -59,7 +59,7 @@ namespace LIS
             strSql = strSql + "      and DienTich2 <>0  and DienTich2 is not null ";
             strSql = strSql + " )";
             // Unlike the drop, a failure here is not caught.
-            bool blCheck = oProcessDB.DoSQL(strSql);
+            oProcessDB.DoSQL(strSql);
         }
         private void CheckDropTable()
         {
@@ -104,7 +104,7 @@ namespace LIS
             if (SoPhatHanh.Length > 5 && SoPhatHanh.LastIndexOf("-") >= 0)
             {
                 int iTmp = SoPhatHanh.LastIndexOf("-");
-                string str1 = SoPhatHanh.Substring(iTmp + 1);
+                SoPhatHanh.Substring(iTmp + 1);
                 TenSoPhatHanh = SoPhatHanh.Substring(0, iTmp) + "CTT";
             }
 

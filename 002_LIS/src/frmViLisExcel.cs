@@ -59,7 +59,7 @@ namespace LIS
             // On every opening, parcels whose MSLoaiGCN is null get the default certificate type
             // '11'. Rows that already have a value are left as they are, so opening the form again
             // changes nothing more.
-            bool update = DB.DoSQL("Update ThuaDat set MSLoaiGCN = '11' Where MSLoaiGCN is null");
+            DB.DoSQL("Update ThuaDat set MSLoaiGCN = '11' Where MSLoaiGCN is null");
             // This check needs strMaTinh to be set first, which happens above. For province "68"
             // the form opens with the index on, replace off and two sheets.
             if (LIS.Components.GlobalDefining.strMaTinh == "68")            
@@ -113,7 +113,7 @@ namespace LIS
         {
             string strTemp1 = "";
             Int64 iSo;
-            Boolean x = Int64.TryParse(strTemp, out iSo);
+            Int64.TryParse(strTemp, out iSo);
             if (iSo != 0)
             {
                 if (colormau == "1")

@@ -973,7 +973,7 @@ namespace LIS
             sSelect = "Đã tạo xong danh sách công khai đủ điều kiện cấp giấy đợt ";
             if (!lDuDieuKien)
                 sSelect = "Đã tạo xong danh sách công khai không đủ điều kiện cấp giấy đợt ";
-            DialogResult dlgHoi = MessageBox.Show(sSelect + txtLanXetDuyet.Text + "!", GlobalDefining.messCaption);            
+            MessageBox.Show(sSelect + txtLanXetDuyet.Text + "!", GlobalDefining.messCaption);            
             System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\CongKhaiXetDuyet\\" + AppPath + sFileName);           
         }
     }

@@ -107,7 +107,7 @@ namespace LIS
                 }
                 if (oReader["DatO"].ToString() != "")
                 {
-                    Boolean blnSuccess = Double.TryParse(oReader["DatO"].ToString(), out dbDatO);
+                    Double.TryParse(oReader["DatO"].ToString(), out dbDatO);
                 }
             }
 
@@ -142,7 +142,7 @@ namespace LIS
                 // The parts are reordered to month/day/year before parsing. If parsing fails,
                 // dtThang stays DateTime.MinValue and prints as 1/1/1. Leading zeros are dropped,
                 // so "05" becomes "5".
-                Boolean blnSuccess = DateTime.TryParse(strThang + "/" + strNgay + "/" + strNam, out dtThang);
+                DateTime.TryParse(strThang + "/" + strNgay + "/" + strNam, out dtThang);
                 strNgay = dtThang.Day.ToString();
                 strThang = dtThang.Month.ToString();
                 strNam = dtThang.Year.ToString();

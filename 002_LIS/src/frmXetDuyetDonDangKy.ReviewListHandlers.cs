@@ -257,7 +257,7 @@ namespace LIS
                 bool ok_update = oProcessDB.DoSQL(strQuery); //Nếu thao tác ok
             }
             Hien_cmbLanDK();
-            DialogResult r = MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
+            MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace LIS
             }
             else
             {
-                DialogResult r = MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
             }
         }
 

@@ -1747,7 +1747,7 @@ namespace LIS
             sw.Close();
             // The progress bar is reset for the next run.
             pbLapBan.Value = 0;
-            DialogResult rs = MessageBox.Show("Đã tạo xong biên bản họp xét duyệt đơn đăng ký !", GlobalDefining.messCaption);
+            MessageBox.Show("Đã tạo xong biên bản họp xét duyệt đơn đăng ký !", GlobalDefining.messCaption);
             // The path is built again with the same parts as ExcelFilePath and must stay identical
             // to it. Process.Start opens the .xls with whatever program the shell has registered
             // for that extension, and throws if there is none.

@@ -99,7 +99,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult r = MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
+                    MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
                 }
             }
         }

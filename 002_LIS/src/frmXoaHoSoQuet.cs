@@ -96,7 +96,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult dl = MessageBox.Show("Chưa xoá được, vui lòng làm lại !",GlobalDefining.messCaption);
+                    MessageBox.Show("Chưa xoá được, vui lòng làm lại !",GlobalDefining.messCaption);
                 } 
             }
         }
@@ -125,7 +125,7 @@ namespace LIS
                 }
                 catch
                 {
-                    DialogResult dl = MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
+                    MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
                 }
             }            
         }

@@ -123,7 +123,7 @@ namespace LIS
             // ask for parcels -1, 1, -2, 2, 3 and -3.
             int iThua = 0;
             int iThua2 = 0;
-            bool bConvert = int.TryParse(sLine4, out iThua);
+            int.TryParse(sLine4, out iThua);
             iThua2 = iThua - 1;
             // The label shows the map sheet and parcel number that was looked up, for example
             // "5-9" for sheet 5 and parcel 10.
@@ -375,7 +375,7 @@ namespace LIS
         {
             int iThua = 0;
             int iThua2 = 0;
-            bool bConvert = int.TryParse(sLine4, out iThua);
+            int.TryParse(sLine4, out iThua);
             // The count is taken before the lookups below run, so it reflects the rows as the
             // staff left them. With no names at all, the form shows dots in place of a number.
             int n=0;

@@ -203,7 +203,7 @@ namespace LIS
             catch (System.Data.OleDb.OleDbException esql)
             {
                 myOk = false;
-                DialogResult result = MessageBox.Show(string.Format("Database Error: {0}", esql.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("Database Error: {0}", esql.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return myOk;
         }
@@ -385,7 +385,7 @@ namespace LIS
                     }
                     else
                     {
-                        DialogResult resul1 = MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để cập nhật thông tin !", GlobalDefining.messCaption);
+                        MessageBox.Show("Vui lòng tích chọn các file *.gtp của gCadas để cập nhật thông tin !", GlobalDefining.messCaption);
                     }
                 }
                 else
@@ -566,7 +566,7 @@ namespace LIS
         {
             string str1 = "0";
             int n = 0;
-            bool b = int.TryParse(macsd, out n);
+            int.TryParse(macsd, out n);
             str ="Select XaID From ThuaDat ";
 
             loadData(str);

@@ -96,7 +96,7 @@ namespace A
             }
             catch (Exception ex)
             {
-                DialogResult dlr = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
