@@ -80,7 +80,7 @@ namespace LIS
         /// </summary>
         private void txtMaXaPhuong_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtSoTo.Focus();
                 if (txtMaXaPhuong.Text != string.Empty)

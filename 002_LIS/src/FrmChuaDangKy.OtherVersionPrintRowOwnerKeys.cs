@@ -433,7 +433,7 @@ namespace LIS
         /// </summary>
         private void cboMaDiaDanh_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cboMaDiaDanh.Text != string.Empty)
                 {

@@ -106,7 +106,7 @@ namespace LIS
         {
             // Character 13 is Enter. This repeats the KeyDown logic, so if both events reach this
             // handler for one keystroke, the lookup runs twice.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 bool isFoc = this.txtInsLeft2.Focus();
 

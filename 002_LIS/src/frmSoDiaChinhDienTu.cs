@@ -13,7 +13,7 @@ namespace LIS
     public partial class frmSoDiaChinhDienTu : Form
     {
         LIS.Components.ProcessData oKetnoi;
-        A.a oOraDB;
+        A.OraDB oOraDB;
         string strMaTinh_old;
         string strMaHuyen_old;
         string strMaXa_old;
@@ -187,7 +187,7 @@ namespace LIS
 
             oKetnoi = new LIS.Components.ProcessData();
             oCommand = new System.Data.OleDb.OleDbCommand();
-            oOraDB = new A.a();
+            oOraDB = new A.OraDB();
 
             pbStatus.Minimum = 0;
             pbStatus.Maximum = 100;

@@ -7,7 +7,7 @@ namespace A
     /// Codes and names of the chosen commune (set when it is chosen, GlobalDefining) read by the
     /// electronic cadastral book screen when it opens.
     /// </summary>
-    class a
+    class OraDB
     {
         public string fLayMaHTDK(OleDbConnection conn) { return GlobalDefining.TenXa + " - " + GlobalDefining.TenHuyen + " - " + GlobalDefining.TenTinh; }
         public string fLayMaTinh(OleDbConnection conn) { return GlobalDefining.strMaTinh; }
