@@ -27,7 +27,6 @@ namespace LIS
             string strHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             String strFileName = strHoTen;
             string ChitietChuHo = "hộ ông(bà)";
-            cboDiaDanhO.Text.Trim();
             String strDiaChiDat = cboDiaDanhO.Text;
             // An empty land address is replaced with "CN" before the diacritics are stripped, but
             // the value is not used later in this method.

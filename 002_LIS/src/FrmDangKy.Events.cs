@@ -43,7 +43,6 @@ namespace LIS
             string ChuHoTen = txtHoCSD.Text.Trim() + " " + txtTenChuSD.Text.Trim();
             string ChuHoTenKoDau = ChuHoTen;
             string ChuHo = "hộ ông(bà)";
-            cboDiaDanhO.Text.Trim();
             string strLoaiDonData = cboDiaDanhO.Text;
             if (strLoaiDonData == "") strLoaiDonData = "CN";
             strLoaiDonData = locDau(strLoaiDonData).Replace(" ", "");

@@ -183,7 +183,7 @@ namespace LIS
             // iB keeps the parent path of the chosen folder. It is not used later in this method.
             int iA = txtPath.Text.LastIndexOf('\\');
             iA++;
-            txtPath.Text.Substring(0, iA - 1);
+            string iB = txtPath.Text.Substring(0, iA - 1);
 
             // dirs lists full paths and drives the loop. dirsname is used only to check that at
             // least one subfolder exists.

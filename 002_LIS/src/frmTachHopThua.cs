@@ -931,7 +931,7 @@ namespace LIS
                     bool chuho =  Convert.ToBoolean(csdrow["ChuHo"].ToString());
                     bool gioitinh = Convert.ToBoolean(csdrow["Gioi_Tinh"].ToString());
                     bool dongchusudung = Convert.ToBoolean(csdrow["DongChuSuDung"].ToString());
-                    Convert.ToBoolean(csdrow["VoChong"].ToString());
+                    bool vochong = Convert.ToBoolean(csdrow["VoChong"].ToString());
                     strThuaCuTach = csdrow["ThuaCuTach"].ToString();
 
                     if (chuho)

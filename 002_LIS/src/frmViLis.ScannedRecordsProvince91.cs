@@ -12,7 +12,6 @@ namespace LIS
     {
         void tao()
         {
-            getMaXa();
 
             sql = "CREATE TABLE Paper" + GlobalDefining.strMaXa + "( ";
                

@@ -104,7 +104,6 @@ namespace LIS
             if (SoPhatHanh.Length > 5 && SoPhatHanh.LastIndexOf("-") >= 0)
             {
                 int iTmp = SoPhatHanh.LastIndexOf("-");
-                SoPhatHanh.Substring(iTmp + 1);
                 TenSoPhatHanh = SoPhatHanh.Substring(0, iTmp) + "CTT";
             }
 
