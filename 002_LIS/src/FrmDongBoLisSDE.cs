@@ -266,7 +266,7 @@ namespace LIS
 
         /// <summary>
         /// Parameterised form of the target-database write used by every update pass. A failed row
-        /// returns false, and the callers carry on with the next row.
+        /// returns false, and the callers stop there so that the run reports the failure.
         /// </summary>
         private bool ExcuteCommandNotData_LIS(string strSqlCommand, params SqlParameter[] arrParams)
         {
@@ -1099,7 +1099,7 @@ namespace LIS
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
                     strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
-                    ExcuteCommandNotData_LIS(strSql, lstParams.ToArray());
+                    if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     // Resets the bar after 1000 rows, so a run longer than that restarts the
                     // visible progress.
@@ -1427,7 +1427,7 @@ namespace LIS
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
                     strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
-                    ExcuteCommandNotData_LIS(strSql, lstParams.ToArray());
+                    if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     if (itemCount > 1000)
                     {
@@ -1487,7 +1487,7 @@ namespace LIS
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
                     strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
-                    ExcuteCommandNotData_LIS(strSql, lstParams.ToArray());
+                    if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     if (itemCount > 1000)
                     {

@@ -214,6 +214,20 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Văn An", Server("SDE", "Select TenChu From TD_99999"));
         }
 
+        // A row the SDE server refuses (no TD_99999 table there) is not reported as synced.
+        [Fact]
+        public void SyncReportsARowTheServerRefuses()
+        {
+            Catalog("LIS", Communes, "Insert into Nguoi (NguoiID, XaID, HoTen) Values (10, 7, 'Nguyễn Văn An')",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua) Values (20, 7, 3, 7)", "Insert into DangKyThua (NguoiID, ThuaDatID) Values (10, 20)");
+            Catalog("SDE");
+            Open(typeof(FrmDongBoLisSDE));
+            Get<CheckBox>("chkHoTen").Checked = true;
+            Ui.Said.Clear();
+            Click("btnChuyenSangVILIS");
+            Assert.Equal(new[] { "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại" }, Ui.Said);
+        }
+
         [Fact]
         public void ExportWritesTheCommunesImportSheet()
         {
