@@ -116,7 +116,7 @@ namespace LIS
             _ma_tinh = objThongBaoBiaThua._gl_GetMaTinhField(_objProcessData.oConnect);
             _ma_bang = objThongBaoBiaThua._gl_GetMaBangField(_objProcessData.oConnect);
 
-            _tk_buchs_cmt = objThongBaoBiaThua._gl_GetMaMaxInBangMa(_objProcessData.oConnect).Trim();
+            _tk_buchs_cmt = objThongBaoBiaThua._gl_GetCMTField(_objProcessData.oConnect).Trim();
             _tk_ma_xa = objThongBaoBiaThua._gl_GetTKMaXaField(_objProcessData.oConnect).Trim();
             _tk_ma_huyen = objThongBaoBiaThua._gl_GetTKMaHuyenField(_objProcessData.oConnect).Trim();
             _tk_ma_tinh = objThongBaoBiaThua._gl_GetTKMaTinhField(_objProcessData.oConnect).Trim();
