@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using LIS.Components;
 
@@ -640,20 +642,22 @@ namespace LIS
                 bool t = excuteQuery(sql);
             }
             catch { }
-            // Adds the contractor administrator account only when checkuser() returns false, so a
-            // second run does not insert a duplicate login. If the insert throws, the failure is
-            // absorbed and the account stays missing until the next run.
+            // Adds the contractor administrator account only when the setting Admin2Password is
+            // set and checkuser() returns false, so a second run does not insert a duplicate login.
+            // If the insert throws, the failure is absorbed and the account stays missing until
+            // the next run.
             try
             {
-                if (!checkuser())
+                string matKhau = ConfigurationManager.AppSettings["Admin2Password"] ?? "";
+                if (matKhau != "" && !checkuser())
                 {
                     // Column order must match the values that follow: login, password value,
                     // display name, vaitro 3, laquantrihethong 1, laDonViThiCong 1, trangthai 1.
                     sql = "Insert into NguoiDung(tenDangNhap, matkhau, hoTenNguoiDung, vaitro, laquantrihethong, laDonViThiCong, trangthai) Values(";
-                    // The password value is stored exactly as written here. The login code has to
-                    // read it in this same form.
-                    sql += "N'admin2', 'J3VXvRPhEXM=', N'Quản trị đơn vị thi công', 3, 1, 1, 1 ) ";
-                    bool t = excuteQuery(sql);
+                    // The password value is stored exactly as the setting gives it, so the setting
+                    // holds it in the form the login code reads.
+                    sql += "N'admin2', @matKhau, N'Quản trị đơn vị thi công', 3, 1, 1, 1 ) ";
+                    bool t = RunLocalSQLCommand(sql, new SqlParameter("@matKhau", matKhau));
 
                 }
             }
