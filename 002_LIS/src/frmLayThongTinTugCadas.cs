@@ -605,6 +605,7 @@ namespace LIS
                     tenfile = strSQL.Substring(2, lengan);
                     
                     LoadThuaDat(tenfile);
+                    m_dbConnection.Close();
 
                 }
             }
@@ -657,6 +658,7 @@ namespace LIS
                 //Load Thua Dat
                 tenfile = "";
                 LoadThuaDat(tenfile);
+                m_dbConnection.Close();
 
             }
 

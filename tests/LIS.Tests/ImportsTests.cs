@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -77,6 +80,40 @@ namespace LIS.Tests
             Ui.Files = null;
             Ui.Click(f, "btnThucHien_Click");
             Assert.Equal("NTK-CNQ-KTT", Scalar("Select NguonGocTat From ThuaDat Where Ma_Xa = '99999' and SH_BD = 7 and Ma_Thua = 21"));
+            f.Close();
+        }
+
+        [DllImport("libc")]
+        static extern IntPtr readlink(string path, byte[] buf, IntPtr size);
+
+        // The files this process holds open, by their paths.
+        static string[] OpenFiles() => Directory.GetFiles("/proc/self/fd").Select(fd =>
+        {
+            var buf = new byte[4096];
+            int n = (int)readlink(fd, buf, (IntPtr)buf.Length);
+            return n > 0 ? Encoding.UTF8.GetString(buf, 0, n) : "";
+        }).ToArray();
+
+        // Each file read, in sheet mode or as the whole file, is let go of: none is held open after the import.
+        [Fact]
+        public void GCadasImportLetsGoOfTheFilesItRead()
+        {
+            foreach (string file in new[] { "DC7.gtp", "DC6.gtp" })
+                Lite(file, "Create Table ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, DiaChiDat, dienTich, dienTichCu, soHieuToBanDoCu, soThuTuThuaCu, MucDichSuDungCu, loaiDatCu, dienTichPhapLy, thoiDiemHinhThanh, MucDichSuDungGhep, dondangkyID, soPhatHanhCu, NgayCapGiayCu, soVaoSoCu, NguonGocSuDungCu, loaiGiayToHienCo)",
+                    "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, dienTich, MucDichSuDungGhep) Values (7, 1, 7, 21, 250, 'LUC'), (8, 1, 6, 3, 80, 'LUC')",
+                    "Create Table DaMucDichSuDung (DaMucDichSuDungId, ThuaDatID, dienTich, thoiHanSuDung, mucDichSuDungChiTiet, suDungChung, loaiMucDichSuDungKiemKeId)",
+                    "Create Table NguonGocGiaoDat (DaMucDichSuDungID, loaiNguonGocSuDungDatId, chiTiet)");
+            var f = Ui.Open(frmLayThongTinTugCadas.JustOnly);
+            Ui.Get<RadioButton>(f, "rbDC").Checked = true;
+            Ui.Files = new[] { Path.Combine(dir, "DC7.gtp"), Path.Combine(dir, "DC6.gtp") };
+            Ui.Click(f, "frmTinhMapIndex_Load");
+            Ui.Files = null;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.Equal("250|80", Scalar("Select Max(Dien_Tich) & '|' & Min(Dien_Tich) From ThuaDat Where Ma_Xa = '99999'"));
+            Assert.DoesNotContain(OpenFiles(), x => x.StartsWith(dir));
+            Ui.Get<RadioButton>(f, "rbTong").Checked = true;
+            Ui.Click(f, "btnThucHien_Click");
+            Assert.DoesNotContain(OpenFiles(), x => x.StartsWith(dir));
             f.Close();
         }
 
