@@ -171,8 +171,7 @@ namespace LIS
             else
                 pRow["DiaChi2"] = pTieude;
 
-            // The certificate name defaults to the first owner's full name when txtTenTC is empty;
-            // MDSuDung below receives this same value.
+            // The certificate name defaults to the first owner's full name when txtTenTC is empty.
             if (txtTenTC.Text != string.Empty)
                 pTieude = txtTenTC.Text;
             else
@@ -191,7 +190,7 @@ namespace LIS
                 pRow["DienTich"] = 0;
 
             pRow["NguonGoc"] = cboNguonGoc.Text;
-            pRow["MDSuDung"] = pTieude;
+            pRow["MDSuDung"] = cboMucDichSD.Text;
 
             // When cboLoaiDat's value is "0" the term of use is always left empty, whatever
             // txtHanSuDung holds. SelectedValue must not be null here, or ToString throws.
