@@ -11,23 +11,23 @@ namespace LIS
     {
         private void cmdToTrinhDuocGiaoDat_Click(object sender, EventArgs e)
         {
-            FileTTH(true, true);
+            FileTTH(true, false);
         }
         private void cmdQuyetDinhDuocGiaoDat_Click(object sender, EventArgs e)
         {
-            FileTTH(true, false);
+            FileTTH(false, false);
         }
         private void cmdToTrinhDuocCapGCN_Click(object sender, EventArgs e)
         {
-            FileTTH(false, true);
+            FileTTH(true, true);
         }
         private void cmdQuyetDinhDuocCapGCN_Click(object sender, EventArgs e)
         {
-            FileTTH(false, false);
+            FileTTH(false, true);
         }
         /// <summary>
         /// Despite its name, blnDuocCapGCN is true for proposals and false for decisions, and
-        /// blnGiayDanhGiaTacDongMT is true for the land-allocation buttons.
+        /// blnGiayDanhGiaTacDongMT is true for the certificate buttons, false for land allocation.
         /// </summary>
         private void FileTTH(bool blnDuocCapGCN, bool blnGiayDanhGiaTacDongMT)
         {
