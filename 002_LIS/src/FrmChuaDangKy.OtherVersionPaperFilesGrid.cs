@@ -435,8 +435,8 @@ namespace LIS
                     strPath = strFolder + "\\" + FileName;
                     
                     File.Copy(txtTxtBox.Text.Trim(), strPath, true);
-                    SQL = "Update HoSo set " + tKhongGian + " = '" + EscapeSqlText(DuongDan) + "'";
-                    Boolean bex = oAccess.DoSQL(SQL);
+                    SQL = "Update HoSo set " + tKhongGian + " = ? Where MSXa = ? and ToBanDo = ? and ThuaSo = ?";
+                    Boolean bex = ChayLenh(SQL, DuongDan, GlobalDefining.strMaXa, txtSoToCu.Text.Trim(), txtSoThuTuThua.Text.Trim());
 
                     txtTxtBox.Text = DuongDan;
                 }
