@@ -47,9 +47,8 @@ namespace LIS
             if (dat_thang.Length >= 3)
                 s2 = dat_thang.Substring(0, 3);
 
-            // Throws when fewer than 3 characters remain after the separator. An empty s2 only
-            // happens here if that call is never reached.
-            dat_thang = dat_thang.Substring(3);
+            // Fewer than 3 characters after the separator leave no second code: s2 stays empty.
+            dat_thang = dat_thang.Substring(Math.Min(3, dat_thang.Length));
 
             // The third code starts one character in, skipping a separator, so it needs at least 4
             // remaining characters.
@@ -138,7 +137,7 @@ namespace LIS
                 if (dat_thang.Length >= 3)
                     s2 = dat_thang.Substring(0, 3);
 
-                dat_thang = dat_thang.Substring(3);
+                dat_thang = dat_thang.Substring(Math.Min(3, dat_thang.Length));
 
                 if (dat_thang.Length > 3)
                     s3 = dat_thang.Substring(1, 3);

@@ -130,6 +130,16 @@ namespace LIS.Tests
             Assert.Equal("Họ tên: Nguyễn Văn An", File.ReadAllText(Directory.GetFiles(folder, "*-TBCapGiay.doc").Single()));
         }
 
+        [Fact]
+        public void DescribesACodeStringOfTheFirstCodeAndItsSeparatorOnly()
+        {
+            Assert.Equal(" Công nhận QSDĐ như giao đất không thu tiền sử dụng đất", Describe("giaithich_DatList", "ONT+", "CNQ", "CNQ-KTT", "", 300.0, 300.0, 0.0));
+            Assert.Equal("Đất ở tại nông thôn 300 m²", Describe("giaithich_DatList_DX", "ONT+", 300.0, 300.0, 0.0));
+        }
+
+        string Describe(string name, params object[] args) =>
+            (string)typeof(FrmChuaDangKy).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
         T Get<T>(string name) => Ui.Get<T>(form, name);
 
         void Call(string name, params object[] args) => Ui.Call(form, name, args);
