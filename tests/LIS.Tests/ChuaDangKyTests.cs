@@ -131,6 +131,19 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void UpdatesTheChosenParcelAddingASecondLandUse()
+        {
+            TestDb.Sql("Insert into MucDichSuDung (MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung) Values ('99999', '1', 300, 5, 12, 'LUC')");
+            Get<ListView>("lvThuaDat").Items[0].Selected = true;
+            Call("OnThuaDat_Click");
+            Get<TextBox>("txtDienTich1").Text = "200";
+            Get<ComboBox>("cboMucDich2").Text = "ONT";
+            Get<TextBox>("txtDienTich2").Text = "100";
+            Ui.Answer(() => Call("OnChkGCN_Click", true));
+            Assert.Equal("100", TestDb.Scalar("Select DienTich From MucDichSuDung Where MucDichSuDung = 'ONT' and SoHieuToBanDo = 5 and SoThuTuThua = 12 and MSXa = '99999'"));
+        }
+
+        [Fact]
         public void DescribesACodeStringOfTheFirstCodeAndItsSeparatorOnly()
         {
             Assert.Equal(" Công nhận QSDĐ như giao đất không thu tiền sử dụng đất", Describe("giaithich_DatList", "ONT+", "CNQ", "CNQ-KTT", "", 300.0, 300.0, 0.0));
