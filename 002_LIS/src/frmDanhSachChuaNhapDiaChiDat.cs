@@ -93,10 +93,10 @@ namespace LIS
         private void btnUpdateDiaChiDat_Click(object sender, EventArgs e)
         {
             String SQLExecute;
-            SQLExecute = "Select Dia_DanhO, a.Ma_CSD From ChuSD a, ThuaDat b ";
+            SQLExecute = "Select Dia_DanhO, a.Ma_CSD, b.Ma_Xa, b.SH_BD, b.Ma_Thua From ChuSD a, ThuaDat b ";
             // This filter does not treat 'CN' as missing, so parcels marked 'CN' are not filled
             // here but still appear in the list afterwards.
-            SQLExecute += " Where a.Ma_CSD = b.Ma_CSD and (Dia_danh is null or Dia_Danh =\"\" or Dia_Danh = '.') and Dia_DanhO is not null  ";
+            SQLExecute += " Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa and (Dia_danh is null or Dia_Danh =\"\" or Dia_Danh = '.') and Dia_DanhO is not null  ";
             SQLExecute += " and Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm canh' ";
             ds.ConnectDB(SQLExecute);
             if (ds.oDataSet.Tables.Count > 0)
@@ -106,11 +106,12 @@ namespace LIS
 
                 foreach (DataRow dr in tb.Rows)
                 {
-                    // The owner's parcels that have no address receive the owner's address. Quotes
+                    // The listed parcel, if it still has no address, receives its owner's address. Quotes
                     // are doubled so the value stays a valid SQL string literal.
                     SQLExecute = "Update ThuaDat set Dia_Danh = '" + dr["Dia_DanhO"].ToString().Replace("'", "''") + "'";
                     SQLExecute = SQLExecute + " Where Ma_CSD = '" + dr["Ma_CSD"].ToString().Replace("'", "''") + "'";
                     SQLExecute = SQLExecute + " and (Dia_danh is null or Dia_Danh =\"\" or Dia_Danh = '.')";
+                    SQLExecute = SQLExecute + " and Ma_Xa = '" + dr["Ma_Xa"].ToString().Replace("'", "''") + "' and SH_BD = " + Convert.ToString(dr["SH_BD"], System.Globalization.CultureInfo.InvariantCulture) + " and Ma_Thua = " + Convert.ToString(dr["Ma_Thua"], System.Globalization.CultureInfo.InvariantCulture);
                     ds.DoSQL(SQLExecute);
                     CountProcess++;
                     // The bar's range is 0 to 100, so it restarts every 101 rows. For example,

@@ -105,9 +105,13 @@ namespace LIS.Tests
         [Fact]
         public void MissingAddressesAreFilledFromTheOwners()
         {
+            // Owner 1 of the other commune, with a parcel of no address, has an address of its own.
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, Dia_DanhO, DN) Values ('88888', '1', '1', 'Lê', 'Tám', 'Thôn 8', True)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('88888', '1', 3, 3, 'ONT', 60)");
             frmDanhSachChuaNhapDiaChiDat f = Ui.Open<frmDanhSachChuaNhapDiaChiDat>();
             Ui.Click(f, "btnUpdateDiaChiDat_Click");
             Assert.Equal("Thôn 1", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 2"));
+            Assert.Equal("Thôn 8", TestDb.Scalar("Select Dia_Danh From ThuaDat Where Ma_Xa = '88888' and SH_BD = 3 and Ma_Thua = 3"));
         }
 
         [Fact]
