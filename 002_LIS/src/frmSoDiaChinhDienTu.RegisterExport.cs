@@ -1887,7 +1887,7 @@ namespace LIS
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0'> ");
                     // MergeDown='4' is matched by this row plus the Span='3' row on line 1776.
-                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + ngaydangkylandau.Trim() + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + ngayvaoso.Trim() + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + giaytoveguongoc.Trim() + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + sophathanh + "                ,Số vào sổ cấp GCN: " + sovaoso.Trim() + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + sohoso.Trim() + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + ngaydangkylandau.Trim() + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + ngayvaoso.Trim() + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + System.Security.SecurityElement.Escape(giaytoveguongoc.Trim()) + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + sophathanh + "                ,Số vào sổ cấp GCN: " + sovaoso.Trim() + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + sohoso.Trim() + "</Data></Cell> ");
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='3'/> ");
                     sw.WriteLine(" <Row  ss:AutoFitHeight='0'> ");

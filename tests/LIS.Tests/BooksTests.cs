@@ -66,7 +66,9 @@ namespace LIS.Tests
             Ui.Click(f, "btnCreate_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC");
-            Assert.Contains("NGUYỄN VĂN AN", File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls")));
+            string book = File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls"));
+            Assert.Contains("NGUYỄN VĂN AN", book);
+            new System.Xml.XmlDocument().LoadXml(book);
             Assert.NotEmpty(Directory.GetFiles(dir, "*.doc", SearchOption.AllDirectories));
         }
 
@@ -79,6 +81,7 @@ namespace LIS.Tests
             Ui.Click(f, "cmdCreateSo_Click");
             Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
             Assert.Equal("Đất ở tại nông thôn: Lâu dài (280.0 m²); Đất ở tại nông thôn: 2043 (20.0 m²)", TestDb.Scalar("Select thoiHanSuDung From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1 and SoThua = 1"));
+            new System.Xml.XmlDocument().Load(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC", Lists.Xa + "-SoDCDienTu-ChonLoc.xls"));
         }
 
         [Fact]
