@@ -683,7 +683,7 @@ namespace LIS
                             if (chkGiayToPhapNhan.Checked)
                             {
                                 giaytonhanthan = " CMND số: " + soDiaChinhTDBD2["So_CMND"].ToString().Trim();
-                                tennguoithunhat = tennguoithunhat + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
+                                tennguoithunhat = tennguoithunhat + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
                             }
                             else
                             {
@@ -715,7 +715,7 @@ namespace LIS
                                     }
                                     giaytonhanthan += noicap;
                                 }
-                                tennguoithunhat = tennguoithunhat + "&#13;&#10" + giaytonhanthan;
+                                tennguoithunhat = tennguoithunhat + "&#13;&#10;" + giaytonhanthan;
                             }
                         }
                     }
@@ -841,11 +841,11 @@ namespace LIS
                             }
                             if (chkGiayToPhapNhan.Checked)
                             {
-                                tennguoithuhai = tennguoithuhai + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + soDiaChinhTDBD2["CMNDVC"].ToString().Trim();
+                                tennguoithuhai = tennguoithuhai + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + soDiaChinhTDBD2["CMNDVC"].ToString().Trim();
                             }
                             else
                             {
-                                tennguoithuhai = tennguoithuhai + "&#13;&#10" + giaytonhanthan2;
+                                tennguoithuhai = tennguoithuhai + "&#13;&#10;" + giaytonhanthan2;
                             }
                         }
                         else

@@ -62,12 +62,14 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookIsBuiltWithItsSheetAndPages()
         {
+            TestDb.Sql("Update ChuSD Set So_CMND = '012345678' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmSoDiaChinhDienTu f = Ui.Open<frmSoDiaChinhDienTu>();
             Ui.Click(f, "btnCreate_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
             string dir = Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC");
             string book = File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls"));
             Assert.Contains("NGUYỄN VĂN AN", book);
+            Assert.Contains("CMND số: 012345678", book);
             new System.Xml.XmlDocument().LoadXml(book);
             Assert.NotEmpty(Directory.GetFiles(dir, "*.doc", SearchOption.AllDirectories));
         }
