@@ -196,11 +196,11 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
-                // The sum is spliced into the SQL as text, so an empty result from a SUM over no
-                // matching rows produces "set [i] = " with no value and the update fails.
+                // The sum is spliced into the SQL as text: a SUM over no matching rows is written
+                // as 0, and a fraction with a decimal point whatever the culture.
                 strSQL = "Update " + tablename + "  set [" + i + "] = " + rrr + " Where MDSuDung = 'LUA'";
                 AccessData.DoSQL(strSQL);
             }            
@@ -219,7 +219,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
                 strSQL = "Update " + tablename + "  set [" + i + "] = " + rrr + " Where MDSuDung = 'HNK'";
@@ -243,7 +243,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -265,7 +265,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -286,7 +286,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -309,7 +309,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -358,7 +358,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -384,7 +384,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -407,7 +407,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -433,7 +433,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }
@@ -461,7 +461,7 @@ namespace LIS
                     DataTable tbl = AccessData.oDataSet.Tables[0];
                     if (tbl.Rows.Count > 0)
                     {
-                        rrr = tbl.Rows[0]["a"].ToString();
+                        rrr = Convert.ToString(tbl.Rows[0]["a"] is DBNull ? 0 : tbl.Rows[0]["a"], System.Globalization.CultureInfo.InvariantCulture);
 
                     }
                 }

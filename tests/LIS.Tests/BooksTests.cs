@@ -27,6 +27,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandStatisticsSumAFractionalAreaIntoTheGroupsUnderACommaCulture()
+        {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', 2, 3, 'LUC', 700.5)");
+            frmThongKeDatDai f = Ui.Open<frmThongKeDatDai>();
+            ListsTests.CommaCulture(() => Ui.Click(f, "btnTao_Click"));
+            Assert.Equal("700.5", TestDb.Scalar("Select [4] From TKDatDai Where MDSuDung = 'LUA'"));
+            Assert.Equal("900.5", TestDb.Scalar("Select [4] From TKDatNongNghiep Where MDSuDung = 'NNP'"));
+        }
+
+        [Fact]
         public void ParcelIndexBookIsBuiltAndWritten()
         {
             frmSoMucKe f = Ui.Open<frmSoMucKe>();
