@@ -108,7 +108,7 @@ namespace LIS
             arrDoiTuongSuDung[52] = "MNC";
             arrDoiTuongSuDung[53] = "PNK";
             arrDoiTuongSuDung[54] = "BCS";
-            arrDoiTuongSuDung[55] = "DSC";
+            arrDoiTuongSuDung[55] = "DCS";
             arrDoiTuongSuDung[56] = "NCS";
             arrDoiTuongSuDung[57] = "MVT";
             arrDoiTuongSuDung[58] = "MVR";

@@ -174,9 +174,11 @@ namespace LIS.Tests
         [Fact]
         public void MapSheetSummaryByLandUseIsWritten()
         {
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', 2, 3, 'DCS', 4321)");
             frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
             Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
+            Lists.Written("BieuTongHopToThua.xls", ">4321<");
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
         }
     }
