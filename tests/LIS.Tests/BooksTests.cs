@@ -179,6 +179,8 @@ namespace LIS.Tests
             Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
             Lists.Written("BieuTongHopToThua.xls", ">4321<");
+            // The totals add the two sheets' rows.
+            Assert.Equal(122, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(Lists.File("BieuTongHopToThua.xls")), @"=SUM\(R\[-2\]C:R\[-1\]C\)").Count);
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
         }
     }
