@@ -112,7 +112,7 @@ namespace LIS
             arrDoiTuongSuDung[56] = "NCS";
             arrDoiTuongSuDung[57] = "MVT";
             arrDoiTuongSuDung[58] = "MVR";
-            arrDoiTuongSuDung[59] = "DVK";
+            arrDoiTuongSuDung[59] = "MVK";
             string sql;
             // Doubling single quotes keeps the commune code inside its SQL string literal. A null
             // code becomes empty text, so Replace is never called on null.

@@ -175,10 +175,12 @@ namespace LIS.Tests
         public void MapSheetSummaryByLandUseIsWritten()
         {
             TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', 2, 3, 'DCS', 4321)");
+            TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', 2, 4, 'MVK', 8765)");
             frmThongTinToBanDoVaThuaDat f = Ui.Open<frmThongTinToBanDoVaThuaDat>();
             Ui.Click(f, "badBietDoButton1_Click");
             Lists.Written("BieuTongHopToThua.xls", "Workbook");
             Lists.Written("BieuTongHopToThua.xls", ">4321<");
+            Lists.Written("BieuTongHopToThua.xls", ">8765<");
             // The totals add the two sheets' rows.
             Assert.Equal(122, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(Lists.File("BieuTongHopToThua.xls")), @"=SUM\(R\[-2\]C:R\[-1\]C\)").Count);
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
