@@ -70,7 +70,9 @@ namespace LIS
                     bool t2 = m_Process.DoSQL(strSQL);
                     strSQL = "Delete From LUUDLBDErr Where Ma_Xa = '" + maXa + "'";
                     bool t3 = m_Process.DoSQL(strSQL);
-                    strSQL = "Delete From HopThua ";
+                    // HopThua holds no commune: the merge records of the commune's parcels are found
+                    // by sheet and parcel number, so they go before the parcels do.
+                    strSQL = "Delete From HopThua Where ToBanDo & '-' & ThuaSo In (Select SH_BD & '-' & Ma_Thua From THUADAT Where Ma_Xa = '" + maXa + "')";
                     bool t4 = m_Process.DoSQL(strSQL);
                     strSQL = "Delete From THUADAT Where Ma_Xa = '" + maXa + "'";
                     m_Process.DoSQL(strSQL);

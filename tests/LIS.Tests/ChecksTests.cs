@@ -38,6 +38,9 @@ namespace LIS.Tests
         public void DeletesTheCommunesDataOnly()
         {
             Sql("Insert into LUUDLBDErr (Ma_Xa, TCT) Values ('88888', '1')");
+            // The merge records of parcel 5-10 (both communes have one) and of 6-1 (commune 88888 only).
+            Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('88888', '1', 6, 1, 90, 'ONT')");
+            Sql("Insert into HopThua (ToBanDo, ThuaSo, ToCu, ThuaCu) Values (5, '10', '5', '7'), (6, '1', '6', '2')");
             var f = new frmXoa();
             f.Show();
             Ui.Click(f, "btnDelete_Click");
@@ -45,6 +48,7 @@ namespace LIS.Tests
             Assert.Equal("0", Scalar("Select count(*) From ChuSD Where Ma_Xa = '99999'"));
             Assert.Equal("3", Scalar("Select count(*) From ChuSD Where Ma_Xa = '88888'"));
             Assert.Equal("1", Scalar("Select count(*) From LUUDLBDErr"));
+            Assert.Equal("6-1", Scalar("Select group_concat(ToCu & '-' & ThuaSo) From HopThua"));
         }
 
         [Fact]
