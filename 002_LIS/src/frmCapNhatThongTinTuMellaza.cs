@@ -30,6 +30,8 @@ namespace LIS
 		string strSQL;
 		string strConnectString;
 		string strDiaChi;
+		// The values of the chosen file for the statement being built, in the order of its '?' markers.
+		List<object> thamSo = new List<object>();
 		private System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog();
 		long lMaCSDGoc = 0;
 		public static frmCapNhatThongTinTuMellaza fForm;
@@ -300,7 +302,7 @@ namespace LIS
 
 								if (dr["So_CMND"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", So_CMND = '" + dr["So_CMND"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", So_CMND = " + ThamSo(dr["So_CMND"].ToString().Trim());
 								}
 								else
 								{
@@ -309,7 +311,7 @@ namespace LIS
 
 								if (dr["Ngay_cap"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", Ngay_cap = '" + dr["Ngay_cap"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", Ngay_cap = " + ThamSo(dr["Ngay_cap"].ToString().Trim());
 								}
 								else
 								{
@@ -318,7 +320,7 @@ namespace LIS
 
 								if (dr["Cap_Tai"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", Cap_Tai = '" + dr["Cap_Tai"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", Cap_Tai = " + ThamSo(dr["Cap_Tai"].ToString().Trim());
 								}
 								else
 								{
@@ -327,7 +329,7 @@ namespace LIS
 
 								if (dr["Nam_Sinh"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", Nam_Sinh = '" + dr["Nam_Sinh"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", Nam_Sinh = " + ThamSo(dr["Nam_Sinh"].ToString().Trim());
 								}
 								else
 								{
@@ -336,7 +338,7 @@ namespace LIS
 
 								if (dr["CMNDVC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", CMNDVC = '" + dr["CMNDVC"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", CMNDVC = " + ThamSo(dr["CMNDVC"].ToString().Trim());
 								}
 								else
 								{
@@ -345,7 +347,7 @@ namespace LIS
 
 								if (dr["NgayCapVC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", NgayCapVC = '" + dr["NgayCapVC"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", NgayCapVC = " + ThamSo(dr["NgayCapVC"].ToString().Trim());
 								}
 								else
 								{
@@ -354,7 +356,7 @@ namespace LIS
 
 								if (dr["CapTaiVC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", CapTaiVC = '" + dr["CapTaiVC"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", CapTaiVC = " + ThamSo(dr["CapTaiVC"].ToString().Trim());
 								}
 								else
 								{
@@ -363,7 +365,7 @@ namespace LIS
 
 								if (dr["NamSinhVC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", NamSinhVC = '" + dr["NamSinhVC"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", NamSinhVC = " + ThamSo(dr["NamSinhVC"].ToString().Trim());
 								}
 								else
 								{
@@ -372,7 +374,7 @@ namespace LIS
 
 								if (dr["So_HoKhau"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",So_HoKhau = '" + dr["So_HoKhau"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ",So_HoKhau = " + ThamSo(dr["So_HoKhau"].ToString().Trim());
 								}
 								else
 								{
@@ -381,7 +383,7 @@ namespace LIS
 
 								if (dr["NgayCapHK"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", NgayCapHK = '" + dr["NgayCapHK"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", NgayCapHK = " + ThamSo(dr["NgayCapHK"].ToString().Trim());
 								}
 								else
 								{
@@ -390,7 +392,7 @@ namespace LIS
 
 								if (dr["Dia_DanhO"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", Dia_DanhO = '" + dr["Dia_DanhO"].ToString().Trim().Replace("'", "''") + "' ";
+									sSQLUpdate = sSQLUpdate + ", Dia_DanhO = " + ThamSo(dr["Dia_DanhO"].ToString().Trim()) + " ";
 								}
 								else
 								{
@@ -399,7 +401,7 @@ namespace LIS
 
 								if (dr["Dia_Chi"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", Dia_Chi = '" + dr["Dia_Chi"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ", Dia_Chi = " + ThamSo(dr["Dia_Chi"].ToString().Trim());
 								}
 								else
 								{
@@ -408,8 +410,8 @@ namespace LIS
 
 								if (dr["HO_TEN(V/C)"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",  [HO_TEN(V/C)] = '" + dr["HO_TEN(V/C)"].ToString().Trim().Replace("'", "''") + "'";
-									sSQLUpdate = sSQLUpdate + ",  HoTenVoChong = '" + dr["HO_TEN(V/C)"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ",  [HO_TEN(V/C)] = " + ThamSo(dr["HO_TEN(V/C)"].ToString().Trim());
+									sSQLUpdate = sSQLUpdate + ",  HoTenVoChong = " + ThamSo(dr["HO_TEN(V/C)"].ToString().Trim());
 								}
 
 								else
@@ -420,7 +422,7 @@ namespace LIS
 
 								if (dr["DiaChiVC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",  DiaChiVC = '" + dr["DiaChiVC"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ",  DiaChiVC = " + ThamSo(dr["DiaChiVC"].ToString().Trim());
 								}
 								else
 								{
@@ -429,7 +431,7 @@ namespace LIS
 
 								if (dr["LoaiGiayTo1"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",  LoaiGiayTo1 = '" + dr["LoaiGiayTo1"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ",  LoaiGiayTo1 = " + ThamSo(dr["LoaiGiayTo1"].ToString().Trim());
 								}
 								else
 								{
@@ -438,7 +440,7 @@ namespace LIS
 
 								if (dr["LoaiGiayTo2"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",  LoaiGiayTo2 = '" + dr["LoaiGiayTo2"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ",  LoaiGiayTo2 = " + ThamSo(dr["LoaiGiayTo2"].ToString().Trim());
 								}
 								else
 								{
@@ -447,7 +449,7 @@ namespace LIS
 
 								if (dr["DienThoai"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", DienThoai = '" + dr["DienThoai"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ", DienThoai = " + ThamSo(dr["DienThoai"].ToString().Trim());
 								}
 								else
 								{
@@ -456,7 +458,7 @@ namespace LIS
 
 								if (dr["TenTC"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ",  TenTC = '" + dr["TenTC"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ",  TenTC = " + ThamSo(dr["TenTC"].ToString().Trim());
 								}
 								else
 								{
@@ -465,7 +467,7 @@ namespace LIS
 
 								if (dr["SoNha"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + ", SoNha = '" + dr["SoNha"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + ", SoNha = " + ThamSo(dr["SoNha"].ToString().Trim());
 								}
 								else
 								{
@@ -474,7 +476,7 @@ namespace LIS
 								//
 								if (dr["Ma_DTSD"].ToString().Trim() != string.Empty)
 								{
-									sSQLUpdate = sSQLUpdate + " , Ma_DTSD = '" + dr["Ma_DTSD"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + " , Ma_DTSD = " + ThamSo(dr["Ma_DTSD"].ToString().Trim());
 								}
 								else
 								{
@@ -485,13 +487,14 @@ namespace LIS
 								sSQLUpdate = sSQLUpdate + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
 								if (rbThuaChuCDK.Checked == true)
 								{
-									processData.DoSQL(sSQLUpdate);
+									ChayLenh(sSQLUpdate);
 								}
+								thamSo.Clear(); // the owner's values when its update is not run
 								//
 								sSQLUpdate = "Update ThuaDat set ";
 								if (dr["Dia_Danh"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + "  Dia_Danh = '" + dr["Dia_Danh"].ToString().Trim().Replace("'", "''") + "'";
+									sSQLUpdate = sSQLUpdate + "  Dia_Danh = " + ThamSo(dr["Dia_Danh"].ToString().Trim());
 								}
 								else
 								{
@@ -500,7 +503,7 @@ namespace LIS
 
 								if (dr["Ma_MDSD"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + ", Ma_MDSD = '" + dr["Ma_MDSD"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", Ma_MDSD = " + ThamSo(dr["Ma_MDSD"].ToString().Trim());
 								}
 								else
 								{
@@ -509,7 +512,7 @@ namespace LIS
 
 								if (dr["Ma_LD"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + ", Ma_LD = '" + dr["Ma_LD"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", Ma_LD = " + ThamSo(dr["Ma_LD"].ToString().Trim());
 								}
 								else
 								{
@@ -519,7 +522,7 @@ namespace LIS
 								//
 								if (dr["MDSDKiemKe"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + ", MDSDKiemKe = '" + dr["MDSDKiemKe"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", MDSDKiemKe = " + ThamSo(dr["MDSDKiemKe"].ToString().Trim());
 								}
 								else
 								{
@@ -529,7 +532,7 @@ namespace LIS
 								//
 								if (dr["MDSDQuyHoach"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + ", MDSDQuyHoach = '" + dr["MDSDQuyHoach"].ToString().Trim() + "'";
+									sSQLUpdate = sSQLUpdate + ", MDSDQuyHoach = " + ThamSo(dr["MDSDQuyHoach"].ToString().Trim());
 								}
 								else
 								{
@@ -539,7 +542,7 @@ namespace LIS
 								//
 								if (dr["Dien_Tich"].ToString().Trim() != "")
 								{
-									sSQLUpdate = sSQLUpdate + ", Dien_Tich = " + dr["Dien_Tich"].ToString().Trim() + " ";
+									sSQLUpdate = sSQLUpdate + ", Dien_Tich = " + ThamSo(dr["Dien_Tich"]) + " ";
 								}
 								else
 								{
@@ -547,9 +550,9 @@ namespace LIS
 								}
 								//
 								sSQLUpdate = sSQLUpdate + "  Where ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-								sSQLUpdate = sSQLUpdate + " and SH_BD = " + dr["SH_BD"].ToString().Trim() + " and Ma_Thua = " + dr["ma_Thua"].ToString().Trim();
+								sSQLUpdate = sSQLUpdate + " and SH_BD = " + ThamSo(dr["SH_BD"]) + " and Ma_Thua = " + ThamSo(dr["ma_Thua"]);
 
-								processData.DoSQL(sSQLUpdate);
+								ChayLenh(sSQLUpdate);
 							}
 						}
 						else
@@ -575,7 +578,7 @@ namespace LIS
 
 							if (dr["Ma_DTSD"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["Ma_DTSD"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["Ma_DTSD"]) + ",";
 							}
 							else
 							{
@@ -584,7 +587,7 @@ namespace LIS
 
 							if (dr["HO_CSD"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["HO_CSD"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["HO_CSD"]) + ",";
 							}
 							else
 							{
@@ -593,7 +596,7 @@ namespace LIS
 
 							if (dr["TEN_CSD"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["TEN_CSD"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["TEN_CSD"]) + ",";
 							}
 							else
 							{
@@ -602,7 +605,7 @@ namespace LIS
 
 							if (dr["DIA_CHI"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["DIA_CHI"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["DIA_CHI"]) + ",";
 							}
 							else
 							{
@@ -611,7 +614,7 @@ namespace LIS
 
 							if (dr["Dia_danho"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["Dia_danho"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["Dia_danho"]) + ",";
 							}
 							else
 							{
@@ -631,7 +634,7 @@ namespace LIS
 
 							if (dr["SO_CMND"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["SO_CMND"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["SO_CMND"]) + ",";
 							}
 							else
 							{
@@ -640,7 +643,7 @@ namespace LIS
 
 							if (dr["NGAY_CAP"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NGAY_CAP"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NGAY_CAP"]) + ",";
 							}
 							else
 							{
@@ -649,7 +652,7 @@ namespace LIS
 
 							if (dr["CAP_TAI"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["CAP_TAI"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["CAP_TAI"]) + ",";
 							}
 							else
 							{
@@ -658,7 +661,7 @@ namespace LIS
 
 							if (dr["NAM_SINH"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NAM_SINH"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NAM_SINH"]) + ",";
 							}
 							else
 							{
@@ -667,7 +670,7 @@ namespace LIS
 
 							if (dr["SO_HOKHAU"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["SO_HOKHAU"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["SO_HOKHAU"]) + ",";
 							}
 							else
 							{
@@ -676,7 +679,7 @@ namespace LIS
 
 							if (dr["NgayCapHK"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NgayCapHK"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NgayCapHK"]) + ",";
 							}
 							else
 							{
@@ -685,7 +688,7 @@ namespace LIS
 
 							if (dr["HO_TEN(V/C)"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["HO_TEN(V/C)"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["HO_TEN(V/C)"]) + ",";
 							}
 							else
 							{
@@ -694,7 +697,7 @@ namespace LIS
 
 							if (dr["NamSinhVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NamSinhVC"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NamSinhVC"]) + ",";
 							}
 							else
 							{
@@ -703,7 +706,7 @@ namespace LIS
 
 							if (dr["CMNDVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["CMNDVC"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["CMNDVC"]) + ",";
 							}
 							else
 							{
@@ -712,7 +715,7 @@ namespace LIS
 
 							if (dr["NgayCapVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NgayCapVC"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NgayCapVC"]) + ",";
 							}
 							else
 							{
@@ -721,7 +724,7 @@ namespace LIS
 
 							if (dr["CapTaiVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["CapTaiVC"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["CapTaiVC"]) + ",";
 							}
 							else
 							{
@@ -730,7 +733,7 @@ namespace LIS
 
 							if (dr["DiaChiVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["DiaChiVC"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["DiaChiVC"]) + ",";
 							}
 
 							else
@@ -758,7 +761,7 @@ namespace LIS
 
 							if (dr["SoNha"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["SoNha"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["SoNha"]) + ",";
 							}
 							else
 							{
@@ -767,7 +770,7 @@ namespace LIS
 
 							if (dr["LoaiGiayTo1"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["LoaiGiayTo1"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["LoaiGiayTo1"]) + ",";
 							}
 							else
 							{
@@ -776,7 +779,7 @@ namespace LIS
 
 							if (dr["LoaiGiayTo2"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["LoaiGiayTo2"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["LoaiGiayTo2"]) + ",";
 							}
 							else
 							{
@@ -785,7 +788,7 @@ namespace LIS
 
 							if (dr["MSDanToc1"].ToString() != "")
 							{
-								sSQL = sSQL + " " + dr["MSDanToc1"].ToString() + ",";
+								sSQL = sSQL + " " + ThamSo(dr["MSDanToc1"]) + ",";
 							}
 							else
 							{
@@ -794,7 +797,7 @@ namespace LIS
 
 							if (dr["MSDanToc2"].ToString() != "")
 							{
-								sSQL = sSQL + " " + dr["MSDanToc2"].ToString() + ",";
+								sSQL = sSQL + " " + ThamSo(dr["MSDanToc2"]) + ",";
 							}
 							else
 							{
@@ -803,7 +806,7 @@ namespace LIS
 
 							if (dr["NamMat"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NamMat"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NamMat"]) + ",";
 							}
 							else
 							{
@@ -812,7 +815,7 @@ namespace LIS
 
 							if (dr["NamMatVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NamMatVC"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NamMatVC"]) + ",";
 							}
 							else
 							{
@@ -821,7 +824,7 @@ namespace LIS
 
 							if (dr["DienThoai"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["DienThoai"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["DienThoai"]) + ",";
 							}
 							else
 							{
@@ -830,7 +833,7 @@ namespace LIS
 
 							if (dr["TENTC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["TENTC"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["TENTC"]) + ",";
 							}
 							else
 							{
@@ -839,7 +842,7 @@ namespace LIS
 
 							if (dr["SO_QDTL"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["SO_QDTL"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["SO_QDTL"]) + ",";
 							}
 							else
 							{
@@ -848,7 +851,7 @@ namespace LIS
 
 							if (dr["NGAY_QD"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["NGAY_QD"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["NGAY_QD"]) + ",";
 							}
 							else
 							{
@@ -866,7 +869,7 @@ namespace LIS
 
 							if (dr["CoQuanQDTL"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["CoQuanQDTL"].ToString().Replace("'", "''") + "',";
+								sSQL = sSQL + " " + ThamSo(dr["CoQuanQDTL"]) + ",";
 							}
 							else
 							{
@@ -875,7 +878,7 @@ namespace LIS
 
 							if (dr["QuocTich"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["QuocTich"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["QuocTich"]) + ",";
 							}
 							else
 							{
@@ -884,7 +887,7 @@ namespace LIS
 
 							if (dr["QuocTichVC"].ToString() != "")
 							{
-								sSQL = sSQL + " '" + dr["QuocTichVC"].ToString() + "',";
+								sSQL = sSQL + " " + ThamSo(dr["QuocTichVC"]) + ",";
 							}
 							else
 							{
@@ -909,7 +912,7 @@ namespace LIS
 								sSQL += " True )";
 							}
 							//
-							processData.DoSQL(sSQL);
+							ChayLenh(sSQL);
 							sSQL = "Insert into ThuaDat(SH_BD, Ma_Thua, Ma_CSD,Ma_Xa,Dia_Danh, ma_LD,Dien_Tich,DienTichTho, DienTich2, ";
 							//
 							sSQL += " ToCu, ThuaCu, DienTichCu, MDSDCu, NguoiSDCu,DiaChiCu,";
@@ -932,13 +935,13 @@ namespace LIS
 							sSQL += "  NgayDangKyLanDau,   ";
 							sSQL += "  HanCheQSDThuaLienKe, MaVachCu, NguoiKyGCN,NguoiKyGCNCu,  SoHoSoGoc,DiaChiChuCu,  KhuDanCu,  DaDangKy, DuDieuKienCapGiay)";
 							//
-							sSQL = sSQL + " Values( '" + dr["SH_BD"].ToString() + "','";
-							sSQL = sSQL + dr["Ma_Thua"].ToString() + "'";
+							sSQL = sSQL + " Values( " + ThamSo(dr["SH_BD"]) + ",";
+							sSQL = sSQL + ThamSo(dr["Ma_Thua"]);
 							sSQL = sSQL + " ,'" + lMaCSD + "','" + GlobalDefining.strMaXa + "'";
 							//
 							if (dr["Dia_Danh"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["Dia_Danh"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["Dia_Danh"]);
 							}
 							else
 							{
@@ -947,7 +950,7 @@ namespace LIS
 							//
 							if (dr["ma_LD"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ma_LD"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ma_LD"]);
 							}
 							else
 							{
@@ -956,7 +959,7 @@ namespace LIS
 
 							if (dr["Dien_Tich"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["Dien_Tich"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["Dien_Tich"]);
 							}
 							else
 							{
@@ -965,7 +968,7 @@ namespace LIS
 
 							if (dr["DienTichTho"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTichTho"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichTho"]);
 							}
 							else
 							{
@@ -974,7 +977,7 @@ namespace LIS
 
 							if (dr["DienTich2"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTich2"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTich2"]);
 							}
 							else
 							{
@@ -983,7 +986,7 @@ namespace LIS
 							//
 							if (dr["ToCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ToCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ToCu"]);
 							}
 							else
 							{
@@ -992,7 +995,7 @@ namespace LIS
 
 							if (dr["ThuaCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThuaCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThuaCu"]);
 							}
 							else
 							{
@@ -1001,7 +1004,7 @@ namespace LIS
 
 							if (dr["DienTichCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTichCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichCu"]);
 							}
 							else
 							{
@@ -1010,7 +1013,7 @@ namespace LIS
 
 							if (dr["MDSDCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MDSDCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MDSDCu"]);
 							}
 							else
 							{
@@ -1019,7 +1022,7 @@ namespace LIS
 
 							if (dr["NguoiSDCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguoiSDCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguoiSDCu"]);
 							}
 							else
 							{
@@ -1028,7 +1031,7 @@ namespace LIS
 
 							if (dr["DiaChiCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DiaChiCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DiaChiCu"]);
 							}
 							else
 							{
@@ -1037,7 +1040,7 @@ namespace LIS
 
 							if (dr["Ma_MDSD"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["Ma_MDSD"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["Ma_MDSD"]);
 							}
 							else
 							{
@@ -1046,7 +1049,7 @@ namespace LIS
 
 							if (dr["MDSDQuyHoach"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MDSDQuyHoach"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MDSDQuyHoach"]);
 							}
 							else
 							{
@@ -1055,7 +1058,7 @@ namespace LIS
 
 							if (dr["MDSDKiemKe"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MDSDKiemKe"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MDSDKiemKe"]);
 							}
 							else
 							{
@@ -1064,7 +1067,7 @@ namespace LIS
 
 							if (dr["MDSDChiTiet"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MDSDChiTiet"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MDSDChiTiet"]);
 							}
 							else
 							{
@@ -1073,7 +1076,7 @@ namespace LIS
 
 							if (dr["MDSDDatO"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MDSDDatO"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MDSDDatO"]);
 							}
 							else
 							{
@@ -1082,7 +1085,7 @@ namespace LIS
 
 							if (dr["HanSuDung"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanSuDung"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanSuDung"]);
 							}
 							else
 							{
@@ -1091,7 +1094,7 @@ namespace LIS
 
 							if (dr["HanCheQSDD"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanCheQSDD"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanCheQSDD"]);
 							}
 							else
 							{
@@ -1100,7 +1103,7 @@ namespace LIS
 
 							if (dr["NguonGoc"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguonGoc"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguonGoc"]);
 							}
 							else
 							{
@@ -1109,7 +1112,7 @@ namespace LIS
 
 							if (dr["NguonGocTat"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguonGocTat"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguonGocTat"]);
 							}
 							else
 							{
@@ -1118,7 +1121,7 @@ namespace LIS
 
 							if (dr["NguonGocTat2"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguonGocTat2"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguonGocTat2"]);
 							}
 							else
 							{
@@ -1127,7 +1130,7 @@ namespace LIS
 
 							if (dr["DienTichCoCay"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTichCoCay"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichCoCay"]);
 							}
 							else
 							{
@@ -1136,7 +1139,7 @@ namespace LIS
 
 							if (dr["SoPhatHanhCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoPhatHanhCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoPhatHanhCu"]);
 							}
 							else
 							{
@@ -1145,7 +1148,7 @@ namespace LIS
 
 							if (dr["SoVaoSoGCNCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoVaoSoGCNCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoVaoSoGCNCu"]);
 							}
 							else
 							{
@@ -1154,7 +1157,7 @@ namespace LIS
 
 							if (dr["NgayCapCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NgayCapCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NgayCapCu"]);
 							}
 							else
 							{
@@ -1163,7 +1166,7 @@ namespace LIS
 
 							if (dr["CoQuanCapCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["CoQuanCapCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["CoQuanCapCu"]);
 							}
 							else
 							{
@@ -1172,7 +1175,7 @@ namespace LIS
 
 							if (dr["LyDo"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["LyDo"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["LyDo"]);
 							}
 							else
 							{
@@ -1181,7 +1184,7 @@ namespace LIS
 
 							if (dr["GiayToKemTheo"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["GiayToKemTheo"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["GiayToKemTheo"]);
 							}
 							else
 							{
@@ -1190,7 +1193,7 @@ namespace LIS
 
 							if (dr["GhiChu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["GhiChu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["GhiChu"]);
 							}
 							else
 							{
@@ -1199,7 +1202,7 @@ namespace LIS
 
 							if (dr["SoPhatHanhGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoPhatHanhGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoPhatHanhGCN"]);
 							}
 							else
 							{
@@ -1208,7 +1211,7 @@ namespace LIS
 
 							if (dr["CanCuPhapLy"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["CanCuPhapLy"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["CanCuPhapLy"]);
 							}
 							else
 							{
@@ -1217,7 +1220,7 @@ namespace LIS
 
 							if (dr["SoGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoGCN"]);
 							}
 							else
 							{
@@ -1226,7 +1229,7 @@ namespace LIS
 
 							if (dr["NgayCapGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NgayCapGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NgayCapGCN"]);
 							}
 							else
 							{
@@ -1235,7 +1238,7 @@ namespace LIS
 
 							if (dr["TrangSoGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["TrangSoGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["TrangSoGCN"]);
 							}
 							else
 							{
@@ -1244,7 +1247,7 @@ namespace LIS
 
 							if (dr["DienTichChuaCapGiay"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTichChuaCapGiay"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichChuaCapGiay"]);
 							}
 							else
 							{
@@ -1253,7 +1256,7 @@ namespace LIS
 
 							if (dr["ThoiDiemBienDong"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThoiDiemBienDong"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThoiDiemBienDong"]);
 							}
 							else
 							{
@@ -1262,7 +1265,7 @@ namespace LIS
 
 							if (dr["DienTichThoCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DienTichThoCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichThoCu"]);
 							}
 							else
 							{
@@ -1271,7 +1274,7 @@ namespace LIS
 
 							if (dr["HanSuDungCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanSuDungCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanSuDungCu"]);
 							}
 							else
 							{
@@ -1280,7 +1283,7 @@ namespace LIS
 
 							if (dr["LoaiDon"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["LoaiDon"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["LoaiDon"]);
 							}
 							else
 							{
@@ -1289,7 +1292,7 @@ namespace LIS
 
 							if (dr["MSLoaiGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MSLoaiGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MSLoaiGCN"]);
 							}
 							else
 							{
@@ -1300,7 +1303,7 @@ namespace LIS
 							{
 								if (dr["NguonGocDatO"].ToString() != "")
 								{
-									sSQL = sSQL + " ,'" + dr["NguonGocDatO"].ToString() + "'";
+									sSQL = sSQL + " ," + ThamSo(dr["NguonGocDatO"]);
 								}
 								else
 								{
@@ -1314,7 +1317,7 @@ namespace LIS
 
 							if (dr["NgayGiaoGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NgayGiaoGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NgayGiaoGCN"]);
 							}
 							else
 							{
@@ -1323,7 +1326,7 @@ namespace LIS
 
 							if (dr["MSTrangThaiRung"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["MSTrangThaiRung"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["MSTrangThaiRung"]);
 							}
 							else
 							{
@@ -1332,7 +1335,7 @@ namespace LIS
 
 							if (dr["LoaiNha"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["LoaiNha"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["LoaiNha"]);
 							}
 							else
 							{
@@ -1341,7 +1344,7 @@ namespace LIS
 
 							if (dr["DiaChiNha"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DiaChiNha"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DiaChiNha"]);
 							}
 							else
 							{
@@ -1350,7 +1353,7 @@ namespace LIS
 
 							if (dr["DienTichXayDung"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DienTichXayDung"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichXayDung"]);
 							}
 							else
 							{
@@ -1359,7 +1362,7 @@ namespace LIS
 
 							if (dr["DienTichSan"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DienTichSan"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichSan"]);
 							}
 							else
 							{
@@ -1368,7 +1371,7 @@ namespace LIS
 
 							if (dr["SuDungChung"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SuDungChung"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SuDungChung"]);
 							}
 							else
 							{
@@ -1377,7 +1380,7 @@ namespace LIS
 
 							if (dr["MucDichChinh"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MucDichChinh"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MucDichChinh"]);
 							}
 							else
 							{
@@ -1386,7 +1389,7 @@ namespace LIS
 
 							if (dr["KetCau"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["KetCau"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["KetCau"]);
 							}
 							else
 							{
@@ -1395,7 +1398,7 @@ namespace LIS
 
 							if (dr["CapHang"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["CapHang"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["CapHang"]);
 							}
 							else
 							{
@@ -1404,7 +1407,7 @@ namespace LIS
 
 							if (dr["SoTang"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoTang"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoTang"]);
 							}
 							else
 							{
@@ -1413,7 +1416,7 @@ namespace LIS
 
 							if (dr["NamHoanThanhXayDung"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NamHoanThanhXayDung"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NamHoanThanhXayDung"]);
 							}
 							else
 							{
@@ -1422,7 +1425,7 @@ namespace LIS
 
 							if (dr["ThoiHanSoHuu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThoiHanSoHuu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThoiHanSoHuu"]);
 							}
 							else
 							{
@@ -1431,7 +1434,7 @@ namespace LIS
 
 							if (dr["DienTichXayDungCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DienTichXayDungCu"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichXayDungCu"]);
 							}
 							else
 							{
@@ -1440,7 +1443,7 @@ namespace LIS
 
 							if (dr["DienTichSanCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DienTichSanCu"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichSanCu"]);
 							}
 							else
 							{
@@ -1449,7 +1452,7 @@ namespace LIS
 
 							if (dr["KetCauCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["KetCauCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["KetCauCu"]);
 							}
 							else
 							{
@@ -1458,7 +1461,7 @@ namespace LIS
 
 							if (dr["CapHangCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["CapHangCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["CapHangCu"]);
 							}
 							else
 							{
@@ -1467,7 +1470,7 @@ namespace LIS
 
 							if (dr["NamHoanThanhXayDungCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NamHoanThanhXayDungCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NamHoanThanhXayDungCu"]);
 							}
 							else
 							{
@@ -1476,7 +1479,7 @@ namespace LIS
 
 							if (dr["SoTangCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoTangCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoTangCu"]);
 							}
 							else
 							{
@@ -1485,7 +1488,7 @@ namespace LIS
 
 							if (dr["ThoiHanSoHuuCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThoiHanSoHuuCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThoiHanSoHuuCu"]);
 							}
 							else
 							{
@@ -1494,7 +1497,7 @@ namespace LIS
 
 							if (dr["ThongTinNhaThayDoi"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThongTinNhaThayDoi"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThongTinNhaThayDoi"]);
 							}
 							else
 							{
@@ -1503,7 +1506,7 @@ namespace LIS
 
 							if (dr["LoaiCayGanVoiDat"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["LoaiCayGanVoiDat"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["LoaiCayGanVoiDat"]);
 							}
 							else
 							{
@@ -1513,7 +1516,7 @@ namespace LIS
 
 							if (dr["NguonGocTaoLapCay"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguonGocTaoLapCay"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguonGocTaoLapCay"]);
 							}
 							else
 							{
@@ -1522,7 +1525,7 @@ namespace LIS
 
 							if (dr["ThongTinCayTrenGCNCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThongTinCayTrenGCNCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThongTinCayTrenGCNCu"]);
 							}
 							else
 							{
@@ -1531,7 +1534,7 @@ namespace LIS
 
 							if (dr["ThongTinCayCoThayDoi"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThongTinCayCoThayDoi"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThongTinCayCoThayDoi"]);
 							}
 							else
 							{
@@ -1540,7 +1543,7 @@ namespace LIS
 
 							if (dr["DienTichCoRung"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DienTichCoRung"].ToString();
+								sSQL = sSQL + " ," + ThamSo(dr["DienTichCoRung"]);
 							}
 							else
 							{
@@ -1576,7 +1579,7 @@ namespace LIS
 							//
 							if (dr["HoSoGiaoRung"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HoSoGiaoRung"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HoSoGiaoRung"]);
 							}
 							else
 							{
@@ -1585,7 +1588,7 @@ namespace LIS
 
 							if (dr["NguonVonTrongRung"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguonVonTrongRung"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguonVonTrongRung"]);
 							}
 							else
 							{
@@ -1594,7 +1597,7 @@ namespace LIS
 
 							if (dr["ThongTinRungTrenGCNCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThongTinRungTrenGCNCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThongTinRungTrenGCNCu"]);
 							}
 							else
 							{
@@ -1603,7 +1606,7 @@ namespace LIS
 
 							if (dr["ThongTinRungCoThayDoi"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThongTinRungCoThayDoi"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThongTinRungCoThayDoi"]);
 							}
 							else
 							{
@@ -1612,7 +1615,7 @@ namespace LIS
 
 							if (dr["TenCongTrinh"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["TenCongTrinh"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["TenCongTrinh"]);
 							}
 							else
 							{
@@ -1621,7 +1624,7 @@ namespace LIS
 
 							if (dr["MaVach"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MaVach"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MaVach"]);
 							}
 							else
 							{
@@ -1631,7 +1634,7 @@ namespace LIS
 							//
 							if (dr["ChuaDuDieuKien"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ChuaDuDieuKien"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ChuaDuDieuKien"]);
 							}
 							else
 							{
@@ -1640,7 +1643,7 @@ namespace LIS
 
 							if (dr["HanSuDung2"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanSuDung2"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanSuDung2"]);
 							}
 							else
 							{
@@ -1649,7 +1652,7 @@ namespace LIS
 
 							if (dr["HanSuDungDatO"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanSuDungDatO"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanSuDungDatO"]);
 							}
 							else
 							{
@@ -1659,7 +1662,7 @@ namespace LIS
 							//
 							if (dr["ThoiDiemSuDungDat"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["ThoiDiemSuDungDat"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["ThoiDiemSuDungDat"]);
 							}
 							else
 							{
@@ -1668,7 +1671,7 @@ namespace LIS
 
 							if (dr["NamThanhLapBDCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NamThanhLapBDCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NamThanhLapBDCu"]);
 							}
 							else
 							{
@@ -1677,7 +1680,7 @@ namespace LIS
 
 							if (dr["QuaTrinhThayDoi"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["QuaTrinhThayDoi"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["QuaTrinhThayDoi"]);
 							}
 							else
 							{
@@ -1686,7 +1689,7 @@ namespace LIS
 
 							if (dr["TachHop"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["TachHop"].ToString() + " ";
+								sSQL = sSQL + " ," + ThamSo(dr["TachHop"]) + " ";
 							}
 							else
 							{
@@ -1695,7 +1698,7 @@ namespace LIS
 
 							if (dr["ThuaCuTach"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["ThuaCuTach"].ToString() + " ";
+								sSQL = sSQL + " ," + ThamSo(dr["ThuaCuTach"]) + " ";
 							}
 							else
 							{
@@ -1704,7 +1707,7 @@ namespace LIS
 
 							if (dr["KyHieuBienDong"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["KyHieuBienDong"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["KyHieuBienDong"]);
 							}
 							else
 							{
@@ -1713,7 +1716,7 @@ namespace LIS
 
 							if (dr["NoiCapGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NoiCapGCN"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NoiCapGCN"]);
 							}
 							else
 							{
@@ -1722,7 +1725,7 @@ namespace LIS
 
 							if (dr["DonViCap"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["DonViCap"].ToString() + " ";
+								sSQL = sSQL + " ," + ThamSo(dr["DonViCap"]) + " ";
 							}
 							else
 							{
@@ -1731,7 +1734,7 @@ namespace LIS
 
 							if (dr["HinhThucSoHuu"].ToString() != "")
 							{
-								sSQL = sSQL + " ," + dr["HinhThucSoHuu"].ToString() + " ";
+								sSQL = sSQL + " ," + ThamSo(dr["HinhThucSoHuu"]) + " ";
 							}
 							else
 							{
@@ -1740,7 +1743,7 @@ namespace LIS
 
 							if (dr["NgayDangKyLanDau"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NgayDangKyLanDau"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NgayDangKyLanDau"]);
 							}
 							else
 							{
@@ -1749,7 +1752,7 @@ namespace LIS
 
 							if (dr["HanCheQSDThuaLienKe"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["HanCheQSDThuaLienKe"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["HanCheQSDThuaLienKe"]);
 							}
 							else
 							{
@@ -1757,7 +1760,7 @@ namespace LIS
 							}
 							if (dr["MaVachCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["MaVachCu"].ToString() + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["MaVachCu"]);
 							}
 							else
 							{
@@ -1766,7 +1769,7 @@ namespace LIS
 
 							if (dr["NguoiKyGCN"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguoiKyGCN"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguoiKyGCN"]);
 							}
 							else
 							{
@@ -1775,7 +1778,7 @@ namespace LIS
 
 							if (dr["NguoiKyGCNCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["NguoiKyGCNCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["NguoiKyGCNCu"]);
 							}
 							else
 							{
@@ -1784,7 +1787,7 @@ namespace LIS
 
 							if (dr["SoHoSoGoc"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["SoHoSoGoc"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["SoHoSoGoc"]);
 							}
 							else
 							{
@@ -1793,7 +1796,7 @@ namespace LIS
 
 							if (dr["DiaChiChuCu"].ToString() != "")
 							{
-								sSQL = sSQL + " ,'" + dr["DiaChiChuCu"].ToString().Replace("'", "''") + "'";
+								sSQL = sSQL + " ," + ThamSo(dr["DiaChiChuCu"]);
 							}
 							else
 							{
@@ -1827,7 +1830,7 @@ namespace LIS
 								sSQL += ", True ) ";
 							}
 							//
-							processData.DoSQL(sSQL);
+							ChayLenh(sSQL);
 						}
 					}
 					if (prbar.Value < 100)
@@ -1992,9 +1995,8 @@ namespace LIS
 						{
 							chuSD.Add(cot + " = " + GiaTri(dr, cot, true, "null"));
 						}
-						string hoTenVoChong = GiaTri(dr, "HO_TEN(V/C)", true, "null");
-						chuSD.Add("[HO_TEN(V/C)] = " + hoTenVoChong);
-						chuSD.Add("HoTenVoChong = " + hoTenVoChong);
+						chuSD.Add("[HO_TEN(V/C)] = " + GiaTri(dr, "HO_TEN(V/C)", true, "null"));
+						chuSD.Add("HoTenVoChong = " + GiaTri(dr, "HO_TEN(V/C)", true, "null"));
 						foreach (string cot in new string[] { "DiaChiVC", "LoaiGiayTo1", "LoaiGiayTo2", "DienThoai", "TenTC", "SoNha" })
 						{
 							chuSD.Add(cot + " = " + GiaTri(dr, cot, true, "null"));
@@ -2004,7 +2006,7 @@ namespace LIS
 						string sSQLUpdate = "Update ChuSD set " + string.Join(", ", chuSD.ToArray());
 						sSQLUpdate += " Where Ma_CSD = '" + drLIS["Ma_CSD"].ToString().Trim() + "' ";
 						sSQLUpdate += " and Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-						if (!processData.DoSQL(sSQLUpdate))
+						if (!ChayLenh(sSQLUpdate))
 						{
 							MessageBox.Show(sSQLUpdate);
 						}
@@ -2038,8 +2040,8 @@ namespace LIS
 
 						sSQLUpdate = "Update ThuaDat set " + string.Join(", ", thuaDat.ToArray());
 						sSQLUpdate += "  Where ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-						sSQLUpdate += " and SH_BD = " + dr["SH_BD"].ToString().Trim() + " and Ma_Thua = " + dr["ma_Thua"].ToString().Trim();
-						processData.DoSQL(sSQLUpdate);
+						sSQLUpdate += " and SH_BD = " + ThamSo(dr["SH_BD"]) + " and Ma_Thua = " + ThamSo(dr["ma_Thua"]);
+						ChayLenh(sSQLUpdate);
 					}
 
 					if (prbar.Value < 100)
@@ -2068,14 +2070,45 @@ namespace LIS
 			return i < 0 ? lenh + xa : lenh.Substring(0, i) + xa + " and (" + lenh.Substring(i + 7) + ")";
 		}
 
-		private static string GiaTri(DataRow dr, string cot, bool coNhay, string macDinh)
+		// Hands a value of the chosen file to the statement being built as a '?' marker.
+		private string ThamSo(object giaTri)
+		{
+			thamSo.Add(giaTri);
+			return "?";
+		}
+
+		// Runs a statement built with ThamSo as DoSQL does (false on a database error), then forgets its values.
+		private bool ChayLenh(string lenh)
+		{
+			OleDbConnection cn = new OleDbConnection(GlobalDefining.sConn);
+			OleDbCommand cm = new OleDbCommand(lenh, cn);
+			foreach (object giaTri in thamSo)
+				cm.Parameters.AddWithValue("?", giaTri);
+			thamSo.Clear();
+			cn.Open();
+			try
+			{
+				cm.ExecuteNonQuery();
+				return true;
+			}
+			catch (OleDbException)
+			{
+				return false;
+			}
+			finally
+			{
+				cn.Close();
+			}
+		}
+
+		private string GiaTri(DataRow dr, string cot, bool coNhay, string macDinh)
 		{
 			string giaTri = dr[cot].ToString().Trim();
 			if (giaTri == string.Empty)
 				return macDinh;
 			if (coNhay)
-				return "'" + giaTri.Replace("'", "''") + "'";
-			return giaTri;
+				return ThamSo(giaTri);
+			return ThamSo(dr[cot]);
 		}
 
 		private static string GiaTriLogic(DataRow dr, string cot)
