@@ -416,9 +416,8 @@ namespace LIS
                         txtMaSo.Text = TaoMaSo();
                     }
                 }
-                // Enter here goes on to txtKyHieu, but leaving the field by any route runs
-                // txtSoHieu_Leave, which moves focus to txtNamXayDung; the Leave handler also runs
-                // when this Focus call takes focus away.
+                // Enter here goes on to txtKyHieu; txtSoHieu_Leave also runs when this Focus call
+                // takes focus away.
                 this.txtKyHieu.Focus();
             }
         }
@@ -495,9 +494,6 @@ namespace LIS
                     txtMaSo.Text = TaoMaSo();
                 }
             }
-            // Setting focus inside a Leave handler overrides wherever the user was going, so after
-            // this field focus always lands on txtNamXayDung.
-            this.txtNamXayDung.Focus();
         }
 
         private void txtNamXayDung_KeyDown(object sender, KeyEventArgs e)
