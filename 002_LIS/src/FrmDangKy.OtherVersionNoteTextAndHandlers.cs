@@ -636,13 +636,12 @@ namespace LIS
                         if (txtReason.Text != "")
                         {
                             // The other-origin text joins the reason and the registration type
-                            // before txtNguonGocCu. That value is a control, so the string gets
-                            // the control's ToString text.
-                            txtNguonKhac.Text = txtReason.Text + "," + cboLoaiDangKy.Text + ", " + txtNguonGocCu;
+                            // before the previous origin text.
+                            txtNguonKhac.Text = txtReason.Text + "," + cboLoaiDangKy.Text + ", " + txtNguonGocCu.Text;
                         }
                         else
                         {
-                            txtNguonKhac.Text = cboLoaiDangKy.Text + ", " + txtNguonGocCu;
+                            txtNguonKhac.Text = cboLoaiDangKy.Text + ", " + txtNguonGocCu.Text;
                         }
 
                         bool OK = txtNoiCapDK.Focus();
