@@ -146,7 +146,7 @@ namespace LIS
             {
                 strSQL = strSQL + ",  ThongTinCayCoThayDoi = null ";
             }
-            strSQL = strSQL + "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + txtSoTo + " and Ma_Thua = " + txtSoThua;
+            strSQL = strSQL + "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + txtSoTo.Text.Trim() + " and Ma_Thua = " + txtSoThua.Text.Trim();
             return strSQL;
         }
 
