@@ -34,6 +34,7 @@ namespace LIS
             strSQL = "  Select a.MSHoSoQuet, Num, FileName,FilePath, a.GhiChu,LoaiGiayTo,  LichSu, MSPaper   ";
             strSQL += " from Paper a, HoSoQuet b  ";
             strSQL += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + SqlNumber(txtSoToBanDo.Text) + " and SoThuTuThua = " + SqlNumber(txtSoThuaDat.Text);
+            strSQL += " and b.MSXa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "'";
 
             strSQL += "  order by CapLichSu, LichSu, Num ";
 

@@ -147,6 +147,16 @@ namespace LIS.Tests
             Assert.Equal("new scan", File.ReadAllText(Path.Combine(papers, Xa, "99999-5-12-GCN.jpg")));
         }
 
+        // Commune 88888's paper of its own parcel 5-12 is not one of this parcel's.
+        [Fact]
+        public void ScannedPaperGridShowsOnlyTheCommunesPapers()
+        {
+            TestDb.Sql("Insert into HoSoQuet (MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values (2, '88888', 5, 12)");
+            TestDb.Sql("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) Values ('88888', 2, 1, 'GCN', '88888-GCN.jpg', '/88888/88888-GCN.jpg', False)");
+            form.loadDataPara("1");
+            Assert.Equal(0, ((DataTable)Get<DataGridView>("dgList").DataSource).Rows.Count);
+        }
+
         [Fact]
         public void PrintsTheProposalAndTheNoticeWithTheOwnersValues()
         {
