@@ -840,11 +840,14 @@ namespace LIS
             try
             {
                 Boolean val = (checkDuLieuNguoiDung());
-                if (val == false)
+                // The contractor administrator account is made only with the password the setting
+                // Admin2Password gives, passed as a parameter.
+                string matKhau = System.Configuration.ConfigurationManager.AppSettings["Admin2Password"] ?? "";
+                if (val == false && matKhau != "")
                 {
                     strSQL = "Insert into NguoiDung(tenDangNhap, matkhau, hoTenNguoiDung, vaitro, laquantrihethong, laDonViThiCong, trangthai) Values(";
-                    strSQL += "N'admin2', 'ENCRYPTED_PASSWORD_PLACEHOLDER', N'Quản trị đơn vị thi công', 3, 1, 1, 1 ) ";
-                    Boolean ssss = DoSQL(strSQL);
+                    strSQL += "N'admin2', @matKhau, N'Quản trị đơn vị thi công', 3, 1, 1, 1 ) ";
+                    Boolean ssss = Exc(strSQL, new System.Data.SqlClient.SqlParameter("@matKhau", matKhau));
                 }
             }
             catch
