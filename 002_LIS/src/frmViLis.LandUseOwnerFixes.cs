@@ -12,7 +12,7 @@ namespace LIS
     public partial class frmViLis : Form
     {
         /// <summary>
-        /// Folds every land-use row of category 291 into the other land-use rows of the same
+        /// Folds every land-use row of category 291 into another land-use row of the same
         /// parcel, limited to parcels in communes of district 83680, then removes the 291 row and
         /// its dependent records.
         /// </summary>
@@ -28,12 +28,12 @@ namespace LIS
                 foreach (DataRow row in dt.Rows)
                 {
                     String thuaDatID = row["thuadatID"].ToString();
-                    // Runs before any delete so the SUM still includes the 291 row. Every non-291
-                    // row of the parcel gets the full parcel total, not a share. For example, rows
-                    // of 300 and 200 plus a 291 row of 50 both become 550.
+                    // Runs before any delete so the SUM still includes the 291 row. The 291 area
+                    // goes to the parcel's first other row alone. For example, rows of 300 and 200
+                    // plus a 291 row of 50 become 350 and 200.
                     strSQL = " update DaMucDichSuDung set dienTich =  ";
-                    strSQL = strSQL + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatID + " ) ";
-                    strSQL = strSQL + "  Where thuaDatId = " + thuaDatID + " and LoaiMucDichSuDungKiemkeID <> 291 ";
+                    strSQL = strSQL + " (select SUM(DienTich) from DaMucDichSuDung b Where b.thuaDatId = " + thuaDatID + " and (b.LoaiMucDichSuDungKiemkeID = 291 or b.daMucDichSuDungId = DaMucDichSuDung.daMucDichSuDungId)) ";
+                    strSQL = strSQL + "  Where daMucDichSuDungId = (select min(daMucDichSuDungId) from DaMucDichSuDung Where thuaDatId = " + thuaDatID + " and LoaiMucDichSuDungKiemkeID <> 291) ";
                     execSQL(strSQL);
                     // The next four deletes compare with "=" on a subquery, so they expect at most
                     // one 291 row per parcel. Child rows go before the DaMucDichSuDung row they
