@@ -828,11 +828,12 @@ namespace LIS
         string GetPaperPath(string strFolderPath, string sFileName, string MaTinh)
         {
             string strpaperPath = "";
-            // Rows are filtered by the global commune code alone, and the first row's PaperPath is
-            // returned, or "" when there is none.
-            strQuery = " select * from HoSoQuet Where MSXa ='" + EscapeSql(GlobalDefining.strMaXa) + "' ";
-            strQuery += " ";
-            oProcessDB.ConnectDB(strQuery);
+            // The paper of that file name among the commune's scanned records: the folder the
+            // files are kept in followed by the path Paper keeps for it, or "" when there is none.
+            strQuery = " select FilePath as PaperPath from Paper a, HoSoQuet b Where a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = b.MSXa ";
+            strQuery += " and a.MSXa = ? and a.FileName = ? ";
+            oProcessDB.oDataSet = new DataSet();
+            oProcessDB.oDataSet.Tables.Add(A.XmlExcel.Bang(strQuery, GlobalDefining.strMaXa, sFileName));
             if (oProcessDB.oDataSet.Tables.Count > 0)
             {
                 dtKetQua = oProcessDB.oDataSet.Tables[0];
@@ -841,7 +842,7 @@ namespace LIS
                     DataRow tbl2 = oProcessDB.oDataSet.Tables[0].Rows[0];
                     if (dtKetQua.Rows[0]["PaperPath"].ToString() != "")
                     {
-                        strpaperPath = tbl2["PaperPath"].ToString();
+                        strpaperPath = strFolderPath + tbl2["PaperPath"].ToString();
                     }
                 }
             }
