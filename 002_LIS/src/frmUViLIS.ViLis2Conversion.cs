@@ -334,10 +334,10 @@ namespace LIS
                 {
                     string thuaDatId = "'" + EscapeSql(objRow["thuadatID"].ToString()) + "'";
                     strQuery = " update DaMucDichSuDung set dienTich =  ";
-                    // The other land-use rows of the parcel get the sum of every row's area,
-                    // including the 291 row, before that row is removed.
-                    strQuery = strQuery + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " ) ";
-                    strQuery = strQuery + "  Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291 ";
+                    // The parcel's first other land-use row gets its own area plus the 291 row's,
+                    // before that row is removed.
+                    strQuery = strQuery + " (select SUM(DienTich) from DaMucDichSuDung b Where b.thuaDatId = " + thuaDatId + " and (b.LoaiMucDichSuDungKiemkeID = 291 or b.daMucDichSuDungId = DaMucDichSuDung.daMucDichSuDungId)) ";
+                    strQuery = strQuery + "  Where daMucDichSuDungId = (select min(daMucDichSuDungId) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291) ";
                     ThucThiSQL(strQuery);
                     // Dependent rows are deleted before the 291 row itself so that no reference to
                     // it remains. Each "= (select ...)" expects at most one 291 row per parcel;

@@ -179,6 +179,18 @@ namespace LIS.Tests
             Assert.Equal(",1", Server("ViLis", "Select Ma_CSD From Nguoi Where NguoiID = 10"));
         }
 
+        // "Chuẩn hóa mục đích, loại đất" folds a parcel's 291 land-use row into one other row of it, not into each.
+        [Fact]
+        public void StandardisingFoldsThe291AreaIntoOneOtherRow()
+        {
+            Catalog("ViLis", "Insert into Xa (XaID, HuyenID, MaXa) Values (7, 83680, '99999')",
+                "Insert into DaMucDichSuDung (DaMucDichSuDungID, XaID, ThuaDatID, DienTich, LoaiMucDichSuDungKiemKeID) Values (1, 7, 20, 300, 1), (2, 7, 20, 200, 2), (3, 7, 20, 50, 291)");
+            Open(typeof(frmUViLIS));
+            Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
+            Click("btnChuanVML");
+            Assert.Equal("350.0|200.0", Server("ViLis", "Select group_concat(DienTich, '|') From DaMucDichSuDung Where DaMucDichSuDungID < 3"));
+        }
+
         // Both copies of the tool delete the scanned records of the chosen commune (XaID 7) and nothing of commune 88888.
         [Theory]
         [InlineData(typeof(frmViLis), "txtDB", "cmdDel")]
