@@ -154,43 +154,25 @@ namespace LIS.Tests
             Assert.Equal("TK-CNQ-KTT", Parcel("NguonGocTat", "88888"));
         }
 
-        // "Cập nhật thửa đất, chủ sử dụng chưa đăng ký": owner 1 of parcel 1-1 takes the file's values, parcel 1-3 and its
-        // owner 2 are added, each text as the file holds it.
+        // "Cập nhật thửa đất, chủ sử dụng chưa đăng ký" on a machine writing a comma decimal: owner 1 of parcel 1-1 takes
+        // the file's values, parcel 1-3 and its owner 2 are added, each text and fractional area as the file holds it; then
+        // "đã đăng ký" updates parcel 1-1 again.
         [Fact]
-        public void ProgramCopyKeepsAnApostropheInTheValuesItUpdatesAndAdds()
+        public void ProgramCopyKeepsTheFilesTextsAndFractionalAreas()
         {
             string other = TestDb.Other();
-            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, Cap_Tai) Values ('99999', '1', 'Nguyễn', 'An', '1', 'CA O''Ne')");
-            TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '1', 1, 1, 321, 'SKC')");
-            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, Cap_Tai) Values ('99999', '2', 'Nguyễn Văn', 'O''Ne', '1', 'CA O''Ne')");
-            TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, SoPhatHanhGCN) Values ('99999', '2', 1, 3, 50, 'ONT', 'AB 1''2')");
-            Form f = Open(typeof(frmCapNhatThongTinTuMellaza));
-            Ui.Files = new[] { other };
-            Click(f, "btnOpenFileDlg");
-            Ui.Files = null;
-            Ui.Get<RadioButton>(f, "rbThuaChuCDK").Checked = true;
-            Click(f, "btnTongHopThongTin");
-            Assert.Equal("CA O'Ne|321", Scalar("Select Cap_Tai & '|' & Dien_Tich From ChuSD a, ThuaDat b Where a.Ma_Xa = '99999' and b.Ma_Xa = '99999' and a.Ma_CSD = '1' and b.Ma_CSD = '1'"));
-            Assert.Equal("Nguyễn Văn|O'Ne|CA O'Ne|AB 1'2|50", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Cap_Tai & '|' & SoPhatHanhGCN & '|' & Dien_Tich From ChuSD a, ThuaDat b Where a.Ma_Xa = '99999' and b.Ma_Xa = '99999' and a.Ma_CSD = '2' and b.Ma_CSD = '2' and SH_BD = 1 and Ma_Thua = 3"));
-        }
-
-        // Areas with a fraction on a machine writing a comma decimal: owner 1's parcel 1-1 is updated (not yet registered,
-        // then registered), parcel 1-3 added.
-        [Fact]
-        public void ProgramCopyStoresAFractionalAreaOnAMachineWritingACommaDecimal()
-        {
-            string other = TestDb.Other();
-            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN) Values ('99999', '1', 'Nguyễn', 'An', '1', True)");
+            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, Cap_Tai, DN) Values ('99999', '1', 'Nguyễn', 'An', '1', 'CA O''Ne', True)");
             TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DienTichTho, Ma_MDSD) Values ('99999', '1', 1, 1, 321.5, 20.5, 'SKC')");
-            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD) Values ('99999', '2', 'Lê', 'Na', '1')");
-            TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('99999', '2', 1, 3, 50.5, 'ONT')");
+            TestDb.Sql(other, "Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, Cap_Tai) Values ('99999', '2', 'Nguyễn Văn', 'O''Ne', '1', 'CA O''Ne')");
+            TestDb.Sql(other, "Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, SoPhatHanhGCN) Values ('99999', '2', 1, 3, 50.5, 'ONT', 'AB 1''2')");
             Form f = Open(typeof(frmCapNhatThongTinTuMellaza));
             Ui.Files = new[] { other };
             Click(f, "btnOpenFileDlg");
             Ui.Files = null;
             Ui.Get<RadioButton>(f, "rbThuaChuCDK").Checked = true;
             ListsTests.CommaCulture(() => Click(f, "btnTongHopThongTin"));
-            Assert.Equal("321.5|50.5", Parcel("Dien_Tich") + "|" + Parcel("Dien_Tich", Xa, 1, 3));
+            Assert.Equal("CA O'Ne|321.5", Scalar("Select Cap_Tai & '|' & Dien_Tich From ChuSD a, ThuaDat b Where a.Ma_Xa = '99999' and b.Ma_Xa = '99999' and a.Ma_CSD = '1' and b.Ma_CSD = '1'"));
+            Assert.Equal("Nguyễn Văn|O'Ne|CA O'Ne|AB 1'2|50.5", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Cap_Tai & '|' & SoPhatHanhGCN & '|' & Dien_Tich From ChuSD a, ThuaDat b Where a.Ma_Xa = '99999' and b.Ma_Xa = '99999' and a.Ma_CSD = '2' and b.Ma_CSD = '2' and SH_BD = 1 and Ma_Thua = 3"));
             TestDb.Sql(other, "Update ThuaDat Set Dien_Tich = 400.5 Where SH_BD = 1 and Ma_Thua = 1");
             Ui.Get<RadioButton>(f, "rbThuaChuDDK").Checked = true;
             ListsTests.CommaCulture(() => Click(f, "btnTongHopThongTin"));
