@@ -313,10 +313,6 @@ namespace UpdateDatabase
             prd.DoSQL(str);
             str = "ALTER TABLE ThuaDat add  UyQuyenKy YesNo Null";
             prd.DoSQL(str);
-            // This runs before the ADD of MSLoaiGCN further down. On a database that lacks the
-            // column, this update fails or depends on DoSQL's error handling.
-            str = "Update ThuaDat set MSLoaiGCN = 11  Where MSLoaiGCN is null  ";
-            prd.DoSQL(str);
             // Several old multi-purpose codes collapse into one. For example, 'ONT*LNQ*' and
             // 'ONT*LNK*' both become 'ONT+CLN', so the original distinction between them is not
             // kept.
@@ -454,6 +450,8 @@ namespace UpdateDatabase
             str = "ALTER TABLE ThuaDat  add  NgayVaoSoDiaChinh Text(25) Null";
             prd.DoSQL(str);
             str = "ALTER TABLE ThuaDat  add  MSLoaiGCN int Null";
+            prd.DoSQL(str);
+            str = "Update ThuaDat set MSLoaiGCN = 11  Where MSLoaiGCN is null  ";
             prd.DoSQL(str);
             str = "ALTER TABLE ThuaDat  add  DiaChiNhaCu Text(255) Null";
             prd.DoSQL(str);
