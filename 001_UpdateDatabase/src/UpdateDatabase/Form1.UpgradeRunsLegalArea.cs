@@ -149,7 +149,7 @@ namespace UpdateDatabase
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 54 Where NguonGocTat = 'NCQ-NGV-CNQ-KTT' or NguonGocTat = 'NGV-CNQ-KTT'";
             prd.DoSQL(str);
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 71 Where NguonGocTat = 'DG-QL' or NguonGocTat = 'NTK-CNQ-CTT'";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 71 Where NguonGocTat = 'DG-QL'";
             prd.DoSQL(str);
             str = "Update LoaiDat  Set LoaiMucDichSuDungID = 85  Where MDSuDung = 'LUA' ";
             prd.DoSQL(str);
