@@ -57,6 +57,9 @@ namespace LIS.Tests
             // The standard origin ids: inherited land recognised without payment (KTT) is 46, with payment 45.
             Assert.Equal("46", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-KTT'"));
             Assert.Equal("45", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NTK-CNQ-CTT'"));
+            // Transferred land recognised with payment is 49, transferred land allocated with payment 51.
+            Assert.Equal("49", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NCN-CNQ-CTT'"));
+            Assert.Equal("51", Scalar("Select loaiNguonGocSuDungDatId From NguonGoc Where NguonGocTat = 'NCN-DG-CTT'"));
             // The whole-file option takes every sheet of the file.
             Ui.Get<RadioButton>(f, "rbTong").Checked = true;
             Ui.Click(f, "btnThucHien_Click");

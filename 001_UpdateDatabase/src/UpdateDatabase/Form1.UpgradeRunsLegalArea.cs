@@ -123,17 +123,16 @@ namespace UpdateDatabase
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 40  Where NguonGocTat = 'DT-KCN-THN' ";
             prd.DoSQL(str);
             // Each statement from here on maps two spellings of a code, a long one and a short
-            // one, to the same id. A short code that appears again further down is overwritten by
-            // that later id.
+            // one, to the same id.
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 41  Where NguonGocTat = 'NCQ-DTC-CNQ-CTT'or NguonGocTat = 'NTC-CNQ-CTT' ";
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 42 Where NguonGocTat = 'NCQ-DTC-CNQ-KTT' or NguonGocTat = 'NTC-CNQ-KTT'";
             prd.DoSQL(str);
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT'";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NCN-CNQ-CTT'";
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 50  Where NguonGocTat = 'NCQ-NCN-CNQ-KTT'   or NguonGocTat = 'NCN-CNQ-KTT'";
             prd.DoSQL(str);
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 51  Where NguonGocTat = 'NCQ-NCN-DG-CTT' or NguonGocTat = 'NCN-CNQ-CTT' ";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 51  Where NguonGocTat = 'NCQ-NCN-DG-CTT' or NguonGocTat = 'NCN-DG-CTT' ";
             prd.DoSQL(str);
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 52 Where NguonGocTat = 'NCQ-NCN-DG-KTT' or NguonGocTat = 'NCN-DG-KTT' ";
             prd.DoSQL(str);
