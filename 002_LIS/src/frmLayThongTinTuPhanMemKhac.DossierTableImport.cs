@@ -23,6 +23,7 @@ namespace LIS
         {
             progressBar1.Visible = true;
             long mhainDangKy = 0;
+            long.TryParse(clsRes.F_MaxCongDon(new OleDbConnection(LIS.Components.GlobalDefining.sConn)), out mhainDangKy);
             int intVitri = 0;
             string strNoiDung = "";
             string strNoiDung1 = "";
@@ -30,8 +31,8 @@ namespace LIS
             string strNoiDung0 = "";
             string strMa0 = "";
             DateTime dtmdata;
-            // Placeholder land user with Ma_CSD '-1'. The counter below starts at 1, so it never
-            // produces this value.
+            // Placeholder land user with Ma_CSD '-1'. The counter below starts after the largest
+            // Ma_CSD in use, so it never produces this value.
             strsql1 = $@"Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('{LIS.Components.GlobalDefining.strMaXa}','SD', '..Thùng rác','..','-1','3') ";
             clsQuestion.DoSQL(strsql1);
             // Adds the place name 'Xâm canh' with DD_ID 10. Every imported user gets the same text
@@ -50,9 +51,8 @@ namespace LIS
                 oDataTable = oDataSetMDB.Tables[0];
                 foreach (DataRow rowItem1 in oDataTable.Rows)
                 {
-                    // The counter is 1 for the first HOSO row and becomes Ma_CSD for both the
-                    // CHUSD row and its ThuaDat row, which links them. It restarts at 1 on each
-                    // click.
+                    // The counter is the next free code for each HOSO row and becomes Ma_CSD for
+                    // both the CHUSD row and its ThuaDat row, which links them.
                     mhainDangKy = mhainDangKy + 1;
                     strsql1 = $@" INSERT INTO CHUSD(Ma_CSD, Ma_Xa, MSCSDSH,  MA_DTSD, HO_CSD, TEN_CSD, NAM_SINH, Gioi_Tinh,";
                     strsql1 += " Dia_DanhO, Dia_Chi, [HO_TEN(V/C)],HoTenVoChong, NamSinhVC,  DiaChiVC, DN, ChuHo, VoChong,";

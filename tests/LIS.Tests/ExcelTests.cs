@@ -204,12 +204,14 @@ namespace LIS.Tests
                 + "CMND_NOICAP Text(20), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DIACHI Text(100), NG_NGHIEP Text(50))");
             TestDb.Sql(gds, "Insert into DONGSOHUU (TO_ANH, THUA_ANH, HO, TEN, GIOITINH) Values ('A1', 'B1', 'Lý', 'Hoa', '1')");
             GlobalDefining.strMaXa = "77777";
+            TestDb.Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD) Values ('77777', '1', 'Đã', 'Có', '1')");
             Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
             Ui.Set(f, "stTemp", TestDb.Conn(gds));
             Click(f, "btnChuyenThongTin");
-            Assert.Equal("Võ|Tâm|Xâm canh", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '1'"));
-            Assert.Equal("1|200|LUC|CN-KTT|AB 1|123", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & SoPhatHanhGCN & '|' & MaVach", "77777", 4, 5));
-            Assert.Equal("Lý", Scalar("Select Ho From DongChuSuDung Where Ma_Xa = '77777' and Ma_CSD = '1'"));
+            // The owner takes the code after the largest in use (1), not the code of the owner already there.
+            Assert.Equal("Võ|Tâm|Xâm canh", Scalar("Select Ho_CSD & '|' & Ten_CSD & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '77777' and Ma_CSD = '2'"));
+            Assert.Equal("2|200|LUC|CN-KTT|AB 1|123", Parcel("Ma_CSD & '|' & Dien_Tich & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & SoPhatHanhGCN & '|' & MaVach", "77777", 4, 5));
+            Assert.Equal("Lý", Scalar("Select Ho From DongChuSuDung Where Ma_Xa = '77777' and Ma_CSD = '2'"));
         }
 
         [Fact]
