@@ -37,7 +37,7 @@ namespace LIS
                                 DiaChi2 = "";
                                 if (DiaChi1.Contains(','))
                                 {
-                                    String[] sDiaChi = DiaChi1.Split(',');
+                                    String[] sDiaChi = DiaChi1.Split(new char[] { ',' }, 2);
                                     sSoNha = sDiaChi[0].ToString().Trim();
                                     DiaChi = sDiaChi[1].ToString().Trim();
 

@@ -279,6 +279,10 @@ namespace LIS.Tests
             Click(f, "btnCapNhatMaDTSD");
             Assert.Equal("2", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
             Assert.Equal("1", Scalar("Select Ma_DTSD From ChuSD Where Ma_Xa = '88888' and Ma_CSD = '1'"));
+            // The address without the commune's tail: the house number, then the rest as the place of residence.
+            TestDb.Sql("Update ChuSD Set Dia_Chi = 'Số 5, Tổ 3, Ấp 2, Xã Thử, Huyện Thử, Tỉnh Thử.' Where Ma_Xa = '99999'");
+            Click(f, "btnCapNhatDiaChi");
+            Assert.Equal("Số 5|Tổ 3, Ấp 2", Scalar("Select SoNha & '|' & Dia_DanhO From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '1'"));
         }
 
         [Fact]
