@@ -205,13 +205,12 @@ namespace LIS
 
         /// <summary>
         /// Swaps the two parts of a "+"-joined code and marks each with "*", so "A+B" becomes
-        /// "B*A*". The guard tests for "T", not "+", so input that has a "T" but no "+" throws
-        /// IndexOutOfRangeException when strMang[1] is read.
+        /// "B*A*", when it has a "T"; input with no "+" is returned unchanged.
         /// </summary>
         private string TenVietTat(string stAlphabet)
         {
             string stTemp = stAlphabet;
-            if (stAlphabet.Contains("T"))
+            if (stAlphabet.Contains("T") && stAlphabet.Contains("+"))
             {
                 string[] strMang = stAlphabet.Split(new char[] { '+' });
                 stTemp = strMang[1] + "*" + strMang[0] + "*";
