@@ -99,7 +99,7 @@ namespace LIS
                     {
                         mSQL += ",0";
                     }
-                    if (mRow["ChuaGiaoDat"].ToString() == "True")
+                    if (mRow["ChuaGiaoDat"].ToString() == "True" || mRow["ChuaGiaoDat"].ToString() == "1")
                     {
                         mSQL += " ,1 ";
                     }

@@ -84,6 +84,8 @@ namespace LIS.Tests
             Assert.Equal("Đường Số 1", Server("ViLis", "Select group_concat(TenDuong) From Duong"));
             Assert.Equal("CNQ-KTT", Server("ViLis", "Select NguonGocTat From ThuaDat Where XaID = 7 and SoHieuToBanDo = 3 and SoThuTuThua = 7"));
             Assert.Equal("1", Server("ViLis", "Select count(*) From GiayChungNhan g, DangKyThua d, Nguoi n Where g.SoPhatHanh = 'AB 123456' and d.GiayChungNhanID = g.GiayChungNhanID and d.NguoiID = n.NguoiID and n.XaID = 7"));
+            // The parcel's eligibility (DuDieuKienCapGiay) reaches its registration.
+            Assert.Equal("1", Server("ViLis", "Select group_concat(DuDieuKien) From DangKyThua Where XaID = 7"));
             // An owner renamed in the program is renamed on the server by "Cập nhật thông tin thửa".
             TestDb.Sql("Update CHUSD set TEN_CSD = 'Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             Click("Button1");
