@@ -243,9 +243,8 @@ namespace LIS
         /// </summary>
         private void RunLocalSQLSelect(string strLocalSQLQuery, params SqlParameter[] parameters)
         {
-            // Errors are swallowed and nothing is returned, so callers read the outcome from
-            // _mDataSetLocalSql. If the query fails, the new DataSet stays empty and callers fall
-            // back to "0".
+            // Callers read the outcome from _mDataSetLocalSql. If the query fails, a message box
+            // says why, the new DataSet stays empty and callers fall back to "0".
             _mDataSetLocalSql = new DataSet();
             try
             {
@@ -262,10 +261,11 @@ namespace LIS
             }
             catch (System.Data.OleDb.OleDbException exp)
             {
+                MessageBox.Show(string.Format("Database Error: {0}", exp.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception exp)
             {
-
+                MessageBox.Show(string.Format("Error: {0}", exp.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>

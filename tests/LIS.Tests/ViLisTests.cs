@@ -179,6 +179,12 @@ namespace LIS.Tests
             Get<TextBox>("txtDiaChiGoc").Text = "ViLis";
             Click("cmdContinue");
             Assert.Equal(",1", Server("ViLis", "Select Ma_CSD From Nguoi Where NguoiID = 10"));
+            // Pointed at a database that is not a ViLis one, the failed reads are said.
+            TestDb.Lite(Path.Combine(dir, "Khac.mdf"), "Create Table Khac (a int)");
+            Get<TextBox>("txtDiaChiGoc").Text = "Khac";
+            Ui.Said.Clear();
+            Click("cmdContinue");
+            Assert.Contains(Ui.Said, s => s.Contains("no such table"));
         }
 
         // "Chuẩn hóa mục đích, loại đất" folds a parcel's 291 land-use row into one other row of it, not into each.
