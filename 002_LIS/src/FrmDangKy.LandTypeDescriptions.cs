@@ -45,9 +45,9 @@ namespace LIS
             {
                 secondCode = landUseCode.Substring(0, 3);
             }
-            // Substring(3) throws unless at least three characters remain after the separator, so
-            // a code with only one type must not reach this line.
-            landUseCode = landUseCode.Substring(3);
+            // Fewer than three characters after the separator leave no second code: secondCode
+            // stays empty.
+            landUseCode = landUseCode.Substring(Math.Min(3, landUseCode.Length));
             if (landUseCode.Length > 3)
             {
                 // The rest still begins with the separator. For "AAA+BBB+CCC" the rest is "+CCC",
@@ -135,7 +135,7 @@ namespace LIS
                 {
                     secondCode = landUseCode.Substring(0, 3);
                 }
-                landUseCode = landUseCode.Substring(3);
+                landUseCode = landUseCode.Substring(Math.Min(3, landUseCode.Length));
                 if (landUseCode.Length >3)
                 {
                     thirdCode = landUseCode.Substring(1, 3);

@@ -174,6 +174,13 @@ namespace LIS.Tests
             string notice = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "ThongBaoDangKy"), "*-TBCapGiay.doc").Single());
             Assert.Contains("Nguyễn Văn An", notice);
             Assert.Contains("Đơn vị hành chính: Xã", notice);
+            // A parcel left with its first land use and the separator, as deleting the second one writes it.
+            TestDb.Sql("Update THUADAT Set Ma_MDSD = 'ONT+' Where Ma_Xa = '99999' and Ma_Thua = '12'");
+            File.Delete(Path.Combine(folder, "ToTrinhQuyetDinh", "5-12-ToTrinh.doc"));
+            Shell(() => Call("cmdInToTrinh_Click"));
+            Assert.Contains("Mục đích sử dụng: Đất ở tại nông thôn", File.ReadAllText(Path.Combine(folder, "ToTrinhQuyetDinh", "5-12-ToTrinh.doc")));
+            Assert.Equal(" Công nhận QSDĐ như giao đất không thu tiền sử dụng đất", typeof(FrmDangKy).GetMethod("BuildOriginDescription", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { "ONT+", "CNQ", "CNQ-KTT", "", 300.0, 300.0, 0.0 }));
             Get<TextBox>(Ten).Text = "Văn Sửa";
             Ui.Answer(() => Call("saveButton_Click"));
             Assert.Equal("Văn Sửa", TestDb.Scalar("Select TEN_CSD From CHUSD Where Ma_CSD = '1' and Ma_Xa = '99999'"));
