@@ -786,14 +786,15 @@ namespace LIS
 
         private void cboRegistType_TextChanged(object sender, EventArgs e)
         {
-            // No try block, unlike the similar handlers, so an empty selection throws here.
-            txtRegistType.Text = cboRegistType.SelectedValue.ToString();
+            // Text that matches no item, or a cleared combo, leaves no selected value: the code box
+            // is cleared.
+            txtRegistType.Text = Convert.ToString(cboRegistType.SelectedValue);
             txtReceiptNumber.Focus();
         }
 
         private void cboObjectType_TextChanged(object sender, EventArgs e)
         {
-            txtRedDocObject.Text = cboObjectType.SelectedValue.ToString();
+            txtRedDocObject.Text = Convert.ToString(cboObjectType.SelectedValue);
             txtRedDocForm.Focus();
         }
 
