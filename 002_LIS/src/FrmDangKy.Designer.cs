@@ -526,6 +526,8 @@ namespace LIS
             if (pictName.Text.Trim() != "")
             {
                 string MSHSGiaoDich = GetMaHoSo(txtSoToBanDo.Text.Trim(), txtSoThuaDat.Text.Trim());
+                // A parcel with no scanned dossier yet is named by its commune, sheet and number.
+                if (MSHSGiaoDich == "") MSHSGiaoDich = LIS.Components.GlobalDefining.strMaXa + "-" + txtSoToBanDo.Text.Trim() + "-" + txtSoThuaDat.Text.Trim();
                 string fSourceDir = System.Windows.Forms.Application.StartupPath + "\\HoSo\\" + MSHSGiaoDich;
                 if (!System.IO.Directory.Exists(fSourceDir))
                 {

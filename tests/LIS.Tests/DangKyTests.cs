@@ -157,6 +157,22 @@ namespace LIS.Tests
             Assert.Equal(0, ((DataTable)Get<DataGridView>("dgList").DataSource).Rows.Count);
         }
 
+        // Two parcels without a scanned dossier, each given a paper image of the same kind.
+        [Fact]
+        public void SavesEachParcelsPaperImageInItsOwnFile()
+        {
+            var saved = new[] { "12", "13" }.Select(thua =>
+            {
+                string scan = Path.Combine(Path.GetTempPath(), "scan" + Guid.NewGuid().ToString("N") + ".jpg");
+                File.WriteAllText(scan, thua);
+                Get<TextBox>("txtSoThua").Text = thua;
+                var box = new TextBox { Text = scan };
+                Call("CapNhatAnhGiayToVaKySoGCN", box, "GhiChuTranhChap", "GT");
+                return Application.StartupPath + box.Text.Replace('\\', '/');
+            }).ToArray();
+            Assert.Equal(new[] { "12", "13" }, saved.Select(File.ReadAllText));
+        }
+
         [Fact]
         public void PrintsTheProposalAndTheNoticeWithTheOwnersValues()
         {
