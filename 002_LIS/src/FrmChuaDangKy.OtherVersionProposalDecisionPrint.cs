@@ -669,13 +669,13 @@ namespace LIS
             // Ma_MDSD is read as fixed slots: three characters of main land type, one separator,
             // three of a second type, then one separator and three of a third. The caller only
             // sends codes longer than four characters, so the first two Substring calls cannot
-            // fail, but a five- or six-character code leaves fewer than three characters here and
-            // the Substring(3) two lines down throws.
+            // fail; a five- or six-character code leaves fewer than three characters here and no
+            // second type.
             strLoaiDat = fieldName.Substring(0, 3);
             fieldName = fieldName.Substring(4);
             if (fieldName.Length >= 3)
                 strLoaiDatO = fieldName.Substring(0, 3);
-            fieldName = fieldName.Substring(3);
+            if (fieldName.Length >= 3) fieldName = fieldName.Substring(3);
             // The third type is read only when more than three characters remain, so a bare
             // trailing separator is ignored and the result stays a two-type or one-type
             // description.
