@@ -492,7 +492,7 @@ namespace LIS
                                 // Copy file
                                 System.IO.File.Copy(subdir + "\\" + iname1, dir + "\\" + iname1, true);
                             }
-                            if (entries.Length < 5)
+                            if (entries.Length < 6)
                             {
                                 // Pads the file columns with blank cells up to six, so the columns
                                 // after them stay aligned.
@@ -894,7 +894,7 @@ namespace LIS
                                 // the header.
                                 if (i == 5) i = entries.Length;
                             }
-                            if (entries.Length < 5)
+                            if (entries.Length < 6)
                             {
                                 for (int iNhay = entries.Length; iNhay < 6; iNhay++)
                                 {

@@ -282,12 +282,15 @@ namespace LIS.Tests
             string root = Path.Combine(Path.GetTempPath(), "hsq" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "5-10"));
             File.WriteAllText(Path.Combine(root, "5-10", "GCN5x10.pdf"), "");
+            // Five files still get the sixth file column, so the old sheet and plot stay under their headers.
+            foreach (string n in new[] { "2", "3", "4", "5" }) File.WriteAllText(Path.Combine(root, "5-10", "F" + n + ".pdf"), "");
             string file = Ui.Out("99999", "DSFileHoSoQuet.xls");
             var f = Ui.Open(frmReadFileNameHoSoQuet.JustOnly);
             Ui.Get<TextBox>(f, "txtPath").Text = root;
             Ui.Get<RadioButton>(f, "optSubFolder").Checked = true;
             Ui.Click(f, "btnDanhSachExcel_Click");
             Assert.Contains(">GCN5x10.pdf<", File.ReadAllText(file));
+            Assert.Equal(13, File.ReadAllText(file).Split(new[] { "</Row>" }, StringSplitOptions.None).Single(r => r.Contains("GCN5x10.pdf")).Split(new[] { "<Cell" }, StringSplitOptions.None).Length - 1);
             // Without subfolders the names of the folder's own files (commune-sheet-parcel-paper) are listed.
             File.WriteAllText(Path.Combine(root, "99999-5-10-GT.pdf"), "");
             Ui.Get<RadioButton>(f, "optFolder").Checked = true;
