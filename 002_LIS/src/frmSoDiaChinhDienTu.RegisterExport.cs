@@ -646,24 +646,24 @@ namespace LIS
                         // when the row is stored. Later tests use Trim() to detect it.
                         hotendaydu2 = "  ";
                     }
-                    tennguoithunhat = ongdainguyen + " " + hotendaydu.ToUpper();
+                    tennguoithunhat = ongdainguyen + " " + System.Security.SecurityElement.Escape(hotendaydu.ToUpper());
                     if (GlobalDefining.strMaTinh == "91")
                     {
-                        tennguoithunhat = ongdainguyen + " " + hotendaydu;
+                        tennguoithunhat = ongdainguyen + " " + System.Security.SecurityElement.Escape(hotendaydu);
                     }
                     // Birth year is preferred. The death year is shown only when no birth year
                     // exists.
                     if (soDiaChinhTDBD2["NAM_SINH"].ToString().Trim() != "")
                     {
                         namsinh = ", năm sinh " + soDiaChinhTDBD2["NAM_SINH"].ToString().Trim();
-                        tennguoithunhat += namsinh;
+                        tennguoithunhat += System.Security.SecurityElement.Escape(namsinh);
                     }
                     else
                     {
                         if (soDiaChinhTDBD2["NamMat"].ToString().Trim() != "")
                         {
                             namsinh = ", năm chết " + soDiaChinhTDBD2["NamMat"].ToString().Trim();
-                            tennguoithunhat += namsinh;
+                            tennguoithunhat += System.Security.SecurityElement.Escape(namsinh);
                         }
                     }
                     if (dongsudung == true)
@@ -683,7 +683,7 @@ namespace LIS
                             if (chkGiayToPhapNhan.Checked)
                             {
                                 giaytonhanthan = " CMND số: " + soDiaChinhTDBD2["So_CMND"].ToString().Trim();
-                                tennguoithunhat = tennguoithunhat + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
+                                tennguoithunhat = tennguoithunhat + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + System.Security.SecurityElement.Escape(giaytonhanthan);
                             }
                             else
                             {
@@ -715,14 +715,14 @@ namespace LIS
                                     }
                                     giaytonhanthan += noicap;
                                 }
-                                tennguoithunhat = tennguoithunhat + "&#13;&#10;" + giaytonhanthan;
+                                tennguoithunhat = tennguoithunhat + "&#13;&#10;" + System.Security.SecurityElement.Escape(giaytonhanthan);
                             }
                         }
                     }
                     else
                     {
                         ongdainguyen = " ";
-                        tennguoithunhat = hotendaydu;
+                        tennguoithunhat = System.Security.SecurityElement.Escape(hotendaydu);
                         if (soDiaChinhTDBD2["GiayPhepDKKD"].ToString().Trim() != "")
                         {
                             giaytonhanthan = " Giấy phép đăng ký kinh doanh số: " + soDiaChinhTDBD2["GiayPhepDKKD"].ToString().Trim();
@@ -730,7 +730,7 @@ namespace LIS
                             {
                                 giaytonhanthan = giaytonhanthan + " cấp ngày: " + soDiaChinhTDBD2["NgayCapDKKD"].ToString().Trim();
                             }
-                            tennguoithunhat = hotendaydu.ToUpper() + ", " + giaytonhanthan;
+                            tennguoithunhat = System.Security.SecurityElement.Escape(hotendaydu.ToUpper() + ", " + giaytonhanthan);
                         }
                         else
                         {
@@ -745,7 +745,7 @@ namespace LIS
                                 {
                                     giaytonhanthan = giaytonhanthan + ", cơ quan quyết định thành lập: " + soDiaChinhTDBD2["CoQuanQDTL"].ToString().Trim();
                                 }
-                                tennguoithunhat = hotendaydu.ToUpper() + ", " + giaytonhanthan;
+                                tennguoithunhat = System.Security.SecurityElement.Escape(hotendaydu.ToUpper() + ", " + giaytonhanthan);
                             }
                             else
                             {
@@ -760,27 +760,27 @@ namespace LIS
                     {
                         if (madoituong == "1")
                         {
-                            tennguoithuhai = hotendaydu2.ToUpper();
+                            tennguoithuhai = System.Security.SecurityElement.Escape(hotendaydu2.ToUpper());
                             // With the combined spouse option the spouse's name is printed without
                             // "Ông"/"Bà", since the title comes from tieudevochong (line 1730).
                             if (!chkInChungVoChong.Checked)
                             {
-                                tennguoithuhai = ongba2 + hotendaydu2.ToUpper();
+                                tennguoithuhai = ongba2 + System.Security.SecurityElement.Escape(hotendaydu2.ToUpper());
                             }
                             if (soDiaChinhTDBD2["NamSinhVC"].ToString().Trim() != "")
                             {
                                 namsinh2 = ", năm sinh " + soDiaChinhTDBD2["NamSinhVC"].ToString().Trim();
-                                tennguoithuhai += namsinh2;
+                                tennguoithuhai += System.Security.SecurityElement.Escape(namsinh2);
                             }
                             if (soDiaChinhTDBD2["NamMatVC"].ToString().Trim() != "")
                             {
                                 nammat2 = ", năm chết " + soDiaChinhTDBD2["NamMatVC"].ToString().Trim();
-                                tennguoithuhai += nammat2;
+                                tennguoithuhai += System.Security.SecurityElement.Escape(nammat2);
                             }
                         }
                         else
                         {
-                            tennguoithuhai = hotendaydu2;
+                            tennguoithuhai = System.Security.SecurityElement.Escape(hotendaydu2);
                         }
                         if (soDiaChinhTDBD2["CMNDVC"].ToString().Trim() != "")
                         {
@@ -841,11 +841,11 @@ namespace LIS
                             }
                             if (chkGiayToPhapNhan.Checked)
                             {
-                                tennguoithuhai = tennguoithuhai + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + soDiaChinhTDBD2["CMNDVC"].ToString().Trim();
+                                tennguoithuhai = tennguoithuhai + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + System.Security.SecurityElement.Escape(soDiaChinhTDBD2["CMNDVC"].ToString().Trim());
                             }
                             else
                             {
-                                tennguoithuhai = tennguoithuhai + "&#13;&#10;" + giaytonhanthan2;
+                                tennguoithuhai = tennguoithuhai + "&#13;&#10;" + System.Security.SecurityElement.Escape(giaytonhanthan2);
                             }
                         }
                         else
@@ -1795,7 +1795,7 @@ namespace LIS
                     // MergeDown='3' spans 4 rows: this row, the two rows of the Span='1' row
                     // below, and the 24.75-high row. If a merge and the rows after it fall out of
                     // step, the rest of the page shifts.
-                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + soDiaChinhTDBD2["Ma_Thua"].ToString() + "      1.2 Số tờ: " + soDiaChinhTDBD2["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + diachithua.Trim() + " &#13;&#10;1.4  Diện tích: " + chuoidientich + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + tailieudodac.Trim() + "</Font></ss:Data></Cell> ");
+                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + soDiaChinhTDBD2["Ma_Thua"].ToString() + "      1.2 Số tờ: " + soDiaChinhTDBD2["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + System.Security.SecurityElement.Escape(diachithua.Trim()) + " &#13;&#10;1.4  Diện tích: " + chuoidientich + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + System.Security.SecurityElement.Escape(tailieudodac.Trim()) + "</Font></ss:Data></Cell> ");
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='1'/> ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='24.75'/> ");
@@ -1809,10 +1809,10 @@ namespace LIS
                         // line 1753. The cell text is spread over several WriteLine calls and must
                         // always end with "</Data></Cell>" in every branch.
                         sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239579656'><Data      ss:Type='String'>2.1  Người thứ nhất &#13;&#10;  - Tên: " + tennguoithunhat + "&#13;&#10;");
-                        sw.WriteLine(" - Địa chỉ: " + diachi.Trim() + "&#13;&#10;");
+                        sw.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diachi.Trim()) + "&#13;&#10;");
                         if (hotendaydu2.Trim() != "")
                         {
-                            sw.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + tennguoithuhai.Trim() + "&#13;&#10; - Địa chỉ: " + diachi2.Trim() + "</Data></Cell> ");
+                            sw.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + tennguoithuhai.Trim() + "&#13;&#10; - Địa chỉ: " + System.Security.SecurityElement.Escape(diachi2.Trim()) + "</Data></Cell> ");
                         }
                         else
                         {
@@ -1829,7 +1829,7 @@ namespace LIS
                             }
                             else
                             {
-                                sw.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + tennguoitieptheo.Trim() + "&#13;&#10;</Data></Cell> ");
+                                sw.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + System.Security.SecurityElement.Escape(tennguoitieptheo.Trim()) + "&#13;&#10;</Data></Cell> ");
                             }
                         }
                     }
@@ -1839,7 +1839,7 @@ namespace LIS
                         if (hotendaydu2.Trim() != "")
                         {
                             sw.WriteLine("           " + tieudevochong + tennguoithuhai.Trim() + "&#13;&#10;");
-                            sw.WriteLine(" - Địa chỉ: " + diachi.Trim() + "</Data></Cell> ");
+                            sw.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diachi.Trim()) + "</Data></Cell> ");
                         }
                         else
                         {
@@ -1851,12 +1851,12 @@ namespace LIS
                                 }
                                 else
                                 {
-                                    sw.WriteLine(" - Địa chỉ: " + diachi.Trim() + "</Data></Cell> ");
+                                    sw.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diachi.Trim()) + "</Data></Cell> ");
                                 }
                             }
                             else
                             {
-                                sw.WriteLine("2.2 Người thứ hai &#13;&#10;- Tên: " + tennguoitieptheo.Trim() + "&#13;&#10;</Data></Cell> ");
+                                sw.WriteLine("2.2 Người thứ hai &#13;&#10;- Tên: " + System.Security.SecurityElement.Escape(tennguoitieptheo.Trim()) + "&#13;&#10;</Data></Cell> ");
                             }
                         }
                     }
@@ -1868,9 +1868,9 @@ namespace LIS
                     sw.WriteLine(" <Row ss:AutoFitHeight='0'> ");
                     // MergeDown='6' is matched by this row plus the Span='5' row (6 rows) on line
                     // 1762.
-                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='6' ss:StyleID='m239579676'><Data      ss:Type='String'>3.1 Hình thức sử dụng: " + hinhthucsudung.Trim() + " &#13;&#10;3.2 Loại đất: " + loaidat.Trim() + "&#13;&#10;3.3 Thời hạn sử dụng: ");
-                    sw.WriteLine(" " + thoihansudung.Trim() + "&#13;&#10;3.4 Nguồn gốc sử dụng: " + nguongocghiso.Trim() + "&#13;&#10;");
-                    sw.WriteLine("3.5 Nghĩa vụ tài chính:  " + nghiavutaichinh + "&#13;&#10;3.6 Hạn chế sử dụng:" + hanchesudung.Trim() + "&#13;&#10;3.7 Quyền sử dụng hạn chế đối với thửa đất liền kề: " + hanchelienke + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='6' ss:StyleID='m239579676'><Data      ss:Type='String'>3.1 Hình thức sử dụng: " + System.Security.SecurityElement.Escape(hinhthucsudung.Trim()) + " &#13;&#10;3.2 Loại đất: " + System.Security.SecurityElement.Escape(loaidat.Trim()) + "&#13;&#10;3.3 Thời hạn sử dụng: ");
+                    sw.WriteLine(" " + System.Security.SecurityElement.Escape(thoihansudung.Trim()) + "&#13;&#10;3.4 Nguồn gốc sử dụng: " + System.Security.SecurityElement.Escape(nguongocghiso.Trim()) + "&#13;&#10;");
+                    sw.WriteLine("3.5 Nghĩa vụ tài chính:  " + System.Security.SecurityElement.Escape(nghiavutaichinh) + "&#13;&#10;3.6 Hạn chế sử dụng:" + System.Security.SecurityElement.Escape(hanchesudung.Trim()) + "&#13;&#10;3.7 Quyền sử dụng hạn chế đối với thửa đất liền kề: " + System.Security.SecurityElement.Escape(hanchelienke) + "</Data></Cell> ");
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='5'/> ");
                     sw.WriteLine(" <Row  ss:AutoFitHeight='0'> ");
@@ -1887,7 +1887,7 @@ namespace LIS
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0'> ");
                     // MergeDown='4' is matched by this row plus the Span='3' row on line 1776.
-                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + ngaydangkylandau.Trim() + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + ngayvaoso.Trim() + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + System.Security.SecurityElement.Escape(giaytoveguongoc.Trim()) + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + sophathanh + "                ,Số vào sổ cấp GCN: " + sovaoso.Trim() + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + sohoso.Trim() + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + System.Security.SecurityElement.Escape(ngaydangkylandau.Trim()) + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + System.Security.SecurityElement.Escape(ngayvaoso.Trim()) + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + System.Security.SecurityElement.Escape(giaytoveguongoc.Trim()) + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + System.Security.SecurityElement.Escape(sophathanh) + "                ,Số vào sổ cấp GCN: " + System.Security.SecurityElement.Escape(sovaoso.Trim()) + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + System.Security.SecurityElement.Escape(sohoso.Trim()) + "</Data></Cell> ");
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='3'/> ");
                     sw.WriteLine(" <Row  ss:AutoFitHeight='0'> ");

@@ -747,20 +747,20 @@ namespace LIS
                             // stores the spaces instead of null.
                             hOVaTen = "  ";
                         }
-                        n = oongBa + " " + hoVaTen.ToUpper();
+                        n = oongBa + " " + System.Security.SecurityElement.Escape(hoVaTen.ToUpper());
                         // The birth year is preferred. The death year is shown only when no birth
                         // year is stored.
                         if (dr1["NAM_SINH"].ToString().Trim() != "")
                         {
                             namSinh = ", năm sinh " + dr1["NAM_SINH"].ToString().Trim();
-                            n += namSinh;
+                            n += System.Security.SecurityElement.Escape(namSinh);
                         }
                         else
                         {
                             if (dr1["NamMat"].ToString().Trim() != "")
                             {
                                 namSinh = ", năm chết " + dr1["NamMat"].ToString().Trim();
-                                n += namSinh;
+                                n += System.Security.SecurityElement.Escape(namSinh);
                             }
                         }
                         // For co-users, the next holder, the section label and a household-head
@@ -782,7 +782,7 @@ namespace LIS
                                     // "&#13;&#10;" is an XML character reference for CR LF. It
                                     // becomes a line break inside the Excel cell, and the same
                                     // text is also written to the database.
-                                    n = n + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + ID;
+                                    n = n + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + System.Security.SecurityElement.Escape(ID);
                                 }
                                 else
                                 {
@@ -816,7 +816,7 @@ namespace LIS
                                         }
                                         ID += capTai;
                                     }
-                                    n = n + "&#13;&#10;" + ID;
+                                    n = n + "&#13;&#10;" + System.Security.SecurityElement.Escape(ID);
                                 }
 
                             }
@@ -835,7 +835,7 @@ namespace LIS
                                 {
                                     ID = ID + " cấp ngày: " + dr1["NgayCapDKKD"].ToString().Trim();
                                 }
-                                n = hoVaTen.ToUpper() + ", " + ID;
+                                n = System.Security.SecurityElement.Escape(hoVaTen.ToUpper() + ", " + ID);
                             }
                             else
                             {
@@ -850,7 +850,7 @@ namespace LIS
                                     {
                                         ID = ID + ", cơ quan quyết định thành lập: " + dr1["CoQuanQDTL"].ToString().Trim();
                                     }
-                                    n = hoVaTen.ToUpper() + ", " + ID;
+                                    n = System.Security.SecurityElement.Escape(hoVaTen.ToUpper() + ", " + ID);
                                 }
                                 else
                                 {
@@ -867,22 +867,22 @@ namespace LIS
                             {
                                 // With checkBox1 ticked, the second person's name is written
                                 // without the honorific.
-                                hOVaTen2 = hOVaTen.ToUpper();
-                                if (!checkBox1.Checked) hOVaTen2 = vOngBa2 + hOVaTen.ToUpper();
+                                hOVaTen2 = System.Security.SecurityElement.Escape(hOVaTen.ToUpper());
+                                if (!checkBox1.Checked) hOVaTen2 = vOngBa2 + System.Security.SecurityElement.Escape(hOVaTen.ToUpper());
                                 if (dr1["NamSinhVC"].ToString().Trim() != "")
                                 {
                                     namSinh2 = ", năm sinh " + dr1["NamSinhVC"].ToString().Trim();
-                                    hOVaTen2 = hOVaTen2 + namSinh2;
+                                    hOVaTen2 = hOVaTen2 + System.Security.SecurityElement.Escape(namSinh2);
                                 }
                                 if (dr1["NamMatVC"].ToString().Trim() != "")
                                 {
                                     namMat = ", năm chết " + dr1["NamMatVC"].ToString().Trim();
-                                    hOVaTen2 = hOVaTen2 + namMat;
+                                    hOVaTen2 = hOVaTen2 + System.Security.SecurityElement.Escape(namMat);
                                 }
                             }
                             else
                             {
-                                hOVaTen2 = hOVaTen;
+                                hOVaTen2 = System.Security.SecurityElement.Escape(hOVaTen);
                             }
                             if (dr1["CMNDVC"].ToString().Trim() != "")
                             {
@@ -943,11 +943,11 @@ namespace LIS
                                 }
                                 if (checkBox10.Checked == true)
                                 {
-                                    hOVaTen2 = hOVaTen2 + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + dr1["CMNDVC"].ToString().Trim();
+                                    hOVaTen2 = hOVaTen2 + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + System.Security.SecurityElement.Escape(dr1["CMNDVC"].ToString().Trim());
                                 }
                                 else
                                 {
-                                    hOVaTen2 = hOVaTen2 + "&#13;&#10;" + gtNhanThan2;
+                                    hOVaTen2 = hOVaTen2 + "&#13;&#10;" + System.Security.SecurityElement.Escape(gtNhanThan2);
                                 }
                             }
                             else
@@ -1906,7 +1906,7 @@ namespace LIS
                             wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='m239576804'><Data ss:Type='String'>I - Thửa đất </Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0'> ");
-                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + dr1["Ma_Thua"].ToString() + "      1.2 Số tờ: " + dr1["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + diaChiThuaDat.Trim() + " &#13;&#10;1.4  Diện tích: " + daTa + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + taiLieuDoDac.Trim() + "</Font></ss:Data></Cell> ");
+                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + dr1["Ma_Thua"].ToString() + "      1.2 Số tờ: " + dr1["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + System.Security.SecurityElement.Escape(diaChiThuaDat.Trim()) + " &#13;&#10;1.4  Diện tích: " + daTa + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + System.Security.SecurityElement.Escape(taiLieuDoDac.Trim()) + "</Font></ss:Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='1'/> ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='24.75'/> ");
@@ -1921,10 +1921,10 @@ namespace LIS
                             if (checkBox1.Checked == false)
                             {
                                 wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239579656'><Data      ss:Type='String'>2.1  Người thứ nhất &#13;&#10;  - Tên: " + n + "&#13;&#10;");
-                                wTextFileInfo.WriteLine(" - Địa chỉ: " + diaChi.Trim() + "&#13;&#10;");
+                                wTextFileInfo.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diaChi.Trim()) + "&#13;&#10;");
                                 if (hOVaTen.Trim() != "")
                                 {
-                                    wTextFileInfo.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + hOVaTen2.Trim() + "&#13;&#10; - Địa chỉ: " + dChi2.Trim() + "</Data></Cell> ");
+                                    wTextFileInfo.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: " + hOVaTen2.Trim() + "&#13;&#10; - Địa chỉ: " + System.Security.SecurityElement.Escape(dChi2.Trim()) + "</Data></Cell> ");
                                 }
                                 else
                                 {
@@ -1952,7 +1952,7 @@ namespace LIS
                                 if (hOVaTen.Trim() != "")
                                 {
                                     wTextFileInfo.WriteLine("           " + tieuDeVoChong + hOVaTen2.Trim() + "&#13;&#10;");
-                                    wTextFileInfo.WriteLine(" - Địa chỉ: " + diaChi.Trim() + "</Data></Cell> ");
+                                    wTextFileInfo.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diaChi.Trim()) + "</Data></Cell> ");
                                 }
                                 else
                                 {
@@ -1962,7 +1962,7 @@ namespace LIS
                                         {
                                             wTextFileInfo.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: </Data></Cell> ");
                                         }
-                                        else wTextFileInfo.WriteLine(" - Địa chỉ: " + diaChi.Trim() + "</Data></Cell> ");
+                                        else wTextFileInfo.WriteLine(" - Địa chỉ: " + System.Security.SecurityElement.Escape(diaChi.Trim()) + "</Data></Cell> ");
                                     }
                                     else
                                     {
@@ -1976,9 +1976,9 @@ namespace LIS
                             wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='m239576924'><Data ss:Type='String'>III - " + quanLyVaSuDungDat.Trim() + "</Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0'> ");
-                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='6' ss:StyleID='m239579676'><Data      ss:Type='String'>3.1 Hình thức sử dụng: " + hinhThucSuDung.Trim() + " &#13;&#10;3.2 Loại đất: " + loaiDat.Trim() + "&#13;&#10;3.3 Thời hạn sử dụng: ");
-                            wTextFileInfo.WriteLine(" " + THOI_HAN.Trim() + "&#13;&#10;3.4 Nguồn gốc sử dụng:  " + NGUONgoc.Trim() + "&#13;&#10;");
-                            wTextFileInfo.WriteLine("3.5 Nghĩa vụ tài chính: " + nghiaVuTaiChinh + "&#13;&#10;3.6 Hạn chế sử dụng:" + hanCheQSDD.Trim() + "&#13;&#10;3.7 Quyền sử dụng hạn chế đối với thửa đất liền kề: " + hanChe + "</Data></Cell> ");
+                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='6' ss:StyleID='m239579676'><Data      ss:Type='String'>3.1 Hình thức sử dụng: " + System.Security.SecurityElement.Escape(hinhThucSuDung.Trim()) + " &#13;&#10;3.2 Loại đất: " + System.Security.SecurityElement.Escape(loaiDat.Trim()) + "&#13;&#10;3.3 Thời hạn sử dụng: ");
+                            wTextFileInfo.WriteLine(" " + System.Security.SecurityElement.Escape(THOI_HAN.Trim()) + "&#13;&#10;3.4 Nguồn gốc sử dụng:  " + System.Security.SecurityElement.Escape(NGUONgoc.Trim()) + "&#13;&#10;");
+                            wTextFileInfo.WriteLine("3.5 Nghĩa vụ tài chính: " + System.Security.SecurityElement.Escape(nghiaVuTaiChinh) + "&#13;&#10;3.6 Hạn chế sử dụng:" + System.Security.SecurityElement.Escape(hanCheQSDD.Trim()) + "&#13;&#10;3.7 Quyền sử dụng hạn chế đối với thửa đất liền kề: " + System.Security.SecurityElement.Escape(hanChe) + "</Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='5'/> ");
                             wTextFileInfo.WriteLine(" <Row  ss:AutoFitHeight='0'> ");
@@ -1992,7 +1992,7 @@ namespace LIS
                             wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='m239576924'><Data ss:Type='String'>V - Tình trạng pháp lý về quyền sử dụng đất, quyền sở hữu tài sản gắn liền với đất</Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0'> ");
-                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + ngayCapCu.Trim() + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + ngayBD.Trim() + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + System.Security.SecurityElement.Escape(canCuCapGiay.Trim()) + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + soPhatHanh + "                ,Số vào sổ cấp GCN: " + soChuSuDung.Trim() + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + soHoSoGoc.Trim() + "</Data></Cell> ");
+                            wTextFileInfo.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239576864'><Data      ss:Type='String'>5.1 Thời điểm nhận hồ sơ đăng ký lần đầu: " + System.Security.SecurityElement.Escape(ngayCapCu.Trim()) + "&#13;&#10;5.2 Thời điểm đăng ký vào sổ địa chính: " + System.Security.SecurityElement.Escape(ngayBD.Trim()) + "&#13;&#10;5.3 Giấy tờ về nguồn gốc sử dụng, sở hữu:" + System.Security.SecurityElement.Escape(canCuCapGiay.Trim()) + "&#13;&#10;5.4 Giấy chứng nhận: Số seri: " + System.Security.SecurityElement.Escape(soPhatHanh) + "                ,Số vào sổ cấp GCN: " + System.Security.SecurityElement.Escape(soChuSuDung.Trim()) + " &#13;&#10;5.5 Hồ sơ thủ tục đăng ký số: " + System.Security.SecurityElement.Escape(soHoSoGoc.Trim()) + "</Data></Cell> ");
                             wTextFileInfo.WriteLine(" </Row>  ");
                             wTextFileInfo.WriteLine(" <Row ss:AutoFitHeight='0' ss:Span='3'/> ");
                             wTextFileInfo.WriteLine(" <Row  ss:AutoFitHeight='0'> ");

@@ -732,21 +732,21 @@ namespace LIS
                         arrName[0] = arrName[0] + "\r\n - Tên: " + strSex + mTen_CSD + strNamSinh;
                         arrName[2] = arrName[2] + ", " + strSex1 + mTen_CSD;
                         arrName[1] = arrName[1] + " \r\n";
-                        arrName[3] = arrName[3] + "&#13;&#10;Tên: " + strSex + mTen_CSD + strNamSinh;
+                        arrName[3] = arrName[3] + "&#13;&#10;Tên: " + strSex + System.Security.SecurityElement.Escape(mTen_CSD + strNamSinh);
                     }
                     else
                     {
                         arrName[0] = arrName[0] + " - Tên: " + strSex + mTen_CSD + strNamSinh;
                         arrName[2] =  strSex1 + mTen_CSD;
-                        arrName[3] = arrName[3] + strSex + mTen_CSD + strNamSinh;
+                        arrName[3] = arrName[3] + strSex + System.Security.SecurityElement.Escape(mTen_CSD + strNamSinh);
                     }
                   
                     arrName[0] = arrName[0] + "\r\n - Giấy tờ pháp nhân hoặc nhân thân:  " + strPass;
                     arrName[0] = arrName[0] + "\r\n - Địa chỉ: " + strAddress;
                     arrName[1] = arrName[1] + " \r\n";
                     arrName[1] = arrName[1] + " \r\n";
-                    if ( strPass != "") arrName[3] = arrName[3] + ", " + strPass;
-                    if ( strAddress != "") arrName[3] = arrName[3] + ", Địa chỉ: " + strAddress;
+                    if ( strPass != "") arrName[3] = arrName[3] + ", " + System.Security.SecurityElement.Escape(strPass);
+                    if ( strAddress != "") arrName[3] = arrName[3] + ", Địa chỉ: " + System.Security.SecurityElement.Escape(strAddress);
                   
                     ii = ii + 1;
                 }

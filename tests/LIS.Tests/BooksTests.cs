@@ -72,7 +72,8 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookIsBuiltWithItsSheetAndPages()
         {
-            TestDb.Sql("Update ChuSD Set So_CMND = '012345678' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ChuSD Set So_CMND = '012345678', SoNha = 'Số 1 & 2' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ChuSD Set TEN_CSD = 'Công ty A & B' Where Ma_Xa = '99999' and Ma_CSD = '2'");
             frmSoDiaChinhDienTu f = Ui.Open<frmSoDiaChinhDienTu>();
             Ui.Click(f, "btnCreate_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
@@ -80,7 +81,10 @@ namespace LIS.Tests
             string book = File.ReadAllText(Path.Combine(dir, Lists.Xa + "-SoDiaChinhDienTu.xls"));
             Assert.Contains("NGUYỄN VĂN AN", book);
             Assert.Contains("CMND số: 012345678", book);
-            new System.Xml.XmlDocument().LoadXml(book);
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml(book);
+            Assert.Contains("Số 1 & 2", xml.InnerText);
+            Assert.Contains("Công ty A & B", xml.InnerText);
             Assert.NotEmpty(Directory.GetFiles(dir, "*.doc", SearchOption.AllDirectories));
         }
 
@@ -88,6 +92,7 @@ namespace LIS.Tests
         public void CadastralBookBySheetIsBuilt()
         {
             TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043' Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
+            TestDb.Sql("Update ChuSD Set SoNha = 'Số 1 & 2', TEN_CSD = 'An & Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
             Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
             Ui.Click(f, "cmdCreateSo_Click");
