@@ -262,11 +262,11 @@ namespace LIS
             if (GlobalDefining.strMaTinh == "72") iThuaBanDo = 0;
 
             Int32 iSoTrangToBanDo = 0;
-            // The first page number comes from txt200v. A value of 1 or less gives page 1, and an
-            // empty box gives page 3.
-            if (txt200v.Text != string.Empty)
+            // The first page number comes from txt200v. A value of 1 or less, or one that is not a
+            // number, gives page 1, and an empty box gives page 3.
+            if (txt200v.Text.Trim() != string.Empty)
             {
-                if (int.Parse(txt200v.Text.Trim()) <= 1) iSoTrangToBanDo = 1; else iSoTrangToBanDo = int.Parse(txt200v.Text);
+                if (!int.TryParse(txt200v.Text.Trim(), out iSoTrangToBanDo) || iSoTrangToBanDo <= 1) iSoTrangToBanDo = 1;
             }
             else iSoTrangToBanDo = 3;
             // The start value 3 makes the first sheet change add exactly 2 pages (1 + 3 / 3).
@@ -500,7 +500,7 @@ namespace LIS
                     iThuaBanDo = 0;
                     if (txt200v.Text.Trim() != string.Empty)
                     {
-                        if (int.Parse(txt200v.Text.Trim()) <= 1) iSoTrangToBanDo = 1; else iSoTrangToBanDo = int.Parse(txt200v.Text.Trim());
+                        if (!int.TryParse(txt200v.Text.Trim(), out iSoTrangToBanDo) || iSoTrangToBanDo <= 1) iSoTrangToBanDo = 1;
                     }
                     else
                         iSoTrangToBanDo = 3;

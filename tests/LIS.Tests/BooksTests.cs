@@ -64,8 +64,13 @@ namespace LIS.Tests
         {
             frmSoMucKe f = Ui.Open<frmSoMucKe>();
             Ui.Click(f, "btnTachthongtin_Click");
+            // A start page box of only spaces reads as empty, text that is no number as page 1.
+            Ui.Get<TextBox>(f, "txt200v").Text = "  ";
             Ui.Click(f, "btnCapNhatTrangMucKe_Click");
-            Assert.NotEqual("", TestDb.Scalar("Select TrangMucKe From SoMucKe Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Assert.Equal("3", TestDb.Scalar("Select TrangMucKe From SoMucKe Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
+            Ui.Get<TextBox>(f, "txt200v").Text = "a";
+            Ui.Click(f, "btnCapNhatTrangMucKe_Click");
+            Assert.Equal("1", TestDb.Scalar("Select TrangMucKe From SoMucKe Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
             Assert.NotEqual("0", TestDb.Scalar("Select Count(*) From TrangSoMucKe"));
         }
 
