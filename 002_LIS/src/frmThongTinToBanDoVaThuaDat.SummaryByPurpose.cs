@@ -48,7 +48,7 @@ namespace LIS
                 arrToBD[i] = this.cbSoToBD.Items[i].Text;
             }
             // Index j in this list becomes column j + 3 on both sheets: index 0 (LUC) lands in
-            // column 3 and index 59 (DVK) in column 62. The order here must match the code header
+            // column 3 and index 59 (MVK) in column 62. The order here must match the code header
             // row and the group merges above it. Indexes 0 to 24 sit under the 25-column
             // agricultural heading, 25 to 53 under the 29-column non-agricultural heading, and 54
             // to 56 and 57 to 59 under the two three-column headings. Check: 2 + 25 + 29 + 3 + 3 =
