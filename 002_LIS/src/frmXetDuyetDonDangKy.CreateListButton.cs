@@ -35,7 +35,7 @@ namespace LIS
             if (strNgayBatDau == "") strNgayBatDau = "ngày . . . tháng . . . năm . . . . . ";
             if (strCongKhai == "") strCongKhai = "ngày . . . tháng . . . năm . . . . . ";
             m_objWord = new Microsoft.Office.Interop.Word.Application(); //khởi tạo đối tượng Word
-            m_objDoc = new Microsoft.Office.Interop.Word.Document();
+            m_objDoc = null;
             m_objWord.Visible = true;
             m_objDoc = m_objWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
             object templateKetThuc = Application.StartupPath + "\\Template\\KetThucCongKhai.dot";

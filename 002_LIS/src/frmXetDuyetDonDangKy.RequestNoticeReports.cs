@@ -149,7 +149,7 @@ namespace LIS
             }
 
             oWord = new Microsoft.Office.Interop.Word.Application();
-            oDoc = new Microsoft.Office.Interop.Word.Document();
+            oDoc = null;
             oWord.Visible = true;
             oDoc = oWord.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing);
             // The template is looked up under the Template folder next to the executable.
@@ -348,7 +348,7 @@ namespace LIS
                 strCongKhaiXetDuyetLapNgay = "ngày . . . tháng . . . năm . . . . . ";
             // start word and create a new document.
             oWord = new Microsoft.Office.Interop.Word.Application();
-            oDoc = new Microsoft.Office.Interop.Word.Document();
+            oDoc = null;
             oWord.Visible = true;
             oDoc = oWord.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing);
 
