@@ -1378,7 +1378,7 @@ namespace LIS
 
                     // A new hidden Word instance is started and closed for every parcel.
                     wordApp = new Microsoft.Office.Interop.Word.Application();
-                    wordDoc = new Microsoft.Office.Interop.Word.Document();
+                    wordDoc = null;
                     wordApp.Visible = false;
                     // Adding a blank document first means wordDoc always refers to an open
                     // document. In the one branch that adds no template (province "68", loaidonso
