@@ -185,9 +185,7 @@ namespace LIS
                 rownn["DienTich"] = 0;
             }
             rownn["NguonGoc"] = cboNguonGoc.Text;
-            // MDSuDung gets the same text as TENTC, because tempTenNguoi is not reassigned between
-            // them.
-            rownn["MDSuDung"] = tempTenNguoi;
+            rownn["MDSuDung"] = txtMucDich1.Text;
             // SelectedValue "0" means no term is shown; this throws if nothing is selected,
             // because SelectedValue is then null.
             if (cboThoiHanSuDung.SelectedValue.ToString() == "0")
