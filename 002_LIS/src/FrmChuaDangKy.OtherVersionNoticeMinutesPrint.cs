@@ -49,7 +49,7 @@ namespace LIS
                 }
             }
             oWord = new Microsoft.Office.Interop.Word.Application();
-            oDoc = new Microsoft.Office.Interop.Word.Document();
+            oDoc = null;
             oWord.Visible = false;
                 oDoc = oWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
@@ -204,7 +204,7 @@ namespace LIS
                 }
             }
             oWord = new Microsoft.Office.Interop.Word.Application();
-            oDoc = new Document();
+            oDoc = null;
             oWord.Visible = false;
             oDoc = oWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
             object ls_File = Application.StartupPath + "\\Template\\TBChuyenQuyen5a.dot";
@@ -398,7 +398,7 @@ namespace LIS
                 proData.oConnect.Close();
                 
                 oWord = new Microsoft.Office.Interop.Word.Application();
-                oDoc = new Document();
+                oDoc = null;
                 oWord.Visible = false;
                 oDoc = oWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                 

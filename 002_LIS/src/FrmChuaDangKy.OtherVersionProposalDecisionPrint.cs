@@ -289,7 +289,7 @@ namespace LIS
                 if (strMDSD.Trim() == "") strMDSD = "              ";
                 if (strGhiChu.Trim() == "") strGhiChu = "                              ";
                 app = new Microsoft.Office.Interop.Word.Application();
-                doc = new Microsoft.Office.Interop.Word.Document();
+                doc = null;
                 app.Visible = false;
 
                 // This blank document is replaced by the template-based one below and is never

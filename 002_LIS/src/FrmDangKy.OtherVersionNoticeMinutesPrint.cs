@@ -119,7 +119,7 @@ namespace LIS
             }
 
             app = new Microsoft.Office.Interop.Word.Application();
-            doc = new Microsoft.Office.Interop.Word.Document();
+            doc = null;
             app.Visible = false;
             // The blank document added first is never saved or closed; only the document built
             // from the template is saved, and Quit discards the blank one.
@@ -336,7 +336,7 @@ private void CapNhat3()
         }
     }
     app = new Microsoft.Office.Interop.Word.Application();
-    doc = new Microsoft.Office.Interop.Word.Document();
+    doc = null;
     app.Visible = false;
     doc = app.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
     object templatePathObj = Application.StartupPath + "\\Template\\TBChuyenQuyen5a.dot";
@@ -534,7 +534,7 @@ private void inBienBanXetDuyetOLe()
     reader.Close();
     AccessConnection.oConnect.Close();
     app = new Microsoft.Office.Interop.Word.Application();
-    doc = new Microsoft.Office.Interop.Word.Document();
+    doc = null;
     app.Visible = false;
     doc = app.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
     object templatePathObj = Application.StartupPath + "\\Template\\BienbanXetDuyet.dot";
