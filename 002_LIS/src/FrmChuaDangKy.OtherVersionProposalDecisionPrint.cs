@@ -33,6 +33,8 @@ namespace LIS
         {
             bcmd = new OleDbCommand();
             mdbCN.oConnect.Open();
+            try
+            {
             // Implicit join of owner and parcel. OLE DB binds the "?" markers by position, so the
             // parameters below must be added in this order. Their names are ignored.
             strSql = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD  ";
@@ -117,9 +119,9 @@ namespace LIS
                 if (strSoPhatHanhGCN.Trim() == "" || strSoPhatHanhGCN.Trim() == "0")
                     strSoPhatHanhGCN = " ";
                 // CHUHO and Gioi_Tinh are parsed with Convert.ToBoolean on their text. Null or
-                // non-boolean text throws FormatException, and the connection is then never
-                // closed. For a household, the owner's recorded gender picks "ông" or "bà". For an
-                // individual, the chkSinhNam checkbox picks it instead.
+                // non-boolean text throws FormatException. For a household, the owner's recorded
+                // gender picks "ông" or "bà". For an individual, the chkSinhNam checkbox picks it
+                // instead.
                 if (Convert.ToBoolean(brd["CHUHO"].ToString()) == true)
                 {
                     if (Convert.ToBoolean(brd["Gioi_Tinh"].ToString()) == true)
@@ -618,11 +620,15 @@ namespace LIS
                     System.Diagnostics.Process prc = System.Diagnostics.Process.Start(strPathH + "\\" + sFileName + "-QuyetDinh.doc");
                 }
             }
-            // This cleanup runs only on the normal path. An exception anywhere above leaves the
-            // connection open and Word running hidden.
+            }
+            finally
+            {
+            // This cleanup runs whether or not a row was found, and also when an exception is
+            // thrown above, so the connection opened above is always closed.
             bcmd.Dispose();
-            brd.Close();
+            if (brd != null) brd.Close();
             mdbCN.oConnect.Close();
+            }
         }
 
         /// <summary>
