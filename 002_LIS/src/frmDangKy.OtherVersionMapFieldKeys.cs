@@ -524,8 +524,8 @@ namespace LIS
 
         private void txtLoaiQD_KeyDown(object sender, KeyEventArgs e)
         {
-            // This handler has no key test, so every key-down moves focus to txtDC_NguoiKyQD and
-            // re-runs the lookup below.
+            // Only Enter moves focus to txtDC_NguoiKyQD and runs the lookup below.
+            if (e.KeyCode != Keys.Return) return;
             bool f = txtDC_NguoiKyQD.Focus();
             if (txtLoaiCapQD.Text != string.Empty)
             {
