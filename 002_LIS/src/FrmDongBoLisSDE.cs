@@ -38,7 +38,7 @@ namespace LIS
         private A.Mediaman objMedia = new A.Mediaman();
 
         private string stQuery;
-        private string strMaXa;
+        private string strMaXa, strMaSoXa;
         private DataTable objTable;
 
         private Panel panel1;
@@ -730,15 +730,16 @@ namespace LIS
                     // writes. The lookups and updates open their own connections.
                     objSqlConnect = new SqlConnection(strConnect);
                     objSqlConnect.Open();
-                    // strMaXa receives the XaID of the chosen commune. UpdateData and
-                    // Update_Status_GCN address the target table and rows by
-                    // GlobalDefining.strMaXa instead.
+                    // strMaXa receives the XaID of the chosen commune and strMaSoXa its code, by
+                    // which UpdateData and Update_Status_GCN address the target table and rows.
                     if (txtMaXa.Text != "")
                     {
+                        strMaSoXa = txtMaXa.Text.Trim();
                         strMaXa = getXaID(txtMaXa.Text);
                     }
                     else
                     {
+                        strMaSoXa = GlobalDefining.strMaXa;
                         strMaXa = getXaID(GlobalDefining.strMaXa);
                     }
 
@@ -972,9 +973,9 @@ namespace LIS
                 foreach (DataRow objRow in objTable.Rows)
                 {
                     List<SqlParameter> lstParams = new List<SqlParameter>();
-                    // The table name and the MaXa filter come from GlobalDefining.strMaXa, not
-                    // from txtMaXa.
-                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set    ";
+                    // The table name and the MaXa filter come from the chosen commune code,
+                    // strMaSoXa.
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + strMaSoXa + "] set    ";
                     // DienTichPhapLy is always the first SET item, so every later item can start
                     // with a comma. It is written whatever the state of chkDienTichPhapLy.
                     if (objRow["DienTichPhapLy"].ToString() != "")
@@ -1098,7 +1099,8 @@ namespace LIS
                     strSql = strSql + " Where soHieuToBanDo = @soTo and SoThuTuThua = @soThua";
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
-                    strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
+                    strSql = strSql + " and MaXa = @maXa";
+                    lstParams.Add(new SqlParameter("@maXa", strMaSoXa));
                     if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     // Resets the bar after 1000 rows, so a run longer than that restarts the
@@ -1134,7 +1136,7 @@ namespace LIS
                 foreach (DataRow objRow in objTable.Rows)
                 {
                     List<SqlParameter> lstParams = new List<SqlParameter>();
-                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + strMaSoXa + "] set ";
                     // Order of the first column: TenChu, then DiaChi, then DienTich, then
                     // DienTichPhapLy. Each later ticked item is appended with a comma.
                     if (chkHoTen.Checked)
@@ -1426,7 +1428,8 @@ namespace LIS
                     strSql = strSql + " Where soHieuToBanDo = @soTo and SoThuTuThua = @soThua";
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
-                    strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
+                    strSql = strSql + " and MaXa = @maXa";
+                    lstParams.Add(new SqlParameter("@maXa", strMaSoXa));
                     if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     if (itemCount > 1000)
@@ -1459,7 +1462,7 @@ namespace LIS
                 objTable = objDataset.Tables[0];
                 foreach (DataRow objRow in objTable.Rows)
                 {
-                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + GlobalDefining.strMaXa + "] set ";
+                    strSql = " Update  [" + txtCSDL2.Text.Trim() + "].[sde].[TD_" + strMaSoXa + "] set ";
 
                     // A parcel counts as issued when it has a certificate number or, failing that,
                     // an old parcel number. It is 0 only when both are empty.
@@ -1486,7 +1489,8 @@ namespace LIS
                     strSql = strSql + " Where soHieuToBanDo = @soTo and SoThuTuThua = @soThua";
                     lstParams.Add(new SqlParameter("@soTo", objRow["soHieuToBanDo"]));
                     lstParams.Add(new SqlParameter("@soThua", objRow["SoThuTuThua"]));
-                    strSql = strSql + " and MaXa = " + GlobalDefining.strMaXa + "";
+                    strSql = strSql + " and MaXa = @maXa";
+                    lstParams.Add(new SqlParameter("@maXa", strMaSoXa));
                     if (!ExcuteCommandNotData_LIS(strSql, lstParams.ToArray())) throw new Exception(strSql);
                     itemCount++;
                     if (itemCount > 1000)

@@ -227,11 +227,15 @@ namespace LIS.Tests
                 "Insert into DangKyThua (NguoiID, ThuaDatID) Values (10, 20), (11, 21)");
             Catalog("SDE", "Create Table TD_99999 (MaXa int, SoHieuToBanDo int, SoThuTuThua int, SoHieuToBanDoCu nvarchar(50), SoThuTuThuaCu nvarchar(50), TenChu nvarchar(250),"
                 + " DiaChi nvarchar(250), DienTich float, DienTichPhapLy float, KyHieuDoiTuong nvarchar(20), ThoiDiemBatDau nvarchar(50), DaCapGCN int)",
-                "Insert into TD_99999 (MaXa, SoHieuToBanDo, SoThuTuThua) Values (99999, 3, 7)");
+                "Insert into TD_99999 (MaXa, SoHieuToBanDo, SoThuTuThua) Values (99999, 3, 7)", "Create Table TD_88888 as Select * From TD_99999", "Update TD_88888 set MaXa = 88888");
             Open(typeof(FrmDongBoLisSDE));
             Get<CheckBox>("chkHoTen").Checked = true;
             Click("btnChuyenSangVILIS");
             Assert.Equal("Nguyễn Văn An", Server("SDE", "Select TenChu From TD_99999"));
+            // The commune code typed in the box picks that commune's table and rows.
+            Get<TextBox>("txtMaXa").Text = "88888";
+            Click("btnChuyenSangVILIS");
+            Assert.Equal("Nguyễn Văn An|Lê Văn Xa", Server("SDE", "Select (Select TenChu From TD_99999) || '|' || TenChu From TD_88888"));
         }
 
         // A row the SDE server refuses (no TD_99999 table there) is not reported as synced.
