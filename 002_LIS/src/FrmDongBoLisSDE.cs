@@ -988,14 +988,14 @@ namespace LIS
                         strSql += "   DienTichPhapLy = null  ";
                     }
 
-                    // TenChu is written on every row in this pass, whatever the state of chkHoTen.
-                    // A missing name becomes a single space.
-                    if (objRow["hoTen"].ToString() != "")
+                    // TenChu is written only when chkHoTen is ticked. A missing name becomes a
+                    // single space.
+                    if (chkHoTen.Checked && objRow["hoTen"].ToString() != "")
                     {
                         strSql = strSql + ", TenChu = @tenChu ";
                         lstParams.Add(new SqlParameter("@tenChu", objRow["hoTen"].ToString()));
                     }
-                    else
+                    else if (chkHoTen.Checked)
                     {
                         strSql += ", TenChu = ' ' ";
                     }

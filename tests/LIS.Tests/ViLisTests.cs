@@ -236,6 +236,12 @@ namespace LIS.Tests
             Get<TextBox>("txtMaXa").Text = "88888";
             Click("btnChuyenSangVILIS");
             Assert.Equal("Nguyễn Văn An|Lê Văn Xa", Server("SDE", "Select (Select TenChu From TD_99999) || '|' || TenChu From TD_88888"));
+            // With the name box unticked and the address box ticked, the address is written and the name kept.
+            TestDb.Lite(Path.Combine(dir, "LIS.mdf"), "Update Nguoi set HoTen = 'Lê Văn Bình' Where NguoiID = 11");
+            Get<CheckBox>("chkHoTen").Checked = false;
+            Get<CheckBox>("chkDiaChi").Checked = true;
+            Click("btnChuyenSangVILIS");
+            Assert.Equal("Lê Văn Xa|Thôn 9", Server("SDE", "Select TenChu || '|' || DiaChi From TD_88888"));
         }
 
         // A row the SDE server refuses (no TD_99999 table there) is not reported as synced.
