@@ -174,10 +174,9 @@ namespace LIS.Components
 			return flag;
 		}
         /// <summary>
-        /// An OleDbException while opening or executing is ignored, and the caller gets no
-        /// indication.
+        /// An OleDbException while opening or executing gives false.
         /// </summary>
-        public void DoSQL2(string sConn, string sql)
+        public bool DoSQL2(string sConn, string sql)
         {
             try
             {
@@ -198,8 +197,9 @@ namespace LIS.Components
             }
             catch (OleDbException)
             {
-               
+                return false;
             }
+            return true;
         }
 	}
 }
