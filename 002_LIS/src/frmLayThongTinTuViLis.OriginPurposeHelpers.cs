@@ -48,7 +48,7 @@ namespace LIS
 
             strSQL = "Update thuadat ";
             strSQL += " set NguonGocTat = 'NTA-CNQ-KTT', NguonGoc = 'NhËn quyÒn theo b¶n ¸n ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'";
-            strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc = 'Thùc hiÖn quyÕt ®Þnh thi hµnh ¸n'  ";
+            strSQL += " Where NguonGocTat = 'NCQ' and  NguonGoc = 'Thùc hiÖn b¶n ¸n'  ";
 
             oData.DoSQL(strSQL);
 
