@@ -123,7 +123,7 @@ namespace LIS
         private string TimMaXaMax()
         {
             string maxxa = "0";
-            string strSql = "SELECT Max(MSXa) as maxThua from HoSoQuet";
+            string strSql = "SELECT Max(SoThuTu) as maxThua from HoSoQuet";
             mProcessData.ConnectDB(strSql);
             if (mProcessData.oDataSet.Tables.Count > 0)
             {
