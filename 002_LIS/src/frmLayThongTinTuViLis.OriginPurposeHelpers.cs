@@ -291,7 +291,7 @@ namespace LIS
 
                             // SH_BD and Ma_Thua are inserted unquoted, so both are expected to be
                             // numeric text.
-                            sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua;
+                            sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua + " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                             // On the first row nothing has been gathered yet and sh_bd is empty,
                             // so no statement is run.
                             if (iDem > 0)
@@ -368,7 +368,7 @@ namespace LIS
                     sqlNhap = "Update ThuaDat set ";
                     sqlNhap += " NguonGocTat = '" + strTLCU_TLDO.Replace("'", "''") + "'";
                     sqlNhap += ", nguonGoc = '" + strNguonGocTLCU_TLDO.Replace("'", "''") + "' ";
-                    sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua;
+                    sqlNhap += " Where SH_BD = " + sh_bd + " and Ma_Thua = " + ma_thua + " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                     oData.DoSQL(sqlNhap);
                 }
             }
