@@ -70,7 +70,8 @@ namespace LIS.Tests
         public void TransferUpgradesTheServerAndWritesTheCommunesOwnersParcelsAndCertificates()
         {
             Catalog("ViLis", Communes, "Insert into LoaiGiayChungNhan (LoaiGiayChungNhanID, TenLoaiGiayChungNhan) Values (11, 'GCN')",
-                "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')");
+                "Insert into LoaiMucDichSuDung (kyHieuMucDich, tenMucDich) Values ('ONT', 'Đất ở tại nông thôn')",
+                "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (900, 8, 3, 7, 1)", "Insert into TaiLieuDoDac (TaiLieuDoDacID, ketCauHem, SoBanVe) Values (5, '99999', '3')");
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, Dia_Chi, Dia_DanhO, tenDuongPho1) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, 'Thôn 1', 'Thôn 1', 'Đường Số 1')");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, NguonGocTat, MSLoaiGCN, SoPhatHanhGCN, SoGCN, NgayCapGCN, DuDieuKienCapGiay)"
                 + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456', 'CH00042', '01/05/2010', True)");
@@ -86,6 +87,8 @@ namespace LIS.Tests
             Assert.Equal("1", Server("ViLis", "Select count(*) From GiayChungNhan g, DangKyThua d, Nguoi n Where g.SoPhatHanh = 'AB 123456' and d.GiayChungNhanID = g.GiayChungNhanID and d.NguoiID = n.NguoiID and n.XaID = 7"));
             // The parcel's eligibility (DuDieuKienCapGiay) reaches its registration.
             Assert.Equal("1", Server("ViLis", "Select group_concat(DuDieuKien) From DangKyThua Where XaID = 7"));
+            // The commune's survey document of sheet 3 goes to its parcel of sheet 3, not to commune 88888's.
+            Assert.Equal("5|", Server("ViLis", "Select group_concat(ifnull(TaiLieuDoDacID, ''), '|') From (Select * From ThuaDat Order by XaID)"));
             // An owner renamed in the program is renamed on the server by "Cập nhật thông tin thửa".
             TestDb.Sql("Update CHUSD set TEN_CSD = 'Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             Click("Button1");
