@@ -301,6 +301,7 @@ namespace LIS
             _sql += " Where a.Ma_CSD = b.Ma_CSD  and a.Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'   and c.Ma_DTSD = a.Ma_DTSD ";
             _sql += " And Abs(DN) = 1 And Abs(DuDieuKienCapGiay) = 1  ";            
             _sql += " and c.VietTat <> 'GDC' ";
+            if (!radioButton_TatCa.Checked) _sql += " and LoaiDon = " + LayLoaiDonDangChon();
             _sql += " Group by  SH_BD, Ma_Thua, a.Ma_CSD , Ma_MDSD ";
             _sql += " ,Dia_danh, codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, SoGCN ";
             _sql += " ORDER BY  codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, a.Ma_CSD ,Dia_danh, val(SoGCN), SH_BD, Ma_Thua ";

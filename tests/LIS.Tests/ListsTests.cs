@@ -231,6 +231,10 @@ namespace LIS.Tests
             Ui.Click(f, "btnDSExcel_Click");
             Assert.Equal("1", TestDb.Scalar("Select ThuTuDSDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1"));
             Lists.Written(Lists.Xa + "CongKhaiDDK6.xls", "An");
+            // A list for new grants numbers no organisation's parcel of a change request.
+            Ui.Answer(() => Lists.Check(f, "optLoaiCapMoi", true));
+            Ui.Click(f, "btnDSExcel_Click");
+            Assert.Equal("0", TestDb.Scalar("Select ThuTuDSDDKCG From ThuaDat Where Ma_Xa = '99999' and SH_BD = 2 and Ma_Thua = 1"));
         }
 
         [Fact]
