@@ -1135,13 +1135,12 @@ namespace LIS
 
                     string[] entries1;
 
-                    int iA = arrFile[iDir].LastIndexOf('\\');
+                    int iA = arrFile[iDir].LastIndexOfAny(new[] { '\\', '/' });
                     iA++;
                     string iname = arrFile[iDir].Substring(iA);
-                    // The split is on '-' over the full path. For "D:\A\32155-1-9-X.pdf", the
-                    // parts are "D:\A\32155", "1", "9" and "X.pdf", which gives sheet "1" and plot
-                    // "9". Any '-' in the folder part of the path shifts the parts.
-                    arrFMaXa = arrFile[iDir].Split('-');
+                    // The split is on '-' over the file name. For "32155-1-9-X.pdf", the parts
+                    // are "32155", "1", "9" and "X.pdf", which gives sheet "1" and plot "9".
+                    arrFMaXa = iname.Split('-');
                     if (arrFMaXa.Length > 1)
                         M_Folder = arrFMaXa[1].Trim();
                     if (arrFMaXa.Length > 2)
@@ -1460,7 +1459,7 @@ namespace LIS
                     int iA1 = arrFile[iDir].LastIndexOfAny(new[] { '\\', '/' });
                     iA1++;
                     string iname = arrFile[iDir].Substring(iA1);
-                    arrFMaXa = arrFile[iDir].Split('-');
+                    arrFMaXa = iname.Split('-');
                     if (arrFMaXa.Length > 1)
                         M_Folder = arrFMaXa[1].Trim();
                     if (arrFMaXa.Length > 2)
@@ -1768,10 +1767,10 @@ namespace LIS
                     string[] arrFMaXa;
                     string M_Folder = "0";
                     string P_Folder = "0";
-                    int iA1 = arrFile[iDir].LastIndexOf('\\');
+                    int iA1 = arrFile[iDir].LastIndexOfAny(new[] { '\\', '/' });
                     iA1++;
                     string iname = arrFile[iDir].Substring(iA1);
-                    arrFMaXa = arrFile[iDir].Split('-');
+                    arrFMaXa = iname.Split('-');
                     if (arrFMaXa.Length > 1)
                         M_Folder = arrFMaXa[1].Trim();
                     if (arrFMaXa.Length > 2)

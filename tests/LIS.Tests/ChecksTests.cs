@@ -291,11 +291,16 @@ namespace LIS.Tests
             Ui.Click(f, "btnDanhSachExcel_Click");
             Assert.Contains(">GCN5x10.pdf<", File.ReadAllText(file));
             Assert.Equal(13, File.ReadAllText(file).Split(new[] { "</Row>" }, StringSplitOptions.None).Single(r => r.Contains("GCN5x10.pdf")).Split(new[] { "<Cell" }, StringSplitOptions.None).Length - 1);
-            // Without subfolders the names of the folder's own files (commune-sheet-parcel-paper) are listed.
-            File.WriteAllText(Path.Combine(root, "99999-5-10-GT.pdf"), "");
+            // Without subfolders the names of the folder's own files (commune-sheet-parcel-paper) are listed, sheet and
+            // parcel read from the name alone, a dash in the chosen folder's path aside.
+            string flat = Directory.CreateDirectory(root + "-1").FullName;
+            File.WriteAllText(Path.Combine(flat, "99999-5-10-GT.pdf"), "");
+            Ui.Get<TextBox>(f, "txtPath").Text = flat;
             Ui.Get<RadioButton>(f, "optFolder").Checked = true;
             Ui.Click(f, "btnDanhSachExcel_Click");
-            Assert.Contains(">99999-5-10-GT.pdf<", File.ReadAllText(file));
+            string row = File.ReadAllText(file).Split(new[] { "</Row>" }, StringSplitOptions.None).Single(r => r.Contains(">99999-5-10-GT.pdf<"));
+            Assert.Contains(">5<", row);
+            Assert.Contains(">10<", row);
             f.Close();
         }
 
