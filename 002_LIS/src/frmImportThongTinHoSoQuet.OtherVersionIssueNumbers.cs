@@ -386,6 +386,8 @@ namespace LIS
                                             string tempsPath = "/" + GlobalDefining.strMaXa + "/" + drQuet[k].ToString();
                                             if (rdFileNameInclude.Checked)
                                             {
+                                                prefixSPH = drTemp["SH_BD"].ToString();
+                                                suffixSPH = drTemp["Ma_Thua"].ToString();
                                                 string strSPH = prefixSPH + "-" + suffixSPH;
 
                                                 if (rdPhatHanhNoCompare.Checked)
