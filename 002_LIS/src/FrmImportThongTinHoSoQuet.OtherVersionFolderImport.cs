@@ -375,7 +375,7 @@ namespace LIS
 
                                             if (rdbSoGCNCu.Checked)
                                             {
-                                                string chuoi = SangTo + "-" + SangThua;
+                                                string chuoi = tempRow["SH_BD"].ToString() + "-" + tempRow["Ma_Thua"].ToString();
                                                 if (rdbSoMoi.Checked)
                                                 {
                                                     if (SoPhatHanhGCN != "")
