@@ -400,9 +400,9 @@ namespace LIS
                     {
                         // The file name is kept only when the workbook lists at least one sheet.
                         this.txtFileName.Text = str;
-                        // Only the first sheet returned by GetSheetTable is read, and its columns
-                        // are aliased to short grid headers.
-                        DataTable data = CommonVariable.khoDuLieu_XA_HUYEN.ExcuteQueryAsDataTable("SELECT F1 As 'LT', F7 As 'TT', F8 As 'MaXa', F9 As 'MaHuyen', F10 As 'GCN 1', F3 As 'GCN 2', [GCN 3], [GCN 4], F2 AS 'GCN 7' From [" + sheetTable.Rows[0]["TABLE_NAME"].ToString() + "]");
+                        // Only the first sheet returned by GetSheetTable is read, all of its
+                        // columns, as the check and transfer buttons read columns 0 to 19.
+                        DataTable data = CommonVariable.khoDuLieu_XA_HUYEN.ExcuteQueryAsDataTable("SELECT * From [" + sheetTable.Rows[0]["TABLE_NAME"].ToString() + "]");
                         this.dgvExcel.DataSource = data;
                         this.dgvExcel.Columns[0].Width = 50;
                         this.dgvExcel.Columns[1].Width = 100;
