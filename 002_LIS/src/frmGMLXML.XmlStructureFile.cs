@@ -503,9 +503,7 @@ namespace LIS
                     // loaiDoituong is a fixed value here for every person, whatever the source row
                     // holds.
                     tw.WriteLine("<loaiDoituong>GDC</loaiDoituong> ");
-                    // The element is named maxa while the Nguoi schema declares maXa. XML names
-                    // are case sensitive, so this value does not land in the declared maXa column.
-                    tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa> ");
+                    tw.WriteLine("<maXa>" + Components.GlobalDefining.strMaXa + "</maXa> ");
                     tw.WriteLine("<quocTichID11/> ");
                     tw.WriteLine("<quocTichID12/> ");
                     tw.WriteLine("<hoTen>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString()) + "</hoTen> ");
@@ -647,9 +645,7 @@ namespace LIS
                 {
                     tw.WriteLine("<ThuaDat> ");
                     tw.WriteLine("<thuaDatId>" + dr["thuaDatID"].ToString() + "</thuaDatId> ");
-                    // ThuaDat also declares maXa, so this maxa element does not fill the declared
-                    // column.
-                    tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa> ");
+                    tw.WriteLine("<maXa>" + Components.GlobalDefining.strMaXa + "</maXa> ");
                     tw.WriteLine("<maThua>" + dr["maThua"].ToString() + "</maThua> ");
                     tw.WriteLine("<soHieuToBanDo>" + dr["SH_BD"].ToString() + "</soHieuToBanDo> ");
                     tw.WriteLine("<soThuTuThua>" + dr["Ma_Thua"].ToString() + "</soThuTuThua> ");
@@ -705,7 +701,7 @@ namespace LIS
                     // bit column comes out as True or False, not 1 or 0.
                     tw.WriteLine("<suDungChung>" + dr["suDungChung"].ToString() + "</suDungChung>");
                     tw.WriteLine("<thoiHanSuDung/>");
-                    tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa>");
+                    tw.WriteLine("<maXa>" + Components.GlobalDefining.strMaXa + "</maXa>");
                     tw.WriteLine("<trangThai>1</trangThai>");
                     tw.WriteLine("</DaMucDichSuDung>   ");
                     if (this.pbrStatusProgress.Value < 1000)
@@ -727,12 +723,9 @@ namespace LIS
                 foreach (DataRow dr in dt.Rows)
                 {
                     tw.WriteLine("<NguonGocGiaoDat>");
-                    // thuaDatID and kyHieuNguonGoc do not match the declared thuaDatId and
-                    // chiTiet. A schema-driven reader treats them as undeclared elements, not as
-                    // those columns.
-                    tw.WriteLine("<thuaDatID>" + dr["thuaDatID"].ToString() + "</thuaDatID>");
+                    tw.WriteLine("<thuaDatId>" + dr["thuaDatID"].ToString() + "</thuaDatId>");
                     tw.WriteLine("<daMucDichSuDungId>" + dr["daMucDichSuDungID"].ToString() + "</daMucDichSuDungId>");
-                    tw.WriteLine("<kyHieuNguonGoc>" + dr["ChiTiet"].ToString() + "</kyHieuNguonGoc>");
+                    tw.WriteLine("<chiTiet>" + dr["ChiTiet"].ToString() + "</chiTiet>");
                     tw.WriteLine("<trangThai>1</trangThai>");
                     tw.WriteLine("</NguonGocGiaoDat>    ");
                     if (this.pbrStatusProgress.Value < 1000)
@@ -760,7 +753,7 @@ namespace LIS
                     tw.WriteLine("<donDangKyId>9</donDangKyId>");
                     tw.WriteLine("<nguoiId>" + dr["NguoiID"].ToString() + "</nguoiId>");
                     tw.WriteLine("<daMucDichSuDungId>" + dr["daMucDichSuDungID"].ToString() + "</daMucDichSuDungId>");
-                    tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa>");
+                    tw.WriteLine("<maXa>" + Components.GlobalDefining.strMaXa + "</maXa>");
                     // The columns are written in a different order from the schema sequence. A
                     // DataSet reader matches columns by name, so the order does not change what
                     // loads.
@@ -799,7 +792,7 @@ namespace LIS
                     tw.WriteLine("<soPhatHanh>" + dr["soPhatHanh"].ToString() + "</soPhatHanh>");
                     tw.WriteLine("<soVaoSo>" + dr["soVaoSo"].ToString() + "</soVaoSo>");
                     tw.WriteLine("<soHoSoGoc>" + dr["soHoSoGoc"].ToString() + "</soHoSoGoc>");
-                    tw.WriteLine("<maxa>" + Components.GlobalDefining.strMaXa + "</maxa>");
+                    tw.WriteLine("<maXa>" + Components.GlobalDefining.strMaXa + "</maXa>");
                     tw.WriteLine("<trangThai>1</trangThai>");
                     tw.WriteLine("</GiayChungNhan>");
                     if (this.pbrStatusProgress.Value < 1000)

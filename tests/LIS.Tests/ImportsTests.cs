@@ -306,8 +306,11 @@ namespace LIS.Tests
             Assert.Contains("<dienTich>250</dienTich>", File.ReadAllText(file));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "99999-6-1.xml")));
             new System.Xml.XmlDocument().Load(file);
-            new System.Xml.XmlDocument().Load(glis);
+            var x = new System.Xml.XmlDocument();
+            x.Load(glis);
             Assert.Contains("<hoTen>Lê Bình</hoTen>", File.ReadAllText(glis));
+            // The person and parcel rows carry the commune code under the column name their schema declares.
+            Assert.Equal("99999|99999", x.SelectSingleNode("//Nguoi/maXa")?.InnerText + "|" + x.SelectSingleNode("//ThuaDat/maXa")?.InnerText);
             f.Close();
         }
 
