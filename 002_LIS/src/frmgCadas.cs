@@ -1182,7 +1182,8 @@ namespace LIS
                                 str += ",  LaMucDichChinh =  0 ";
                             }
                             str = str + " Where  daMucDichSuDungId = " + dadmuc[0, 0];
-                            DoSQL(str);
+                            // A parcel with no active use row has no use to update or to give an origin.
+                            if (dadmuc[0, 0] != "") DoSQL(str);
                             string thangNNGD = GetIdNNGD(dr1["NguonGocTat"].ToString());
                             // update nguon goc
                             str = "Update NguonGocGiaoDat Set trangthai= 1 ";
@@ -1192,7 +1193,7 @@ namespace LIS
                             }
                             str = str + " Where daMucDichSuDungId = " + dadmuc[0, 0];
 
-                            int kk = DoSQLReturn(str);
+                            int kk = dadmuc[0, 0] != "" ? DoSQLReturn(str) : -1;
                             if (kk == 0)
                             {
                                 str = "Insert into NguonGocGiaoDat(LoaiNguonGocSuDungDatID,";
@@ -2068,7 +2069,7 @@ namespace LIS
                                     str += ",  LaMucDichChinh =  0 ";
                                 }
                                 str = str + " Where  daMucDichSuDungId = " + dadmuc[0, 0];
-                                DoSQL(str);
+                                if (dadmuc[0, 0] != "") DoSQL(str);
 
                                 str = "Update NguonGocGiaoDat Set ";
                                 if (dr1["NguonGocTat"].ToString() != "")
@@ -2080,7 +2081,7 @@ namespace LIS
                                     str += "  loaiNguonGocSuDungDatId = '40'";
                                 }
                                 str = str + " Where daMucDichSuDungId = " + dadmuc[0, 0];
-                                int kk = DoSQLReturn(str);
+                                int kk = dadmuc[0, 0] != "" ? DoSQLReturn(str) : -1;
                                 if (kk == 0)
                                 {
                                     str = "Insert into NguonGocGiaoDat(LoaiNguonGocSuDungDatID,";
@@ -2164,7 +2165,7 @@ namespace LIS
                                 str = str + ",  LaMucDichChinh =  " + chinh1;
 
                                 str = str + " Where  daMucDichSuDungId = " + dadmuc[0, 0];
-                                DoSQL(str);
+                                if (dadmuc[0, 0] != "") DoSQL(str);
 
 
                                 //update NguonGocGiaoDat 0
@@ -2178,7 +2179,7 @@ namespace LIS
                                     str += "  loaiNguonGocSuDungDatId = '39'";
                                 }
                                 str = str + " Where daMucDichSuDungId = " + dadmuc[0, 0];
-                                int kk = DoSQLReturn(str);
+                                int kk = dadmuc[0, 0] != "" ? DoSQLReturn(str) : -1;
                                 if (kk == 0)
                                 {
                                     str = "Insert into NguonGocGiaoDat(LoaiNguonGocSuDungDatID,";
@@ -2227,7 +2228,7 @@ namespace LIS
                                 str = str + ",  LaMucDichChinh =  " + chinh2;
 
                                 str = str + " Where  daMucDichSuDungId = " + dadmuc[0, 1];
-                                kk = DoSQLReturn(str);
+                                kk = dadmuc[0, 1] != "" ? DoSQLReturn(str) : 0;
                                 if (kk == 0)
                                 {
                                     str = " Insert into DaMucDichSuDung(XaID, thuaDatId, SoHieuToBanDo, SoThuTuThua, DienTich,ThoiHanSuDung, KyHieuNguonGoc2, ";

@@ -156,6 +156,10 @@ namespace LIS.Tests
             Ui.Click(f, "btngCadas2MellaZa_Click");
             Assert.Equal("Nguyễn Văn An", LiteScalar("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
             Assert.Equal("200", LiteScalar("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
+            // A parcel with no active use row is written all the same, up to its certificate.
+            Lite("DC5.gtp", "Update DaMucDichSuDung Set TrangThai = 0", "Update GiayChungNhan Set hinhThucSoHuu = null");
+            Ui.Click(f, "btngCadas2MellaZa_Click");
+            Assert.Equal("2", LiteScalar("DC5.gtp", "Select hinhThucSoHuu From GiayChungNhan"));
             f.Close();
         }
 
