@@ -679,7 +679,7 @@ namespace LIS
 
         private string CreateThoiHan(string ma_MDSD, string hansudung, string hansudungdato, string hansudung2)
         {
-            string str1 = hansudung.Trim();
+            string str1 = hansudungdato.Trim();
             string[] str11;
             string str2 = "";
             string str3 = "";

@@ -148,6 +148,7 @@ namespace LIS.Tests
         public void WritesTheCommunesOwnersAndParcelsIntoAGCadasFile()
         {
             LocalParcel();
+            Sql("Update ThuaDat Set Ma_MDSD = 'ODT+CLN', HanSuDungDatO = 'Lâu dài', HanSuDung = '2050' Where Ma_Xa = '99999'");
             Gtp("DC5.gtp");
             var f = Ui.Open(frmgCadas.JustOnly);
             Ui.Files = new[] { Path.Combine(dir, "DC5.gtp") };
@@ -156,6 +157,8 @@ namespace LIS.Tests
             Ui.Click(f, "btngCadas2MellaZa_Click");
             Assert.Equal("Nguyễn Văn An", LiteScalar("DC5.gtp", "Select HoTen From Nguoi Where NguoiID = 1"));
             Assert.Equal("200", LiteScalar("DC5.gtp", "Select DienTich From ThuaDat Where ThuaDatID = 7"));
+            // Each use of a mixed code takes its own term: the residential one its own.
+            Assert.Equal("Đất ở tại đô thị: Lâu dài; Đất trồng cây lâu năm: 2050", LiteScalar("DC5.gtp", "Select thoiHanSuDung From DaMucDichSuDung"));
             // A parcel with no active use row is written all the same, up to its certificate.
             Lite("DC5.gtp", "Update DaMucDichSuDung Set TrangThai = 0", "Update GiayChungNhan Set hinhThucSoHuu = null");
             Ui.Click(f, "btngCadas2MellaZa_Click");
