@@ -88,6 +88,11 @@ namespace LIS.Tests
             Click(f, "btnChuyenThongTin");
             Assert.Equal("2|ONT|CNQ-CTT|120.5", Parcel("Ma_CSD & '|' & Ma_MDSD & '|' & NguonGocTat & '|' & Dien_Tich", Xa, 2, 7));
             Assert.Equal("Phạm Văn|Cường", Scalar("Select Ho_CSD & '|' & Ten_CSD From ChuSD Where Ma_Xa = '99999' and Ma_CSD = '2'"));
+            // A second run on the open screen counts on after the owner the first one added.
+            Ui.Get<TextBox>(f, "txtFileName").Text = Sheet(8, new[] { (0, "3"), (1, "8"), (2, "Bà: Lê Thị Cúc"), (3, "GDC"), (4, "50"), (5, "LUC") });
+            Run(f, "ShowPreData");
+            Click(f, "btnChuyenThongTin");
+            Assert.Equal("3", Parcel("Ma_CSD", Xa, 3, 8));
         }
 
         // Two parcels on different sheets, each followed by its two sub-parcel rows (sheet and parcel 0): each parcel
