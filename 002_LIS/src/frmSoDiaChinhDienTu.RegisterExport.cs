@@ -1976,9 +1976,6 @@ namespace LIS
             sw.Close();
         }
 
-        /// <summary>
-        /// Reads LoaiDon as an integer. An empty or non-numeric value throws a FormatException.
-        /// </summary>
         private static bool CoKhong(object o)
         {
             double d;
@@ -1986,9 +1983,12 @@ namespace LIS
             return v.Equals("True", StringComparison.OrdinalIgnoreCase) || (double.TryParse(v, out d) && d != 0);
         }
 
+        /// <summary>
+        /// Reads LoaiDon as an integer. An empty or non-numeric value reads as 0.
+        /// </summary>
         private static void loadonsoFromRow(DataRow row, out int loaidonso)
         {
-            loaidonso = Convert.ToInt32(row["LoaiDon"].ToString().Trim());
+            int.TryParse(row["LoaiDon"].ToString().Trim(), out loaidonso);
         }
     }
 }

@@ -539,8 +539,8 @@ namespace LIS
                         chuSDNhanThan = System.Convert.ToBoolean(dr1["VoChong"].ToString());
                         daCapGCN = System.Convert.ToBoolean(dr1["dudieukiencapgiay"].ToString());
                         duDieuKien = System.Convert.ToBoolean(dr1["DN"].ToString());
-                        // LoaiDon must be a non-empty integer string, otherwise ToInt32 throws.
-                        loaiDonSo = System.Convert.ToInt32(dr1["LoaiDon"].ToString().Trim());
+                        // An empty or non-numeric LoaiDon reads as 0.
+                        int.TryParse(dr1["LoaiDon"].ToString().Trim(), out loaiDonSo);
                         if (dr1["NgayCapCu"].ToString().Trim() == "")
                         {
                             ngayCapCuFormat = "";

@@ -79,6 +79,8 @@ namespace LIS.Tests
         {
             TestDb.Sql("Update ChuSD Set So_CMND = '012345678', SoNha = 'Số 1 & 2' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             TestDb.Sql("Update ChuSD Set TEN_CSD = 'Công ty A & B' Where Ma_Xa = '99999' and Ma_CSD = '2'");
+            // A parcel with no application kind (LoaiDon) is booked like the others.
+            TestDb.Sql("Update ThuaDat Set LoaiDon = Null Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
             frmSoDiaChinhDienTu f = Ui.Open<frmSoDiaChinhDienTu>();
             Ui.Click(f, "btnCreate_Click");
             Assert.Equal("4", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999'"));
@@ -96,7 +98,7 @@ namespace LIS.Tests
         [Fact]
         public void CadastralBookBySheetIsBuilt()
         {
-            TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043' Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
+            TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043', LoaiDon = Null Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
             TestDb.Sql("Update ChuSD Set SoNha = 'Số 1 & 2', TEN_CSD = 'An & Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
             Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
