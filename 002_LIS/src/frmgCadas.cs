@@ -819,7 +819,7 @@ namespace LIS
 
                     string hoten = "";
 
-                    str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
+                    str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
                     str = str + " and SH_BD = " + macssx + " and Ma_Thua = " + sothua;
 
                     oProcess.ConnectDB(str);
@@ -1750,7 +1750,7 @@ namespace LIS
 
                     string hoten = "";
 
-                    str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
+                    str = "Select * from ChuSD a, Thuadat b Where a.ma_CSD= b.ma_CSD and a.Ma_Xa = b.Ma_Xa and b.Ma_Xa= '" + GlobalDefining.strMaXa + "'";
                     str = str + " and SH_BD = " + macssx + " and Ma_Thua = " + sothua;
 
 

@@ -148,6 +148,7 @@ namespace LIS.Tests
         public void WritesTheCommunesOwnersAndParcelsIntoAGCadasFile()
         {
             LocalParcel();
+            Sql("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Ma_DTSD, DN, ChuHo) Values ('77777', '1', 'Lê', 'Ba', '1', True, True)");
             Sql("Update ThuaDat Set Ma_MDSD = 'ODT+CLN', HanSuDungDatO = 'Lâu dài', HanSuDung = '2050' Where Ma_Xa = '99999'");
             Gtp("DC5.gtp");
             var f = Ui.Open(frmgCadas.JustOnly);
