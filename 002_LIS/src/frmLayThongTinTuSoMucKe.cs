@@ -326,7 +326,7 @@ namespace LIS
                 bool IsVo = true;
                 bool IsVC = true;
                 // Read again on each run, so a second run counts on after the owners the first one added.
-                int.TryParse(oUltility.GetMaKHSD(new OleDbConnection(LIS.Components.GlobalDefining.sConn)), out intMaxThuaDaChuyen);
+                int.TryParse(oUltility.GetMaKHSD(oProcess.oConnect), out intMaxThuaDaChuyen);
                 long ct = intMaxThuaDaChuyen;
                 int SH_BD = 0;
                 int Ma_Thua = 0;
