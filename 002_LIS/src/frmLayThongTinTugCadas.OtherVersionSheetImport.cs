@@ -888,10 +888,10 @@ namespace LIS
                 }
             }
 
-            sql = "Update ThuaDat set NghiaVuTaiChinh = null";
+            sql = "Update ThuaDat set NghiaVuTaiChinh = null Where Ma_Xa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
             kq = dataAccess.DoSQL(sql);
 
-            sql = "Update DangKy set GhiChu = null";
+            sql = "Update DangKy set GhiChu = null Where MSXa = '" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
             kq = dataAccess.DoSQL(sql);
 
             sql = "Update ThuaDat set DienTichTho = null, NguonGocDatO = null Where len(Ma_MDSD) < 5 ";

@@ -1371,9 +1371,8 @@ namespace LIS
             trave = sqlAccess.DoSQL(cauTruyVan);
 
             // This must stay after the certificate step, because that step finds parcels through
-            // NghiaVuTaiChinh. There is no Where clause, so the column is emptied on every ThuaDat
-            // row, not only on rows added in this run.
-            sqlAccess.DoSQL("Update ThuaDat set NghiaVuTaiChinh = null");
+            // NghiaVuTaiChinh. The column is emptied on the ThuaDat rows of this commune only.
+            sqlAccess.DoSQL("Update ThuaDat set NghiaVuTaiChinh = null Where Ma_Xa = '" + ChuoiSql(GlobalDefining.strMaXa) + "'");
         }
     }
 }
