@@ -1059,7 +1059,7 @@ namespace LIS
                             {
                                 str += ",  NgayCapGiayCu = null ";
                             }
-                            if (dr1["SoPhatHanhCu"].ToString().Trim() != "")
+                            if (dr1["MDSDCu"].ToString().Trim() != "")
                             {
                                 str = str + ",  MucDichSuDungCu = '" + dr1["MDSDCu"].ToString().Trim().Replace("'", "''") + "'";
                             }

@@ -164,6 +164,10 @@ namespace LIS.Tests
             Lite("DC5.gtp", "Update DaMucDichSuDung Set TrangThai = 0", "Update GiayChungNhan Set hinhThucSoHuu = null");
             Ui.Click(f, "btngCadas2MellaZa_Click");
             Assert.Equal("2", LiteScalar("DC5.gtp", "Select hinhThucSoHuu From GiayChungNhan"));
+            // An old use with no old certificate serial is written all the same.
+            Sql("Update ThuaDat Set MDSDCu = 'LUK' Where Ma_Xa = '99999'");
+            Ui.Click(f, "btngCadas2MellaZa_Click");
+            Assert.Equal("LUK", LiteScalar("DC5.gtp", "Select MucDichSuDungCu From ThuaDat Where ThuaDatID = 7"));
             f.Close();
         }
 
