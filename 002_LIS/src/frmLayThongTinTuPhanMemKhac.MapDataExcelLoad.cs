@@ -282,7 +282,7 @@ namespace LIS
                 oPro.DoSQL(sSQL);
                 sSQL = "Update thuadat set DienTichXayDungCu = null, DienTichSanCu = null, TenCongTrinhCu = null, ThoiHanSoHuuCu = null, HinhThucSoHuuChungCu = null, KetCauCu = null Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
                 oPro.DoSQL(sSQL);
-                sSQL = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50))";
+                sSQL = "CREATE TABLE  SoSanhDuLieuBanDo (MSSoSanh COUNTER,ToBanDo int,ThuaSo int, DienTich float,HoVaTenCSD text(250),MaMDSD text(100),Ma_Xa text(20),LoaiDuLieu text(50),HoCSD text(150),TenCSD text(150))";
                 oPro.DoSQL(sSQL);
                 sSQL = "Delete From SoSanhDuLieuBanDo Where Ma_Xa = '" + C.GlobalDefining.strMaXa + "'";
                 oPro.DoSQL(sSQL);

@@ -317,6 +317,18 @@ namespace LIS.Tests
             Assert.Equal("Kh«ng râ|Tªn", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
         }
 
+        // "Cập nhật đã đăng ký" on a database that has no comparison table yet: the table it makes takes the owner's names.
+        [Fact]
+        public void OtherSoftwareRegisteredListMakesTheComparisonTableWithTheOwnersNames()
+        {
+            TestDb.Sql("Drop Table SoSanhDuLieuBanDo");
+            Form f = Open(typeof(frmLayThongTinTuPhanMemKhac));
+            Ui.Get<TextBox>(f, "txtFileNameEXCEL").Text = Sheet(11, new[] { (2, "Trần"), (3, "Bình"), (4, "1"), (5, "2") });
+            Run(f, "Open_Excel");
+            Click(f, "btnCapNhatDaDK");
+            Assert.Equal("Trần|Bình", Scalar("Select HoCSD & '|' & TenCSD From SoSanhDuLieuBanDo Where Ma_Xa = '99999' and ToBanDo = 1 and ThuaSo = 2"));
+        }
+
         [Fact]
         public void OtherSoftwareClearsRegisteredAndEligibleOfTheCommune()
         {
