@@ -210,7 +210,7 @@ namespace LIS
                     }
                     bool b = long.TryParse(soCSD, out refSoCSD);
 
-                    if (refSoCSD.ToString() != r)
+                    if (b && refSoCSD.ToString() != r)
                     {
                         strSQL = "Update ThuaDat set SoGCn = '" + refSoCSD + "' Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         strSQL += " and SH_BD = " + dr["SH_BD"].ToString();

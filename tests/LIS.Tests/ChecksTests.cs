@@ -173,6 +173,17 @@ namespace LIS.Tests
             f.Close();
         }
 
+        // "Cập nhật số vào sổ giấy chứng nhận": a number loses its prefix and leading zeros; one that reads as no number stays.
+        [Fact]
+        public void RenumbersTheCertificatesKeepingThoseThatAreNoNumber()
+        {
+            Sql("Update ThuaDat Set SoGCN = iif(Ma_Thua = 10, 'CH0012', 'AB12') Where Ma_Xa = '99999'");
+            var f = Ui.Open(frmSapXep.JustOnly);
+            Ui.Click(f, "btnSoVaoSoGCN_Click");
+            Assert.Equal("12,AB12", Scalar("Select group_concat(SoGCN) From (Select SoGCN From ThuaDat Where Ma_Xa = '99999' Order by Ma_Thua)"));
+            f.Close();
+        }
+
         [Fact]
         public void SavesThePurposesOfAParcel()
         {
