@@ -270,6 +270,7 @@ namespace LIS
             string strHoSoQuet = "";
             string strToThua = "";
             int MSHoSoQuet = 1;
+            bool checkRowError = false;
 
 
             // The checks run in order: a folder must be chosen, it must exist, and a worksheet
@@ -417,8 +418,9 @@ namespace LIS
                     // row, skipped or not, so the third data row is the first one checked.
                     if (sott > 1)
                     {
-                        // A row that throws is left out of the report, and the loop goes on with
-                        // the next row.
+                        // A row that throws (a sheet with fewer than nine columns, say) is left out
+                        // of the report, and the loop goes on with the next row; the result message
+                        // then does not say that all files exist.
                         try {
 
                             // Fixed column positions: 1 is the name, 2 the map sheet, 3 the
@@ -575,7 +577,7 @@ namespace LIS
                             }
                         } catch
                         {
-
+                            checkRowError = true;
                         }
                     }
                     sott = sott + 1;
@@ -621,9 +623,9 @@ namespace LIS
                 // Close flushes the file before Excel is asked to open it below.
                 writer.Close();
                 prbThucHien.Value = 0;
-                // When MSHoSoQuet is 1, no row was written, so the report holds only headers and
-                // is not opened.
-                if (MSHoSoQuet == 1)
+                // When MSHoSoQuet is 1 and no row threw, every file was found, so the report holds
+                // only headers and is not opened.
+                if (MSHoSoQuet == 1 && !checkRowError)
                 {
                     MessageBox.Show("Tất cả các file ảnh quét đều có !", LIS.Components.GlobalDefining.messCaption);
                 }

@@ -340,6 +340,12 @@ namespace LIS.Tests
             Ui.Click(f, "btnCheckDataExcel_Click");
             Assert.Contains("GCN5x10.pdf", File.ReadAllText(missing));
             new System.Xml.XmlDocument().Load(missing);
+            // A sheet without the file columns checks no file, so it is not told that all files exist.
+            Ui.Get<TextBox>(f, "textBox1").Text = Ui.Xlsx(new[] { "F1", "F2", "F3", "F4" }, new[] { "STT", "Họ tên", "Tờ", "Thửa" }, new string[0], new[] { "1", "Nguyễn Thị An", "5", "10" });
+            Ui.Click(f, "btnSelectTable_Click");
+            Ui.Said.Clear();
+            Ui.Click(f, "btnCheckDataExcel_Click");
+            Assert.DoesNotContain("Tất cả các file ảnh quét đều có !", Ui.Said);
             f.Close();
         }
 
