@@ -735,9 +735,15 @@ namespace UpdateDatabase
                     Int32.TryParse(strdd, out i);
                     Int32.TryParse(strmm, out j);
                     Int32.TryParse(strYY, out k);
-                    // Any year that is not exactly four digits long, or that is below 1900 or
-                    // unparsable (k stays 0), is replaced with 2010. For example, "5/3/12" becomes
-                    // "3/5/2010".
+                    // A two-digit year is read as the framework reads one (00-29 as 20xx, 30-99
+                    // as 19xx), so "5/3/12" becomes "3/5/2012". Any other year that is not
+                    // exactly four digits long, or that is below 1900 or unparsable (k stays 0),
+                    // is replaced with 2010.
+                    if (strYY.Length == 2 && Int32.TryParse(strYY, System.Globalization.NumberStyles.None, null, out k))
+                    {
+                        k = System.Globalization.CultureInfo.InvariantCulture.Calendar.ToFourDigitYear(k);
+                        strYY = k.ToString();
+                    }
                     if (strYY.Length != 4)
                         strYY = "2010";
                     if (k < 1900)
