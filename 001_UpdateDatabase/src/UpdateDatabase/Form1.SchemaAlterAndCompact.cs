@@ -740,10 +740,7 @@ namespace UpdateDatabase
                     // exactly four digits long, or that is below 1900 or unparsable (k stays 0),
                     // is replaced with 2010.
                     if (strYY.Length == 2 && Int32.TryParse(strYY, System.Globalization.NumberStyles.None, null, out k))
-                    {
-                        k = System.Globalization.CultureInfo.InvariantCulture.Calendar.ToFourDigitYear(k);
-                        strYY = k.ToString();
-                    }
+                        strYY = (k = System.Globalization.CultureInfo.InvariantCulture.Calendar.ToFourDigitYear(k)).ToString();
                     if (strYY.Length != 4)
                         strYY = "2010";
                     if (k < 1900)
