@@ -143,6 +143,11 @@ namespace LIS
 
 		private void btnTongHopThongTin_Click(object sender, System.EventArgs e)
 		{
+			if (mellazaConnection == null || mellazaConnection.State != ConnectionState.Open)
+			{
+				MessageBox.Show("Không kết nối được với Mellaza, vui lòng chọn lại file !", GlobalDefining.messCaption);
+				return;
+			}
 			prbar.Visible = true;
 
 			if (chkXoaThua.Checked)

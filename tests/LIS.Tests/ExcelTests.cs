@@ -145,9 +145,11 @@ namespace LIS.Tests
             File.WriteAllText(text, "no database");
             Ui.Files = new[] { text };
             Ui.Said.Clear();
+            Click(f, "btnTongHopThongTin");
             Click(f, "btnOpenFileDlg");
             Ui.Files = null;
-            Assert.Contains("Không kết nối được với Mellaza, vui lòng chọn lại file !", Ui.Said);
+            Click(f, "btnTongHopThongTin");
+            Assert.Equal(Enumerable.Repeat("Không kết nối được với Mellaza, vui lòng chọn lại file !", 3), Ui.Said);
             FieldInfo fi = f.GetType().GetField("mellazaConnection", BindingFlags.NonPublic | BindingFlags.Instance);
             object conn = Activator.CreateInstance(fi.FieldType, TestDb.Conn(other));
             fi.FieldType.GetMethod("Open").Invoke(conn, null);
