@@ -243,6 +243,7 @@ CREATE TABLE [DongChuSuDung] (
   [NoiCap] TEXT,
   [SoHoKhau] TEXT,
   [NgayCapHK] TEXT,
+  [DiaChi] TEXT,
   [DiaChiXamCanh] TEXT,
   [MaDTSD] TEXT,
   [QuocTich] TEXT,

@@ -402,9 +402,9 @@ namespace LIS
                     string strNamSinh = "";
                     // The surname is kept as stored and the given name is put in upper case.
                     string sTen = dr["Ho"].ToString() + " " + dr["Ten"].ToString().ToUpper();
-                    // GioiTinh must read "True" or "False". Anything else, including an empty
-                    // value, makes Convert.ToBoolean throw. True gives "Ông", false gives "Bà".
-                    bool bGioiTinh = Convert.ToBoolean(dr["GioiTinh"].ToString());
+                    // GioiTinh reads as CoKhong reads it: "True" or a non-zero number gives "Ông",
+                    // empty or any other value gives "Bà".
+                    bool bGioiTinh = CoKhong(dr["GioiTinh"]);
                     string NAMSINH = "";
                     if (bGioiTinh)
                     {

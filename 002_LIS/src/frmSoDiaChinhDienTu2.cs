@@ -656,9 +656,10 @@ namespace LIS
                     string strSex1 = "";
                     string strPass = "";
                     string mTen_CSD = r["Ho"].ToString() + " " + r["Ten"].ToString().ToUpper();
-                    // Convert.ToBoolean throws a FormatException when GioiTinh is not "True" or
-                    // "False" text. An empty value therefore stops the whole build.
-                    bool bGT = System.Convert.ToBoolean(r["GioiTinh"].ToString());
+                    // GioiTinh is text: "True" or a non-zero number reads as male; empty or any
+                    // other value as female, as the whole-commune book reads its flags.
+                    double dGT;
+                    bool bGT = r["GioiTinh"].ToString().Trim().Equals("True", StringComparison.OrdinalIgnoreCase) || (double.TryParse(r["GioiTinh"].ToString().Trim(), out dGT) && dGT != 0);
 
                     string strNamSinh = "";
                     if (bGT)

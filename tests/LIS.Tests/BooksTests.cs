@@ -99,13 +99,16 @@ namespace LIS.Tests
         public void CadastralBookBySheetIsBuilt()
         {
             TestDb.Sql("Update ThuaDat Set Ma_MDSD = 'ONT+ONT', DienTichTho = 100, HanSuDungDatO = 'Lâu dài', DienTich2 = 20, HanSuDung2 = '2043', LoaiDon = Null Where Ma_Xa = '99999' and SH_BD = 1 and Ma_Thua = 1");
-            TestDb.Sql("Update ChuSD Set SoNha = 'Số 1 & 2', TEN_CSD = 'An & Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            TestDb.Sql("Update ChuSD Set SoNha = 'Số 1 & 2', TEN_CSD = 'An & Bình', DongChuSuDung = True Where Ma_Xa = '99999' and Ma_CSD = '1'");
+            // A co-owner with no gender recorded.
+            TestDb.Sql("Insert into DongChuSuDung (Ma_Xa, Ma_CSD, MaDongChuSuDung, Ho, Ten) Values ('99999', '1', '1', 'Lê', 'Chi')");
             frmSoDiaChinhDienTu2 f = Ui.Open<frmSoDiaChinhDienTu2>();
             Ui.Get<TextBox>(f, "txtToBanDo").Text = "1";
             Ui.Click(f, "cmdCreateSo_Click");
             Assert.Equal("2", TestDb.Scalar("Select Count(*) From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1"));
             Assert.Equal("Đất ở tại nông thôn: Lâu dài (280.0 m²); Đất ở tại nông thôn: 2043 (20.0 m²)", TestDb.Scalar("Select thoiHanSuDung From SoDiaChinh Where MSXa = '99999' and SoToBanDo = 1 and SoThua = 1"));
             new System.Xml.XmlDocument().Load(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC", Lists.Xa + "-SoDCDienTu-ChonLoc.xls"));
+            Assert.Contains("Tên: Bà Lê CHI", File.ReadAllText(Path.Combine(Application.StartupPath, Lists.Xa, Lists.Xa + "SDC", Lists.Xa + "-1", Lists.Xa + "-1-1.doc")));
         }
 
         [Fact]
