@@ -1097,9 +1097,9 @@ namespace LIS
             // This row is pinned to row 26 of the sheet. Every row before it is written without an
             // index, so they end at row 17 + N, where N is the number of map sheets: seven heading
             // rows, N data rows, the total row, one spacer, two signature rows and six blank rows.
-            // Row indexes in SpreadsheetML must keep rising, so this fixed index stays valid only
-            // while N is at most 8. With N = 8 the row before it is row 25.
-            mywrite.WriteLine("<Row ss:Index='26' ss:AutoFitHeight='0' ss:StyleID='s107'>");
+            // Row indexes in SpreadsheetML must keep rising, so with more than 8 map sheets the row
+            // goes right after them, at row 18 + N.
+            mywrite.WriteLine("<Row ss:Index='" + Math.Max(26, 18 + iTotalToBD) + "' ss:AutoFitHeight='0' ss:StyleID='s107'>");
             mywrite.WriteLine(" <Cell ss:StyleID='s100'/>");
             mywrite.WriteLine(" <Cell ss:StyleID='s101'/>");
             mywrite.WriteLine(" <Cell ss:StyleID='s101'/>");

@@ -199,6 +199,10 @@ namespace LIS.Tests
             // The totals add the two sheets' rows.
             Assert.Equal(122, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(Lists.File("BieuTongHopToThua.xls")), @"=SUM\(R\[-2\]C:R\[-1\]C\)").Count);
             Assert.DoesNotMatch("<Cell ss:StyleID='\\w+'><Data ss:Type='Number'></Data>", File.ReadAllText(Lists.File("BieuTongHopToThua.xls")));
+            // With nine sheets the closing row comes after the 26 rows above it.
+            for (int s = 3; s <= 9; s++) TestDb.Sql("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, Dien_Tich) Values ('99999', '3', " + s + ", 1, 'LUC', 10)");
+            Ui.Click(Ui.Open<frmThongTinToBanDoVaThuaDat>(), "badBietDoButton1_Click");
+            Lists.Written("BieuTongHopToThua.xls", "<Row ss:Index='27'");
         }
     }
 }
