@@ -246,7 +246,7 @@ namespace LIS
                     int iSoVaoSoCu = 0;
                     if (rows["SoPhatHanhGCN"].ToString().Trim() != "0" && rows["SoPhatHanhGCN"].ToString().Trim() != "")
                     {
-                        if (rows["SoPhatHanhGCN"].ToString().Length > 20)
+                        if (rows["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                         {
                             SoPhatHanhGCN = rows["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                         }
@@ -255,7 +255,7 @@ namespace LIS
                     SoPhatHanhGCN = SoPhatHanhGCN.Replace("'", "''");
                     if (rows["SoPhatHanhCu"].ToString() != "0" && rows["SoPhatHanhCu"].ToString() != "")
                     {
-                        if (rows["SoPhatHanhCu"].ToString().Length > 20)
+                        if (rows["SoPhatHanhCu"].ToString().Trim().Length > 20)
                         {
 
                             SoPhatHanhCu = rows["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);

@@ -118,7 +118,7 @@ namespace LIS
                     long lngMaVach = 0; int lngSoVaoSoCN = 0; int lngSoVaoSo = 0;
                     if (dr["SoPhatHanhGCN"].ToString().Trim() != "0" && dr["SoPhatHanhGCN"].ToString().Trim() != "")
                     {
-                        if (dr["SoPhatHanhGCN"].ToString().Length > 20)
+                        if (dr["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                         {
                             strSoHieuGCN = dr["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                         }
@@ -131,7 +131,7 @@ namespace LIS
                     strSoHieuGCN = strSoHieuGCN.Replace("'", "''");
                     if (dr["SoPhatHanhCu"].ToString() != "0" && dr["SoPhatHanhCu"].ToString() != "")
                     {
-                        if (dr["SoPhatHanhCu"].ToString().Length > 20)
+                        if (dr["SoPhatHanhCu"].ToString().Trim().Length > 20)
                         {
                             strSoHieuGCNCu = dr["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                         }

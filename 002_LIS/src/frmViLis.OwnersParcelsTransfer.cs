@@ -1187,7 +1187,7 @@ namespace LIS
 
                     if (odr["SoPhatHanhGCN"].ToString().Trim() != "0" && (odr["SoPhatHanhGCN"].ToString().Trim() != ""))
                     {
-                        if (odr["SoPhatHanhGCN"].ToString().Length > 20)
+                        if (odr["SoPhatHanhGCN"].ToString().Trim().Length > 20)
                         {
                             SoPhatHanh = odr["SoPhatHanhGCN"].ToString().Trim().Substring(0, 19);
                         }
@@ -1200,7 +1200,7 @@ namespace LIS
                     SoPhatHanh = SoPhatHanh.Replace("'", "''");
                     if (odr["SoPhatHanhCu"].ToString() != "0" && (odr["SoPhatHanhCu"].ToString() != ""))
                     {
-                        if (odr["SoPhatHanhCu"].ToString().Length > 20)
+                        if (odr["SoPhatHanhCu"].ToString().Trim().Length > 20)
                         {
                             SoPhatHanhCu = odr["SoPhatHanhCu"].ToString().Trim().Substring(0, 19);
                         }

@@ -74,7 +74,7 @@ namespace LIS.Tests
                 "Insert into ThuaDat (ThuaDatID, XaID, SoHieuToBanDo, SoThuTuThua, TrangThai) Values (900, 8, 3, 7, 1)", "Insert into TaiLieuDoDac (TaiLieuDoDacID, ketCauHem, SoBanVe) Values (5, '99999', '3')");
             TestDb.Sql("Insert into CHUSD (Ma_Xa, Ma_CSD, MA_DTSD, HO_CSD, TEN_CSD, DN, Gioi_Tinh, Dia_Chi, Dia_DanhO, tenDuongPho1) Values ('99999', '1', '1', 'Nguyễn', 'An', True, True, 'Thôn 1', 'Thôn 1', 'Đường Số 1')");
             TestDb.Sql("Insert into THUADAT (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, NguonGocTat, MSLoaiGCN, SoPhatHanhGCN, SoGCN, NgayCapGCN, DuDieuKienCapGiay)"
-                + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456', 'CH00042', '01/05/2010', True)");
+                + " Values ('99999', '1', 3, 7, 250, 'ONT', 'Thôn 1', 'CNQ-KTT', 11, 'AB 123456" + new string(' ', 15) + "', 'CH00042', '01/05/2010', True)");
             TestDb.Sql("Insert into Dia_Danh (DD_ID, Ten_DD, Ma_Xa) Values (1, 'Thôn 1', '99999')");
             Open(typeof(frmViLis));
             Get<TextBox>("txtDB").Text = "ViLis";
@@ -93,6 +93,9 @@ namespace LIS.Tests
             TestDb.Sql("Update CHUSD set TEN_CSD = 'Bình' Where Ma_Xa = '99999' and Ma_CSD = '1'");
             Click("Button1");
             Assert.Equal("Nguyễn Bình", Server("ViLis", "Select HoTen From Nguoi Where XaID = 7"));
+            // "Cập nhật nguồn gốc, thời hạn" copies the certificate again, its number trimmed.
+            Click("btnSaveAs");
+            Assert.Equal("AB 123456", Server("ViLis", "Select group_concat(SoPhatHanh) From GiayChungNhan"));
         }
 
         // Under Vietnamese regional settings (decimal comma) a fractional area reaches the server's parcel, land-use row
