@@ -1976,7 +1976,7 @@ namespace LIS
             sw.Close();
         }
 
-        private static bool CoKhong(object o)
+        internal static bool CoKhong(object o)
         {
             double d;
             string v = o.ToString().Trim();

@@ -658,8 +658,7 @@ namespace LIS
                     string mTen_CSD = r["Ho"].ToString() + " " + r["Ten"].ToString().ToUpper();
                     // GioiTinh is text: "True" or a non-zero number reads as male; empty or any
                     // other value as female, as the whole-commune book reads its flags.
-                    double dGT;
-                    bool bGT = r["GioiTinh"].ToString().Trim().Equals("True", StringComparison.OrdinalIgnoreCase) || (double.TryParse(r["GioiTinh"].ToString().Trim(), out dGT) && dGT != 0);
+                    bool bGT = frmSoDiaChinhDienTu.CoKhong(r["GioiTinh"]);
 
                     string strNamSinh = "";
                     if (bGT)
